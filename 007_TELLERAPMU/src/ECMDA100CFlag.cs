@@ -1,0 +1,28 @@
+#define DLMS
+
+using TELLERA.Communication.Common;
+using TELLERA.Communication.Common.Definitions;
+using TELLERA.Communication.Common.Meter;
+using TELLERA.Communication.Common.Protocol.DLMS;
+using TELLERA.Communication.FLAG;
+using TELLERA.Communication.Protocol.DLMS;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Adds only its own meter type and name; every block layout and password level for the optical
+    /// port comes from ECMDA10XCFlag.
+    /// </summary>
+    public class ECMDA100CFlag : ECMDA10XCFlag
+    {
+        public override ENMeterType GetMeterType()
+        {
+            return ENMeterType.METER_MDA100C_FLAG;
+        }
+
+        public override string Name
+        {
+            get { return ERMDA100CFlag.MeterName; }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Meter model that maps its type and display name; all register layouts come from the
+    /// inherited family.
+    /// </summary>
+    public class ECMDA114001001 : ECMDA1140Family
+    {
+        public override ENMeterType GetMeterType()
+        {
+            return ENMeterType.MDA114001001;
+        }
+
+        public override String Name
+        {
+            get
+            {
+                return ERMDA1120Base.MeterNameA114001001;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Meter model that maps its type and display name; all register layouts come from the
+    /// inherited family.
+    /// </summary>
+    public class ECMDA114001004 : ECMDA1140Family
+    {
+        public override ENMeterType GetMeterType()
+        {
+            return ENMeterType.MDA114001004;
+        }
+
+        public override String Name
+        {
+            get
+            {
+                return ERMDA1120Base.MeterNameA114001004;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Meter model of the 003 family that only supplies its type and display name; everything else
+    /// is inherited.
+    /// </summary>
+    public class ECMDA114003002 : ECMDA114003Family
+    {
+         public override ENMeterType GetMeterType()
+         {
+             return ENMeterType.MDA114003002;
+         }
+
+         public override String Name
+         {
+             get
+             {
+                 return ERMDA1120Base.MeterNameA114003002;
+             }
+         }
+    }
+}

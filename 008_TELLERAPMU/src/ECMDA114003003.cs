@@ -1,0 +1,23 @@
+using System;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Meter model of the 003 family that only supplies its type and display name.
+    /// </summary>
+    public class ECMDA114003003 : ECMDA114003Family
+    {
+        public override ENMeterType GetMeterType()
+        {
+            return ENMeterType.MDA114003003;
+        }
+
+        public override String Name
+        {
+            get
+            {
+                return ERMDA1120Base.MeterNameA114003003;
+            }
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using TELLERA.CommsCommon;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Code 726 is one 18 block in block mode, for both read and write. All other codes and methods
+    /// defer to ECMDAlpha.
+    /// </summary>
+    public abstract class ECMDVietnamVisionBase : ECMDAlpha
+    {
+        #region Protected Methods
+
+        protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
+        {
+            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "726")
+            {
+                return new int[] { 18 };
+            }
+            return base.DoGetReadBlockStructure(pCode, pMethod, false);
+        }
+
+        protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
+        {
+            // Reading 726 needs level 1 in block or chunk mode, though only block mode has a 726
+            // structure here.
+            if (pMethod == ENCommsMethod.COMMS_BLOCK || pMethod == ENCommsMethod.COMMS_CHUNK)
+            {
+                if (pCode == "726")
+                { return 1; }
+            }
+            return base.DoGetReadPasswordLevel(pCode, pMethod);
+        }
+
+        protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
+        {
+            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "726")
+            {
+                return new int[] { 18 };
+            }
+            return base.DoGetWriteBlockStructure(pCode, pMethod);
+        }
+
+        protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
+        {
+            // Writing 726 needs level 3 only in block mode. Chunk-mode writes take the base level.
+            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "726")
+            {
+                return 3;
+            }
+            return base.DoGetWritePasswordLevel(pCode, pMethod);
+        }
+
+        #endregion Protected Methods
+    }
+}

@@ -1,0 +1,63 @@
+using TELLERA.CommsCommon;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Only block-mode code 663 is changed here. Code 726 and everything else come from
+    /// ECMDVietnamVisionBase.
+    /// </summary>
+    public class ECMDVietnamVision : ECMDVietnamVisionBase
+    {
+        #region Public Methods
+
+        public override string Name { get { return ERMDAlpha.MeterNameVietnamVision; } }
+
+        public override ENMeterType GetMeterType()
+        {
+            return ENMeterType.VIETNAMVISION;
+        }
+
+        #endregion Public Methods
+
+        #region Protected Methods
+
+        protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
+        {
+            // A single 48 block. The 36-rate variants use 64 then 8 here, 72 in total.
+            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "663")
+            {
+                return new int[] { 48 };
+            }
+            return base.DoGetReadBlockStructure(pCode, pMethod, false);
+        }
+
+        protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
+        {
+            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "663")
+            {
+                return new int[] { 48 };
+            }
+            return base.DoGetWriteBlockStructure(pCode, pMethod);
+        }
+
+        #endregion Protected Methods
+    }
+
+    /// <summary>
+    /// Shares every block structure and password level with ECMDVietnamVision. Only the name and
+    /// meter type differ.
+    /// </summary>
+    public class ECMDVietnamVisionCTVTBug : ECMDVietnamVision
+    {
+        #region Public Methods
+
+        public override string Name { get { return ERMDAlpha.MeterNameVietnamVisionCTVTBug; } }
+
+        public override ENMeterType GetMeterType()
+        {
+            return ENMeterType.VIETNAMVISIONCTVTBUG;
+        }
+
+        #endregion Public Methods
+    }
+}

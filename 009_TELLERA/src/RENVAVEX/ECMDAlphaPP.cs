@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+
+using CommsCommon;
+
+namespace TELLERA.RENVAVEX
+{
+	//
+	//	ECMDAlphaPP
+	//
+
+	public class ECMDAlphaPP : ECMDAlphaPPAll
+	{
+		public override ENMeterType GetMeterType()
+		{
+			return ENMeterType.ALPHAPLUSPLUS;
+		}
+		
+		public override String Name
+		{
+			get
+			{
+				return ERMDAlpha.MeterNameAlphaPlusPlus;
+			}
+		}
+		
+		/// <summary>
+		/// Limits this model to NORMALREAD, overriding the two-method list it inherits. The
+		/// capacity of 2 only affects allocation.
+		/// </summary>
+		public override IList<ENCommsMethod> SupportedCommsMethods
+		{
+			get
+			{
+				return new List<ENCommsMethod>(2) { ENCommsMethod.NORMALREAD };
+			}
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using CommsCommon;
+
+namespace TELLERA.RENVAVEX
+{
+	//
+	//	ECMDAlphaPPAll
+	//
+
+	public abstract class ECMDAlphaPPAll : ECMDAlphaInpModVis32Rate
+	{
+	}
+}

@@ -1,0 +1,95 @@
+using TELLERA.Common;
+
+using TELLERA.PMU;
+using TELLERA.PMU.PlugIn.Common;
+
+namespace TELLERA.PMU
+{
+	/// <summary>
+	/// Variant 003 of the 112001 range. It also allows the current quadrant data set.
+	/// </summary>
+	internal class ECMTA112001003 : ECMTA1120Family
+	{
+		#region Construction
+
+        ///	<summary>
+        ///	Initialise a new ECMTA112001003 instance.
+        /// </summary>
+        public ECMTA112001003()
+            : base(new ECMDA112001003())
+        {
+        }
+
+        #endregion Construction
+
+        #region Overrides
+
+        /// <summary>
+        /// Returns a boolean value indicating whether or not the scheme type is compatible with the specified set type.
+        /// </summary>
+        /// <param name="pSetType">The set type to be tested for compatibility.</param>
+        /// <param name="pSchemeType">The scheme type to be tested for compatibility.</param>
+        /// <returns>True if the scheme type is compatable with the specified set type, otherwise False.</returns>
+        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType)
+        {
+            switch (pSchemeType)
+            {
+                // The polyphase and 4-wire schemes share this branch.
+                case ENSchemeType.Polyphase:
+                case ENSchemeType.SinglePhase4Wire:
+                    {
+                        switch (pSetType)
+                        {
+                            case ENPMUSetType.CurrentQuadrant:
+                                return true;
+
+                            default:
+                                break;
+                        }
+                        break;
+                    }
+
+                // The 2-wire branch repeats the list and has to be kept in step with the branch
+                // above.
+                case ENSchemeType.SinglePhase2Wire:
+                    {
+                        switch (pSetType)
+                        {
+                            case ENPMUSetType.CurrentQuadrant:
+                                return true;
+
+                            default:
+                                break;
+                        }
+                        break;
+                    }
+
+                default:
+                    break;
+            }
+
+            // Pairs not matched here are decided by the base family.
+            return base.IsCompatible(pSetType, pSchemeType);
+        }
+
+        #endregion Overrides
+
+		#region Implementation Overrides
+
+		protected override IESignOn[] CompatibleSignOns
+		{
+			// This is the sign-on triple for variant 003 of the 112001 range.
+			get { return new IESignOn[] { EGMeterType.Factory.NewSignOn("050", "003", "01") }; }
+		}
+
+		public override ulong EnabledRegisters
+		{
+			// This register mask is fixed and does not depend on any unlocked feature.
+			get { return (ulong)0x0000C07D; }
+		}
+
+		#endregion Implementation Overrides
+	
+	} // ECMTA112001003 Class
+
+} // TELLERA.PMU Namespace

@@ -1,0 +1,92 @@
+using TELLERA.Common;
+
+using TELLERA.PMU;
+using TELLERA.PMU.PlugIn.Common;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Variant 003 of the 112002 range. It also allows the current quadrant data set.
+    /// </summary>
+    internal class ECMTA112002003 : ECMTA112002Family
+    {
+        #region Construction
+
+        public ECMTA112002003()
+            : base(new ECMDA112002003())
+        {
+        }
+
+        #endregion Construction
+
+        #region Overrides
+
+        /// <summary>
+        /// Returns a boolean value indicating whether or not the scheme type is compatible with the specified set type.
+        /// </summary>
+        /// <param name="pSetType">The set type to be tested for compatibility.</param>
+        /// <param name="pSchemeType">The scheme type to be tested for compatibility.</param>
+        /// <returns>True if the scheme type is compatable with the specified set type, otherwise False.</returns>
+        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType)
+        {
+            switch (pSchemeType)
+            {
+                // The polyphase and 4-wire schemes share this branch.
+                case ENSchemeType.Polyphase:
+                case ENSchemeType.SinglePhase4Wire:
+                    {
+                        switch (pSetType)
+                        {
+                            case ENPMUSetType.CurrentQuadrant:
+                                return true;
+
+                            default:
+                                break;
+                        }
+                        break;
+                    }
+
+                // The 2-wire branch repeats the list and has to stay in step with the branch
+                // above.
+                case ENSchemeType.SinglePhase2Wire:
+                    {
+                        switch (pSetType)
+                        {
+                            case ENPMUSetType.CurrentQuadrant:
+                                return true;
+
+                            default:
+                                break;
+                        }
+                        break;
+                    }
+
+                default:
+                    break;
+            }
+
+            // Pairs not matched here are decided by the family rule.
+            return base.IsCompatible(pSetType, pSchemeType);
+        }
+
+        #endregion Overrides
+
+        #region Implementation Overrides
+
+        protected override IESignOn[] CompatibleSignOns
+        {
+            // This is the sign-on triple for variant 003 of the 112002 range.
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn("050", "003", "02") }; }
+        }
+
+        public override ulong EnabledRegisters
+        {
+            // This register mask is constant, with no upgrade bits.
+            get { return (ulong)0x0000C07D; }
+        }
+
+        #endregion Implementation Overrides
+
+    } // ECMTA112002003 Class
+
+} // TELLERA.PMU Namespace

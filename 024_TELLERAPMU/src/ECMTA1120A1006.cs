@@ -1,0 +1,33 @@
+using TELLERA.AppFwk;
+using TELLERA.CommsCommon;
+using TELLERA.PMU.CommsCommon;
+
+namespace TELLERA.PMU
+{
+    internal class ECMTA1120A1006 : ECMTA1120VFamily
+    {
+        public ECMTA1120A1006()
+            : base(new ECMDA1120A1006())
+        {
+        }
+
+        /// <summary>
+        /// Adds TariffRate3 and TariffRate4 for Rate, Tariff and Timeswitch schemes; every other
+        /// combination falls through to the family rules.
+        /// </summary>
+        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Rate:case ENSchemeType.Tariff:
+                        switch (pSetType) {case ENPMUSetType.TariffRate3:case ENPMUSetType.TariffRate4: return true;}
+                        break;
+                    case ENSchemeType.Timeswitch:
+                        switch (pSetType) {case ENPMUSetType.TariffRate3:case ENPMUSetType.TariffRate4: return true;}
+                        break;}
+            return base.IsCompatible(pSetType, pSchemeType); }
+
+        protected override IESignOn[] CompatibleSignOns => new IESignOn[] { EGMeterType.Factory.NewSignOn("050", "006", "A1") };
+
+        /// <summary>
+        /// 0xC0C3 sets bits 0, 1, 6, 7, 14 and 15.
+        /// </summary>
+        public override ulong EnabledRegisters => 0xC0C3;
+    }
+}

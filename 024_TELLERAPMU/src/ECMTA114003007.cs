@@ -1,0 +1,32 @@
+using TELLERA.AppFwk;
+using TELLERA.CommsCommon;
+using TELLERA.PMU.CommsCommon;
+
+namespace TELLERA.PMU
+{
+    internal class ECMTA114003007 : ECMTA114003Family
+    {
+        public ECMTA114003007()
+            : base(new ECMDA114003007())
+        {
+        }
+
+        /// <summary>
+        /// Adds TariffRate3 and TariffRate4 in the same way as the 003006 model.
+        /// </summary>
+        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Rate:case ENSchemeType.Tariff:
+                        switch (pSetType) {case ENPMUSetType.TariffRate3:case ENPMUSetType.TariffRate4: return true;}
+                        break;
+                    case ENSchemeType.Timeswitch:
+                        switch (pSetType) {case ENPMUSetType.TariffRate3:case ENPMUSetType.TariffRate4: return true;}
+                        break;}
+            return base.IsCompatible(pSetType, pSchemeType); }
+
+        protected override IESignOn[] CompatibleSignOns => new IESignOn[] { EGMeterType.Factory.NewSignOn("051", "007", "03") };
+
+        /// <summary>
+        /// 0xC0FF sets bits 0 to 7 plus bits 14 and 15.
+        /// </summary>
+        public override ulong EnabledRegisters => 0xC0FF;
+    }
+}

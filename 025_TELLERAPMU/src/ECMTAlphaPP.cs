@@ -1,0 +1,109 @@
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Meter type for ECMDAlphaPP. Its feature masks and set handling start from ECMTAlphaPPAll.
+    /// </summary>
+    internal class ECMTAlphaPP : ECMTAlphaPPAll
+    {
+        #region Constructors
+        public ECMTAlphaPP()
+            : base(new ECMDAlphaPP())
+        {
+        }
+        #endregion
+        #region Protected Methods
+        /// <summary>
+        /// The base masks are set first and are then narrowed to the alarms and display error flags
+        /// listed below.
+        /// </summary>
+        protected override void InitialiseFeatureMasks()
+        {
+            base.InitialiseFeatureMasks();
+            SetFeatureMask(ENMaskedFeature.RelayAlarm, GetRelayMeterAlarmMask(
+                ENRelayMeterAlarm.NeutralLatchOpen,
+                ENRelayMeterAlarm.ReverseCurrentFlow,
+                ENRelayMeterAlarm.SwitchCoverRemoved,
+                ENRelayMeterAlarm.LinkFailure,
+                ENRelayMeterAlarm.LoadConnectVoltageThresholdExceeded,
+                ENRelayMeterAlarm.LowVoltagePhaseA,
+                ENRelayMeterAlarm.LowVoltagePhaseC,
+                ENRelayMeterAlarm.ExtendedPowerDown));
+            SetFeatureMask(ENMaskedFeature.DisplayOptions, GetDisplayErrorFlagMask(ENDisplayErrorFlag.NeutralLatchOpen,
+                ENDisplayErrorFlag.ReverseCurrentFlow,
+                ENDisplayErrorFlag.SwitchCoverRemoved,
+                ENDisplayErrorFlag.LinkFailure));
+        }
+        #endregion
+        #region Overrides
+
+        /// <summary>
+        /// Adds ChannelReadings for the Multiple and PerItem schemes and ProfileData for the
+        /// ProfileData scheme. Everything else is decided by the base.
+        /// </summary>
+        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType)
+        {
+            switch (pSchemeType)
+            {
+                case ENSchemeType.Multiple:
+                case ENSchemeType.PerItem:
+                    switch (pSetType)
+                    {
+                        case ENPMUSetType.ChannelReadings:
+
+                            return true;
+                    }
+                    break;
+
+                case ENSchemeType.ProfileData:
+                    switch (pSetType)
+                    {
+                        case ENPMUSetType.ProfileData:
+
+                            return true;
+                    }
+                    break;
+                default:
+                    break;
+            }
+            return base.IsCompatible(pSetType, pSchemeType);
+
+        }
+        /// <summary>
+        /// Codes "010"/"020" match only third-field values "01", "02" and "03". The other three
+        /// codes accept any value.
+        /// </summary>
+        protected override IESignOn[] CompatibleSignOns
+        {
+            get
+            {
+                return new IESignOn[]
+                {
+                   EGMeterType.Factory.NewSignOn("010","010","*"),
+                   EGMeterType.Factory.NewSignOn("010","012","*"),
+                   EGMeterType.Factory.NewSignOn("010","017","*"),
+                   EGMeterType.Factory.NewSignOn("010","020","01"),
+                   EGMeterType.Factory.NewSignOn("010","020","02"),
+                   EGMeterType.Factory.NewSignOn("010","020","03"),
+
+                };
+            }
+        }
+        /// <summary>
+        /// Over IRDA the firmware version gives an ERROR mapping, and it is not read through that
+        /// method.
+        /// </summary>
+        protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
+        {
+            if (pMethod == ENCommsMethod.IRDA)
+            {
+                switch (pItemType)
+                {
+                    case ENPMUItemType.FirmwareVersion:
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                }
+            }
+            return base.DoGetDataMapping(pItemType, pIndices, pMethod);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,392 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace libCosemClientDotNet
+{
+    /// <summary>
+    /// Creates the authentication wrapper that matches an AuthType. The factory holds no native
+    /// resources, so its Dispose has nothing to release.
+    /// </summary>
+    public class AuthFactory : IDisposable
+    {
+        public AuthFactory()
+        {
+
+        }
+
+        /// <summary>
+        /// Returns null for any AuthType outside the five handled cases, so callers must check the
+        /// result before using it. Each wrapper starts with all of its native pointers null; no
+        /// native instance is created here.
+        /// </summary>
+        public IAuth MakeAuth(AuthType type)
+        {
+            IAuth result;
+
+            switch (type)
+            {
+                case AuthType.LowestLevel:
+                    result = new AuthLowestLevel();
+                    break;
+                case AuthType.LowLevel:
+                    result = new AuthLowLevel();
+                    break;
+                // All three challenge-based types share one wrapper class. The wrapper keeps the
+                // type so it can pick the matching native instance later.
+                case AuthType.HighLevelMd5:
+                case AuthType.HighLevelSha1:
+                case AuthType.HighLevelGmac:
+                    result = new AuthHighLevel(type);
+                    break;
+                default:
+                    result = null;
+                    break;
+            }
+
+            return result;
+        }
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+        }
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+
+
+
+    }
+
+
+    /// <summary>
+    /// Wrapper for the lowest authentication level. It owns three native allocations, and Cleanup
+    /// frees each one with its own routine.
+    /// </summary>
+    internal class AuthLowestLevel : IAuth
+    {
+        private unsafe CosemClient.CAuth_LowestLevel* pAuth_LowestLevel;
+        private unsafe CosemClient.CAuth_LowestLevel.TParameters* pAuth_LowestLevelParams;
+        private unsafe sbyte* pTraceName;
+
+        public unsafe AuthLowestLevel()
+        {
+
+            this.pAuth_LowestLevel = null;
+            this.pAuth_LowestLevelParams = null;
+            this.pTraceName = null;
+        }
+
+        private void OnDispose()
+        {
+            this.Cleanup();
+        }
+
+        private void OnFinalize()
+        {
+            this.Cleanup();
+        }
+
+        public virtual AuthType GetType()
+        {
+            return AuthType.LowestLevel;
+        }
+
+        /// <summary>
+        /// Returns the raw native pointer. It is null until a native instance is set and null again
+        /// after Cleanup. Do not keep it past Dispose.
+        /// </summary>
+        public virtual unsafe void* GetManagedAuth()
+        {
+            return (void*)this.pAuth_LowestLevel;
+        }
+
+        /// <summary>
+        /// Each pointer is freed through its own release call and then set to null. A second
+        /// Cleanup, or a second Dispose, therefore frees nothing twice. Keep this release-then-null
+        /// pairing when adding fields.
+        /// </summary>
+        protected virtual unsafe void Cleanup()
+        {
+            CosemClient.CAuth_LowestLevel* ptr = this.pAuth_LowestLevel;
+            bool flag = ptr != null;
+            if (flag)
+            {
+                Module1.Release_Auth_LowestLevel_Instance(ptr);
+                this.pAuth_LowestLevel = null;
+            }
+            CosemClient.CAuth_LowestLevel.TParameters* ptr2 = this.pAuth_LowestLevelParams;
+            bool flag2 = ptr2 != null;
+            if (flag2)
+            {
+                Module1.delete((void*)ptr2);
+                this.pAuth_LowestLevelParams = null;
+            }
+            sbyte* ptr3 = this.pTraceName;
+            bool flag3 = ptr3 != null;
+            if (flag3)
+            {
+                MarshallUtils.DisposeOfCharPointer(ptr3);
+                this.pTraceName = null;
+            }
+        }
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                OnDispose();
+                return;
+            }
+            OnFinalize();
+        }
+        public void Dispose()
+        {
+
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+    }
+
+
+    /// <summary>
+    /// Wrapper for the challenge-based levels. mType selects the native getter in GetInstance. The
+    /// secret and the client-to-server challenge are native strings owned and freed here.
+    /// </summary>
+    internal class AuthHighLevel : IAuth
+    {
+        private AuthType mType;
+        private unsafe CosemClient.CAuth_HighLevel* pAuth_HighLevel;
+        private unsafe CosemClient.CAuth_HighLevel.TParameters* pAuth_HighLevelParams;
+        private unsafe sbyte* pAuth_Secret;
+        private unsafe sbyte* pAuth_ClientToServerChallenge;
+        private unsafe sbyte* pTraceName;
+
+        public unsafe AuthHighLevel(AuthType type)
+        {
+            this.mType = type;
+            this.pAuth_HighLevel = null;
+            this.pAuth_HighLevelParams = null;
+            this.pAuth_Secret = null;
+            this.pAuth_ClientToServerChallenge = null;
+            this.pTraceName = null;
+        }
+
+        private void OnDispose()
+        {
+            this.Cleanup();
+        }
+
+        private void OnFinalize()
+        {
+            this.Cleanup();
+        }
+
+        public virtual AuthType GetType()
+        {
+            return this.mType;
+        }
+
+        public virtual unsafe void* GetManagedAuth()
+        {
+            return (void*)this.pAuth_HighLevel;
+        }
+
+        protected virtual unsafe void Cleanup()
+        {
+            CosemClient.CAuth_HighLevel* ptr = this.pAuth_HighLevel;
+            bool flag = ptr != null;
+            if (flag)
+            {
+                // Whichever of the three types created the instance, it is released through the
+                // one shared high-level routine.
+                AuthType authType = this.mType;
+                switch (authType)
+                {
+                    case AuthType.HighLevelMd5:
+                    case AuthType.HighLevelSha1:
+                    case AuthType.HighLevelGmac:
+                        Module1.Release_Auth_HighLevel_Instance(ptr);
+                        break;
+                }
+                this.pAuth_HighLevel = null;
+            }
+            CosemClient.CAuth_HighLevel.TParameters* ptr2 = this.pAuth_HighLevelParams;
+            bool flag2 = ptr2 != null;
+            if (flag2)
+            {
+                Module1.delete((void*)ptr2);
+                this.pAuth_HighLevelParams = null;
+            }
+            sbyte* ptr3 = this.pAuth_Secret;
+            bool flag3 = ptr3 != null;
+            if (flag3)
+            {
+                MarshallUtils.DisposeOfCharPointer(ptr3);
+                this.pAuth_Secret = null;
+            }
+            sbyte* ptr4 = this.pAuth_ClientToServerChallenge;
+            bool flag4 = ptr4 != null;
+            if (flag4)
+            {
+                MarshallUtils.DisposeOfCharPointer(ptr4);
+                this.pAuth_ClientToServerChallenge = null;
+            }
+            sbyte* ptr5 = this.pTraceName;
+            bool flag5 = ptr5 != null;
+            if (flag5)
+            {
+                MarshallUtils.DisposeOfCharPointer(ptr5);
+                this.pTraceName = null;
+            }
+        }
+        /// <summary>
+        /// Picks the native getter for mType and passes the trace name, which may still be null.
+        /// Any other type throws InvalidOperationException, whereas ReleaseInstance does nothing
+        /// for such a type.
+        /// </summary>
+        private unsafe CosemClient.CAuth_HighLevel* GetInstance()
+        {
+            AuthType authType = this.mType;
+            switch (authType)
+            {
+                case AuthType.HighLevelMd5:
+                    return Module1.Get_Auth_HighLevel_Md5_Instance(this.pTraceName);
+                case AuthType.HighLevelSha1:
+                    return Module1.Get_Auth_HighLevel_Sha1_Instance(this.pTraceName);
+                case AuthType.HighLevelGmac:
+                    return Module1.Get_Auth_HighLevel_Gmac_Instance(this.pTraceName);
+            }
+            throw new InvalidOperationException("Bad AuthHighLevel type!");
+        }
+        /// <summary>
+        /// This leaves pAuth_HighLevel set. Clear the field after calling it, otherwise Cleanup
+        /// will release the same instance again.
+        /// </summary>
+        private unsafe void ReleaseInstance()
+        {
+            AuthType authType = this.mType;
+            switch (authType)
+            {
+                case AuthType.HighLevelMd5:
+                case AuthType.HighLevelSha1:
+                case AuthType.HighLevelGmac:
+                    Module1.Release_Auth_HighLevel_Instance(this.pAuth_HighLevel);
+                    return;
+                default:
+                    return;
+            }
+        }
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                OnDispose();
+                return;
+            }
+            OnFinalize();
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+    }
+
+
+
+    /// <summary>
+    /// Wrapper for password authentication. Cleanup frees the password, held as a native char
+    /// string, together with the instance, the parameters and the trace name.
+    /// </summary>
+    internal class AuthLowLevel : IAuth
+    {
+        private unsafe CosemClient.CAuth_LowLevel* pAuth_LowLevel;
+        private unsafe CosemClient.CAuth_LowLevel.TParameters* pAuth_LowLevelParams;
+        private unsafe sbyte* pAuth_Password;
+        private unsafe sbyte* pTraceName;
+
+        public unsafe AuthLowLevel()
+        {
+            this.pAuth_LowLevel = null;
+            this.pAuth_LowLevelParams = null;
+            this.pAuth_Password = null;
+            this.pTraceName = null;
+        }
+
+        private void OnDispose()
+        {
+            this.Cleanup();
+        }
+
+        private void OnFinalize()
+        {
+            this.Cleanup();
+        }
+
+        public virtual AuthType GetType()
+        {
+            return AuthType.LowLevel;
+        }
+
+        public virtual unsafe void* GetManagedAuth()
+        {
+            return (void*)this.pAuth_LowLevel;
+        }
+
+        protected virtual unsafe void Cleanup()
+        {
+            CosemClient.CAuth_LowLevel* ptr = this.pAuth_LowLevel;
+            bool flag = ptr != null;
+            if (flag)
+            {
+                Module1.Release_Auth_LowLevel_Instance(ptr);
+                this.pAuth_LowLevel = null;
+            }
+            CosemClient.CAuth_LowLevel.TParameters* ptr2 = this.pAuth_LowLevelParams;
+            bool flag2 = ptr2 != null;
+            if (flag2)
+            {
+                Module1.delete((void*)ptr2);
+                this.pAuth_LowLevelParams = null;
+            }
+            sbyte* ptr3 = this.pAuth_Password;
+            bool flag3 = ptr3 != null;
+            if (flag3)
+            {
+                MarshallUtils.DisposeOfCharPointer(ptr3);
+                this.pAuth_Password = null;
+            }
+            sbyte* ptr4 = this.pTraceName;
+            bool flag4 = ptr4 != null;
+            if (flag4)
+            {
+                MarshallUtils.DisposeOfCharPointer(ptr4);
+                this.pTraceName = null;
+            }
+        }
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                OnDispose();
+                return;
+            }
+            OnFinalize();
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+    }
+
+    
+}

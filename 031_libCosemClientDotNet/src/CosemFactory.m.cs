@@ -1,0 +1,31 @@
+using System;
+
+namespace libCosemClientDotNet
+{
+	public class CosemFactory : IDisposable
+	{
+		public CosemFactory()
+		{
+		}
+		
+		/// <summary>
+		/// Each call makes a new session that the caller owns. The factory keeps no reference to
+		/// it.
+		/// </summary>
+		public ICosem MakeCosem()
+		{
+			ICosem pCosem = (ICosem) new Cosem();
+			return pCosem;
+		}
+		
+		protected virtual void Dispose(bool n)
+		{
+		}
+		
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

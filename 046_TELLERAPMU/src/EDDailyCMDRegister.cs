@@ -1,0 +1,33 @@
+using TELLERA.AppFwk;
+
+namespace TELLERA.PMU
+{
+    internal class EDDailyCMDRegister : ECDBTable
+    {
+        /// <summary>
+        /// One row per page, daily set and CMD index holds the register value and its source.
+        /// </summary>
+        internal const string TABLE_NAME = "DailyBillingCMDRegister";
+        internal const string CMD_REGISTER_ID = "CMDRegisterID";
+        internal const string PAGE_ID = "PageID";
+        internal const string DAILY_BILLING_SET_NUMBER = "DailyBillingSetNumber";
+        internal const string INDEX_NUMBER = "IndexNumber";
+        internal const string REGISTER_VALUE = "RegisterValue";
+        internal const string REGISTER_SOURCE = "RegisterSource";
+
+        public EDDailyCMDRegister() :
+            base(TABLE_NAME, true, SCHEMA_REV, ENDBTableState.dbtsUsed,
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CMD_REGISTER_ID, ENDBDataType.ddtInteger, true),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.ddtInteger),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_SET_NUMBER, ENDBDataType.ddtInteger),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.ddtInteger),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.ddtUInteger),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_SOURCE, ENDBDataType.ddtInteger))
+        { }
+        protected override void CreateIndices(IEDBConnection pDB)
+        {
+            // Loading always filters on the page ID, which this index supports.
+            pDB.CreateIndex(TABLE_NAME, new string[] { PAGE_ID });
+        }
+    }
+}

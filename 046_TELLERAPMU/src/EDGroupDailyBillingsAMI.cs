@@ -1,0 +1,16 @@
+using TELLERA.AppFwk;
+
+namespace TELLERA.PMU
+{
+    internal class EDGroupDailyBillingsAMI : EDGroupBase
+    {
+        /// <summary>
+        /// Name under which the group's data is registered.
+        /// </summary>
+        internal const string TABLE_NAME = "DailyBillingsAMI";
+
+        public EDGroupDailyBillingsAMI() :
+            base(TABLE_NAME, SCHEMA_REV, ENDBTableState.dbtsUsed, null)
+        { }
+    }
+}

@@ -1,0 +1,239 @@
+using System.Collections.Generic;
+using TELLERA.AppFwk;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Page plug-in for meter hardware: registers four hardware tables and upgrades their old-style
+    /// schema one version per call, up to version 8.
+    /// </summary>
+    [ECPagePlugInAttribute]
+    class ECHardwarePagePlugIn : IEPagePlugIn
+    {
+        #region Private Attributes
+
+        /// <summary>
+        /// Must equal the highest case handled in UpgradeOldStyleSchemaTo; adding a schema step
+        /// means adding a case and raising this to match.
+        /// </summary>
+        const int DB_VERSION_REQUIRED = 8;
+
+        #endregion
+
+        #region Public Methods
+
+        /// <summary>
+        /// Each call builds a new page bound to the given connection, with this plug-in passed
+        /// along as its owner.
+        /// </summary>
+        public IEPage GetPage(IEDBConnection pDB)
+        {
+            return new ECHardwarePage(pDB, this);
+        }
+
+        /// <summary>
+        /// Registers one table object per hardware family; the table names they map to are the ones
+        /// created in the upgrade steps below.
+        /// </summary>
+        public void RegisterDBTables()
+        {
+            EGDatabase.RegisterDBTable(new EDGroupA10XCHardware());
+            EGDatabase.RegisterDBTable(new EDGroupHardwareA1120());
+            EGDatabase.RegisterDBTable(new EDGroupHardwareA1700());
+            EGDatabase.RegisterDBTable(new EDGroupHardwareAMI());
+        }
+
+        /// <summary>
+        /// Applies only the single step that brings the schema to pVersionRequired, so the caller
+        /// must invoke it once per version in ascending order; later cases alter tables that
+        /// earlier cases create.
+        /// </summary>
+        public void UpgradeOldStyleSchemaTo(IEDBConnection pDB, int pVersionRequired)
+        {
+            // Any version outside 1 to 8 falls through to default and changes nothing.
+            switch (pVersionRequired)
+            {
+                // Version 1 creates the A10XC table; GroupID is the only column built with true as
+                // its first flag.
+                case 1:
+                    pDB.CreateTable("A10XCHardware", new List<IEDBColumn> {
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "GroupID", ENDBDataType.INTEGER_TYPE, true, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "PageID", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "IsIncluded", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "A10XCNumberOfRates", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "ExportMeter", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Hardware115V", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "ReactiveMeter", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "ReferenceFrequency", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "FLAGPortBaudRate", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "FastTurnRoundEnable", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register2AddActiveQ1Q4", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register2AddActiveQ2Q3", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register2AddReactiveQ1", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register2AddReactiveQ2", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register2AddReactiveQ3", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register2AddReactiveQ4", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register2SubtractReactiveQ2", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register2SubtractReactiveQ4", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register3AddActiveQ1Q4", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register3AddActiveQ2Q3", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register3AddReactiveQ1", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register3AddReactiveQ2", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register3AddReactiveQ3", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register3AddReactiveQ4", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register3SubtractReactiveQ2", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Register3SubtractReactiveQ4", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "Packet709001", ENDBDataType.CHAR_TYPE, 70, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "ModelCode", ENDBDataType.CHAR_TYPE, 16, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "FirmwareBuild", ENDBDataType.CHAR_TYPE, 9, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "IrDAPortBaudRate", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("A10XCHardware", "DisableIrDAPort", ENDBDataType.CHAR_TYPE, 1, false, false)
+                    });
+                    break;
+                // Version 2 creates both the A1120 and the AMI tables in one step, so both must be
+                // absent beforehand.
+                case 2:
+                    pDB.CreateTable("GroupHardwareA1120", new List<IEDBColumn> {
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "GroupID", ENDBDataType.INTEGER_TYPE, true, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "PageID", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "IsIncluded", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "SignOn", ENDBDataType.CHAR_TYPE, 10, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "MeterEquation", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "MeterOptionsFlags", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "ModelCode", ENDBDataType.CHAR_TYPE, 16, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "PCBID", ENDBDataType.CHAR_TYPE, 16, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "InServiceTime", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "PowerDownTime", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "TimeSinceLastPowerUp", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "Battery1Capacity", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "Battery1TimeRemaining", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "Battery1PowerDownTime", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "FirmwareBuild", ENDBDataType.CHAR_TYPE, 12, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "LPChannelConfig", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "DemandPeriod", ENDBDataType.INTEGER_TYPE, false, false)
+                    });
+
+                    pDB.CreateTable("GroupHardwareAMI", new List<IEDBColumn> {
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "GroupID", ENDBDataType.INTEGER_TYPE, true, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "PageID", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "IsIncluded", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "SignOn", ENDBDataType.CHAR_TYPE, 10, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "ModelCode", ENDBDataType.CHAR_TYPE, 16, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "PCBID", ENDBDataType.CHAR_TYPE, 16, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "TimeSinceLastPowerUp", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "InServiceTime", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "PowerDownTime", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "BatteryLifeRemaining", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "FirmwareBuild", ENDBDataType.CHAR_TYPE, 12, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "LPChannelConfig", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "DemandPeriod", ENDBDataType.INTEGER_TYPE, false, false),
+                    });
+                    break;
+                // Version 3 reshapes the AMI table: the two load-profile columns from version 2
+                // are dropped before new ones are added after FirmwareBuild.
+                case 3:
+                    pDB.DropColumn("GroupHardwareAMI", "LPChannelConfig");
+                    pDB.DropColumn("GroupHardwareAMI", "DemandPeriod");
+
+                    // insert after FirmwareBuild
+                    List<IEDBColumn> newColumns = new List<IEDBColumn>{
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "CEVersion", ENDBDataType.CHAR_TYPE, 12, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "WANSignalStrength", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "HANSignalStrength", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "LoadProfileNumberofDays", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "InstrumentationProfileNumberofDays", ENDBDataType.INTEGER_TYPE, false, false),
+                    };
+                    // The third argument names the existing column the new ones follow, so
+                    // FirmwareBuild must still exist when this runs.
+                    pDB.AddColumns("GroupHardwareAMI", newColumns, "FirmwareBuild");
+                    break;
+                // Reuses the list variable declared in case 3; the scope spans the whole switch.
+                case 4:
+                    // insert after DemandPeriod
+                    newColumns = new List<IEDBColumn>{
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "LoadProfileNumberofDays", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "InstrumentationProfileNumberofDays", ENDBDataType.INTEGER_TYPE, false, false),
+                    };
+                    // Relies on DemandPeriod still existing in the A1120 table, since only the AMI
+                    // table lost it in version 3.
+                    pDB.AddColumns("GroupHardwareA1120", newColumns, "DemandPeriod");
+                    break;
+                // Anchors on InstrumentationProfileNumberofDays, which version 4 adds, so this
+                // step cannot run before version 4.
+                case 5:
+                    newColumns = new List<IEDBColumn>{
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "WANSignalStrength", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareA1120", "HANSignalStrength", ENDBDataType.INTEGER_TYPE, false, false),
+                    };
+                    pDB.AddColumns("GroupHardwareA1120", newColumns, "InstrumentationProfileNumberofDays");
+                    break;
+                // Version 6 creates the A1700 table; SignOn, ModelCode and PCBBarCode start at 10,
+                // 16 and 16 characters and are widened in version 8.
+                case 6:
+                    pDB.CreateTable("HardwareA1700", new List<IEDBColumn> {
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "GroupID", ENDBDataType.INTEGER_TYPE, true, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "PageID", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "IsIncluded", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "SignOn", ENDBDataType.CHAR_TYPE, 10, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "FirmwareBuild", ENDBDataType.CHAR_TYPE, 34, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "ModelCode", ENDBDataType.CHAR_TYPE, 16, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "ManufacturingPersonality", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "IsLoadProfileUnlimited", ENDBDataType.CHAR_TYPE, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "ConnectionModel", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "RelaysFitted", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "InputModule", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "LoadProfileNumberofDays", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "InstrumentationProfileNumberofDays", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "PCBBarCode", ENDBDataType.CHAR_TYPE, 16, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "BatteryInstallDate", ENDBDataType.DATE_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "BatteryExpectedSupportLife", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "BatteryExpectedShelfLife", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "GMESerialNumber", ENDBDataType.CHAR_TYPE, 8, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "GMEManufacturerID", ENDBDataType.CHAR_TYPE, 9, false, false)
+                    });
+                    break;
+                // Anchors on InstrumentationProfileNumberofDays, which version 3 added to the AMI
+                // table.
+                case 7:
+                    // insert after InstrumentationProfileNumberofDays
+                    newColumns = new List<IEDBColumn>{
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "SystemRating", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "Un", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "Ib", ENDBDataType.INTEGER_TYPE, false, false),
+                        EGFwk.Factory.NewDBColumn("GroupHardwareAMI", "Imax", ENDBDataType.INTEGER_TYPE, false, false),
+                    };
+                    pDB.AddColumns("GroupHardwareAMI", newColumns, "InstrumentationProfileNumberofDays");
+                    break;
+                // Widens three A1700 columns to 16, 32 and 32 characters; their full definitions
+                // are restated because AlterColumns receives whole column descriptions.
+                case 8:
+                    pDB.AlterColumns("HardwareA1700", new List<IEDBColumn> {
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "SignOn", ENDBDataType.CHAR_TYPE, 16, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "ModelCode", ENDBDataType.CHAR_TYPE, 32, false, false),
+                        EGFwk.Factory.NewDBColumn("HardwareA1700", "PCBBarCode", ENDBDataType.CHAR_TYPE, 32, false, false)
+                    });
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        #endregion
+
+        #region Public Properties
+
+        /// <summary>
+        /// The page name comes from the localised hardware string table.
+        /// </summary>
+        public string Name { get { return ELHardware.PageName; } }
+
+        public ENPageType PageType { get { return ENPageType.ET_ADVANCED_HARDWARE_PAGE; } }
+
+        /// <summary>
+        /// Reports the version that UpgradeOldStyleSchemaTo can bring the schema to.
+        /// </summary>
+        public int RequiredOldStyleSchemaVersion { get { return DB_VERSION_REQUIRED; } }
+
+        #endregion
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using TELLERA.AppFwk;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Table for main cover events, using only the common log event columns.
+    /// </summary>
+    public class EDHistMainCoverEvent : EDHistLogEventBase
+    {
+        internal const string TABLE_NAME = "HistMainCoverEvent";
+
+        public EDHistMainCoverEvent()
+            : base(TABLE_NAME, 1, ENDBTableState.Startup, null) { }
+
+        /// <summary>
+        /// Imports one main cover event from the older version.
+        /// </summary>
+        public static void ImportFromV2(IEDBConnection pDB, int pPageID, int pHistSet, int pIndex, DateTime pTimestamp)
+        {
+            EDHistLogEventBase.ImportFromV2(pDB, TABLE_NAME, pPageID, pHistSet, pIndex, pTimestamp);
+        }
+    }
+}

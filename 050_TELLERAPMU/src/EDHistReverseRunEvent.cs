@@ -1,0 +1,40 @@
+using System;
+using TELLERA.AppFwk;
+
+namespace TELLERA.PMU
+{
+   /// <summary>
+   /// PMU Historical Security Reverse Run Event DB Utility Class
+   /// </summary>
+   public class EDHistReverseRunEvent : EDHistLogEventBase
+   {
+      #region Types, Constants and Class Variables
+      /// <summary>
+      /// The event class and the list pass this name as a literal, so a rename here must change all
+      /// three places.
+      /// </summary>
+      internal const string TABLE_NAME = "HistReverseRunEvent";
+      #endregion Types
+
+      #region Constructors, Initializers
+      /// <summary>
+      /// <c>EDHistReverseRunEvent</c> constructor.
+      /// </summary>
+      public EDHistReverseRunEvent()
+         : base(TABLE_NAME, 1, ENDBTableState.Final)
+      {
+      }
+      #endregion Constructors
+
+      #region Database Import Methods
+      /// <summary>
+      /// Imports one older-version reverse rotation record. It has no source byte, because this
+      /// table keeps only the timestamp with the page, set and index.
+      /// </summary>
+      public static void ImportFromV2(IEDBConnection pDB, int pPageID, int pHistSet, int pIndex, DateTime pTimestamp)
+      {
+         ImportFromV2(pDB, TABLE_NAME, pPageID, pHistSet, pIndex, pTimestamp);
+      }
+      #endregion Database Import Methods
+   }
+}

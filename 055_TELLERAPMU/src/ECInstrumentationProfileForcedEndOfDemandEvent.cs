@@ -1,0 +1,13 @@
+using TELLERA.Core;
+using TELLERA.IEDFunctionRes;
+using TELLERA.AppFwk;
+using TELLERA.Gen;
+
+namespace TELLERA.PMU {
+    /// <summary>
+    /// Adds nothing to the base event; only its type tells it apart.
+    /// </summary>
+    internal class ECInstrumentationProfileForcedEndOfDemandEvent : ECInstrumentationProfileEvent {
+        public ECInstrumentationProfileForcedEndOfDemandEvent() : base() { }
+    }
+}

@@ -1,0 +1,38 @@
+#region Using Directives
+
+using System;
+
+using TELLERA.Base;
+using TELLERA.PMU.Base;
+
+#endregion
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Model that differs from its family only in sign-on, register set and name.
+    /// </summary>
+    internal class ECMTA114003001 : ECMTA114003Family
+    {
+        public override ENMeterType GetMeterType()
+        {
+            return ENMeterType.C114003;
+        }
+
+        protected override IESignOn[] CompatibleSignOns
+        {
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn("051", "001", "03") }; }
+        }
+
+        public override UInt64 EnabledRegisters
+        {
+            // Uses a register constant shared with ECMTA114004001.
+            get { return ELMeterTypeCommon.C114001EnabledRegisters; }
+        }
+
+        public override String Name
+        {
+            get { return ELMeterTypeCommon.MeterNameA114003001; }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace TELLERA.PMU
+	{
+	/// <summary>
+	/// Recognised by sign-on "051"/"002"/"03".
+	/// </summary>
+	class ECMTA114003002 : ECMTA114003Family
+		{
+		public override ENMeterType GetMeterType()
+			{
+			return ENMeterType.A114003002;
+			}
+
+		protected override IESignOn[] CompatibleSignOns
+			{
+			get
+				{
+				return new IESignOn[] { EGMeterType.Factory.NewSignOn("051", "002", "03") };
+				}
+			}
+
+		public override ulong EnabledRegisters
+			{
+			get
+				{
+				// All cumulative MD flags plus the active import maximum demand flag only.
+				return EGPMURegisters.AllCumulativeMD + EGPMURegisters.MaximumDemandActiveImport;
+				}
+			}
+
+		public override string Name
+			{
+			get
+				{
+				return ELMeterTypeCommon.MeterNameA114003002;
+				}
+			}
+		}
+	}

@@ -1,0 +1,26 @@
+#region Using Directives
+
+using TELLERA.AppFwk;
+
+#endregion
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Every page element must agree across its three methods. Parse returns a character offset
+    /// into the hex text, while UpdateAddress returns a byte address, so one byte moves Parse by
+    /// two.
+    /// </summary>
+    internal abstract class ECA1700PageElementBase : ECBase, IEA1700PageElement
+    {
+        #region Methods
+
+        public abstract ushort Parse(IEA1700DisplayItem pDisplayItem, string pData, ushort pOffset, 
+            IEA1700UserMessageTextList pMessages);
+        public abstract ushort UpdateAddress(ushort pOffset, IEA1700DisplayItem pDisplayItem, 
+            IEA1700UserMessageTextList pUserMessages);
+        public abstract string AsMeterData(IEA1700DisplayItem pDisplayItem, IEA1700UserMessageTextList pUserMessages);
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace TELLERA.PMU
+{
+    public enum ENCommsServer
+    {
+        CommsApp,
+        CHIRPS,
+        CommandFile,
+        DLMSComms
+    }
+}

@@ -1,0 +1,8 @@
+namespace TELLERA.PMU
+{
+    public enum ENConditionOperator
+    {
+        Equal       = 0,
+        NotEqual    = 1
+    }
+}

@@ -1,0 +1,13 @@
+namespace TELLERA.PMU
+{
+	/// <summary>
+	/// Exposes the conditions attached to an item.
+	/// </summary>
+	public interface IEPMUConditionalItemBase
+	{
+		IEPMUItemConditionList Conditions
+		{
+			get;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace TELLERA.PMU
+{
+    public interface IUMeterManager : TELLERA.AppFwk.IUForm
+    {
+        /// <summary>
+        /// Applies the current user's security settings to the form.
+        /// </summary>
+        void ApplySecurity();
+    }
+}

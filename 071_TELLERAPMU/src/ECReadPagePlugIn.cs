@@ -1,0 +1,255 @@
+using System.Collections.Generic;
+using TELLERA.AppFwk;
+using TELLERA.CommsCommon;
+
+namespace TELLERA.PMU
+{
+    [ECPagePlugInAttribute]
+    class ECReadPagePlugIn : IEPagePlugIn
+    {
+        /// <summary>
+        /// Highest schema step this plug-in knows. It has to equal the last case in
+        /// UpgradeOldStyleSchemaTo, so a new step means adding a case and raising this value
+        /// together, or the new case never runs.
+        /// </summary>
+        private const int DB_VERSION_REQUIRED = 13;
+
+        #region IEPlugIn Members
+
+        public IEPage GetPage(TELLERA.AppFwk.IEDBConnection pDB)
+        {
+            return new ECReadPage(pDB, this);
+        }
+
+        /// <summary>
+        /// Registers the table definitions the framework uses for this page. The upgrade steps
+        /// above create tables named ReadScheme and PageToRead.
+        /// </summary>
+        public void RegisterDBTables()
+        {
+            EGDatabase.RegisterDBTable(new EDGroupPagesToRead());
+            EGDatabase.RegisterDBTable(new EDPageToRead());
+        }
+
+        /// <summary>
+        /// The security group has to be added before any item that refers to eSGReadRules.
+        /// </summary>
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.eSGReadRules, ELRead.PageName);
+           
+            // The single and multi assignment items are both added with the same "F" and "NFF"
+            // arguments.
+            pPlugIn.AddSecurityItem(ENSecurityGroup.eSGReadRules, ENSecurityItem.eReadRulesAssSingle, ELRead.OtherInfo, "F", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.eSGReadRules, ENSecurityItem.eReadRulesAssMulti, ELRead.PagesToRead, "F", "NFF");
+        }
+
+        /// <summary>
+        /// Applies a single schema step, the one that takes the database to pVersionRequired, not
+        /// every step up to it. Each case assumes all lower steps are already in place, so cases
+        /// must stay append-only and old cases must not be edited once they have shipped. Any value
+        /// outside 1 to 13 does nothing.
+        /// </summary>
+        public void UpgradeOldStyleSchemaTo(TELLERA.AppFwk.IEDBConnection pDB, int pVersionRequired)
+        {
+            switch (pVersionRequired)
+            {
+                // Step 1 creates both base tables. Every later step only adds columns to
+                // ReadScheme, so it must exist before any other case runs.
+                case 1:
+                    pDB.CreateTable("ReadScheme", new List<IEDBColumn>
+					{
+						EGFwk.Factory.NewDBColumn("ReadScheme", "GroupID", ENDBDataType.eTypeInt, true, false),
+						EGFwk.Factory.NewDBColumn("ReadScheme", "PageID", ENDBDataType.eTypeInt, false, false),
+						EGFwk.Factory.NewDBColumn("ReadScheme", "IsIncluded", ENDBDataType.eTypeBool, 1, false, false)
+					});
+                    pDB.CreateTable("PageToRead", new List<IEDBColumn>
+					{
+						EGFwk.Factory.NewDBColumn("PageToRead", "PageToReadID", ENDBDataType.eTypeInt, true, false),
+						EGFwk.Factory.NewDBColumn("PageToRead", "GroupID", ENDBDataType.eTypeInt, false, false),
+						EGFwk.Factory.NewDBColumn("PageToRead", "PageType", ENDBDataType.eTypeInt, false, false)
+					});
+                    break;
+                case 2:
+                    // The last argument names IsIncluded as the column the new columns are added
+                    // against, which is why it is passed in every AddColumns call below. Renaming
+                    // or dropping IsIncluded would break steps 2 to 13.
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileRead", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileNumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileDateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileDateTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+                // Steps 3 and 4 both add instantaneous profile columns. NumberOfDays comes in step
+                // 3 and DateFrom/DateTo in step 4, so a database at version 3 holds only part of
+                // that set.
+                case 3:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalRead", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalBillingSets", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalDailySets", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "IncludeHistoricalEvents", ENDBDataType.eTypeBool, 1, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileRead", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileNumberOfDays", ENDBDataType.eTypeInt, false, false)
+                        }, "IsIncluded");
+                    break;
+                case 4:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileDateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileDateTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+
+                // Steps 5 to 9 add the DLMS load profile, billing and instantaneous sets. Each
+                // load profile channel gets the same four columns: Read, NumberOfDays, DateFrom
+                // and DateTo.
+                case 5:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1NumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1DateTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+                case 6:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2NumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2DateTo", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling1Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling1DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling1DateTo", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling2Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling2DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling2DateTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+                case 7:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileRead", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileNumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileDateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileDateTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+                case 8:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3NumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3DateTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+
+                case 9:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4NumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4DateTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+                // In this step HistoricalFinancialFrom is stored as an int and
+                // HistoricalFinancialSets as a DateTime, while the matching columns in steps 11
+                // and 12 use the other types. Code that reads or writes these columns has to use
+                // the types declared here.
+                case 10:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialRead", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialFrom", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialTo", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialSets", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+                case 11:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountRead", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountSets", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+                case 12:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsRead", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsSets", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+                // Step 13 adds four AM540 M-Bus channels at once, with the same four columns each,
+                // 16 columns in all. This is the step DB_VERSION_REQUIRED currently points at.
+                case 13:
+                    pDB.AddColumns("ReadScheme",
+                        new List<IEDBColumn>
+                        {
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1NumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1DateTo", ENDBDataType.eTypeDateTime, false, false),
+
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2NumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2DateTo", ENDBDataType.eTypeDateTime, false, false),
+
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3NumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3DateTo", ENDBDataType.eTypeDateTime, false, false),
+                             
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4Read", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4NumberOfDays", ENDBDataType.eTypeInt, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4DateFrom", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4DateTo", ENDBDataType.eTypeDateTime, false, false)
+                        }, "IsIncluded");
+                    break;
+            }
+        }
+
+        public string Name
+        {
+            get { return ELRead.PageName; }
+        }
+
+        public ENPageType PageType
+        {
+            get { return ENPageType.eReadRules; }
+        }
+
+        /// <summary>
+        /// The framework compares the stored schema version with this value to decide which upgrade
+        /// steps still need to run.
+        /// </summary>
+        public int RequiredOldStyleSchemaVersion
+        {
+            get { return DB_VERSION_REQUIRED; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,7 @@
+using TELLERA.AppFwk;
+
+namespace TELLERA.PMU
+{
+	internal class ECCOSEMDataReadList : ECList<IECOSEMDataRead>, IECOSEMDataReadList
+	{}
+}

@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+using TELLERA.AppFwk;
+
+using Schemes.Properties;
+
+namespace TELLERA.PMU
+{
+	/// <summary>
+	/// Typed list of pages; all behaviour comes from ECList.
+	/// </summary>
+	internal class ECPageList : ECList <IEPage>, IEPageList
+	{}
+
+
+}

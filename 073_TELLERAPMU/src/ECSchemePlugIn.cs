@@ -1,0 +1,238 @@
+using TELLERA.AppFwk;
+using TELLERA.PMUCommon;
+using TELLERA.PMUPlugIn;
+
+namespace TELLERA.PMU
+{
+  [ECPMUPlugIn]
+  public partial class ECSchemePlugIn : IEPMUPlugIn, IESchemePlugIn
+  {
+    #region Members
+
+    #region Manager UI
+
+    private IUSchemeManager FSchemeManagerUI;
+
+    #endregion
+
+    #region Security Manager
+
+    private IEPMUSecurityManager FSecurityManager;
+
+    #endregion
+
+    #region Page schema versions
+
+    private int[] FPageSchemaNumbers;
+    private int FPage3002SchemaNumber;
+    private int FPage3004SchemaNumber;
+    private int FPage4008SchemaNumber;
+    private int FPage7003SchemaNumber;
+
+    #endregion
+
+    #endregion
+
+    #region Constants
+
+    private const int DB_VERSION_REQUIRED = 36;
+
+    private const string SCHEMA_TABLE_NAME = "SchemeSchemaNumber";
+    private const string SCHEMA_VERSION_COLUMN = "SchemaNumber";
+
+    private const string PAGE_SCHEMA_TABLE_NAME = "PageSchemaNumber";
+    private const string PAGE_SCHEMA_PAGE_TYPE_COLUMN = "PageTypeID";
+    private const string PAGE_SCHEMA_VERSION_COLUMN = "SchemaNumber";
+
+    private const int PAGE_3002_DB_VERSION_REQUIRED = 6;
+    private const int PAGE_3004_DB_VERSION_REQUIRED = 10;
+    private const int PAGE_4008_DB_VERSION_REQUIRED = 7;
+    private const int PAGE_7003_DB_VERSION_REQUIRED = 4;
+
+    #endregion
+
+    #region Events
+
+    public event SchemeOpenedHandler     SchemeOpened;
+    public event SchemeClosedHandler     SchemeClosed;
+    public event System.EventHandler     OnEditorClosed;
+
+    #endregion
+
+    #region Public Methods
+
+    #region IEPlugIn methods
+
+    public void RegisterDBTables()
+    {
+      EGDatabase.RegisterDBTable(new EDScheme());
+      EGDatabase.RegisterDBTable(new EDSchemePage());
+      EGDatabase.RegisterDBTable(new EDSchemeMeter());
+      EGDatabase.RegisterDBTable(new EDSchemeTreeItem());
+      EGDatabase.RegisterDBTable(new EDAuditTrail());
+      EGDatabase.RegisterDBTable(new EDAuditTrailScheme());
+      EGDatabase.RegisterDBTable(new EDAuditTrailTransaction());
+
+      // Each page plug-in registers its own tables after the scheme and audit-trail tables; a
+      // registration failure stops the loop and is rethrown naming the plug-in and its page type.
+      foreach (IEPagePlugIn pagePlugIn in EGScheme.Manager.PagePlugIns)
+        try
+        {
+          pagePlugIn.RegisterDBTables();
+        }
+        catch (EXException ex)
+        {
+          throw new System.Exception(string.Format(ELSchemeManager.PageTableRegistrationError, pagePlugIn.Name, pagePlugIn.PageType.ToString(), ex.Message), ex);
+        }
+    }
+
+    #endregion
+
+
+    public void ShowSchemeEditor(string schemeName)
+    {
+      FSchemeManagerUI.ShowSchemeEditor(schemeName);
+    }
+
+    #endregion
+
+
+    #region Event Handlers
+
+    private void FSchemeManagerUI_SchemeOpened(string schemeName)
+    {
+      if (this.SchemeOpened != null)
+        this.SchemeOpened(schemeName);
+    }
+
+    private void FSchemeManagerUI_SchemeClosed(string schemeName)
+    {
+      if (this.SchemeClosed != null)
+        this.SchemeClosed(schemeName);
+    }
+
+    private void FSchemeManagerUI_Closed(object sender, System.EventArgs e)
+    {
+      if (this.OnEditorClosed != null)
+        this.OnEditorClosed(this, new System.EventArgs());
+
+      // The editor reference is dropped once its window closes, so ShowSchemeEditor cannot be
+      // called again until FSchemeManagerUI is assigned a new instance.
+      FSchemeManagerUI = null;
+    }
+
+    #endregion
+
+    #region Utility methods
+
+    /// <summary>
+    /// Returns 0 when the select fails, so a database without the scheme schema table is treated as
+    /// version 0.
+    /// </summary>
+    private int GetSchemaNumber(IEDBConnection pDB)
+    {
+      System.Collections.Generic.List<IEDBResult> versions;
+
+      try
+      {
+        versions = pDB.GetDataSet("SELECT SchemaNumber "
+                            + " FROM SchemeSchemaNumber"
+                            + " WHERE Active = 'Y'");
+      }
+      catch (System.Data.Common.DbException)
+      {
+        return 0;
+      }
+
+      // Zero active rows raise the same error as several: exactly one active schema is required.
+      if (versions.Count != 1)
+        throw new EXDBException(ELSchemeManager.SchemeMultipleActiveSchemasError);
+
+      // Returns -1 if the active row has no readable SchemaNumber value.
+      return versions[0].GetValue(SCHEMA_VERSION_COLUMN, -1);
+    }
+
+    private int GetPageSchemaNumber(ENPageType pType, IEDBConnection pDB)
+    {
+      int result;
+      // StartTransaction's result says whether this call opened the transaction; only then does it
+      // commit or roll back, so an outer caller's transaction is left for that caller to finish.
+      bool startTransaction = pDB.StartTransaction();
+
+      try
+      {
+        bool missingTable = false;
+        System.Collections.Generic.List<IEDBResult> versions = null;
+
+        // Attempt to get the versions
+        try
+        {
+          versions = pDB.GetDataSet("SELECT SchemaNumber "
+                                      + " FROM PageSchemaNumber"
+                                      + " WHERE PageTypeID = " + ((int)pType) + "   AND Active = 'Y'");
+        }
+        catch (System.Data.Common.DbException)
+        {
+          // Any database error on the select is taken to mean the table does not exist yet, and
+          // the table is created with a version 0 row.
+          missingTable = true;
+        }
+
+        // If no table, then create it with one row.
+        // Prior to unversioned schemes.
+        if (missingTable)
+        {
+          // The page type column is created with the first flag true and the version column with
+          // it false; the table and its first row are created in the same transaction, so a failed
+          // insert rolls back the new table too.
+          pDB.CreateTable(PAGE_SCHEMA_TABLE_NAME,
+                          new System.Collections.Generic.List<IEDBColumn> {EGFwk.Factory.NewDBColumn(PAGE_SCHEMA_TABLE_NAME, PAGE_SCHEMA_PAGE_TYPE_COLUMN, ENDBDataType.TInteger, true, false),
+                                                                                        EGFwk.Factory.NewDBColumn(PAGE_SCHEMA_TABLE_NAME, SCHEMA_VERSION_COLUMN, ENDBDataType.TInteger, false, false)});
+          pDB.Insert(PAGE_SCHEMA_TABLE_NAME, new string[] { PAGE_SCHEMA_PAGE_TYPE_COLUMN, SCHEMA_VERSION_COLUMN },
+                                             new object[] { (int)pType, 0 }, true, "CURRENT");
+          result = 0;
+        }
+        // If no rows, then create one.
+        // Post unversioned schemes, but prior to any multi-schema scheme.
+        else if (versions.Count == 0)
+        {
+          // A page type with no active row is given one at version 0, so each later read finds
+          // exactly one active row.
+          pDB.Insert(PAGE_SCHEMA_TABLE_NAME, new string[] { PAGE_SCHEMA_PAGE_TYPE_COLUMN, SCHEMA_VERSION_COLUMN },
+                                             new object[] { (int)pType, 0 }, true, "CURRENT");
+          result = 0;
+        }
+        // If only one version, great.
+        else if (versions.Count == 1)
+        { result = versions[0].GetValue(SCHEMA_VERSION_COLUMN, -1); }
+        // If more than one version, haywire.
+        // Should be resolved at this point.
+        else
+        { throw new EXDBException(string.Format(ELSchemeManager.PageMultipleActiveSchemasError, pType.ToString())); }
+
+        if (startTransaction)
+          pDB.Commit();
+      }
+      catch (System.Data.Common.DbException ex)
+      {
+        if (startTransaction)
+          pDB.Rollback();
+
+        // Only database errors are wrapped with the page schema creation message; the inner
+        // exception is kept as the cause.
+        throw new EXDBException(ELSchemeManager.CreatePageSchemaError + ":\n\n" + ex.Message, ex);
+      }
+      catch (System.Exception)
+      {
+        if (startTransaction)
+          pDB.Rollback();
+
+        throw;
+      }
+
+      return result;
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,56 @@
+namespace TELLERA.PMU
+{
+    using TELLERA.AppFwk;
+
+    /// <summary>
+    /// Table definition at version 2; the version-2 upgrade changes SchemeName to VarChar(100).
+    /// </summary>
+    internal class EDAuditTrailScheme : ECDBTable
+    {
+        public const string AUDIT_TRAIL_ID = "AuditTrailID";
+        public const string AUDIT_TRAIL_SCHEME_ID = "AuditTrailSchemeID";
+        public const string SCHEME_ID = "SchemeID";
+        internal const int SCHEME_NAME_LENGTH = 100;
+        public const string SCHEME_NAME = "SchemeName";
+        public const string SCHEME_TYPE = "SchemeType";
+        public const string SCHEME_VERSION = "SchemeVersion";
+        public const string TABLE_NAME = "AuditTrailScheme";
+
+        public EDAuditTrailScheme() : base(TABLE_NAME, true, 2, ENDBTableState.tsOK, new IEDBColumn[] { 
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailSchemeID", ENDBDataType.dtInteger, true, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailID", ENDBDataType.dtInteger, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeID", ENDBDataType.dtInteger, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeType", ENDBDataType.dtInteger, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.dtVarChar, 100, false, false), 
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeVersion", ENDBDataType.dtInteger, false, false)
+         })
+        {
+        }
+
+        protected override void CreateIndices(IEDBConnection pDB)
+        {
+            pDB.CreateIndex(TABLE_NAME, new string[] { "AuditTrailID" });
+        }
+
+        /// <summary>
+        /// Left-joins Scheme on both SchemeID and SchemeVersion = RecordVersion, so audit rows
+        /// remain even after the scheme or that version is gone.
+        /// </summary>
+        public static IEDBMapping GetMapping(IEDBConnection pDB)
+        {
+            IEDBTable table = pDB.Manager["AuditTrailScheme"];
+            IEDBTable table2 = pDB.Manager["Scheme"];
+            IEDBMapping mapping = EGFwk.Factory.NewDBMapping(table2, "b", new IEDBColumn[] { table2["SchemeID"], table2["RecordVersion"] }, null);
+            return EGFwk.Factory.NewDBMapping(table, "s", table.Columns, new IEDBJoin[] { EGFwk.Factory.NewDBJoin(mapping, new string[] { "SchemeID", "SchemeVersion" }, new string[] { "SchemeID", "RecordVersion" }, ENDBJoinType.jtLeftOuter) });
+        }
+
+        /// <summary>
+        /// Runs once for each version step; only step 2 has work to do.
+        /// </summary>
+        protected override void UpgradeTo(IEDBConnection pDB, int pVersion)
+        {
+            switch (pVersion)
+            {
+                case 2:
+                    pDB.AlterColumns(TABLE_NAME, new IEDBColumn[] { EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.dtVarChar, 100, false, false) });
+                    break;
+            }
+        }
+    }
+}

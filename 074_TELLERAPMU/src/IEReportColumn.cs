@@ -1,0 +1,8 @@
+namespace TELLERA.PMU
+{
+	public interface IEReportColumn : TELLERA.Base.IEBase
+	{
+		ENReportTextJustification Justification { get; set; }
+		string Title { get; }
+	}
+}

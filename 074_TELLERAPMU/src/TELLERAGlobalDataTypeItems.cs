@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using TELLERA.Base;
+
+namespace TELLERA.PMU
+{
+}

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+using TELLERA.Base;
+using TELLERA.Database;
+
+namespace TELLERA.PMU
+{
+}

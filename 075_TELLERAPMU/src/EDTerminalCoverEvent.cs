@@ -1,0 +1,29 @@
+using System;
+using System.Data.SqlClient;
+using TELLERA.AppFwk;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Table definition for single-timestamp terminal cover events.
+    /// </summary>
+    internal class EDTerminalCoverEvent : EDLogEventBase
+    {
+        internal const string TABLE_NAME = "TerminalCoverEvent";
+
+        public EDTerminalCoverEvent()
+            : base(TABLE_NAME, 1, ENDBTableState.None, null)
+        {
+        }
+
+        /// <summary>
+        /// Imports one terminal cover event from the older format. The page ID, index and timestamp
+        /// are passed to the shared import, together with this table's name.
+        /// </summary>
+        public static void ImportFromV2(
+            IEDBConnection pDB, int pPageID, int pIndex, DateTime pTimestamp)
+        {
+            EDLogEventBase.ImportFromV2(pDB, TABLE_NAME, pPageID, pIndex, pTimestamp);
+        }
+    }
+}

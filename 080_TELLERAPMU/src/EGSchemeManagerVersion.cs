@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+using PMUPlugInCommon;
+
+using TELLERA.SC;
+using TELLERA.SD;
+namespace TELLERA.PMU {
+	/// <summary>
+	/// Settings version number for this page; a single constant.
+	/// </summary>
+	internal static class EGSchemeManagerVersion {
+		public const UInt32 VERSION = 51;
+	}
+}
