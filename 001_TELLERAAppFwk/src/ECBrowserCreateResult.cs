@@ -1,6 +1,5 @@
 using System.Xml;
 //
-using TELLERA.Shared;
 
 namespace TELLERA.AppFwk
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using EGFwk;
+using static TELLERA.AppFwk.EGFwk;
 
 namespace TELLERA.AppFwk
 {

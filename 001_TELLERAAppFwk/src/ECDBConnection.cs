@@ -126,12 +126,12 @@ namespace TELLERA.AppFwk
         public void CreateTable(string pName, List<IEDBColumn> pColumns)
         {
             pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "Active",        ENDBDataType.Boolean,  false, false));
-            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "RecordStatus",  ENDBDataType.String,   10, false, false));
-            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "DateCreated",   ENDBDataType.DateTime, false, false));
-            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "CreatedBy",     ENDBDataType.String,   40, false, false));
-            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "DateModified",  ENDBDataType.DateTime, false, true));
-            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "ModifiedBy",    ENDBDataType.String,   40, false, true));
-            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "RecordVersion", ENDBDataType.Int32,    false, false));
+            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "RecordStatus",  ENDBDataType.Varchar,   10, false, false));
+            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "DateCreated",   ENDBDataType.Date, false, false));
+            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "CreatedBy",     ENDBDataType.Varchar,   40, false, false));
+            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "DateModified",  ENDBDataType.Date, false, true));
+            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "ModifiedBy",    ENDBDataType.Varchar,   40, false, true));
+            pColumns.Add(EGFwk.Factory.NewDBColumn(pName, "RecordVersion", ENDBDataType.Integer,    false, false));
             DoCreateTable(pName, pColumns);
         }
 

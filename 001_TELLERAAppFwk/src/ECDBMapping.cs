@@ -55,7 +55,7 @@ namespace TELLERA.AppFwk
             if (pItem.Items.Count > 0)
             {
                 // First check for an 'in' list of values;
-                if (pItem.Type == ENFilter.Equals && pItem.Match == ENMatch.Any)
+                if (pItem.Type == ENFilter.Exact && pItem.Match == ENMatch.Any)
                 {
                     // Build an in list of values;
                     foreach (String lMatchValue in pItem.MatchTo)
@@ -87,7 +87,7 @@ namespace TELLERA.AppFwk
                         }
                         switch (pItem.Type)
                         {
-                            case ENFilter.Equals:
+                            case ENFilter.Exact:
                                 {
                                     if (!pItem.Column.Contains('.'))
                                     {

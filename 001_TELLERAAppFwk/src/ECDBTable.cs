@@ -1,5 +1,5 @@
 namespace TELLERA.AppFwk {
-  using TELLERA.EGFwk;
+  using static TELLERA.AppFwk.EGFwk;
   using System;
   using System.Collections.Generic;
   using System.Data;
@@ -39,20 +39,20 @@ namespace TELLERA.AppFwk {
       // A surrogate ID key must be exactly one Int32 column, because GetID, GetNextID and SetID
       // all use a single integer key.
       if (pKeyIsID) {
-        if ((FKeyColumns.Count != 1) || (FKeyColumns[0].Type != ENDBDataType.Int32)) {
-          throw EGFwk.InternalFactory.NewDBException(string.Format(Properties.ELFwk.SurrogateKeyIncorrectColumnCount, pName));
+        if ((FKeyColumns.Count != 1) || (FKeyColumns[0].Type != ENDBDataType.Integer)) {
+          throw EGFwk.InternalFactory.NewDBException(string.Format(ELFwk.SurrogateKeyIncorrectColumnCount, pName));
         }
       }
       FName = pName;
       FKeyIsID = pKeyIsID;
       FColumns.AddRange(pColumns);
       FColumns.Add(EGFwk.Factory.NewDBColumn(pName, ACTIVE_COLUMN, ENDBDataType.Boolean, false, false));
-      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, RECORD_STATUS_COLUMN, ENDBDataType.String, 10, false, false));
-      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, DATE_CREATED_COLUMN, ENDBDataType.DateTime, false, false));
-      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, CREATED_BY_COLUMN, ENDBDataType.String, 40, false, false));
-      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, DATE_MODIFIED_COLUMN, ENDBDataType.DateTime, false, true));
-      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, MODIFIED_BY_COLUMN, ENDBDataType.String, 40, false, true));
-      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, RECORD_VERSION_COLUMN, ENDBDataType.Int32, false, false));
+      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, RECORD_STATUS_COLUMN, ENDBDataType.Varchar, 10, false, false));
+      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, DATE_CREATED_COLUMN, ENDBDataType.Date, false, false));
+      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, CREATED_BY_COLUMN, ENDBDataType.Varchar, 40, false, false));
+      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, DATE_MODIFIED_COLUMN, ENDBDataType.Date, false, true));
+      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, MODIFIED_BY_COLUMN, ENDBDataType.Varchar, 40, false, true));
+      FColumns.Add(EGFwk.Factory.NewDBColumn(pName, RECORD_VERSION_COLUMN, ENDBDataType.Integer, false, false));
       // The main mapping is built after the audit columns are appended, so it covers every column
       // the table owns.
       FMainMapping = EGFwk.Factory.NewDBMapping(this, "m", FColumns);
@@ -158,7 +158,7 @@ namespace TELLERA.AppFwk {
           if (lStartedTrans) {
             pDB.Rollback();
           }
-          throw EGFwk.InternalFactory.NewDBException(string.Format(Properties.ELFwk.UniquenessCheckFailed, Name), lEx);
+          throw EGFwk.InternalFactory.NewDBException(string.Format(ELFwk.UniquenessCheckFailed, Name), lEx);
         }
       }
     }
@@ -216,7 +216,7 @@ namespace TELLERA.AppFwk {
       if (FKeyIsID) {
         return pDB.GetNextID(FName, FKeyColumns[0].Name);
       } else {
-        throw EGFwk.InternalFactory.NewDBException(string.Format(Properties.ELFwk.IllegalGetNextID, FName));
+        throw EGFwk.InternalFactory.NewDBException(string.Format(ELFwk.IllegalGetNextID, FName));
       }
     }
 
@@ -245,7 +245,7 @@ namespace TELLERA.AppFwk {
           IEDBColumn lNullCol = (from pColumn in FColumns where !pColumn.IsNullable &&
                                    (lRecord[pColumn.Name] == null || lRecord[pColumn.Name] == DBNull.Value) select pColumn).FirstOrDefault();
           if (lNullCol != null) {
-            throw EGFwk.InternalFactory.NewDBException(string.Format(Properties.ELFwk.NullColumnError, lNullCol.Name, Name));
+            throw EGFwk.InternalFactory.NewDBException(string.Format(ELFwk.NullColumnError, lNullCol.Name, Name));
           }
           if (lRecord.IsNew) {
             // The ID is taken from the database just before the insert, so unsaved records carry
@@ -258,7 +258,7 @@ namespace TELLERA.AppFwk {
             // -2 marks a missing RecordVersion; -1 is kept for "row not found" below.
             int lWantedVersion = lRecord.GetValue<int>(RECORD_VERSION_COLUMN, -2);
             if (lWantedVersion == -2) {
-              throw EGFwk.InternalFactory.NewDBException(string.Format(Properties.ELFwk.SaveUnversionedError, Name, string.Join(", ", from pColumn in FKeyColumns select lRecord[pColumn.Name].ToString())));
+              throw EGFwk.InternalFactory.NewDBException(string.Format(ELFwk.SaveUnversionedError, Name, string.Join(", ", from pColumn in FKeyColumns select lRecord[pColumn.Name].ToString())));
             }
             int lCurrentVersion = -1;
             List<IEDBResult> lRecords = pDB.GetDataSet(
@@ -270,13 +270,13 @@ namespace TELLERA.AppFwk {
               lCurrentVersion = ((IEDBResultInternal)lRecords[0]).GetValue<int>(RECORD_VERSION_COLUMN, -1);
             }
             if (lCurrentVersion == -1) {
-              throw EGFwk.InternalFactory.NewDBException(string.Format(Properties.ELFwk.SaveDeletedError, Name, string.Join(", ", from pColumn in FKeyColumns select lRecord[pColumn.Name].ToString())));
+              throw EGFwk.InternalFactory.NewDBException(string.Format(ELFwk.SaveDeletedError, Name, string.Join(", ", from pColumn in FKeyColumns select lRecord[pColumn.Name].ToString())));
             }
             // Optimistic concurrency: the caller must have raised RecordVersion by exactly one.
             // For example, a record loaded at 4 must be saved with 5; if the stored version is
             // already 5, someone else saved first.
             if (lCurrentVersion > (lWantedVersion - 1)) {
-              throw EGFwk.InternalFactory.NewDBException(string.Format(Properties.ELFwk.SaveAlteredError, Name, string.Join(", ", from pColumn in FKeyColumns select lRecord[pColumn.Name].ToString())));
+              throw EGFwk.InternalFactory.NewDBException(string.Format(ELFwk.SaveAlteredError, Name, string.Join(", ", from pColumn in FKeyColumns select lRecord[pColumn.Name].ToString())));
             }
             pDB.Execute(BuildUpdateSQL(pDB, lRecord));
           }

@@ -172,9 +172,9 @@ namespace TELLERA.AppFwk {
       }
       // Localised captions replace the designer defaults only at run time.
       if (!DesignMode) {
-        OKText = Properties.ELFwk.OKButton;
-        CancelText = Properties.ELFwk.CancelButton;
-        CloseText = Properties.ELFwk.CloseButton;
+        OKText = ELFwk.OKButton;
+        CancelText = ELFwk.CancelButton;
+        CloseText = ELFwk.CloseButton;
       }
     } 
 

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
-using EGFwk;
+using static TELLERA.AppFwk.EGFwk;
 
 namespace TELLERA.AppFwk
 {

@@ -334,7 +334,7 @@ namespace TELLERA.AppFwk
           FIsNew = pState.IsNew;
           if (OnStateChange != null)
           {
-            OnStateChange(this, pState.IsNew ? ENStateChange.MadeNew : ENStateChange.MadeOld);
+            OnStateChange(this, pState.IsNew ? ENStateChange.MadeNew : ENStateChange.Persisted);
           }
         }
       }

@@ -15,7 +15,7 @@ namespace TELLERA.AppFwk
         {
             // Cleared first so a repeated load does not duplicate entries.
             Users.Clear();
-            foreach (var e in DB.Manager["SecurityUser"].MainMapping.GetAll(DB))
+            foreach (var e in DB.Manager["SecurityUser"].MainMapping.GetAll(DB, false))
             {
                 IESecurityUser o = EGFwk.InternalFactory.NewSecurityUser(DB);
                 o.SetDBData(e, true);
@@ -23,7 +23,7 @@ namespace TELLERA.AppFwk
             }
 
             Roles.Clear();
-            foreach (var e in DB.Manager["SecurityRole"].MainMapping.GetAll(DB))
+            foreach (var e in DB.Manager["SecurityRole"].MainMapping.GetAll(DB, false))
             {
                 IESecurityRole o = EGFwk.InternalFactory.NewSecurityRole(DB);
                 o.SetDBData(e, true);
@@ -162,7 +162,7 @@ namespace TELLERA.AppFwk
         }
         public void Load()
         {
-            var list = DB.Manager["SecurityData"].MainMapping.GetAll(DB);
+            var list = DB.Manager["SecurityData"].MainMapping.GetAll(DB, false);
             // Zero or several SecurityData records both throw. Exactly one is required.
             if (list.Count != 1)
                 throw EGFwk.Factory.NewException(ELFwk.InvalidSecurityDataRecordCountError);

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using TELLERA.EGFwk;
-using TELLERA.ELFwk;
+using static TELLERA.AppFwk.EGFwk;
 
 namespace TELLERA.AppFwk
 {
@@ -33,7 +32,7 @@ namespace TELLERA.AppFwk
             // No items
             Access.Clear();
             // All items
-            IEDBResults lAccessResults = DB.Manager["SecurityRoleAccess"].MainMapping.GetDataWithFilter(
+            List<IEDBResult> lAccessResults = DB.Manager["SecurityRoleAccess"].MainMapping.GetDataWithFilter(
                 DB,
                 new string[] { "RoleID" },
                 new object[] { ID });
@@ -75,10 +74,10 @@ namespace TELLERA.AppFwk
         {
             // Validate name
             if (Name == "") {
-                throw Factory.NewValidationException(LanguageTexts.RoleWithoutNameError, "SecurityRoleName", this);
+                throw Factory.NewValidationException(ELFwk.RoleWithoutNameError, "SecurityRoleName", this);
             }
             else if (Name.Length > 100) {
-                throw Factory.NewValidationException(LanguageTexts.RoleNameInvalidLength, "SecurityRoleName", this);
+                throw Factory.NewValidationException(ELFwk.RoleNameInvalidLength, "SecurityRoleName", this);
             }
             // Validate access
             foreach (IESecurityRoleAccess lAccess in Access) {

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using TELLERA.EGFwk;
-using TELLERA.ELFwk;
+using static TELLERA.AppFwk.EGFwk;
 
 namespace TELLERA.AppFwk
 {
@@ -29,7 +28,7 @@ namespace TELLERA.AppFwk
             if (ItemID < 0) {
                 // A negative item ID, including the default -1 of a new row, means no item was
                 // chosen.
-                throw Factory.NewValidationException(LanguageTexts.GrantAccessInvalidItemError, "SecurityRoleAccessItemID", this);
+                throw Factory.NewValidationException(ELFwk.GrantAccessInvalidItemError, "SecurityRoleAccessItemID", this);
             }
         }
 
@@ -82,13 +81,13 @@ namespace TELLERA.AppFwk
         public string AccessLevelDescription {
             get {
                 // Uses only the first character of the code; an empty level string throws here.
-                return EGFwk.Functions.AccessLevelCodeToDescription(AccessLevel[0]);
+                return EGFwk.AccessLevelCodeToDescription(AccessLevel[0]);
             }
             set {
                 // Only the codes in this string can be chosen by description; a description
                 // matching none leaves the level unchanged.
                 foreach (char pAccessLevel in "VACMDFEN") {
-                    if (EGFwk.Functions.AccessLevelCodeToDescription(pAccessLevel) == value) {
+                    if (EGFwk.AccessLevelCodeToDescription(pAccessLevel) == value) {
                         AccessLevel = pAccessLevel.ToString();
                     }
                 }
@@ -140,7 +139,7 @@ namespace TELLERA.AppFwk
             get {
                 // Each character of PossibleLevels becomes one selection, so "VA" gives two
                 // entries with values "V" and "A".
-                return FPossibleLevels.Select(pLevel => Factory.NewSelection<string>(EGFwk.Functions.AccessLevelCodeToDescription(pLevel), pLevel.ToString())).ToList();
+                return FPossibleLevels.Select(pLevel => Factory.NewSelection<string>(EGFwk.AccessLevelCodeToDescription(pLevel), pLevel.ToString())).ToList();
             }
         }
 

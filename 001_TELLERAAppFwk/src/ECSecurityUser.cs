@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using TELLERA.EGFwk;
-using TELLERA.ELFwk;
+using static TELLERA.AppFwk.EGFwk;
 
 namespace TELLERA.AppFwk
 {
@@ -32,7 +31,7 @@ namespace TELLERA.AppFwk
             // No items
             FUserRoles.Clear();
             // All items
-            IEDBResults lRolesResults = DB.Manager["SecurityUserRole"].MainMapping.GetDataWithFilter(
+            List<IEDBResult> lRolesResults = DB.Manager["SecurityUserRole"].MainMapping.GetDataWithFilter(
                 DB,
                 new string[] { "UserID" },
                 new object[] { ID });
@@ -74,21 +73,21 @@ namespace TELLERA.AppFwk
         {
             // Validate name
             if (Name == "") {
-                throw Factory.NewValidationException(LanguageTexts.SecurityUserWithoutNameError, "SecurityUserName", this);
+                throw Factory.NewValidationException(ELFwk.SecurityUserWithoutNameError, "SecurityUserName", this);
             }
             else if (Name.Length > 40) {
-                throw Factory.NewValidationException(LanguageTexts.SecurityUserNameInvalidLengthError, "SecurityUserName", this);
+                throw Factory.NewValidationException(ELFwk.SecurityUserNameInvalidLengthError, "SecurityUserName", this);
             }
             if (Description == "") {
-                throw Factory.NewValidationException(LanguageTexts.SecurityUserWithoutDescriptionError, "SecurityUserDescription", this);
+                throw Factory.NewValidationException(ELFwk.SecurityUserWithoutDescriptionError, "SecurityUserDescription", this);
             }
             else if (Description.Length > 100) {
-                throw Factory.NewValidationException(LanguageTexts.SecurityUserDescriptionInvalidLengthError, "SecurityUserDescription", this);
+                throw Factory.NewValidationException(ELFwk.SecurityUserDescriptionInvalidLengthError, "SecurityUserDescription", this);
             }
             // The password must be exactly 64 characters long; any other length, including empty,
             // fails.
             if (Password.Length != 64) {
-                throw Factory.NewValidationException(LanguageTexts.SecurityUserPasswordInvalidLength, "SecurityUserPassword", this);
+                throw Factory.NewValidationException(ELFwk.SecurityUserPasswordInvalidLength, "SecurityUserPassword", this);
             }
             // Validate roles
             foreach (IESecurityUserRole lRole in FUserRoles) {

@@ -1,6 +1,5 @@
 using System.Data;
-using TELLERA.EGFwk;
-using TELLERA.ELFwk;
+using static TELLERA.AppFwk.EGFwk;
 
 namespace TELLERA.AppFwk
 {
@@ -23,7 +22,7 @@ namespace TELLERA.AppFwk
             if (RoleID < 0) {
                 // A negative role ID, such as the default -1, means no role was chosen; the user
                 // ID is not checked because the owning user sets it at save time.
-                throw Factory.NewValidationException(LanguageTexts.SecurityUserAccessInvalidRoleError, "SecurityUserRoleRoleID", this);
+                throw Factory.NewValidationException(ELFwk.SecurityUserAccessInvalidRoleError, "SecurityUserRoleRoleID", this);
             }
         }
 

@@ -16,8 +16,8 @@ namespace TELLERA.AppFwk
                 ENDBTableState.Active,
                 new IEDBColumn[]
                 {
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, OBJECT_NAME,    ENDBDataType.String,  255, true, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, VERSION_NUMBER, ENDBDataType.Int32, false, false)
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, OBJECT_NAME,    ENDBDataType.Varchar,  255, true, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, VERSION_NUMBER, ENDBDataType.Integer, false, false)
                 })
         {
         }

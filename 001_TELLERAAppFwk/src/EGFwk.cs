@@ -44,6 +44,11 @@ namespace TELLERA.AppFwk
 		/// </summary>
 		public const string VALID_ACCESS_LEVELS = "VACMDFEN";
 
+		/// <summary>
+		/// The ID of a record that has none yet.
+		/// </summary>
+		public const int NULL_ID = -1;
+
 		#endregion
 
 		#region External Methods

@@ -12,7 +12,15 @@ namespace TELLERA.AppFwk
 
          File,
 
-         Directory
+         Directory,
+
+         Normal,
+
+         Debug,
+
+         Help,
+
+         Verbose
    }
 
 }

@@ -15,7 +15,25 @@ namespace TELLERA.AppFwk
 
         Varchar,
 
-        Date
+        Date,
+
+        Boolean,
+
+        Byte,
+
+        Short,
+
+        UShort,
+
+        UInt,
+
+        Long,
+
+        ULong,
+
+        AutoInc,
+
+        Double
 
     }
 

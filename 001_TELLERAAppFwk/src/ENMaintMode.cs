@@ -13,7 +13,9 @@ namespace TELLERA.AppFwk
 
         Amend,
 
-        Copy
+        Copy,
+
+        Delete
 
     }
 

@@ -12,9 +12,9 @@ namespace TELLERA.AppFwk
 
         public ESDBColumn(string pTableName, string pColumnName, ENDBDataType pType, int pSize, bool pIsKey, bool pIsNullable)
         {
-            if (pType == ENDBDataType.String && pSize == 0)
+            if (pType == ENDBDataType.Varchar && pSize == 0)
                 throw EGFwk.InternalFactory.NewDBException(String.Format(ELFwk.ColumnMissingSizeError, pType, pColumnName, pTableName));
-            if (pType != ENDBDataType.String && pSize > 0)
+            if (pType != ENDBDataType.Varchar && pSize > 0)
                 throw EGFwk.InternalFactory.NewDBException(String.Format(ELFwk.ColumnWithSizeError, pType, pColumnName, pTableName));
             FName       = pColumnName;
             FType       = pType;

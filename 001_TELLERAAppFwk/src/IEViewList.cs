@@ -10,4 +10,9 @@ namespace TELLERA.AppFwk
 
     }
 
+
+    public interface IEViewList<ETItemType> : IEList<ETItemType>, IEViewList
+    {
+    }
+
 }

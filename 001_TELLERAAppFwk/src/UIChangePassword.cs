@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 //
-using TELLERA.Shared;
 
 namespace TELLERA.AppFwk
 {

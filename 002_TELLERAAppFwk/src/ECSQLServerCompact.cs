@@ -33,15 +33,15 @@ namespace TELLERA.AppFwk
         case ENDBDataType.Byte: vResult += "tinyint"; break;
         case ENDBDataType.Short: 
         case ENDBDataType.UShort: vResult += "smallint"; break;
-        case ENDBDataType.Int: 
+        case ENDBDataType.Integer: 
         case ENDBDataType.UInt: vResult += "integer"; break;
         case ENDBDataType.Long: 
         case ENDBDataType.ULong: 
         case ENDBDataType.AutoInc: vResult += "bigint"; break;
         case ENDBDataType.Float: vResult += "real"; break;
         case ENDBDataType.Double: vResult += "float"; break;
-        case ENDBDataType.DateTime: vResult += "datetime"; break;
-        case ENDBDataType.NVarChar: vResult += "nvarchar(" + pColumn.Size + ")"; break;
+        case ENDBDataType.Date: vResult += "datetime"; break;
+        case ENDBDataType.Varchar: vResult += "nvarchar(" + pColumn.Size + ")"; break;
       }
       if (!pColumn.IsNullable)
       {
@@ -54,8 +54,8 @@ namespace TELLERA.AppFwk
             // New non-nullable columns need a default so existing rows can be filled; booleans are
             // stored as nvarchar(1), so the default goes through ToSQL(false).
             case ENDBDataType.Boolean: vResult += pDB.ToSQL(false); break;
-            case ENDBDataType.DateTime:
-            case ENDBDataType.NVarChar: vResult += pDB.ToSQL(""); break;
+            case ENDBDataType.Date:
+            case ENDBDataType.Varchar: vResult += pDB.ToSQL(""); break;
             default: vResult += pDB.ToSQL(0); break;
           }
           vResult += ")";
@@ -211,7 +211,7 @@ namespace TELLERA.AppFwk
         // Any data type not listed below is read as NVarChar. Unsigned, AutoInc and boolean
         // columns cannot be told apart from the stored type, so they come back as the type mapped
         // here.
-        vColType = ENDBDataType.NVarChar;
+        vColType = ENDBDataType.Varchar;
         switch (vRec.GetValue<string>("DATA_TYPE", "nvarchar").ToLower())
         {
           case "tinyint": vColType = ENDBDataType.Byte; break;
@@ -221,14 +221,14 @@ namespace TELLERA.AppFwk
           case "bigint": vColType = ENDBDataType.AutoInc; break;
           case "real": vColType = ENDBDataType.Float; break;
           case "float": vColType = ENDBDataType.Double; break;
-          case "datetime": vColType = ENDBDataType.DateTime; break;
-          case "nvarchar": vColType = ENDBDataType.NVarChar; break;
+          case "datetime": vColType = ENDBDataType.Date; break;
+          case "nvarchar": vColType = ENDBDataType.Varchar; break;
         }
         // A column counts as a key only when the left join found a primary-key index row for it;
         // "NULL" is the fallback when INDEX_NAME is empty.
         vIsKey = vRec.GetValue<string>("INDEX_NAME", "NULL") != "NULL";
         vIsNullable = vRec.GetValue<string>("IS_NULLABLE", "NO") != "NO";
-        if (vColType == ENDBDataType.NVarChar)
+        if (vColType == ENDBDataType.Varchar)
           vResult.Add(EGFwk.Factory.NewDBColumn(pTableName, vRec.GetValue<string>("COLUMN_NAME", ""), vColType, vRec.GetValue("CHARACTER_MAXIMUM_LENGTH", 0), vIsKey, vIsNullable));
         else
           vResult.Add(EGFwk.Factory.NewDBColumn(pTableName, vRec.GetValue<string>("COLUMN_NAME", ""), vColType, vIsKey, vIsNullable));

@@ -125,7 +125,7 @@ namespace TELLERA.PMU
 		{
 			get
 			{
-				return (FCOSEMMode == CosemMode.kNoCiphering_LN) || (FCOSEMMode == CosemMode.kCiphering_LN);
+				return (FCOSEMMode == CosemMode.LogicalNameNoCipher) || (FCOSEMMode == CosemMode.LogicalNameCipher);
 			}
 		}
 

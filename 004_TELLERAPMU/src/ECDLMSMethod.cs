@@ -51,8 +51,8 @@ namespace TELLERA.PMU
 		{
 			get
 			{
-				// Only AccessDenied blocks execution; Unavailable still counts as executable.
-				return (FAccessMode != ENMethodAccessMode.AccessDenied);
+				// Only NoAccess blocks execution; Unavailable still counts as executable.
+				return (FAccessMode != ENMethodAccessMode.NoAccess);
 			}
 		}
 

@@ -1,4 +1,4 @@
-namespace TELLERA.Base
+namespace TELLERA.AppFwk
 {
 	partial class ECCheckedGroupBox
 	{
@@ -12,7 +12,7 @@ namespace TELLERA.Base
 		{
 			this.ckCheckbox = new System.Windows.Forms.CheckBox();
 			this.pbxIcon = new System.Windows.Forms.PictureBox();
-			this.ledIcon = new TELLERA.Base.ECLED();
+			this.ledIcon = new TELLERA.AppFwk.ECLED();
 			((System.ComponentModel.ISupportInitialize)(this.pbxIcon)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -29,7 +29,7 @@ namespace TELLERA.Base
 			// 
 			// pbxIcon
 			// 
-			this.pbxIcon.Image = global::TELLERA.Base.Properties.Resources.squarecross;
+			this.pbxIcon.Image = global::TELLERA.AppFwk.Properties.Resources.squarecross;
 			this.pbxIcon.Location = new System.Drawing.Point(8, 0);
 			this.pbxIcon.Name = "pbxIcon";
 			this.pbxIcon.Size = new System.Drawing.Size(16, 16);

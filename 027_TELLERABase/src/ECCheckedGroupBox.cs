@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace TELLERA.Base
+namespace TELLERA.AppFwk
 {
 
 	[ToolboxBitmap(typeof(GroupBox))]

@@ -1,6 +1,6 @@
 using System;
 
-namespace TELLERA.Base
+namespace TELLERA.AppFwk
 {
     using System.ComponentModel;
     using System.Drawing;

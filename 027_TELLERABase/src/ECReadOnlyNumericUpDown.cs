@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace TELLERA.Base
+namespace TELLERA.AppFwk
 {
 	/// <summary>
 	/// NumericUpDown that, while ReadOnly, shows a read-only TextBox at the same place on the same

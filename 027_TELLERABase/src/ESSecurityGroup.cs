@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace TELLERA.Base
+namespace TELLERA.AppFwk
 {
     #region ESecurityGroup
 

@@ -1,4 +1,4 @@
-namespace TELLERA.Base
+namespace TELLERA.AppFwk
 {
     /// <summary>
     /// Read-only set of state flags. Every value is fixed by the constructor, so a different state

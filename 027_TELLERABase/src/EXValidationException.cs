@@ -1,6 +1,6 @@
 using System;
 
-namespace TELLERA.Base {
+namespace TELLERA.AppFwk {
 	public class EXValidationException : EXException {
 		private Object FItem = null;
 		private int FIdx = -1;

@@ -1,6 +1,6 @@
 using System;
 
-namespace TELLERA.Base
+namespace TELLERA.AppFwk
 {
     public class EXException : Exception
     {

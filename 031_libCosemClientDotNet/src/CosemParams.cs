@@ -1,5 +1,5 @@
 using System;
-using libCosemClientDotNet; using CosemClient;
+using libCosemClientDotNet;
 
 namespace libCosemClientDotNet
 {

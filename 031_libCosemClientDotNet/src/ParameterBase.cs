@@ -1,5 +1,5 @@
 using libCosemClientDotNet;
-using fastJSON;
+using Newtonsoft.Json;
 
 namespace libCosemClientDotNet
 {
@@ -7,15 +7,14 @@ namespace libCosemClientDotNet
     {
 	    public string ToJSON()
 	    {
-		    // Serializes public properties through the shared fastJSON instance.
-		    return JSON.Instance.ToJSON(this);
+		    // Serializes public properties, with the type name written beside them.
+		    return JsonConvert.SerializeObject(this, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Objects });
 	    }
 
 	    public static object FromJSON(string json)
 	    {
-		    // The result type comes from the type information fastJSON writes, so derived classes
-		    // can cast it.
-		    return JSON.Instance.ToObject(json);
+		    // The result type comes from the type name ToJSON writes, so derived classes can cast it.
+		    return JsonConvert.DeserializeObject(json, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Objects });
 	    }
     }
 }

@@ -1,4 +1,4 @@
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     /// <summary>
     /// Script failure that keeps a 16-bit device error code next to the message, so callers can

@@ -1,4 +1,4 @@
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     /// <summary>
     /// Raised when a DLMS result is complete, with the name of the file holding it.

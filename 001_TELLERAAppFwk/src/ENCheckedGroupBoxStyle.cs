@@ -1,0 +1,18 @@
+namespace TELLERA.AppFwk
+{
+
+    /// <summary>
+    /// How ECCheckedGroupBox shows its check state in the caption.
+    /// </summary>
+    public enum ENCheckedGroupBoxStyle
+    {
+
+        CheckBox,
+
+        Image,
+
+        LED
+
+    }
+
+}

@@ -1,0 +1,6 @@
+namespace TELLERA.PMU
+{
+    public interface IEDLMSModelChoice : IEDLMSModelStructure
+    {
+    }
+}

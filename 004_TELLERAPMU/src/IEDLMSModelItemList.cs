@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace TELLERA.PMU
+{
+    public interface IEDLMSModelItemList : IList<IEDLMSModelItem>
+    {
+    }
+}
