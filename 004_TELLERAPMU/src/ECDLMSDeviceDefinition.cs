@@ -11,6 +11,12 @@ namespace TELLERA.PMU
 	public abstract class ECDLMSDeviceDefinition : ECDeviceDefinition, IEDLMSDeviceDefinition
 	{
 
+		#region Class Members
+
+		private readonly IEDLMSAssociationList FAssociations = EGCommsCommon.NewDLMSAssociationList();
+
+		#endregion
+
 		#region Class Methods
 
 		#region Protected Methods
@@ -131,9 +137,16 @@ namespace TELLERA.PMU
 
 		#region Public Properties
 
-		public abstract IEDLMSAssociationList Associations
+		/// <summary>
+		/// Empty unless a subclass overrides it: the associations in use are made by the meter type
+		/// through CreateAssociation and kept there.
+		/// </summary>
+		public virtual IEDLMSAssociationList Associations
 		{
-			get;
+			get
+			{
+				return FAssociations;
+			}
 		}
 
 		#endregion

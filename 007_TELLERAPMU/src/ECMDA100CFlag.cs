@@ -1,11 +1,5 @@
 #define DLMS
 
-using TELLERA.Communication.Common;
-using TELLERA.Communication.Common.Definitions;
-using TELLERA.Communication.Common.Meter;
-using TELLERA.Communication.Common.Protocol.DLMS;
-using TELLERA.Communication.FLAG;
-using TELLERA.Communication.Protocol.DLMS;
 
 namespace TELLERA.PMU
 {
@@ -17,7 +11,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.METER_MDA100C_FLAG;
+            return ENMeterType.A100CFlag;
         }
 
         public override string Name

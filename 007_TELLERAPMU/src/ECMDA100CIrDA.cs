@@ -1,11 +1,5 @@
 #define DLMS
 
-using TELLERA.Communication.Common;
-using TELLERA.Communication.Common.Meter;
-using TELLERA.Communication.Protocol.DLMS;
-using TELLERA.Communication.FLAG;
-using TELLERA.Communication.Common.Protocol.DLMS;
-using TELLERA.Communication.Common.Definitions;
 
 namespace TELLERA.PMU
 {
@@ -17,7 +11,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.METER_MDA100C_IRDA;
+            return ENMeterType.A100CIrDA;
         }
 
         public override string Name

@@ -1,11 +1,5 @@
 #define DLMS
 
-using TELLERA.Communication.Common;
-using TELLERA.Communication.Common.Meter;
-using TELLERA.Communication.Protocol.DLMS;
-using TELLERA.Communication.FLAG;
-using TELLERA.Communication.Common.Protocol.DLMS;
-using TELLERA.Communication.Common.Definitions;
 using System.IO.Ports;
 
 namespace TELLERA.PMU
@@ -18,7 +12,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.METER_MDA102C_IRDA;
+            return ENMeterType.A102CIrDA;
         }
 
         public override string Name

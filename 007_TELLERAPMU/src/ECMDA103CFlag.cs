@@ -1,11 +1,5 @@
 #define DLMS
 
-using TELLERA.Communication.Common;
-using TELLERA.Communication.Common.Meter;
-using TELLERA.Communication.Protocol.DLMS;
-using TELLERA.Communication.FLAG;
-using TELLERA.Communication.Common.Protocol.DLMS;
-using TELLERA.Communication.Common.Definitions;
 
 namespace TELLERA.PMU
 {
@@ -17,7 +11,7 @@ namespace TELLERA.PMU
     {
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pIs543andLivelink = false)
         {
-            if (pMethod == ENCommsMethod.PORTOPTICAL)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -58,7 +52,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.PORTOPTICAL)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -84,7 +78,7 @@ namespace TELLERA.PMU
         protected override int[] DoGetWriteBlockStructure(string pCode,
             ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.PORTOPTICAL)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -120,7 +114,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.PORTOPTICAL)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -144,7 +138,7 @@ namespace TELLERA.PMU
 
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.METER_MDA103C_FLAG;
+            return ENMeterType.A103CFlag;
         }
 
         public override string Name

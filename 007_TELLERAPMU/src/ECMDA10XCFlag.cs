@@ -2,12 +2,6 @@
 
 using System.Collections;
 using System.Collections.Generic;
-using TELLERA.Communication.Common;
-using TELLERA.Communication.Common.Meter;
-using TELLERA.Communication.Protocol.DLMS;
-using TELLERA.Communication.FLAG;
-using TELLERA.Communication.Common.Protocol.DLMS;
-using TELLERA.Communication.Common.Definitions;
 
 namespace TELLERA.PMU
 {
@@ -20,7 +14,7 @@ namespace TELLERA.PMU
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pIs543andLivelink = false)
         {
             // Only PORTOPTICAL is mapped here. Any other port goes straight to the base class.
-            if (pMethod == ENCommsMethod.PORTOPTICAL)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -75,7 +69,7 @@ namespace TELLERA.PMU
 
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.PORTOPTICAL)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -123,7 +117,7 @@ namespace TELLERA.PMU
         protected override int[] DoGetWriteBlockStructure(string pCode,
             ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.PORTOPTICAL)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -179,7 +173,7 @@ namespace TELLERA.PMU
 
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.PORTOPTICAL)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -226,7 +220,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override IList<ENCommsMethod> SupportedCommsMethods
         {
-            get { return new List<ENCommsMethod>() { ENCommsMethod.PORTOPTICAL}; }
+            get { return new List<ENCommsMethod>() { ENCommsMethod.Flag}; }
         }
     }
 }

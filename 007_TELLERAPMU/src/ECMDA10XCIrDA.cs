@@ -2,12 +2,6 @@
 
 using System.Collections;
 using System.Collections.Generic;
-using TELLERA.Communication.Common;
-using TELLERA.Communication.Common.Meter;
-using TELLERA.Communication.Protocol.DLMS;
-using TELLERA.Communication.FLAG;
-using TELLERA.Communication.Common.Protocol.DLMS;
-using TELLERA.Communication.Common.Definitions;
 using System.IO.Ports;
 
 namespace TELLERA.PMU
@@ -20,7 +14,7 @@ namespace TELLERA.PMU
     {
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.PORTIRDA)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -56,7 +50,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.PORTIRDA)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -79,7 +73,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override IList<ENCommsMethod> SupportedCommsMethods
         {
-            get { return new List<ENCommsMethod>() { ENCommsMethod.PORTIRDA }; }
+            get { return new List<ENCommsMethod>() { ENCommsMethod.Flag }; }
         }
     }
 }

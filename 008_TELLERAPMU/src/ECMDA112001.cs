@@ -1,6 +1,3 @@
-using TELLERA.Comms;
-using TELLERA.Definition;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -11,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112001001;
+            return ENMeterType.A1120_01_001;
         }
 
         public override string Name
@@ -28,7 +25,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112001002;
+            return ENMeterType.A1120_01_002;
         }
 
         public override string Name
@@ -41,7 +38,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112001003;
+            return ENMeterType.A1120_01_003;
         }
 
         public override string Name
@@ -54,7 +51,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112001004;
+            return ENMeterType.A1120_01_004;
         }
 
         public override string Name
@@ -71,7 +68,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112001005;
+            return ENMeterType.A1120_01_005;
         }
 
         public override string Name
@@ -84,7 +81,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112001006;
+            return ENMeterType.A1120_01_006;
         }
 
         public override string Name
@@ -97,7 +94,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112001007;
+            return ENMeterType.A1120_01_007;
         }
 
         public override string Name

@@ -1,6 +1,3 @@
-using TELLERA.Comms;
-using TELLERA.Definition;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -11,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112002001;
+            return ENMeterType.A1120_02_001;
         }
 
         public override string Name
@@ -24,7 +21,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112002002;
+            return ENMeterType.A1120_02_002;
         }
 
         public override string Name
@@ -37,7 +34,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112002003;
+            return ENMeterType.A1120_02_003;
         }
 
         public override string Name
@@ -50,7 +47,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112002004;
+            return ENMeterType.A1120_02_004;
         }
 
         public override string Name
@@ -63,7 +60,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112002005;
+            return ENMeterType.A1120_02_005;
         }
 
         public override string Name
@@ -76,7 +73,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112002006;
+            return ENMeterType.A1120_02_006;
         }
 
         public override string Name
@@ -89,7 +86,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112002007;
+            return ENMeterType.A1120_02_007;
         }
 
         public override string Name
@@ -111,7 +108,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
-            if (pMethod == ENCommsMethod.CM_NATIVE)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -163,7 +160,7 @@ namespace TELLERA.PMU
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
             // Unlike the block-size methods, read levels apply to both native and visual access.
-            if ((pMethod == ENCommsMethod.CM_NATIVE) || (pMethod == ENCommsMethod.CM_VISUAL))
+            if ((pMethod == ENCommsMethod.Flag) || (pMethod == ENCommsMethod.DSM))
             {
                 switch (pCode)
                 {
@@ -205,7 +202,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.CM_NATIVE)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -248,7 +245,7 @@ namespace TELLERA.PMU
         {
             // Write levels are overridden for native access only. A visual write asks the base for
             // its level.
-            if (pMethod == ENCommsMethod.CM_NATIVE)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {

@@ -1,6 +1,3 @@
-using TELLERA.Comms;
-using TELLERA.Definition;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -10,7 +7,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112003001;
+            return ENMeterType.A1120_03_001;
         }
 
         public override string Name
@@ -23,7 +20,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112003002;
+            return ENMeterType.A1120_03_002;
         }
 
         public override string Name
@@ -36,7 +33,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112003003;
+            return ENMeterType.A1120_03_003;
         }
 
         public override string Name
@@ -49,7 +46,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112003004;
+            return ENMeterType.A1120_03_004;
         }
 
         public override string Name
@@ -62,7 +59,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112003005;
+            return ENMeterType.A1120_03_005;
         }
 
         public override string Name
@@ -75,7 +72,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112003006;
+            return ENMeterType.A1120_03_006;
         }
 
         public override string Name
@@ -88,7 +85,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112003007;
+            return ENMeterType.A1120_03_007;
         }
 
         public override string Name
@@ -111,7 +108,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CM_NATIVE:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         // Two blocks totalling 72 (64 + 8). The write table uses the same split.
@@ -196,7 +193,7 @@ namespace TELLERA.PMU
                             break;
                     }
                     break;
-                case ENCommsMethod.CM_VISUAL:
+                case ENCommsMethod.DSM:
                     switch (pCode)
                     {
                         // 36 pairs of 256 and 201, i.e. 36 × 457 = 16452, the same total as the
@@ -232,7 +229,7 @@ namespace TELLERA.PMU
 
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if ((pMethod == ENCommsMethod.CM_NATIVE) || (pMethod == ENCommsMethod.CM_VISUAL))
+            if ((pMethod == ENCommsMethod.Flag) || (pMethod == ENCommsMethod.DSM))
             {
                 switch (pCode)
                 {
@@ -258,7 +255,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CM_NATIVE:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "663":
@@ -283,7 +280,7 @@ namespace TELLERA.PMU
 
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.CM_NATIVE)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {

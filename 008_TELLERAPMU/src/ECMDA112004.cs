@@ -1,6 +1,3 @@
-using TELLERA.Comms;
-using TELLERA.Definition;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -10,7 +7,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112004001;
+            return ENMeterType.A1120_04_001;
         }
 
         public override string Name
@@ -23,7 +20,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112004002;
+            return ENMeterType.A1120_04_002;
         }
 
         public override string Name
@@ -36,7 +33,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112004003;
+            return ENMeterType.A1120_04_003;
         }
 
         public override string Name
@@ -50,7 +47,7 @@ namespace TELLERA.PMU
         public override ENMeterType GetMeterType()
         {
            // Note this line's indentation differs. Nothing else sets this model apart.
-           return ENMeterType.mtA112004004;
+           return ENMeterType.A1120_04_004;
         }
 
         public override string Name
@@ -63,7 +60,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112004005;
+            return ENMeterType.A1120_04_005;
         }
 
         public override string Name
@@ -76,7 +73,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112004006;
+            return ENMeterType.A1120_04_006;
         }
 
         public override string Name
@@ -89,7 +86,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA112004007;
+            return ENMeterType.A1120_04_007;
         }
 
         public override string Name
@@ -110,7 +107,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CM_NATIVE:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         // Six 64s and a 32 total 416, matching the visual split of 256 + 160.
@@ -148,7 +145,7 @@ namespace TELLERA.PMU
                             break;
                     }
                     break;
-                case ENCommsMethod.CM_VISUAL:
+                case ENCommsMethod.DSM:
                     switch (pCode)
                     {
                         case "177":
@@ -173,7 +170,7 @@ namespace TELLERA.PMU
 
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if ((pMethod == ENCommsMethod.CM_NATIVE) || (pMethod == ENCommsMethod.CM_VISUAL))
+            if ((pMethod == ENCommsMethod.Flag) || (pMethod == ENCommsMethod.DSM))
             {
                 switch (pCode)
                 {
@@ -196,7 +193,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CM_NATIVE:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "177":
@@ -223,7 +220,7 @@ namespace TELLERA.PMU
 
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.CM_NATIVE)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Itron.Metering.Communications;
 using TELLERA.PMU;
 namespace TELLERA.PMU
 {
@@ -23,7 +22,7 @@ namespace TELLERA.PMU
         {
             // Only FLAG and OPTICAL_PORT get overrides here; any other method, or a code not
             // listed, falls through to the base definition.
-            if (pMethod == ENCommsMethod.FLAG)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 // Each entry lists segment sizes in bytes, in the order they arrive. The sum is
                 // the total block length, so a change to one segment shifts every later field.
@@ -153,7 +152,7 @@ namespace TELLERA.PMU
                         break;
                 }
             }
-            else if (pMethod == ENCommsMethod.OPTICAL_PORT)
+            else if (pMethod == ENCommsMethod.DSM)
             {
                 // The optical port accepts larger segments, so several FLAG segments are merged
                 // into one. The byte totals stay equal to the FLAG entries above, for example 510:
@@ -222,7 +221,7 @@ namespace TELLERA.PMU
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)  
         {
             // Read password levels are the same for both links.
-            if (pMethod == ENCommsMethod.FLAG || pMethod == ENCommsMethod.OPTICAL_PORT)
+            if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -409,7 +408,7 @@ namespace TELLERA.PMU
         {    
             // Write layouts are defined only for FLAG; every other method goes straight to the
             // base class.
-            if (pMethod == ENCommsMethod.FLAG)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -549,7 +548,7 @@ namespace TELLERA.PMU
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)   //command specific password levels
         {
             // Write levels are defined only for FLAG; other methods use the base class.
-            if (pMethod == ENCommsMethod.FLAG)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -772,7 +771,7 @@ namespace TELLERA.PMU
             // A new list is built on each call, so changes by a caller do not affect later calls.
             get
             {
-                return new List<ENCommsMethod> { ENCommsMethod.FLAG, ENCommsMethod.OPTICAL_PORT };
+                return new List<ENCommsMethod> { ENCommsMethod.Flag, ENCommsMethod.DSM };
             }
         }
 

@@ -1,6 +1,3 @@
-using TELLERA.Comms;
-using TELLERA.Definition;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -11,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA1120A1001;
+            return ENMeterType.A1120_A1_001;
         }
 
         public override string Name
@@ -24,7 +21,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA1120A1002;
+            return ENMeterType.A1120_A1_002;
         }
 
         public override string Name
@@ -41,7 +38,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA1120A1003;
+            return ENMeterType.A1120_A1_003;
         }
 
         public override string Name
@@ -54,7 +51,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA1120A1004;
+            return ENMeterType.A1120_A1_004;
         }
 
         public override string Name
@@ -67,7 +64,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA1120A1005;
+            return ENMeterType.A1120_A1_005;
         }
 
         public override string Name
@@ -84,7 +81,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA1120A1006;
+            return ENMeterType.A1120_A1_006;
         }
 
         public override string Name
@@ -97,7 +94,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA1120A1007;
+            return ENMeterType.A1120_A1_007;
         }
 
         public override string Name

@@ -10,7 +10,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114001001;
+            return ENMeterType.A1140_01_001;
         }
 
         public override String Name

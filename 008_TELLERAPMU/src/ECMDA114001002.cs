@@ -9,7 +9,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114001002;
+            return ENMeterType.A1140_01_002;
         }
 
         public override String Name

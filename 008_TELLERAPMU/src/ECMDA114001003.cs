@@ -9,7 +9,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114001003;
+            return ENMeterType.A1140_01_003;
         }
 
         public override String Name

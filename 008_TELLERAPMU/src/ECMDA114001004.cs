@@ -9,7 +9,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114001004;
+            return ENMeterType.A1140_01_004;
         }
 
         public override String Name

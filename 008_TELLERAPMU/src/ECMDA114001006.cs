@@ -9,7 +9,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114001006;
+            return ENMeterType.A1140_01_006;
         }
 
         public override String Name

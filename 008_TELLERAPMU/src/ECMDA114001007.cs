@@ -9,7 +9,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114001007;
+            return ENMeterType.A1140_01_007;
         }
 
         public override String Name

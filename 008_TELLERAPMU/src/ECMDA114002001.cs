@@ -8,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114002001;
+            return ENMeterType.A1140_02_001;
         }
 
         public override String Name

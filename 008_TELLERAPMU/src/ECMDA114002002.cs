@@ -8,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114002002;
+            return ENMeterType.A1140_02_002;
         }
 
         public override String Name

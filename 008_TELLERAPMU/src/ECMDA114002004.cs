@@ -8,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114002004;
+            return ENMeterType.A1140_02_004;
         }
 
         public override String Name

@@ -1,4 +1,3 @@
-using Itron.Metering.Communications;
 using TELLERA.PMU;
 
 namespace TELLERA.PMU
@@ -20,7 +19,7 @@ namespace TELLERA.PMU
         /// <para>A return value of [4,6] means that the read block is 10 bytes long, with the first 4 bytes (1st block) followed by the subsequent 6 bytes (2nd block)</para></example>
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
-            if (pMethod == ENCommsMethod.FLAG)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -74,7 +73,7 @@ namespace TELLERA.PMU
         /// </returns>
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)  
         {
-            if (pMethod == ENCommsMethod.FLAG || pMethod == ENCommsMethod.OPTICAL_PORT)
+            if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -110,7 +109,7 @@ namespace TELLERA.PMU
         /// Returns an array of zero when the code is not found.</returns>
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {    
-            if (pMethod == ENCommsMethod.FLAG)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -152,7 +151,7 @@ namespace TELLERA.PMU
         /// </returns>
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)   //command specific password levels
         {    
-            if (pMethod == ENCommsMethod.FLAG)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {

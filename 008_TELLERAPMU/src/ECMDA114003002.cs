@@ -10,7 +10,7 @@ namespace TELLERA.PMU
     {
          public override ENMeterType GetMeterType()
          {
-             return ENMeterType.MDA114003002;
+             return ENMeterType.A1140_03_002;
          }
 
          public override String Name

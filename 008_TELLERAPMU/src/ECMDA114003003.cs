@@ -9,7 +9,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114003003;
+            return ENMeterType.A1140_03_003;
         }
 
         public override String Name

@@ -8,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114003004;
+            return ENMeterType.A1140_03_004;
         }
 
         public override String Name

@@ -8,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114003005;
+            return ENMeterType.A1140_03_005;
         }
 
         public override String Name

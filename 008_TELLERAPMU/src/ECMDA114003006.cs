@@ -8,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114003006;
+            return ENMeterType.A1140_03_006;
         }
 
         public override String Name

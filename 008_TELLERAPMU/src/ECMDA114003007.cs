@@ -8,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MDA114003007;
+            return ENMeterType.A1140_03_007;
         }
 
         public override String Name

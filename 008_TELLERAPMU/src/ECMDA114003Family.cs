@@ -1,5 +1,4 @@
 using System;
-using TELLERA.Library;
 
 namespace TELLERA.PMU
 {
@@ -22,7 +21,7 @@ namespace TELLERA.PMU
             // Keep them in step when editing either table.
             switch (pMethod)
             {
-                case ENCommsMethod.CMETHOD_CAUTV1:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "663":
@@ -68,7 +67,7 @@ namespace TELLERA.PMU
                             return new int[] { 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55, 64, 64, 64, 64, 55 };
                     }
                     break;
-                case ENCommsMethod.CMETHOD_DNP_TCPIP:
+                case ENCommsMethod.DSM:
                     switch (pCode)
                     {
                         case "PROC:ReadA11XX03HistoricalEvents":
@@ -104,8 +103,8 @@ namespace TELLERA.PMU
         /// </summary>
         protected override Int32 DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.CMETHOD_CAUTV1 ||
-               pMethod == ENCommsMethod.CMETHOD_DNP_TCPIP)
+            if (pMethod == ENCommsMethod.Flag ||
+               pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -136,7 +135,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CMETHOD_CAUTV1:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         // A one-entry layout of size 1, unlike the 2028-block layout used to read
@@ -178,7 +177,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CMETHOD_CAUTV1:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "555":

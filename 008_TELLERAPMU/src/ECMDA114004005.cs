@@ -1,5 +1,3 @@
-using TELLERA.Library;
-
 namespace TELLERA.PMU
 {
     public class ECMDA114004005 : ECMDA114004Family

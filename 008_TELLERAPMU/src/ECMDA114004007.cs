@@ -1,5 +1,3 @@
-using TELLERA.Library;
-
 namespace TELLERA.PMU
 {
     public class ECMDA114004007 : ECMDA114004Family

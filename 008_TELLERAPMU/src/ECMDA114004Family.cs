@@ -1,5 +1,4 @@
 using System;
-using TELLERA.Library;
 
 namespace TELLERA.PMU
 {
@@ -22,7 +21,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CMETHOD_CAUTV1:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "730":
@@ -49,7 +48,7 @@ namespace TELLERA.PMU
                             return new int[] { 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9, 64, 64, 64, 64, 64, 64, 64, 9 };
                     }
                     break;
-                case ENCommsMethod.CMETHOD_DNP_TCPIP:
+                case ENCommsMethod.DSM:
                     switch (pCode)
                     {
                         case "177":
@@ -73,8 +72,8 @@ namespace TELLERA.PMU
         /// </summary>
         protected override Int32 DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.CMETHOD_CAUTV1 ||
-               pMethod == ENCommsMethod.CMETHOD_DNP_TCPIP)
+            if (pMethod == ENCommsMethod.Flag ||
+               pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -96,7 +95,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CMETHOD_CAUTV1:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "730":
@@ -122,7 +121,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CMETHOD_CAUTV1:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "730":

@@ -1,5 +1,3 @@
-using TELLERA.Library;
-
 namespace TELLERA.PMU
 {
     public class ECMDA1140A1006 : ECMDA1140VFamily

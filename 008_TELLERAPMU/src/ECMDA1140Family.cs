@@ -1,5 +1,4 @@
 using System;
-using TELLERA.Library;
 
 namespace TELLERA.PMU
 {
@@ -24,7 +23,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CMETHOD_CAUTV1:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "777":
@@ -45,7 +44,7 @@ namespace TELLERA.PMU
                             }
                     }
                     break;
-                case ENCommsMethod.CMETHOD_DNP_TCPIP:
+                case ENCommsMethod.DSM:
                     switch (pCode)
                     {
                         case "PROC:ReadLoadProfile":
@@ -74,8 +73,8 @@ namespace TELLERA.PMU
         /// </summary>
         protected override Int32 DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.CMETHOD_CAUTV1 ||
-               pMethod == ENCommsMethod.CMETHOD_DNP_TCPIP)
+            if (pMethod == ENCommsMethod.Flag ||
+               pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -101,7 +100,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CMETHOD_CAUTV1:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "550":
@@ -126,7 +125,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.CMETHOD_CAUTV1:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         case "550":

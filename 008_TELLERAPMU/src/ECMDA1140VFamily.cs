@@ -1,5 +1,3 @@
-using TELLERA.Library;
-
 namespace TELLERA.PMU
 {
     /// <summary>

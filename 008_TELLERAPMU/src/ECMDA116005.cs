@@ -1,6 +1,3 @@
-using TELLERA.Comms;
-using TELLERA.Definition;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -10,7 +7,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA116005001;
+            return ENMeterType.A1160_05_001;
         }
 
         public override string Name
@@ -23,7 +20,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA116005002;
+            return ENMeterType.A1160_05_002;
         }
 
         public override string Name
@@ -36,7 +33,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA116005003;
+            return ENMeterType.A1160_05_003;
         }
 
         public override string Name
@@ -49,7 +46,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA116005004;
+            return ENMeterType.A1160_05_004;
         }
 
         public override string Name
@@ -62,7 +59,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA116005005;
+            return ENMeterType.A1160_05_005;
         }
 
         public override string Name
@@ -75,7 +72,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA116005006;
+            return ENMeterType.A1160_05_006;
         }
 
         public override string Name
@@ -88,7 +85,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.mtA116005007;
+            return ENMeterType.A1160_05_007;
         }
 
         public override string Name
@@ -107,7 +104,7 @@ namespace TELLERA.PMU
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
             // Native only for read sizes. Visual reads of every code go to the base.
-            if (pMethod == ENCommsMethod.CM_NATIVE)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -186,7 +183,7 @@ namespace TELLERA.PMU
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
             // Read levels cover visual access too, although read sizes here are native only.
-            if ((pMethod == ENCommsMethod.CM_NATIVE) || (pMethod == ENCommsMethod.CM_VISUAL))
+            if ((pMethod == ENCommsMethod.Flag) || (pMethod == ENCommsMethod.DSM))
             {
                 switch (pCode)
                 {
@@ -203,7 +200,7 @@ namespace TELLERA.PMU
 
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.CM_NATIVE)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -223,7 +220,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.CM_NATIVE)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {

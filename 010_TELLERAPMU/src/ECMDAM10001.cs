@@ -8,7 +8,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.DeviceAM10001;
+            return ENMeterType.AM10001;
         }
 
         public override string Name

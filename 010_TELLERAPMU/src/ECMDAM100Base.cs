@@ -33,7 +33,7 @@ namespace TELLERA.PMU
                         case (sbyte)5: //HDLC address
                         case (sbyte)6: //Activation status
                             if (maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -52,7 +52,7 @@ namespace TELLERA.PMU
                         case (sbyte)9: // Client SAPs
                         case (sbyte)10: // Server SAPs
                             if (maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -66,7 +66,7 @@ namespace TELLERA.PMU
                         case (sbyte)4: //Activation status
                         case (sbyte)5: //Push Service Port
                             if (maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -79,7 +79,7 @@ namespace TELLERA.PMU
                         case (sbyte)3: // PAP password
                         case (sbyte)4: // CHAP Secret
                             if (maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -95,14 +95,14 @@ namespace TELLERA.PMU
                         case (sbyte)8: //Time Source
                         case (sbyte)9: //Boot Time
                             if(maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;    
                         // DST enable is the one clock attribute that is read-only even for the
                         // privileged clients; moving it into the group above would make it
                         // writable.
                         case (sbyte) 7: // Enabled/Disable DST
                             if(maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -112,7 +112,7 @@ namespace TELLERA.PMU
                         case (sbyte)1: //Enabled
                         case (sbyte)2: //Frequency
                             if (maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -123,7 +123,7 @@ namespace TELLERA.PMU
                         case (sbyte)1: //Debug trace
                         case (sbyte)2: //Frequency
                             if (maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -138,7 +138,7 @@ namespace TELLERA.PMU
                         case (sbyte)6: // server_logical_device
                         case (sbyte)7: // response_timeout
                             if (maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -148,7 +148,7 @@ namespace TELLERA.PMU
                         case (sbyte)1: // Meter Client
                         case (sbyte)2: // Terminal Client
                             if (maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -159,7 +159,7 @@ namespace TELLERA.PMU
                         case (sbyte)1: // Image Name
                         case (sbyte)2: // Image Version
                             if (maintenanceClient || managementClient)
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -188,7 +188,7 @@ namespace TELLERA.PMU
                         case (sbyte)3:
                         case (sbyte)4:
                             if (maintenanceClient || managementClient)
-                                return ENMethodAccessMode.Invoke;
+                                return ENMethodAccessMode.Access;
                             break;
                     }
                     break;
@@ -308,7 +308,7 @@ namespace TELLERA.PMU
                     {
                         case (sbyte)1:
                             if (firmwareClient)
-                                return ENProcedureAccessMode.Invoke;
+                                return ENProcedureAccessMode.Access;
                             break;
                     }
                     break;
@@ -371,7 +371,7 @@ namespace TELLERA.PMU
             {
                 return new System.Collections.Generic.List<ENCommsMethod>()
                 {
-                    ENCommsMethod.HLS_MD5
+                    ENCommsMethod.DLMS
                 };
             }
         }

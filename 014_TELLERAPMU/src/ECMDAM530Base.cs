@@ -1,6 +1,5 @@
 namespace TELLERA.PMU
 {
-    using CommsCommon;
 
     /// <summary>
     /// Meter definition shared by the AM530 family. It overrides the automatic COSEM access tables,
@@ -38,18 +37,18 @@ namespace TELLERA.PMU
                         case 1:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                         case 3:
                             if (isAdmin || isOther)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             else if (isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                     }
@@ -62,7 +61,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
@@ -71,11 +70,11 @@ namespace TELLERA.PMU
                         case 5:
                             if (isAdmin || isOther)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             else if (isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                     }
@@ -88,7 +87,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
@@ -100,11 +99,11 @@ namespace TELLERA.PMU
                         case 8:
                             if (isAdmin || isOther)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             else if (isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                     }
@@ -117,7 +116,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
@@ -134,11 +133,11 @@ namespace TELLERA.PMU
                         case 13:
                             if (isAdmin || isOther)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             else if (isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                     }
@@ -151,7 +150,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
@@ -162,11 +161,11 @@ namespace TELLERA.PMU
                         case 7:
                             if (isAdmin || isOther)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             else if (isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                     }
@@ -180,7 +179,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
@@ -190,11 +189,11 @@ namespace TELLERA.PMU
                         case 6:
                             if (isAdmin || isOther)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             else if (isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -207,17 +206,17 @@ namespace TELLERA.PMU
                         case 1:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (isAdmin || isOther)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             else if (isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                     }
@@ -234,7 +233,7 @@ namespace TELLERA.PMU
                         case 4:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -259,14 +258,14 @@ namespace TELLERA.PMU
                             // class below narrow the set of roles.
                             if (isPSTS || isAdmin || isOther || isManuf || isPublic)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 7:
                             if (isAdmin || isOther || isManuf || isPSTS)
                             {
-                                return ENAttributeAccessMode.MASK_COMPLETE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -284,7 +283,7 @@ namespace TELLERA.PMU
                         case 7:
                             if (isOther || isManuf || isPublic)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -295,7 +294,7 @@ namespace TELLERA.PMU
                         case 6:
                             if (isManuf || isPublic)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -315,14 +314,14 @@ namespace TELLERA.PMU
                         case 9:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 7:
                             if (isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.MASK_COMPLETE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -342,14 +341,14 @@ namespace TELLERA.PMU
                         case 9:
                             if (isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 7:
                             if (isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.MASK_COMPLETE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -371,14 +370,14 @@ namespace TELLERA.PMU
                         case 9:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 7:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.MASK_COMPLETE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -392,7 +391,7 @@ namespace TELLERA.PMU
                         case 2 :
                             if (isPSTS || isAdmin || isOther || isManuf || isPublic)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -405,7 +404,7 @@ namespace TELLERA.PMU
                         case 1 :
                             if (isPSTS || isAdmin || isOther || isManuf || isPublic)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -414,12 +413,12 @@ namespace TELLERA.PMU
                         case 2:
                             if (isPSTS || isAdmin || isOther || isPublic)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
 
                             if (isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                     }
@@ -433,14 +432,14 @@ namespace TELLERA.PMU
                         case 2:
                             if (isPSTS || isAdmin || isOther || isManuf || isPublic)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //  CCORVersion
                         case -1:
                             if (isPSTS || isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -454,7 +453,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -469,7 +468,7 @@ namespace TELLERA.PMU
                         case 3:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -478,7 +477,7 @@ namespace TELLERA.PMU
                         case 4:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                     }
@@ -493,14 +492,14 @@ namespace TELLERA.PMU
                         case 2:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 5:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
 
@@ -510,7 +509,7 @@ namespace TELLERA.PMU
                         case 7:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -525,7 +524,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (isPSTS || isAdmin || isOther || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -542,14 +541,14 @@ namespace TELLERA.PMU
                         case 7:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 5:
                             if (isPSTS || isManuf)
                             {
-                                return ENAttributeAccessMode.WRITE;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                     }
@@ -580,7 +579,7 @@ namespace TELLERA.PMU
                         case 1 :
                             if (isPSTS || isM2MAPN || isOther || isAdmin)
                             {
-                                return ENMethodAccessMode.ACCESS;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -593,7 +592,7 @@ namespace TELLERA.PMU
                         case 1 :
                             if (isPSTS)
                             {
-                                return ENMethodAccessMode.ACCESS;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -608,11 +607,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (isPSTS)
                             {
-                                return ENMethodAccessMode.ACCESS_FORBIDDEN;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (isAdmin)
                             {
-                                return ENMethodAccessMode.AUTHENTICATED_ACCESS;
+                                return ENMethodAccessMode.AuthenticatedAccess;
                             }
                             break;
                     }
@@ -634,12 +633,12 @@ namespace TELLERA.PMU
                         case 4 :
                             if (isPSTS)
                             {
-                                return ENMethodAccessMode.ACCESS_FORBIDDEN;
+                                return ENMethodAccessMode.NoAccess;
                             }
 
                             if (isAdmin)
                             {
-                                return ENMethodAccessMode.AUTHENTICATED_ACCESS;
+                                return ENMethodAccessMode.AuthenticatedAccess;
                             }
                             break;
                     }
@@ -658,12 +657,12 @@ namespace TELLERA.PMU
                         case 4 :
                             if (isPSTS)
                             {
-                                return ENMethodAccessMode.ACCESS_FORBIDDEN;
+                                return ENMethodAccessMode.NoAccess;
                             }
 
                             if (isAdmin)
                             {
-                                return ENMethodAccessMode.AUTHENTICATED_ACCESS;
+                                return ENMethodAccessMode.AuthenticatedAccess;
                             }
                             break;
                     }
@@ -726,13 +725,13 @@ namespace TELLERA.PMU
             // lookup as a normal attribute. It is skipped when the client's access comes back
             // CLOSED, so roles without a rule for -1 never see it.
             lAccessMode = this.GetCOSEMAttributeAccessMode("0100000200FF", -1, pLogicalDevice, pClientID);
-            if (lAccessMode != ENAttributeAccessMode.CLOSED)
+            if (lAccessMode != ENAttributeAccessMode.Unavailable)
             {
                 lObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM530Base.COSEMAttributeACORVersion, -1, lAccessMode));
             }
             lObject = this.CreateCOSEMObject(lGroup, ERMDAM530Base.COSEMObject0082000200FF, "0082000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             lAccessMode = this.GetCOSEMAttributeAccessMode("0082000200FF", -1, pLogicalDevice, pClientID);
-            if (lAccessMode != ENAttributeAccessMode.CLOSED)
+            if (lAccessMode != ENAttributeAccessMode.Unavailable)
             {
                 lObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM530Base.COSEMAttributeCCORVersion, -1, lAccessMode));
             }
@@ -971,7 +970,7 @@ namespace TELLERA.PMU
             {
                 return new System.Collections.Generic.List<ENCommsMethod>(new ENCommsMethod[]
                 {
-                        ENCommsMethod.GPRS,
+                        ENCommsMethod.DLMS,
                 });
             }
         }

@@ -2553,23 +2553,23 @@ namespace TELLERA.PMU
             switch (pClientID)
             {
                 case 0:
-                    return ERMDAM540AM300Base.AssociationNameManufacturing;
+                    return ERMDAM660AM300Base.AssociationNameManufacturing;
                 case 16:
-                    return ERMDAM540AM300Base.AssociationNamePublic;
+                    return ERMDAM660AM300Base.AssociationNamePublic;
                 case 2:
-                    return ERMDAM540AM300Base.AssociationNameDataReadout;
+                    return ERMDAM660AM300Base.AssociationNameDataReadout;
                 case 5:
-                    return ERMDAM540AM300Base.AssociationNameInstallation;
+                    return ERMDAM660AM300Base.AssociationNameInstallation;
                 case 6:
-                    return ERMDAM540AM300Base.AssociationNameMaintenance;
+                    return ERMDAM660AM300Base.AssociationNameMaintenance;
                 case 7:
-                    return ERMDAM540AM300Base.AssociationNameCertification;
+                    return ERMDAM660AM300Base.AssociationNameCertification;
                 // Client 103 has a name here but no flag in the access tables, so its rights come
                 // from the base class.
                 case 103:
-                    return ERMDAM540AM300Base.AssociationNameFWUpdate;
+                    return ERMDAM660AM300Base.AssociationNameFWUpdate;
                 case 1:
-                    return ERMDAM540AM300Base.AssociationNameManagement;
+                    return ERMDAM660AM300Base.AssociationNameManagement;
                 default:
                     return base.GetAssociationName(pLogicalDevice, pClientID, pAuthentication, pCOSEMMode, pConnectionType);
             }
@@ -2584,30 +2584,30 @@ namespace TELLERA.PMU
             IList<IEDLMSCOSEMItem> lList = base.GetCOSEMObjects(pLogicalDevice, pClientID);
 
             #region "Standard"
-            IEDLMSCOSEMGroup lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupStandard);
+            IEDLMSCOSEMGroup lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupStandard);
             // The first number after the instance string matches the class returned by
             // GetDLMSClass where that method lists the instance, for example 70 for
             // "000060030AFF".
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000290000FF, "0000290000FF", 17, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000280000FF, "0000280000FF", 15, 1, 9, 4, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00002B0000FF, "00002B0000FF", 64, 0, 5, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00000F0001FF, "00000F0001FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject000060030AFF, "000060030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000290000FF, "0000290000FF", 17, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000280000FF, "0000280000FF", 15, 1, 9, 4, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00002B0000FF, "00002B0000FF", 64, 0, 5, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00000F0001FF, "00000F0001FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject000060030AFF, "000060030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
             // A group is appended only if CreateCOSEMObject added at least one item, so a login
             // that sees nothing in a section gets no empty group.
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
 
             #region "Time"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupTimeRelated);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000010000FF, "0000010000FF", 8, 0, 9, 0, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupTimeRelated);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000010000FF, "0000010000FF", 8, 0, 9, 0, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
 
 
             #region "Load profiles"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupLoadProfiles);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100630100FF, "0100630100FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupLoadProfiles);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100630100FF, "0100630100FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             CreateCOSEMObject(lCOSEMGroup, ERMDAM540ELTATIA.COSEMObject00000F0009FF, "00000F0009FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
             CreateCOSEMObject(lCOSEMGroup, ERMDAM540ELTATIA.COSEMObject00000F0005FF, "00000F0005FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
@@ -2615,26 +2615,26 @@ namespace TELLERA.PMU
 
 
             #region "Billing"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupBilling);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00000F0000FF, "00000F0000FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00000A0001FF, "00000A0001FF", 9, 0, 2, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000620100FF, "0000620100FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupBilling);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00000F0000FF, "00000F0000FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00000A0001FF, "00000A0001FF", 9, 0, 2, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000620100FF, "0000620100FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
 
             #region "Firmware update"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupFirmwareUpdate);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00000F0002FF, "00000F0002FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00002C0000FF, "00002C0000FF", 18, 0, 7, 0, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupFirmwareUpdate);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00000F0002FF, "00000F0002FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00002C0000FF, "00002C0000FF", 18, 0, 7, 0, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
 
             #region "Event handling"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupEventHandling);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupEventHandling);
 
             // Keep the returned object. Selective access is added to its second attribute just
             // below.
-            IEDLMSCOSEMObject lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000636200FF, "0000636200FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000636200FF, "0000636200FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             // Attributes[1] is the second attribute. The guard stops an index error when fewer
             // than two attributes were created.
             if (lCOSEMObject.Attributes.Count >= 2)
@@ -2643,72 +2643,72 @@ namespace TELLERA.PMU
                 // attribute.
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000600B00FF, "0000600B00FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000600B00FF, "0000600B00FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 			
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000636201FF, "0000636201FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000636201FF, "0000636201FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count >= 2)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000600B01FF, "0000600B01FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000600B01FF, "0000600B01FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 			
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000636202FF, "0000636202FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000636202FF, "0000636202FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count >= 2)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000600B02FF, "0000600B02FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000600B02FF, "0000600B02FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 			
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000636205FF, "0000636205FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000636205FF, "0000636205FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count >= 2)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000600B05FF, "0000600B05FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000600B05FF, "0000600B05FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
             // This instance gets no selective access, unlike the ones on either side of it.
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000636204FF, "0000636204FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000636209FF, "0000636209FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000636204FF, "0000636204FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000636209FF, "0000636209FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count >= 2)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000600B04FF, "0000600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000600B04FF, "0000600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000636203FF, "0000636203FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000636203FF, "0000636203FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count >= 2)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000600B03FF, "0000600B03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000600B03FF, "0000600B03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180500FF, "0001180500FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180500FF, "0001180500FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count >= 2)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001600B04FF, "0001600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001600B04FF, "0001600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180500FF, "0002180500FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180500FF, "0002180500FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count >= 2)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002600B04FF, "0002600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002600B04FF, "0002600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180500FF, "0003180500FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180500FF, "0003180500FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count >= 2)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003600B04FF, "0003600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003600B04FF, "0003600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180500FF, "0004180500FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180500FF, "0004180500FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count >= 2)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004600B04FF, "0004600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004600B04FF, "0004600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
 
             // Added once, after every event handling object has been created.
@@ -2716,209 +2716,209 @@ namespace TELLERA.PMU
             #endregion
 
             #region "Power quality"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupPowerQuality);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000600709FF, "0000600709FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000600714FF, "0000600714FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000600713FF, "0000600713FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000C1F00FF, "01000C1F00FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000C2B00FF, "01000C2B00FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100202000FF, "0100202000FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100202100FF, "0100202100FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100202200FF, "0100202200FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000C2300FF, "01000C2300FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000C2C00FF, "01000C2C00FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100202400FF, "0100202400FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100202500FF, "0100202500FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100202600FF, "0100202600FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000C2700FF, "01000C2700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000C2D00FF, "01000C2D00FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100342000FF, "0100342000FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100482000FF, "0100482000FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100342100FF, "0100342100FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100342200FF, "0100342200FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100482200FF, "0100482200FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100342400FF, "0100342400FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100482400FF, "0100482400FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100342500FF, "0100342500FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100482500FF, "0100482500FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100342600FF, "0100342600FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100482600FF, "0100482600FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupPowerQuality);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000600709FF, "0000600709FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000600714FF, "0000600714FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000600713FF, "0000600713FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000C1F00FF, "01000C1F00FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000C2B00FF, "01000C2B00FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100202000FF, "0100202000FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100202100FF, "0100202100FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100202200FF, "0100202200FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000C2300FF, "01000C2300FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000C2C00FF, "01000C2C00FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100202400FF, "0100202400FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100202500FF, "0100202500FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100202600FF, "0100202600FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000C2700FF, "01000C2700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000C2D00FF, "01000C2D00FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100342000FF, "0100342000FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100482000FF, "0100482000FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100342100FF, "0100342100FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100342200FF, "0100342200FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100482200FF, "0100482200FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100342400FF, "0100342400FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100482400FF, "0100482400FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100342500FF, "0100342500FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100482500FF, "0100482500FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100342600FF, "0100342600FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100482600FF, "0100482600FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
 
             #region "ELTATIA certification"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupELTATIACertification);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00005E2B01FF, "00005E2B01FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupELTATIACertification);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00005E2B01FF, "00005E2B01FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
             #region "Recorders"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupInstantaneousValues);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100200700FF, "0100200700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100340700FF, "0100340700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100480700FF, "0100480700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01001F0700FF, "01001F0700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100330700FF, "0100330700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100470700FF, "0100470700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01005A0700FF, "01005A0700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010700FF, "0100010700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020700FF, "0100020700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030700FF, "0100030700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040700FF, "0100040700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupInstantaneousValues);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100200700FF, "0100200700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100340700FF, "0100340700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100480700FF, "0100480700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01001F0700FF, "01001F0700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100330700FF, "0100330700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100470700FF, "0100470700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01005A0700FF, "01005A0700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010700FF, "0100010700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020700FF, "0100020700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030700FF, "0100030700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040700FF, "0100040700FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
 
             #region "Limiter"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupLimiter);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupLimiter);
             #endregion
 
             #region "Tariffs"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupTariffs);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00000D0000FF, "00000D0000FF", 20, 0, 10, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00000B0000FF, "00000B0000FF", 11, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00000A0064FF, "00000A0064FF", 9, 0, 2, 1, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupTariffs);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00000D0000FF, "00000D0000FF", 20, 0, 10, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00000B0000FF, "00000B0000FF", 11, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00000A0064FF, "00000A0064FF", 9, 0, 2, 1, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
 
             #region "Current values"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupCurrentValues);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010800FF, "0100010800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020800FF, "0100020800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000F0800FF, "01000F0800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100100800FF, "0100100800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100050800FF, "0100050800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100060800FF, "0100060800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100070800FF, "0100070800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100080800FF, "0100080800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030800FF, "0100030800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040800FF, "0100040800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090800FF, "0100090800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0800FF, "01000A0800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010801FF, "0100010801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010802FF, "0100010802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010803FF, "0100010803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010804FF, "0100010804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020801FF, "0100020801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020802FF, "0100020802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020803FF, "0100020803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020804FF, "0100020804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030801FF, "0100030801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030802FF, "0100030802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030803FF, "0100030803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030804FF, "0100030804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040801FF, "0100040801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040802FF, "0100040802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040803FF, "0100040803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040804FF, "0100040804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100050801FF, "0100050801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100050802FF, "0100050802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100050803FF, "0100050803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100050804FF, "0100050804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100060801FF, "0100060801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100060802FF, "0100060802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100060803FF, "0100060803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100060804FF, "0100060804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100070801FF, "0100070801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100070802FF, "0100070802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100070803FF, "0100070803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100070804FF, "0100070804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100080801FF, "0100080801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100080802FF, "0100080802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100080803FF, "0100080803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100080804FF, "0100080804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090801FF, "0100090801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090802FF, "0100090802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090803FF, "0100090803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090804FF, "0100090804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0801FF, "01000A0801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0802FF, "01000A0802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0803FF, "01000A0803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0804FF, "01000A0804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000F0801FF, "01000F0801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000F0802FF, "01000F0802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000F0803FF, "01000F0803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000F0804FF, "01000F0804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010400FF, "0100010400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020400FF, "0100020400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030400FF, "0100030400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040400FF, "0100040400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090400FF, "0100090400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0400FF, "01000A0400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010500FF, "0100010500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020500FF, "0100020500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030500FF, "0100030500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040500FF, "0100040500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090500FF, "0100090500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0500FF, "01000A0500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010600FF, "0100010600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010601FF, "0100010601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010602FF, "0100010602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010603FF, "0100010603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100010604FF, "0100010604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020600FF, "0100020600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020601FF, "0100020601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020602FF, "0100020602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020603FF, "0100020603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100020604FF, "0100020604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030600FF, "0100030600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030601FF, "0100030601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030602FF, "0100030602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030603FF, "0100030603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100030604FF, "0100030604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040600FF, "0100040600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040601FF, "0100040601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040602FF, "0100040602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040603FF, "0100040603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100040604FF, "0100040604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090600FF, "0100090600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090601FF, "0100090601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090602FF, "0100090602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090603FF, "0100090603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100090604FF, "0100090604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0600FF, "01000A0600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0601FF, "01000A0601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0602FF, "01000A0602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0603FF, "01000A0603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000A0604FF, "01000A0604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupCurrentValues);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010800FF, "0100010800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020800FF, "0100020800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000F0800FF, "01000F0800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100100800FF, "0100100800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100050800FF, "0100050800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100060800FF, "0100060800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100070800FF, "0100070800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100080800FF, "0100080800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030800FF, "0100030800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040800FF, "0100040800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090800FF, "0100090800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0800FF, "01000A0800FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010801FF, "0100010801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010802FF, "0100010802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010803FF, "0100010803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010804FF, "0100010804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020801FF, "0100020801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020802FF, "0100020802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020803FF, "0100020803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020804FF, "0100020804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030801FF, "0100030801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030802FF, "0100030802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030803FF, "0100030803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030804FF, "0100030804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040801FF, "0100040801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040802FF, "0100040802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040803FF, "0100040803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040804FF, "0100040804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100050801FF, "0100050801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100050802FF, "0100050802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100050803FF, "0100050803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100050804FF, "0100050804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100060801FF, "0100060801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100060802FF, "0100060802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100060803FF, "0100060803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100060804FF, "0100060804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100070801FF, "0100070801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100070802FF, "0100070802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100070803FF, "0100070803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100070804FF, "0100070804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100080801FF, "0100080801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100080802FF, "0100080802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100080803FF, "0100080803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100080804FF, "0100080804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090801FF, "0100090801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090802FF, "0100090802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090803FF, "0100090803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090804FF, "0100090804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0801FF, "01000A0801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0802FF, "01000A0802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0803FF, "01000A0803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0804FF, "01000A0804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000F0801FF, "01000F0801FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000F0802FF, "01000F0802FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000F0803FF, "01000F0803FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000F0804FF, "01000F0804FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010400FF, "0100010400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020400FF, "0100020400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030400FF, "0100030400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040400FF, "0100040400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090400FF, "0100090400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0400FF, "01000A0400FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010500FF, "0100010500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020500FF, "0100020500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030500FF, "0100030500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040500FF, "0100040500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090500FF, "0100090500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0500FF, "01000A0500FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010600FF, "0100010600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010601FF, "0100010601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010602FF, "0100010602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010603FF, "0100010603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100010604FF, "0100010604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020600FF, "0100020600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020601FF, "0100020601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020602FF, "0100020602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020603FF, "0100020603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100020604FF, "0100020604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030600FF, "0100030600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030601FF, "0100030601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030602FF, "0100030602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030603FF, "0100030603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100030604FF, "0100030604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040600FF, "0100040600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040601FF, "0100040601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040602FF, "0100040602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040603FF, "0100040603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100040604FF, "0100040604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090600FF, "0100090600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090601FF, "0100090601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090602FF, "0100090602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090603FF, "0100090603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100090604FF, "0100090604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0600FF, "01000A0600FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0601FF, "01000A0601FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0602FF, "01000A0602FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0603FF, "01000A0603FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000A0604FF, "01000A0604FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
 
             #region "Load Management"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupLoadManagement);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject000160030AFF, "000160030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject000260030AFF, "000260030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupLoadManagement);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject000160030AFF, "000160030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject000260030AFF, "000260030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
 
 
             //Disc control object m1-m4
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0100011800FF, "0100011800FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject01000F1800FF, "01000F1800FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100011800FF, "0100011800FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000F1800FF, "01000F1800FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
 
 
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0000110000FF, "0000110000FF", 71, 0, 11, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0000110000FF, "0000110000FF", 71, 0, 11, 0, pLogicalDevice, pClientID);
             // ACTIVATE_CA_CERT
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00000A006AFF, "00000A006AFF", 9, 0, 2, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00000A006AFF, "00000A006AFF", 9, 0, 2, 1, pLogicalDevice, pClientID);
 
             //Push setup
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180300FF, "0001180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180300FF, "0001180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             // "Count > 1" is the same guard as "Count >= 2" above.
             if (lCOSEMObject.Attributes.Count > 1)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180300FF, "0002180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180300FF, "0002180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count > 1)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180300FF, "0003180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180300FF, "0003180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count > 1)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180300FF, "0004180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180300FF, "0004180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count > 1)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
@@ -2926,104 +2926,104 @@ namespace TELLERA.PMU
             #endregion
 
             #region "MBusRelatedObjects"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupMBUSRelatedObjects);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180100FF, "0001180100FF", 72, 0, 12, 8, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180100FF, "0002180100FF", 72, 0, 12, 8, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180100FF, "0003180100FF", 72, 0, 12, 8, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180100FF, "0004180100FF", 72, 0, 12, 8, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupMBUSRelatedObjects);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180100FF, "0001180100FF", 72, 0, 12, 8, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180100FF, "0002180100FF", 72, 0, 12, 8, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180100FF, "0003180100FF", 72, 0, 12, 8, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180100FF, "0004180100FF", 72, 0, 12, 8, pLogicalDevice, pClientID);
 
             //Disconnect control
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001600100FF, "0001600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001600101FF, "0001600101FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002600100FF, "0002600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002600101FF, "0002600101FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003600100FF, "0003600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003600101FF, "0003600101FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004600100FF, "0004600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004600101FF, "0004600101FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001600100FF, "0001600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001600101FF, "0001600101FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002600100FF, "0002600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002600101FF, "0002600101FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003600100FF, "0003600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003600101FF, "0003600101FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004600100FF, "0004600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004600101FF, "0004600101FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
             //SAP Assignment
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180400FF, "0001180400FF", 70, 0, 4, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180400FF, "0002180400FF", 70, 0, 4, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180400FF, "0003180400FF", 70, 0, 4, 2, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180400FF, "0004180400FF", 70, 0, 4, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180400FF, "0001180400FF", 70, 0, 4, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180400FF, "0002180400FF", 70, 0, 4, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180400FF, "0003180400FF", 70, 0, 4, 2, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180400FF, "0004180400FF", 70, 0, 4, 2, pLogicalDevice, pClientID);
 
             //MBusClientSetup
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject00010F0001FF, "00010F0001FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180201FF, "0001180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180202FF, "0001180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180203FF, "0001180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180204FF, "0001180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180201FF, "0002180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180202FF, "0002180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180203FF, "0002180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180204FF, "0002180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180201FF, "0003180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180202FF, "0003180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180203FF, "0003180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180204FF, "0003180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180201FF, "0004180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180202FF, "0004180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180203FF, "0004180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180204FF, "0004180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject00010F0001FF, "00010F0001FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180201FF, "0001180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180202FF, "0001180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180203FF, "0001180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180204FF, "0001180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180201FF, "0002180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180202FF, "0002180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180203FF, "0002180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180204FF, "0002180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180201FF, "0003180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180202FF, "0003180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180203FF, "0003180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180204FF, "0003180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180201FF, "0004180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180202FF, "0004180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180203FF, "0004180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180204FF, "0004180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
 
             //Disconnect control wake up
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001600A03FF, "0001600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002600A03FF, "0002600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003600A03FF, "0003600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004600A03FF, "0004600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001600A03FF, "0001600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002600A03FF, "0002600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003600A03FF, "0003600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004600A03FF, "0004600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
             //PTDT_RECORDER
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180300FF, "0002180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180300FF, "0002180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             #endregion
 
             if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
 
             #region "MBusRelatedObjects"
-            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM540AM300Base.COSEMGroupMBUSRelatedObjects);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180201FF, "0001180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180202FF, "0001180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180203FF, "0001180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180204FF, "0001180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180201FF, "0002180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180202FF, "0002180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180203FF, "0002180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180204FF, "0002180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180201FF, "0003180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180202FF, "0003180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180203FF, "0003180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180204FF, "0003180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180201FF, "0004180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180202FF, "0004180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180203FF, "0004180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180204FF, "0004180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupMBUSRelatedObjects);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180201FF, "0001180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180202FF, "0001180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180203FF, "0001180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180204FF, "0001180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180201FF, "0002180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180202FF, "0002180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180203FF, "0002180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180204FF, "0002180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180201FF, "0003180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180202FF, "0003180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180203FF, "0003180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180204FF, "0003180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180201FF, "0004180201FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180202FF, "0004180202FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180203FF, "0004180203FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180204FF, "0004180204FF", 4, 0, 5, 1, pLogicalDevice, pClientID);
 
             //Disconnect control wake up
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001600A03FF, "0001600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002600A03FF, "0002600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003600A03FF, "0003600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004600A03FF, "0004600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001600A03FF, "0001600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002600A03FF, "0002600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003600A03FF, "0003600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004600A03FF, "0004600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
             //PTDT_RECORDER
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0001180300FF, "0001180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0001180300FF, "0001180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count > 1)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0002180300FF, "0002180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0002180300FF, "0002180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count > 1)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0003180300FF, "0003180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0003180300FF, "0003180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count > 1)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
 
-            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM540AM300Base.COSEMObject0004180300FF, "0004180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
+            lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject0004180300FF, "0004180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (lCOSEMObject.Attributes.Count > 1)
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
@@ -4791,7 +4791,7 @@ namespace TELLERA.PMU
             {
                 // A new list is built on every read, so a caller that changes it does not affect
                 // later reads.
-                return new List<ENCommsMethod>(new ENCommsMethod[] { ENCommsMethod.GPRS });
+                return new List<ENCommsMethod>(new ENCommsMethod[] { ENCommsMethod.DLMS });
             }
         }
         #endregion

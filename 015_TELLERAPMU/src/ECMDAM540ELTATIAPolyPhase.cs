@@ -342,7 +342,7 @@ namespace TELLERA.PMU
                     // rule.
                     case 2:
                         if (customERCCAGroup1 || customERCCAGroup7 || customERCCAGroup6 || customERCCAGroup2 || customERCCAGroup5 || customERCCAGroup16)
-                            return ENAttributeAccessMode.AccessReadWrite;
+                            return ENAttributeAccessMode.ReadAndWrite;
                         break;
                     // Attribute -121 is grouped with the read-only attributes, so it gets the same
                     // read access for clients 1, 2, 5, 6 and 7.
@@ -351,7 +351,7 @@ namespace TELLERA.PMU
                     case 4:
                     case 9:
                         if (customERCCAGroup1 || customERCCAGroup7 || customERCCAGroup6 || customERCCAGroup2 || customERCCAGroup5)
-                            return ENAttributeAccessMode.AccessRead;
+                            return ENAttributeAccessMode.ReadOnly;
                         break;
                     // These attributes are read-write for the same five clients. Any other client,
                     // or any other logical device, is decided by the base class.
@@ -361,7 +361,7 @@ namespace TELLERA.PMU
                     case 7:
                     case 8:
                         if (customERCCAGroup1 || customERCCAGroup7 || customERCCAGroup6 || customERCCAGroup2 || customERCCAGroup5)
-                            return ENAttributeAccessMode.AccessReadWrite;
+                            return ENAttributeAccessMode.ReadAndWrite;
                         break;
                 }
             }
@@ -399,9 +399,9 @@ namespace TELLERA.PMU
                             // distinct, so the order only matters for readability: a client can
                             // never match both checks.
                             if (customERCCAGroup16 || customERCCAGroup2 || customERCCAGroup7 || customERCCAGroup3)
-                                return ENAttributeAccessMode.AccessNone;
+                                return ENAttributeAccessMode.NoAccess;
                             if (customERCCAGroup5 || customERCCAGroup6 || customERCCAGroup1)
-                                return ENAttributeAccessMode.AccessRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         // Attributes 4 to 9 are writable, but only by clients 5, 6 and 1.
                         // Attributes 1, 2, 3, 10 and 11 are read-only even for those clients.
@@ -412,9 +412,9 @@ namespace TELLERA.PMU
                         case 8:
                         case 9:
                             if (customERCCAGroup16 || customERCCAGroup2 || customERCCAGroup7 || customERCCAGroup3)
-                                return ENAttributeAccessMode.AccessNone;
+                                return ENAttributeAccessMode.NoAccess;
                             if (customERCCAGroup5 || customERCCAGroup6 || customERCCAGroup1)
-                                return ENAttributeAccessMode.AccessReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -428,25 +428,25 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (customERCCAGroup6)
-                                return ENAttributeAccessMode.AccessReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 3:
                         case 4:
                         case 6:
                         case 7:
                             if (customERCCAGroup16)
-                                return ENAttributeAccessMode.AccessNone;
+                                return ENAttributeAccessMode.NoAccess;
                             if (customERCCAGroup1)
-                                return ENAttributeAccessMode.AccessRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
 
                         // Attribute 5 is the only association attribute that client 1 may write.
                         // Client 16 is explicitly denied.
                         case 5:
                             if (customERCCAGroup16)
-                                return ENAttributeAccessMode.AccessNone;
+                                return ENAttributeAccessMode.NoAccess;
                             if (customERCCAGroup1 || customERCCAGroup6)
-                                return ENAttributeAccessMode.AccessReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -459,23 +459,23 @@ namespace TELLERA.PMU
                         // even though they can read attribute 3 and write attribute 4.
                         case 1:
                             if (customERCCAGroup6 || customERCCAGroup1)
-                                return ENAttributeAccessMode.AccessNone;
+                                return ENAttributeAccessMode.NoAccess;
                             break;
                         case 2:
                             if (customERCCAGroup6 || customERCCAGroup1)
-                                return ENAttributeAccessMode.AccessNone;
+                                return ENAttributeAccessMode.NoAccess;
                             break;
                         case 3:
                             if (customERCCAGroup16)
-                                return ENAttributeAccessMode.AccessNone;
+                                return ENAttributeAccessMode.NoAccess;
                             if (customERCCAGroup6 || customERCCAGroup1)
-                                return ENAttributeAccessMode.AccessRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                             if (customERCCAGroup16)
-                                return ENAttributeAccessMode.AccessNone;
+                                return ENAttributeAccessMode.NoAccess;
                             if (customERCCAGroup6 || customERCCAGroup1)
-                                return ENAttributeAccessMode.AccessReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -488,7 +488,7 @@ namespace TELLERA.PMU
 						// is not listed, so its access to this object comes from the base class.
 						case 1:
 						case 2:
-							if (customERCCAGroup6 || customERCCAGroup1 || customERCCAGroup5 || customERCCAGroup7 || customERCCAGroup2) return ENAttributeAccessMode.AccessRead;
+							if (customERCCAGroup6 || customERCCAGroup1 || customERCCAGroup5 || customERCCAGroup7 || customERCCAGroup2) return ENAttributeAccessMode.ReadOnly;
 							break;
                     }
                     break;
@@ -505,7 +505,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return (ENMeterType)ENNZSpecificMeterType.Am540PolyPhase;
+            return ENMeterType.AM540ELTATIAPolyPhase;
         }
         #endregion 
     }

@@ -30,7 +30,7 @@ namespace TELLERA.PMU
                         // The deny check runs before the grant check. A client matching neither
                         // list falls through to the base rules rather than being refused here.
                         if (lAssociationLow || lAssociationHighGurux || lAssociationHighDRATEVIK || lAssociationHighLN) return ENAttributeAccessMode.NoAccess;
-                        if (lAssociationHighMrIC || lAssociationHighElectricity || lAssociationPublic) return ENAttributeAccessMode.AttribReadOnly;
+                        if (lAssociationHighMrIC || lAssociationHighElectricity || lAssociationPublic) return ENAttributeAccessMode.ReadOnly;
                     break;
 
                     case 4:
@@ -42,7 +42,7 @@ namespace TELLERA.PMU
                         if (lAssociationLow || lAssociationHighGurux || lAssociationHighDRATEVIK || lAssociationHighLN) return ENAttributeAccessMode.NoAccess;
                         // Elements 4 to 9 are writable for the same three clients that may only
                         // read elements 1 to 3, 10 and 11.
-                        if (lAssociationHighMrIC || lAssociationHighElectricity || lAssociationPublic) return ENAttributeAccessMode.AttribReadSetEnableWithStandby;
+                        if (lAssociationHighMrIC || lAssociationHighElectricity || lAssociationPublic) return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 }
             }
@@ -54,7 +54,7 @@ namespace TELLERA.PMU
                     case 2:
                         // Only client 6 on device 1 gets a rule here. Every other client,
                         // including public, gets the base answer for elements 1 and 2.
-                        if (lAssociationHighElectricity) return ENAttributeAccessMode.AttribReadSetEnableWithStandby;
+                        if (lAssociationHighElectricity) return ENAttributeAccessMode.ReadAndWrite;
                     break;
 
                     case 3:
@@ -62,14 +62,14 @@ namespace TELLERA.PMU
                     case 6:
                     case 7:
                         if (lAssociationLow) return ENAttributeAccessMode.NoAccess;
-                        if (lAssociationPublic) return ENAttributeAccessMode.AttribReadOnly;
+                        if (lAssociationPublic) return ENAttributeAccessMode.ReadOnly;
                     break;
 
                     case 5:
                         if (lAssociationLow) return ENAttributeAccessMode.NoAccess;
                         // Unlike elements 3, 4, 6 and 7, element 5 is also opened to client 6, and
                         // it is opened for writing.
-                        if (lAssociationPublic || lAssociationHighElectricity) return ENAttributeAccessMode.AttribReadSetEnableWithStandby;
+                        if (lAssociationPublic || lAssociationHighElectricity) return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 }
             }
@@ -91,12 +91,12 @@ namespace TELLERA.PMU
                         // Client 16 is refused before the grant is checked, so adding it to the
                         // grant line would have no effect.
                         if (lAssociationLow) return ENAttributeAccessMode.NoAccess;
-                        if (lAssociationHighElectricity || lAssociationPublic) return ENAttributeAccessMode.AttribReadOnly;
+                        if (lAssociationHighElectricity || lAssociationPublic) return ENAttributeAccessMode.ReadOnly;
                     break;
 
                     case 4:
                         if (lAssociationLow) return ENAttributeAccessMode.NoAccess;
-                        if (lAssociationHighElectricity || lAssociationPublic) return ENAttributeAccessMode.AttribReadSetEnableWithStandby;
+                        if (lAssociationHighElectricity || lAssociationPublic) return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 }
             }
@@ -107,7 +107,7 @@ namespace TELLERA.PMU
                     // Client 16 and client 3 are absent from this list, so they get the base
                     // answer for these two elements.
                     if (lAssociationHighElectricity || lAssociationPublic || lAssociationHighMrIC || lAssociationHighDRATEVIK || lAssociationHighGurux)
-                        return ENAttributeAccessMode.AttribReadOnly;
+                        return ENAttributeAccessMode.ReadOnly;
                     
                 }
             }
@@ -121,7 +121,7 @@ namespace TELLERA.PMU
         {
             // The type tag must stay unique to this single-phase variant, because callers tell
             // meter variants apart by it.
-            return ENMeterType.PMU_AM540_ELTATIA_1P;
+            return ENMeterType.AM540ELTATIASinglePhase;
         }
 
         #region IEDeviceDefinitionType properties
@@ -492,14 +492,14 @@ namespace TELLERA.PMU
                         if (lAssociationHighDLMSSecurity || lAssociationHighLN ||
                             lAssociationPublic ||
                             lAssociationHighDRATEVIK ||
-                            lAssociationHighMrIC) return ENAttributeAccessMode.AttribReadOnly;
+                            lAssociationHighMrIC) return ENAttributeAccessMode.ReadOnly;
                         break;
                     case 2: 
                         // Element 2 is the only element here that client 16 may read and set.
                         if (lAssociationHighDLMSSecurity || lAssociationHighLN ||
                             lAssociationPublic ||
                             lAssociationHighDRATEVIK ||
-                            lAssociationHighMrIC || lAssociationLow) return ENAttributeAccessMode.AttribReadSetEnableWithStandby;
+                            lAssociationHighMrIC || lAssociationLow) return ENAttributeAccessMode.ReadAndWrite;
                         break;
                     case 3: 
                     case 5:
@@ -511,7 +511,7 @@ namespace TELLERA.PMU
                     if (lAssociationHighDLMSSecurity || lAssociationHighLN ||
                         lAssociationPublic ||
                         lAssociationHighDRATEVIK ||
-                        lAssociationHighMrIC) return ENAttributeAccessMode.AttribReadSetEnableWithStandby;
+                        lAssociationHighMrIC) return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 }
             }

@@ -18,7 +18,7 @@ namespace TELLERA.PMU
 		{
 		    // Only the handheld unit is described here; every other method falls through to the
 		    // base class.
-		    if (pMethod == ENCommsMethod.HHU)
+		    if (pMethod == ENCommsMethod.Flag)
 		    {
 				switch (pCode)
 				{
@@ -340,7 +340,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		protected override Int32 DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
 		{
-			if (pMethod == ENCommsMethod.HHU)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -558,7 +558,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		protected override Int32[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
 		{
-			if (pMethod == ENCommsMethod.HHU)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -816,7 +816,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		protected override Int32 DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
 		{
-			if (pMethod == ENCommsMethod.HHU)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -1049,7 +1049,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		public override IList<ENCommsMethod> SupportedCommsMethods
 		{
-			get { return new List<ENCommsMethod> { ENCommsMethod.HHU }; }
+			get { return new List<ENCommsMethod> { ENCommsMethod.Flag }; }
 		}
 
 		#endregion

@@ -9,7 +9,7 @@ namespace TELLERA.PMU
 	{
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.MDAMISinglePhase;
+			return ENMeterType.AMISinglePhase;
 		}
 
 		#region IDeviceDefinition Members

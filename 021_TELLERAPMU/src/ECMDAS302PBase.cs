@@ -56,7 +56,7 @@ namespace TELLERA.PMU
                             // match, break leaves the inner switch and then the outer one, and the
                             // base class decides. Nothing here denies access by itself unless
                             // eNoAccess is returned.
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -67,7 +67,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 5:
@@ -75,7 +75,7 @@ namespace TELLERA.PMU
                             // Attributes 4 to 6 return ePreEstablished rather than eRead. The
                             // difference is only in the mode value passed back; both are for the
                             // owner role.
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -85,7 +85,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -95,7 +95,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -105,7 +105,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -115,7 +115,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -124,10 +124,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -146,10 +146,10 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -161,10 +161,10 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -175,11 +175,11 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 4:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -190,10 +190,10 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -204,10 +204,10 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -223,7 +223,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -239,7 +239,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -248,19 +248,19 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 8:
                         case 9:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -269,19 +269,19 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 8:
                         case 9:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -290,13 +290,13 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -308,11 +308,11 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 6:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -328,14 +328,14 @@ namespace TELLERA.PMU
                         case 6:
                         case 8:
                         case 9:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
                             // The public check has to come before the owner check. It returns
                             // eNoAccess explicitly for attribute 7, so the base class is never
                             // asked for public. The owner gets eWrite.
-                            if (vIsPublic) { return ENAttributeAccessMode.eNoAccess; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsPublic) { return ENAttributeAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -351,11 +351,11 @@ namespace TELLERA.PMU
                         case 6:
                         case 8:
                         case 9:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
-                            if (vIsPublic) { return ENAttributeAccessMode.eNoAccess; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsPublic) { return ENAttributeAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -374,10 +374,10 @@ namespace TELLERA.PMU
                             // From 0.0.40.0.2 on, only the owner is tested. Public clients on
                             // these instances fall through to the base class instead of being
                             // refused here.
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -393,10 +393,10 @@ namespace TELLERA.PMU
                         case 6:
                         case 8:
                         case 9:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -412,10 +412,10 @@ namespace TELLERA.PMU
                         case 6:
                         case 8:
                         case 9:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -431,10 +431,10 @@ namespace TELLERA.PMU
                         case 6:
                         case 8:
                         case 9:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -450,10 +450,10 @@ namespace TELLERA.PMU
                         case 6:
                         case 8:
                         case 9:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -463,7 +463,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -472,14 +472,14 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                             // Public gets eRead and the owner gets ePreEstablished on the same
                             // attribute. The order does not matter because the two roles cannot
                             // both be true for one client ID.
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -492,7 +492,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -505,7 +505,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -518,7 +518,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -531,7 +531,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -544,7 +544,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -557,7 +557,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -570,7 +570,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -580,7 +580,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -589,10 +589,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -601,11 +601,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -615,10 +615,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -628,7 +628,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -638,11 +638,11 @@ namespace TELLERA.PMU
 
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -652,11 +652,11 @@ namespace TELLERA.PMU
 
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -667,7 +667,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -677,7 +677,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -688,7 +688,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -700,10 +700,10 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -715,7 +715,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -726,7 +726,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -736,10 +736,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -750,7 +750,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -760,7 +760,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -770,7 +770,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -780,7 +780,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -790,7 +790,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -800,7 +800,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -813,15 +813,15 @@ namespace TELLERA.PMU
                         case 2:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -834,15 +834,15 @@ namespace TELLERA.PMU
                         case 2:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -858,7 +858,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -874,7 +874,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -885,11 +885,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -907,7 +907,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -924,10 +924,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -940,7 +940,7 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                         case 4:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -950,7 +950,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -961,7 +961,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -970,10 +970,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -992,13 +992,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                         case 4:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1010,7 +1010,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1022,7 +1022,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1034,7 +1034,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1043,7 +1043,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1052,10 +1052,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1065,10 +1065,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1077,11 +1077,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1090,11 +1090,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1103,11 +1103,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1116,11 +1116,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1129,10 +1129,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1142,10 +1142,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1160,10 +1160,10 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1179,10 +1179,10 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1191,10 +1191,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1203,10 +1203,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1216,7 +1216,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1226,10 +1226,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1238,10 +1238,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1250,11 +1250,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1263,12 +1263,12 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                             // Attribute 2 returns eNoAccess for the owner. This is an explicit
                             // refusal, not a fall-through to the base class.
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eNoAccess; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1278,10 +1278,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1291,10 +1291,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1304,10 +1304,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1317,10 +1317,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1336,7 +1336,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1352,7 +1352,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1368,7 +1368,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1378,10 +1378,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1390,11 +1390,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1407,7 +1407,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1416,11 +1416,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1429,11 +1429,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1443,11 +1443,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENAttributeAccessMode.eRead; }
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1461,7 +1461,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1475,7 +1475,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1488,7 +1488,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1497,10 +1497,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1513,7 +1513,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1526,7 +1526,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1540,7 +1540,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1553,11 +1553,11 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 6:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1570,7 +1570,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1580,13 +1580,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         // Negative element numbers are matched as well as 1 and 2. The same
                         // negative values appear in the custom access and model methods below.
                         case -2:
                         case -1:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1596,7 +1596,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsPublic) { return ENAttributeAccessMode.ReadOnly; }
                             break;
 
                     }
@@ -1608,10 +1608,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1622,10 +1622,10 @@ namespace TELLERA.PMU
 
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1636,7 +1636,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
 
                     }
@@ -1648,7 +1648,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
 
                     }
@@ -1659,7 +1659,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
 
                     }
@@ -1670,7 +1670,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
 
                     }
@@ -1681,10 +1681,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1694,10 +1694,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1718,10 +1718,10 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 9:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1739,7 +1739,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1760,7 +1760,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1892,7 +1892,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -1906,7 +1906,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
 
                     }
@@ -1919,12 +1919,12 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 5:
                         case 6:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1936,12 +1936,12 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 5:
                         case 6:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1953,12 +1953,12 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 5:
                         case 6:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1970,12 +1970,12 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 5:
                         case 6:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -1987,12 +1987,12 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 5:
                         case 6:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2004,12 +2004,12 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 5:
                         case 6:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2019,10 +2019,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2033,7 +2033,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
 
@@ -2045,7 +2045,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2056,7 +2056,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2067,7 +2067,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2079,7 +2079,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2091,7 +2091,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2102,12 +2102,12 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
                         case 5:
                         case 6:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2122,10 +2122,10 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2139,11 +2139,11 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2484,7 +2484,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
 
                     }
@@ -2495,10 +2495,10 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
 
@@ -2509,7 +2509,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2522,10 +2522,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -2534,10 +2534,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2545,10 +2545,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2556,10 +2556,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -2571,7 +2571,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2583,7 +2583,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2595,7 +2595,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2606,7 +2606,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2618,7 +2618,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2630,7 +2630,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2642,7 +2642,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2654,7 +2654,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2666,7 +2666,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2678,7 +2678,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2689,10 +2689,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2703,10 +2703,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2717,10 +2717,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2731,10 +2731,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2745,10 +2745,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2759,10 +2759,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2774,7 +2774,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2786,7 +2786,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -2797,10 +2797,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2811,10 +2811,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2825,10 +2825,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2839,10 +2839,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2853,10 +2853,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2867,10 +2867,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2881,10 +2881,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2895,10 +2895,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2909,10 +2909,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2923,10 +2923,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2937,10 +2937,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2951,10 +2951,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2965,10 +2965,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2979,10 +2979,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -2993,10 +2993,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -3007,10 +3007,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -3021,10 +3021,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -3035,10 +3035,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -3050,7 +3050,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -3062,7 +3062,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -3073,10 +3073,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -3087,10 +3087,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -3103,7 +3103,7 @@ namespace TELLERA.PMU
 
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -3138,7 +3138,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3147,7 +3147,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3156,7 +3156,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3165,7 +3165,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3184,7 +3184,7 @@ namespace TELLERA.PMU
                         case 3:
                             // eMethodError is returned for the owner, so these methods are
                             // answered here and are not left to the base class.
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eMethodError; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -3194,7 +3194,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3205,7 +3205,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3215,7 +3215,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3226,12 +3226,12 @@ namespace TELLERA.PMU
                         case 1:
                             // Public is answered with eMethodError before the owner check, so the
                             // base class never sees public calls to these methods.
-                            if (vIsPublic) { return ENMethodAccessMode.eMethodError; }
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsPublic) { return ENMethodAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENMethodAccessMode.eMethodError; }
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsPublic) { return ENMethodAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3241,8 +3241,8 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsPublic) { return ENMethodAccessMode.eMethodError; }
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsPublic) { return ENMethodAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3253,7 +3253,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3263,7 +3263,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3273,7 +3273,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3283,7 +3283,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3293,7 +3293,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3302,12 +3302,12 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsPublic) { return ENMethodAccessMode.eMethodError; }
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsPublic) { return ENMethodAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENMethodAccessMode.eMethodError; }
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsPublic) { return ENMethodAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
 
                     }
@@ -3317,12 +3317,12 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsPublic) { return ENMethodAccessMode.eMethodError; }
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsPublic) { return ENMethodAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsPublic) { return ENMethodAccessMode.eMethodError; }
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsPublic) { return ENMethodAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3331,10 +3331,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
 
                     }
@@ -3344,10 +3344,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3356,10 +3356,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3368,10 +3368,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3380,10 +3380,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3395,7 +3395,7 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                         case 4:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3404,7 +3404,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3413,7 +3413,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3422,7 +3422,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3431,7 +3431,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3440,7 +3440,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3452,10 +3452,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3465,10 +3465,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3477,10 +3477,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3489,10 +3489,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3501,10 +3501,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3513,10 +3513,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3525,10 +3525,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3537,10 +3537,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3549,10 +3549,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3561,10 +3561,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3573,10 +3573,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3585,10 +3585,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3597,10 +3597,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3610,8 +3610,8 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsPublic) { return ENMethodAccessMode.eMethodError; }
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsPublic) { return ENMethodAccessMode.NoAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3621,7 +3621,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3634,7 +3634,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3646,7 +3646,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3656,7 +3656,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eMethodError; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -3666,7 +3666,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eMethodError; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -3675,7 +3675,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3684,7 +3684,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3698,7 +3698,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eMethodError; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -3707,7 +3707,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3717,7 +3717,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3726,7 +3726,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3737,7 +3737,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3748,7 +3748,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3760,7 +3760,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3771,7 +3771,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3780,7 +3780,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3789,7 +3789,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3800,7 +3800,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3809,7 +3809,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3818,7 +3818,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3828,7 +3828,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3838,7 +3838,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3848,7 +3848,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -3860,7 +3860,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -4199,7 +4199,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vIsMeterOwner) { return ENMethodAccessMode.eAccess; }
+                            if (vIsMeterOwner) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -5091,8 +5091,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 2:
-                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical) { return ENAttributeAccessMode.ePreEstablished; }
-                            if (vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5103,8 +5103,8 @@ namespace TELLERA.PMU
                         case 2:
                             // Here the broker shares ePreEstablished with the owner, while the
                             // suppliers and network operators get read-only access.
-                            if (vIsMeterOwner | vIsAccessControlBroker) { return ENAttributeAccessMode.ePreEstablished; }
-                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5113,10 +5113,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
                             // Only the owner and the broker have any access to this object. The
                             // broker gets eWrite.
-                            if (vIsAccessControlBroker) { return ENAttributeAccessMode.eWrite; }
+                            if (vIsAccessControlBroker) { return ENAttributeAccessMode.WriteOnly; }
                             break;
                     }
                     break;
@@ -5125,8 +5125,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
-                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5135,7 +5135,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 2:
-                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5144,8 +5144,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
-                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5154,8 +5154,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
-                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5164,8 +5164,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
-                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5174,8 +5174,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 2:
-                            if (vIsMeterOwner) { return ENAttributeAccessMode.ePreEstablished; }
-                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5185,7 +5185,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case -1:
-                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5194,7 +5194,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case -1:
-                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5203,7 +5203,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case -1:
-                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5212,7 +5212,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case -1:
-                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.eRead; }
+                            if (vIsMeterOwner | vIsSupplierCritical | vIsSupplierNonCritical | vIsNetworkOperatorCritical | vIsNetworkOperatorNonCritical | vIsAccessControlBroker) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -5359,7 +5359,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return new List<ENCommsMethod> { ENCommsMethod.eNetworkIPUDP };
+                return new List<ENCommsMethod> { ENCommsMethod.DLMS };
             }
         }
     }

@@ -1,8 +1,5 @@
 using System;
 using System.IO.Ports;
-using VELRANEX.Comms.SerialPortManager;
-using datalogger.ObisTypes;
-using datalogger.Comms;
 using libCosemClientDotNet;
 
 namespace TELLERA.PMU

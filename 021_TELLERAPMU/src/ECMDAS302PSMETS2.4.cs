@@ -1,7 +1,6 @@
 using System;
 using TELLERA.PMU;
 using libCosemClientDotNet;
-using TELLERA.Library;
 
 namespace TELLERA.PMU
 {
@@ -10,7 +9,7 @@ namespace TELLERA.PMU
     /// lookup for OBIS codes this model exposes and the frame counter chosen for each client.
     /// Everything else is left to ECMDAS302PBase.
     /// </summary>
-    public class ECMDAS302PSMETS2 : ECMDAS302PBase
+    public partial class ECMDAS302PSMETS2 : ECMDAS302PBase
     {
         /// <summary>
         /// Maps a 12-character OBIS code to its COSEM interface class. The code is six bytes
@@ -555,7 +554,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.ECIBrooxiDAS302P;
+            return ENMeterType.AS302PSMETS2;
         }
 
         /// <summary>

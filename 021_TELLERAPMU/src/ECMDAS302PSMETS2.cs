@@ -6,14 +6,9 @@ using System;
 #endif
 using System.Diagnostics;
 
-using TELLERA.Common;
-using TELLERA.Common.Element;
 
-using TELLERA.Keys;
 
-using TELLERA.HDLC;
 using TELLERA.PMU;
-using TELLERA.WPDLMS;
 
 namespace TELLERA.PMU
 {
@@ -36,21 +31,21 @@ namespace TELLERA.PMU
                         case 4:  //Daylight_Savings_Begin
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 5:  //Daylight_Savings_End
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
 
@@ -64,7 +59,7 @@ namespace TELLERA.PMU
                         case 1:  //time
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -77,11 +72,11 @@ namespace TELLERA.PMU
                         case 1:  //day schedule
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -94,11 +89,11 @@ namespace TELLERA.PMU
                         case 1:  //week schedule
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -111,11 +106,11 @@ namespace TELLERA.PMU
                         case 1:  //season schedule
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -128,11 +123,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -145,7 +140,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -237,7 +232,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -285,21 +280,21 @@ namespace TELLERA.PMU
                         case 1://execution_time
                             if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 2:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -315,11 +310,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -335,11 +330,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -357,7 +352,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -374,11 +369,11 @@ namespace TELLERA.PMU
                         case 4:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -395,11 +390,11 @@ namespace TELLERA.PMU
                         case 4:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -417,11 +412,11 @@ namespace TELLERA.PMU
                         case 4://day
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -439,7 +434,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -457,11 +452,11 @@ namespace TELLERA.PMU
                         case 1://executed_script
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 36)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -478,43 +473,43 @@ namespace TELLERA.PMU
                         case 1://client_SAP
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 36)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 83)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 16)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -543,11 +538,11 @@ namespace TELLERA.PMU
                         case 1://client_SAP
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -564,11 +559,11 @@ namespace TELLERA.PMU
                         case 1://client_SAP
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -585,11 +580,11 @@ namespace TELLERA.PMU
                         case 1://client_SAP
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 36)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -606,11 +601,11 @@ namespace TELLERA.PMU
                         case 1://client_SAP
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -627,11 +622,11 @@ namespace TELLERA.PMU
                         case 1://client_SAP
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -648,11 +643,11 @@ namespace TELLERA.PMU
                         case 1://client_SAP
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 83)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -669,15 +664,15 @@ namespace TELLERA.PMU
                         case 1://client_SAP
                             if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                                 else if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -691,7 +686,7 @@ namespace TELLERA.PMU
                             if (pClientID == 37)
                             {
                                 //if key change request is received then allow clear action from meter.
-                                return ENMethodAccessMode.ReadOnlyAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             break;
                         default:
@@ -706,7 +701,7 @@ namespace TELLERA.PMU
                         case 2://security_suite
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -730,7 +725,7 @@ namespace TELLERA.PMU
                         case 2://security_suite
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -745,7 +740,7 @@ namespace TELLERA.PMU
                         case 2://security_suite
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -760,7 +755,7 @@ namespace TELLERA.PMU
                         case 2://security_suite
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -775,7 +770,7 @@ namespace TELLERA.PMU
                         case 2://security_suite
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -790,7 +785,7 @@ namespace TELLERA.PMU
                         case 2://security_suite
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -826,15 +821,15 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -850,23 +845,23 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -882,23 +877,23 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -914,31 +909,31 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -954,23 +949,23 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -986,23 +981,23 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1018,31 +1013,31 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1058,23 +1053,23 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1090,23 +1085,23 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1123,23 +1118,23 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1155,15 +1150,15 @@ namespace TELLERA.PMU
                         case 1://security_policy
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1176,25 +1171,25 @@ namespace TELLERA.PMU
                         case 1://mac_address
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 2://mac_status
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 3://mac_reset
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://mac_read
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1209,7 +1204,7 @@ namespace TELLERA.PMU
                         case 2://window_size_transmit
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1224,7 +1219,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1248,7 +1243,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1263,7 +1258,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1278,7 +1273,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1291,7 +1286,7 @@ namespace TELLERA.PMU
                         case -1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1304,15 +1299,15 @@ namespace TELLERA.PMU
                         case 1://protection_buffer
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 2://protection_buffer_maximum
@@ -1328,7 +1323,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1343,7 +1338,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1358,7 +1353,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1373,7 +1368,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1389,7 +1384,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1406,7 +1401,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1423,7 +1418,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1440,7 +1435,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1457,7 +1452,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1474,7 +1469,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1491,7 +1486,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1508,7 +1503,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1525,7 +1520,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1542,7 +1537,7 @@ namespace TELLERA.PMU
                         case 2://protection_buffer_maximum
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1559,7 +1554,7 @@ namespace TELLERA.PMU
                         case -1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1591,7 +1586,7 @@ namespace TELLERA.PMU
                         case 2://capture period(read only)
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries in use(read only)
@@ -1608,7 +1603,7 @@ namespace TELLERA.PMU
                         case 2://capture period(read only)
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries in use(read only)
@@ -1625,7 +1620,7 @@ namespace TELLERA.PMU
                         case 2://capture period(read only)
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries in use(read only)
@@ -1642,7 +1637,7 @@ namespace TELLERA.PMU
                         case 2://capture period(read only)
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries in use(read only)
@@ -1659,7 +1654,7 @@ namespace TELLERA.PMU
                         case 2://capture period(read only)
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries in use(read only)
@@ -1676,7 +1671,7 @@ namespace TELLERA.PMU
                         case 2://capture period(read only)
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries in use(read only)
@@ -1693,7 +1688,7 @@ namespace TELLERA.PMU
                         case 2://capture period(read only)
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries in use(read only)
@@ -1710,7 +1705,7 @@ namespace TELLERA.PMU
                         case 2://capture period(read only)
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries in use(read only)
@@ -1727,7 +1722,7 @@ namespace TELLERA.PMU
                         case 2://capture_period
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries_in_use
@@ -1744,29 +1739,29 @@ namespace TELLERA.PMU
                         case 1: //capture_objects
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 2://capture_period
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries_in_use(read only)
@@ -1782,37 +1777,37 @@ namespace TELLERA.PMU
                         case 1: //capture_objects
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 2://capture_period
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 128)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 112)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries_in_use(read only)
@@ -1829,7 +1824,7 @@ namespace TELLERA.PMU
                         case 2://capture_period
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 4://entries_in_use
@@ -1849,15 +1844,15 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1873,7 +1868,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1889,7 +1884,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1905,7 +1900,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -1990,7 +1985,7 @@ namespace TELLERA.PMU
                         case 1://enable_disable
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2005,15 +2000,15 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 32)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 35)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2029,7 +2024,7 @@ namespace TELLERA.PMU
                         case 1://association_list
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2046,7 +2041,7 @@ namespace TELLERA.PMU
                         case -5:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2092,7 +2087,7 @@ namespace TELLERA.PMU
                         case 1://value
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2107,7 +2102,7 @@ namespace TELLERA.PMU
                         case 1://value
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2120,7 +2115,7 @@ namespace TELLERA.PMU
                         case 1://thresholds 
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2133,7 +2128,7 @@ namespace TELLERA.PMU
                         case 1://sparse_daily_tariff_array
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2150,7 +2145,7 @@ namespace TELLERA.PMU
                         case 1://client_SAP
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2165,7 +2160,7 @@ namespace TELLERA.PMU
                         case 2://security_suite
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2178,7 +2173,7 @@ namespace TELLERA.PMU
                         case 1://push_object_list
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2242,7 +2237,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2258,7 +2253,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2287,7 +2282,7 @@ namespace TELLERA.PMU
                         case 2://last_average_value
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2300,15 +2295,15 @@ namespace TELLERA.PMU
                         case 1://value
                             if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2321,15 +2316,15 @@ namespace TELLERA.PMU
                         case 1://value
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2416,7 +2411,7 @@ namespace TELLERA.PMU
                         case 1://value
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2429,15 +2424,15 @@ namespace TELLERA.PMU
                         case 1://value
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2490,7 +2485,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2503,15 +2498,15 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:
@@ -2524,15 +2519,15 @@ namespace TELLERA.PMU
                         case 1:
                             if (pClientID == 0)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 51)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             else if (pClientID == 48)
                             {
-                                return ENMethodAccessMode.FullAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         default:

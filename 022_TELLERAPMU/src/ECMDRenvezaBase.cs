@@ -57,7 +57,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override IList<ENCommsMethod> SupportedCommsMethods
         {
-            get { return new List<ENCommsMethod> { ENCommsMethod.OpticalPort_IEC62056_21_E350 }; }
+            get { return new List<ENCommsMethod> { ENCommsMethod.DLMS }; }
         }
         #endregion
 

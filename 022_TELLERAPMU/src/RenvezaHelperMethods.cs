@@ -10,7 +10,7 @@ namespace TELLERA.PMU
         #region Methods
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.ADGenusRenvezaAS3300T;
+            return ENMeterType.RenvezaAS3300T;
         }
 
         #endregion
@@ -36,7 +36,7 @@ namespace TELLERA.PMU
         #region Methods
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.ADGenusRenvezaAS330T;
+            return ENMeterType.RenvezaAS330T;
         }
 
         #endregion

@@ -27,7 +27,7 @@ namespace TELLERA
                     case "00000A0005FF":
                         if ((pElement.Element == 1) && (lReadClient || lPublicClient))
                         {
-                            return ENMethodAccessMode.emaMethodAccess;
+                            return ENMethodAccessMode.Access;
                         }
                         break;
 
@@ -36,7 +36,7 @@ namespace TELLERA
                     case "00002B0000FF":
                         if (((pElement.Element == 1) || (pElement.Element == 2)) && (lReadClient || lPublicClient))
                         {
-                            return ENMethodAccessMode.emaMethodAccess;
+                            return ENMethodAccessMode.Access;
                         }
                         break;
 
@@ -48,7 +48,7 @@ namespace TELLERA
                         {
                             if (lReadClient || lPublicClient)
                             {
-                                return ENMethodAccessMode.emaMethodAccess;
+                                return ENMethodAccessMode.Access;
                             }
                         }
                         break;
@@ -98,7 +98,7 @@ namespace TELLERA
                             case 2:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                         }
@@ -113,13 +113,13 @@ namespace TELLERA
                             case 2:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 3:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -173,13 +173,13 @@ namespace TELLERA
                             case 1:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 2:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -197,14 +197,14 @@ namespace TELLERA
                             case 7:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 2:
                             case 5:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -223,13 +223,13 @@ namespace TELLERA
                             case 7:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 5:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -274,7 +274,7 @@ namespace TELLERA
                             case 3:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                         }
@@ -291,7 +291,7 @@ namespace TELLERA
                             case 3:
                                 if (lReadClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                         }
@@ -307,13 +307,13 @@ namespace TELLERA
                             case 1:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 4:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -326,7 +326,7 @@ namespace TELLERA
                             case 1:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 2:
@@ -335,7 +335,7 @@ namespace TELLERA
                             case 8:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -349,7 +349,7 @@ namespace TELLERA
                         {
                             if (lReadClient || lPublicClient)
                             {
-                                return ENAttributeAccessMode.eamRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                         }
                         break;
@@ -363,7 +363,7 @@ namespace TELLERA
                             case 5:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                         }
@@ -384,7 +384,7 @@ namespace TELLERA
                         {
                             if (lReadClient || lPublicClient)
                             {
-                                return ENAttributeAccessMode.eamReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                         }
                         break;
@@ -397,13 +397,13 @@ namespace TELLERA
                             case 3:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 2:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -418,14 +418,14 @@ namespace TELLERA
                             case 2:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 3:
                             case 4:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -441,7 +441,7 @@ namespace TELLERA
                             case 2:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -461,7 +461,7 @@ namespace TELLERA
                             case 5:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
 
@@ -474,11 +474,11 @@ namespace TELLERA
                                 // together, since they require different client numbers.
                                 if (lReadClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 if (lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamAuthenticatedReadWrite;
+                                    return ENAttributeAccessMode.AuthenticatedReadAndWrite;
                                 }
                                 break;
                         }
@@ -494,13 +494,13 @@ namespace TELLERA
                             case 5:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 3:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -515,7 +515,7 @@ namespace TELLERA
                             case 2:
                                 if (lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                         }
@@ -530,7 +530,7 @@ namespace TELLERA
                             case 2:
                                 if (lReadClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                         }
@@ -544,7 +544,7 @@ namespace TELLERA
                             case 1:
                                 if (lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 2:
@@ -553,7 +553,7 @@ namespace TELLERA
                             case 5:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                         }
@@ -574,7 +574,7 @@ namespace TELLERA
                             case 14:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 2:
@@ -587,7 +587,7 @@ namespace TELLERA
                             case 15:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -600,7 +600,7 @@ namespace TELLERA
                             case 1:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                             case 2:
@@ -609,7 +609,7 @@ namespace TELLERA
                             case 5:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                         }
@@ -629,7 +629,7 @@ namespace TELLERA
                             case 8:
                                 if (lReadClient || lPublicClient)
                                 {
-                                    return ENAttributeAccessMode.eamRead;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 }
                                 break;
                         }
@@ -640,7 +640,7 @@ namespace TELLERA
             }
             public override ENMeterType GetMeterType()
             {
-                return ENMeterType.emtRalmevelG301;
+                return ENMeterType.RalmevelG301;
             }
 
 
@@ -732,30 +732,30 @@ namespace TELLERA
                 IEDLMSModelItem lSimple = EGCommsCommon.NewDLMSModelUnsigned32(1);
 
                 // Ralmevel
-                if ((pCOSEMMode == CosemMode.cmNormal) && (pClientID == 0)) 
+                if ((pCOSEMMode == CosemMode.LogicalNameNoCipher) && (pClientID == 0)) 
                 {
                     return EGCommsCommon.NewFrameCounterReference(true, true, 1, "00802B0000FF", 2, lSimple, 1);
                 }
-                else if (((pCOSEMMode == CosemMode.cmNormal) || (pCOSEMMode == CosemMode.cmHDLC)) && (pClientID == 12)) 
+                else if (((pCOSEMMode == CosemMode.LogicalNameNoCipher) || (pCOSEMMode == CosemMode.LogicalNameCipher)) && (pClientID == 12)) 
                 {
                     // Client 12 is the only client that reads its counter from the two-item
                     // structure, and the only one whose last argument is 2. The same answer
                     // applies in both normal and HDLC mode.
                     return EGCommsCommon.NewFrameCounterReference(true, true, 1, "00032B0000FF", 2, lStructure, 2); 
                 }
-                else if ((pCOSEMMode == CosemMode.cmNormal) && (pClientID == 16))
+                else if ((pCOSEMMode == CosemMode.LogicalNameNoCipher) && (pClientID == 16))
                 {
                     return EGCommsCommon.NewFrameCounterReference(true, true, 1, "00802B0000FF", 2, lSimple, 1);
                 }
-                else if ((pCOSEMMode == CosemMode.cmHDLC) && (pClientID == 2))
+                else if ((pCOSEMMode == CosemMode.LogicalNameCipher) && (pClientID == 2))
                 {
                     return EGCommsCommon.NewFrameCounterReference(true, true, 1, "00802B0000FF", 2, lSimple, 1);
                 }
-                else if ((pCOSEMMode == CosemMode.cmHDLC) && (pClientID == 8))
+                else if ((pCOSEMMode == CosemMode.LogicalNameCipher) && (pClientID == 8))
                 {
                     return EGCommsCommon.NewFrameCounterReference(true, true, 1, "00802B0000FF", 2, lSimple, 1);
                 }
-                else if ((pCOSEMMode == CosemMode.cmHDLC) && (pClientID == 0))
+                else if ((pCOSEMMode == CosemMode.LogicalNameCipher) && (pClientID == 0))
                 {
                     return EGCommsCommon.NewFrameCounterReference(true, true, 1, "00802B0000FF", 2, lSimple, 1);
                 }

@@ -15,7 +15,7 @@ namespace TELLERA.PMU
         {
             // Only this value distinguishes the AS220 definition from its sibling MDA130 classes;
             // the association and frame-counter rules all come from the shared base.
-            return ENMeterType.CANMeterTypeMDA130AS220;
+            return ENMeterType.AM130AS220;
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace TELLERA.PMU
         {
             // A new list is built on every read, so callers that modify it do not change what the
             // next caller sees. Direct optical is the only method offered.
-            get { return new List<ENCommsMethod>() {ENCommsMethod.CANCommsMethodDirectOptical}; }
+            get { return new List<ENCommsMethod>() {ENCommsMethod.DLMS}; }
         }
 
         /// <summary>

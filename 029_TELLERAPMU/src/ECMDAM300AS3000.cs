@@ -16,7 +16,7 @@ namespace TELLERA.PMU
         {
             // The returned type is what separates this class from the other MDA300 definitions;
             // connection behaviour is inherited unchanged from the base.
-            return ENMeterType.CANMeterTypeMDA300AS3000;
+            return ENMeterType.AM300AS3000;
         }
 
         /// <summary>

@@ -1,7 +1,3 @@
-using TELLERA.MeterCommunications;
-using TELLERA.Parameters;
-using TELLERA.AlphaCommon;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -10,7 +6,7 @@ namespace TELLERA.PMU
     /// </summary>
     public class ECMDAlphaPPP02004 : ECMDAlphaPPPBase
     {
-        public override ENMeterType GetMeterType() { return ENMeterType.mtIskraAlphaPlusPlusPlus02004; }
+        public override ENMeterType GetMeterType() { return ENMeterType.AlphaPlusPlusPlus02004; }
 
         public override string Name
         {
@@ -27,7 +23,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
-            if (pMethod == ENCommsMethod.IEC1107)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -42,7 +38,7 @@ namespace TELLERA.PMU
                         return new int[] { 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 64, 31 };
                 }
             }
-            else if (pMethod == ENCommsMethod.IEC1107Plus)
+            else if (pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -62,7 +58,7 @@ namespace TELLERA.PMU
         {
             // Both IEC1107 and IEC1107Plus need level 1 to read these two entries. Any other
             // method or code falls back to the base class.
-            if (pMethod == ENCommsMethod.IEC1107 || pMethod == ENCommsMethod.IEC1107Plus)
+            if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -80,7 +76,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.IEC1107)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -99,7 +95,7 @@ namespace TELLERA.PMU
 
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.IEC1107)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {

@@ -1,7 +1,3 @@
-using TELLERA.MeterCommunications;
-using TELLERA.Parameters;
-using TELLERA.AlphaCommon;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -17,7 +13,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
-            if (pMethod == ENCommsMethod.IEC1107)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -128,7 +124,7 @@ namespace TELLERA.PMU
                         return new int[] { 33 };
                 }
             }
-            else if (pMethod == ENCommsMethod.IEC1107Plus)
+            else if (pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -162,7 +158,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.IEC1107 || pMethod == ENCommsMethod.IEC1107Plus)
+            if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -209,7 +205,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.IEC1107)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -312,7 +308,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.IEC1107)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {

@@ -189,7 +189,7 @@ namespace TELLERA.PMU
 
                 }
             }
-            else if (pMethod == ENCommsMethod.DLMSWAVENIS)
+            else if (pMethod == ENCommsMethod.DSM)
             {
                 // The block sizes for this method are larger, mostly 256, and only the codes below
                 // override the base for DLMSWAVENIS.
@@ -261,7 +261,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.DLMS || pMethod == ENCommsMethod.DLMSWAVENIS)
+            if (pMethod == ENCommsMethod.DLMS || pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -542,7 +542,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MeterTypeAlphaPlusPlusPlusChina;
+            return ENMeterType.AlphaPlusPlusPlusChina;
         }
 
         public override string Name
@@ -563,7 +563,7 @@ namespace TELLERA.PMU
             {
                 List<ENCommsMethod> lco = new List<ENCommsMethod>();
                 lco.Add(ENCommsMethod.DLMS);
-                lco.Add(ENCommsMethod.DLMSWAVENIS);
+                lco.Add(ENCommsMethod.DSM);
                 return lco;
             }
         }

@@ -71,7 +71,7 @@ namespace TELLERA.PMU
                         return new int[] { 34 };
                 }
             }
-            else if(pMethod == ENCommsMethod.DLMSWAVENIS)
+            else if(pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -104,7 +104,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.DLMS || pMethod == ENCommsMethod.DLMSWAVENIS)
+            if (pMethod == ENCommsMethod.DLMS || pMethod == ENCommsMethod.DSM)
             {
                 switch (pCode)
                 {
@@ -221,7 +221,7 @@ namespace TELLERA.PMU
 
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MeterTypeAlphaPlusPlusPlusEVVANIX;
+            return ENMeterType.AlphaPlusPlusPlusEVVANIX;
         }
 
         public override string Name

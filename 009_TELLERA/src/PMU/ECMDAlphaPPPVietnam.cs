@@ -10,7 +10,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MeterTypeAlphaPlusPlusPlusVietnam;
+            return ENMeterType.AlphaPlusPlusPlusVietnam;
         }
 
         public override string Name

@@ -10,7 +10,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MeterTypePPMAlphaVision;
+            return ENMeterType.PPMAlphaVision;
         }
 
         public override string Name

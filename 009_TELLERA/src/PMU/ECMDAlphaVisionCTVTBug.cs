@@ -14,7 +14,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MeterTypePPMAlphaVisionCTVTBug;
+            return ENMeterType.PPMAlphaVisionCTVTBug;
         }
 
         public override string Name

@@ -11,7 +11,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.MeterTypeVietnam36BillingVision;
+            return ENMeterType.Vietnam36BillingVision;
         }
 
         #region Properties

@@ -1,5 +1,3 @@
-using TELLERA.CommsCommon;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -14,7 +12,7 @@ namespace TELLERA.PMU
 
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.VIETNAMPLUSPLUSVISION;
+            return ENMeterType.VietnamPlusPlusVision;
         }
         #endregion Public Methods
 
@@ -24,7 +22,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.COMMS_BLOCK:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         // Groups of eleven 64 blocks and one 39: 11 × 64 + 39 = 743. That is the
@@ -64,7 +62,7 @@ namespace TELLERA.PMU
                     // end.
                     break;
 
-                case ENCommsMethod.COMMS_CHUNK:
+                case ENCommsMethod.DSM:
                     switch (pCode)
                     {
                         case "543":
@@ -92,7 +90,7 @@ namespace TELLERA.PMU
         {
             // Reading 726 needs level 1 in both block and chunk mode, though only block mode has a
             // 726 structure here.
-            if (pMethod == ENCommsMethod.COMMS_BLOCK || pMethod == ENCommsMethod.COMMS_CHUNK)
+            if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
             {
                 if (pCode == "726")
                 { return 1; }
@@ -104,7 +102,7 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.COMMS_BLOCK:
+                case ENCommsMethod.Flag:
                     switch (pCode)
                     {
                         // Identical to the block-mode read table for 543 (743 per group), so
@@ -132,7 +130,7 @@ namespace TELLERA.PMU
 
                 // Chunk writes cover only 543. Chunk writes of 544 go to the base, even though 544
                 // chunk reads have their own table above.
-                case ENCommsMethod.COMMS_CHUNK:
+                case ENCommsMethod.DSM:
                     switch (pCode)
                     {
                         case "543":
@@ -150,7 +148,7 @@ namespace TELLERA.PMU
         {
             // Write level 3 for 726 applies only in block mode. A chunk-mode write takes the base
             // level.
-            if (pMethod == ENCommsMethod.COMMS_BLOCK)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 if (pCode == "726")
                 { return 3; }

@@ -1,5 +1,3 @@
-using TELLERA.CommsCommon;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -12,7 +10,7 @@ namespace TELLERA.PMU
 
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
-            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "726")
+            if (pMethod == ENCommsMethod.Flag && pCode == "726")
             {
                 return new int[] { 18 };
             }
@@ -23,7 +21,7 @@ namespace TELLERA.PMU
         {
             // Reading 726 needs level 1 in block or chunk mode, though only block mode has a 726
             // structure here.
-            if (pMethod == ENCommsMethod.COMMS_BLOCK || pMethod == ENCommsMethod.COMMS_CHUNK)
+            if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
             {
                 if (pCode == "726")
                 { return 1; }
@@ -33,7 +31,7 @@ namespace TELLERA.PMU
 
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "726")
+            if (pMethod == ENCommsMethod.Flag && pCode == "726")
             {
                 return new int[] { 18 };
             }
@@ -43,7 +41,7 @@ namespace TELLERA.PMU
         protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
         {
             // Writing 726 needs level 3 only in block mode. Chunk-mode writes take the base level.
-            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "726")
+            if (pMethod == ENCommsMethod.Flag && pCode == "726")
             {
                 return 3;
             }

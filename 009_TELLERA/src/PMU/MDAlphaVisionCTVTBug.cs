@@ -1,5 +1,3 @@
-using TELLERA.CommsCommon;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -14,7 +12,7 @@ namespace TELLERA.PMU
 
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.VIETNAMVISION;
+            return ENMeterType.VietnamVision;
         }
 
         #endregion Public Methods
@@ -24,7 +22,7 @@ namespace TELLERA.PMU
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
             // A single 48 block. The 36-rate variants use 64 then 8 here, 72 in total.
-            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "663")
+            if (pMethod == ENCommsMethod.Flag && pCode == "663")
             {
                 return new int[] { 48 };
             }
@@ -33,7 +31,7 @@ namespace TELLERA.PMU
 
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "663")
+            if (pMethod == ENCommsMethod.Flag && pCode == "663")
             {
                 return new int[] { 48 };
             }
@@ -55,7 +53,7 @@ namespace TELLERA.PMU
 
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.VIETNAMVISIONCTVTBUG;
+            return ENMeterType.VietnamVisionCTVTBug;
         }
 
         #endregion Public Methods

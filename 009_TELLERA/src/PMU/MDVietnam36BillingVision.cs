@@ -1,5 +1,3 @@
-using TELLERA.CommsCommon;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -15,7 +13,7 @@ namespace TELLERA.PMU
 
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.VIETNAM36HISTORICALVISION;
+            return ENMeterType.Vietnam36HistoricalVision;
         }
 
         #endregion Public Methods
@@ -24,7 +22,7 @@ namespace TELLERA.PMU
 
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
-            if (pMethod == ENCommsMethod.COMMS_BLOCK)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -51,7 +49,7 @@ namespace TELLERA.PMU
 
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.COMMS_BLOCK)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pCode)
                 {
@@ -78,7 +76,7 @@ namespace TELLERA.PMU
 
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
-            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "663")
+            if (pMethod == ENCommsMethod.Flag && pCode == "663")
             {
                 return new int[] { 64, 8 };
             }
@@ -87,7 +85,7 @@ namespace TELLERA.PMU
 
         protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.COMMS_BLOCK && pCode == "663")
+            if (pMethod == ENCommsMethod.Flag && pCode == "663")
             {
                 return new int[] { 64, 8 };
             }

@@ -1,6 +1,4 @@
-using CommsCommon;
-
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
 	//
 	//	ECMDAlphaInpModVis
@@ -15,7 +13,7 @@ namespace TELLERA.RENVAVEX
 		/// </summary>
 		protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition=false)
 		{
-			if (pMethod == ENCommsMethod.NORMALREAD)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -78,7 +76,7 @@ namespace TELLERA.RENVAVEX
 		/// </summary>
 		protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
 		{	
-			if (pMethod == ENCommsMethod.NORMALREAD)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -121,7 +119,7 @@ namespace TELLERA.RENVAVEX
 		/// </summary>
 		protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
 		{
-			if (pMethod == ENCommsMethod.NORMALREAD)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -177,7 +175,7 @@ namespace TELLERA.RENVAVEX
 		/// </summary>
 		protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
 		{	
-			if (pMethod == ENCommsMethod.NORMALREAD)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{

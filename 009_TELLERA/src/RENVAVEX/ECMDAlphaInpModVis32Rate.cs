@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-using CommsCommon;
 
 // for AlphaInpMod 32 rate
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
 	//
 	//	ECMDAlphaInpModVis32Rate
@@ -21,7 +20,7 @@ namespace TELLERA.RENVAVEX
 		{
 			switch (pMethod)
 			{
-				case ENCommsMethod.NORMALREAD:
+				case ENCommsMethod.Flag:
 
 					switch (pCode)
 					{
@@ -57,7 +56,7 @@ namespace TELLERA.RENVAVEX
 					}
 					break;
 
-				case ENCommsMethod.DLMSDEFAULT:
+				case ENCommsMethod.DSM:
 					switch (pCode)
 					{
 						case "543":
@@ -99,8 +98,8 @@ namespace TELLERA.RENVAVEX
 		{	
 			switch (pMethod)
 			{
-				case ENCommsMethod.NORMALREAD:
-				case ENCommsMethod.DLMSDEFAULT:
+				case ENCommsMethod.Flag:
+				case ENCommsMethod.DSM:
 					switch (pCode)
 					{
 						case "PROC:ReadA170032RateHistoricalRegisters":
@@ -120,7 +119,7 @@ namespace TELLERA.RENVAVEX
 		{
 			switch (pMethod)
 			{
-				case ENCommsMethod.NORMALREAD:
+				case ENCommsMethod.Flag:
 
 					switch (pCode)
 					{
@@ -158,7 +157,7 @@ namespace TELLERA.RENVAVEX
 		{
 			switch (pMethod)
 			{
-				case ENCommsMethod.NORMALREAD:
+				case ENCommsMethod.Flag:
 					switch (pCode)
 					{
 						case "PROC:ReadA170032RateHistoricalRegisters":
@@ -178,7 +177,7 @@ namespace TELLERA.RENVAVEX
 		{
 			get
 			{
-				return new List<ENCommsMethod>(2) { ENCommsMethod.NORMALREAD, ENCommsMethod.DLMSDEFAULT };
+				return new List<ENCommsMethod>(2) { ENCommsMethod.Flag, ENCommsMethod.DSM };
 			}
 		}
 	}
@@ -190,7 +189,7 @@ namespace TELLERA.RENVAVEX
 	{
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.ALPHAINPMODVISION;
+			return ENMeterType.AlphaInpModVision;
 		}
 		
 		public override String Name
@@ -221,7 +220,7 @@ namespace TELLERA.RENVAVEX
 		/// </summary>
 		protected override int[] DoGetReadBlockStructure(String pCode, ENCommsMethod pMethod, bool pCustomDefinition=false)
 		{
-			if (pMethod == ENCommsMethod.NORMALREAD)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -239,7 +238,7 @@ namespace TELLERA.RENVAVEX
 		
 		protected override int[] DoGetWriteBlockStructure(String pCode, ENCommsMethod pMethod)
 		{
-			if (pMethod == ENCommsMethod.NORMALREAD)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -256,7 +255,7 @@ namespace TELLERA.RENVAVEX
 	
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.ALPHAINPMODVISIONRESTRICTED;
+			return ENMeterType.AlphaInpModVisionRestricted;
 		}
 		
 		public override String Name

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using CommsCommon;
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
 	//
 	//	ECMDAlphaPP
@@ -13,7 +12,7 @@ namespace TELLERA.RENVAVEX
 	{
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.ALPHAPLUSPLUS;
+			return ENMeterType.AlphaPlusPlus;
 		}
 		
 		public override String Name
@@ -32,7 +31,7 @@ namespace TELLERA.RENVAVEX
 		{
 			get
 			{
-				return new List<ENCommsMethod>(2) { ENCommsMethod.NORMALREAD };
+				return new List<ENCommsMethod>(2) { ENCommsMethod.Flag };
 			}
 		}
 	}

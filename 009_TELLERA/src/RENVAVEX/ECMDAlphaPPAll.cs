@@ -1,6 +1,4 @@
-using CommsCommon;
-
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
 	//
 	//	ECMDAlphaPPAll

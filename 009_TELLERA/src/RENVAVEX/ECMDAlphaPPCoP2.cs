@@ -1,8 +1,7 @@
 using System;
 
-using CommsCommon;
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
 	//
 	//	ECMDAlphaPPCoP2
@@ -15,7 +14,7 @@ namespace TELLERA.RENVAVEX
 		/// </summary>
 		protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition=false)
 		{
-			if (pMethod == ENCommsMethod.NORMALREAD)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -55,7 +54,7 @@ namespace TELLERA.RENVAVEX
 		{	
 			// The read levels also apply to DLMSDEFAULT, although the layouts above are defined
 			// only for NORMALREAD.
-			if (pMethod == ENCommsMethod.NORMALREAD || pMethod == ENCommsMethod.DLMSDEFAULT)
+			if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
 			{
 				switch (pCode)
 				{
@@ -80,7 +79,7 @@ namespace TELLERA.RENVAVEX
 
 		protected override int[] DoGetWriteBlockStructure(string pCode, ENCommsMethod pMethod)
 		{
-			if (pMethod == ENCommsMethod.NORMALREAD)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -119,7 +118,7 @@ namespace TELLERA.RENVAVEX
 		/// </summary>
 		protected override int DoGetWritePasswordLevel(string pCode, ENCommsMethod pMethod)
 		{	
-			if (pMethod == ENCommsMethod.NORMALREAD)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pCode)
 				{
@@ -143,7 +142,7 @@ namespace TELLERA.RENVAVEX
 
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.ALPHAPLUSPLUSCOP2;
+			return ENMeterType.AlphaPlusPlusCoP2;
 		}
 		
 		public override String Name

@@ -1,8 +1,7 @@
 using System;
 
-using CommsCommon;
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     //
 	//	ECMDAlphaPPP
@@ -12,7 +11,7 @@ namespace TELLERA.RENVAVEX
 	{
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.ALPHAPLUSPLUSPLUS;
+			return ENMeterType.AlphaPlusPlusPlus;
 		}
 		
 		public override String Name

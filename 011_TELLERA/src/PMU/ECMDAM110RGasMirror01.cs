@@ -34,7 +34,7 @@ namespace TELLERA.PMU
                                 // client may read. The extended data collection client is not
                                 // named for any clock attribute, so the base class decides for it.
                                 if (isPublic || isDataCollection || isManagement)
-                                    return ENAttributeAccessMode.Read;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 break;
                             }
                         case 3:
@@ -46,7 +46,7 @@ namespace TELLERA.PMU
                                 // Attributes 3 and 5 to 8 are readable by data collection and
                                 // management, but not by public.
                                 if (isDataCollection || isManagement)
-                                    return ENAttributeAccessMode.Read;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 break;
                             }
                         case 4:
@@ -56,7 +56,7 @@ namespace TELLERA.PMU
                                 // own case, so changing one set of clock attributes does not
                                 // change the other.
                                 if (isDataCollection || isManagement)
-                                    return ENAttributeAccessMode.Read;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 break;
                             }
                     }
@@ -70,7 +70,7 @@ namespace TELLERA.PMU
                                 // The public client is not named here, so attribute 1 falls
                                 // through to the base class for it.
                                 if (isDataCollection || isExtendedDataCollection || isManagement)
-                                    return ENAttributeAccessMode.Read;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 break;
                             }
                         case 2:
@@ -79,9 +79,9 @@ namespace TELLERA.PMU
                                 // extended data collection and management. Write access must not
                                 // be granted to data collection.
                                 if (isDataCollection)
-                                    return ENAttributeAccessMode.Read;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 else if (isExtendedDataCollection || isManagement)
-                                    return ENAttributeAccessMode.ReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 break;
                             }
                     }
@@ -102,7 +102,7 @@ namespace TELLERA.PMU
                                 // listed clients. There is no write access, and the public client
                                 // falls to the base class.
                                 if (isDataCollection || isManagement || isExtendedDataCollection)
-                                    return ENAttributeAccessMode.Read;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 break;
                             }
                     }
@@ -123,7 +123,7 @@ namespace TELLERA.PMU
                         case 8:
                             {
                                 if (isDataCollection || isExtendedDataCollection || isManagement)
-                                    return ENAttributeAccessMode.Read;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 break;
                             }
                         case 3:
@@ -132,9 +132,9 @@ namespace TELLERA.PMU
                                 // and only by the management client. The other clients named here
                                 // may only read it.
                                 if (isDataCollection || isExtendedDataCollection)
-                                    return ENAttributeAccessMode.Read;
+                                    return ENAttributeAccessMode.ReadOnly;
                                 else if (isManagement)
-                                    return ENAttributeAccessMode.ReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 break;
                             }
                     }
@@ -406,7 +406,7 @@ namespace TELLERA.PMU
                         case -121:
                         case -120:
                             if (isPublic || isDataCollection || isManagement)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;

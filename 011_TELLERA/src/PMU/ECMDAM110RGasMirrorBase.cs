@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using TELLERA.CommsCommon;
-using TELLERA.Cosem.Client;
+using libCosemClientDotNet;
 namespace TELLERA.PMU
 {
   public abstract class ECMDAM110RGasMirrorBase : ECDLMSLNDeviceDefinition
@@ -70,7 +69,7 @@ namespace TELLERA.PMU
                       if (aLocal)
                           return ENAttributeAccessMode.ReadOnly;
                       if (aExtendedRemote)
-                          return ENAttributeAccessMode.ReadWrite;
+                          return ENAttributeAccessMode.ReadAndWrite;
                       break;
               }
               break;
@@ -88,7 +87,7 @@ namespace TELLERA.PMU
                       if (aLocal)
                           return ENAttributeAccessMode.ReadOnly;
                       if (aExtendedRemote)
-                          return ENAttributeAccessMode.ReadWrite;
+                          return ENAttributeAccessMode.ReadAndWrite;
                       break;
               }
               break;
@@ -186,7 +185,7 @@ namespace TELLERA.PMU
                           return ENAttributeAccessMode.ReadOnly;
 
                       if (aExtendedRemote)
-                          return ENAttributeAccessMode.ReadWrite;
+                          return ENAttributeAccessMode.ReadAndWrite;
 
 
                       break;
@@ -206,7 +205,7 @@ namespace TELLERA.PMU
                           return ENAttributeAccessMode.ReadOnly;
 
                       if (aExtendedRemote)
-                          return ENAttributeAccessMode.ReadWrite;
+                          return ENAttributeAccessMode.ReadAndWrite;
 
 
 
@@ -227,7 +226,7 @@ namespace TELLERA.PMU
                           return ENAttributeAccessMode.ReadOnly;
 
                       if (aExtendedRemote)
-                          return ENAttributeAccessMode.ReadWrite;
+                          return ENAttributeAccessMode.ReadAndWrite;
 
                       break;
 
@@ -294,7 +293,7 @@ namespace TELLERA.PMU
                           return ENAttributeAccessMode.ReadOnly;
 
                       if (aExtendedRemote)
-                          return ENAttributeAccessMode.ReadWrite;
+                          return ENAttributeAccessMode.ReadAndWrite;
 
                       break;
 
@@ -313,7 +312,7 @@ namespace TELLERA.PMU
                           return ENAttributeAccessMode.ReadOnly;
 
                       if (aExtendedRemote)
-                          return ENAttributeAccessMode.ReadWrite;
+                          return ENAttributeAccessMode.ReadAndWrite;
 
 
                       break;
@@ -350,7 +349,7 @@ namespace TELLERA.PMU
                       // Unlike its siblings, this object also lets client 0 on device 30 write
                       // attribute 2.
                       if (aExtendedRemote || aDLMSPublic)
-                          return ENAttributeAccessMode.ReadWrite;
+                          return ENAttributeAccessMode.ReadAndWrite;
 
 
 
@@ -612,7 +611,7 @@ namespace TELLERA.PMU
                           return ENAttributeAccessMode.ReadOnly;
 
                       if (aRemoteCCN || aExtendedRemote)
-                          return ENAttributeAccessMode.ReadWrite;
+                          return ENAttributeAccessMode.ReadAndWrite;
 
                       break;
 
@@ -646,7 +645,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -674,7 +673,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -696,7 +695,7 @@ namespace TELLERA.PMU
 
               if (aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
 
               break;
@@ -717,7 +716,7 @@ namespace TELLERA.PMU
 
               if (aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
 
               break;
@@ -738,7 +737,7 @@ namespace TELLERA.PMU
 
               if (aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
 
               break;
@@ -759,7 +758,7 @@ namespace TELLERA.PMU
 
               if (aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
 
               break;
@@ -780,7 +779,7 @@ namespace TELLERA.PMU
 
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
 
               break;
@@ -897,7 +896,7 @@ namespace TELLERA.PMU
 
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
 
               break;
@@ -918,7 +917,7 @@ namespace TELLERA.PMU
 
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
 
               break;
@@ -983,7 +982,7 @@ namespace TELLERA.PMU
               if (aLocal)
                 return ENAttributeAccessMode.ReadOnly;
               if (aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1001,7 +1000,7 @@ namespace TELLERA.PMU
               if (aLocal)
                 return ENAttributeAccessMode.ReadOnly;
               if (aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1015,14 +1014,14 @@ namespace TELLERA.PMU
           {
             case 3:
               if (aRPM || aLocal || aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
             case 4:
             case 5:
             case 6:
             case 7:
               if (aRPM || aLocal || aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1036,7 +1035,7 @@ namespace TELLERA.PMU
             case 6:
             case 7:
               if (aLocal || aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1053,7 +1052,7 @@ namespace TELLERA.PMU
               // Writers are tested first here, but no client is in both branches, so the order
               // does not change the result.
               if (aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
 
               if (aLocal)
                 return ENAttributeAccessMode.ReadOnly;
@@ -1073,7 +1072,7 @@ namespace TELLERA.PMU
               if (aLocal || aRemoteCCN)
                 return ENAttributeAccessMode.ReadOnly;
               if (aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1090,7 +1089,7 @@ namespace TELLERA.PMU
                 return ENAttributeAccessMode.ReadOnly;
               // This is the only profile that Firmware Update may write.
               if (aExtendedRemote || aFirmwareUpdate)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1107,7 +1106,7 @@ namespace TELLERA.PMU
               if (aLocal)
                 return ENAttributeAccessMode.ReadOnly;
               if (aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1395,7 +1394,7 @@ namespace TELLERA.PMU
               if (aRPM || aLocal || aRemoteCCN || aExtendedRemote)
                 return ENAttributeAccessMode.NoAccess;
               if (aFirmwareUpdate)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1417,7 +1416,7 @@ namespace TELLERA.PMU
               if (aRPM || aLocal || aRemoteCCN || aExtendedRemote)
                 return ENAttributeAccessMode.NoAccess;
               if (aFirmwareUpdate)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1454,7 +1453,7 @@ namespace TELLERA.PMU
               if (aLocal || aRemoteCCN)
                 return ENAttributeAccessMode.ReadOnly;
               if (aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1475,7 +1474,7 @@ namespace TELLERA.PMU
               if (aLocal || aRemoteCCN)
                 return ENAttributeAccessMode.ReadOnly;
               if (aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1524,7 +1523,7 @@ namespace TELLERA.PMU
               if (aLocal)
                 return ENAttributeAccessMode.ReadOnly;
               if (aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
 
           }
@@ -1567,7 +1566,7 @@ namespace TELLERA.PMU
               if (aLocal)
                 return ENAttributeAccessMode.ReadOnly;
               if (aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1596,7 +1595,7 @@ namespace TELLERA.PMU
               if (aLocal)
                 return ENAttributeAccessMode.ReadOnly;
               if (aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1636,7 +1635,7 @@ namespace TELLERA.PMU
               if (aLocal)
                 return ENAttributeAccessMode.ReadOnly;
               if (aRemoteCCN || aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1667,7 +1666,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -1691,7 +1690,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
 
               break;
@@ -1713,7 +1712,7 @@ namespace TELLERA.PMU
               if (aLocal || aRemoteCCN)
                 return ENAttributeAccessMode.ReadOnly;
               if (aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1731,7 +1730,7 @@ namespace TELLERA.PMU
               if (aLocal || aRemoteCCN)
                 return ENAttributeAccessMode.ReadOnly;
               if (aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -1757,7 +1756,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -1784,7 +1783,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
 
@@ -1812,7 +1811,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
 
@@ -1857,7 +1856,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -1878,7 +1877,7 @@ namespace TELLERA.PMU
               if (aLocal || aRemoteCCN || aExtendedRemote)
               {
 
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -1938,7 +1937,7 @@ namespace TELLERA.PMU
               // Client 0 may write this schedule, as may Management.
               if (aExtendedRemote || aDLMSPublic)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -1998,7 +1997,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -2024,7 +2023,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -2050,7 +2049,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -2076,7 +2075,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
 
               break;
@@ -2104,7 +2103,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -2128,7 +2127,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -2150,7 +2149,7 @@ namespace TELLERA.PMU
               if (aLocal || aRemoteCCN)
                 return ENAttributeAccessMode.ReadOnly;
               if (aExtendedRemote)
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               break;
           }
           break;
@@ -2187,7 +2186,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -2304,7 +2303,7 @@ namespace TELLERA.PMU
               }
               if (aRemoteCCN || aExtendedRemote || aDLMSPublic)
               {
-                return ENAttributeAccessMode.ReadWrite;
+                return ENAttributeAccessMode.ReadAndWrite;
               }
               break;
           }
@@ -2336,9 +2335,9 @@ namespace TELLERA.PMU
             case 1:
             case 2:
               if (aLocal)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aRemoteCCN || aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2349,9 +2348,9 @@ namespace TELLERA.PMU
             case 1:
             case 2:
               if (aLocal)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aRemoteCCN || aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2362,9 +2361,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               if (aRPM || aLocal || aRemoteCCN || aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               break;
           }
           break;
@@ -2376,9 +2375,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aRPM || aLocal || aRemoteCCN || aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2390,9 +2389,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aRPM || aLocal || aRemoteCCN || aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2405,9 +2404,9 @@ namespace TELLERA.PMU
               // Every client except Firmware Update may invoke the reset of this first profile,
               // Public included.
               if (aRPM || aLocal || aRemoteCCN || aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               if (aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               break;
           }
           break;
@@ -2417,9 +2416,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aLocal || aRemoteCCN || aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               if (aRPM || aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
 
               break;
           }
@@ -2431,9 +2430,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aRemoteCCN || aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               if (aRPM || aLocal || aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
 
               break;
           }
@@ -2444,9 +2443,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               if (aRPM || aLocal || aRemoteCCN || aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
 
               break;
           }
@@ -2457,9 +2456,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aExtendedRemote || aFirmwareUpdate)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               if (aRPM || aLocal || aRemoteCCN)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               break;
           }
           break;
@@ -2470,9 +2469,9 @@ namespace TELLERA.PMU
           {
             case 1://Scan_GFC
               if (aLocal || aRemoteCCN)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2482,9 +2481,9 @@ namespace TELLERA.PMU
           {
             case 1://Scan_LFC
               if (aLocal || aRemoteCCN)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2494,9 +2493,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aLocal || aRemoteCCN)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2506,9 +2505,9 @@ namespace TELLERA.PMU
           {
             case 1: //Scan_GFR
               if (aRPM || aLocal || aRemoteCCN || aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2518,9 +2517,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aRPM || aLocal || aRemoteCCN || aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2530,9 +2529,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aLocal || aRemoteCCN)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2542,9 +2541,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aLocal || aRemoteCCN)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2554,9 +2553,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aLocal || aFirmwareUpdate || aRemoteCCN || aRPM)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2571,9 +2570,9 @@ namespace TELLERA.PMU
             case 3:
             case 4:
               if (aLocal || aRemoteCCN || aExtendedRemote)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aFirmwareUpdate)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2585,10 +2584,10 @@ namespace TELLERA.PMU
             case 2:
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               else
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
           }
           break;
 
@@ -2598,10 +2597,10 @@ namespace TELLERA.PMU
             case 1:
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               else
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
           }
           break;
 
@@ -2611,10 +2610,10 @@ namespace TELLERA.PMU
             case 1:
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               else
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
           }
           break;
 
@@ -2624,10 +2623,10 @@ namespace TELLERA.PMU
             case 1:
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               else
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
           }
           break;
 
@@ -2636,7 +2635,7 @@ namespace TELLERA.PMU
           switch (pElement.Element)
           {
             case 1:
-              return ENMethodAccessMode.ReadOnly;
+              return ENMethodAccessMode.NoAccess;
 
           }
           break;
@@ -2650,11 +2649,11 @@ namespace TELLERA.PMU
             case 2:
               if (aLocal)
               {
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               break;
           }
@@ -2667,11 +2666,11 @@ namespace TELLERA.PMU
             case 2:
               if (aLocal)
               {
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
 
               break;
@@ -2687,11 +2686,11 @@ namespace TELLERA.PMU
             case 2:
               if (aLocal)
               {
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               }
               if (aExtendedRemote || aRemoteCCN)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
 
               break;
@@ -2705,11 +2704,11 @@ namespace TELLERA.PMU
             case 2:
               if (aLocal)
               {
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               }
               if (aExtendedRemote || aRemoteCCN)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               break;
           }
@@ -2722,11 +2721,11 @@ namespace TELLERA.PMU
             case 2:
               if (aLocal)
               {
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               }
               if (aExtendedRemote || aRemoteCCN)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               break;
           }
@@ -2741,9 +2740,9 @@ namespace TELLERA.PMU
           {
             case 1:
               if (aRPM || aLocal || aRemoteCCN || aFirmwareUpdate)
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               if (aExtendedRemote)
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               break;
           }
           break;
@@ -2756,11 +2755,11 @@ namespace TELLERA.PMU
                   case 2:
                       if (aRemoteCCN || aExtendedRemote)
                       {
-                          return ENMethodAccessMode.AccessWithOk;
+                          return ENMethodAccessMode.Access;
                       }
                       // Any other client, on any logical device, gets ReadOnly without falling
                       // through to the base class.
-                      return ENMethodAccessMode.ReadOnly;
+                      return ENMethodAccessMode.NoAccess;
               }
               break;
           #endregion
@@ -2773,9 +2772,9 @@ namespace TELLERA.PMU
                   case 1:
                       if (aExtendedRemote)
                       {
-                         return ENMethodAccessMode.AccessWithOk;
+                         return ENMethodAccessMode.Access;
                       }
-                      return ENMethodAccessMode.ReadOnly;
+                      return ENMethodAccessMode.NoAccess;
               }
               break;
         #endregion
@@ -2788,9 +2787,9 @@ namespace TELLERA.PMU
             case 1:
               if (aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
-              return ENMethodAccessMode.ReadOnly;
+              return ENMethodAccessMode.NoAccess;
           }
           break;
 
@@ -2800,9 +2799,9 @@ namespace TELLERA.PMU
             case 1:
               if (aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
-              return ENMethodAccessMode.ReadOnly;
+              return ENMethodAccessMode.NoAccess;
           }
           break;
         #endregion
@@ -2815,9 +2814,9 @@ namespace TELLERA.PMU
             case 2:
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
-              return ENMethodAccessMode.ReadOnly;
+              return ENMethodAccessMode.NoAccess;
           }
           break;
         #endregion
@@ -2832,11 +2831,11 @@ namespace TELLERA.PMU
             case 1:
               if (aRPM || aLocal || aFirmwareUpdate)
               {
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               }
               if (aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               break;
           }
@@ -2852,23 +2851,23 @@ namespace TELLERA.PMU
             case 4:
               if (aLocal || aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               break;
             case 1:
               if (aLocal || aRemoteCCN)
               {
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               }
               if (aExtendedRemote)
               {
-                return ENMethodAccessMode.AccessWithOk;
+                return ENMethodAccessMode.Access;
               }
               break;
             case 2:
               if (aLocal || aRemoteCCN || aExtendedRemote)
               {
-                return ENMethodAccessMode.ReadOnly;
+                return ENMethodAccessMode.NoAccess;
               }
 
               break;
@@ -2941,7 +2940,7 @@ namespace TELLERA.PMU
       // looked up for that index. It is skipped when the lookup gives InvalidCombination, so
       // clients that the switch never names may not get it.
       ENAttributeAccessMode aAccessMode = GetCOSEMAttributeAccessMode("0700000200FF", -1, pLogicalDevice, pClientID);
-      if (aAccessMode != ENAttributeAccessMode.InvalidCombination)
+      if (aAccessMode != ENAttributeAccessMode.Unavailable)
       {
         aObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttributeACORVersion, -1, aAccessMode));
       }
@@ -2962,21 +2961,21 @@ namespace TELLERA.PMU
       aObject = CreateCOSEMObject(aGroup, ERMDAM110RGasMirrorBase.COSEMObject0700000201FF, "0700000201FF", 1, 0, 2, 0, pLogicalDevice, pClientID);//Meter Index Code
 
       aAccessMode = GetCOSEMAttributeAccessMode("0700000201FF", -1, pLogicalDevice, pClientID);
-      if (aAccessMode != ENAttributeAccessMode.InvalidCombination)
+      if (aAccessMode != ENAttributeAccessMode.Unavailable)
       {
         aObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttributeMCORVersion, -1, aAccessMode));
       }
       
       aObject = CreateCOSEMObject(aGroup, ERMDAM110RGasMirrorBase.COSEMObject0700000202FF, "0700000202FF", 1, 0, 2, 0, pLogicalDevice, pClientID);//Meter Application code
       aAccessMode = GetCOSEMAttributeAccessMode("0700000202FF", -1, pLogicalDevice, pClientID);
-      if (aAccessMode != ENAttributeAccessMode.InvalidCombination)
+      if (aAccessMode != ENAttributeAccessMode.Unavailable)
       {
         aObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttributeACORVersion, -1, aAccessMode));
       }
 
       aObject = CreateCOSEMObject(aGroup, ERMDAM110RGasMirrorBase.COSEMObject0700000203FF, "0700000203FF", 1, 0, 2, 0, pLogicalDevice, pClientID);//ModuleBootLoader
       aAccessMode = GetCOSEMAttributeAccessMode("0700000203FF", -1, pLogicalDevice, pClientID);
-      if (aAccessMode != ENAttributeAccessMode.InvalidCombination)
+      if (aAccessMode != ENAttributeAccessMode.Unavailable)
       {
         aObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttibuteBootloaderVersion, -1, aAccessMode));
       }
@@ -4951,7 +4950,7 @@ namespace TELLERA.PMU
 
     public override IList<ENCommsMethod> SupportedCommsMethods
     {
-      get { return new List<ENCommsMethod>() { ENCommsMethod.CommsFactoryBuiltin }; }
+      get { return new List<ENCommsMethod>() { ENCommsMethod.DLMS }; }
     }
   }
 }

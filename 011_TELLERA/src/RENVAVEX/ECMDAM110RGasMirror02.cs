@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     /// <summary>
     /// ECMDAM110RGasMirror02
@@ -38,7 +38,7 @@ namespace TELLERA.RENVAVEX
                             // association.
                             if (lPublicClient || lLLSClient || lManagementClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 3: //AM110R_LN_ASSOCIATION_0_META_VERSION
@@ -50,14 +50,14 @@ namespace TELLERA.RENVAVEX
                             // management clients, but not by the public client.
                             if (lLLSClient || lManagementClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 4: //AM110R_LN_ASSOCIATION_0_META_CHALLENGE
                         case 9: //AM110R_LN_ASSOCIATION_0_META_CONTEXT_NAME_CONTEXT_ID
                             if (lLLSClient || lManagementClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -77,7 +77,7 @@ namespace TELLERA.RENVAVEX
                         case 8: //AM110R_LN_GASMIRROR_QUEUE_ENABLE
                             if (lLLSClient || lManagementClient || lHLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -88,7 +88,7 @@ namespace TELLERA.RENVAVEX
                         case 1: //AM110R_LN_STATUS_WORD_VALUE
                             if (lLLSClient || lHLSClient || lManagementClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         // The scaler-unit attribute gives different rights to different clients.
@@ -97,11 +97,11 @@ namespace TELLERA.RENVAVEX
                         case 2: //AM110R_LN_STATUS_WORD_SCALER_UNIT
                             if (lLLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (lHLSClient || lManagementClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
 
@@ -120,7 +120,7 @@ namespace TELLERA.RENVAVEX
                         case 8: //AM110R_LN_DATA_NOTIFICATION_REPETITON_DELAY
                             if (lLLSClient || lManagementClient || lHLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -138,7 +138,7 @@ namespace TELLERA.RENVAVEX
                         case 8: //AM110R_LN_DATA_NOTIFICATION_2_REPETITON_DELAY
                             if (lLLSClient || lManagementClient || lHLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -151,7 +151,7 @@ namespace TELLERA.RENVAVEX
                         case 3: //AM110R_LN_BILLING_PROFILE_RESET_CLOCK_ENABLED
                             if (lLLSClient || lHLSClient || lManagementClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -170,7 +170,7 @@ namespace TELLERA.RENVAVEX
                         case 2:
                             if (lManagementClient || lLLSClient || lHLSClient || lCompleteClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -190,7 +190,7 @@ namespace TELLERA.RENVAVEX
                         case 8:
                             if (lManagementClient || lLLSClient || lHLSClient || lCompleteClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -209,7 +209,7 @@ namespace TELLERA.RENVAVEX
                         case 8:
                             if (lManagementClient || lLLSClient || lHLSClient || lCompleteClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -222,7 +222,7 @@ namespace TELLERA.RENVAVEX
                         case 2: //AM110R_LN_RF_CHANNEL_PARAMETERS_SUB_GHZ_1_VALUE
                             if (lManagementClient || lFirmwareUpdateClient || lHLSClient || lLLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -234,7 +234,7 @@ namespace TELLERA.RENVAVEX
                         case 2:
                             if (lManagementClient || lFirmwareUpdateClient || lHLSClient || lLLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -246,7 +246,7 @@ namespace TELLERA.RENVAVEX
                         case 2:
                             if (lManagementClient || lFirmwareUpdateClient || lHLSClient || lLLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -260,7 +260,7 @@ namespace TELLERA.RENVAVEX
                         case 2: //AM110R_LN_RF_MESH_CHANNEL_PARAMETERS_SUB_GHZ_2
                             if (lManagementClient || lFirmwareUpdateClient || lHLSClient || lLLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -281,7 +281,7 @@ namespace TELLERA.RENVAVEX
                         case 10:
                             if (lManagementClient || lFirmwareUpdateClient || lHLSClient || lLLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -294,69 +294,69 @@ namespace TELLERA.RENVAVEX
                         case 1:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 2:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 3:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -365,23 +365,23 @@ namespace TELLERA.RENVAVEX
                         case 4:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -394,7 +394,7 @@ namespace TELLERA.RENVAVEX
                         case 2:
                             if (lManagementClient || lCompleteClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -424,23 +424,23 @@ namespace TELLERA.RENVAVEX
                         case 1: //Logical Name
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -449,67 +449,67 @@ namespace TELLERA.RENVAVEX
                         case 2: //Value
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         case 3: //Capture Time
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 4: //Status
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -522,222 +522,222 @@ namespace TELLERA.RENVAVEX
                         case 1:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 3:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 4:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 5:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 6:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         case 7:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         case 8:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         case 9:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         case 10:
                             if (pClientID == 0x00)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -753,7 +753,7 @@ namespace TELLERA.RENVAVEX
                         case 5: //Buffered Control Value
                             if (lManagementClient || lCompleteClient || lHLSClient || lLLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         // Attributes 4 and 6 are read-only for the low-level security client and
@@ -764,11 +764,11 @@ namespace TELLERA.RENVAVEX
                         case 6: //Last Update
                             if (lLLSClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (lHLSClient || lManagementClient || lCompleteClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ_WRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -802,11 +802,11 @@ namespace TELLERA.RENVAVEX
                             // the low-level security client.
                             if (lLLSClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_NONE;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (lHLSClient || lManagementClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -817,11 +817,11 @@ namespace TELLERA.RENVAVEX
                         case 1:
                             if (lReadingClient || lLLSClient || lHLSClient || lFirmwareUpdateClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_NONE;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (lManagementClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -835,11 +835,11 @@ namespace TELLERA.RENVAVEX
                         case 1: //Reset queue with input
                             if (lLLSClient || lHLSClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_NONE;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (lManagementClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -854,13 +854,13 @@ namespace TELLERA.RENVAVEX
                         case 5:
                             if (lLLSClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_NONE;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             // On this queue, methods 1 to 5 are open to client 0x00 as well as to
                             // the high-level security and management clients.
                             if (lHLSClient || lManagementClient || lPublicClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -873,45 +873,45 @@ namespace TELLERA.RENVAVEX
                         case 1:
                             if (pClientID == 0x00)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_NONE;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 2:
                             if (pClientID == 0x00)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             if (pClientID == 0x20)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_NONE;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pClientID == 0x30)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             if (pClientID == 0x40)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             if (pClientID == 0x60)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -923,11 +923,11 @@ namespace TELLERA.RENVAVEX
                         case 2: //Payment Control Value
                             if (lLLSClient || lReadingClient || lFirmwareUpdateClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_NONE;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (lHLSClient || lManagementClient || lPublicClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -941,11 +941,11 @@ namespace TELLERA.RENVAVEX
                         case 1:
                             if (lReadingClient || lLLSClient || lHLSClient || lFirmwareUpdateClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_NONE;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (lManagementClient)
                             {
-                                return ENMethodAccessMode.SP_ATT_ACCESS_MODE_METHOD;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -1177,7 +1177,7 @@ namespace TELLERA.RENVAVEX
             ENMethodAccessMode lMethodAccessMode200 = GetCOSEMMethodAccessMode(new ESElement("0700630100FF", -1, 0), pLogicalDevice, pClientID);
             // The backfill method is added only when the client has some access to it, so clients
             // without access never see it.
-            if (lMethodAccessMode200 != ENMethodAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lMethodAccessMode200 != ENMethodAccessMode.Unavailable)
             {
                 lCOSEMObject200.Methods.Add(EGCommsCommon.NewDLMSMethod
                    (ERMDAM110RGasMirrorBase.BackfillProfiles, -1, lMethodAccessMode200));
@@ -1408,63 +1408,63 @@ namespace TELLERA.RENVAVEX
             ENAttributeAccessMode lAccessModeValue00 = GetCOSEMAttributeAccessMode("000010000BFF", -1, pLogicalDevice, pClientID);
             // The extra attribute is added only when the client has read or write access, so
             // clients without access never see an attribute they could not use.
-            if (lAccessModeValue00 != ENAttributeAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lAccessModeValue00 != ENAttributeAccessMode.Unavailable)
             {
                 lValue00.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttribute000010000BFFFF, -1, lAccessModeValue00));
             }
 
             IEDLMSCOSEMObject lValue01 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010000CFF, "000010000CFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
             ENAttributeAccessMode lAccessModeValue01 = GetCOSEMAttributeAccessMode("000010000CFF", -1, pLogicalDevice, pClientID);
-            if (lAccessModeValue01 != ENAttributeAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lAccessModeValue01 != ENAttributeAccessMode.Unavailable)
             {
                 lValue01.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttribute000010000CFFFF, -1, lAccessModeValue01));
             }
 
             IEDLMSCOSEMObject lValue02 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010000DFF, "000010000DFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
             ENAttributeAccessMode lAccessModeValue02 = GetCOSEMAttributeAccessMode("000010000DFF", -1, pLogicalDevice, pClientID);
-            if (lAccessModeValue02 != ENAttributeAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lAccessModeValue02 != ENAttributeAccessMode.Unavailable)
             {
                 lValue02.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttribute000010000DFFFF, -1, lAccessModeValue02));
             }
 
             IEDLMSCOSEMObject lValue03 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010000EFF, "000010000EFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
             ENAttributeAccessMode lAccessModeValue03 = GetCOSEMAttributeAccessMode("000010000EFF", -1, pLogicalDevice, pClientID);
-            if (lAccessModeValue03 != ENAttributeAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lAccessModeValue03 != ENAttributeAccessMode.Unavailable)
             {
                 lValue03.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttribute000010000EFFFF, -1, lAccessModeValue03));
             }
 
             IEDLMSCOSEMObject lValue04 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010000FFF, "000010000FFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
             ENAttributeAccessMode lAccessModeValue04 = GetCOSEMAttributeAccessMode("000010000FFF", -1, pLogicalDevice, pClientID);
-            if (lAccessModeValue04 != ENAttributeAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lAccessModeValue04 != ENAttributeAccessMode.Unavailable)
             {
                 lValue04.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttribute000010000FFFFF, -1, lAccessModeValue04));
             }
 
             IEDLMSCOSEMObject lValue05 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject0000100010FF, "0000100010FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
             ENAttributeAccessMode lAccessModeValue05 = GetCOSEMAttributeAccessMode("0000100010FF", -1, pLogicalDevice, pClientID);
-            if (lAccessModeValue05 != ENAttributeAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lAccessModeValue05 != ENAttributeAccessMode.Unavailable)
             {
                 lValue05.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttribute0000100010FFFF, -1, lAccessModeValue05));
             }
 
             IEDLMSCOSEMObject lValue09 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject0000100011FF, "0000100011FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
             ENAttributeAccessMode lAccessModeValue09 = GetCOSEMAttributeAccessMode("0000100011FF", -1, pLogicalDevice, pClientID);
-            if (lAccessModeValue09 != ENAttributeAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lAccessModeValue09 != ENAttributeAccessMode.Unavailable)
             {
                 lValue09.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttribute0000100011FFFF, -1, lAccessModeValue09));
             }
 
             IEDLMSCOSEMObject lValue1f = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject0000100012FF, "0000100012FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
             ENAttributeAccessMode lAccessModeValue1f = GetCOSEMAttributeAccessMode("0000100012FF", -1, pLogicalDevice, pClientID);
-            if (lAccessModeValue1f != ENAttributeAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lAccessModeValue1f != ENAttributeAccessMode.Unavailable)
             {
                 lValue1f.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttribute0000100012FFFF, -1, lAccessModeValue1f));
             }
 
             IEDLMSCOSEMObject lValueC2 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject00001000C0FF, "00001000C0FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
             ENAttributeAccessMode lAccessModeValueC2 = GetCOSEMAttributeAccessMode("00001000C0FF", -1, pLogicalDevice, pClientID);
-            if (lAccessModeValueC2 != ENAttributeAccessMode.SP_ATT_ACCESS_MODE_NONE)
+            if (lAccessModeValueC2 != ENAttributeAccessMode.Unavailable)
             {
                 lValueC2.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RGasMirrorBase.COSEMAttribute00001000C0FFFF, -1, lAccessModeValueC2));
             }
@@ -1582,7 +1582,7 @@ namespace TELLERA.RENVAVEX
 
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.SP_MET_TYPE_AM110R_AUSTRALIA_02_GAS_MIRROR;
+            return ENMeterType.AM110RGasMirror02;
         }
 
         public override string Name => ERMDAM110RGasMirrorBase.MeterNameAM110RGasMirror02;
@@ -1610,7 +1610,7 @@ namespace TELLERA.RENVAVEX
                         case -120:
                             if (lPublicClient || lLLSClient || lManagementClient)
                             {
-                                return ENAttributeAccessMode.SP_ATT_ACCESS_MODE_READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1662,7 +1662,7 @@ namespace TELLERA.RENVAVEX
                         case 28://Procedure_28
                             if (lHLSClient || lManagementClient)
                             {
-                                return ENProcedureAccessMode.SP_ATT_ACCESS_MODE_ACCESS;
+                                return ENProcedureAccessMode.Access;
                             }
                             break;
                     }

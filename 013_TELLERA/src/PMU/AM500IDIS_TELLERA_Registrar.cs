@@ -1,5 +1,3 @@
-using TELLERA.Metering;
-
 namespace TELLERA.PMU
 {
     /// <summary>

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using TELLERA.Blue.Base;
-using TELLERA.Blue.Utils;
-using TELLERA.DLMS.COSEM;
-using TELLERA.Meters.RENVAVEX;
-using TELLERA.Meters.UL;
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     /// <remarks/>
     public abstract class ECMDAM500IDISBase : ECDLMSLNDeviceDefinition
@@ -42,7 +37,7 @@ namespace TELLERA.RENVAVEX
                         case 9:
                             // Client 16 is not tested for the clock, so its access to these
                             // attributes comes from the base class.
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 3:
@@ -50,7 +45,7 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                         case 8:
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -63,10 +58,10 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                         case 3:
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -78,10 +73,10 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 3:
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -101,7 +96,7 @@ namespace TELLERA.RENVAVEX
                         case 9:
                             // Attribute 7 is denied to both clients while the rest are read-only.
                             // The explicit NoAccess stops the base class from granting it.
-                            if (vPSCPrivateCandidate || vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCPrivateCandidate || vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 7:
                             // Returning NoAccess here, instead of breaking, keeps the base class
@@ -121,7 +116,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (vPSCPrivateCandidate || vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCPrivateCandidate || vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -134,11 +129,11 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 4:
                         case 5:
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 3:
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -162,7 +157,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -183,11 +178,11 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                         case 8:
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 3:
                         case 4:
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -201,7 +196,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 3:
@@ -214,7 +209,7 @@ namespace TELLERA.RENVAVEX
                             // Every IEC port attribute is denied to client 16 explicitly, not left
                             // to the base class.
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -227,13 +222,13 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             // For the ZigBee values, client 16 may read attribute 2 while client 1
                             // may also write it. Attribute 1 stays closed to client 16.
-                            if (vPSCPrivateCandidate) return ENAttributeAccessMode.Read;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCPrivateCandidate) return ENAttributeAccessMode.ReadOnly;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -250,11 +245,11 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 5:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -268,11 +263,11 @@ namespace TELLERA.RENVAVEX
                         case 2:
                         case 3:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -296,7 +291,7 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -316,11 +311,11 @@ namespace TELLERA.RENVAVEX
                         case 2:
                         case 3:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -333,12 +328,12 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 3:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 4:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -352,11 +347,11 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -370,7 +365,7 @@ namespace TELLERA.RENVAVEX
                         case 3:
                         case 10:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 4:
@@ -381,7 +376,7 @@ namespace TELLERA.RENVAVEX
                         case 9:
                         case 11:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -399,7 +394,7 @@ namespace TELLERA.RENVAVEX
                         case 13:
                         case 14:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 4:
@@ -410,7 +405,7 @@ namespace TELLERA.RENVAVEX
                         case 12:
                         case 15:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -422,14 +417,14 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -448,7 +443,7 @@ namespace TELLERA.RENVAVEX
                         case 7:
                         case 8:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -461,11 +456,11 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 3:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -508,7 +503,7 @@ namespace TELLERA.RENVAVEX
                         case 2:
                         case 3:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -533,11 +528,11 @@ namespace TELLERA.RENVAVEX
                         case 7:
                         case 8:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 9:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -631,7 +626,7 @@ namespace TELLERA.RENVAVEX
                         case 2:
                         case 3:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -652,12 +647,12 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 8:
                         case 9:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -692,7 +687,7 @@ namespace TELLERA.RENVAVEX
                         case 4:
                         case 5:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -708,10 +703,10 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -728,10 +723,10 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                         case 8:
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 3:
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -752,7 +747,7 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                         case 8:
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -771,11 +766,11 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 3:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -792,15 +787,15 @@ namespace TELLERA.RENVAVEX
                         case 3:
                         case 4:
                         case 5:
-                            if (vPSCPrivateCandidate || vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCPrivateCandidate || vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 6:
                         case 7:
                         case 8:
                         case 9:
                         case 10:
-                            if (vPSCPrivateCandidate) return ENAttributeAccessMode.Read;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCPrivateCandidate) return ENAttributeAccessMode.ReadOnly;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -813,8 +808,8 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (vPSCPrivateCandidate) return ENAttributeAccessMode.Read;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCPrivateCandidate) return ENAttributeAccessMode.ReadOnly;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -835,7 +830,7 @@ namespace TELLERA.RENVAVEX
                         case 4:
                         case 5:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 1:
                         case 6:
@@ -846,7 +841,7 @@ namespace TELLERA.RENVAVEX
                         case 11:
                         case 12:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -865,11 +860,11 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -883,13 +878,13 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 3:
                         case 4:
                             if (vPSCPrivateCandidate) return ENAttributeAccessMode.NoAccess;
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -918,10 +913,10 @@ namespace TELLERA.RENVAVEX
                         case 2:
                         case 4:
                         case 5:
-                            if (vPSCCandidate) return ENAttributeAccessMode.Read;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 3:
-                            if (vPSCCandidate) return ENAttributeAccessMode.ReadWrite;
+                            if (vPSCCandidate) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1323,12 +1318,12 @@ namespace TELLERA.RENVAVEX
             // Attributes[1] is the second attribute, index 2. The count check skips the addition
             // when fewer than two attributes were created, so the indexer cannot throw.
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             
             CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0000600A02FF, "0000600A02FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             vObject = CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0100630200FF, "0100630200FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
 
             if (vGroup.Items.Count > 0) vResult.Add(vGroup);
 
@@ -1364,22 +1359,22 @@ namespace TELLERA.RENVAVEX
             // profiles here use version 0 and 1 method.
             vObject = CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0000636200FF, "0000636200FF", 7, 1, 8, 2, pLogicalDevice, pClientID);
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             
             CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0000600B01FF, "0000600B01FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             vObject = CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0000636201FF, "0000636201FF", 7, 1, 8, 2, pLogicalDevice, pClientID);
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             
             CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0000600B04FF, "0000600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             vObject = CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0000636204FF, "0000636204FF", 7, 1, 8, 2, pLogicalDevice, pClientID);
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             
             CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0000600B02FF, "0000600B02FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             vObject = CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0000636202FF, "0000636202FF", 7, 1, 8, 2, pLogicalDevice, pClientID);
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
 
             if (vGroup.Items.Count > 0) vResult.Add(vGroup);
 
@@ -1597,16 +1592,16 @@ namespace TELLERA.RENVAVEX
             CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0004600A03FF, "0004600A03FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             vObject = CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0001180300FF, "0001180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             vObject = CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0002180300FF, "0002180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             vObject = CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0003180300FF, "0003180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             vObject = CreateCOSEMObject(vGroup, ERMDAM500IDISBase.COSEMObject0004180300FF, "0004180300FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
             if (vObject.Attributes.Count > 1)
-                ((IEDLMSCOSEMAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                ((IEDLMSAttribute)vObject.Attributes[1]).SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
 
             if (vGroup.Items.Count > 0) vResult.Add(vGroup);
 #endregion
@@ -1907,7 +1902,7 @@ namespace TELLERA.RENVAVEX
                         // The custom clock attribute -121 is read-only for client 1.
                         // GetDLMSAttributeModel models it as a date-time.
                         case -121:
-                            if (vAllLLSCandidate) return ENAttributeAccessMode.Read;
+                            if (vAllLLSCandidate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -3173,7 +3168,7 @@ namespace TELLERA.RENVAVEX
         {
             // A new list is built on each call, so callers may change it without affecting later
             // calls. PSTN is the only method offered.
-            get { return new List<ENCommsMethod>() { ENCommsMethod.Pstn }; }
+            get { return new List<ENCommsMethod>() { ENCommsMethod.DLMS }; }
         }
         #endregion
     }

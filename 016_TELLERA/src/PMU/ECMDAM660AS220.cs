@@ -1,6 +1,3 @@
-using CommsCommon;
-using Comms.COSEM;
-
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -16,7 +13,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.enJALROREN660AS220;
+            return ENMeterType.AM660AS220;
         }
 
         /// <summary>

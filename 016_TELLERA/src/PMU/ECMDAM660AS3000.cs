@@ -1,7 +1,3 @@
-using EGCommsCommon;
-
-
-
 namespace TELLERA.PMU
 {
     public class ECMDAM660AS3000 : ECMDAM660Base
@@ -11,7 +7,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.PMU_DAM660_AS3000;
+            return ENMeterType.AM660AS3000;
         }
 
         /// <summary>

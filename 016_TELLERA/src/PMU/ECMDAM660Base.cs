@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using libCosemClientDotNet;
 
-using CommsCommon;
 
 
 
@@ -42,12 +41,12 @@ namespace TELLERA.PMU
                         case 4:
                         case 9:
                             if (pLDManagement)
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
 
                         case 2:
                             if (pLDManagement || pLDPublic)
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 3:
@@ -55,16 +54,16 @@ namespace TELLERA.PMU
                         case 6:
                         case 8:
                             if (pLDManagement)
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 7:
                             // Both checks grant the same mode. Because they are separate, either
                             // association can be changed without touching the other.
                             if (pLDParameterization)
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pLDManagement)
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -74,7 +73,7 @@ namespace TELLERA.PMU
                     {
                         case 2:
                             if (pLDManagement)
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -87,11 +86,11 @@ namespace TELLERA.PMU
                         case 3:
                             //Added read for parameterization.
                             if (pLDManagement || pLDParameterization)
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                             if (pLDManagement || pLDParameterization)
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -102,13 +101,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (pLDManagement)
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             //LD Management - Write is needed to set high resolution energy and 
                             //allow periodically resetting high res registers after wakeup
                             if (pLDManagement)
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -126,7 +125,7 @@ namespace TELLERA.PMU
                         case 8:
                         case 9:
                             if (pLDPublic || pLDManagement)
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
 
                         //logical device name            
@@ -134,7 +133,7 @@ namespace TELLERA.PMU
                             // Returns NoAccess explicitly instead of breaking, so the base table
                             // cannot grant access to attribute 7 for these two associations.
                             if (pLDPublic || pLDManagement)
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             break;
                     }
                     break;
@@ -145,7 +144,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (pLDPublic || pLDManagement)
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -157,13 +156,13 @@ namespace TELLERA.PMU
                         case 4:
                         case 5:
                             if (pLDManagement)
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
 
                         case 2:
                         case 3:
                             if (pLDManagement)
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -174,7 +173,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (pLDPublic || pLDManagement)
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -190,13 +189,13 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             // An explicit NoAccess for the public association stops the base from
                             // supplying a mode for it.
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             break;
                         case 3:
@@ -205,12 +204,12 @@ namespace TELLERA.PMU
                             // so the result is the same as ||.
                             if (pLDParameterization | pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
 
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             break;
                     }
@@ -227,23 +226,23 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             break;
                         case 3:
                         case 4:
                             if (pLDParameterization | pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
 
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             break;
                     }
@@ -255,11 +254,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
@@ -272,11 +271,11 @@ namespace TELLERA.PMU
                         case 9:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -289,11 +288,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
@@ -301,11 +300,11 @@ namespace TELLERA.PMU
                             // tables but not attribute 1.
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -321,11 +320,11 @@ namespace TELLERA.PMU
                         case 7:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -334,11 +333,11 @@ namespace TELLERA.PMU
                             {
                                 if (pLDPublic)
                                 {
-                                    return ENAttributeAccessMode.aaNoAccess;
+                                    return ENAttributeAccessMode.NoAccess;
                                 }
                                 if (pLDManagement)
                                 {
-                                    return ENAttributeAccessMode.aaReadWrite;
+                                    return ENAttributeAccessMode.ReadAndWrite;
                                 }
                                 break;
                             }
@@ -353,21 +352,21 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 4:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -380,11 +379,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -398,31 +397,31 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             // Parameterization gets read access to attributes 2 and 3 of this wake
                             // object only. The other two wake objects grant it nothing.
                             if (pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 4:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -438,21 +437,21 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 4:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -465,11 +464,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -477,15 +476,15 @@ namespace TELLERA.PMU
                         case 4:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -497,11 +496,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -509,25 +508,25 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 4:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -544,15 +543,15 @@ namespace TELLERA.PMU
                         case 10:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
@@ -567,15 +566,15 @@ namespace TELLERA.PMU
                         case 11:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -600,11 +599,11 @@ namespace TELLERA.PMU
                         case 14:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -622,11 +621,11 @@ namespace TELLERA.PMU
                         case 15:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -639,11 +638,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -657,11 +656,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //Disconnect control mode
@@ -674,11 +673,11 @@ namespace TELLERA.PMU
                         case 5:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -705,11 +704,11 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -725,11 +724,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -737,11 +736,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
 
@@ -758,15 +757,15 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -795,25 +794,25 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 9:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             break;
                     }
@@ -836,11 +835,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -934,11 +933,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -964,11 +963,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //Scaler_unit
@@ -983,11 +982,11 @@ namespace TELLERA.PMU
                         case 7:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement | pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //Measurement status
@@ -996,11 +995,11 @@ namespace TELLERA.PMU
                         case 9:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement | pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1070,11 +1069,11 @@ namespace TELLERA.PMU
                         case 5:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1087,7 +1086,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement | pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1099,13 +1098,13 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1117,13 +1116,13 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1136,13 +1135,13 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1154,13 +1153,13 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1172,13 +1171,13 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1203,13 +1202,13 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDManagement | pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 3:
                             if (pLDManagement | pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1222,7 +1221,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1235,7 +1234,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1248,7 +1247,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1261,7 +1260,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1274,7 +1273,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1287,7 +1286,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1300,7 +1299,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 3:
@@ -1311,7 +1310,7 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1324,7 +1323,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 3:
@@ -1335,7 +1334,7 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1348,7 +1347,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 3:
@@ -1359,7 +1358,7 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1372,7 +1371,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 3:
@@ -1383,7 +1382,7 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1396,7 +1395,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1409,7 +1408,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1422,7 +1421,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1435,7 +1434,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1448,7 +1447,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1462,13 +1461,13 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDParameterization)
                             {
                                 // Parameterization may write these two attributes while management
                                 // may only read them, which reverses the usual pattern.
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1483,7 +1482,7 @@ namespace TELLERA.PMU
                             // instances are read-only for it.
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1496,11 +1495,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1513,7 +1512,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1526,11 +1525,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1543,11 +1542,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1562,11 +1561,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1581,11 +1580,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1606,11 +1605,11 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -1618,11 +1617,11 @@ namespace TELLERA.PMU
                         case 9:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1635,21 +1634,21 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1663,11 +1662,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1680,21 +1679,21 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1707,21 +1706,21 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1737,11 +1736,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1757,11 +1756,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1774,21 +1773,21 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1801,21 +1800,21 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1831,11 +1830,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1851,11 +1850,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1868,21 +1867,21 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1895,21 +1894,21 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -1933,11 +1932,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1956,11 +1955,11 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1974,11 +1973,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -1994,7 +1993,7 @@ namespace TELLERA.PMU
                         case 5:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 6:
@@ -2004,7 +2003,7 @@ namespace TELLERA.PMU
                         case 10:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2017,11 +2016,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2034,11 +2033,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2060,11 +2059,11 @@ namespace TELLERA.PMU
                         case 5:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         //logical_name
@@ -2085,11 +2084,11 @@ namespace TELLERA.PMU
                         case 12:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -2108,21 +2107,21 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2139,22 +2138,22 @@ namespace TELLERA.PMU
                         case 3:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
                         case 4:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2166,11 +2165,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -2179,11 +2178,11 @@ namespace TELLERA.PMU
                         case 4:
                             if (pLDPublic)
                             {
-                                return ENAttributeAccessMode.aaNoAccess;
+                                return ENAttributeAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2211,7 +2210,7 @@ namespace TELLERA.PMU
                         case 8:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
 
@@ -2219,7 +2218,7 @@ namespace TELLERA.PMU
                         case 4:
                             if (pLDManagement | pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2253,14 +2252,14 @@ namespace TELLERA.PMU
                         case 5:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //identification_number
                         case 3:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2276,7 +2275,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -2292,7 +2291,7 @@ namespace TELLERA.PMU
                             // the pre-established one. That lets any client read the device name.
                             if (pLDPublic | pLDManagement | pLDParameterization | bPLDPreEstablished)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -2307,7 +2306,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -2322,7 +2321,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -2342,7 +2341,7 @@ namespace TELLERA.PMU
                         case 10:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -2358,7 +2357,7 @@ namespace TELLERA.PMU
                         case 4:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //SearchTime
@@ -2367,13 +2366,13 @@ namespace TELLERA.PMU
                             {
                                 // WriteOnly is used only here. A read of this attribute by
                                 // management is refused.
-                                return ENAttributeAccessMode.aaWriteOnly;
+                                return ENAttributeAccessMode.WriteOnly;
                             }
                             break;
                         case 6:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //SearchFrequency
@@ -2386,14 +2385,14 @@ namespace TELLERA.PMU
                         case 10:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         //SearchFrequencyRange
                         case 11:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //SearchQuery
@@ -2409,7 +2408,7 @@ namespace TELLERA.PMU
                         case 17:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         //SearchPhysicalAddress
@@ -2418,7 +2417,7 @@ namespace TELLERA.PMU
                         case 19:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         // SearchFrequencyEuro
@@ -2429,7 +2428,7 @@ namespace TELLERA.PMU
                         case 22:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2442,7 +2441,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //FrequencySwitchLogicalNeutral
@@ -2453,14 +2452,14 @@ namespace TELLERA.PMU
                         case 4:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         //TonalMode
                         case 5:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //Channel2Active
@@ -2469,7 +2468,7 @@ namespace TELLERA.PMU
                         case 7:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         //PrimaryMasterFrequency
@@ -2484,7 +2483,7 @@ namespace TELLERA.PMU
                         case 12:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //ChannelSpacing
@@ -2503,7 +2502,7 @@ namespace TELLERA.PMU
                         case 19:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2515,7 +2514,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //execution_time
@@ -2525,25 +2524,25 @@ namespace TELLERA.PMU
                             // if they overlap.
                             if (bPLDPreEstablished)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         //time_allocation
                         case 3:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         // fractional part
                         case 4:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2555,35 +2554,35 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (bPLDPreEstablished)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         //execution_time
                         case 3:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         //fractional part
                         case 4:
                             if (bPLDPreEstablished)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2595,13 +2594,13 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENAttributeAccessMode.aaReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                     }
@@ -2635,12 +2634,12 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement | pLDParameterization)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             // For method 1 of this object every association other than management
                             // and parameterization is explicitly refused, so the base is never
                             // consulted.
-                            return ENMethodAccessMode.maNoAccess;
+                            return ENMethodAccessMode.NoAccess;
                     }
                     break;
 
@@ -2650,11 +2649,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                         case 2:
@@ -2662,7 +2661,7 @@ namespace TELLERA.PMU
                         case 4:
                             if (pLDPublic | pLDManagement)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             break;
                     }
@@ -2675,11 +2674,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2694,11 +2693,11 @@ namespace TELLERA.PMU
                         case 4:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2710,11 +2709,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2730,11 +2729,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2746,15 +2745,15 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             if (pLDParameterization)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2766,11 +2765,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2782,11 +2781,11 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2798,7 +2797,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2810,7 +2809,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2822,17 +2821,17 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic | pLDManagement)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             break;
                         case 2:
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             if (pLDParameterization)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2850,11 +2849,11 @@ namespace TELLERA.PMU
                             // are refused outright.
                             if (pLDPublic | pLDManagement)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDParameterization)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -2946,7 +2945,7 @@ namespace TELLERA.PMU
                             // fall through to the base.
                             if (pLDPublic | pLDManagement)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             break;
                     }
@@ -2961,7 +2960,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic | pLDManagement)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             break;
                     }
@@ -2992,7 +2991,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic | pLDManagement)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             break;
                     }
@@ -3004,7 +3003,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -3017,7 +3016,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -3030,7 +3029,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -3045,7 +3044,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic | pLDManagement)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             break;
                     }
@@ -3088,7 +3087,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDPublic | pLDManagement)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             break;
                     }
@@ -3101,7 +3100,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -3114,7 +3113,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -3127,7 +3126,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -3144,11 +3143,11 @@ namespace TELLERA.PMU
                         case 2:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -3173,11 +3172,11 @@ namespace TELLERA.PMU
                         case 5:
                             if (pLDPublic)
                             {
-                                return ENMethodAccessMode.maNoAccess;
+                                return ENMethodAccessMode.NoAccess;
                             }
                             if (pLDManagement)
                             {
-                                return ENMethodAccessMode.maAccess;
+                                return ENMethodAccessMode.Access;
                             }
                             break;
                     }
@@ -3242,8 +3241,8 @@ namespace TELLERA.PMU
 
             objCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupLoadProfiles); //Load Profiles
             CreateCOSEMObject(objCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100630100FF, "0100630100FF", 7, 0, 8, 1, pLogicalDevice, pClientID);
-            CreateCOSEMObject(objCOSEMGroup, ERMDAM660ELTATIA.COSEMObject00000F0009FF, "00000F0009FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(objCOSEMGroup, ERMDAM660ELTATIA.COSEMObject00000F0005FF, "00000F0005FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(objCOSEMGroup, ERMDAM540ELTATIA.COSEMObject00000F0009FF, "00000F0009FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(objCOSEMGroup, ERMDAM540ELTATIA.COSEMObject00000F0005FF, "00000F0005FF", 22, 0, 4, 0, pLogicalDevice, pClientID);
             if (objCOSEMGroup.Items.Count > 0)
             {
                 COSEMObjects.Add(objCOSEMGroup);
@@ -3652,411 +3651,411 @@ namespace TELLERA.PMU
             switch (pOBISCode)
             {
                 //Association LN
-                case ERMDAM660AM300Base.COSEMObject00000A0001FF:
+                case "00000A0001FF":
                     return 9;
 
                 //NULL Object, definition of a COSEM aarq/aare packet.
-                case ERMDAM660AM300Base.COSEMObject000000000000:
+                case "000000000000":
                     return 0;
 
                 //Clock
-                case ERMDAM660AM300Base.COSEMObject0000010000FF:
+                case "0000010000FF":
                     return 8;
 
                 //Data Object
-                case ERMDAM660AM300Base.COSEMObject070000090BFF:
+                case "070000090BFF":
                     return 3;
 
                 //Data
-                case ERMDAM660AM300Base.COSEMObject0101000200FF:
-                case ERMDAM660AM300Base.COSEMObject0102000200FF:
-                case ERMDAM660AM300Base.COSEMObject0000600D00FF:
-                case ERMDAM660AM300Base.COSEMObject0000600D01FF:
-                case ERMDAM660AM300Base.COSEMObject0100000200FF:
-                case ERMDAM660AM300Base.COSEMObject00005E2B01FF:
+                case "0101000200FF":
+                case "0102000200FF":
+                case "0000600D00FF":
+                case "0000600D01FF":
+                case "0100000200FF":
+                case "00005E2B01FF":
                     return 1;
 
                 //Activity Calendar
-                case ERMDAM660AM300Base.COSEMObject0000160000FF:
+                case "0000160000FF":
                     return 23;
 
                 //Clock
-                case ERMDAM660AM300Base.COSEMObject00000F0002FF:
-                case ERMDAM660AM300Base.COSEMObject00000F0009FF:
-                case ERMDAM660AM300Base.COSEMObject00000F0005FF:
+                case "00000F0002FF":
+                case "00000F0009FF":
+                case "00000F0005FF":
                     return 22;
 
                 //Wakeup
-                case ERMDAM660AM300Base.COSEMObject00000A006BFF:
+                case "00000A006BFF":
                     return 9;
 
                 //Image transfer
-                case ERMDAM660AM300Base.COSEMObject00002C0000FF:
+                case "00002C0000FF":
                     return 18;
 
                 //Clock
-                case ERMDAM660AM300Base.COSEMObject00000F0001FF:
-                case ERMDAM660AM300Base.COSEMObject00000F0000FF:
+                case "00000F0001FF":
+                case "00000F0000FF":
                     return 22;
 
                 //Script table
-                case ERMDAM660AM300Base.COSEMObject00000A006AFF:
+                case "00000A006AFF":
                     return 9;
 
                 //Clock_Wake0,1,2
-                case ERMDAM660AM300Base.COSEMObject000060030AFF:
-                case ERMDAM660AM300Base.COSEMObject000160030AFF:
-				case ERMDAM660AM300Base.COSEMObject000260030AFF:
+                case "000060030AFF":
+                case "000160030AFF":
+				case "000260030AFF":
                     return 70;
 
-                case ERMDAM660AM300Base.COSEMObject0000110000FF:
+                case "0000110000FF":
                     return 71;
 
                 //Utility Tables
-                case ERMDAM660AM300Base.COSEMObject00001A0000FF:
+                case "00001A0000FF":
                     return 50;
 
                 // Load limit monitoring table
-                case ERMDAM660AM300Base.COSEMObject00001A0100FF:
+                case "00001A0100FF":
                     return 51;
 
                 // Disconnect Control table
-                case ERMDAM660AM300Base.COSEMObject00001A0200FF:
+                case "00001A0200FF":
                     return 52;
 
                 // New Alarm Handling table
-                case ERMDAM660AM300Base.COSEMObject00001A0300FF:
+                case "00001A0300FF":
                     return 53;
 
                 // DLMS Load Control - table
                 // no DLMS class but we use attributes from disconnect control table as well
-                case ERMDAM660AM300Base.COSEMObject00001A0500FF:
+                case "00001A0500FF":
                     return 55;
 
                 //Profile Generic
-                case ERMDAM660AM300Base.COSEMObject0100630100FF:
-                case ERMDAM660AM300Base.COSEMObject0100630200FF:
+                case "0100630100FF":
+                case "0100630200FF":
                     return 7;
 
                 //Disconnect Control
-                case ERMDAM660AM300Base.COSEMObject01005A0700FF:
+                case "01005A0700FF":
                     return 3;
 
                 //MBUS_Slave_Port_Setup_X
-                case ERMDAM660AM300Base.COSEMObject0100011800FF:
-                case ERMDAM660AM300Base.COSEMObject01000F1800FF:
+                case "0100011800FF":
+                case "01000F1800FF":
                     return 5;
 
                 //Data
-                case ERMDAM660AM300Base.COSEMObject0000600100FF:
-                case ERMDAM660AM300Base.COSEMObject0000600101FF:
-                case ERMDAM660AM300Base.COSEMObject0000600102FF:
-                case ERMDAM660AM300Base.COSEMObject0000600103FF:
-                case ERMDAM660AM300Base.COSEMObject0000600104FF:
-                case ERMDAM660AM300Base.COSEMObject0000600105FF:
+                case "0000600100FF":
+                case "0000600101FF":
+                case "0000600102FF":
+                case "0000600103FF":
+                case "0000600104FF":
+                case "0000600105FF":
                     return 1;
 
                 //RMDAM660AM300Base.COSEMObject: CommunicationMonitoringObjectDoubleBitComparisonAmplitudeAngularFirstHarmonic
                 //RMDAM660AM300Base.COSEMObject: CommunicationMonitoringObjectDoubleBitComparisonAngularFirstHarmonic
                 //RMDAM660AM300Base.COSEMObject: CommunicationMonitoringObjectDoubleBitComparisonAngularSecondHarmonic
-                case ERMDAM660AM300Base.COSEMObject0100010800FF:
-                case ERMDAM660AM300Base.COSEMObject0100010801FF:
-                case ERMDAM660AM300Base.COSEMObject0100010802FF:
-                case ERMDAM660AM300Base.COSEMObject0100010803FF:
-                case ERMDAM660AM300Base.COSEMObject0100010804FF:
-                case ERMDAM660AM300Base.COSEMObject0100010805FF:
-                case ERMDAM660AM300Base.COSEMObject0100010806FF:
-                case ERMDAM660AM300Base.COSEMObject0100010807FF:
-                case ERMDAM660AM300Base.COSEMObject0100020800FF:
-                case ERMDAM660AM300Base.COSEMObject0100020801FF:
-                case ERMDAM660AM300Base.COSEMObject0100020802FF:
-                case ERMDAM660AM300Base.COSEMObject0100020803FF:
-                case ERMDAM660AM300Base.COSEMObject0100020804FF:
-                case ERMDAM660AM300Base.COSEMObject0100020805FF:
-                case ERMDAM660AM300Base.COSEMObject0100020806FF:
-                case ERMDAM660AM300Base.COSEMObject0100020807FF:
-                case ERMDAM660AM300Base.COSEMObject0100030800FF:
-                case ERMDAM660AM300Base.COSEMObject0100030801FF:
-                case ERMDAM660AM300Base.COSEMObject0100030802FF:
-                case ERMDAM660AM300Base.COSEMObject0100030803FF:
-                case ERMDAM660AM300Base.COSEMObject0100030804FF:
-                case ERMDAM660AM300Base.COSEMObject0100030805FF:
-                case ERMDAM660AM300Base.COSEMObject0100030806FF:
-                case ERMDAM660AM300Base.COSEMObject0100030807FF:
-                case ERMDAM660AM300Base.COSEMObject0100040800FF:
-                case ERMDAM660AM300Base.COSEMObject0100040801FF:
-                case ERMDAM660AM300Base.COSEMObject0100040802FF:
-                case ERMDAM660AM300Base.COSEMObject0100040803FF:
-                case ERMDAM660AM300Base.COSEMObject0100040804FF:
-                case ERMDAM660AM300Base.COSEMObject0100040805FF:
-                case ERMDAM660AM300Base.COSEMObject0100040806FF:
-                case ERMDAM660AM300Base.COSEMObject0100040807FF:
-                case ERMDAM660AM300Base.COSEMObject0100050800FF:
-                case ERMDAM660AM300Base.COSEMObject0100050801FF:
-                case ERMDAM660AM300Base.COSEMObject0100050802FF:
-                case ERMDAM660AM300Base.COSEMObject0100050803FF:
-                case ERMDAM660AM300Base.COSEMObject0100050804FF:
-                case ERMDAM660AM300Base.COSEMObject0100050805FF:
-                case ERMDAM660AM300Base.COSEMObject0100050806FF:
-                case ERMDAM660AM300Base.COSEMObject0100050807FF:
-                case ERMDAM660AM300Base.COSEMObject0100060800FF:
-                case ERMDAM660AM300Base.COSEMObject0100060801FF:
-                case ERMDAM660AM300Base.COSEMObject0100060802FF:
-                case ERMDAM660AM300Base.COSEMObject0100060803FF:
-                case ERMDAM660AM300Base.COSEMObject0100060804FF:
-                case ERMDAM660AM300Base.COSEMObject0100060805FF:
-                case ERMDAM660AM300Base.COSEMObject0100060806FF:
-                case ERMDAM660AM300Base.COSEMObject0100060807FF:
-                case ERMDAM660AM300Base.COSEMObject0100070800FF:
-                case ERMDAM660AM300Base.COSEMObject0100070801FF:
-                case ERMDAM660AM300Base.COSEMObject0100070802FF:
-                case ERMDAM660AM300Base.COSEMObject0100070803FF:
-                case ERMDAM660AM300Base.COSEMObject0100070804FF:
-                case ERMDAM660AM300Base.COSEMObject0100070805FF:
-                case ERMDAM660AM300Base.COSEMObject0100070806FF:
-                case ERMDAM660AM300Base.COSEMObject0100070807FF:
-                case ERMDAM660AM300Base.COSEMObject0100080800FF:
-                case ERMDAM660AM300Base.COSEMObject0100080801FF:
-                case ERMDAM660AM300Base.COSEMObject0100080802FF:
-                case ERMDAM660AM300Base.COSEMObject0100080803FF:
-                case ERMDAM660AM300Base.COSEMObject0100080804FF:
-                case ERMDAM660AM300Base.COSEMObject0100080805FF:
-                case ERMDAM660AM300Base.COSEMObject0100080806FF:
-                case ERMDAM660AM300Base.COSEMObject0100080807FF:
+                case "0100010800FF":
+                case "0100010801FF":
+                case "0100010802FF":
+                case "0100010803FF":
+                case "0100010804FF":
+                case "0100010805FF":
+                case "0100010806FF":
+                case "0100010807FF":
+                case "0100020800FF":
+                case "0100020801FF":
+                case "0100020802FF":
+                case "0100020803FF":
+                case "0100020804FF":
+                case "0100020805FF":
+                case "0100020806FF":
+                case "0100020807FF":
+                case "0100030800FF":
+                case "0100030801FF":
+                case "0100030802FF":
+                case "0100030803FF":
+                case "0100030804FF":
+                case "0100030805FF":
+                case "0100030806FF":
+                case "0100030807FF":
+                case "0100040800FF":
+                case "0100040801FF":
+                case "0100040802FF":
+                case "0100040803FF":
+                case "0100040804FF":
+                case "0100040805FF":
+                case "0100040806FF":
+                case "0100040807FF":
+                case "0100050800FF":
+                case "0100050801FF":
+                case "0100050802FF":
+                case "0100050803FF":
+                case "0100050804FF":
+                case "0100050805FF":
+                case "0100050806FF":
+                case "0100050807FF":
+                case "0100060800FF":
+                case "0100060801FF":
+                case "0100060802FF":
+                case "0100060803FF":
+                case "0100060804FF":
+                case "0100060805FF":
+                case "0100060806FF":
+                case "0100060807FF":
+                case "0100070800FF":
+                case "0100070801FF":
+                case "0100070802FF":
+                case "0100070803FF":
+                case "0100070804FF":
+                case "0100070805FF":
+                case "0100070806FF":
+                case "0100070807FF":
+                case "0100080800FF":
+                case "0100080801FF":
+                case "0100080802FF":
+                case "0100080803FF":
+                case "0100080804FF":
+                case "0100080805FF":
+                case "0100080806FF":
+                case "0100080807FF":
                 
-                case ERMDAM660AM300Base.COSEMObject01000F0700FF: 
-                case ERMDAM660AM300Base.COSEMObject0100010700FF:
-                case ERMDAM660AM300Base.COSEMObject0100020700FF:
-                case ERMDAM660AM300Base.COSEMObject0100030700FF:
-                case ERMDAM660AM300Base.COSEMObject0100040700FF:
+                case "01000F0700FF": 
+                case "0100010700FF":
+                case "0100020700FF":
+                case "0100030700FF":
+                case "0100040700FF":
 
-                case ERMDAM660AM300Base.COSEMObject01000F0800FF: //Energy Amplitude&Angle second harmonic
-                case ERMDAM660AM300Base.COSEMObject0100100800FF: //Energy Amplitude&Angle first harmonic (Inactive)
-                case ERMDAM660AM300Base.COSEMObject0100090801FF:
-                case ERMDAM660AM300Base.COSEMObject0100090802FF:
-                case ERMDAM660AM300Base.COSEMObject0100090803FF:
-                case ERMDAM660AM300Base.COSEMObject0100090804FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0801FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0802FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0803FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0804FF:
-                case ERMDAM660AM300Base.COSEMObject01000F0801FF:
-                case ERMDAM660AM300Base.COSEMObject01000F0802FF:
-                case ERMDAM660AM300Base.COSEMObject01000F0803FF:
-                case ERMDAM660AM300Base.COSEMObject01000F0804FF:
+                case "01000F0800FF": //Energy Amplitude&Angle second harmonic
+                case "0100100800FF": //Energy Amplitude&Angle first harmonic (Inactive)
+                case "0100090801FF":
+                case "0100090802FF":
+                case "0100090803FF":
+                case "0100090804FF":
+                case "01000A0801FF":
+                case "01000A0802FF":
+                case "01000A0803FF":
+                case "01000A0804FF":
+                case "01000F0801FF":
+                case "01000F0802FF":
+                case "01000F0803FF":
+                case "01000F0804FF":
                     return 3;
 
-                case ERMDAM660AM300Base.COSEMObject0100010400FF:
-                case ERMDAM660AM300Base.COSEMObject0100020400FF:
-                case ERMDAM660AM300Base.COSEMObject0100030400FF:
-                case ERMDAM660AM300Base.COSEMObject0100040400FF:
-                case ERMDAM660AM300Base.COSEMObject0100090400FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0400FF:
+                case "0100010400FF":
+                case "0100020400FF":
+                case "0100030400FF":
+                case "0100040400FF":
+                case "0100090400FF":
+                case "01000A0400FF":
                     return 5;
 
-                case ERMDAM660AM300Base.COSEMObject0100010500FF:
-                case ERMDAM660AM300Base.COSEMObject0100020500FF:
-                case ERMDAM660AM300Base.COSEMObject0100030500FF:
-                case ERMDAM660AM300Base.COSEMObject0100040500FF:
-                case ERMDAM660AM300Base.COSEMObject0100090500FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0500FF:
-                case ERMDAM660AM300Base.COSEMObject0100010600FF:
-                case ERMDAM660AM300Base.COSEMObject0100010601FF:
-                case ERMDAM660AM300Base.COSEMObject0100010602FF:
-                case ERMDAM660AM300Base.COSEMObject0100010603FF:
-                case ERMDAM660AM300Base.COSEMObject0100010604FF:
-                case ERMDAM660AM300Base.COSEMObject0100020601FF:
-                case ERMDAM660AM300Base.COSEMObject0100020602FF:
-                case ERMDAM660AM300Base.COSEMObject0100020603FF:
-                case ERMDAM660AM300Base.COSEMObject0100020604FF:
-                case ERMDAM660AM300Base.COSEMObject0100020600FF:
-                case ERMDAM660AM300Base.COSEMObject0100030600FF:
-                case ERMDAM660AM300Base.COSEMObject0100030601FF:
-                case ERMDAM660AM300Base.COSEMObject0100030602FF:
-                case ERMDAM660AM300Base.COSEMObject0100030603FF:
-                case ERMDAM660AM300Base.COSEMObject0100030604FF:
-                case ERMDAM660AM300Base.COSEMObject0100040600FF:
-                case ERMDAM660AM300Base.COSEMObject0100040601FF:
-                case ERMDAM660AM300Base.COSEMObject0100040602FF:
-                case ERMDAM660AM300Base.COSEMObject0100040603FF:
-                case ERMDAM660AM300Base.COSEMObject0100040604FF:
-                case ERMDAM660AM300Base.COSEMObject0100090600FF:
-                case ERMDAM660AM300Base.COSEMObject0100090601FF:
-                case ERMDAM660AM300Base.COSEMObject0100090602FF:
-                case ERMDAM660AM300Base.COSEMObject0100090603FF:
-                case ERMDAM660AM300Base.COSEMObject0100090604FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0600FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0601FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0602FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0603FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0604FF:
+                case "0100010500FF":
+                case "0100020500FF":
+                case "0100030500FF":
+                case "0100040500FF":
+                case "0100090500FF":
+                case "01000A0500FF":
+                case "0100010600FF":
+                case "0100010601FF":
+                case "0100010602FF":
+                case "0100010603FF":
+                case "0100010604FF":
+                case "0100020601FF":
+                case "0100020602FF":
+                case "0100020603FF":
+                case "0100020604FF":
+                case "0100020600FF":
+                case "0100030600FF":
+                case "0100030601FF":
+                case "0100030602FF":
+                case "0100030603FF":
+                case "0100030604FF":
+                case "0100040600FF":
+                case "0100040601FF":
+                case "0100040602FF":
+                case "0100040603FF":
+                case "0100040604FF":
+                case "0100090600FF":
+                case "0100090601FF":
+                case "0100090602FF":
+                case "0100090603FF":
+                case "0100090604FF":
+                case "01000A0600FF":
+                case "01000A0601FF":
+                case "01000A0602FF":
+                case "01000A0603FF":
+                case "01000A0604FF":
                     return 4;
 
-                case ERMDAM660AM300Base.COSEMObject0000636205FF:
-                case ERMDAM660AM300Base.COSEMObject0000620100FF:
-                case ERMDAM660AM300Base.COSEMObject0000636200FF:
-                case ERMDAM660AM300Base.COSEMObject0000636201FF:
-                case ERMDAM660AM300Base.COSEMObject0000636202FF:
-                case ERMDAM660AM300Base.COSEMObject0000636204FF:
-                case ERMDAM660AM300Base.COSEMObject0000636209FF:
-                case ERMDAM660AM300Base.COSEMObject0000636203FF:
-                case ERMDAM660AM300Base.COSEMObject0001180500FF:
-                case ERMDAM660AM300Base.COSEMObject0002180500FF:
-                case ERMDAM660AM300Base.COSEMObject0003180500FF:
-                case ERMDAM660AM300Base.COSEMObject0004180500FF:
+                case "0000636205FF":
+                case "0000620100FF":
+                case "0000636200FF":
+                case "0000636201FF":
+                case "0000636202FF":
+                case "0000636204FF":
+                case "0000636209FF":
+                case "0000636203FF":
+                case "0001180500FF":
+                case "0002180500FF":
+                case "0003180500FF":
+                case "0004180500FF":
                     return 7;
 
-                case ERMDAM660AM300Base.COSEMObject0000600B00FF:
-                case ERMDAM660AM300Base.COSEMObject0000600B01FF:
-                case ERMDAM660AM300Base.COSEMObject0000600B02FF:
-                case ERMDAM660AM300Base.COSEMObject0000600B04FF:
-                case ERMDAM660AM300Base.COSEMObject0000616200FF:
-                case ERMDAM660AM300Base.COSEMObject000061620AFF:
-                case ERMDAM660AM300Base.COSEMObject0000616201FF:
-                case ERMDAM660AM300Base.COSEMObject000061620BFF:
-                case ERMDAM660AM300Base.COSEMObject0000600A01FF:
-                case ERMDAM660AM300Base.COSEMObject0000600A02FF:
+                case "0000600B00FF":
+                case "0000600B01FF":
+                case "0000600B02FF":
+                case "0000600B04FF":
+                case "0000616200FF":
+                case "000061620AFF":
+                case "0000616201FF":
+                case "000061620BFF":
+                case "0000600A01FF":
+                case "0000600A02FF":
                     return 1;
 
-                case ERMDAM660AM300Base.COSEMObject0000600715FF:
-                case ERMDAM660AM300Base.COSEMObject0000600709FF:
-                case ERMDAM660AM300Base.COSEMObject0100202000FF:
-                case ERMDAM660AM300Base.COSEMObject0100342000FF:
-                case ERMDAM660AM300Base.COSEMObject0100482000FF:
-                case ERMDAM660AM300Base.COSEMObject0100202400FF:
-                case ERMDAM660AM300Base.COSEMObject0100342400FF:
-                case ERMDAM660AM300Base.COSEMObject0100482400FF:
+                case "0000600715FF":
+                case "0000600709FF":
+                case "0100202000FF":
+                case "0100342000FF":
+                case "0100482000FF":
+                case "0100202400FF":
+                case "0100342400FF":
+                case "0100482400FF":
                     return 1;
 
-                case ERMDAM660AM300Base.COSEMObject0000600714FF:
-                case ERMDAM660AM300Base.COSEMObject0000600713FF:
-                case ERMDAM660AM300Base.COSEMObject01000C1F00FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2B00FF:
-                case ERMDAM660AM300Base.COSEMObject0100342100FF:
-                case ERMDAM660AM300Base.COSEMObject0100482100FF:
-                case ERMDAM660AM300Base.COSEMObject0100202200FF:
-                case ERMDAM660AM300Base.COSEMObject0100342200FF:
-                case ERMDAM660AM300Base.COSEMObject0100482200FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2300FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2C00FF:
-                case ERMDAM660AM300Base.COSEMObject0100202500FF:
-                case ERMDAM660AM300Base.COSEMObject0100342500FF:
-                case ERMDAM660AM300Base.COSEMObject0100482500FF:
-                case ERMDAM660AM300Base.COSEMObject0100202600FF:
-                case ERMDAM660AM300Base.COSEMObject0100342600FF:
-                case ERMDAM660AM300Base.COSEMObject0100482600FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2700FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2D00FF:
-                case ERMDAM660AM300Base.COSEMObject0100200700FF:
-                case ERMDAM660AM300Base.COSEMObject0100340700FF:
-                case ERMDAM660AM300Base.COSEMObject0100480700FF:
-                case ERMDAM660AM300Base.COSEMObject01001F1800FF:
-                case ERMDAM660AM300Base.COSEMObject0100331800FF:
-                case ERMDAM660AM300Base.COSEMObject0100471800FF:
-                case ERMDAM660AM300Base.COSEMObject0100201800FF:
-                case ERMDAM660AM300Base.COSEMObject0100341800FF:
-                case ERMDAM660AM300Base.COSEMObject0100481800FF:
-                case ERMDAM660AM300Base.COSEMObject01001F0700FF:
-                case ERMDAM660AM300Base.COSEMObject0100330700FF:
-                case ERMDAM660AM300Base.COSEMObject0100470700FF:
+                case "0000600714FF":
+                case "0000600713FF":
+                case "01000C1F00FF":
+                case "01000C2B00FF":
+                case "0100342100FF":
+                case "0100482100FF":
+                case "0100202200FF":
+                case "0100342200FF":
+                case "0100482200FF":
+                case "01000C2300FF":
+                case "01000C2C00FF":
+                case "0100202500FF":
+                case "0100342500FF":
+                case "0100482500FF":
+                case "0100202600FF":
+                case "0100342600FF":
+                case "0100482600FF":
+                case "01000C2700FF":
+                case "01000C2D00FF":
+                case "0100200700FF":
+                case "0100340700FF":
+                case "0100480700FF":
+                case "01001F1800FF":
+                case "0100331800FF":
+                case "0100471800FF":
+                case "0100201800FF":
+                case "0100341800FF":
+                case "0100481800FF":
+                case "01001F0700FF":
+                case "0100330700FF":
+                case "0100470700FF":
                     return 3;
 
                 //Extended register
-                case ERMDAM660AM300Base.COSEMObject01001F0400FF:
-                case ERMDAM660AM300Base.COSEMObject0100330400FF:
-                case ERMDAM660AM300Base.COSEMObject0100470400FF:
+                case "01001F0400FF":
+                case "0100330400FF":
+                case "0100470400FF":
                     return 5;
 
                 //Special Days Table
-                case ERMDAM660AM300Base.COSEMObject00000D0000FF:
+                case "00000D0000FF":
                     return 20;
 
                 //Schedule
-                case ERMDAM660AM300Base.COSEMObject00000B0000FF:
+                case "00000B0000FF":
                     return 11;
 
                 //RMDAM660AM300Base.COSEMObject: Credit.
-                case ERMDAM660AM300Base.COSEMObject00000A0064FF:
+                case "00000A0064FF":
                     return 9;
 
                 //RF Specific Objects
                 //Utility Tables
-                case ERMDAM660AM300Base.COSEMObject00000E0001FF:
-                case ERMDAM660AM300Base.COSEMObject00000E0002FF:
+                case "00000E0001FF":
+                case "00000E0002FF":
                     return 6;
 
                 //M-Bus Client Instances
-                case ERMDAM660AM300Base.COSEMObject0001180100FF:
-                case ERMDAM660AM300Base.COSEMObject0002180100FF:
-                case ERMDAM660AM300Base.COSEMObject0003180100FF:
-                case ERMDAM660AM300Base.COSEMObject0004180100FF:
+                case "0001180100FF":
+                case "0002180100FF":
+                case "0003180100FF":
+                case "0004180100FF":
                     return 72;
 
                 //M-Bus Master Port Settings Instances
-                case ERMDAM660AM300Base.COSEMObject0001600100FF:
-                case ERMDAM660AM300Base.COSEMObject0001600101FF:
-                case ERMDAM660AM300Base.COSEMObject0002600100FF:
-                case ERMDAM660AM300Base.COSEMObject0002600101FF:
-                case ERMDAM660AM300Base.COSEMObject0003600100FF:
-                case ERMDAM660AM300Base.COSEMObject0003600101FF:
-                case ERMDAM660AM300Base.COSEMObject0004600100FF:
-                case ERMDAM660AM300Base.COSEMObject0004600101FF:
+                case "0001600100FF":
+                case "0001600101FF":
+                case "0002600100FF":
+                case "0002600101FF":
+                case "0003600100FF":
+                case "0003600101FF":
+                case "0004600100FF":
+                case "0004600101FF":
                     return 1;
 
                 //M-Bus Diagnostic
-                case ERMDAM660AM300Base.COSEMObject0001180400FF:
-                case ERMDAM660AM300Base.COSEMObject0002180400FF:
-                case ERMDAM660AM300Base.COSEMObject0003180400FF:
-                case ERMDAM660AM300Base.COSEMObject0004180400FF:
+                case "0001180400FF":
+                case "0002180400FF":
+                case "0003180400FF":
+                case "0004180400FF":
                     return 70;
 
                 //Script table
-                case ERMDAM660AM300Base.COSEMObject00010F0001FF:
+                case "00010F0001FF":
                     return 22;
 
                 //Registers
-                case ERMDAM660AM300Base.COSEMObject0001180201FF:
-                case ERMDAM660AM300Base.COSEMObject0001180202FF:
-                case ERMDAM660AM300Base.COSEMObject0001180203FF:
-                case ERMDAM660AM300Base.COSEMObject0001180204FF:
-                case ERMDAM660AM300Base.COSEMObject0002180201FF:
-                case ERMDAM660AM300Base.COSEMObject0002180202FF:
-                case ERMDAM660AM300Base.COSEMObject0002180203FF:
-                case ERMDAM660AM300Base.COSEMObject0002180204FF:
-                case ERMDAM660AM300Base.COSEMObject0003180201FF:
-                case ERMDAM660AM300Base.COSEMObject0003180202FF:
-                case ERMDAM660AM300Base.COSEMObject0003180203FF:
-                case ERMDAM660AM300Base.COSEMObject0003180204FF:
-                case ERMDAM660AM300Base.COSEMObject0004180201FF:
-                case ERMDAM660AM300Base.COSEMObject0004180202FF:
-                case ERMDAM660AM300Base.COSEMObject0004180203FF:
-                case ERMDAM660AM300Base.COSEMObject0004180204FF:
+                case "0001180201FF":
+                case "0001180202FF":
+                case "0001180203FF":
+                case "0001180204FF":
+                case "0002180201FF":
+                case "0002180202FF":
+                case "0002180203FF":
+                case "0002180204FF":
+                case "0003180201FF":
+                case "0003180202FF":
+                case "0003180203FF":
+                case "0003180204FF":
+                case "0004180201FF":
+                case "0004180202FF":
+                case "0004180203FF":
+                case "0004180204FF":
                     return 4;
 
                 //Falgs, Debug
-                case ERMDAM660AM300Base.COSEMObject0001180300FF:
-                case ERMDAM660AM300Base.COSEMObject0002180300FF:
-                case ERMDAM660AM300Base.COSEMObject0003180300FF:
-                case ERMDAM660AM300Base.COSEMObject0004180300FF:
+                case "0001180300FF":
+                case "0002180300FF":
+                case "0003180300FF":
+                case "0004180300FF":
                     return 7;
                 
                     //data
-                case ERMDAM660AM300Base.COSEMObject0001600A03FF:
-                case ERMDAM660AM300Base.COSEMObject0002600A03FF:
-                case ERMDAM660AM300Base.COSEMObject0003600A03FF:
-                case ERMDAM660AM300Base.COSEMObject0004600A03FF:
+                case "0001600A03FF":
+                case "0002600A03FF":
+                case "0003600A03FF":
+                case "0004600A03FF":
                     return 1;
 
                 // RF Modem Settings.
-                case ERMDAM660AM300Base.COSEMObject00001D0000FF:
+                case "00001D0000FF":
                     return 90;
 
                 // RF Dynamic Settings and Status
-                case ERMDAM660AM300Base.COSEMObject00001D0100FF:
+                case "00001D0100FF":
                     return 91;
 
                 // RF Static Settings
-                case ERMDAM660AM300Base.COSEMObject00001D0200FF:
+                case "00001D0200FF":
                     return 92;
 
                 default:
@@ -4075,7 +4074,7 @@ namespace TELLERA.PMU
             switch (pElement.InstanceID)
             {
                 //RF Specific Objects 
-                case ERMDAM660AM300Base.COSEMObject0000600100FF:
+                case "0000600100FF":
                     switch (pElement.Element)
                     {
                         //auth_key
@@ -4087,7 +4086,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000600101FF:
+                case "0000600101FF":
                     switch (pElement.Element)
                     {
                         //auth_key
@@ -4096,7 +4095,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000600102FF:
+                case "0000600102FF":
                     switch (pElement.Element)
                     {
                         //auth_key
@@ -4105,7 +4104,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000600103FF:
+                case "0000600103FF":
                     switch (pElement.Element)
                     {
                         //auth_key
@@ -4114,7 +4113,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000600105FF:
+                case "0000600105FF":
                     switch (pElement.Element)
                     {
                         //auth_key
@@ -4124,7 +4123,7 @@ namespace TELLERA.PMU
                     break;
 
                 // Logical Device Name
-                case ERMDAM660AM300Base.COSEMObject0100000200FF:
+                case "0100000200FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4134,7 +4133,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0101000200FF:
+                case "0101000200FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4144,7 +4143,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0102000200FF:
+                case "0102000200FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4152,7 +4151,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0001600100FF:
+                case "0001600100FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4160,7 +4159,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0002600100FF:
+                case "0002600100FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4168,7 +4167,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0003600100FF:
+                case "0003600100FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4176,7 +4175,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0004600100FF:
+                case "0004600100FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4184,7 +4183,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0001600101FF:
+                case "0001600101FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4192,7 +4191,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0002600101FF:
+                case "0002600101FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4200,7 +4199,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0003600101FF:
+                case "0003600101FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4208,7 +4207,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0004600101FF:
+                case "0004600101FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4217,7 +4216,7 @@ namespace TELLERA.PMU
                     break;
 
                 //Script Tables
-                case ERMDAM660AM300Base.COSEMObject00000F0001FF:
+                case "00000F0001FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4237,7 +4236,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject000060030AFF:
+                case "000060030AFF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4248,7 +4247,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject00000F0000FF:
+                case "00000F0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4268,12 +4267,12 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0100010400FF:
-                case ERMDAM660AM300Base.COSEMObject0100020400FF:
-                case ERMDAM660AM300Base.COSEMObject0100030400FF:
-                case ERMDAM660AM300Base.COSEMObject0100040400FF:
-                case ERMDAM660AM300Base.COSEMObject0100090400FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0400FF:
+                case "0100010400FF":
+                case "0100020400FF":
+                case "0100030400FF":
+                case "0100040400FF":
+                case "0100090400FF":
+                case "01000A0400FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4295,42 +4294,42 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0100010500FF:
-                case ERMDAM660AM300Base.COSEMObject0100020500FF:
-                case ERMDAM660AM300Base.COSEMObject0100030500FF:
-                case ERMDAM660AM300Base.COSEMObject0100040500FF:
-                case ERMDAM660AM300Base.COSEMObject0100090500FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0500FF:
-                case ERMDAM660AM300Base.COSEMObject0100010600FF:
-                case ERMDAM660AM300Base.COSEMObject0100010601FF:
-                case ERMDAM660AM300Base.COSEMObject0100010602FF:
-                case ERMDAM660AM300Base.COSEMObject0100010603FF:
-                case ERMDAM660AM300Base.COSEMObject0100010604FF:
-                case ERMDAM660AM300Base.COSEMObject0100020600FF:
-                case ERMDAM660AM300Base.COSEMObject0100020601FF:
-                case ERMDAM660AM300Base.COSEMObject0100020602FF:
-                case ERMDAM660AM300Base.COSEMObject0100020603FF:
-                case ERMDAM660AM300Base.COSEMObject0100020604FF:
-                case ERMDAM660AM300Base.COSEMObject0100030600FF:
-                case ERMDAM660AM300Base.COSEMObject0100030601FF:
-                case ERMDAM660AM300Base.COSEMObject0100030602FF:
-                case ERMDAM660AM300Base.COSEMObject0100030603FF:
-                case ERMDAM660AM300Base.COSEMObject0100030604FF:
-                case ERMDAM660AM300Base.COSEMObject0100040600FF:
-                case ERMDAM660AM300Base.COSEMObject0100040601FF:
-                case ERMDAM660AM300Base.COSEMObject0100040602FF:
-                case ERMDAM660AM300Base.COSEMObject0100040603FF:
-                case ERMDAM660AM300Base.COSEMObject0100040604FF:
-                case ERMDAM660AM300Base.COSEMObject0100090600FF:
-                case ERMDAM660AM300Base.COSEMObject0100090601FF:
-                case ERMDAM660AM300Base.COSEMObject0100090602FF:
-                case ERMDAM660AM300Base.COSEMObject0100090603FF:
-                case ERMDAM660AM300Base.COSEMObject0100090604FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0600FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0601FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0602FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0603FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0604FF:
+                case "0100010500FF":
+                case "0100020500FF":
+                case "0100030500FF":
+                case "0100040500FF":
+                case "0100090500FF":
+                case "01000A0500FF":
+                case "0100010600FF":
+                case "0100010601FF":
+                case "0100010602FF":
+                case "0100010603FF":
+                case "0100010604FF":
+                case "0100020600FF":
+                case "0100020601FF":
+                case "0100020602FF":
+                case "0100020603FF":
+                case "0100020604FF":
+                case "0100030600FF":
+                case "0100030601FF":
+                case "0100030602FF":
+                case "0100030603FF":
+                case "0100030604FF":
+                case "0100040600FF":
+                case "0100040601FF":
+                case "0100040602FF":
+                case "0100040603FF":
+                case "0100040604FF":
+                case "0100090600FF":
+                case "0100090601FF":
+                case "0100090602FF":
+                case "0100090603FF":
+                case "0100090604FF":
+                case "01000A0600FF":
+                case "01000A0601FF":
+                case "01000A0602FF":
+                case "01000A0603FF":
+                case "01000A0604FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4349,7 +4348,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject00000F0002FF:
+                case "00000F0002FF":
                     switch (pElement.Element)
                     {
                         case 4:
@@ -4366,7 +4365,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject00002C0000FF:
+                case "00002C0000FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4378,7 +4377,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0100630200FF:
+                case "0100630200FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4405,7 +4404,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0100630100FF:
+                case "0100630100FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4431,7 +4430,7 @@ namespace TELLERA.PMU
                     break;
 
                 /* Metrology */
-                case ERMDAM660AM300Base.COSEMObject0100100800FF:
+                case "0100100800FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4443,7 +4442,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0100010800FF:
+                case "0100010800FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4458,18 +4457,18 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0100020800FF:
-                case ERMDAM660AM300Base.COSEMObject01000F0800FF:
-                case ERMDAM660AM300Base.COSEMObject0100050800FF:
-                case ERMDAM660AM300Base.COSEMObject0100060800FF:
-                case ERMDAM660AM300Base.COSEMObject0100070800FF:
-                case ERMDAM660AM300Base.COSEMObject0100080800FF:
-                case ERMDAM660AM300Base.COSEMObject0100030800FF:
-                case ERMDAM660AM300Base.COSEMObject0100040800FF:
-                case ERMDAM660AM300Base.COSEMObject0100090800FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0800FF:
-                case ERMDAM660AM300Base.COSEMObject0100010801FF:
-                case ERMDAM660AM300Base.COSEMObject0100010802FF:
+                case "0100020800FF":
+                case "01000F0800FF":
+                case "0100050800FF":
+                case "0100060800FF":
+                case "0100070800FF":
+                case "0100080800FF":
+                case "0100030800FF":
+                case "0100040800FF":
+                case "0100090800FF":
+                case "01000A0800FF":
+                case "0100010801FF":
+                case "0100010802FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4484,48 +4483,48 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0100010803FF:
-                case ERMDAM660AM300Base.COSEMObject0100010804FF:
-                case ERMDAM660AM300Base.COSEMObject0100020801FF:
-                case ERMDAM660AM300Base.COSEMObject0100020802FF:
-                case ERMDAM660AM300Base.COSEMObject0100020803FF:
-                case ERMDAM660AM300Base.COSEMObject0100020804FF:
-                case ERMDAM660AM300Base.COSEMObject0100030801FF:
-                case ERMDAM660AM300Base.COSEMObject0100030802FF:
-                case ERMDAM660AM300Base.COSEMObject0100030803FF:
-                case ERMDAM660AM300Base.COSEMObject0100030804FF:
-                case ERMDAM660AM300Base.COSEMObject0100040801FF:
-                case ERMDAM660AM300Base.COSEMObject0100040802FF:
-                case ERMDAM660AM300Base.COSEMObject0100040803FF:
-                case ERMDAM660AM300Base.COSEMObject0100040804FF:
-                case ERMDAM660AM300Base.COSEMObject0100050801FF:
-                case ERMDAM660AM300Base.COSEMObject0100050802FF:
-                case ERMDAM660AM300Base.COSEMObject0100050803FF:
-                case ERMDAM660AM300Base.COSEMObject0100050804FF:
-                case ERMDAM660AM300Base.COSEMObject0100060801FF:
-                case ERMDAM660AM300Base.COSEMObject0100060802FF:
-                case ERMDAM660AM300Base.COSEMObject0100060803FF:
-                case ERMDAM660AM300Base.COSEMObject0100060804FF:
-                case ERMDAM660AM300Base.COSEMObject0100070801FF:
-                case ERMDAM660AM300Base.COSEMObject0100070802FF:
-                case ERMDAM660AM300Base.COSEMObject0100070803FF:
-                case ERMDAM660AM300Base.COSEMObject0100070804FF:
-                case ERMDAM660AM300Base.COSEMObject0100080801FF:
-                case ERMDAM660AM300Base.COSEMObject0100080802FF:
-                case ERMDAM660AM300Base.COSEMObject0100080803FF:
-                case ERMDAM660AM300Base.COSEMObject0100080804FF:
-                case ERMDAM660AM300Base.COSEMObject0100090801FF:
-                case ERMDAM660AM300Base.COSEMObject0100090802FF:
-                case ERMDAM660AM300Base.COSEMObject0100090803FF:
-                case ERMDAM660AM300Base.COSEMObject0100090804FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0801FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0802FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0803FF:
-                case ERMDAM660AM300Base.COSEMObject01000A0804FF:
-                case ERMDAM660AM300Base.COSEMObject01000F0801FF:
-                case ERMDAM660AM300Base.COSEMObject01000F0802FF:
-                case ERMDAM660AM300Base.COSEMObject01000F0803FF:
-                case ERMDAM660AM300Base.COSEMObject01000F0804FF:
+                case "0100010803FF":
+                case "0100010804FF":
+                case "0100020801FF":
+                case "0100020802FF":
+                case "0100020803FF":
+                case "0100020804FF":
+                case "0100030801FF":
+                case "0100030802FF":
+                case "0100030803FF":
+                case "0100030804FF":
+                case "0100040801FF":
+                case "0100040802FF":
+                case "0100040803FF":
+                case "0100040804FF":
+                case "0100050801FF":
+                case "0100050802FF":
+                case "0100050803FF":
+                case "0100050804FF":
+                case "0100060801FF":
+                case "0100060802FF":
+                case "0100060803FF":
+                case "0100060804FF":
+                case "0100070801FF":
+                case "0100070802FF":
+                case "0100070803FF":
+                case "0100070804FF":
+                case "0100080801FF":
+                case "0100080802FF":
+                case "0100080803FF":
+                case "0100080804FF":
+                case "0100090801FF":
+                case "0100090802FF":
+                case "0100090803FF":
+                case "0100090804FF":
+                case "01000A0801FF":
+                case "01000A0802FF":
+                case "01000A0803FF":
+                case "01000A0804FF":
+                case "01000F0801FF":
+                case "01000F0802FF":
+                case "01000F0803FF":
+                case "01000F0804FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4540,7 +4539,7 @@ namespace TELLERA.PMU
                     break;
 
                 //Clock
-                case ERMDAM660AM300Base.COSEMObject0000010000FF:
+                case "0000010000FF":
                     switch (pElement.Element)
                     {
                         // The negative element numbers are handled like the date-time attributes.
@@ -4576,8 +4575,8 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000600A01FF:
-                case ERMDAM660AM300Base.COSEMObject0000600A02FF:
+                case "0000600A01FF":
+                case "0000600A02FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4588,7 +4587,7 @@ namespace TELLERA.PMU
                     break;
 
                 //Cert Log
-                case ERMDAM660AM300Base.COSEMObject0000636202FF:
+                case "0000636202FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4608,15 +4607,15 @@ namespace TELLERA.PMU
                     break;
 
                 //Event Logs
-                case ERMDAM660AM300Base.COSEMObject0000636200FF:
-                case ERMDAM660AM300Base.COSEMObject0000636201FF:
-                case ERMDAM660AM300Base.COSEMObject0000636204FF:
-                case ERMDAM660AM300Base.COSEMObject0000636203FF:
-                case ERMDAM660AM300Base.COSEMObject0001180500FF:
-                case ERMDAM660AM300Base.COSEMObject0002180500FF:
-                case ERMDAM660AM300Base.COSEMObject0003180500FF:
-                case ERMDAM660AM300Base.COSEMObject0004180500FF:
-                case ERMDAM660AM300Base.COSEMObject0000636205FF:
+                case "0000636200FF":
+                case "0000636201FF":
+                case "0000636204FF":
+                case "0000636203FF":
+                case "0001180500FF":
+                case "0002180500FF":
+                case "0003180500FF":
+                case "0004180500FF":
+                case "0000636205FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4637,7 +4636,7 @@ namespace TELLERA.PMU
                     break;
 
                 //Last Gasp Log
-                case ERMDAM660AM300Base.COSEMObject0000636209FF:
+                case "0000636209FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4663,10 +4662,10 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000616200FF:
-                case ERMDAM660AM300Base.COSEMObject000061620AFF:
-                case ERMDAM660AM300Base.COSEMObject0000616201FF:
-                case ERMDAM660AM300Base.COSEMObject000061620BFF:
+                case "0000616200FF":
+                case "000061620AFF":
+                case "0000616201FF":
+                case "000061620BFF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4676,7 +4675,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000600B01FF:
+                case "0000600B01FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4687,33 +4686,33 @@ namespace TELLERA.PMU
                     break;
 
                 // Power Quality Objects
-                case ERMDAM660AM300Base.COSEMObject0000600715FF:
-                case ERMDAM660AM300Base.COSEMObject0000600709FF:
-                case ERMDAM660AM300Base.COSEMObject0000600714FF:
-                case ERMDAM660AM300Base.COSEMObject01000C1F00FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2B00FF:
-                case ERMDAM660AM300Base.COSEMObject0100202000FF:
-                case ERMDAM660AM300Base.COSEMObject0100202100FF:
-                case ERMDAM660AM300Base.COSEMObject0100202200FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2300FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2C00FF:
-                case ERMDAM660AM300Base.COSEMObject0100202400FF:
-                case ERMDAM660AM300Base.COSEMObject0100202500FF:
-                case ERMDAM660AM300Base.COSEMObject0100202600FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2700FF:
-                case ERMDAM660AM300Base.COSEMObject01000C2D00FF:
-                case ERMDAM660AM300Base.COSEMObject0100342000FF:
-                case ERMDAM660AM300Base.COSEMObject0100482000FF:
-                case ERMDAM660AM300Base.COSEMObject0100342100FF:
-                case ERMDAM660AM300Base.COSEMObject0100482100FF:
-                case ERMDAM660AM300Base.COSEMObject0100342200FF:
-                case ERMDAM660AM300Base.COSEMObject0100482200FF:
-                case ERMDAM660AM300Base.COSEMObject0100342400FF:
-                case ERMDAM660AM300Base.COSEMObject0100482400FF:
-                case ERMDAM660AM300Base.COSEMObject0100342500FF:
-                case ERMDAM660AM300Base.COSEMObject0100482500FF:
-                case ERMDAM660AM300Base.COSEMObject0100342600FF:
-                case ERMDAM660AM300Base.COSEMObject0100482600FF:
+                case "0000600715FF":
+                case "0000600709FF":
+                case "0000600714FF":
+                case "01000C1F00FF":
+                case "01000C2B00FF":
+                case "0100202000FF":
+                case "0100202100FF":
+                case "0100202200FF":
+                case "01000C2300FF":
+                case "01000C2C00FF":
+                case "0100202400FF":
+                case "0100202500FF":
+                case "0100202600FF":
+                case "01000C2700FF":
+                case "01000C2D00FF":
+                case "0100342000FF":
+                case "0100482000FF":
+                case "0100342100FF":
+                case "0100482100FF":
+                case "0100342200FF":
+                case "0100482200FF":
+                case "0100342400FF":
+                case "0100482400FF":
+                case "0100342500FF":
+                case "0100482500FF":
+                case "0100342600FF":
+                case "0100482600FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4721,7 +4720,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000600713FF:
+                case "0000600713FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4730,10 +4729,10 @@ namespace TELLERA.PMU
                     break;
 
                 // Metrology Harmonic-Related Objects
-                case ERMDAM660AM300Base.COSEMObject0100010700FF:
-                case ERMDAM660AM300Base.COSEMObject0100020700FF:
-                case ERMDAM660AM300Base.COSEMObject0100030700FF:
-                case ERMDAM660AM300Base.COSEMObject0100040700FF:
+                case "0100010700FF":
+                case "0100020700FF":
+                case "0100030700FF":
+                case "0100040700FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4749,13 +4748,13 @@ namespace TELLERA.PMU
                     break;
 
                 // Metrology Voltage-Related Objects
-                case ERMDAM660AM300Base.COSEMObject0100200700FF:
-                case ERMDAM660AM300Base.COSEMObject0100340700FF:
-                case ERMDAM660AM300Base.COSEMObject0100480700FF:
-                case ERMDAM660AM300Base.COSEMObject01001F0700FF:
-                case ERMDAM660AM300Base.COSEMObject0100330700FF:
-                case ERMDAM660AM300Base.COSEMObject0100470700FF:
-                case ERMDAM660AM300Base.COSEMObject01005A0700FF:
+                case "0100200700FF":
+                case "0100340700FF":
+                case "0100480700FF":
+                case "01001F0700FF":
+                case "0100330700FF":
+                case "0100470700FF":
+                case "01005A0700FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4768,12 +4767,12 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0100201800FF: //Ratio phase voltage - Primary
-                case ERMDAM660AM300Base.COSEMObject0100341800FF:
-                case ERMDAM660AM300Base.COSEMObject0100481800FF:
-                case ERMDAM660AM300Base.COSEMObject01001F1800FF: //Ratio phase voltage - Secondary
-                case ERMDAM660AM300Base.COSEMObject0100331800FF:
-                case ERMDAM660AM300Base.COSEMObject0100471800FF:
+                case "0100201800FF": //Ratio phase voltage - Primary
+                case "0100341800FF":
+                case "0100481800FF":
+                case "01001F1800FF": //Ratio phase voltage - Secondary
+                case "0100331800FF":
+                case "0100471800FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4781,7 +4780,7 @@ namespace TELLERA.PMU
                     }
                     break;
                 //RF Specific Objects
-                case ERMDAM660AM300Base.COSEMObject00001D0000FF:
+                case "00001D0000FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -4797,8 +4796,8 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject000160030AFF:
-                case ERMDAM660AM300Base.COSEMObject000260030AFF:
+                case "000160030AFF":
+                case "000260030AFF":
                     switch (pElement.Element)
                     {
                         case 4:
@@ -4806,7 +4805,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000110000FF:
+                case "0000110000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4862,8 +4861,8 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0100011800FF:
-                case ERMDAM660AM300Base.COSEMObject01000F1800FF:
+                case "0100011800FF":
+                case "01000F1800FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4890,7 +4889,7 @@ namespace TELLERA.PMU
                     break;
 
                 //Script table
-                case ERMDAM660AM300Base.COSEMObject00000A006AFF:
+                case "00000A006AFF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4927,10 +4926,10 @@ namespace TELLERA.PMU
                     break;
 
                 /* M-Bus Objects */
-                case ERMDAM660AM300Base.COSEMObject0001180100FF:
-                case ERMDAM660AM300Base.COSEMObject0002180100FF:
-                case ERMDAM660AM300Base.COSEMObject0003180100FF:
-                case ERMDAM660AM300Base.COSEMObject0004180100FF:
+                case "0001180100FF":
+                case "0002180100FF":
+                case "0003180100FF":
+                case "0004180100FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -4966,10 +4965,10 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0001180300FF:
-                case ERMDAM660AM300Base.COSEMObject0002180300FF:
-                case ERMDAM660AM300Base.COSEMObject0003180300FF:
-                case ERMDAM660AM300Base.COSEMObject0004180300FF:
+                case "0001180300FF":
+                case "0002180300FF":
+                case "0003180300FF":
+                case "0004180300FF":
                     switch (pElement.Element)
                     {
                         case 4:
@@ -4993,10 +4992,10 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0001600A03FF:
-                case ERMDAM660AM300Base.COSEMObject0002600A03FF:
-                case ERMDAM660AM300Base.COSEMObject0003600A03FF:
-                case ERMDAM660AM300Base.COSEMObject0004600A03FF:
+                case "0001600A03FF":
+                case "0002600A03FF":
+                case "0003600A03FF":
+                case "0004600A03FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5006,22 +5005,22 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0001180201FF:
-                case ERMDAM660AM300Base.COSEMObject0001180202FF:
-                case ERMDAM660AM300Base.COSEMObject0001180203FF:
-                case ERMDAM660AM300Base.COSEMObject0001180204FF:
-                case ERMDAM660AM300Base.COSEMObject0002180201FF:
-                case ERMDAM660AM300Base.COSEMObject0002180202FF:
-                case ERMDAM660AM300Base.COSEMObject0002180203FF:
-                case ERMDAM660AM300Base.COSEMObject0002180204FF:
-                case ERMDAM660AM300Base.COSEMObject0003180201FF:
-                case ERMDAM660AM300Base.COSEMObject0003180202FF:
-                case ERMDAM660AM300Base.COSEMObject0003180203FF:
-                case ERMDAM660AM300Base.COSEMObject0003180204FF:
-                case ERMDAM660AM300Base.COSEMObject0004180201FF:
-                case ERMDAM660AM300Base.COSEMObject0004180202FF:
-                case ERMDAM660AM300Base.COSEMObject0004180203FF:
-                case ERMDAM660AM300Base.COSEMObject0004180204FF:
+                case "0001180201FF":
+                case "0001180202FF":
+                case "0001180203FF":
+                case "0001180204FF":
+                case "0002180201FF":
+                case "0002180202FF":
+                case "0002180203FF":
+                case "0002180204FF":
+                case "0003180201FF":
+                case "0003180202FF":
+                case "0003180203FF":
+                case "0003180204FF":
+                case "0004180201FF":
+                case "0004180202FF":
+                case "0004180203FF":
+                case "0004180204FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5040,10 +5039,10 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0001180400FF:
-                case ERMDAM660AM300Base.COSEMObject0002180400FF:
-                case ERMDAM660AM300Base.COSEMObject0003180400FF:
-                case ERMDAM660AM300Base.COSEMObject0004180400FF:
+                case "0001180400FF":
+                case "0002180400FF":
+                case "0003180400FF":
+                case "0004180400FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5056,7 +5055,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject00010F0001FF:
+                case "00010F0001FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5082,7 +5081,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject00005E2B01FF:
+                case "00005E2B01FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5100,7 +5099,7 @@ namespace TELLERA.PMU
                     }
                     break;
                 
-                case ERMDAM660AM300Base.COSEMObject00000A0064FF:
+                case "00000A0064FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5138,7 +5137,7 @@ namespace TELLERA.PMU
                     break;
 
                 //Schedule
-                case ERMDAM660AM300Base.COSEMObject00000B0000FF:
+                case "00000B0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5162,7 +5161,7 @@ namespace TELLERA.PMU
 
 
                 //Special Days Table
-                case ERMDAM660AM300Base.COSEMObject00000D0000FF:
+                case "00000D0000FF":
                     switch (pElement.Element)
                     {
                         case 4:
@@ -5235,7 +5234,7 @@ namespace TELLERA.PMU
                     break;
 
                 // RF Radio time management objects
-                case ERMDAM660AM300Base.COSEMObject00000F0009FF:
+                case "00000F0009FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5258,7 +5257,7 @@ namespace TELLERA.PMU
                     break;
 
                 // RF Radio time management objects
-                case ERMDAM660AM300Base.COSEMObject00000F0005FF:
+                case "00000F0005FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5302,7 +5301,7 @@ namespace TELLERA.PMU
 
             switch (pElement.InstanceID)
             {
-                case ERMDAM660AM300Base.COSEMObject0000010000FF:
+                case "0000010000FF":
                     switch (pElement.Element)
                     {
                         // Both branches return ReadOnly, so every listed role may read element
@@ -5310,14 +5309,14 @@ namespace TELLERA.PMU
                         case -121: //No occurrence
                             if (pLDPreEstablished | pLDParameterization)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (pLDManagement |
                                 pLDPublic |
                                 pLDFirmwareUpdateAdministration |
                                 pLDProduction)
                             {
-                                return ENAttributeAccessMode.aaReadOnly;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -5332,7 +5331,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override System.Collections.Generic.IList<ENCommsMethod> SupportedCommsMethods
         {
-            get { return new System.Collections.Generic.List<ENCommsMethod>() { ENCommsMethod.cmAMOptical }; }
+            get { return new System.Collections.Generic.List<ENCommsMethod>() { ENCommsMethod.DLMS }; }
         }
 
         /// <summary>
@@ -5364,9 +5363,9 @@ namespace TELLERA.PMU
         {
             switch (pElement.InstanceID)
             {
-                case ERMDAM660AM300Base.COSEMObject000060030AFF: //Cloc_Wake0
-                case ERMDAM660AM300Base.COSEMObject000160030AFF: //Cloc_Wake1
-                case ERMDAM660AM300Base.COSEMObject000260030AFF: //Cloc_Wake2
+                case "000060030AFF": //Cloc_Wake0
+                case "000160030AFF": //Cloc_Wake1
+                case "000260030AFF": //Cloc_Wake2
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5376,7 +5375,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject00000A0001FF:
+                case "00000A0001FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5384,7 +5383,7 @@ namespace TELLERA.PMU
                     }
                     break;
 
-                case ERMDAM660AM300Base.COSEMObject0000620100FF:
+                case "0000620100FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -5393,10 +5392,10 @@ namespace TELLERA.PMU
                     break;
 
                 /* M-Bus */
-                case ERMDAM660AM300Base.COSEMObject0001180100FF:
-                case ERMDAM660AM300Base.COSEMObject0002180100FF:
-                case ERMDAM660AM300Base.COSEMObject0003180100FF:
-                case ERMDAM660AM300Base.COSEMObject0004180100FF:
+                case "0001180100FF":
+                case "0002180100FF":
+                case "0003180100FF":
+                case "0004180100FF":
                     switch (pElement.Element)
                     {
                         case 1:

@@ -1,4 +1,4 @@
-namespace TELLERA.RENVAVEX {
+namespace TELLERA.PMU {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -25,7 +25,7 @@ namespace TELLERA.RENVAVEX {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("TELLERA.RENVAVEX.ERMDAM660AM300Base", typeof(ERMDAM660AM300Base).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("TELLERA.PMU.ERMDAM660AM300Base", typeof(ERMDAM660AM300Base).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

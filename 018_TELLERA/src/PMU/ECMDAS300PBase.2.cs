@@ -8,7 +8,7 @@ namespace TELLERA.PMU
     /// everything else to the base class. Callers therefore always get an answer, but only the
     /// listed entries carry this model's specific values.
     /// </summary>
-    public abstract class ECMDAS300PBase : ECDLMSLNDeviceDefinition
+    public abstract partial class ECMDAS300PBase : ECDLMSLNDeviceDefinition
     {
         #region Functions
 
@@ -1099,13 +1099,13 @@ namespace TELLERA.PMU
                     // attributes break out to the base access rules.
                     switch (pElement.Element)//Group E OBIS
                     {
-                        case (sbyte)ERMDAS300PBase.ENAttribute.ENTime:
+                        case 2:
                             // Granting access here short-circuits the base rules entirely. A
                             // client for which every flag is false breaks out, so the base class
                             // still decides its access, even for this attribute.
                             if (sAuthFWUP || sAuthPublic || sAuthData || sAuthExtendedData || sAuthManagement || sAuthMenufacturer)
                             {
-                                return libCosemClientDotNet.ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             break;
                         default:

@@ -1,5 +1,3 @@
-using TELLERA.MGT;
-
 namespace TELLERA.PMU
 {
     public abstract partial class ECMDAS300PBase : ECDLMSLNDeviceDefinition

@@ -106,17 +106,17 @@ namespace TELLERA.PMU
 			switch (pClientID)
 			{
 			case 64:
-				return EGCommsCommon.NewFrameCounterReference(pForceSelectiveAccessOnly: true, pPrimaryOnly: false, 1, "00002B0104FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
+				return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0104FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
 			case 32:
-				return EGCommsCommon.NewFrameCounterReference(pForceSelectiveAccessOnly: true, pPrimaryOnly: false, 1, "00002B0102FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
+				return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0102FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
 			case 48:
-				return EGCommsCommon.NewFrameCounterReference(pForceSelectiveAccessOnly: true, pPrimaryOnly: false, 1, "00002B0103FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
+				return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0103FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
 			case 80:
-				return EGCommsCommon.NewFrameCounterReference(pForceSelectiveAccessOnly: true, pPrimaryOnly: false, 1, "00002B0105FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
+				return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0105FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
 			case 96:
-				return EGCommsCommon.NewFrameCounterReference(pForceSelectiveAccessOnly: true, pPrimaryOnly: false, 1, "00002B0106FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
+				return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0106FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
 			case 0:
-				return EGCommsCommon.NewFrameCounterReference(pForceSelectiveAccessOnly: true, pPrimaryOnly: false, 1, "00002B01FFFF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
+				return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B01FFFF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1u), 1);
 			default:
 				return base.GetFrameCounterReference(pLogicalDevice, pClientID, pAuthentication, pCOSEMMode, pConnectionType);
 			}
@@ -132,7 +132,7 @@ namespace TELLERA.PMU
 			{
 				return new List<ENCommsMethod>
 				{
-					ENCommsMethod.Online_SyntheticKeyGeneration
+					ENCommsMethod.DLMS
 				};
 			}
 		}

@@ -1,5 +1,4 @@
 using System;
-using TELLERA.COSEM;
 
 namespace TELLERA.PMU
 {
@@ -7,7 +6,7 @@ namespace TELLERA.PMU
     /// Per-model table of method access rights, keyed by object instance ID, method number, logical
     /// device and client ID; any combination it does not list goes to the base class rules.
     /// </summary>
-    public abstract class ECMDAS300PBase : ECDLMSLNDeviceDefinition
+    public abstract partial class ECMDAS300PBase : ECDLMSLNDeviceDefinition
 	{
 
 		#region Protected Methods
@@ -49,18 +48,18 @@ namespace TELLERA.PMU
                         // A client in neither list, such as the local or firmware-upgrade client,
                         // falls through the break to the base rules.
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "00000A006AFF": // device.ManualSetTime
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 // Only the public and firmware-upgrade clients get a rule for this object. Every
@@ -69,7 +68,7 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsPublicLD || bIsFirmwareUpgradeLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "00000A0164FF": // device.LastSetDateTime
@@ -78,9 +77,9 @@ namespace TELLERA.PMU
                         // Unlike the manual date and time objects, the public client is the only
                         // one given Write here.
                         if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -102,7 +101,7 @@ namespace TELLERA.PMU
                         // No client gets Write from this group. Local and firmware-upgrade clients
                         // get no rule here at all.
                         if (bIsPublicLD || bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                     }
                     break;
 
@@ -112,18 +111,18 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "0000150006FF": // device.AESKeyWrapping
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -132,9 +131,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -149,17 +148,17 @@ namespace TELLERA.PMU
                             // other listed client, which is the reverse of most objects in this
                             // table.
                             if (bIsLocalLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsFirmwareUpgradeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                         case 2: // AssociatedPartniers
                             // The set-time client moves from Read on method 1 to Write on method
                             // 2.
                             if (bIsLocalLD || bIsRemoteLD || bIsConfigLD || bIsFirmwareUpgradeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsSetTimeLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                     }
                     // Reached for an unmatched client or for any method other than 1 or 2.
@@ -169,27 +168,27 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsLocalLD || bIsRemoteLD || bIsConfigLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "0000280002FF": // device.SAP
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD || bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "0000280003FF": // device.BACnetPort
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "0000280004FF": // device.DeviceIDDescription
@@ -198,7 +197,7 @@ namespace TELLERA.PMU
                         // Only Write is ever returned here; clients that are not public or
                         // set-time fall back to the base rules.
                         if (bIsPublicLD || bIsSetTimeLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "0000280005FF": // device.DeviceContext
@@ -206,16 +205,16 @@ namespace TELLERA.PMU
                     {
                         // Only the firmware-upgrade client gets Read on this object.
                         if (bIsFirmwareUpgradeLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "0000280006FF": // device.MACmultiframe
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -229,17 +228,17 @@ namespace TELLERA.PMU
                             // The set-time client appears in the Read list for method 1 and in the
                             // Write list for method 2, as in the other profile objects below.
                             if (bIsLocalLD || bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsFirmwareUpgradeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             // Reached only when no listed client matched. It exits the inner
                             // switch, and the outer break then passes control to the base rules.
                             break;
                         case 2:
                             if (bIsLocalLD || bIsRemoteLD || bIsConfigLD || bIsFirmwareUpgradeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsSetTimeLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -248,15 +247,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bIsLocalLD || bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
                             if (bIsLocalLD || bIsRemoteLD || bIsConfigLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsSetTimeLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -265,15 +264,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
                             if (bIsRemoteLD || bIsConfigLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsSetTimeLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -284,15 +283,15 @@ namespace TELLERA.PMU
                             // The client lists narrow from object to object in this profile group,
                             // so compare each case on its own rather than copying a neighbour.
                             if (bIsConfigLD || bIsSetTimeLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
                             if (bIsConfigLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsSetTimeLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -303,15 +302,15 @@ namespace TELLERA.PMU
                             // For method 1 the set-time client only reads; for method 2 it is in
                             // the Write list with the public client.
                             if (bIsSetTimeLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
                             // Method 2 returns Write only, so every client other than public and
                             // set-time falls back to the base rules.
                             if (bIsPublicLD || bIsSetTimeLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -320,15 +319,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bIsSetTimeLD || bIsFirmwareUpgradeLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
                             if (bIsFirmwareUpgradeLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsSetTimeLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -339,15 +338,15 @@ namespace TELLERA.PMU
                             // In this object the M-Bus client reads method 1 but is in the Write
                             // list for method 2.
                             if (bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                         case 2:
                             if (bIsSetTimeLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -359,7 +358,7 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2 || pElement.Element == 3 || pElement.Element == 4)
                     {
                         if (bIsPublicLD || bIsFirmwareUpgradeLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -368,9 +367,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -379,18 +378,18 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "0000600715FF": // device.PushSetup-GSM-SMS
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -401,9 +400,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -411,9 +410,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -427,13 +426,13 @@ namespace TELLERA.PMU
                             // For method 1 the remote and config clients get Write, while for
                             // method 2 they only get Read.
                             if (bIsPublicLD || bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                         case 2:
                             if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                     }
                     break;
@@ -443,13 +442,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bIsPublicLD || bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                         case 2:
                             if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                     }
                     break;
@@ -465,15 +464,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bIsRemoteLD || bIsConfigLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                         case 2:
                             if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                     }
                     break;
@@ -493,15 +492,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bIsRemoteLD || bIsConfigLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                         case 2:
                             if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                            { return ENMethodAccessMode.Read; }
+                            { return ENMethodAccessMode.NoAccess; }
                             else if (bIsPublicLD)
-                            { return ENMethodAccessMode.Write; }
+                            { return ENMethodAccessMode.Access; }
                             else break;
                     }
                     break;
@@ -512,9 +511,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -527,7 +526,7 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsPublicLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -542,9 +541,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsFirmwareUpgradeLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -557,7 +556,7 @@ namespace TELLERA.PMU
                         // The public client is given Read here, which differs from most objects in
                         // this table where it is given Write.
                         if (bIsPublicLD || bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                     }
                     break;
 
@@ -567,9 +566,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 // This unnamed ID grants Write only and gives no Read rule, so the remote client
@@ -578,7 +577,7 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 case "0080070100FF": // device.DemandRegisterTariffs-P1
@@ -588,16 +587,16 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsPublicLD || bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                     }
                     break;
                 case "0080160000FF": // device.MaximumDemandRegisterTariffs-P2
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -606,9 +605,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -618,9 +617,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -632,9 +631,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -643,9 +642,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -654,9 +653,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -665,9 +664,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -688,9 +687,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
                 //--- Limiter
@@ -698,9 +697,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -711,9 +710,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -890,9 +889,9 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1)
                     {
                         if (bIsRemoteLD || bIsConfigLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 
@@ -1072,9 +1071,9 @@ namespace TELLERA.PMU
                         // The remote and config clients only ever get Read on these schedule
                         // objects.
                         if (bIsRemoteLD || bIsConfigLD)
-                        { return ENMethodAccessMode.Read; }
+                        { return ENMethodAccessMode.NoAccess; }
                         else if (bIsPublicLD || bIsSetTimeLD || bIsMBusLD)
-                        { return ENMethodAccessMode.Write; }
+                        { return ENMethodAccessMode.Access; }
                     }
                     break;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EnergyMetering;
 
 namespace TELLERA.PMU
 {
@@ -47,7 +46,7 @@ namespace TELLERA.PMU
                             // The client 16 and client 80 flags are not tested here. Those roles
                             // get the base class answer for attributes 1 to 3.
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                         case 5:
@@ -55,7 +54,7 @@ namespace TELLERA.PMU
                             // Client 32 is tested first and gets read only. The roles after it may
                             // also write attributes 4 to 6.
                             if (aIsMaint)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -73,7 +72,7 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -99,7 +98,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -109,11 +108,11 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (aIsMaint)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -129,12 +128,12 @@ namespace TELLERA.PMU
                         case 3:
                         case 5:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                         case 6:
                             if (aIsMaint)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -149,7 +148,7 @@ namespace TELLERA.PMU
                         case 4:
                         case 5:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 6:
                         case 7:
@@ -157,7 +156,7 @@ namespace TELLERA.PMU
                         case 9:
                         case 10:
                             if (aIsMaint)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -173,7 +172,7 @@ namespace TELLERA.PMU
                         case 4:
                         case 5:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 6:
                         case 7:
@@ -181,7 +180,7 @@ namespace TELLERA.PMU
                         case 9:
                         case 10:
                             if (aIsMaint | aIsProduction)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -194,11 +193,11 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                             if (aIsMaint)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -216,7 +215,7 @@ namespace TELLERA.PMU
                             // This object is open only to clients 0 and 80. Client 80 appears in
                             // few other cases.
                             if (aIsRead | aIsEnergy)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 5:
                             if (aIsRead | aIsEnergy)
@@ -231,12 +230,12 @@ namespace TELLERA.PMU
                             // Attribute 1 of the clock-coded object also admits client 16, which
                             // most attributes in this method leave to the base class.
                             if (aIsRead | aIsEmergenza | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 3:
                             if (aIsEmergenza | aIsMaint | aIsProduction)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -249,7 +248,7 @@ namespace TELLERA.PMU
                             if (aIsEmergenza)
                                 return ENAttributeAccessMode.NoAccess;
                             if (aIsMaint)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -260,7 +259,7 @@ namespace TELLERA.PMU
                             if (aIsEmergenza)
                                 return ENAttributeAccessMode.NoAccess;
                             if (aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -293,11 +292,11 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (aIsMaint | aIsProduction)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -329,11 +328,11 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (aIsRead | aIsEmergenza | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (aIsEmergenza | aIsMaint | aIsProduction)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -345,13 +344,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (aIsRead | aIsEmergenza | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             // For these two codes attribute 2 is writable only by client 0. The
                             // neighbouring identifier codes also let clients 64 and 96 write.
                             if (aIsEmergenza | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -363,11 +362,11 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (aIsMaint)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -396,7 +395,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -412,7 +411,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (aIsRead | aIsEmergenza | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -421,11 +420,11 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (aIsMaint | aIsProduction)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -436,13 +435,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (aIsRead | aIsEmergenza | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             // Client 64 is read only here, unlike the other codes in its family
                             // where it may write attribute 2.
                             if (aIsEmergenza | aIsMaint | aIsDisconnector | aIsProduction)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -456,7 +455,7 @@ namespace TELLERA.PMU
                             // Clients 16 and 80 are included here, so every known role can read
                             // these objects.
                             if (aIsRead | aIsEmergenza | aIsMaint | aIsProduction | aIsDisconnector | aIsEnergy | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -472,7 +471,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (aIsRead | aIsEmergenza | aIsMaint | aIsProduction | aIsDisconnector | aIsEnergy | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -488,7 +487,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 10:
                             if (aIsRead | aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 4:
@@ -501,7 +500,7 @@ namespace TELLERA.PMU
                             // Every attribute except 1, 3 and 10 is writable by clients 0, 48, 64
                             // and 96. Client 32 only reads.
                             if (aIsMaint)
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENAttributeAccessMode.ReadAndWrite;
                             break;
@@ -542,7 +541,7 @@ namespace TELLERA.PMU
                             // Client 32 is denied explicitly rather than falling to the base
                             // class. The other listed roles may call methods 1 and 2.
                             if (aIsMaint)
-                                return ENMethodAccessMode.AccessDenied;
+                                return ENMethodAccessMode.NoAccess;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENMethodAccessMode.Access;
                             break;
@@ -556,7 +555,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (aIsMaint | aIsProduction)
-                                return ENMethodAccessMode.AccessDenied;
+                                return ENMethodAccessMode.NoAccess;
                             if (aIsRead | aIsDisconnector | aIsLog)
                                 return ENMethodAccessMode.Access;
                             break;
@@ -564,7 +563,7 @@ namespace TELLERA.PMU
                             // Method 2 is open only to client 0. Method 1 is also open to clients
                             // 64 and 96.
                             if (aIsMaint | aIsProduction | aIsDisconnector | aIsLog)
-                                return ENMethodAccessMode.AccessDenied;
+                                return ENMethodAccessMode.NoAccess;
                             if (aIsRead)
                                 return ENMethodAccessMode.Access;
                             break;
@@ -576,7 +575,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (aIsMaint)
-                                return ENMethodAccessMode.AccessDenied;
+                                return ENMethodAccessMode.NoAccess;
                             if (aIsRead | aIsProduction | aIsDisconnector | aIsLog)
                                 return ENMethodAccessMode.Access;
                             break;
@@ -595,7 +594,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (aIsMaint | aIsProduction)
-                                return ENMethodAccessMode.AccessDenied;
+                                return ENMethodAccessMode.NoAccess;
                             if (aIsRead | aIsDisconnector | aIsLog)
                                 return ENMethodAccessMode.Access;
                             break;
@@ -609,7 +608,7 @@ namespace TELLERA.PMU
                             // This code denies client 96 but admits client 48, which is the
                             // reverse of most branches in this method.
                             if (aIsMaint | aIsLog)
-                                return ENMethodAccessMode.AccessDenied;
+                                return ENMethodAccessMode.NoAccess;
                             if (aIsRead | aIsProduction | aIsDisconnector)
                                 return ENMethodAccessMode.Access;
                             break;
@@ -627,7 +626,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (aIsMaint | aIsProduction)
-                                return ENMethodAccessMode.AccessDenied;
+                                return ENMethodAccessMode.NoAccess;
                             if (aIsRead | aIsDisconnector | aIsLog)
                                 return ENMethodAccessMode.Access;
                             break;
@@ -704,25 +703,25 @@ namespace TELLERA.PMU
             // The -1 and -2 pseudo-attributes are added only when the access lookup returns
             // something other than None. For this code no attribute-access case above matches, so
             // the outcome rests on the lookup chain.
-            if (aResult1 != ENAttributeAccessMode.None)
+            if (aResult1 != ENAttributeAccessMode.Unavailable)
                 aObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PBase.COSEMAttributeACORVersion, -1, aResult1));
             aResult1 = GetCOSEMAttributeAccessMode("0100000100FF", -2, pLogicalDevice, pClientID);
-            if (aResult1 != ENAttributeAccessMode.None)
+            if (aResult1 != ENAttributeAccessMode.Unavailable)
                 aObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PBase.COSEMAttributeMCORVersion, -2, aResult1));
             CreateCOSEMObject(aGroup, ERMDAS300PBase.COSEMObject0100000200FF, "0100000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             aObject = CreateCOSEMObject(aGroup, ERMDAS300PBase.COSEMObject0101000200FF, "0101000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
              // Uses element -1, which the attribute-access method lists for this code, so the
              // extra attribute appears for every role it admits.
              aResult1 = GetCOSEMAttributeAccessMode("0101000200FF", -1, pLogicalDevice, pClientID);
-            if (aResult1 != ENAttributeAccessMode.None)
+            if (aResult1 != ENAttributeAccessMode.Unavailable)
                 aObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PBase.COSEMAttributeMCORVersion, -1, aResult1));
              aObject = CreateCOSEMObject(aGroup, ERMDAS300PBase.COSEMObject0102000200FF, "0102000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
              aResult1 = GetCOSEMAttributeAccessMode("0102000200FF", -1, pLogicalDevice, pClientID);
-            if (aResult1 != ENAttributeAccessMode.None)
+            if (aResult1 != ENAttributeAccessMode.Unavailable)
                 aObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PBase.COSEMAttributeACORVersion, -1, aResult1));        
              aObject = CreateCOSEMObject(aGroup, ERMDAS300PBase.COSEMObject0103000200FF, "0103000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
              aResult1 = GetCOSEMAttributeAccessMode("0103000200FF", -1, pLogicalDevice, pClientID);
-            if (aResult1 != ENAttributeAccessMode.None)
+            if (aResult1 != ENAttributeAccessMode.Unavailable)
                 aObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PBase.COSEMAttibuteBootloaderVersion, -1, aResult1));                                                  
 			CreateCOSEMObject(aGroup, ERMDAS300PBase.COSEMObject0100000208FF, "0100000208FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 			if (aGroup.Items.Count > 0)
@@ -1372,7 +1371,7 @@ namespace TELLERA.PMU
 
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.AsEVolt;
+			return ENMeterType.AS300PIC01;
 		}
 
 		public override string Name

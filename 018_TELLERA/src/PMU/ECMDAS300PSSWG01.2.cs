@@ -1,6 +1,5 @@
 using System;
 
-using Comms;
 
 namespace TELLERA.PMU
 {
@@ -43,8 +42,8 @@ namespace TELLERA.PMU
                             // condition used by the flags. A public or local maintenance client on
                             // any logical device therefore gets the end-of-definition method
                             // allowed.
-                            if (pClientID == 0) { return ENMethodAccessMode.eoriAllowedMethod; }
-                            if (pClientID == 0x40) { return ENMethodAccessMode.eoriAllowedMethod; } //Local Maint
+                            if (pClientID == 0) { return ENMethodAccessMode.Access; }
+                            if (pClientID == 0x40) { return ENMethodAccessMode.Access; } //Local Maint
                             break;
                     }
                     break;
@@ -60,10 +59,10 @@ namespace TELLERA.PMU
                             // Within each case the deny check runs before the allow check. Since
                             // only one flag can be true the order gives no precedence today, but
                             // it would decide the result if the client conditions ever overlapped.
-                            if (bIsSSWGClient) { return ENMethodAccessMode.deniedMethod; }
+                            if (bIsSSWGClient) { return ENMethodAccessMode.NoAccess; }
                             // The meter program and remote maintenance clients are in neither
                             // list, so for them these methods fall back to the base rules.
-                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -74,8 +73,8 @@ namespace TELLERA.PMU
                     {
                         case 0x1:
                         case 0x2: //disconnect local session: disconnect output switch command approved by the meter
-                            if (bIsSSWGClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -87,8 +86,8 @@ namespace TELLERA.PMU
                         case 0x1: //activate: method approved by default 
                             // For the TOD and DST programming switches, every known client other
                             // than local maintenance and public is denied outright.
-                            if (bIsMeterProgramClient | bDisplMeterClient | bRemoteMantClient | bIsSSWGClient | bSSWG2Client) { return ENMethodAccessMode.deniedMethod; }                            
-                            if (bLocalMantClient | bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsMeterProgramClient | bDisplMeterClient | bRemoteMantClient | bIsSSWGClient | bSSWG2Client) { return ENMethodAccessMode.NoAccess; }                            
+                            if (bLocalMantClient | bIsPublicClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -105,8 +104,8 @@ namespace TELLERA.PMU
                             // Load profile resets are allowed only for the public client. Every
                             // other known client is denied, and unknown clients fall back to the
                             // base rules.
-                            if (bIsMeterProgramClient | bIsSSWGClient | bSSWG2Client | bRemoteMantClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; } // by default
+                            if (bIsMeterProgramClient | bIsSSWGClient | bSSWG2Client | bRemoteMantClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient) { return ENMethodAccessMode.Access; } // by default
                             break;
                     }
                     break;
@@ -128,12 +127,12 @@ namespace TELLERA.PMU
                         case 0x1: //association-before-association-general-Global-Ciphering-pre 
                             // The meter program and remote maintenance clients are not listed for
                             // either method, so both methods defer to the base rules for them.
-                            if (bIsSSWGClient | bSSWG2Client) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient | bSSWG2Client) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                         case 0x2:  //association-after-association-general-Global-Ciphering-pre
-                            if (bIsSSWGClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -146,8 +145,8 @@ namespace TELLERA.PMU
                     {
                         case 0x1:
                         case 0x2:
-                            if (bIsSSWGClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -158,8 +157,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 0x1:
-                            if (bIsSSWGClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -168,8 +167,8 @@ namespace TELLERA.PMU
                     {
                         case 0x1:
                         case 0x2: // toggle ou and toggle send
-                            if (bIsSSWGClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bSSWG2Client | bIsPublicClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bSSWG2Client | bIsPublicClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -187,7 +186,7 @@ namespace TELLERA.PMU
                             // This lists only denials. Every known client except the meter program
                             // client is denied, and the meter program client and unknown clients
                             // fall through to the base rules.
-                            if (bIsSSWGClient | bSSWG2Client | bIsPublicClient | bLocalMantClient | bDisplMeterClient | bRemoteMantClient) { return ENMethodAccessMode.deniedMethod; }
+                            if (bIsSSWGClient | bSSWG2Client | bIsPublicClient | bLocalMantClient | bDisplMeterClient | bRemoteMantClient) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -206,8 +205,8 @@ namespace TELLERA.PMU
                         case 0x1:
                             // These nine objects share one rule for method 1. Other method indexes
                             // on them fall through to the base rules.
-                            if (bIsSSWGClient | bSSWG2Client | bRemoteMantClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient | bSSWG2Client | bRemoteMantClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -228,7 +227,7 @@ namespace TELLERA.PMU
                         case 0x3:
                             // These objects follow the same deny-only pattern as the TLS session
                             // object above.
-                            if (bIsSSWGClient | bSSWG2Client | bIsPublicClient | bLocalMantClient | bDisplMeterClient | bRemoteMantClient) { return ENMethodAccessMode.deniedMethod; }
+                            if (bIsSSWGClient | bSSWG2Client | bIsPublicClient | bLocalMantClient | bDisplMeterClient | bRemoteMantClient) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -243,8 +242,8 @@ namespace TELLERA.PMU
                             // The security setup object and the objects below both deny the meter
                             // program, SSWG and remote maintenance clients. SSWG2 is in neither
                             // list, so it defers to the base rules.
-                            if (bIsMeterProgramClient | bIsSSWGClient | bRemoteMantClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bDisplMeterClient | bLocalMantClient | bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsMeterProgramClient | bIsSSWGClient | bRemoteMantClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bDisplMeterClient | bLocalMantClient | bIsPublicClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -255,8 +254,8 @@ namespace TELLERA.PMU
                     {
                         case 0x1:
                         case 0x2:
-                            if (bIsMeterProgramClient | bIsSSWGClient | bRemoteMantClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bDisplMeterClient | bLocalMantClient | bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsMeterProgramClient | bIsSSWGClient | bRemoteMantClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bDisplMeterClient | bLocalMantClient | bIsPublicClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -268,7 +267,7 @@ namespace TELLERA.PMU
                         case 0x1:
                             // There is no deny branch here, so every client not in the allow list
                             // gets the base class result.
-                            if (bDisplMeterClient | bLocalMantClient | bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bDisplMeterClient | bLocalMantClient | bIsPublicClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -280,8 +279,8 @@ namespace TELLERA.PMU
                     {
                         case 0x1: //applying: apply DST
                         case 0x2: //removing: remove DST
-                            if (bIsSSWGClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -293,8 +292,8 @@ namespace TELLERA.PMU
                         case 0x1:
                             // The SSWG2, meter program and remote maintenance clients are not
                             // listed, so they use the base rules.
-                            if (bIsSSWGClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -308,8 +307,8 @@ namespace TELLERA.PMU
                         case -1: //Reset
                         case 0x1: //Block
                         case 0x2:  //Non-Block
-                            if (bIsSSWGClient | bSSWG2Client) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bDisplMeterClient | bLocalMantClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient | bSSWG2Client) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bDisplMeterClient | bLocalMantClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -325,8 +324,8 @@ namespace TELLERA.PMU
                             // Billing period register methods are allowed only for the public
                             // client. The meter program and remote maintenance clients are not
                             // listed and fall back to the base rules.
-                            if (bIsSSWGClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -343,8 +342,8 @@ namespace TELLERA.PMU
                         case 0x1:
                             // Only method 1 of the sequence registers is handled. Method 2 and any
                             // other index defer to the base rules.
-                            if (bIsSSWGClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -360,8 +359,8 @@ namespace TELLERA.PMU
                         case 0x1:
                             // Here SSWG2 is allowed while the first SSWG client is denied, which
                             // is the same split as the disconnect controls.
-                            if (bIsSSWGClient | bRemoteMantClient | bIsMeterProgramClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient | bRemoteMantClient | bIsMeterProgramClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bSSWG2Client | bLocalMantClient | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -372,8 +371,8 @@ namespace TELLERA.PMU
                     {
                         case 0x1:
                         case 0x2:
-                            if (bIsSSWGClient | bRemoteMantClient | bIsMeterProgramClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bIsPublicClient | bLocalMantClient | bSSWG2Client | bDisplMeterClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsSSWGClient | bRemoteMantClient | bIsMeterProgramClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bIsPublicClient | bLocalMantClient | bSSWG2Client | bDisplMeterClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -386,8 +385,8 @@ namespace TELLERA.PMU
                         case 0x1:
                             // Only local maintenance, display and public may run method 1 on these
                             // objects.
-                            if (bIsMeterProgramClient | bIsSSWGClient | bSSWG2Client | bRemoteMantClient) {  return ENMethodAccessMode.deniedMethod; }
-                            if (bLocalMantClient | bDisplMeterClient | bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsMeterProgramClient | bIsSSWGClient | bSSWG2Client | bRemoteMantClient) {  return ENMethodAccessMode.NoAccess; }
+                            if (bLocalMantClient | bDisplMeterClient | bIsPublicClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -398,8 +397,8 @@ namespace TELLERA.PMU
                         case 0x1:
                             // Unlike the objects just above, SSWG2 is not denied here. It falls
                             // through to the base class.
-                            if (bIsMeterProgramClient | bIsSSWGClient | bRemoteMantClient) { return ENMethodAccessMode.deniedMethod; }
-                            if (bLocalMantClient | bDisplMeterClient | bIsPublicClient) { return ENMethodAccessMode.eoriAllowedMethod; }
+                            if (bIsMeterProgramClient | bIsSSWGClient | bRemoteMantClient) { return ENMethodAccessMode.NoAccess; }
+                            if (bLocalMantClient | bDisplMeterClient | bIsPublicClient) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;

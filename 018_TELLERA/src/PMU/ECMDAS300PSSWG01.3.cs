@@ -1,6 +1,5 @@
 #region Using directives
 
-using EmbeddedGateway.Comms.Common;
 using System.Collections.Generic;
 
 #endregion
@@ -12,7 +11,7 @@ namespace TELLERA.PMU
 	/// Objects are created through CreateCOSEMObject with the connecting logical device and client,
 	/// so the result depends on who is asking.
 	/// </summary>
-	public class ECMDAS300PSSWG01 : ECMDAS300PBase
+	public partial class ECMDAS300PSSWG01 : ECMDAS300PBase
 	{
         /// <summary>
         /// Builds the object tree for one logical device and client. The groups below are appended

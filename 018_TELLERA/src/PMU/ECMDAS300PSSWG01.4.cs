@@ -1,11 +1,8 @@
 using System;
-using CommsCommon;
-using TELLERA.PMU.Interface;
-using TELLERA.PMU.Service;
 
 namespace TELLERA.PMU
 {
-    public class ECMDAS300PSSWG01 : ECMDAS300PBase
+    public partial class ECMDAS300PSSWG01 : ECMDAS300PBase
 	{
 		/// <summary>
 		/// Per-variant override of the family lookup. Any code listed here wins over the base
@@ -244,7 +241,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		public override ENMeterType GetMeterType()
         {
-            return ENMeterType.ENMTAS300PSSWG01;
+            return ENMeterType.AS300PSSWG01;
         }
 	
 		/// <summary>

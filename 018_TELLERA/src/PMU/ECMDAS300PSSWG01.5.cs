@@ -4,7 +4,7 @@ namespace TELLERA.PMU
     /// Layout overrides for this meter model. Each case replaces the family layout only for the
     /// attributes it lists.
     /// </summary>
-    public class ECMDAS300PSSWG01 : ECMDAS300PBase
+    public partial class ECMDAS300PSSWG01 : ECMDAS300PBase
     {
         /// <summary>
         /// Returns the data layout model for one attribute of one instance, chosen by instance id

@@ -1,12 +1,10 @@
-using TELLERACommsCommon;
-
 namespace TELLERA.PMU
 {
     /// <summary>
     /// Method-argument data types for this meter variant; any object or method number not listed
     /// here is resolved by the base class.
     /// </summary>
-    public class ECMDAS300PSSWG01 : ECMDAS300PBase
+    public partial class ECMDAS300PSSWG01 : ECMDAS300PBase
     {
         public override IEDLMSModelItem GetDLMSMethodModel(ESElement pElement)
         {

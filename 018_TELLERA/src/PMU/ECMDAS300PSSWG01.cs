@@ -1,12 +1,10 @@
 using System;
 
-using Device.PMU;
 
-using TELLERA.COSEMClasses;
 
 namespace TELLERA.PMU
 {
-    public class ECMDAS300PSSWG01 : ECMDAS300PBase
+    public partial class ECMDAS300PSSWG01 : ECMDAS300PBase
     {
 
         /// <summary>
@@ -52,99 +50,99 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 3:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 5:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 6:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 7:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 8:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -159,7 +157,7 @@ namespace TELLERA.PMU
                             || bisPC
                             || bisHHU
                             || bisMC)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0100000901FF": // Reset measurement datetime
                     if ((pElement.Element == 1) || (pElement.Element == 2))
@@ -168,14 +166,14 @@ namespace TELLERA.PMU
                             || bisPC
                             || bisHHU
                             || bisMC)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 // Only attribute number -122 is matched, and the comparison is signed, so the
                 // negative value has to stay exactly as written. Every other attribute number
                 // falls through, for every client. For -122 the five usual clients get READWRITE.
                 case "DECAFFC0FFEE": //Modem Reset Counter
                     if ((pElement.Element == -122) && (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot))
-                        return ENAttributeAccessMode.READWRITE;
+                        return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 // Two codes share one rule. Attributes 1 to 3 are READWRITE for the five usual
                 // clients. Attributes 4 to 6 are READWRITE only for client 32 and WRITEONLY for
@@ -188,15 +186,15 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                         case 5:
                         case 6:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -209,15 +207,15 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                         case 5:
                         case 6:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -229,7 +227,7 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -241,9 +239,9 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bLocal || bisHHUBoot)
-                                return ENAttributeAccessMode.NONE;
+                                return ENAttributeAccessMode.NoAccess;
                             break;
                         case 2:
                         case 3:
@@ -258,11 +256,11 @@ namespace TELLERA.PMU
                             // Clients 16 and 80 again get NONE. Attributes 0 and 10 and above fall
                             // through for everyone.
                             if (bisMC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bLocal || bisHHUBoot)
-                                return ENAttributeAccessMode.NONE;
+                                return ENAttributeAccessMode.NoAccess;
                             else if (bisPC)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -284,7 +282,7 @@ namespace TELLERA.PMU
                         case 8:
                         case 9:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -293,7 +291,7 @@ namespace TELLERA.PMU
                 // number, is READWRITE for the five usual clients.
                 case "0000600A01FF":
                     if (bisMC || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                        return ENAttributeAccessMode.READWRITE;
+                        return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 //Extended Register
                 case "0000630101FF":
@@ -310,22 +308,22 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 3:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else
                                 if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                         case 4:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else
                                 if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -338,15 +336,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else
                                 if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -356,15 +354,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else
                                 if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -374,15 +372,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else
                                 if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -392,7 +390,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 2:
@@ -400,10 +398,10 @@ namespace TELLERA.PMU
                             // so only client 0 is WRITEONLY. Codes 06 and 09 in this series share
                             // this wider rule.
                             if (bisMC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else
                                 if (bisPC)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -413,16 +411,16 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 2:
                             // Same wider rule as code 04: only client 0 gets WRITEONLY on
                             // attribute 2.
                             if (bisMC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -432,14 +430,14 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -449,14 +447,14 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -466,16 +464,16 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 2:
                             // Same wider rule as code 04: only client 0 gets WRITEONLY on
                             // attribute 2.
                             if (bisMC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -485,14 +483,14 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
 
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -505,7 +503,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (bisMC || bisHHU || bisHHUBoot || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -519,7 +517,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (bisMC || bisHHU || bisHHUBoot || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -530,7 +528,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (bisMC || bisHHU || bisHHUBoot || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -541,7 +539,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                             if (bisMC || bisHHU || bisHHUBoot || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -553,15 +551,15 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                         case 5:
                         case 6:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -578,7 +576,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -589,13 +587,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU || bisPCOverGSM)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -611,7 +609,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -625,15 +623,15 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                         case 5:
                         case 6:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -647,7 +645,7 @@ namespace TELLERA.PMU
                         case 4:
                         case 5:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 6:
                         case 7:
@@ -655,10 +653,10 @@ namespace TELLERA.PMU
                         case 9:
                         case 10:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else
                                 if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -667,7 +665,7 @@ namespace TELLERA.PMU
                     // Only attributes 1 and 2 are covered; the rest fall through.
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 //Register Activation profiles.
                 case "00010B0000FF": //Current over load profile
@@ -677,13 +675,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -697,7 +695,7 @@ namespace TELLERA.PMU
                         case 4:
                         case 5:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 6:
                         case 7:
@@ -705,9 +703,9 @@ namespace TELLERA.PMU
                         case 9:
                         case 10:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -729,7 +727,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -751,13 +749,13 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -769,13 +767,13 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                             if (bisMC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -792,7 +790,7 @@ namespace TELLERA.PMU
                     if (pElement.Element == 1 || pElement.Element == 2)
                     {
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     }
                     break;
                 // Push Action
@@ -811,13 +809,13 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                             if (bisMC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -830,14 +828,14 @@ namespace TELLERA.PMU
                         case 3:
                         case 5:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                         case 6:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -851,14 +849,14 @@ namespace TELLERA.PMU
                         case 3:
                         case 5:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                         case 6:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -871,13 +869,13 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -888,13 +886,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -903,13 +901,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -920,14 +918,14 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                         case 4:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -939,15 +937,15 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                         case 5:
                         case 6:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -964,12 +962,12 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                             if (bisPC || bisHHUBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                         case 5:
                             if (bisPC || bisHHUBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -982,51 +980,51 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bLocal)
-                                return ENAttributeAccessMode.NONE;
+                                return ENAttributeAccessMode.NoAccess;
                             else if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         // Attribute 2 is READWRITE only for client 32; clients 0, 48, 64 and 96
                         // get WRITEONLY.
                         case 2:
                             if (bLocal)
-                                return ENAttributeAccessMode.NONE;
+                                return ENAttributeAccessMode.NoAccess;
                             else if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                         case 5:
                         case 6:
                         case 7:
                         case 8:
                             if (bLocal)
-                                return ENAttributeAccessMode.NONE;
+                                return ENAttributeAccessMode.NoAccess;
                             else if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                         // For attributes 3 and 4, client 0 alone drops to WRITEONLY; clients 32,
                         // 48, 64 and 96 keep READWRITE.
                         case 3:
                         case 4:
                             if (bLocal)
-                                return ENAttributeAccessMode.NONE;
+                                return ENAttributeAccessMode.NoAccess;
                             else if (bisMC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                         // Attribute 9 splits differently from 3 and 4: clients 32, 48 and 96 get
                         // READWRITE, while clients 0 and 64 get WRITEONLY.
                         case 9:
                             if (bLocal)
-                                return ENAttributeAccessMode.NONE;
+                                return ENAttributeAccessMode.NoAccess;
                             else if (bisMC || bisHHU || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
 
                     }
@@ -1038,13 +1036,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1054,13 +1052,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1070,13 +1068,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1086,13 +1084,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1102,13 +1100,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1118,13 +1116,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1134,13 +1132,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1150,13 +1148,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1171,13 +1169,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1188,13 +1186,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1205,13 +1203,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1222,13 +1220,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1239,13 +1237,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1256,13 +1254,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1273,13 +1271,13 @@ namespace TELLERA.PMU
                         case 1:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1298,7 +1296,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 11:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 8:
                         case 9:
@@ -1307,9 +1305,9 @@ namespace TELLERA.PMU
                         case 13:
                         case 14:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1319,13 +1317,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1334,13 +1332,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1349,13 +1347,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1364,16 +1362,16 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             // This code departs from the rest of its group on attribute 2. Clients
                             // 48 and 64 also get READWRITE, leaving only clients 0 and 96 with
                             // WRITEONLY.
                             if (bisMC || bisHHU || bLocal || bisPCOverGSM)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1382,13 +1380,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1397,13 +1395,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1412,13 +1410,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1427,13 +1425,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1442,13 +1440,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1457,13 +1455,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1472,13 +1470,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bLocal || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1495,7 +1493,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1511,7 +1509,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1527,7 +1525,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1543,7 +1541,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1559,7 +1557,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1575,7 +1573,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1591,7 +1589,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1607,7 +1605,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1623,7 +1621,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1639,7 +1637,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1655,7 +1653,7 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -1663,113 +1661,113 @@ namespace TELLERA.PMU
                 case "0000600B00FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B01FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B02FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B03FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B04FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B09FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B05FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B1FFF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B1EFF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B06FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600B0BFF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 //Event Log
                 case "0000600F00FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F01FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F02FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F03FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F04FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F09FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F05FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F1FFF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F1EFF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F06FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 case "0000600F0BFF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                     break;
                 //Voltage Monitoring
                 case "000061610AFF":
@@ -1777,13 +1775,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1792,13 +1790,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1808,13 +1806,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1829,19 +1827,19 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                         case 3:
                             if (bisMC || bisHHU || bisPCOverGSM)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1850,13 +1848,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1865,13 +1863,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1880,13 +1878,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1895,13 +1893,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1916,13 +1914,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisHHU || bisPC || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1936,7 +1934,7 @@ namespace TELLERA.PMU
                 case "00002B01FFFF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal || bisHHUBoot)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                         break;
                 //Cluster Logical Devices
                 case "00800D0000FF":
@@ -1946,20 +1944,20 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
                         case 6:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                         case 5:
                             if (bisMC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1974,13 +1972,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisMC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -1993,7 +1991,7 @@ namespace TELLERA.PMU
                 case "00805D2D25FF":
                     if (pElement.Element == 1 || pElement.Element == 2)
                         if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                            return ENAttributeAccessMode.READWRITE;
+                            return ENAttributeAccessMode.ReadAndWrite;
                         break;
                 //Push Setup Alarm
                 case "0100010901FF":
@@ -2011,7 +2009,7 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -2026,15 +2024,15 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 3:
                         case 4:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else
                                 if (bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -2046,7 +2044,7 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READ;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -2057,7 +2055,7 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -2077,7 +2075,7 @@ namespace TELLERA.PMU
                         case 3:
                         case 10:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                         case 4:
@@ -2088,9 +2086,9 @@ namespace TELLERA.PMU
                         case 9:
                         case 11:
                             if (bisMC)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             else if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -2100,11 +2098,11 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -2138,11 +2136,11 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             break;
                     }
                     break;
@@ -2153,13 +2151,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (bisMC || bisPC || bisHHU || bisPCOverGSM || bisGSMBoot || bLocal)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (bisPC || bisPCOverGSM || bisGSMBoot)
-                                return ENAttributeAccessMode.WRITEONLY;
+                                return ENAttributeAccessMode.WriteOnly;
                             else if (bLocal || bisMC || bisHHU)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -2172,39 +2170,39 @@ namespace TELLERA.PMU
                     {
                         case 1:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 3:
                             if (pClientID == 0)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 32)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 48)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 64)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             if (pClientID == 96)
-                                return ENAttributeAccessMode.READWRITE;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;

@@ -1,6 +1,3 @@
-using CommsLib;
-using CommsChannel;
-
 namespace TELLERA.PMU
 {
     public partial class ECMDAS300PSSWG02 : ECMDAS300PBase
@@ -11,7 +8,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.SSWG02;
+            return ENMeterType.AS300PSSWG02;
         }
 
         /// <summary>

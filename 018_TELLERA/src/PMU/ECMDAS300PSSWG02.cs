@@ -1,8 +1,5 @@
-using TELLERA.PMU.Protocols;
-using TELLERA.PMU.V2_3_x;
 using System.Collections.Generic;
 using TELLERA.PMU;
-using ENDeviceInterface.RSDM;
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -10,7 +7,7 @@ namespace TELLERA.PMU
     /// returns. Each group is appended only when at least one object or subgroup survived the
     /// per-client access check, so the shape of the result depends on pLogicalDevice and pClientID.
     /// </summary>
-    public class ECMDAS300PSSWG02 : ECMDAS300PBase
+    public partial class ECMDAS300PSSWG02 : ECMDAS300PBase
     {
         /// <summary>
         /// Builds the group tree for the given logical device and client. Every object, attribute
@@ -177,11 +174,11 @@ namespace TELLERA.PMU
                 // Index -1 is looked up on its own. With None the attribute is left out, and the
                 // object stays in place with only its standard attributes.
                 AccessMode = GetCOSEMAttributeAccessMode("0100000100FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0100000100FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0100000100FFFF, -1, AccessMode));
                 // Index -2 is independent of -1. Either, both or neither may be added, and they
                 // are added in -1, -2 order.
                 AccessMode = GetCOSEMAttributeAccessMode("0100000100FF", -2, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0100000100FFFE, -2, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0100000100FFFE, -2, AccessMode));
                 #endregion
                 #region group 039 (0100000200FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0100000200FF, "0100000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
@@ -190,17 +187,17 @@ namespace TELLERA.PMU
                 // Only index -1 is added here, unlike the object above, which also has -2.
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0101000200FF, "0101000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0101000200FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0101000200FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0101000200FFFF, -1, AccessMode));
                 #endregion
                 #region group 041 (0102000200FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0102000200FF, "0102000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0102000200FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0102000200FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0102000200FFFF, -1, AccessMode));
                 #endregion
                 #region group 042 (0103000200FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0103000200FF, "0103000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0103000200FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0103000200FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0103000200FFFF, -1, AccessMode));
                 #endregion
                 #region group 043 (0100000208FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0100000208FF, "0100000208FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
@@ -250,11 +247,11 @@ namespace TELLERA.PMU
                 // -3. Keep that pairing if an index is added or removed.
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject00000D0000FF, "00000D0000FF", 20, 0, 10, 1, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("00000D0000FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00000D0000FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00000D0000FFFF, -1, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("00000D0000FF", -2, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00000D0000FFFE, -2, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00000D0000FFFE, -2, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("00000D0000FF", -3, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00000D0000FFFD, -3, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00000D0000FFFD, -3, AccessMode));
                 #endregion
                 #region group 053 (00010B0000FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject00010B0000FF, "00010B0000FF", 11, 0, 2, 0, pLogicalDevice, pClientID);
@@ -370,7 +367,7 @@ namespace TELLERA.PMU
                 // almost the same logical name, does not.
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0080370000FF, "0080370000FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0080370000FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080370000FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080370000FFFF, -1, AccessMode));
                 #endregion
                 #region group 086 (0080370001FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0080370001FF, "0080370001FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
@@ -656,7 +653,7 @@ namespace TELLERA.PMU
                 // and the object itself stays.
                 MethodAccessMode = GetCOSEMMethodAccessMode(new ESElement("000060030AFF", -1, 0), pLogicalDevice, pClientID);
                 // The method resource name ends in FF, in step with index -1.
-                if (MethodAccessMode != ENMethodAccessMode.None) COSEMObject.Methods.Add(EGCommsCommon.NewDLMSMethod(ERMDAS300PSSWG02.COSEMMethod000060030AFFFF, -1, MethodAccessMode));
+                if (MethodAccessMode != ENMethodAccessMode.Unavailable) COSEMObject.Methods.Add(EGCommsCommon.NewDLMSMethod(ERMDAS300PSSWG02.COSEMMethod000060030AFFFF, -1, MethodAccessMode));
                 #endregion
                 #region group 167 (00015E2214FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject00015E2214FF, "00015E2214FF", 70, 0, 4, 0, pLogicalDevice, pClientID);
@@ -1380,47 +1377,47 @@ namespace TELLERA.PMU
                 // starting at 000010010BFF, is created without it.
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject000010000BFF, "000010000BFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("000010000BFF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000BFFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000BFFFF, -1, AccessMode));
                 #endregion
                 #region group 201 (000010000CFF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject000010000CFF, "000010000CFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("000010000CFF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000CFFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000CFFFF, -1, AccessMode));
                 #endregion
                 #region group 202 (000010000DFF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject000010000DFF, "000010000DFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("000010000DFF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000DFFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000DFFFF, -1, AccessMode));
                 #endregion
                 #region group 203 (000010000EFF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject000010000EFF, "000010000EFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("000010000EFF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000EFFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000EFFFF, -1, AccessMode));
                 #endregion
                 #region group 204 (000010000FFF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject000010000FFF, "000010000FFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("000010000FFF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000FFFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute000010000FFFFF, -1, AccessMode));
                 #endregion
                 #region group 205 (0000100010FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0000100010FF, "0000100010FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0000100010FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000100010FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000100010FFFF, -1, AccessMode));
                 #endregion
                 #region group 206 (0000100011FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0000100011FF, "0000100011FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0000100011FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000100011FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000100011FFFF, -1, AccessMode));
                 #endregion
                 #region group 207 (0000100012FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0000100012FF, "0000100012FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0000100012FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000100012FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000100012FFFF, -1, AccessMode));
                 #endregion
                 #region group 208 (00001000C0FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject00001000C0FF, "00001000C0FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("00001000C0FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00001000C0FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00001000C0FFFF, -1, AccessMode));
                 #endregion
                 #region group 209 (000010010BFF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject000010010BFF, "000010010BFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
@@ -1792,7 +1789,7 @@ namespace TELLERA.PMU
                 // objects before it.
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject00005D2C32FF, "00005D2C32FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("00005D2C32FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00005D2C32FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00005D2C32FFFF, -1, AccessMode));
                 #endregion
                 if (@group.Items.Count > 0) result.Add(@group);
             }
@@ -1883,15 +1880,15 @@ namespace TELLERA.PMU
                 // down to FB, one per index.
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0000130000FF, "0000130000FF", 111, 0, 19, 3, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0000130000FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFF, -1, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0000130000FF", -2, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFE, -2, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFE, -2, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0000130000FF", -3, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFD, -3, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFD, -3, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0000130000FF", -4, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFC, -4, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFC, -4, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0000130000FF", -5, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFB, -5, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130000FFFB, -5, AccessMode));
                 #endregion
                 #region group 330 (0001130000FF)
                 // The similar object with a 01 second byte gets no extra attributes.
@@ -1900,7 +1897,7 @@ namespace TELLERA.PMU
                 #region group 331 (00001E0000FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject00001E0000FF, "00001E0000FF", 115, 0, 6, 2, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("00001E0000FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00001E0000FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00001E0000FFFF, -1, AccessMode));
                 #endregion
                 #region group 332 (0000130A00FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0000130A00FF, "0000130A00FF", 112, 0, 11, 3, pLogicalDevice, pClientID);
@@ -1914,18 +1911,18 @@ namespace TELLERA.PMU
                 #region group 335 (0001130A01FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0001130A01FF, "0001130A01FF", 112, 0, 11, 3, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0001130A01FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0001130A01FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0001130A01FFFF, -1, AccessMode));
                 #endregion
                 #region group 336 (0080130A01FF)
                 // A class-1 object can get extra negative-index attributes too. Here there are
                 // three.
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0080130A01FF, "0080130A01FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0080130A01FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080130A01FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080130A01FFFF, -1, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0080130A01FF", -2, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080130A01FFFE, -2, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080130A01FFFE, -2, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0080130A01FF", -3, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080130A01FFFD, -3, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080130A01FFFD, -3, AccessMode));
                 #endregion
                 #region group 337 (0000130200FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0000130200FF, "0000130200FF", 113, 0, 13, 5, pLogicalDevice, pClientID);
@@ -1936,11 +1933,11 @@ namespace TELLERA.PMU
                 #region group 339 (0000130201FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0000130201FF, "0000130201FF", 113, 0, 13, 5, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0000130201FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130201FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130201FFFF, -1, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0000130201FF", -2, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130201FFFE, -2, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130201FFFE, -2, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0000130201FF", -3, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130201FFFD, -3, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130201FFFD, -3, AccessMode));
                 #endregion
                 #region group 340 (0001130201FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0001130201FF, "0001130201FF", 113, 0, 13, 5, pLogicalDevice, pClientID);
@@ -1948,11 +1945,11 @@ namespace TELLERA.PMU
                 #region group 341 (0000130202FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0000130202FF, "0000130202FF", 113, 0, 13, 5, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0000130202FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130202FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130202FFFF, -1, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0000130202FF", -2, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130202FFFE, -2, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130202FFFE, -2, AccessMode));
                 AccessMode = GetCOSEMAttributeAccessMode("0000130202FF", -3, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130202FFFD, -3, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0000130202FFFD, -3, AccessMode));
                 #endregion
                 #region group 342 (0001130202FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0001130202FF, "0001130202FF", 113, 0, 13, 5, pLogicalDevice, pClientID);
@@ -1969,7 +1966,7 @@ namespace TELLERA.PMU
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0000130204FF, "0000130204FF", 113, 0, 13, 5, pLogicalDevice, pClientID);
                 // The extra method at index -1 is checked per client, like the others.
                 MethodAccessMode = GetCOSEMMethodAccessMode(new ESElement("0000130204FF", -1, 0), pLogicalDevice, pClientID);
-                if (MethodAccessMode != ENMethodAccessMode.None) COSEMObject.Methods.Add(EGCommsCommon.NewDLMSMethod(ERMDAS300PSSWG02.COSEMMethod0000130204FFFF, -1, MethodAccessMode));
+                if (MethodAccessMode != ENMethodAccessMode.Unavailable) COSEMObject.Methods.Add(EGCommsCommon.NewDLMSMethod(ERMDAS300PSSWG02.COSEMMethod0000130204FFFF, -1, MethodAccessMode));
                 #endregion
                 #region group 348 (0001130204FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0001130204FF, "0001130204FF", 113, 0, 13, 5, pLogicalDevice, pClientID);
@@ -1997,7 +1994,7 @@ namespace TELLERA.PMU
                 // the other method entries. It is used as it stands.
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject00000C006FFF, "00000C006FFF", 10, 0, 2, 1, pLogicalDevice, pClientID);
                 MethodAccessMode = GetCOSEMMethodAccessMode(new ESElement("00000C006FFF", -1, 0), pLogicalDevice, pClientID);
-                if (MethodAccessMode != ENMethodAccessMode.None) COSEMObject.Methods.Add(EGCommsCommon.NewDLMSMethod(ERMDAS300PSSWG02.COSEMMethod00000C006FFF, -1, MethodAccessMode));
+                if (MethodAccessMode != ENMethodAccessMode.Unavailable) COSEMObject.Methods.Add(EGCommsCommon.NewDLMSMethod(ERMDAS300PSSWG02.COSEMMethod00000C006FFF, -1, MethodAccessMode));
                 #endregion
                 #region group 356 (00000A006FFF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject00000A006FFF, "00000A006FFF", 9, 0, 2, 1, pLogicalDevice, pClientID);
@@ -2351,7 +2348,7 @@ namespace TELLERA.PMU
                 #region group 471 (0080040300FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0080040300FF, "0080040300FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("0080040300FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080040300FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute0080040300FFFF, -1, AccessMode));
                 #endregion
                 #region group 472 (0080040400FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0080040400FF, "0080040400FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
@@ -2459,7 +2456,7 @@ namespace TELLERA.PMU
                 #region group 506 (00800F0000FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject00800F0000FF, "00800F0000FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
                 AccessMode = GetCOSEMAttributeAccessMode("00800F0000FF", -1, pLogicalDevice, pClientID);
-                if (AccessMode != ENAttributeAccessMode.None) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00800F0000FFFF, -1, AccessMode));
+                if (AccessMode != ENAttributeAccessMode.Unavailable) COSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300PSSWG02.COSEMAttribute00800F0000FFFF, -1, AccessMode));
                 #endregion
                 #region group 507 (0080630000FF)
                 COSEMObject = CreateCOSEMObject(@group, ERMDAS300PSSWG02.COSEMObject0080630000FF, "0080630000FF", 8888, 0, 2, 1, pLogicalDevice, pClientID);

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using libCosemClientDotNet;
-using libCosemClientDotNet.Comms;
-using COSEM;
 
 namespace TELLERA.PMU
 {
@@ -437,7 +435,7 @@ namespace TELLERA.PMU
             {
                 return new List<ENCommsMethod>()
                 {
-                    ENCommsMethod.IECOptical
+                    ENCommsMethod.DLMS
                 };
             }
         }

@@ -1,13 +1,11 @@
-using CommsCommon;
-
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
 	/// <summary>
 	/// Access rules for one meter model, layered over ECDLMSLNDeviceDefinition. The only member is
 	/// the override below. Anything it does not match is answered by the base definition, so this
 	/// class only ever narrows or widens access for the instances and attributes it names.
 	/// </summary>
-	public abstract class ECMDAS300PBase : ECDLMSLNDeviceDefinition
+	public abstract partial class ECMDAS300PBase : ECDLMSLNDeviceDefinition
 	{
 		/// <summary>
 		/// Returns the access mode for one attribute of one object instance, as seen by one client
@@ -66,7 +64,7 @@ namespace TELLERA.RENVAVEX
 							// Every operand is a local flag with no side effects, so the result is
 							// the same as with ||.
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -79,7 +77,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 5:
@@ -87,9 +85,9 @@ namespace TELLERA.RENVAVEX
 							// Client 0x20 is tested alone first, but the tests are exclusive.
 							// Adding 0x20 to the second test instead would give it write access.
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -101,7 +99,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -111,7 +109,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -121,7 +119,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -134,7 +132,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read50f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -145,13 +143,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -171,13 +169,13 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -190,13 +188,13 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -209,14 +207,14 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 						case 4:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -230,11 +228,11 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read50f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 							if (is000040Read01f | is000040Read50f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -247,13 +245,13 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -271,7 +269,7 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -287,7 +285,7 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -299,15 +297,15 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 						case 8:
 						case 9:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 						case 3:
 						case 4:
@@ -315,9 +313,9 @@ namespace TELLERA.RENVAVEX
 						case 6:
 						case 7:
 							if (is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -328,15 +326,15 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 						case 8:
 						case 9:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 						case 3:
 						case 4:
@@ -344,9 +342,9 @@ namespace TELLERA.RENVAVEX
 						case 6:
 						case 7:
 							if (is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -357,16 +355,16 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 						case 3:
 						case 4:
 						case 5:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -381,16 +379,16 @@ namespace TELLERA.RENVAVEX
 						case 3:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 6:
 							// Client 0x60 sits in the read test. Moving it to the next test would
 							// let it write attributes 4 and 6.
 							if (is000040Read20f | is000040Read30f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -411,13 +409,13 @@ namespace TELLERA.RENVAVEX
 						case 8:
 						case 9:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 7:
 							if (is000040Read10f | is000040Read20f | is000040Read30f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amReadDenied;
+								return ENAttributeAccessMode.NoAccess;
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amWrite;
+								return ENAttributeAccessMode.WriteOnly;
 							break;
 					}
 					break;
@@ -435,13 +433,13 @@ namespace TELLERA.RENVAVEX
 						case 8:
 						case 9:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 7:
 							if (is000040Read10f | is000040Read20f | is000040Read30f | is000040Read60f)
-								return ENAttributeAccessMode.amReadDenied;
+								return ENAttributeAccessMode.NoAccess;
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amWrite;
+								return ENAttributeAccessMode.WriteOnly;
 							break;
 					}
 					break;
@@ -459,13 +457,13 @@ namespace TELLERA.RENVAVEX
 						case 8:
 						case 9:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 7:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amReadDenied;
+								return ENAttributeAccessMode.NoAccess;
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amWrite;
+								return ENAttributeAccessMode.WriteOnly;
 							break;
 					}
 					break;
@@ -483,13 +481,13 @@ namespace TELLERA.RENVAVEX
 						case 8:
 						case 9:
 							if (is000040Read01f | is000040Read30f | is000040Read40f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 7:
 							if (is000040Read30f)
-								return ENAttributeAccessMode.amReadDenied;
+								return ENAttributeAccessMode.NoAccess;
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amWrite;
+								return ENAttributeAccessMode.WriteOnly;
 							break;
 					}
 					break;
@@ -507,11 +505,11 @@ namespace TELLERA.RENVAVEX
 						case 8:
 						case 9:
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 7:
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amWrite;
+								return ENAttributeAccessMode.WriteOnly;
 							break;
 					}
 					break;
@@ -529,13 +527,13 @@ namespace TELLERA.RENVAVEX
 						case 8:
 						case 9:
 							if (is000040Read01f | is000040Read40f | is000040Read50f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 7:
 							if (is000040Read50f)
-								return ENAttributeAccessMode.amReadDenied;
+								return ENAttributeAccessMode.NoAccess;
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amWrite;
+								return ENAttributeAccessMode.WriteOnly;
 							break;
 					}
 					break;
@@ -554,11 +552,11 @@ namespace TELLERA.RENVAVEX
 						case 8:
 						case 9:
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 7:
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amWrite;
+								return ENAttributeAccessMode.WriteOnly;
 							break;
 					}
 					break;
@@ -569,7 +567,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -580,13 +578,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -602,7 +600,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -616,7 +614,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -630,7 +628,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -644,7 +642,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read30f | is000040Read40f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -658,7 +656,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -672,7 +670,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read40f | is000040Read50f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -686,7 +684,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -697,7 +695,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -708,13 +706,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -727,13 +725,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f | is000040Read50f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -745,13 +743,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -762,7 +760,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -773,13 +771,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -790,13 +788,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -808,7 +806,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -820,7 +818,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -831,7 +829,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -844,13 +842,13 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -861,7 +859,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -872,7 +870,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -884,13 +882,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -901,7 +899,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -911,7 +909,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -921,7 +919,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -931,7 +929,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -941,7 +939,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -951,7 +949,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -967,21 +965,21 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 3:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 						case 6:
 						case 7:
 						case 8:
 							if (is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -995,21 +993,21 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 3:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 						case 6:
 						case 7:
 						case 8:
 							if (is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1027,7 +1025,7 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1043,7 +1041,7 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1055,13 +1053,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1080,7 +1078,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1099,13 +1097,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1117,7 +1115,7 @@ namespace TELLERA.RENVAVEX
 						case 3:
 						case 4:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1127,7 +1125,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1138,7 +1136,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1149,13 +1147,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1177,21 +1175,21 @@ namespace TELLERA.RENVAVEX
 						case 3:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f | is000040Read50f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 						case 4:
 							// The denial comes first, but the tests are exclusive. Client 0x00
 							// still reaches amRead.
 							if (is000040Read20f | is000040Read30f | is000040Read40f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amReadDenied;
+								return ENAttributeAccessMode.NoAccess;
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1203,7 +1201,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1215,7 +1213,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1227,7 +1225,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1238,7 +1236,7 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1249,11 +1247,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1263,13 +1261,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1282,13 +1280,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1297,13 +1295,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1312,13 +1310,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1327,13 +1325,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1344,11 +1342,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1358,13 +1356,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1381,13 +1379,13 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 3:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1402,13 +1400,13 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 3:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1417,13 +1415,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1432,13 +1430,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1448,7 +1446,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1458,13 +1456,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1473,13 +1471,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1488,13 +1486,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1507,11 +1505,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadDenied;
+								return ENAttributeAccessMode.NoAccess;
 							break;
 					}
 					break;
@@ -1521,13 +1519,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1537,13 +1535,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1553,13 +1551,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1569,13 +1567,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1593,7 +1591,7 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1609,7 +1607,7 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1625,7 +1623,7 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1635,13 +1633,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1650,13 +1648,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1671,7 +1669,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1680,13 +1678,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1695,13 +1693,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1710,13 +1708,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read10f | is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1729,7 +1727,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1742,7 +1740,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1755,7 +1753,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1764,13 +1762,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1783,7 +1781,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1796,7 +1794,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1809,7 +1807,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1823,14 +1821,14 @@ namespace TELLERA.RENVAVEX
 						case 3:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 6:
 							if (is000040Read20f | is000040Read30f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1843,7 +1841,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1857,16 +1855,16 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						// Negative numbers are separate case labels, so they never match the
 						// positive attribute cases above.
 						case -2:
 						case -1:
 							if (is000040Read50f)
-								return ENAttributeAccessMode.amReadDenied;
+								return ENAttributeAccessMode.NoAccess;
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1877,7 +1875,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read10f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read50f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1889,13 +1887,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1905,13 +1903,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1921,7 +1919,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1932,7 +1930,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1942,7 +1940,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1952,7 +1950,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -1964,13 +1962,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f | is000040Read30f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -1981,13 +1979,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2010,13 +2008,13 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 9:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 8:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2035,7 +2033,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 						case 5:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2056,7 +2054,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2191,7 +2189,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2205,7 +2203,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2220,15 +2218,15 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 5:
 						case 6:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2240,15 +2238,15 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 5:
 						case 6:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2260,15 +2258,15 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 5:
 						case 6:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2280,15 +2278,15 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 5:
 						case 6:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2300,15 +2298,15 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 5:
 						case 6:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2320,15 +2318,15 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 5:
 						case 6:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2340,13 +2338,13 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2357,7 +2355,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2368,7 +2366,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2379,7 +2377,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2390,7 +2388,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2404,7 +2402,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2416,7 +2414,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2429,15 +2427,15 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 4:
 						case 5:
 						case 6:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2454,13 +2452,13 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 3:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2476,14 +2474,14 @@ namespace TELLERA.RENVAVEX
 						case 7:
 						case 8:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 3:
 						case 4:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2642,7 +2640,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2801,7 +2799,7 @@ namespace TELLERA.RENVAVEX
 						case 2:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2813,13 +2811,13 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 3:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read20f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							if (is000040Read01f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2829,7 +2827,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f | is000040Read20f | is000040Read30f | is000040Read40f | is000040Read60f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2842,11 +2840,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amWrite;
+								return ENAttributeAccessMode.WriteOnly;
 							break;
 					}
 					break;
@@ -2856,11 +2854,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2869,11 +2867,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -2883,11 +2881,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amWrite;
+								return ENAttributeAccessMode.WriteOnly;
 							break;
 					}
 					break;
@@ -2899,7 +2897,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2909,7 +2907,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2919,7 +2917,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2929,7 +2927,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2939,7 +2937,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2949,7 +2947,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2959,7 +2957,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2969,7 +2967,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2979,7 +2977,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -2989,7 +2987,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -3000,11 +2998,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3013,11 +3011,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3026,11 +3024,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3039,11 +3037,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3052,11 +3050,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3065,11 +3063,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3080,7 +3078,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -3090,7 +3088,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -3101,11 +3099,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3114,11 +3112,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3127,11 +3125,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3140,11 +3138,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3153,11 +3151,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3166,11 +3164,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3179,11 +3177,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3192,11 +3190,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3205,11 +3203,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3218,11 +3216,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3231,11 +3229,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3244,11 +3242,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3257,11 +3255,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3270,11 +3268,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3283,11 +3281,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3296,11 +3294,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3309,11 +3307,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3322,11 +3320,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3337,7 +3335,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -3347,7 +3345,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -3357,11 +3355,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3370,11 +3368,11 @@ namespace TELLERA.RENVAVEX
 					{
 						case 1:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -3385,7 +3383,7 @@ namespace TELLERA.RENVAVEX
 						case 1:
 						case 2:
 							if (is000040Read01f)
-								return ENAttributeAccessMode.amRead;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;

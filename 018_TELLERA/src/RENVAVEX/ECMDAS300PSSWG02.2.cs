@@ -1,6 +1,6 @@
 using libCosemClientDotNet;
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     public partial class ECMDAS300PSSWG02 : ECMDAS300PBase
     {

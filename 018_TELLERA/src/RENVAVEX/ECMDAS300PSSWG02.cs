@@ -1,9 +1,7 @@
 using System;
 
-using COSEM; 
-using CommsCommon;
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     public partial class ECMDAS300PSSWG02 : ECMDAS300PBase
     {
@@ -70,11 +68,11 @@ namespace TELLERA.RENVAVEX
                 // into NOT_ALLOWED.
                 if (Array.IndexOf(mNormalClients, pClientID) >= 0)
                 {
-                    return ENMethodAccessMode.NORMAL;
+                    return ENMethodAccessMode.Access;
                 }
                 if (Array.IndexOf(mNotAllowedClients, pClientID) >= 0)
                 {
-                    return ENMethodAccessMode.NOT_ALLOWED;
+                    return ENMethodAccessMode.NoAccess;
                 }
                 // Null means this rule has no opinion on the client, not a denial. The caller then
                 // asks the base definition, so a client left out of both lists gets the meter

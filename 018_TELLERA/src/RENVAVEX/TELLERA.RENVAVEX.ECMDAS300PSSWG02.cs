@@ -1,17 +1,16 @@
 #region
 
-using CommsCommon;
 
 #endregion
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     /// <summary>
     /// Model overrides for one meter variant. Only GetDLMSAttributeModel is overridden, and it
     /// handles just the IDs and elements listed in it. Every other ID or element is resolved by
     /// ECMDAS300PBase.
     /// </summary>
-    public class ECMDAS300PSSWG02 : ECMDAS300PBase
+    public partial class ECMDAS300PSSWG02 : ECMDAS300PBase
     {
         #region Public Methods
 

@@ -1,8 +1,5 @@
 using System;
-using TELLERA.Logger;
-using TELLERA.Contracts;
 using System.Xml.Serialization;
-using TELLERA.PMU.Iskra;
 
 namespace TELLERA.PMU
 {
@@ -53,7 +50,7 @@ namespace TELLERA.PMU
                     {
                         if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                         {
-                            return ENAttributeAccessMode.Read;
+                            return ENAttributeAccessMode.ReadOnly;
                         }
                     }
                     break;
@@ -74,7 +71,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         // value attribute 2
@@ -84,7 +81,7 @@ namespace TELLERA.PMU
                             // each branch must keep its own return.
                             if (bEnergyReadOnlyAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (bPublicReader || bNoAccess)
                             {
@@ -107,7 +104,7 @@ namespace TELLERA.PMU
                         case 5:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 6:
@@ -117,7 +114,7 @@ namespace TELLERA.PMU
                         case 10:
                             if (bEnergyReadOnlyAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (bPublicReader || bNoAccess)
                             {
@@ -141,7 +138,7 @@ namespace TELLERA.PMU
                             // pair that name client 3.
                             if (bMePReader || bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -158,7 +155,7 @@ namespace TELLERA.PMU
                         case 4:
                             if (bMePReader || bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -173,7 +170,7 @@ namespace TELLERA.PMU
                         case 1:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
@@ -181,7 +178,7 @@ namespace TELLERA.PMU
                         case 9:
                             if (bEnergyReadOnlyAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (bPublicReader || bNoAccess)
                             {
@@ -195,7 +192,7 @@ namespace TELLERA.PMU
                         case 7:
                             if (bEnergyReadOnlyAccess || bPublicReader)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (bNoAccess)
                             {
@@ -213,13 +210,13 @@ namespace TELLERA.PMU
                         case 1:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (bEnergyReadOnlyAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (bPublicReader || bNoAccess)
                             {
@@ -239,13 +236,13 @@ namespace TELLERA.PMU
                         case 3:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 2:
                             if (bEnergyReadOnlyAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             if (bPublicReader || bNoAccess)
                             {
@@ -264,7 +261,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (bMePReader || bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -286,7 +283,7 @@ namespace TELLERA.PMU
                         case 8:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -308,7 +305,7 @@ namespace TELLERA.PMU
                         case 8:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -325,7 +322,7 @@ namespace TELLERA.PMU
                         case 3:
                             if (bEnergyReadOnlyAccess || bPublicReader)
                             {
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (bNoAccess)
                             {
@@ -335,7 +332,7 @@ namespace TELLERA.PMU
                         case 2:
                             if (bEnergyReadOnlyAccess || bPublicReader)
                             {
-                                return ENAttributeAccessMode.ReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             }
                             if (bNoAccess)
                             {
@@ -386,7 +383,7 @@ namespace TELLERA.PMU
                         case 5:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -487,7 +484,7 @@ namespace TELLERA.PMU
                         case 3:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -587,7 +584,7 @@ namespace TELLERA.PMU
                         case 3:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -602,7 +599,7 @@ namespace TELLERA.PMU
                         case 3:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -617,7 +614,7 @@ namespace TELLERA.PMU
                         case 3:
                             if (bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -634,7 +631,7 @@ namespace TELLERA.PMU
                             // read-only access to attributes 1 and 2.
                             if (bPrivateManager || bEnergyReadOnlyAccess || bPublicReader || bNoAccess)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -824,7 +821,7 @@ namespace TELLERA.PMU
         {
             // Meter type value 123. This is what links stored meters to this class, so it must not
             // be shared with another model.
-            return ENMeterType.ELECTRICITY_METER_DLMS_AS300Russia_NewContracts;   // 123
+            return ENMeterType.AS300Russia01;   // 123
         }
 
         /// <summary>

@@ -1,12 +1,4 @@
 using System.Collections.Generic;
-using CommsCommon.Common.DataTypes;
-using TELLERA.Solutions.Core.Framework.Tools.Time;
-using CommsCommon;
-using TELLERA.COSEM.Library.ApplicationLayer;
-using TELLERA.COSEM.Library.Classes.Profile;
-using TELLERA.COSEM.Library.DataObjectLayer.DataTypes;
-using TELLERA.PMU.DLMSDriver;
-using TELLERA.Solutions.Core.Framework.Tools.CSV;
 using UserChannelsLib = System.UInt32;
 using System;
 
@@ -49,7 +41,7 @@ namespace TELLERA.PMU
                     {
                         // HLS_ADMIN and LLS are not named here, so for them attribute 1 of this
                         // object comes from the base class.
-                        case 1:  if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:  if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "000000010BFF": // IEEE 802.15.4 PAN ID          
@@ -59,7 +51,7 @@ namespace TELLERA.PMU
                         // Attributes 1 and 2 share one rule through the empty case above. Adding a
                         // statement between the two labels would be a compile error in C#, because
                         // a non-empty case may not fall through.
-                        case 2:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 2:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -68,17 +60,17 @@ namespace TELLERA.PMU
                     { 
                         // Attribute 1 is read-only for the three HLS-side clients. Attributes 2–3
                         // and 5–9 below are writable by HLS_USER and PUBLIC_CLIENT.
-                        case 1:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:  
                         case 3:  
                         case 5:                    /* Class Identifier              */ 
                         case 6:                    /* Version of the meter          */ 
                         case 7:                    /* Number of firmware interns    */ 
                         case 8:                    /* Creation date                 */ 
-                        case 9:  if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 9:  if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                         // Attribute 4 is listed after 9 but is a separate label. Here only
                         // PUBLIC_CLIENT may write, and HLS_USER only reads, unlike its neighbours.
-                        case 4:  if (HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead; if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 4:  if (HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly; if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -86,7 +78,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:                    /* DL Reference          */ 
-                        case 2:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 2:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -94,7 +86,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                        case 1:                     /* Access Point Name (APN)                 */
-                         case 2:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                         case 2:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -104,7 +96,7 @@ namespace TELLERA.PMU
                         case 1:                     /* SIM PIN to unblock the SIM card                       */
                         // Only HLS_ADMIN and PUBLIC_CLIENT get a rule for this object. HLS_READER
                         // and HLS_USER fall through to the base class.
-                        case 2:  if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 2:  if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -113,11 +105,11 @@ namespace TELLERA.PMU
                 case "00000B0004FF": // Ethernet HDLC Setup                    
                     switch (pElement.Element)
                     { 
-                        case 1:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:  if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:                    /* Inactivity_time_out */ 
                             // Same pattern as most writable entries: HLS_READER is read-only,
                             // while HLS_USER and PUBLIC_CLIENT may read and write.
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -132,13 +124,13 @@ namespace TELLERA.PMU
                                // Attributes 1 to 5 fall into one read-only rule, and 6 to 10 into
                                // a read-write rule. Moving a label between the groups changes its
                                // rights without any other edit.
-                               if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                               if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 6:
                         case 7: 
                         case 8:
                         case 9:
                         case 10:          /* MessageType MailID (Subject of the mail)  */     
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -147,11 +139,11 @@ namespace TELLERA.PMU
                     {
                         case 1:            /* GSM PIN the Pin must be added in the meter */ 
                         case 3:            /* (Roaming Mode) RoamingMode    */             
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                         case 2:            /* GSMOperatorList     */
                         case 4:            /* BoolIncomingSMSPermission   - GSM2: BoolIncomingSMS */                        
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -163,8 +155,8 @@ namespace TELLERA.PMU
                         // Attributes 1 to 3 are read-only for HLS_ADMIN and PUBLIC_CLIENT.
                         // Attribute 4 is read-write for both. No other client has a rule for this
                         // object.
-                        case 3:  if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 4:  if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 3:  if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 4:  if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -179,7 +171,7 @@ namespace TELLERA.PMU
                         case 4:                    /* GSM data type */ 
                             // Unlike most entries, HLS_ADMIN is included here and gets read
                             // access.
-                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -191,7 +183,7 @@ namespace TELLERA.PMU
                         case 2: /* ISDN     */ 
                         case 3: /* ISDN Sub */ 
                         case 4:             /* GSM data type */
-                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -210,7 +202,7 @@ namespace TELLERA.PMU
                         case 8:
                             // Attributes 1 to 8 all share one read-only rule. Any attribute above
                             // 8 goes to the base class.
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -226,7 +218,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -235,7 +227,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)   
                     { 
                         /* PhoneNumber- PSTN number */ 
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break; 
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break; 
                         /* Dial tone */ 
                         /* Pulse dialling */ 
                         /* Remove call adder */ 
@@ -243,7 +235,7 @@ namespace TELLERA.PMU
                         case 8: 
                         // Attributes 2, 8 and 9 share the read-write rule even though they are not
                         // next to each other. Attributes 3 to 7 have their own rule below.
-                        case 9: if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break; 
+                        case 9: if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break; 
                         /* Module type */ 
                         /* Speaker volume */ 
                         /* Speaker mode */ 
@@ -257,8 +249,8 @@ namespace TELLERA.PMU
                                 // For attributes 3 to 7 only PUBLIC_CLIENT may write, and HLS_USER
                                 // stays read-only. This is narrower than for attributes 2, 8 and
                                 // 9.
-                                if (HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead; 
-                                if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; 
+                                if (HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly; 
+                                if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; 
                                 break; 
                     }
                     break;
@@ -266,29 +258,29 @@ namespace TELLERA.PMU
                 case "00001C0000FF": // Arbitrator Setup
                     switch (pElement.Element)
                     {
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:
                         // Both arms of this object give the same read-only result. The split into
                         // two case groups does not change behaviour.
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
                 case "00001C0100FF": // Arbitrator Setup
                     switch (pElement.Element)
                     {
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:
                         case 3:
                         case 4:
-                        case 5: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 5: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
                 case "00001C0200FF": // Arbitrator Setup
                     switch (pElement.Element)
                     {
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:
                         case 3:
                         case 4:
@@ -298,14 +290,14 @@ namespace TELLERA.PMU
                         case 8:
                             // In this object only attribute 1 is read-only. Attributes 2 to 8 are
                             // writable by HLS_USER and PUBLIC_CLIENT.
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
                 case "00001C0300FF": // Arbitrator Setup
                     switch (pElement.Element)
                     {
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:
                         case 3:
                         case 4:
@@ -320,56 +312,56 @@ namespace TELLERA.PMU
                         case 13:
                             // Attributes 2 to 13 share the read-write rule, and attribute 1 stays
                             // read-only.
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
                 case "00001C0400FF": // Arbitrator Setup
                     switch (pElement.Element)
                     {
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
                 case "00001C0500FF": // Arbitrator Setup
                     switch (pElement.Element)
                     {
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
                         case 6:
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
                 case "00001C0600FF": // Arbitrator Setup
                     switch (pElement.Element)
                     {
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:
                         case 3:
                         case 4:
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
                 case "00001C0700FF": // Arbitrator Setup
                     switch (pElement.Element)
                     {
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 2:
                         case 3:
                         case 4:
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -388,15 +380,15 @@ namespace TELLERA.PMU
                         // LLS and HLS_ADMIN appear in this object. Every client on device 1 gets
                         // read access to these attributes, so none of them reaches the base class
                         // here.
-                        case 9: if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break; 
+                        case 9: if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break; 
                         case 7:             /* Baud rate setting*/ 
                                // The order of these tests matters only across the three return
                                // values. LLS and HLS_READER get write-only access to attribute 7,
                                // HLS_ADMIN and HLS_USER read-write with selective access, and
                                // PUBLIC_CLIENT plain read-write.
-                               if (LLS || HLS_READER) return ENAttributeAccessMode.cmWrite; 
-                               if (HLS_ADMIN || HLS_USER) return ENAttributeAccessMode.cmReadWriteSelectiveAccess; 
-                               if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite;         
+                               if (LLS || HLS_READER) return ENAttributeAccessMode.WriteOnly; 
+                               if (HLS_ADMIN || HLS_USER) return ENAttributeAccessMode.ReadAndWrite; 
+                               if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite;         
                                break; 
                     }
                     break;
@@ -413,10 +405,10 @@ namespace TELLERA.PMU
                         case 8:
                         // For this object HLS_ADMIN and HLS_READER have no rule, so they use the
                         // base class for every attribute.
-                        case 9: if (LLS || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 9: if (LLS || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         // Attribute 7 is write-only here for LLS, HLS_USER and PUBLIC_CLIENT. The
                         // base class is never consulted for them on this attribute.
-                        case 7: if (LLS || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmWrite; break;
+                        case 7: if (LLS || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.WriteOnly; break;
                     }
                     break;
 
@@ -432,13 +424,13 @@ namespace TELLERA.PMU
                         case 5:
                         case 6:
                         case 8:
-                        case 9: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 9: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 7: 
                             // HLS_READER may write attribute 7 but not read it, which is the
                             // opposite of its usual read-only rights.
-                            if (HLS_READER) return ENAttributeAccessMode.cmWrite; 
-                            if (HLS_USER) return ENAttributeAccessMode.cmReadWriteSelectiveAccess; 
-                            if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; 
+                            if (HLS_READER) return ENAttributeAccessMode.WriteOnly; 
+                            if (HLS_USER) return ENAttributeAccessMode.ReadAndWrite; 
+                            if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; 
                             break; 
                     }
                     break;
@@ -455,12 +447,12 @@ namespace TELLERA.PMU
                         case 5:
                         case 6: 
                         case 8:
-                        case 9: if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 9: if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 7: 
                             // Only HLS_USER and PUBLIC_CLIENT are covered for this object.
                             // Selective access is granted to HLS_USER alone.
-                            if (HLS_USER) return ENAttributeAccessMode.cmReadWriteSelectiveAccess; 
-                            if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; 
+                            if (HLS_USER) return ENAttributeAccessMode.ReadAndWrite; 
+                            if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; 
                             break;
 
                     }
@@ -478,13 +470,13 @@ namespace TELLERA.PMU
                         case 5:
                         case 6:
                         case 8:
-                        case 9: if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 9: if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         case 7: 
                             // HLS_ADMIN gets selective read-write on attribute 7, and
                             // PUBLIC_CLIENT plain read-write. All other clients use the base
                             // class.
-                            if (HLS_ADMIN) return ENAttributeAccessMode.cmReadWriteSelectiveAccess; 
-                            if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; 
+                            if (HLS_ADMIN) return ENAttributeAccessMode.ReadAndWrite; 
+                            if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; 
                             break;
 
                     }
@@ -496,7 +488,7 @@ namespace TELLERA.PMU
                         /* Master used for MOD1*/ 
                         case 1: 
                         /* Management mode*/ 
-                        case 2: if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 2: if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -505,9 +497,9 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     { 
                         /* Last displayed register*/ 
-                        case 1: if(LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead;break;
+                        case 1: if(LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly;break;
                         /* Last register memory cell*/ 
-                        case 2: if(LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead; if(PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 2: if(LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly; if(PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -525,7 +517,7 @@ namespace TELLERA.PMU
                         case 4: 
                         case 5: /* Assigment */ 
                             // Attributes 1 to 5 are read-only for every client on device 1.
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -543,7 +535,7 @@ namespace TELLERA.PMU
                         /* Stop time*/ 
                         case 3: 
                         /* Step(increment)*/ 
-                        case 4: if (LLS || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 4: if (LLS || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -560,7 +552,7 @@ namespace TELLERA.PMU
                         /* Step(increment)*/ 
                         case 4: 
                         case 5: /* Assigment */ 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -577,7 +569,7 @@ namespace TELLERA.PMU
                         /* Step(increment)*/ 
                         case 4: 
                         case 5: /* Assigment */ 
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -595,7 +587,7 @@ namespace TELLERA.PMU
                         case 4: 
                         case 5: /* Assigment */ 
                             // Only HLS_ADMIN and PUBLIC_CLIENT are covered for this object.
-                            if(HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if(HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -617,12 +609,12 @@ namespace TELLERA.PMU
                         // Attributes 1 to 4, 6 and 7 share this read-only rule. The rule sits
                         // after the label for 7, so the comment lines above do not split the
                         // group.
-                        if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         // Attribute 5 is the one writable attribute of this object, and only for
                         // HLS_ADMIN and PUBLIC_CLIENT.
                         case 5:
                             /* Credit status */
-                            if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_ADMIN || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -631,9 +623,9 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     { 
                         /* Emergency profile activation */ 
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Default state */ 
-                        case 2: if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 2: if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -645,9 +637,9 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Emergency profile*/ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Default state */ 
-                        case 2: if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 2: if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -659,9 +651,9 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Emergency profile*/ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Default state */ 
-                        case 2: if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 2: if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -672,7 +664,7 @@ namespace TELLERA.PMU
                         /* Emergency profile acivation*/ 
                         case 1: 
                         /* Default state*/ 
-                        case 2: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 2: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -682,12 +674,12 @@ namespace TELLERA.PMU
                     { 
                         /* Name of rule*/ 
                         case 1:
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Action*/ 
                         case 2:
                             // Attribute 2 is writable by PUBLIC_CLIENT only. LLS, HLS_ADMIN,
                             // HLS_READER and HLS_USER read it.
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead; if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly; if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -697,10 +689,10 @@ namespace TELLERA.PMU
                     { 
                         /* Name of rule*/ 
                         case 1:
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Action*/ 
                         case 2:
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead; if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly; if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -710,10 +702,10 @@ namespace TELLERA.PMU
                     { 
                         /* Name of rule*/ 
                         case 1:
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Action*/ 
                         case 2:
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead; if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly; if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -722,12 +714,12 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     { 
                         /* Name of rule*/ 
-                        case 1: if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Action*/ 
                         case 2:
                         // In this object every client on device 1 gets read-write on attribute 2,
                         // including LLS and HLS_READER.
-                        if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.cmReadWrite; if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadAndWrite; if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -737,10 +729,10 @@ namespace TELLERA.PMU
                     { 
                         /* Name of rule*/ 
                         case 1:
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Action*/ 
                         case 2:
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead; if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly; if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -750,13 +742,13 @@ namespace TELLERA.PMU
                     { 
                         /* Name of rule*/ 
                         case 1: 
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Action*/ 
                         case 2:
                             // Here HLS_USER joins PUBLIC_CLIENT in write access to attribute 2.
                             // That differs from the neighbouring objects, where only PUBLIC_CLIENT
                             // writes.
-                            if (LLS || HLS_ADMIN || HLS_READER) return ENAttributeAccessMode.cmRead;if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (LLS || HLS_ADMIN || HLS_READER) return ENAttributeAccessMode.ReadOnly;if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -768,15 +760,15 @@ namespace TELLERA.PMU
                         case 1:
                         /* Action*/ 
                         case 2:
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Status*/ 
                         case -2:
                         /* Total number of completes*/ 
                         case -1:
                             // LLS gets write-only access to attributes -2 and -1. It returns
                             // before the read rule, so LLS never gets read access to them here.
-                            if (LLS) return ENAttributeAccessMode.cmWrite;
-                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS) return ENAttributeAccessMode.WriteOnly;
+                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -785,10 +777,10 @@ namespace TELLERA.PMU
                     { 
                         /* Name of rule*/ 
                         case 1:
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Action*/ 
                         case 2:
-                            if (LLS || HLS_ADMIN || HLS_READER) return ENAttributeAccessMode.cmRead; if (PUBLIC_CLIENT || HLS_USER) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (LLS || HLS_ADMIN || HLS_READER) return ENAttributeAccessMode.ReadOnly; if (PUBLIC_CLIENT || HLS_USER) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -797,10 +789,10 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     { 
                         /* Name of rule*/ 
-                        case 1: if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Action*/ 
                         case 2:
-                            if (LLS || HLS_ADMIN || HLS_READER) return ENAttributeAccessMode.cmRead;if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (LLS || HLS_ADMIN || HLS_READER) return ENAttributeAccessMode.ReadOnly;if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -812,7 +804,7 @@ namespace TELLERA.PMU
                         case 1:
                         /* Action*/ 
                         case 2:
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -826,9 +818,9 @@ namespace TELLERA.PMU
                         case 2: 
                         /* Activation Watchdog */ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Connection control */ 
-                        case 4:  if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break; 
+                        case 4:  if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break; 
                     }
                     break;
 
@@ -841,7 +833,7 @@ namespace TELLERA.PMU
                         case 2: 
                         /* State */ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -852,9 +844,9 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Switch mode */ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Switch Name */ 
-                        case 2: if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 2: if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -867,7 +859,7 @@ namespace TELLERA.PMU
                         case 2: 
                             // LLS is included here but HLS_ADMIN is not, so HLS_ADMIN falls
                             // through to the base class.
-                            if (LLS || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -878,7 +870,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                            if (LLS || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -889,7 +881,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -900,7 +892,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -911,7 +903,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -922,7 +914,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -933,7 +925,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -944,7 +936,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -955,7 +947,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -966,7 +958,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -977,7 +969,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -988,7 +980,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Action*/ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1001,7 +993,7 @@ namespace TELLERA.PMU
                         case 2: 
                             // HLS_ADMIN reads this object. LLS has no rule and uses the base
                             // class.
-                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1009,18 +1001,18 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     { 
                         /* Monitored value*/ 
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead;break; 
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly;break; 
                         /* Actions*/ 
-                        case 2: if (HLS_READER) return ENAttributeAccessMode.cmRead;if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 2: if (HLS_READER) return ENAttributeAccessMode.ReadOnly;if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0000616200FF": // Limiter instance
                     switch (pElement.Element)
                     { 
                         /* Monitored value*/ 
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead;break; 
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly;break; 
                         /* Actions*/ 
-                        case 2: if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 2: if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1028,9 +1020,9 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     { 
                         /* Monitored value*/ 
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead;break; 
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly;break; 
                         /* Actions*/ 
-                        case 2: if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 2: if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1056,7 +1048,7 @@ namespace TELLERA.PMU
                             // Attributes 1 to 8 are read-only for HLS_READER, HLS_USER and
                             // PUBLIC_CLIENT. The same table is repeated for the objects below, so
                             // a change must be made in each copy.
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1079,7 +1071,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1102,7 +1094,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1125,7 +1117,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1148,7 +1140,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1171,7 +1163,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1194,7 +1186,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1217,7 +1209,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1240,7 +1232,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1263,7 +1255,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1286,7 +1278,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 // This object uses the same eight-attribute read-only table as the objects above
@@ -1310,7 +1302,7 @@ namespace TELLERA.PMU
                         case 7: 
                         /* Attribute element of the register array for betwen 26-30 periods*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1322,11 +1314,11 @@ namespace TELLERA.PMU
                             // In each of these objects attribute 1 is read-only and attribute 2 is
                             // writable by HLS_USER and PUBLIC_CLIENT. The block is repeated per
                             // object code.
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1335,11 +1327,11 @@ namespace TELLERA.PMU
                     { 
                         /* Tariff algorithm  */ 
                         case 1:            
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1348,11 +1340,11 @@ namespace TELLERA.PMU
                     { 
                         /* Tariff algorithm  */ 
                         case 1:            
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                     
@@ -1361,11 +1353,11 @@ namespace TELLERA.PMU
                     { 
                         /* Tariff algorithm  */ 
                         case 1:            
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1374,11 +1366,11 @@ namespace TELLERA.PMU
                     { 
                         /* Tariff algorithm  */ 
                         case 1:            
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1387,11 +1379,11 @@ namespace TELLERA.PMU
                     { 
                         /* Tariff algorithm  */ 
                         case 1:            
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                     
@@ -1400,11 +1392,11 @@ namespace TELLERA.PMU
                     { 
                         /* Tariff algorithm  */ 
                         case 1:            
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1413,11 +1405,11 @@ namespace TELLERA.PMU
                     { 
                         /* Tariff algorithm  */ 
                         case 1:            
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1426,11 +1418,11 @@ namespace TELLERA.PMU
                     { 
                         /* Tariff algorithm  */ 
                         case 1:            
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1439,11 +1431,11 @@ namespace TELLERA.PMU
                     { 
                         /* Tariff algorithm  */ 
                         case 1:            
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1463,7 +1455,7 @@ namespace TELLERA.PMU
                         case 2:
                         /* Shrank time Sec*/ 
                         case 3:
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1479,9 +1471,9 @@ namespace TELLERA.PMU
                     { 
                         /* Capture objects */ 
                         case 1:
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period */ 
-                        case 2: if (HLS_READER) return ENAttributeAccessMode.cmRead; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 2: if (HLS_READER) return ENAttributeAccessMode.ReadOnly; if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1501,7 +1493,7 @@ namespace TELLERA.PMU
 
                         /* Shrank time */ 
                         case 4: 
-                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1512,7 +1504,7 @@ namespace TELLERA.PMU
                         /* Capture period*/ 
                         case 2: 
                             // LLS reads this object, while the next object does not list LLS.
-                            if (LLS || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break; 
 
@@ -1525,7 +1517,7 @@ namespace TELLERA.PMU
                         case 2: 
                         /* Capture Entries */
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1534,11 +1526,11 @@ namespace TELLERA.PMU
                     { 
                         /* Calendar name*/ 
                         case 1: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Season profile*/ 
                         case 2: 
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1547,26 +1539,26 @@ namespace TELLERA.PMU
                     { 
                         /* Calendar name*/ 
                         case 1: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Season profile*/ 
                         case 2: 
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
                 case "0080000000FF": // packet_number
                     switch (pElement.Element)
-                    { case 1: if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break; }
+                    { case 1: if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break; }
                     break;   
                 case "0080010000FF": // receive_packet_counter
                     switch (pElement.Element)
                     { 
                         /* NumberReceivePackets */ 
                         case 1:
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break; 
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break; 
                         case 2: 
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break; 
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break; 
                     }
                     break;
 
@@ -1577,11 +1569,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Summer Time Modification*/ 
                         case 3:
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Context Information*/ 
                         case 2:
-                             if (HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead;
-                             if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly;
+                             if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1590,15 +1582,15 @@ namespace TELLERA.PMU
                     { 
                         /* HMACTypes*/ 
                         case 1: 
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* KeyIDs*/ 
                         case 2: 
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                         /* HMAC Operations*/ 
                         case 3:
                             // HLS_USER only reads attribute 3, while PUBLIC_CLIENT may write it.
-                            if (HLS_USER) return ENAttributeAccessMode.cmRead; 
-                            if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_USER) return ENAttributeAccessMode.ReadOnly; 
+                            if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1611,7 +1603,7 @@ namespace TELLERA.PMU
                         // read-only rule.
                         case 2: 
                         /* gmac_frame_counter_invocation_field */ 
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -1624,11 +1616,11 @@ namespace TELLERA.PMU
                         case 2: 
                         /* Filtering algorithm */ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Control word */ 
                         case 4:
-                             if (HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead;
-                             if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly;
+                             if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1637,11 +1629,11 @@ namespace TELLERA.PMU
                     { 
                         /* Permitted IP Addresses */ 
                         case 1: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Forwarding IP Addresses */ 
                         case 2: 
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -1655,11 +1647,11 @@ namespace TELLERA.PMU
                         case 2: 
                         /* Filtering algorithm */ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Control word */ 
                         case 4: 
-                             if (HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead;
-                             if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly;
+                             if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -1668,11 +1660,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     { 
                         /* Permitted IP Addresses */ 
-                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Forwarding IP Addresses */ 
                         case 2: 
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -1685,11 +1677,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Response period */ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Message */ 
                         case 2:
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1700,11 +1692,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Response period */ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Good opacket */ 
                         case 2: 
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -1716,11 +1708,11 @@ namespace TELLERA.PMU
                         case 1:
                         /* chek source mode */ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* audit */ 
                         case 2:
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
 
@@ -1731,11 +1723,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* chek source mode */ 
                         case 3: 
-                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                             if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* audit */ 
                         case 2: 
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -1749,7 +1741,7 @@ namespace TELLERA.PMU
                         case 1:
                         /* Number of Bars */ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -1761,7 +1753,7 @@ namespace TELLERA.PMU
                         case 1:
                         /* Number of Bars */ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -1773,11 +1765,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Current value*/ 
                         case 2: 
-                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (LLS || HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Maximum Energy*/ 
                         case -2: 
                         /* Mimmum Energy*/ 
-                        case -1: if (LLS) return ENAttributeAccessMode.cmWrite; if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead;break;
+                        case -1: if (LLS) return ENAttributeAccessMode.WriteOnly; if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly;break;
 
                     }
                     break;
@@ -1789,7 +1781,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Index Number*/ 
                         case 2: 
-                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_ADMIN || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -1808,13 +1800,13 @@ namespace TELLERA.PMU
                         case 5:
                         case 6:
                         case 7: /* Profile Entries*/ 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                         /* Capture Objects*/         
                         case 8:
                         /* Capture period*/ 
                         case 9: 
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead;if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly;if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -1826,11 +1818,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Capture period*/ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2:
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -1856,7 +1848,7 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                         case 4:
-                        case 5: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 5: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -1871,7 +1863,7 @@ namespace TELLERA.PMU
                     { 
                         case 1:
                         case 2:
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -1934,7 +1926,7 @@ namespace TELLERA.PMU
                     { 
                         case 1:
                         case 2:
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -1946,11 +1938,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* DelayTwo*/ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* DelayTwo*/ 
                         case 2:
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -2002,7 +1994,7 @@ namespace TELLERA.PMU
                     { 
                         case 1:
                         case 2:
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -2017,7 +2009,7 @@ namespace TELLERA.PMU
                     { 
                         case 1:
                         case 2:
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2029,11 +2021,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Status*/ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture Time*/ 
                         case 2:
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -2044,7 +2036,7 @@ namespace TELLERA.PMU
                         /* Value*/ 
                         case 1: 
                         /* Status*/ 
-                        case 2: if (LLS || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 2: if (LLS || HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2055,7 +2047,7 @@ namespace TELLERA.PMU
                         /* Value*/ 
                         case 1: 
                         case 2: 
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2067,11 +2059,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Status*/ 
                         case 3: 
-                        if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture time*/ 
                         case 2:
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -2083,7 +2075,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Status*/ 
                         case 2: 
-                        if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2095,11 +2087,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Status*/ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture Time*/ 
                         case 2:
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -2111,11 +2103,11 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Status*/ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture Time*/ 
                         case 2:
-                             if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                             if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                             if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -2125,7 +2117,7 @@ namespace TELLERA.PMU
                     { 
                         case 1:
                         case 2:
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2135,7 +2127,7 @@ namespace TELLERA.PMU
                     { 
                         case 1:
                         case 2:
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2147,7 +2139,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Limit reactive*/ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2161,7 +2153,7 @@ namespace TELLERA.PMU
                         case 2: 
                         /* Capture period*/ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2173,7 +2165,7 @@ namespace TELLERA.PMU
                         case 1: 
                         /* Limit reactive*/ 
                         case 2: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2187,7 +2179,7 @@ namespace TELLERA.PMU
                         case 2: 
                         /* Capture period*/ 
                         case 3: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2197,7 +2189,7 @@ namespace TELLERA.PMU
                     { 
                         case 1:
                         case 2:
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
 
                     }
                     break;
@@ -2219,13 +2211,13 @@ namespace TELLERA.PMU
                         case 8: 
                             // Attributes 1, 2 and 5 to 8 are read-only. Attributes 3 and 4 have
                             // their own rules below.
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Status(L1 overthreshold status)                   */ 
-                        case 3:     if (HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead; if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite;break;
+                        case 3:     if (HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly; if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite;break;
                         /* Duration(seconds) L1 current overtreshold duration*/ 
                         case 4: 
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead; 
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly; 
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -2245,14 +2237,14 @@ namespace TELLERA.PMU
                         case 6: 
                         /* Capture Time*/ 
                         case 8: 
-                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                            if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Status(L2 overthreshold status)                   */ 
-                        case 3:     if (HLS_READER || HLS_USER) return ENAttributeAccessMode.cmRead;
-                                    if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 3:     if (HLS_READER || HLS_USER) return ENAttributeAccessMode.ReadOnly;
+                                    if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                         /* Duration(seconds) L2 current overtreshold duration*/ 
                         case 4: 
-                            if (HLS_READER) return ENAttributeAccessMode.cmRead; 
-                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                            if (HLS_READER) return ENAttributeAccessMode.ReadOnly; 
+                            if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -2263,11 +2255,11 @@ namespace TELLERA.PMU
                         /* Capture objects */ 
                         case 1: 
                         /* Shrank time*/ 
-                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 3: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         /* Capture period*/ 
                         case 2: 
-                                 if (HLS_READER) return ENAttributeAccessMode.cmRead;
-                                 if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                                 if (HLS_READER) return ENAttributeAccessMode.ReadOnly;
+                                 if (HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
 
                     }
                     break;
@@ -2276,7 +2268,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)  
                     { 
                         case 1: 
-                        case 2: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 2: if (HLS_READER || HLS_USER || PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 
@@ -2284,328 +2276,328 @@ namespace TELLERA.PMU
                 case "018001010101": // Current Scaler Unit A 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead;break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly;break;
                         // Attribute 2 returns `cmWriteRead` here and in the frequency entry, while
                         // most sibling entries return `cmReadWrite`. These are two different enum
                         // members.
-                        case 2:    if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmWriteRead; break;
+                        case 2:    if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "018001010102": // Voltage Scaler Unit V 
                     switch (pElement.Element)
                     { 
-                        case 1: if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2: if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1: if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2: if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "018001010103": // Active Power Scaler Unit W 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:    if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:    if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "018001010105": // Frequency Scaler Unit HZ 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:    if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmWriteRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:    if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "018001010114": // dlmsTS 14 - Scaler Unit Watt hour 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                         // For this group attribute 2 is read-only. Other scaler objects make it
                         // read-write, so check each code before copying a block.
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "018001010115": // dlmsTS 15 - Scaler Unit var hour 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "018001010116": // dlmsTS 16 - Scaler Unit VAh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "018001010117": // dlmsTS 17 - Scaler Unit var 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "01800101011E": // dlmsTS 30 - Scaler Unit Watt 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "01800101011F": // dlmsTS 31 - Scaler Unit var 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "018001010120": // dlmsTS 32 - Scaler Unit VA 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "018001010121": // dlmsTS 33 - Scaler Unit var, 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "018001010122": // dlmsTS 34 - Scaler Unit VA 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "018001010123": // dlmsTS 35 - Scaler Unit Cosη 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "018001010128": // dlmsTS 40 - Scaler Unit Watt 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "018001010129": // dlmsTS 41 - Scaler Unit var 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "01800101012A": // dlmsTS 42 - Scaler Unit VA 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "01800101012B": // dlmsTS 43 - Scaler Unit var, 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "01800101012C": // dlmsTS 44 - Scaler Unit VA 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "01800101012D": // dlmsTS 45 - Scaler Unit Cosη 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "01800101013C": // dlmsTS 60 - Scaler Unit min 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "01800101013D": // dlmsTS 61 - Scaler Unit s 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "0180010101C8": // dlmsTS 200 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101C9": // dlmsTS 201 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101CA": // dlmsTS 202 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101CB": // dlmsTS 203 - Scaler Unit varh, % 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101CC": // dlmsTS 204 - Scaler Unit minutes 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101CD": // dlmsTS 205 - Scaler Unit V 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101CE": // dlmsTS 206 - Scaler Unit V 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101CF": // dlmsTS 207 - Scaler Unit V 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101D0": // dlmsTS 208 - Scaler Unit μA 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101D1": // dlmsTS 209 - Scaler Unit μA 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101D2": // dlmsTS 210 - Scaler Unit μA 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101D3": // dlmsTS 211 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101D4": // dlmsTS 212 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101D5": // dlmsTS 213 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101D6": // dlmsTS 214 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101D7": // dlmsTS 215 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101DC": // dlmsTS 220 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101DD": // dlmsTS 221 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101DE": // dlmsTS 222 - Scaler Unit varh, 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "0180010101DF": // dlmsTS 223 - Scaler Unit varh, 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "0180010101E0": // dlmsTS 224 - Scaler Unit varh 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101FD": // dlmsTS 253 - Scaler Unit Data 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmReadWrite; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadAndWrite; break;
                     }
                     break;
                 case "0180010101FE": // dlmsTS 254 - Scaler Unit DateTime 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
                 case "0180010101FF": // dlmsTS 255 - Scaler Unit Time 
                     switch (pElement.Element)
                     { 
-                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
-                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.cmRead; break;
+                        case 1:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
+                        case 2:     if (PUBLIC_CLIENT) return ENAttributeAccessMode.ReadOnly; break;
                     }
                     break;
 

@@ -1,6 +1,3 @@
-using CommsCommon;
-using LibDLMS;
-
 namespace TELLERA.PMU {
     public abstract partial class ECMDAS300RussiaBase : ECDLMSLNDeviceDefinition {
 

@@ -150,7 +150,7 @@ namespace TELLERA.PMU
         // A new list is built on every read, so callers cannot alter the shared set. Only NTA is
         // offered.
         return new List<ENCommsMethod>(new ENCommsMethod[] {
-            ENCommsMethod.NTA });
+            ENCommsMethod.DLMS });
       }
     }
   }

@@ -1,17 +1,3 @@
-using CommsCommon;
-using DataMappingRules;
-using Devices.MapStructureClasses;
-using DLMS;
-using DLMS.ELEMENTS;
-using DLMS.Profiles.Parameters;
-using DLMS.SERCOS;
-using DLMS.Time;
-using DlmsClient;
-using EMA.LogCom.Utilities;
-using Helpers;
-using RuDateTimeHelper;
-using Utilities;
-
 namespace TELLERA.PMU
 {
     public abstract partial class ECMDAS300RussiaBase : ECDLMSLNDeviceDefinition

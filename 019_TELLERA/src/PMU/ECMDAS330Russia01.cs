@@ -52,7 +52,7 @@ namespace TELLERA.PMU
                   // and management clients get no answer here and drop to the base rules.
                   if (lReadClient || lFullClient)
                   {
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                   }
                   break;
                 }
@@ -62,7 +62,7 @@ namespace TELLERA.PMU
                   {
                     // Attribute 5 is the only writable attribute of this object, and only for the
                     // read and full clients.
-                    return ENAttributeAccessMode.ReadWrite;
+                    return ENAttributeAccessMode.ReadAndWrite;
                   }
                   break;
                 }
@@ -82,7 +82,7 @@ namespace TELLERA.PMU
                   // The closing brace sits before the break, so a client that is not listed also
                   // reaches the break and falls to the base rules.
                   if (lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
             }
@@ -100,7 +100,7 @@ namespace TELLERA.PMU
               case 1:
                 {
                   if (lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
               case 2:
@@ -109,11 +109,11 @@ namespace TELLERA.PMU
                   // management and full clients may write attribute 2.
                   if (lOperatorClient)
                   {
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                   }
                   if (lManagementClient || lFullClient)
                   {
-                    return ENAttributeAccessMode.ReadWrite;
+                    return ENAttributeAccessMode.ReadAndWrite;
                   }
                   break;
                 }
@@ -134,7 +134,7 @@ namespace TELLERA.PMU
               case 5:
                 {
                   if (lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
               case 6:
@@ -145,11 +145,11 @@ namespace TELLERA.PMU
                 {
                   if (lOperatorClient)
                   {
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                   }
                   if (lManagementClient || lFullClient)
                   {
-                    return ENAttributeAccessMode.ReadWrite;
+                    return ENAttributeAccessMode.ReadAndWrite;
                   }
                   break;
                 }
@@ -173,7 +173,7 @@ namespace TELLERA.PMU
                   // These objects, along with 0-0:96.14.x, are the only ones here that also grant
                   // read access to the read client.
                   if (lReadClient || lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
             }
@@ -188,7 +188,7 @@ namespace TELLERA.PMU
               case 1:
                 {
                   if (lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
               case 2:
@@ -197,11 +197,11 @@ namespace TELLERA.PMU
                 {
                   if (lOperatorClient)
                   {
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                   }
                   if (lManagementClient || lFullClient)
                   {
-                    return ENAttributeAccessMode.ReadWrite;
+                    return ENAttributeAccessMode.ReadAndWrite;
                   }
                   break;
                 }
@@ -215,11 +215,11 @@ namespace TELLERA.PMU
                   // them but cannot write them, unlike attributes 2, 8 and 9.
                   if (lOperatorClient || lManagementClient)
                   {
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                   }
                   if (lFullClient)
                   {
-                    return ENAttributeAccessMode.ReadWrite;
+                    return ENAttributeAccessMode.ReadAndWrite;
                   }
                   break;
                 }
@@ -236,18 +236,18 @@ namespace TELLERA.PMU
               case 1:
                 {
                   if (lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
               case 2:
                 {
                   if (lOperatorClient)
                   {
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                   }
                   if (lManagementClient || lFullClient)
                   {
-                    return ENAttributeAccessMode.ReadWrite;
+                    return ENAttributeAccessMode.ReadAndWrite;
                   }
                   break;
                 }
@@ -264,18 +264,18 @@ namespace TELLERA.PMU
               case 3:
                 {
                   if (lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
               case 2:
                 {
                   if (lOperatorClient)
                   {
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                   }
                   if (lManagementClient || lFullClient)
                   {
-                    return ENAttributeAccessMode.ReadWrite;
+                    return ENAttributeAccessMode.ReadAndWrite;
                   }
                   break;
                 }
@@ -293,7 +293,7 @@ namespace TELLERA.PMU
               case 2:
                 {
                   if (lReadClient || lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
             }
@@ -318,7 +318,7 @@ namespace TELLERA.PMU
               case 8:
                 {
                   if (lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
             }
@@ -343,7 +343,7 @@ namespace TELLERA.PMU
                   }
                   if (lFullClient)
                   {
-                    return ENAttributeAccessMode.ReadWrite;
+                    return ENAttributeAccessMode.ReadAndWrite;
                   }
                   break;
                 }
@@ -372,7 +372,7 @@ namespace TELLERA.PMU
               case 5:
                 {
                   if (lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
             }
@@ -439,7 +439,7 @@ namespace TELLERA.PMU
               case 3:
                 {
                   if (lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
             }
@@ -456,7 +456,7 @@ namespace TELLERA.PMU
                 {
                   // This object is the only one here that the public client (16) may read.
                   if (lPublicClient || lOperatorClient || lManagementClient || lFullClient)
-                    return ENAttributeAccessMode.Read;
+                    return ENAttributeAccessMode.ReadOnly;
                 }
                 break;
             }
@@ -480,7 +480,7 @@ namespace TELLERA.PMU
     }
     public override ENMeterType GetMeterType()
     {
-      return ENMeterType.mtMDAS330RunUpSM;
+      return ENMeterType.AS330Russia01;
     }
     public override string Name
     {

@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
-using TELLERA.Device.ComProtocol;
-using TELLERACommunication;
 using System.Text.RegularExpressions;
-using TELLERA.Communication;
-using TELLERA.Device.CommsRoutine;
-using TELLERACommon;
-using CommsCommon;
 
 namespace TELLERA.PMU
 {

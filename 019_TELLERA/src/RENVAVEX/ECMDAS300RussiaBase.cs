@@ -1,8 +1,7 @@
 using System;
-using TELLERA.RENVAVEX.CosemDebugServices.DeviceComms;
 
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     /// <summary>
     /// Base class for the AS300 Russia DLMS/LN device definitions
@@ -603,7 +602,7 @@ namespace TELLERA.RENVAVEX
                     // drops through to the base.
                     if (element == -120 && (boolWrite_PublicClient || boolWrite_MeterReadingClient || boolWrite_PowerCustomerClient))
                     {
-                        return ENAttributeAccessMode.Write;
+                        return ENAttributeAccessMode.WriteOnly;
                     }
                     // Breaking instead of returning lets the base class decide. A non-matching
                     // client may still get whatever access the base grants.
@@ -636,7 +635,7 @@ namespace TELLERA.RENVAVEX
                     // ImageTransfer keep whatever access the base grants.
                     if (element == 1 && (isFirmwareUpdateClient))
                     {
-                        return ENProcedureAccessMode.Execute;
+                        return ENProcedureAccessMode.Access;
                     }
                     // Falls through to the base class. Whether a client other than 3 can run this
                     // procedure depends on the base, not on this method.

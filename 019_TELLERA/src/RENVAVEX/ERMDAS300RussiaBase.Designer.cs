@@ -1,4 +1,4 @@
-namespace TELLERA.RENVAVEX {
+namespace TELLERA.PMU {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -26,7 +26,7 @@ namespace TELLERA.RENVAVEX {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("TELLERA.RENVAVEX.ERMDAS300RussiaBase", typeof(ERMDAS300RussiaBase).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("TELLERA.PMU.ERMDAS300RussiaBase", typeof(ERMDAS300RussiaBase).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TELLERA.GARVOTOComparer;
-using TELLERA.TELLERAProtocol;
-using TELLERA.TELLERAProtocol.DataXmlModel;
-using TELLERA.TELLERAProtocol.Transform;
 
 namespace TELLERA.PMU
 {
@@ -25,58 +21,58 @@ namespace TELLERA.PMU
 
             switch (pElement.InstanceID)
             {
-                case ERMDAS300SpainBase.COSEMObject00000A0000FF: //0.0.10.0.0.255
+                case "00000A0000FF": //0.0.10.0.0.255
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             // Non-bitwise | on bools gives the same result as ||, because
                             // evaluating the flags has no side effects.
-                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.Read;
+                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadOnly;
                             // A client matching none of the flags breaks out here and gets the
                             // base rule, not NoAccess.
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0000160001FF: //0.0.22.0.1.255
+                case "0000160001FF": //0.0.22.0.1.255
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.Read;
+                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 8:
                         case 9:
                             // OEM is checked first, so it gets Read even where other clients get
                             // ReadWrite.
-                            if (lIsMeterOEM) return ENAttributeAccessMode.Read;
-                            if (lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadWrite;
+                            if (lIsMeterOEM) return ENAttributeAccessMode.ReadOnly;
+                            if (lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (lIsMeterOEM | lIsMeterLocalUSA) return ENAttributeAccessMode.Read;
+                            if (lIsMeterOEM | lIsMeterLocalUSA) return ENAttributeAccessMode.ReadOnly;
                             // For attributes 3 to 7, only the public client may write.
-                            if (lIsMeterPublic) return ENAttributeAccessMode.ReadWrite;
+                            if (lIsMeterPublic) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject00005E226EFF: //0.0.94.34.110.255
+                case "00005E226EFF": //0.0.94.34.110.255
                     switch (pElement.Element)
                     {
                         case 1:
                         case 3:
-                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.Read;
+                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
-                            if (lIsMeterOEM) return ENAttributeAccessMode.Read;
-                            if (lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadWrite;
+                            if (lIsMeterOEM) return ENAttributeAccessMode.ReadOnly;
+                            if (lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0080030300FF: //0.128.3.3.0.255
+                case "0080030300FF": //0.128.3.3.0.255
                     switch (pElement.Element)
                     {
                         case 1:
@@ -84,15 +80,15 @@ namespace TELLERA.PMU
                             // Here OEM and local clients are refused outright and only the public
                             // client gets ReadWrite. This is the reverse of most objects above.
                             if (lIsMeterOEM | lIsMeterLocalUSA) return ENAttributeAccessMode.NoAccess;
-                            if (lIsMeterPublic) return ENAttributeAccessMode.ReadWrite;
+                            if (lIsMeterPublic) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 2:
                             if (lIsMeterOEM | lIsMeterLocalUSA) return ENAttributeAccessMode.NoAccess;
-                            if (lIsMeterPublic) return ENAttributeAccessMode.ReadWrite;
+                            if (lIsMeterPublic) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0100630100FF: //1.0.99.1.0.255
+                case "0100630100FF": //1.0.99.1.0.255
                     switch (pElement.Element)
                     {
                         case 1:
@@ -101,75 +97,75 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.Read;
+                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadOnly;
                             break;
                         // Attribute 3 is writable only by the public client, and attribute 4 by
                         // the local and public clients.
                         case 3:
-                            if (lIsMeterOEM | lIsMeterLocalUSA) return ENAttributeAccessMode.Read;
-                            if (lIsMeterPublic) return ENAttributeAccessMode.ReadWrite;
+                            if (lIsMeterOEM | lIsMeterLocalUSA) return ENAttributeAccessMode.ReadOnly;
+                            if (lIsMeterPublic) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 4:
-                            if (lIsMeterOEM) return ENAttributeAccessMode.Read;
-                            if (lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadWrite;
+                            if (lIsMeterOEM) return ENAttributeAccessMode.ReadOnly;
+                            if (lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0100011D00FF: //1.0.1.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100021D00FF: //1.0.2.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100051D00FF: //1.0.5.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100061D00FF: //1.0.6.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100071D00FF: //1.0.7.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100081D00FF: //1.0.8.29.0.255
+                case "0100011D00FF": //1.0.1.29.0.255
+                case "0100021D00FF": //1.0.2.29.0.255
+                case "0100051D00FF": //1.0.5.29.0.255
+                case "0100061D00FF": //1.0.6.29.0.255
+                case "0100071D00FF": //1.0.7.29.0.255
+                case "0100081D00FF": //1.0.8.29.0.255
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
-                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.Read;
+                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject01000C2100FF: //1.0.12.33.0.255
+                case "01000C2100FF": //1.0.12.33.0.255
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
-                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.Read;
+                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject01000C2500FF: //1.0.12.37.0.255
+                case "01000C2500FF": //1.0.12.37.0.255
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
-                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.Read;
+                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0000600705FF: //0.0.96.7.5.255
+                case "0000600705FF": //0.0.96.7.5.255
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             // This is the only object where client 0x10 is granted access; here it
                             // gets Read.
-                            if (lIsHighAdmin | lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.Read;
+                            if (lIsHighAdmin | lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0000616200FF: //0.0.97.98.0.255
+                case "0000616200FF": //0.0.97.98.0.255
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.Read;
+                            if (lIsMeterOEM | lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
-                            if (lIsMeterOEM) return ENAttributeAccessMode.Read;
-                            if (lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadWrite;
+                            if (lIsMeterOEM) return ENAttributeAccessMode.ReadOnly;
+                            if (lIsMeterLocalUSA | lIsMeterPublic) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -204,13 +200,13 @@ namespace TELLERA.PMU
         {
             switch (pOBISCode)
             {
-                case ERMDAS300SpainBase.COSEMObject00000A0000FF: //0.0.10.0.0.255
+                case "00000A0000FF": //0.0.10.0.0.255
                     // This object uses class 9, unlike the data class used for 0.0.97.98.0.255
                     // below.
                     return 9;
 
-                case ERMDAS300SpainBase.COSEMObject0000616200FF: //0.0.97.98.0.255
-                    return ERMDAS300SpainBase.DLMSClassID_Data;
+                case "0000616200FF": //0.0.97.98.0.255
+                    return (ushort)CosemClass.CLASS_DATA;
             }
 
             return base.GetDLMSClass(pOBISCode);
@@ -228,7 +224,7 @@ namespace TELLERA.PMU
 
             switch (pElement.InstanceID)
             {
-                case ERMDAS300SpainBase.COSEMObject00000A0000FF: //0.0.10.0.0.255
+                case "00000A0000FF": //0.0.10.0.0.255
                     switch (pElement.Element)
                     {
                         case 1:
@@ -239,7 +235,7 @@ namespace TELLERA.PMU
                             break;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0100630100FF: //1.0.99.1.0.255
+                case "0100630100FF": //1.0.99.1.0.255
                     switch (pElement.Element)
                     {
                         case 1:
@@ -280,9 +276,9 @@ namespace TELLERA.PMU
             switch (pElement.InstanceID)
             {
                 // These three objects share one model, so a change here affects all of them.
-                case ERMDAS300SpainBase.COSEMObject01000C2100FF: //1.0.12.33.0.255
-                case ERMDAS300SpainBase.COSEMObject01000C2500FF: //1.0.12.37.0.255
-                case ERMDAS300SpainBase.COSEMObject000060070FFF: //0.0.96.7.15.255
+                case "01000C2100FF": //1.0.12.33.0.255
+                case "01000C2500FF": //1.0.12.37.0.255
+                case "000060070FFF": //0.0.96.7.15.255
                     switch (pElement.Element)
                     {
                         case 2:
@@ -300,12 +296,12 @@ namespace TELLERA.PMU
                     break;
                 // These six objects share one model. Attribute 1 is an octet string with 6 as its
                 // second argument.
-                case ERMDAS300SpainBase.COSEMObject0100011D00FF: //1.0.1.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100021D00FF: //1.0.2.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100051D00FF: //1.0.5.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100061D00FF: //1.0.6.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100071D00FF: //1.0.7.29.0.255
-                case ERMDAS300SpainBase.COSEMObject0100081D00FF: //1.0.8.29.0.255
+                case "0100011D00FF": //1.0.1.29.0.255
+                case "0100021D00FF": //1.0.2.29.0.255
+                case "0100051D00FF": //1.0.5.29.0.255
+                case "0100061D00FF": //1.0.6.29.0.255
+                case "0100071D00FF": //1.0.7.29.0.255
+                case "0100081D00FF": //1.0.8.29.0.255
                     switch (pElement.Element)
                     {
                         case 1:
@@ -322,7 +318,7 @@ namespace TELLERA.PMU
                             return lItemModel6;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0100630100FF: // 1.0.99.1.0.255
+                case "0100630100FF": // 1.0.99.1.0.255
                     switch (pElement.Element)
                     {
                         case 1:
@@ -354,7 +350,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned32(1);
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0000616200FF: //0.0.97.98.0.255
+                case "0000616200FF": //0.0.97.98.0.255
                     switch (pElement.Element)
                     {
                         case 2:
@@ -374,7 +370,7 @@ namespace TELLERA.PMU
         {
             switch (pElement.InstanceID)
             {
-                case ERMDAS300SpainBase.COSEMObject00000A0001FF: //0.0.10.0.1.255
+                case "00000A0001FF": //0.0.10.0.1.255
                     switch (pElement.Element)
                     {
                         case 1:

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.PMU;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -622,7 +621,7 @@ namespace TELLERA.PMU
                             {
                                 // Returning here skips the base class completely for this client
                                 // and element.
-                                return ENAttributeAccessMode.ReadAuthorized;
+                                return ENAttributeAccessMode.AuthenticatedReadOnly;
                             }
                             // For any other client the break leads to the base rules instead of a
                             // refusal, so whether access is denied depends on the base class.
@@ -631,7 +630,7 @@ namespace TELLERA.PMU
                         case -120:
                             if (boolCaseClientID134 || boolCaseClientID112 || boolCaseClientID16)
                             {
-                                return ENAttributeAccessMode.ReadAuthorized;
+                                return ENAttributeAccessMode.AuthenticatedReadOnly;
                             }
                             break;
                     }
@@ -670,7 +669,7 @@ namespace TELLERA.PMU
                             // whatever the base class decides, which is not necessarily a refusal.
                             if (boolCaseClientID3)
                             {
-                                return ENProcedureAccessMode.Allowed;
+                                return ENProcedureAccessMode.Access;
                             }
                             break;
                     }

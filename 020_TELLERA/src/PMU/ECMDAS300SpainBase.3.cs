@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TELLERA.GARVOTOComparer;
 
 namespace TELLERA.PMU
 {
@@ -16,7 +15,7 @@ namespace TELLERA.PMU
 
             switch (pElement.InstanceID)
             {
-                case ERMDAS300SpainBase.COSEMObject000060030AFF: //0.0.96.3.10.255
+                case "000060030AFF": //0.0.96.3.10.255
                     // pElement.Element is the method index within the object. Any other index
                     // breaks out and falls through to the base model.
                     switch (pElement.Element)
@@ -25,21 +24,21 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned8(1);
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject00000A0001FF: //0.0.10.0.1.255
+                case "00000A0001FF": //0.0.10.0.1.255
                     switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelUnsigned16(1);
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0080040000FF: //0.128.4.0.0.255
+                case "0080040000FF": //0.128.4.0.0.255
                     switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelUnsigned16(1);
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject0080000000FF: //0.128.0.0.0.255
+                case "0080000000FF": //0.128.0.0.0.255
                     switch (pElement.Element)
                     {
                         case 1:
@@ -53,7 +52,7 @@ namespace TELLERA.PMU
                             return lStructure;
                     }
                     break;
-                case ERMDAS300SpainBase.COSEMObject00802C0000FF: //0.128.44.0.0.255
+                case "00802C0000FF": //0.128.44.0.0.255
                     switch (pElement.Element)
                     {
                         case 1:
@@ -92,7 +91,7 @@ namespace TELLERA.PMU
             {
                 // TCP/IP is the only link offered. A new list is built on each read, so changes a
                 // caller makes to it are not kept.
-                return new List<ENCommsMethod>() {ENCommsMethod.TCPIP};
+                return new List<ENCommsMethod>() {ENCommsMethod.DLMS};
             }
         }
     }

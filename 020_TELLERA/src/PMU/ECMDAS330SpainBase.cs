@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using TELLERA.COSEM;
 
 namespace TELLERA.PMU
 {
@@ -40,11 +39,11 @@ namespace TELLERA.PMU
 							// Clients 1 and 2 fall through to the base, which may answer
 							// differently.
 							if (lPrivileged || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 5:		                                         // alarm_filter
 							if (lPrivileged || lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -55,7 +54,7 @@ namespace TELLERA.PMU
 						case 1:                                              // clock
 						case 2:		                                         // associations table
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -69,13 +68,13 @@ namespace TELLERA.PMU
 							// Attribute 1 is read-only for all three clients. Attribute 2 below is
 							// writable for clients 1 and 0 but read-only for client 2.
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:                                              // power_quality_log
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							if (lSecond || lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -89,7 +88,7 @@ namespace TELLERA.PMU
 						case 4:                                              // special_days_table
 						case 5:                                              // week_profile_table
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 6:                                              // activity_calendar_1
 						case 7:                                              // activity_calendar_2
@@ -101,9 +100,9 @@ namespace TELLERA.PMU
 							// test below would not match client 2 anyway. The order keeps the
 							// intent readable.
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							if (lSecond || lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -118,7 +117,7 @@ namespace TELLERA.PMU
 							// This is one of the few groups that also grants the privileged client
 							// (3) read access. Most groups leave it to the base.
 							if (lPrivileged || lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -131,7 +130,7 @@ namespace TELLERA.PMU
 						case 3:                                              // cycle_power_of_demand
 						case 4:                                              // cycle_power_of_demand_failed
 							if (lPrivileged || lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -140,15 +139,15 @@ namespace TELLERA.PMU
 					{
 						case 1:                                             // alert_input_register
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:                                             // alert_input_log
 						case 8:                                             // alert_general_log  
 						case 9:                                             // alert_signalization_log    
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							if (lSecond || lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 						case 3:                                             // ssr_log_1
 						case 4:                                             // ssr_log_2
@@ -158,9 +157,9 @@ namespace TELLERA.PMU
 							// The ssr logs reverse the usual rule: clients 2 and 1 may only read,
 							// and only the public client 0 may write.
 							if (lFirst || lSecond)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							if (lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -170,13 +169,13 @@ namespace TELLERA.PMU
 					{
 						case 1:                                             // fraud_log_1   
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:                                             // fraud_log_2   
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							if (lSecond || lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -186,13 +185,13 @@ namespace TELLERA.PMU
 						case 1:                                             // square_events
 						case 3:                                             // interruption_register
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:                                             // impulsed_interruptions_log        
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							if (lSecond || lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -203,7 +202,7 @@ namespace TELLERA.PMU
 						case 1:                                              // limiter_power_administrative
 						case 2:                                              // limiter_power_energies			
 							if (lPrivileged || lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -220,7 +219,7 @@ namespace TELLERA.PMU
 						case 7:                                              // demand_management_register_7
 						case 8:                                              // demand_management_register_8
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -237,7 +236,7 @@ namespace TELLERA.PMU
 						case 7:                                              // demand_management_register_7_fail
 						case 8:                                              // demand_management_register_8_fail
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -251,13 +250,13 @@ namespace TELLERA.PMU
 							if (lFirst || lSecond)
 								return ENAttributeAccessMode.NoAccess;
 							if (lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 						case 2:                                             // profile generic
 							if (lFirst || lSecond)
 								return ENAttributeAccessMode.NoAccess;
 							if (lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -300,7 +299,7 @@ namespace TELLERA.PMU
 						case 4:                                             // cycle_max_demand_T
 						case 5:                                              // present_demand_T
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -396,7 +395,7 @@ namespace TELLERA.PMU
 						case 2:                                             // phases
 						case 3:                                             // lines
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -490,7 +489,7 @@ namespace TELLERA.PMU
 						case 2:                                             // phases
 						case 3:                                             // lines
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -501,7 +500,7 @@ namespace TELLERA.PMU
 						case 2:                                              // load profile 2
 						case 3:                                              // load profile 3
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -512,7 +511,7 @@ namespace TELLERA.PMU
 						case 2:                                              // disconnection_register   (02: U)
 						case 3:                                              // disconnection_log
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -523,7 +522,7 @@ namespace TELLERA.PMU
 						case 2:                                              // connection_log
 						case 3:                                              // coincidence_register_and_log_registration
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -642,7 +641,7 @@ namespace TELLERA.PMU
 						case 1:                                         // association_LN_f 
 						case 2:                                         // association_LN_g 				
 							if (lFirst || lSecond || lPublic)           // public Lesebedingung: nimmt von AS330Spain_01 kein Gebrauch
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -654,7 +653,7 @@ namespace TELLERA.PMU
 						case 1:                                         // current_billing_period_start_time 
 						case 2:                                         // current_billing_period_end_time 				
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -663,16 +662,16 @@ namespace TELLERA.PMU
 					{
 						case 1:                                        // identificador_configuracionC1
 							if (lFirst || lPublic || lSecond)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:                                       // numero_configuracionC1
 							// For the configuration number (attribute 2), clients 0 and 1 may
 							// write. Client 2 may only read. The identifier (attribute 1) is
 							// read-only for all three.
 							if (lPublic || lSecond)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -681,13 +680,13 @@ namespace TELLERA.PMU
 					{
 						case 1:                                       // identificador_configuracionC4
 							if (lFirst || lPublic || lSecond)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:                                       // numero_configuracionC4
 							if (lPublic || lSecond)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -696,13 +695,13 @@ namespace TELLERA.PMU
 					{
 						case 1:                                        // identificador_configuracionC2
 							if (lFirst || lPublic || lSecond)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:                                        // numero_configuracionC2
 							if (lPublic || lSecond)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -711,13 +710,13 @@ namespace TELLERA.PMU
 					{
 						case 1:                                         // identificador_configuracionC4
 							if (lFirst || lPublic || lSecond)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 						case 2:                                         // numero_configuracionC4
 							if (lPublic || lSecond)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -735,7 +734,7 @@ namespace TELLERA.PMU
 							// Unlike the base tariff registers, these demand registers are
 							// writable by all three clients.
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -750,23 +749,23 @@ namespace TELLERA.PMU
 						case 7:                                         // sort method			
 						case 8:                                         // sort object
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RW;            // public Schreibrechte fehlen in der DLMSDefinition
+								return ENAttributeAccessMode.ReadAndWrite;            // public Schreibrechte fehlen in der DLMSDefinition
 							break;
 						// Both branches return RW. Attribute 3 is therefore writable for clients
 						// 2, 1 and 0 alike.
 						case 3:                                         // profile load
 							if (lFirst || lSecond)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							if (lPublic)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 						case 4:                                         // entries in use				
 							// Entries in use: client 2 reads only, while clients 0 and 1 may
 							// write.
 							if (lFirst)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							if (lPublic || lSecond)
-								return ENAttributeAccessMode.RW;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -776,7 +775,7 @@ namespace TELLERA.PMU
 						case 1:                                         // logical_name
 						case 2:                                         // value
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -788,7 +787,7 @@ namespace TELLERA.PMU
 						case 2:                                             // value (Attribut first in DLMSDefinition)
 						case 3:                                             // status
 							if (lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -800,7 +799,7 @@ namespace TELLERA.PMU
 							// The only rule in this class that uses lPrivileged, which here means
 							// client 16.
 							if (lPrivileged || lFirst || lSecond || lPublic)
-								return ENAttributeAccessMode.RO;
+								return ENAttributeAccessMode.ReadOnly;
 							break;
 					}
 					break;
@@ -955,9 +954,9 @@ namespace TELLERA.PMU
 		    }
 		}//GetDLMSClass
 
-		public override TELLERA.COSEM.ENMeterType GetMeterType()
+		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.AS330_02;
+			return ENMeterType.AS330Spain02;
 		}//GetMeterType
 
 		/// <summary>

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using CommsCommon;
 using libCosemClientDotNet;
 
-namespace TELLERA.RENVAVEX {
+namespace TELLERA.PMU {
 
   /* Config-DAS300-161-03.003.002.451 (16/12/15) 
    *  - adding OBIS for EventHandling/Events/ErrorAndAlarmHandling/RTCOk
@@ -39,7 +38,7 @@ namespace TELLERA.RENVAVEX {
 
         case "00000A0000FF":
           if (pElement.Element == 1 || pElement.Element == 2) {
-            if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.Read;
+            if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.ReadOnly;
           }
           break;
 
@@ -50,15 +49,15 @@ namespace TELLERA.RENVAVEX {
             // Attribute 3 is writable only by client 0x00, and attribute 4 by clients 0x01 and
             // 0x00. Client 0x02 can only read either one.
             case 1: case 2: case 5: case 6: case 7: case 8:
-              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.Read;
+              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.ReadOnly;
               break;
             case 3:
-              if (lPRG | lPRLG) return ENAttributeAccessMode.Read;
-              if (lPRLF) return ENAttributeAccessMode.WriteWithAuthentication;
+              if (lPRG | lPRLG) return ENAttributeAccessMode.ReadOnly;
+              if (lPRLF) return ENAttributeAccessMode.AuthenticatedWriteOnly;
               break;
             case 4:
-              if (lPRG) return ENAttributeAccessMode.Read;
-              if (lPRLG | lPRLF) return ENAttributeAccessMode.WriteWithAuthentication;
+              if (lPRG) return ENAttributeAccessMode.ReadOnly;
+              if (lPRLG | lPRLF) return ENAttributeAccessMode.AuthenticatedWriteOnly;
               break;
           }
           break;
@@ -75,7 +74,7 @@ namespace TELLERA.RENVAVEX {
         case "0100081D00FF":
           switch (pElement.Element) {
             case 1: case 2: case 3:
-              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.Read;
+              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.ReadOnly;
               break;
           }
           break;
@@ -87,13 +86,13 @@ namespace TELLERA.RENVAVEX {
         case "0000616200FF":
           switch (pElement.Element) {
             case 1:
-              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.Read;
+              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.ReadOnly;
               break;
             // Unlike the DAS330 model, attribute 2 here can be written by clients 0x01 and 0x00;
             // client 0x02 can only read it.
             case 2:
-              if (lPRG) return ENAttributeAccessMode.Read;
-              if (lPRLG | lPRLF) return ENAttributeAccessMode.WriteWithAuthentication;
+              if (lPRG) return ENAttributeAccessMode.ReadOnly;
+              if (lPRLG | lPRLF) return ENAttributeAccessMode.AuthenticatedWriteOnly;
               break;
           }
           break;
@@ -105,14 +104,14 @@ namespace TELLERA.RENVAVEX {
         case "01000C2100FF":
           switch(pElement.Element) {
             case 1: case 2: case 3:
-              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.Read;
+              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.ReadOnly;
               break;                
           }
           break;
         case "01000C2500FF":
           switch (pElement.Element) {
             case 1: case 2: case 3:
-              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.Read;
+              if (lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.ReadOnly;
             break;
           }
           break;
@@ -120,7 +119,7 @@ namespace TELLERA.RENVAVEX {
 
         case "0000600705FF":
           if (pElement.Element == 1 || pElement.Element == 2) {
-            if (lPR | lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.Read;
+            if (lPR | lPRG | lPRLG | lPRLF) return ENAttributeAccessMode.ReadOnly;
           }
           break;        
 
@@ -136,7 +135,7 @@ namespace TELLERA.RENVAVEX {
     public override IList<IEDLMSCOSEMItem> GetCOSEMObjects(UInt16 pLogicalDevice, byte pClientID) {
       IList<IEDLMSCOSEMItem> lResult = base.GetCOSEMObjects(pLogicalDevice, pClientID);
       #region Error and alarm handling
-      IEDLMSCOSEMGroup lGRPErrorAndAlarmHandling = CommsCommon.EGCommsCommon.NewDLMSCOSEMGroup(ERMDAS300SpainBase.COSEMGroupErrorAndAlarmHandling);
+      IEDLMSCOSEMGroup lGRPErrorAndAlarmHandling = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAS300SpainBase.COSEMGroupErrorAndAlarmHandling);
       base.CreateCOSEMObject(lGRPErrorAndAlarmHandling, ERMDAS300SpainBase.COSEMObject0000616200FF, "0000616200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
       if (lGRPErrorAndAlarmHandling.Items.Count > 0) lResult.Add(lGRPErrorAndAlarmHandling);
       #endregion
@@ -171,14 +170,14 @@ namespace TELLERA.RENVAVEX {
       switch (pElement.InstanceID) {
         case "00000A0000FF":
           if (pElement.Element == 1) {
-            if (lPRG | lPRLG) return ENMethodAccessMode.AccessAllowed;
-            if (lPRLF) return ENMethodAccessMode.AccessNotAllowed;
+            if (lPRG | lPRLG) return ENMethodAccessMode.Access;
+            if (lPRLF) return ENMethodAccessMode.NoAccess;
           }
           break;
         case "0100630100FF":
           if (pElement.Element == 1 || pElement.Element == 2) {
-            if (lPRG | lPRLG) return ENMethodAccessMode.AccessAllowed;
-            if (lPRLF) return ENMethodAccessMode.AccessNotAllowed;
+            if (lPRG | lPRLG) return ENMethodAccessMode.Access;
+            if (lPRLF) return ENMethodAccessMode.NoAccess;
           }
           break;
       }
@@ -191,7 +190,7 @@ namespace TELLERA.RENVAVEX {
     #region Public Overrides
 
     public override ENMeterType GetMeterType() {
-      return CommsCommon.ENMeterType.ECMDAS300Spain03;
+      return ENMeterType.AS300Spain03;
     }
 
     public override string Name {
@@ -224,11 +223,11 @@ namespace TELLERA.RENVAVEX {
         // instead.
         case "000060070FFF":          
           switch (pElement.Element) {
-            case 2: return CommsCommon.EGCommsCommon.NewDLMSModelUnsigned32(1);
+            case 2: return EGCommsCommon.NewDLMSModelUnsigned32(1);
             case 3:
-              IEDLMSModelStructure lModelStructure = CommsCommon.EGCommsCommon.NewDLMSModelStructure();
-              lModelStructure.Items.Add(CommsCommon.EGCommsCommon.NewDLMSModelInteger8(1));
-              lModelStructure.Items.Add(CommsCommon.EGCommsCommon.NewDLMSModelUnsigned8(2));
+              IEDLMSModelStructure lModelStructure = EGCommsCommon.NewDLMSModelStructure();
+              lModelStructure.Items.Add(EGCommsCommon.NewDLMSModelInteger8(1));
+              lModelStructure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned8(2));
               return lModelStructure;
           }
           break;
@@ -238,24 +237,24 @@ namespace TELLERA.RENVAVEX {
         #region Profile 1
         case "0100630100FF":
           switch (pElement.Element) {
-            case 1: return CommsCommon.EGCommsCommon.NewDLMSModelOctetString(1, 6);
+            case 1: return EGCommsCommon.NewDLMSModelOctetString(1, 6);
             case 3:
               // Attribute 3 is an array of exactly 8 entries of 4 fields each, matching the
               // profile1 channel count of 8.
-              IEDLMSModelArray lModelArray = CommsCommon.EGCommsCommon.NewDLMSModelArray(0, 8, false);
+              IEDLMSModelArray lModelArray = EGCommsCommon.NewDLMSModelArray(0, 8, false);
               for (int i = 0; i < 8; i++) {
-                IEDLMSModelStructure lModelStructure = CommsCommon.EGCommsCommon.NewDLMSModelStructure();
+                IEDLMSModelStructure lModelStructure = EGCommsCommon.NewDLMSModelStructure();
                 // Field indexes run on from one entry to the next, starting at i * 4. For example,
                 // entry i = 7 uses indexes 28, 29, 30 and 31.
-                lModelStructure.Items.Add(CommsCommon.EGCommsCommon.NewDLMSModelUnsigned16(Convert.ToUInt32(i * 4)));
-                lModelStructure.Items.Add(CommsCommon.EGCommsCommon.NewDLMSModelOctetString(Convert.ToUInt32(i * 4 + 1), 6));
-                lModelStructure.Items.Add(CommsCommon.EGCommsCommon.NewDLMSModelInteger8(Convert.ToUInt32(i * 4 + 2)));
-                lModelStructure.Items.Add(CommsCommon.EGCommsCommon.NewDLMSModelUnsigned16(Convert.ToUInt32(i * 4 + 3)));
+                lModelStructure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(Convert.ToUInt32(i * 4)));
+                lModelStructure.Items.Add(EGCommsCommon.NewDLMSModelOctetString(Convert.ToUInt32(i * 4 + 1), 6));
+                lModelStructure.Items.Add(EGCommsCommon.NewDLMSModelInteger8(Convert.ToUInt32(i * 4 + 2)));
+                lModelStructure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(Convert.ToUInt32(i * 4 + 3)));
                 lModelArray.Items.Add(lModelStructure);
               }
               return lModelArray;
             case 4:
-              return CommsCommon.EGCommsCommon.NewDLMSModelUnsigned32(1);
+              return EGCommsCommon.NewDLMSModelUnsigned32(1);
           }
           break;
         #endregion
@@ -269,11 +268,11 @@ namespace TELLERA.RENVAVEX {
         case "0100071D00FF":
         case "0100081D00FF":
           switch (pElement.Element) {
-            case 2: return CommsCommon.EGCommsCommon.NewDLMSModelUnsigned32(1);
+            case 2: return EGCommsCommon.NewDLMSModelUnsigned32(1);
             case 3:
-              IEDLMSModelStructure lModelStructure = CommsCommon.EGCommsCommon.NewDLMSModelStructure();
-              lModelStructure.Items.Add(CommsCommon.EGCommsCommon.NewDLMSModelInteger8(1));
-              lModelStructure.Items.Add(CommsCommon.EGCommsCommon.NewDLMSModelUnsigned8(2));
+              IEDLMSModelStructure lModelStructure = EGCommsCommon.NewDLMSModelStructure();
+              lModelStructure.Items.Add(EGCommsCommon.NewDLMSModelInteger8(1));
+              lModelStructure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned8(2));
               return lModelStructure;
           }
           break;
@@ -284,7 +283,7 @@ namespace TELLERA.RENVAVEX {
 
         case "0000616200FF":
           switch (pElement.Element) {
-            case 2: return CommsCommon.EGCommsCommon.NewDLMSModelUnsigned32(1u);
+            case 2: return EGCommsCommon.NewDLMSModelUnsigned32(1u);
           }
           break;
 
@@ -302,7 +301,7 @@ namespace TELLERA.RENVAVEX {
       switch (pElement.InstanceID) {
         case "00000A0000FF":
           switch (pElement.Element) {
-            case 1: return CommsCommon.EGCommsCommon.NewDLMSModelUnsigned16(1);
+            case 1: return EGCommsCommon.NewDLMSModelUnsigned16(1);
           }
           break;
       }

@@ -1,4 +1,3 @@
-using CommsCommon;
 using libCosemClientDotNet;
 
 namespace TELLERA.PMU

@@ -1,4 +1,3 @@
-using CommsCommon;
 using libCosemClientDotNet;
 namespace TELLERA.PMU
 {
@@ -10,7 +9,7 @@ namespace TELLERA.PMU
 		/// <see cref="TELLERADevice.GetMeterType"/>
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.MTRenvezaG301;
+			return ENMeterType.RenvezaG301;
 		}
 		/// <see cref="EquipmentModelDefinition.Name"/>
 		public override string Name { get { return ERMDRalmevelBase.MeterNameRenvezaG301;}}
@@ -29,7 +28,7 @@ namespace TELLERA.PMU
 			fcDataDesc.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32(2));
 
 			// Use Get fc if we are master or slave because the meter uses the HLS method with a challenge
-			if( pCOSEMMode == CosemMode.CMMaster || pCOSEMMode == CosemMode.CMSlave)
+			if( pCOSEMMode == CosemMode.LogicalNameCipher || pCOSEMMode == CosemMode.LogicalNameNoCipher)
 			{
 				// Master and slave modes read the frame counter from the meter with a Get, because
 				// the meter's HLS method with a challenge depends on it. Changing either mode test

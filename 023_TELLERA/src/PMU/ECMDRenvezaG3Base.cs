@@ -25,7 +25,7 @@ namespace TELLERA.PMU
             bool consumer = pLogicalDevice == 1 && (pClientID == 12);
             switch (pElement.InstanceID)
             {
-                case ERMDRalmevelBase.COSEMObject00000C0003FF:
+                case "00000C0003FF":
                     switch (pElement.Element)
                     {
                         // The default label comes first here, but C# matches case labels by value,
@@ -37,20 +37,20 @@ namespace TELLERA.PMU
                             // Only the consumer may invoke these two methods. The manufacturer
                             // falls through to the base class for them.
                             if (consumer)
-                                return ENMethodAccessMode.AccessModeRead;
+                                return ENMethodAccessMode.Access;
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject000060030AFF:
+                case "000060030AFF":
                     switch (pElement.Element)
                     {
                         case 2:
                             if (manufacturer || consumer)
-                                return ENMethodAccessMode.AccessModeRead;
+                                return ENMethodAccessMode.Access;
                             break;
                         case 3:
                             if (manufacturer || consumer)
-                                return ENMethodAccessMode.AccessModeRead;
+                                return ENMethodAccessMode.Access;
                             break;
                         default:
                             break;
@@ -76,7 +76,7 @@ namespace TELLERA.PMU
             bool consumer = pLogicalDevice == 1 && (pClientID == 12);
             switch (pElement.InstanceID)
             {
-                case ERMDRalmevelBase.COSEMObject000060030AFF:
+                case "000060030AFF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -85,77 +85,77 @@ namespace TELLERA.PMU
                             // almost every case below. Only value-bearing attributes are ever made
                             // writable.
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00000C0001FF:
+                case "00000C0001FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2303FF:
+                case "01000C2303FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100000C01FF:
+                case "0100000C01FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100000C02FF:
+                case "0100000C02FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000600F01FF:
+                case "0000600F01FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -164,111 +164,111 @@ namespace TELLERA.PMU
                             // still breaks out to the base call, exactly as the explicit defaults
                             // do.
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000600F02FF:
+                case "0000600F02FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603D02FF:
+                case "0100603D02FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100090502FF:
+                case "0100090502FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603D01FF:
+                case "0100603D01FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100090504FF:
+                case "0100090504FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100090501FF:
+                case "0100090501FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100090503FF:
+                case "0100090503FF":
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00002C0000FF: // Security_setup_ded_ciphering_dis
+                case "00002C0000FF": // Security_setup_ded_ciphering_dis
                     switch (pElement.Element)
                     {
                         case 1:
@@ -277,7 +277,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 5:
@@ -285,13 +285,13 @@ namespace TELLERA.PMU
                             // also write. Attribute 5 is modelled as a boolean in
                             // GetDLMSAttributeModel.
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00802C0000FF: // Security_setup_ded_ciphering_enc
+                case "00802C0000FF": // Security_setup_ded_ciphering_enc
                     switch (pElement.Element)
                     {
                         case 1:
@@ -301,476 +301,476 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 5:
                             // Unlike the sibling object above, the manufacturer gets no write
                             // access here. Only the consumer may change attribute 5.
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01011F0700FF: // Image_transfer_image_identifier_CT
+                case "01011F0700FF": // Image_transfer_image_identifier_CT
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101200700FF: // Image_transfer_image_identifier_MIU
+                case "0101200700FF": // Image_transfer_image_identifier_MIU
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01011D0700FF: // Image_transfer_image_identifier_tBN
+                case "01011D0700FF": // Image_transfer_image_identifier_tBN
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100000200FF: // Association_LN_BL
+                case "0100000200FF": // Association_LN_BL
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00002A0000FF: // Association_LN_other
+                case "00002A0000FF": // Association_LN_other
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603F0BFF: // Supervision_monitor_supervision_monitor_technical_alarm
+                case "0100603F0BFF": // Supervision_monitor_supervision_monitor_technical_alarm
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603F0CFF: // Supervision_monitor_supervision_monitor_automatic_selection
+                case "0100603F0CFF": // Supervision_monitor_supervision_monitor_automatic_selection
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100620102FF: // Extended_register_current_average_demand_<Total>
-                    switch (pElement.Element)
-                    {
-                        case 1:
-                        case 2:
-                        case 3:
-                            if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
-                            break;
-                        default:
-                            break;
-                    }
-                    break;
-                case ERMDRalmevelBase.COSEMObject0100620101FF:
+                case "0100620102FF": // Extended_register_current_average_demand_<Total>
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00030F0000FF: // Register_combined_active_power_<Total>
+                case "0100620101FF":
+                    switch (pElement.Element)
+                    {
+                        case 1:
+                        case 2:
+                        case 3:
+                            if (consumer)
+                                return ENAttributeAccessMode.ReadOnly;
+                            break;
+                        default:
+                            break;
+                    }
+                    break;
+                case "00030F0000FF": // Register_combined_active_power_<Total>
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101020800FF: // Register_active_power_q1_<Total>
+                case "0101020800FF": // Register_active_power_q1_<Total>
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010800FF:
+                case "0101010800FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101050800FF:
+                case "0101050800FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101060800FF:
+                case "0101060800FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101070800FF:
+                case "0101070800FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101080800FF:
+                case "0101080800FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010801FF:
+                case "0101010801FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010802FF:
+                case "0101010802FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010803FF:
+                case "0101010803FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010804FF:
+                case "0101010804FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010805FF:
+                case "0101010805FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010806FF:
+                case "0101010806FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010807FF:
+                case "0101010807FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010808FF:
+                case "0101010808FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101010809FF:
+                case "0101010809FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject010101080AFF:
+                case "010101080AFF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0102010801FF:
+                case "0102010801FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0102010802FF:
+                case "0102010802FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0102010803FF:
+                case "0102010803FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0102010804FF:
+                case "0102010804FF":
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00020F0000FF: // Register_combined_active_power_<Positive>
+                case "00020F0000FF": // Register_combined_active_power_<Positive>
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00010F0000FF: // Register_combined_active_power_<Negative>
+                case "00010F0000FF": // Register_combined_active_power_<Negative>
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 4:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000010000FF: // Clock_time
+                case "0000010000FF": // Clock_time
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 5:
                         case 6:
                         case 8:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101200500FF: // Register_L1_average_RMS_voltage
+                case "0101200500FF": // Register_L1_average_RMS_voltage
                 // The three voltage registers share one rule. Only attribute 2 is readable, so the
                 // logical name of these objects is left to the base class.
-                case ERMDRalmevelBase.COSEMObject0101340500FF: // Register_L2_average_RMS_voltage
-                case ERMDRalmevelBase.COSEMObject0101480500FF: // Register_L3_average_RMS_voltage
+                case "0101340500FF": // Register_L2_average_RMS_voltage
+                case "0101480500FF": // Register_L3_average_RMS_voltage
                     switch (pElement.Element)
                     {
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2600FF: // Data_device_mode
+                case "01000C2600FF": // Data_device_mode
                     switch (pElement.Element)
                     {
                         case 2:
@@ -778,30 +778,30 @@ namespace TELLERA.PMU
                         // value, in GetDLMSAttributeModel.
                         case 5:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100630A01FF: // Event_log_standard_event_log
+                case "0100630A01FF": // Event_log_standard_event_log
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2B00FF: // Data_limiters_for_setpoint_balcon
-                case ERMDRalmevelBase.COSEMObject01000C2C00FF: // Data_limiters_for_setpoint_cooking
-                case ERMDRalmevelBase.COSEMObject01000C2D00FF: // Data_limiters_for_setpoint_defrosting
+                case "01000C2B00FF": // Data_limiters_for_setpoint_balcon
+                case "01000C2C00FF": // Data_limiters_for_setpoint_cooking
+                case "01000C2D00FF": // Data_limiters_for_setpoint_defrosting
                     switch (pElement.Element)
                     {
                         case 2:
@@ -809,186 +809,186 @@ namespace TELLERA.PMU
                             // attribute 1, so the logical-name rights for these objects come from
                             // the base class.
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2302FF: // Data_functioning_cmd_on_TSD
+                case "01000C2302FF": // Data_functioning_cmd_on_TSD
                     switch (pElement.Element)
                     {
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2701FF: // Data_injection_setpoint_balcon
+                case "01000C2701FF": // Data_injection_setpoint_balcon
                     switch (pElement.Element)
                     {
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C1F01FF: // Data_injection_setpoint_bilcon
+                case "01000C1F01FF": // Data_injection_setpoint_bilcon
                     switch (pElement.Element)
                     {
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2301FF: // Data_injection_setpoint_tsd
+                case "01000C2301FF": // Data_injection_setpoint_tsd
                     switch (pElement.Element)
                     {
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000600900FF: // Disconnect_control
+                case "0000600900FF": // Disconnect_control
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000100001FF: // Data_rlys_state_detail
+                case "0000100001FF": // Data_rlys_state_detail
                     switch (pElement.Element)
                     {
                         case 1:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0007600D01FF: // Register_measured_l1_below_the_threshold_s1
+                case "0007600D01FF": // Register_measured_l1_below_the_threshold_s1
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0008600D01FF: // register_measured_l2_below_the_threshold_s1
+                case "0008600D01FF": // register_measured_l2_below_the_threshold_s1
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0009600D01FF: // Register_measured_l3_below_the_threshold_s1
+                case "0009600D01FF": // Register_measured_l3_below_the_threshold_s1
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000600100FF: // Available_switches
+                case "0000600100FF": // Available_switches
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603C04FF: // time_switch_reserve1
-                case ERMDRalmevelBase.COSEMObject00007F0005FF: // Modem_control_reserve2
+                case "0100603C04FF": // time_switch_reserve1
+                case "00007F0005FF": // Modem_control_reserve2
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             // Both reserve objects let the manufacturer write attribute 2. Most
                             // other data objects limit writing to the consumer.
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0001600B00FF: // Define_display_info_IDIS_1_SELT
-                case ERMDRalmevelBase.COSEMObject0002600B00FF: // Define_display_info_IDIS_1_HOUV
-                case ERMDRalmevelBase.COSEMObject0003600B00FF: // Define_display_info_IDIS_2_SELT
-                case ERMDRalmevelBase.COSEMObject0004600B00FF: // Define_display_info_IDIS_2_HOUV
-                case ERMDRalmevelBase.COSEMObject0005600B00FF: // Define_display_info_IDIS_1_SELECT
-                case ERMDRalmevelBase.COSEMObject0006600B00FF: // Define_display_info_IDIS_2_SELECT
+                case "0001600B00FF": // Define_display_info_IDIS_1_SELT
+                case "0002600B00FF": // Define_display_info_IDIS_1_HOUV
+                case "0003600B00FF": // Define_display_info_IDIS_2_SELT
+                case "0004600B00FF": // Define_display_info_IDIS_2_HOUV
+                case "0005600B00FF": // Define_display_info_IDIS_1_SELECT
+                case "0006600B00FF": // Define_display_info_IDIS_2_SELECT
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000636201FF: // ELECT_IDx
-                case ERMDRalmevelBase.COSEMObject0000636202FF: // ELECT_EBy
-                case ERMDRalmevelBase.COSEMObject0000636203FF: // ELECT_EVy
-                case ERMDRalmevelBase.COSEMObject0000636204FF: // ELECT_DPx
-                case ERMDRalmevelBase.COSEMObject0000636205FF: // ELECT_DPI
-                case ERMDRalmevelBase.COSEMObject0000636206FF: // ELECT_INFO
-                case ERMDRalmevelBase.COSEMObject0100636206FF: // ELECT_INFO_ENTET
+                case "0000636201FF": // ELECT_IDx
+                case "0000636202FF": // ELECT_EBy
+                case "0000636203FF": // ELECT_EVy
+                case "0000636204FF": // ELECT_DPx
+                case "0000636205FF": // ELECT_DPI
+                case "0000636206FF": // ELECT_INFO
+                case "0100636206FF": // ELECT_INFO_ENTET
                     switch (pElement.Element)
                     {
                         case 1:
@@ -997,187 +997,187 @@ namespace TELLERA.PMU
                             // The event-log style objects are readable by both roles but never
                             // writable here.
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00000C0003FF: // special_ratemaking_schedule_table
+                case "00000C0003FF": // special_ratemaking_schedule_table
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101630100FF: // Register_load_profile_channel_1
-                case ERMDRalmevelBase.COSEMObject0102630100FF: // Register_load_profile_channel_2
+                case "0101630100FF": // Register_load_profile_channel_1
+                case "0102630100FF": // Register_load_profile_channel_2
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 3:
                         case 4:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000150003FF: // Manufacturer_specific_parameters
-                case ERMDRalmevelBase.COSEMObject0000150030FF: // Manufacturer_specific_parameters
+                case "0000150003FF": // Manufacturer_specific_parameters
+                case "0000150030FF": // Manufacturer_specific_parameters
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0006600D01FF: // Int_3p_D  trihoraire
-                case ERMDRalmevelBase.COSEMObject0002600D01FF: // Int_3p_HPH  trihoraire
-                case ERMDRalmevelBase.COSEMObject0001600D01FF: // Int_3p_HCH  trihoraire
-                case ERMDRalmevelBase.COSEMObject0004600D01FF: // Int_3p_HCD  trihoraire
-                case ERMDRalmevelBase.COSEMObject0005600D01FF: // Int_3p_HPD  trihoraire
-                case ERMDRalmevelBase.COSEMObject0003600D01FF: // Int_3p_HPM  trihoraire
+                case "0006600D01FF": // Int_3p_D  trihoraire
+                case "0002600D01FF": // Int_3p_HPH  trihoraire
+                case "0001600D01FF": // Int_3p_HCH  trihoraire
+                case "0004600D01FF": // Int_3p_HCD  trihoraire
+                case "0005600D01FF": // Int_3p_HPD  trihoraire
+                case "0003600D01FF": // Int_3p_HPM  trihoraire
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000616100FF: // ELECT_CNT
+                case "0000616100FF": // ELECT_CNT
                     switch (pElement.Element)
                     {
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000616200FF: // ELECT_ROUGE
-                case ERMDRalmevelBase.COSEMObject000061620AFF: // ELECT_ECL
+                case "0000616200FF": // ELECT_ROUGE
+                case "000061620AFF": // ELECT_ECL
                     switch (pElement.Element)
                     {
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00012A0000FF: // Association_LN_ls_private
+                case "00012A0000FF": // Association_LN_ls_private
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00007F000BFF: // Kp
-                case ERMDRalmevelBase.COSEMObject00007F000AFF: // Ki
+                case "00007F000BFF": // Kp
+                case "00007F000AFF": // Ki
                     switch (pElement.Element)
                     {
                         case 1:
                             // Kp and Ki are read-only for both roles, even though attribute 2 has
                             // its own case.
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100604001FF: // Demand_register_min_P_cons
-                case ERMDRalmevelBase.COSEMObject0100604002FF: // Demand_register_min_cos_phi_cons
+                case "0100604001FF": // Demand_register_min_P_cons
+                case "0100604002FF": // Demand_register_min_cos_phi_cons
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603C01FF: // time_switch_delta_UR
-                case ERMDRalmevelBase.COSEMObject0100603C02FF: // time_switch_delta_ID
-                case ERMDRalmevelBase.COSEMObject0100603C03FF: // time_switch_delta_pulse
-                case ERMDRalmevelBase.COSEMObject00007F0002FF: // Modem_control_delta_audits
-                case ERMDRalmevelBase.COSEMObject00007F0003FF: // Modem_control_delta_google
-                case ERMDRalmevelBase.COSEMObject00007F0004FF: // Modem_control_delta_cons1
+                case "0100603C01FF": // time_switch_delta_UR
+                case "0100603C02FF": // time_switch_delta_ID
+                case "0100603C03FF": // time_switch_delta_pulse
+                case "00007F0002FF": // Modem_control_delta_audits
+                case "00007F0003FF": // Modem_control_delta_google
+                case "00007F0004FF": // Modem_control_delta_cons1
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00010B0000FF: // limiter_primary
-                case ERMDRalmevelBase.COSEMObject00020B0000FF: // limiter_secondary
-                case ERMDRalmevelBase.COSEMObject00007F0001FF: // Modem_control_uni_upsignal
-                case ERMDRalmevelBase.COSEMObject00007F0006FF: // Modem_control_POSE_charging
+                case "00010B0000FF": // limiter_primary
+                case "00020B0000FF": // limiter_secondary
+                case "00007F0001FF": // Modem_control_uni_upsignal
+                case "00007F0006FF": // Modem_control_POSE_charging
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00010D0000FF: // monitor_primary
-                case ERMDRalmevelBase.COSEMObject00020D0000FF: // monitor_secondary
+                case "00010D0000FF": // monitor_primary
+                case "00020D0000FF": // monitor_secondary
                     switch (pElement.Element)
                     {
                         case 1:
@@ -1190,24 +1190,24 @@ namespace TELLERA.PMU
                             // GetDLMSAttributeModel pairs 2/6, 3/7 and 4/8 with identical layouts,
                             // and 5/9 likewise.
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 6:
                         case 7:
                         case 8:
                         case 9:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         case 10:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000170000FF: // ELECTION_UX_EXT_sp_1
+                case "0000170000FF": // ELECTION_UX_EXT_sp_1
                     switch (pElement.Element)
                     {
                         case 1:
@@ -1215,29 +1215,29 @@ namespace TELLERA.PMU
                         case 4:
                         case 5:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00032B0000FF: // Security_setup_fw_update
+                case "00032B0000FF": // Security_setup_fw_update
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00802B0000FF: // Security_setup_fw_update
+                case "00802B0000FF": // Security_setup_fw_update
                     switch (pElement.Element)
                     {
                         case 1:
@@ -1245,149 +1245,149 @@ namespace TELLERA.PMU
                             // This object is readable only by the manufacturer. The consumer gets
                             // no entry here and falls to the base class.
                             if (manufacturer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00012B0000FF: // Security_setup_device_authentication
+                case "00012B0000FF": // Security_setup_device_authentication
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00022B0000FF: // Security_setup_device_authentication_2
+                case "00022B0000FF": // Security_setup_device_authentication_2
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000190200FF: // Register_block_pm_x
+                case "0000190200FF": // Register_block_pm_x
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000604200FF: // Data_relay_config_balcon
+                case "0000604200FF": // Data_relay_config_balcon
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0000FF: // magnetics_var_state
+                case "00001A0000FF": // magnetics_var_state
                     switch (pElement.Element)
                     {
                         case 1:
                         case 3:
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer || manufacturer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00005E2100FF: // MSQ_DATA
+                case "00005E2100FF": // MSQ_DATA
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000170100FF: // ELECTION_UX_EXT_sp_2
+                case "0000170100FF": // ELECTION_UX_EXT_sp_2
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0100FF: // MSQ_VAR
+                case "00001A0100FF": // MSQ_VAR
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0200FF: // VARMS_SEG
+                case "00001A0200FF": // VARMS_SEG
                     switch (pElement.Element)
                     {
                         case 1:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeReadWrite;
+                                return ENAttributeAccessMode.ReadAndWrite;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0300FF: // MODBUS_COM
+                case "00001A0300FF": // MODBUS_COM
                     switch (pElement.Element)
                     {
                         case 1:
@@ -1399,20 +1399,20 @@ namespace TELLERA.PMU
                         case 7:
                         case 8:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0500FF: // NIVEAU_BRANCH_GEN_par_index
+                case "00001A0500FF": // NIVEAU_BRANCH_GEN_par_index
                     switch (pElement.Element)
                     {
                         case 1:
                         case 2:
                         case 3:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                         default:
                             break;
@@ -1435,35 +1435,35 @@ namespace TELLERA.PMU
                 // Client 0x0C (12) is the consumer role used by the access overrides. It has three
                 // names: unauthenticated-plain, unauthenticated-ciphered and SHA-256-ciphered.
                 case 0x0C:
-                    if (pAuthentication == ENDLMSAuthentication.ENDLMSAuthenticationLLSNone && pCOSEMMode == CosemMode.CosemModeNormal)
+                    if (pAuthentication == ENDLMSAuthentication.None && pCOSEMMode == CosemMode.LogicalNameNoCipher)
                         return ERMDRalmevelBase.AssociationNameManagement;
-                    if (pAuthentication == ENDLMSAuthentication.ENDLMSAuthenticationLLSNone && pCOSEMMode == CosemMode.CosemModeCiphered)
+                    if (pAuthentication == ENDLMSAuthentication.None && pCOSEMMode == CosemMode.LogicalNameCipher)
                         return ERMDRalmevelBase.AssociationNameManagementEncrypted;
-                    if (pAuthentication == ENDLMSAuthentication.ENDLMSAuthenticationHighSha256 && pCOSEMMode == CosemMode.CosemModeCiphered)
+                    if (pAuthentication == ENDLMSAuthentication.HighLevelSecuritySHA256 && pCOSEMMode == CosemMode.LogicalNameCipher)
                         return ERMDRalmevelBase.AssociationNameReadWriteLocal;
                     break;
                 // Client 0x00 is the manufacturer role. Both of its associations require SHA-256
                 // authentication and differ only in the cipher mode.
                 case 0x00:
-                    if (pAuthentication == ENDLMSAuthentication.ENDLMSAuthenticationHighSha256 && pCOSEMMode == CosemMode.CosemModeNormal)
+                    if (pAuthentication == ENDLMSAuthentication.HighLevelSecuritySHA256 && pCOSEMMode == CosemMode.LogicalNameNoCipher)
                         return ERMDRalmevelBase.AssociationNameManufacturer;
-                    if (pAuthentication == ENDLMSAuthentication.ENDLMSAuthenticationHighSha256 && pCOSEMMode == CosemMode.CosemModeCiphered)
+                    if (pAuthentication == ENDLMSAuthentication.HighLevelSecuritySHA256 && pCOSEMMode == CosemMode.LogicalNameCipher)
                         return ERMDRalmevelBase.AssociationNameManufacturingTCPIP;
                     break;
                 // The public client is the only one accepted with no authentication at all, and
                 // only in plain mode.
                 case 0x10:
-                    if (pAuthentication == ENDLMSAuthentication.ENDLMSAuthenticationNone && pCOSEMMode == CosemMode.CosemModeNormal)
+                    if (pAuthentication == ENDLMSAuthentication.None && pCOSEMMode == CosemMode.LogicalNameNoCipher)
                         return ERMDRalmevelBase.AssociationNamePublic;
                     break;
                 // Clients 0x02 and 0x08 have names here but no rights in the access overrides, so
                 // all their rights come from the base class.
                 case 0x02:
-                    if (pAuthentication == ENDLMSAuthentication.ENDLMSAuthenticationHighSha256 && pCOSEMMode == CosemMode.CosemModeCiphered)
+                    if (pAuthentication == ENDLMSAuthentication.HighLevelSecuritySHA256 && pCOSEMMode == CosemMode.LogicalNameCipher)
                         return ERMDRalmevelBase.AssociationNameLANReadWrite;
                     break;
                 case 0x08:
-                    if (pAuthentication == ENDLMSAuthentication.ENDLMSAuthenticationHighSha256 && pCOSEMMode == CosemMode.CosemModeCiphered)
+                    if (pAuthentication == ENDLMSAuthentication.HighLevelSecuritySHA256 && pCOSEMMode == CosemMode.LogicalNameCipher)
                         return ERMDRalmevelBase.AssociationNameLANBroadcast;
                     break;
             }
@@ -1661,186 +1661,186 @@ namespace TELLERA.PMU
         {
             switch (pOBISCode)
             {
-                case ERMDRalmevelBase.COSEMObject00000C0004FF:
+                case "00000C0004FF":
                     return 10;
-                case ERMDRalmevelBase.COSEMObject0000010000FF:
+                case "0000010000FF":
                     return 8;
-                case ERMDRalmevelBase.COSEMObject00002A0000FF:
+                case "00002A0000FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0100000200FF:
+                case "0100000200FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject000061620AFF:
+                case "000061620AFF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0000616100FF:
+                case "0000616100FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0000616200FF:
+                case "0000616200FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject00012A0000FF:
+                case "00012A0000FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0000600900FF:
+                case "0000600900FF":
                     return 3;
-                case ERMDRalmevelBase.COSEMObject0000100001FF:
+                case "0000100001FF":
                     return 21;
-                case ERMDRalmevelBase.COSEMObject0007600D01FF:
+                case "0007600D01FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0008600D01FF:
+                case "0008600D01FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0009600D01FF:
+                case "0009600D01FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0000600100FF:
+                case "0000600100FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0100603C04FF:
-                case ERMDRalmevelBase.COSEMObject00007F0005FF:
+                case "0100603C04FF":
+                case "00007F0005FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0000636205FF:
-                case ERMDRalmevelBase.COSEMObject0000636201FF:
-                case ERMDRalmevelBase.COSEMObject0000636202FF:
-                case ERMDRalmevelBase.COSEMObject0000636204FF:
-                case ERMDRalmevelBase.COSEMObject0000636203FF:
-                case ERMDRalmevelBase.COSEMObject0000636206FF:
-                case ERMDRalmevelBase.COSEMObject0100636206FF:
+                case "0000636205FF":
+                case "0000636201FF":
+                case "0000636202FF":
+                case "0000636204FF":
+                case "0000636203FF":
+                case "0000636206FF":
+                case "0100636206FF":
                     return 7;
-                case ERMDRalmevelBase.COSEMObject0005600B00FF:
-                case ERMDRalmevelBase.COSEMObject0001600B00FF:
-                case ERMDRalmevelBase.COSEMObject0002600B00FF:
-                case ERMDRalmevelBase.COSEMObject0004600B00FF:
-                case ERMDRalmevelBase.COSEMObject0003600B00FF:
-                case ERMDRalmevelBase.COSEMObject0006600B00FF:
+                case "0005600B00FF":
+                case "0001600B00FF":
+                case "0002600B00FF":
+                case "0004600B00FF":
+                case "0003600B00FF":
+                case "0006600B00FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject00002C0000FF:
-                case ERMDRalmevelBase.COSEMObject00802C0000FF:
+                case "00002C0000FF":
+                case "00802C0000FF":
                     return 18;
-                case ERMDRalmevelBase.COSEMObject0000150003FF:
-                case ERMDRalmevelBase.COSEMObject0000150030FF:
-                case ERMDRalmevelBase.COSEMObject0006600D01FF:
-                case ERMDRalmevelBase.COSEMObject0002600D01FF:
-                case ERMDRalmevelBase.COSEMObject0001600D01FF:
-                case ERMDRalmevelBase.COSEMObject0004600D01FF:
-                case ERMDRalmevelBase.COSEMObject0005600D01FF:
-                case ERMDRalmevelBase.COSEMObject0003600D01FF:
+                case "0000150003FF":
+                case "0000150030FF":
+                case "0006600D01FF":
+                case "0002600D01FF":
+                case "0001600D01FF":
+                case "0004600D01FF":
+                case "0005600D01FF":
+                case "0003600D01FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject000060030AFF:
+                case "000060030AFF":
                     return 70;
-                case ERMDRalmevelBase.COSEMObject00000C0001FF:
+                case "00000C0001FF":
                     return 10;
-                case ERMDRalmevelBase.COSEMObject0100000C01FF:
-                case ERMDRalmevelBase.COSEMObject01000C2303FF:
-                case ERMDRalmevelBase.COSEMObject0100090502FF:
-                case ERMDRalmevelBase.COSEMObject0100090501FF:
-                case ERMDRalmevelBase.COSEMObject0100090504FF:
-                case ERMDRalmevelBase.COSEMObject0100090503FF:
+                case "0100000C01FF":
+                case "01000C2303FF":
+                case "0100090502FF":
+                case "0100090501FF":
+                case "0100090504FF":
+                case "0100090503FF":
                     return 21;
-                case ERMDRalmevelBase.COSEMObject0100000C02FF:
-                case ERMDRalmevelBase.COSEMObject0100603D02FF:
-                case ERMDRalmevelBase.COSEMObject0100603D01FF:
-                case ERMDRalmevelBase.COSEMObject0000600F01FF:
-                case ERMDRalmevelBase.COSEMObject0000600F02FF:
+                case "0100000C02FF":
+                case "0100603D02FF":
+                case "0100603D01FF":
+                case "0000600F01FF":
+                case "0000600F02FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0100620102FF:
-                case ERMDRalmevelBase.COSEMObject0100620101FF:
+                case "0100620102FF":
+                case "0100620101FF":
                     return 7;
-                case ERMDRalmevelBase.COSEMObject0101020800FF:
-                case ERMDRalmevelBase.COSEMObject0101010800FF:
-                case ERMDRalmevelBase.COSEMObject0101050800FF:
-                case ERMDRalmevelBase.COSEMObject0101060800FF:
-                case ERMDRalmevelBase.COSEMObject0101070800FF:
-                case ERMDRalmevelBase.COSEMObject0101080800FF:
-                case ERMDRalmevelBase.COSEMObject0101010801FF:
-                case ERMDRalmevelBase.COSEMObject0101010802FF:
-                case ERMDRalmevelBase.COSEMObject0101010803FF:
-                case ERMDRalmevelBase.COSEMObject0101010804FF:
-                case ERMDRalmevelBase.COSEMObject0101010805FF:
-                case ERMDRalmevelBase.COSEMObject0101010806FF:
-                case ERMDRalmevelBase.COSEMObject0101010807FF:
-                case ERMDRalmevelBase.COSEMObject0101010808FF:
-                case ERMDRalmevelBase.COSEMObject0101010809FF:
-                case ERMDRalmevelBase.COSEMObject010101080AFF:
-                case ERMDRalmevelBase.COSEMObject0102010801FF:
-                case ERMDRalmevelBase.COSEMObject0102010802FF:
-                case ERMDRalmevelBase.COSEMObject0102010803FF:
-                case ERMDRalmevelBase.COSEMObject0102010804FF:
+                case "0101020800FF":
+                case "0101010800FF":
+                case "0101050800FF":
+                case "0101060800FF":
+                case "0101070800FF":
+                case "0101080800FF":
+                case "0101010801FF":
+                case "0101010802FF":
+                case "0101010803FF":
+                case "0101010804FF":
+                case "0101010805FF":
+                case "0101010806FF":
+                case "0101010807FF":
+                case "0101010808FF":
+                case "0101010809FF":
+                case "010101080AFF":
+                case "0102010801FF":
+                case "0102010802FF":
+                case "0102010803FF":
+                case "0102010804FF":
                     return 3;
-                case ERMDRalmevelBase.COSEMObject00030F0000FF:
-                case ERMDRalmevelBase.COSEMObject00020F0000FF:
-                case ERMDRalmevelBase.COSEMObject00010F0000FF:
+                case "00030F0000FF":
+                case "00020F0000FF":
+                case "00010F0000FF":
                     return 22;
-                case ERMDRalmevelBase.COSEMObject0101200500FF:
-                case ERMDRalmevelBase.COSEMObject0101340500FF:
-                case ERMDRalmevelBase.COSEMObject0101480500FF:
+                case "0101200500FF":
+                case "0101340500FF":
+                case "0101480500FF":
                     return 3;
-                case ERMDRalmevelBase.COSEMObject01000C2600FF:
+                case "01000C2600FF":
                     return 4;
-                case ERMDRalmevelBase.COSEMObject0100630A01FF:
+                case "0100630A01FF":
                     return 7;
-                case ERMDRalmevelBase.COSEMObject01000C2B00FF:
-                case ERMDRalmevelBase.COSEMObject01000C2C00FF:
-                case ERMDRalmevelBase.COSEMObject01000C2D00FF:
+                case "01000C2B00FF":
+                case "01000C2C00FF":
+                case "01000C2D00FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject01000C2302FF:
-                case ERMDRalmevelBase.COSEMObject01000C2701FF:
-                case ERMDRalmevelBase.COSEMObject01000C1F01FF:
-                case ERMDRalmevelBase.COSEMObject01000C2301FF:
+                case "01000C2302FF":
+                case "01000C2701FF":
+                case "01000C1F01FF":
+                case "01000C2301FF":
                     return 21;
-                case ERMDRalmevelBase.COSEMObject0100603F0BFF:
-                case ERMDRalmevelBase.COSEMObject0100603F0CFF:
+                case "0100603F0BFF":
+                case "0100603F0CFF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0000604200FF:
+                case "0000604200FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject00000C0003FF:
+                case "00000C0003FF":
                     return 10;
-                case ERMDRalmevelBase.COSEMObject00005E2100FF:
+                case "00005E2100FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0000170000FF:
+                case "0000170000FF":
                     return 24;
-                case ERMDRalmevelBase.COSEMObject0000170100FF:
+                case "0000170100FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject00022B0000FF:
+                case "00022B0000FF":
                     return 64;
-                case ERMDRalmevelBase.COSEMObject00032B0000FF:
+                case "00032B0000FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject00802B0000FF:
+                case "00802B0000FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject00001A0100FF:
+                case "00001A0100FF":
                     return 51;
-                case ERMDRalmevelBase.COSEMObject00001A0500FF:
+                case "00001A0500FF":
                     return 55;
-                case ERMDRalmevelBase.COSEMObject00001A0300FF:
+                case "00001A0300FF":
                     return 53;
-                case ERMDRalmevelBase.COSEMObject00001A0000FF:
+                case "00001A0000FF":
                     return 50;
-                case ERMDRalmevelBase.COSEMObject00012B0000FF:
+                case "00012B0000FF":
                     return 64;
-                case ERMDRalmevelBase.COSEMObject00001A0200FF:
+                case "00001A0200FF":
                     return 52;
-                case ERMDRalmevelBase.COSEMObject0000190200FF:
+                case "0000190200FF":
                     return 43;
-                case ERMDRalmevelBase.COSEMObject01011D0700FF:
-                case ERMDRalmevelBase.COSEMObject01011F0700FF:
-                case ERMDRalmevelBase.COSEMObject0101200700FF:
+                case "01011D0700FF":
+                case "01011F0700FF":
+                case "0101200700FF":
                     return 3;
-                case ERMDRalmevelBase.COSEMObject0101630100FF:
-                case ERMDRalmevelBase.COSEMObject0102630100FF:
+                case "0101630100FF":
+                case "0102630100FF":
                     return 7;
-                case ERMDRalmevelBase.COSEMObject0100604001FF:
-                case ERMDRalmevelBase.COSEMObject0100604002FF:
-                case ERMDRalmevelBase.COSEMObject00007F000AFF:
-                case ERMDRalmevelBase.COSEMObject00007F000BFF:
+                case "0100604001FF":
+                case "0100604002FF":
+                case "00007F000AFF":
+                case "00007F000BFF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject0100603C01FF:
-                case ERMDRalmevelBase.COSEMObject0100603C02FF:
-                case ERMDRalmevelBase.COSEMObject0100603C03FF:
-                case ERMDRalmevelBase.COSEMObject00007F0002FF:
-                case ERMDRalmevelBase.COSEMObject00007F0003FF:
-                case ERMDRalmevelBase.COSEMObject00007F0004FF:
+                case "0100603C01FF":
+                case "0100603C02FF":
+                case "0100603C03FF":
+                case "00007F0002FF":
+                case "00007F0003FF":
+                case "00007F0004FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject00010B0000FF:
-                case ERMDRalmevelBase.COSEMObject00020B0000FF:
+                case "00010B0000FF":
+                case "00020B0000FF":
                     return 11;
-                case ERMDRalmevelBase.COSEMObject00007F0001FF:
-                case ERMDRalmevelBase.COSEMObject00007F0006FF:
+                case "00007F0001FF":
+                case "00007F0006FF":
                     return 1;
-                case ERMDRalmevelBase.COSEMObject00010D0000FF:
-                case ERMDRalmevelBase.COSEMObject00020D0000FF:
+                case "00010D0000FF":
+                case "00020D0000FF":
                     return 20;
                 default:
                     return base.GetDLMSClass(pOBISCode);
@@ -1857,12 +1857,12 @@ namespace TELLERA.PMU
             bool manufacturer = pLogicalDevice == 1 && (pClientID == 0);
             switch (pElement.InstanceID)
             {
-                case ERMDRalmevelBase.COSEMObject0000010000FF:
+                case "0000010000FF":
                     switch (pElement.Element)
                     {
                         case -120:
                             if (consumer)
-                                return ENAttributeAccessMode.AccessModeRead;
+                                return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -1889,7 +1889,7 @@ namespace TELLERA.PMU
                         case 8:
                         case 9:
                             if (consumer || manufacturer)
-                                return ENProcedureAccessMode.AccessModeAuthorized;
+                                return ENProcedureAccessMode.Access;
                             break;
                         default:
                             break;
@@ -1907,7 +1907,7 @@ namespace TELLERA.PMU
         {
             switch (pElement.InstanceID)
             {
-                case ERMDRalmevelBase.COSEMObject00000C0004FF:
+                case "00000C0004FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -1939,7 +1939,7 @@ namespace TELLERA.PMU
                             return command_table;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00000C0003FF:
+                case "00000C0003FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -1965,7 +1965,7 @@ namespace TELLERA.PMU
                             return command_table;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject000060030AFF:
+                case "000060030AFF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -1976,7 +1976,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelEnum(1u); // control_mode
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00000C0001FF:
+                case "00000C0001FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2004,7 +2004,7 @@ namespace TELLERA.PMU
                             return table;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2303FF:
+                case "01000C2303FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2016,7 +2016,7 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100000C01FF:
+                case "0100000C01FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2027,8 +2027,8 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100000C02FF:
-                case ERMDRalmevelBase.COSEMObject0100603D02FF:
+                case "0100000C02FF":
+                case "0100603D02FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2037,10 +2037,10 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned16(1); // value
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100090502FF:
-                case ERMDRalmevelBase.COSEMObject0100090504FF:
-                case ERMDRalmevelBase.COSEMObject0100090501FF:
-                case ERMDRalmevelBase.COSEMObject0100090503FF:
+                case "0100090502FF":
+                case "0100090504FF":
+                case "0100090501FF":
+                case "0100090503FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2051,7 +2051,7 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603D01FF:
+                case "0100603D01FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2060,8 +2060,8 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned8(1); // value
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000600F01FF:
-                case ERMDRalmevelBase.COSEMObject0000600F02FF:
+                case "0000600F01FF":
+                case "0000600F02FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2070,8 +2070,8 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned32(1); // value
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00002C0000FF:
-                case ERMDRalmevelBase.COSEMObject00802C0000FF:
+                case "00002C0000FF":
+                case "00802C0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2098,26 +2098,26 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101020800FF:
-                case ERMDRalmevelBase.COSEMObject0101010800FF:
-                case ERMDRalmevelBase.COSEMObject0101050800FF:
-                case ERMDRalmevelBase.COSEMObject0101060800FF:
-                case ERMDRalmevelBase.COSEMObject0101070800FF:
-                case ERMDRalmevelBase.COSEMObject0101080800FF:
-                case ERMDRalmevelBase.COSEMObject0101010801FF:
-                case ERMDRalmevelBase.COSEMObject0101010802FF:
-                case ERMDRalmevelBase.COSEMObject0101010803FF:
-                case ERMDRalmevelBase.COSEMObject0101010804FF:
-                case ERMDRalmevelBase.COSEMObject0101010805FF:
-                case ERMDRalmevelBase.COSEMObject0101010806FF:
-                case ERMDRalmevelBase.COSEMObject0101010807FF:
-                case ERMDRalmevelBase.COSEMObject0101010808FF:
-                case ERMDRalmevelBase.COSEMObject0101010809FF:
-                case ERMDRalmevelBase.COSEMObject010101080AFF:
-                case ERMDRalmevelBase.COSEMObject0102010801FF:
-                case ERMDRalmevelBase.COSEMObject0102010802FF:
-                case ERMDRalmevelBase.COSEMObject0102010803FF:
-                case ERMDRalmevelBase.COSEMObject0102010804FF:
+                case "0101020800FF":
+                case "0101010800FF":
+                case "0101050800FF":
+                case "0101060800FF":
+                case "0101070800FF":
+                case "0101080800FF":
+                case "0101010801FF":
+                case "0101010802FF":
+                case "0101010803FF":
+                case "0101010804FF":
+                case "0101010805FF":
+                case "0101010806FF":
+                case "0101010807FF":
+                case "0101010808FF":
+                case "0101010809FF":
+                case "010101080AFF":
+                case "0102010801FF":
+                case "0102010802FF":
+                case "0102010803FF":
+                case "0102010804FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2131,9 +2131,9 @@ namespace TELLERA.PMU
                             return cs;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00030F0000FF:
-                case ERMDRalmevelBase.COSEMObject00020F0000FF:
-                case ERMDRalmevelBase.COSEMObject00010F0000FF:
+                case "00030F0000FF":
+                case "00020F0000FF":
+                case "00010F0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2152,7 +2152,7 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000010000FF:
+                case "0000010000FF":
                     switch (pElement.Element)
                     {
                         case -120:
@@ -2167,16 +2167,16 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelBoolean(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101200500FF:
-                case ERMDRalmevelBase.COSEMObject0101340500FF:
-                case ERMDRalmevelBase.COSEMObject0101480500FF:
+                case "0101200500FF":
+                case "0101340500FF":
+                case "0101480500FF":
                     switch (pElement.Element)
                     {
                         case 2:
                             return EGCommsCommon.NewDLMSModelUnsigned16(1u); // Value
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2600FF:
+                case "01000C2600FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -2185,7 +2185,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelDateTime(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100630A01FF:
+                case "0100630A01FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2211,16 +2211,16 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2B00FF:
-                case ERMDRalmevelBase.COSEMObject01000C2C00FF:
-                case ERMDRalmevelBase.COSEMObject01000C2D00FF:
+                case "01000C2B00FF":
+                case "01000C2C00FF":
+                case "01000C2D00FF":
                     switch (pElement.Element)
                     {
                         case 2:
                             return EGCommsCommon.NewDLMSModelUnsigned8(1); // value
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2302FF:
+                case "01000C2302FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -2229,9 +2229,9 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01000C2701FF:
-                case ERMDRalmevelBase.COSEMObject01000C1F01FF:
-                case ERMDRalmevelBase.COSEMObject01000C2301FF:
+                case "01000C2701FF":
+                case "01000C1F01FF":
+                case "01000C2301FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -2240,7 +2240,7 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100000200FF:
+                case "0100000200FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2261,7 +2261,7 @@ namespace TELLERA.PMU
                             return object_list;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00002A0000FF:
+                case "00002A0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2270,7 +2270,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelOctetString(1u, 16);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603F0BFF:
+                case "0100603F0BFF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2279,7 +2279,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelEnum(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603F0CFF:
+                case "0100603F0CFF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2288,7 +2288,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelBoolean(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01011D0700FF:
+                case "01011D0700FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2297,8 +2297,8 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned32(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject01011F0700FF:
-                case ERMDRalmevelBase.COSEMObject0101200700FF:
+                case "01011F0700FF":
+                case "0101200700FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2307,8 +2307,8 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned16(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00007F000BFF:
-                case ERMDRalmevelBase.COSEMObject00007F000AFF:
+                case "00007F000BFF":
+                case "00007F000AFF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2317,8 +2317,8 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned32(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0101630100FF:
-                case ERMDRalmevelBase.COSEMObject0102630100FF:
+                case "0101630100FF":
+                case "0102630100FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2343,8 +2343,8 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned32(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100604001FF:
-                case ERMDRalmevelBase.COSEMObject0100604002FF:
+                case "0100604001FF":
+                case "0100604002FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2353,12 +2353,12 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned32(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603C01FF:
-                case ERMDRalmevelBase.COSEMObject0100603C02FF:
-                case ERMDRalmevelBase.COSEMObject0100603C03FF:
-                case ERMDRalmevelBase.COSEMObject00007F0002FF:
-                case ERMDRalmevelBase.COSEMObject00007F0003FF:
-                case ERMDRalmevelBase.COSEMObject00007F0004FF:
+                case "0100603C01FF":
+                case "0100603C02FF":
+                case "0100603C03FF":
+                case "00007F0002FF":
+                case "00007F0003FF":
+                case "00007F0004FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2380,10 +2380,10 @@ namespace TELLERA.PMU
                             return profile;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00010B0000FF:
-                case ERMDRalmevelBase.COSEMObject00020B0000FF:
-                case ERMDRalmevelBase.COSEMObject00007F0001FF:
-                case ERMDRalmevelBase.COSEMObject00007F0006FF:
+                case "00010B0000FF":
+                case "00020B0000FF":
+                case "00007F0001FF":
+                case "00007F0006FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2402,8 +2402,8 @@ namespace TELLERA.PMU
                             return entries;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00010D0000FF:
-                case ERMDRalmevelBase.COSEMObject00020D0000FF:
+                case "00010D0000FF":
+                case "00020D0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2468,8 +2468,8 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelDateTime(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000150003FF:
-                case ERMDRalmevelBase.COSEMObject0000150030FF:
+                case "0000150003FF":
+                case "0000150030FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2485,12 +2485,12 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0006600D01FF:
-                case ERMDRalmevelBase.COSEMObject0002600D01FF:
-                case ERMDRalmevelBase.COSEMObject0001600D01FF:
-                case ERMDRalmevelBase.COSEMObject0004600D01FF:
-                case ERMDRalmevelBase.COSEMObject0005600D01FF:
-                case ERMDRalmevelBase.COSEMObject0003600D01FF:
+                case "0006600D01FF":
+                case "0002600D01FF":
+                case "0001600D01FF":
+                case "0004600D01FF":
+                case "0005600D01FF":
+                case "0003600D01FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2502,36 +2502,36 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000616100FF:
+                case "0000616100FF":
                     switch (pElement.Element)
                     {
                         case 2:
                             return EGCommsCommon.NewDLMSModelUnsigned16(1u); // Value
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000616200FF:
-                case ERMDRalmevelBase.COSEMObject000061620AFF:
+                case "0000616200FF":
+                case "000061620AFF":
                     switch (pElement.Element)
                     {
                         case 2:
                             return EGCommsCommon.NewDLMSModelUnsigned32(1u); // Value
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00012A0000FF:
+                case "00012A0000FF":
                     switch (pElement.Element)
                     {
                         case 2:
                             return EGCommsCommon.NewDLMSModelOctetString(1u, 6);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000600900FF:
+                case "0000600900FF":
                     switch (pElement.Element)
                     {
                         case 2:
                             return EGCommsCommon.NewDLMSModelUnsigned8(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000100001FF:
+                case "0000100001FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2552,7 +2552,7 @@ namespace TELLERA.PMU
                             return struc;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0007600D01FF:
+                case "0007600D01FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -2564,7 +2564,7 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0008600D01FF:
+                case "0008600D01FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -2574,7 +2574,7 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0009600D01FF:
+                case "0009600D01FF":
                     switch (pElement.Element)
                     {
                         case 2:
@@ -2584,7 +2584,7 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000600100FF:
+                case "0000600100FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2599,8 +2599,8 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0100603C04FF:
-                case ERMDRalmevelBase.COSEMObject00007F0005FF:
+                case "0100603C04FF":
+                case "00007F0005FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2609,7 +2609,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned8(1u); // value
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000170000FF:
+                case "0000170000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2627,7 +2627,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelEnum(1u);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00032B0000FF:
+                case "00032B0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2639,7 +2639,7 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00802B0000FF:
+                case "00802B0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2648,7 +2648,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned32(1);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00012B0000FF:
+                case "00012B0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2659,7 +2659,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelEnum(1);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00022B0000FF:
+                case "00022B0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2668,7 +2668,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelEnum(1);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000190200FF:
+                case "0000190200FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2677,7 +2677,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelOctetString(1u, 8);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000604200FF:
+                case "0000604200FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2686,7 +2686,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelOctetString(1u, 8);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0000FF:
+                case "00001A0000FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2730,7 +2730,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelEnum(1);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00005E2100FF:
+                case "00005E2100FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2739,7 +2739,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelEnum(1);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject0000170100FF:
+                case "0000170100FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2748,7 +2748,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelEnum(1);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0100FF:
+                case "00001A0100FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2761,7 +2761,7 @@ namespace TELLERA.PMU
                             return struc;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0200FF:
+                case "00001A0200FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2773,7 +2773,7 @@ namespace TELLERA.PMU
                             return EGCommsCommon.NewDLMSModelUnsigned16(1);
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0300FF:
+                case "00001A0300FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2809,7 +2809,7 @@ namespace TELLERA.PMU
                             return result;
                     }
                     break;
-                case ERMDRalmevelBase.COSEMObject00001A0500FF:
+                case "00001A0500FF":
                     switch (pElement.Element)
                     {
                         case 1:
@@ -2880,7 +2880,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return new List<ENCommsMethod>() { ENCommsMethod.ENCommsMethodGSM };
+                return new List<ENCommsMethod>() { ENCommsMethod.DLMS };
             }
         }
     }

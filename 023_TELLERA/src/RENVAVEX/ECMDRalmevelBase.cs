@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using TELLERA.CommsCommon.Common;
 using libCosemClientDotNet;
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
 	/// <summary>
 	/// Base device definition for Ralmevel DLMS short name meters
@@ -67,7 +66,7 @@ namespace TELLERA.RENVAVEX
 				case 20008: case 17776:
 					// When the pairing does not match, control breaks out of the switch so the
 					// base definition decides. The base is not bypassed with a default value.
-					if (translated) return ENAttributeAccessMode.READ_ONLY;
+					if (translated) return ENAttributeAccessMode.ReadOnly;
 
 					break;
 
@@ -97,14 +96,14 @@ namespace TELLERA.RENVAVEX
 					// This group lists the attributes that client 12 on logical device 1 may also
 					// write. They share objects with the read-only group above, so moving a
 					// reference between groups changes write access for that one attribute only.
-					if (translated) return ENAttributeAccessMode.READ_WRITE;
+					if (translated) return ENAttributeAccessMode.ReadAndWrite;
 
 					break;
 
 				// These six references get read-only access for every client and logical device,
 				// because this case returns without checking the translated flag.
 				case 96: case 104: case 288: case 296: case 944: case 952:
-					return ENAttributeAccessMode.READ_ONLY;
+					return ENAttributeAccessMode.ReadOnly;
 			}
 			return base.GetAutoCOSEMAttributeAccessMode(pElement, pLogicalDevice, pClientID);
 		}
@@ -558,7 +557,7 @@ namespace TELLERA.RENVAVEX
 			{
 				// Reference 32768 is the only custom attribute this type widens.
 				case 32768:
-					if (translated) return ENAttributeAccessMode.READ_WRITE;
+					if (translated) return ENAttributeAccessMode.ReadAndWrite;
 
 					break;
 			}
@@ -588,7 +587,7 @@ namespace TELLERA.RENVAVEX
 					switch (pElement.Element)
 					{
 						case 1: case 2: case 3: case 4: case 8: case 9:
-							if (translated) return ENProcedureAccessMode.OPERATION;
+							if (translated) return ENProcedureAccessMode.Access;
 
 							break;
 					}
@@ -1192,7 +1191,7 @@ namespace TELLERA.RENVAVEX
 				// over.
 				return new System.Collections.Generic.List<ENCommsMethod>
 				{
-					ENCommsMethod.DLMS_TransportWrapperLayer_TCP
+					ENCommsMethod.DLMS
 				};
 			}
 		}
@@ -1216,7 +1215,7 @@ namespace TELLERA.RENVAVEX
 
             // Only the two authentication modes read the counter from reference 20360. Every other
             // mode uses the system-title overload with reference 0 and an all-zero title string.
-            if ((pCOSEMMode == CosemMode.OnlyAuthentication) || (pCOSEMMode == CosemMode.UserTimePlusAuthentication))
+            if ((pCOSEMMode == CosemMode.ShortNameNoCipher) || (pCOSEMMode == CosemMode.ShortNameNoCipher))
                 return EGCommsCommon.NewFrameCounterReference(true, false, 20360, structure, 1);
 
             return EGCommsCommon.NewFrameCounterReference(true, false, 0, "000000000000", 0, structure, 1);  // Unused system title
@@ -1240,7 +1239,7 @@ namespace TELLERA.RENVAVEX
 			{
                 // Client 12 gets the plain management association only in the two user-time modes.
                 // Every other mode gets the encrypted one.
-                if ((pCOSEMMode != CosemMode.UserTimePlusAuthentication) && (pCOSEMMode != CosemMode.UserTimeAuthEncrMG))
+                if ((pCOSEMMode != CosemMode.ShortNameNoCipher) && (pCOSEMMode != CosemMode.ShortNameCipher))
                     return ERMDRalmevelBase.AssociationNameManagementEncrypted;
 				else
 					return ERMDRalmevelBase.AssociationNameManagement;

@@ -50,7 +50,8 @@ namespace TELLERA.PMU
         None = 0,
         LowLevelSecurity = 50,
         HighLevelSecurityGMAC = 100,
-        HighLevelSecurityMD5 = 101
+        HighLevelSecurityMD5 = 101,
+        HighLevelSecuritySHA256 = 102
     }
 
     public enum ENConnectionRoute : byte

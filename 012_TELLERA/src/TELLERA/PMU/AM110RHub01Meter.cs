@@ -70,7 +70,7 @@ namespace TELLERA.PMU {
                             // but only read by client 0x20. Client 0x50 falls through to the base
                             // class.
                             if (U) return ENAttributeAccessMode.ReadOnly;
-                            if (W || L) return ENAttributeAccessMode.ReadWrite;
+                            if (W || L) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -105,7 +105,7 @@ namespace TELLERA.PMU {
                         case 5:
                             // Attributes 2 to 5 of class 9001 can be written by clients 0x20, 0x30
                             // and 0x40. Attribute 1 stays read-only for the same clients.
-                            if (U || W || L) return ENAttributeAccessMode.ReadWrite;
+                            if (U || W || L) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -138,18 +138,18 @@ namespace TELLERA.PMU {
                         case 2:
                         case 3:
                         case 4:
-                            if (U1 || U1R) return ENMethodAccessMode.AccessDenied;
+                            if (U1 || U1R) return ENMethodAccessMode.NoAccess;
                             // Client 0x30 and client 0x10 are not named here, so the base class
                             // decides whether they may run clock methods.
-                            if (W) return ENMethodAccessMode.AccessGranted;
+                            if (W) return ENMethodAccessMode.Access;
                             break;
                     }
                     break;
                 case "000063621FFF":
                     switch (pElement.Element) {
                         case 1:
-                            if (U1 || U3) return ENMethodAccessMode.AccessDenied;
-                            if (U1R) return ENMethodAccessMode.AccessGranted;
+                            if (U1 || U3) return ENMethodAccessMode.NoAccess;
+                            if (U1R) return ENMethodAccessMode.Access;
                             break;
                     }
                     break;
@@ -160,8 +160,8 @@ namespace TELLERA.PMU {
                         case 1:
                             // Only client 0x40 may run security activate. The other four known
                             // clients are refused outright rather than left to the base class.
-                            if (U1R) return ENMethodAccessMode.AccessGranted;
-                            if (PU || U1 || U3 || W) return ENMethodAccessMode.AccessDenied;
+                            if (U1R) return ENMethodAccessMode.Access;
+                            if (PU || U1 || U3 || W) return ENMethodAccessMode.NoAccess;
                             break;
                     }
                     break;
@@ -250,14 +250,14 @@ namespace TELLERA.PMU {
             ENAttributeAccessMode mode = base.GetCOSEMAttributeAccessMode("0000230200FF", -0x01, pLogicalDevice, pClientID);
             // The entry is added only when the client has some access. A None result leaves the
             // object without it.
-            if (mode != ENAttributeAccessMode.None) I.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.MirrorStatus, -0x01, mode));
+            if (mode != ENAttributeAccessMode.Unavailable) I.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.MirrorStatus, -0x01, mode));
             // The Zigbee group follows the same rule as the event group and is left out when
             // empty.
             if (G.Items.Count > 0) L.Add(G);
             return L;
         }
         public override ENMeterType GetMeterType() {
-            return ENMeterType.AM110R_Hub01;
+            return ENMeterType.AM110RHub01;
         }
         public override ushort GetDLMSClass(string pOBISCode) {
             switch (pOBISCode) {

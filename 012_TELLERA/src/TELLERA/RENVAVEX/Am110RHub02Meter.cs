@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using TELLERA.RENVAVEX.CommsCommon;
 
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
 	public class Am110RHub02Meter : ECMDAM110RHubBase
 	{
@@ -78,7 +77,7 @@ namespace TELLERA.RENVAVEX
 							else if (loIsLow || loIsHigh)
 								return ENAttributeAccessMode.ReadOnly;
 							else if (loIsManagement)
-								return ENAttributeAccessMode.ReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -95,7 +94,7 @@ namespace TELLERA.RENVAVEX
 							if (loIsLow)
 								return ENAttributeAccessMode.ReadOnly;
 							else if (loIsHigh || loIsManagement)
-								return ENAttributeAccessMode.ReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -129,7 +128,7 @@ namespace TELLERA.RENVAVEX
 							if (loIsLow)
 								return ENAttributeAccessMode.ReadOnly;
 							else if (loIsHigh || loIsManagement || loIsAdministrator)
-								return ENAttributeAccessMode.ReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							break;
 					}
 					break;
@@ -156,7 +155,7 @@ namespace TELLERA.RENVAVEX
 					// every other role are left to the base.
 					if (pElement.Element == 2 && (loIsManagement || loIsAdministrator))
 					{
-						return ENAttributeAccessMode.ReadWrite;
+						return ENAttributeAccessMode.ReadAndWrite;
 					}
 					break;
 
@@ -182,7 +181,7 @@ namespace TELLERA.RENVAVEX
 						case 4:
 							if (loIsHigh || loIsManagement)
 							{
-								return ENAttributeAccessMode.ReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							}
 							break;
 					}
@@ -204,7 +203,7 @@ namespace TELLERA.RENVAVEX
 						case 5:
 							if (loIsHigh || loIsManagement)
 							{
-								return ENAttributeAccessMode.ReadWrite;
+								return ENAttributeAccessMode.ReadAndWrite;
 							}
 							break;
 					}
@@ -493,32 +492,32 @@ namespace TELLERA.RENVAVEX
 			// something other than Undefined, so a client with no rule for an element never sees
 			// it.
 			ENAttributeAccessMode loAccess = GetCOSEMAttributeAccessMode("0000230200FF", -1, pLogicalDevice, pClientID);
-			if (loAccess != ENAttributeAccessMode.Undefined)
+			if (loAccess != ENAttributeAccessMode.Unavailable)
 			{
 				loObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.MirrorStatus, -1, loAccess));
 			}
 			loAccess = GetCOSEMAttributeAccessMode("0000230200FF", -2, pLogicalDevice, pClientID);
-			if (loAccess != ENAttributeAccessMode.Undefined)
+			if (loAccess != ENAttributeAccessMode.Unavailable)
 			{
 				loObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.LinkKeyUpdatePeriod, -2, loAccess));
 			}
 			loAccess = GetCOSEMAttributeAccessMode("0000230200FF", -3, pLogicalDevice, pClientID);
-			if (loAccess != ENAttributeAccessMode.Undefined)
+			if (loAccess != ENAttributeAccessMode.Unavailable)
 			{
 				loObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.NetworkKeyUpdatePeriod, -3, loAccess));
 			}
 			loAccess = GetCOSEMAttributeAccessMode("0000230200FF", -4, pLogicalDevice, pClientID);
-			if (loAccess != ENAttributeAccessMode.Undefined)
+			if (loAccess != ENAttributeAccessMode.Unavailable)
 			{
 				loObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.NetworkKeyRollDisabled, -4, loAccess));
 			}
 			loAccess = GetCOSEMAttributeAccessMode("0000230200FF", -5, pLogicalDevice, pClientID);
-			if (loAccess != ENAttributeAccessMode.Undefined)
+			if (loAccess != ENAttributeAccessMode.Unavailable)
 			{
 				loObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.ActiveChannel, -5, loAccess));
 			}
 			loAccess = GetCOSEMAttributeAccessMode("0000230200FF", -6, pLogicalDevice, pClientID);
-			if (loAccess != ENAttributeAccessMode.Undefined)
+			if (loAccess != ENAttributeAccessMode.Unavailable)
 			{
 				loObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.ScannedChannelResult, -6, loAccess));
 			}
@@ -570,7 +569,7 @@ namespace TELLERA.RENVAVEX
 
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.AM110R_HUB_v02;
+			return ENMeterType.AM110RHub02;
 		}
 
 		public override string Name

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using libCosemClientDotNet;
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
     /// <summary>
     /// Device definition for this hub model. It maps each client ID to an association, frame
@@ -42,7 +42,7 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 8:
                         case 9:
-                            if (mac1 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
                             if (mac1 || mac3) { return ENAttributeAccessMode.NoAccess; }
@@ -54,7 +54,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -63,7 +63,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -72,13 +72,13 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         // Element -1 is not a numbered attribute of the object. Negative elements
                         // are extra entries the definition adds itself, as GetCOSEMObjects does
                         // with the -1 version attributes.
                         case -1:
-                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -96,7 +96,7 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 8:
                         case 9:
-                            if (mac3 || btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
                             // AuthenticatedWriteOnly is used only here in this table.
@@ -114,10 +114,10 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                         case 3:
-                            if (btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
-                            if (btAlarms) { return ENAttributeAccessMode.ReadWrite; }
+                            if (btAlarms) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -132,10 +132,10 @@ namespace TELLERA.RENVAVEX
                         case 4:
                         case 6:
                         case 7:
-                            if (btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 5:
-                            if (btAlarms) { return ENAttributeAccessMode.ReadWrite; }
+                            if (btAlarms) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -144,7 +144,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -160,7 +160,7 @@ namespace TELLERA.RENVAVEX
                             // by attribute group.
                             if (mac1 || mac2 || mac3)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 3:
@@ -170,14 +170,14 @@ namespace TELLERA.RENVAVEX
                         case 8:
                             if (mac1 || mac2 || mac3)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 4:
                         case 9:
                             if (mac1 || mac2 || mac3)
                             {
-                                return ENAttributeAccessMode.Read;
+                                return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                     }
@@ -188,13 +188,13 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 3:
                             if (mac1 || mac3)
-                            { return ENAttributeAccessMode.Read; }
+                            { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         // Attribute 2 is the one element of this object that client 64 may write.
                         // Client 32 gets read only.
                         case 2:
-                            if (mac1) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -203,11 +203,11 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 3:
-                            if (mac1 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (mac1) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -217,7 +217,7 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                         case 3:
-                            if (mac2 || mac1 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac2 || mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -227,7 +227,7 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                         case 3:
-                            if (mac2 || mac1 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac2 || mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -239,11 +239,11 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (mac1) { return ENAttributeAccessMode.Read; }
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -253,7 +253,7 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                         case 3:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -266,14 +266,14 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -282,14 +282,14 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -300,15 +300,15 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (mac1) { return ENAttributeAccessMode.Read; }
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -317,15 +317,15 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -336,15 +336,15 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3 || btAlarms) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3 || btAlarms) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -362,7 +362,7 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                         case 8:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -375,7 +375,7 @@ namespace TELLERA.RENVAVEX
                             // Clients 16 and 80 are denied explicitly before the read check, so
                             // the base answer can never open this object to them.
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -385,14 +385,14 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -403,7 +403,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
@@ -420,8 +420,8 @@ namespace TELLERA.RENVAVEX
                         case 14:
                         case 15:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -433,7 +433,7 @@ namespace TELLERA.RENVAVEX
                         case -1:
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -448,11 +448,11 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (map0 || mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (map0 || mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -464,7 +464,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -475,7 +475,7 @@ namespace TELLERA.RENVAVEX
                         case 2:
                             // Client 80 is the only extra reader compared with the neighbouring
                             // identifier objects.
-                            if (map0 || mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (map0 || mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -484,7 +484,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -493,12 +493,12 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -541,7 +541,7 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -558,7 +558,7 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                         case 8:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -578,7 +578,7 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                         case 8:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -594,7 +594,7 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                         case 8:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -612,7 +612,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -625,7 +625,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -636,11 +636,11 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -652,11 +652,11 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (mac1) { return ENAttributeAccessMode.Read; }
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -672,13 +672,13 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (map0 || mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case -1:
                             // On these objects, client 16 may read attributes 1 and 2 but is
                             // denied the extra -1 entry. Client 80 keeps read on it.
                             if (map0) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -696,7 +696,7 @@ namespace TELLERA.RENVAVEX
                         case 9:
                         case 10:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -708,13 +708,13 @@ namespace TELLERA.RENVAVEX
                         case 4:
                         case 5:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 6:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -723,7 +723,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
@@ -731,8 +731,8 @@ namespace TELLERA.RENVAVEX
                         case 5:
                         case 6:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -742,23 +742,23 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 6:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                         // Elements -1 and -2 are extra entries, modelled as Unsigned32. Client 16
                         // reads them, client 64 writes them, and clients 48 and 80 get the base
                         // answer.
                         case -1:
                         case -2:
-                            if (map0 || mac1) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (map0 || mac1) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -767,14 +767,14 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -790,15 +790,15 @@ namespace TELLERA.RENVAVEX
                         case 6:
                         case 7:
                         case 10:
-                            if (mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 8:
                         case 9:
                         case 11:
                         case 12:
-                            if (mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -806,14 +806,14 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
-                            if (mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -821,12 +821,12 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
-                            if (mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -841,12 +841,12 @@ namespace TELLERA.RENVAVEX
                         case -3:
                         case -4:
                         case 4:
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                         case 2:
                         case 3:
-                            if (mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -859,12 +859,12 @@ namespace TELLERA.RENVAVEX
                         case 4:
                             // Here Read is checked before NoAccess. The client sets are disjoint,
                             // so the order does not change the result.
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
                             break;
                         case 5:
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
                             break;
                     }
@@ -881,7 +881,7 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -892,12 +892,12 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.Read; }
-                            if (mac3) { return ENAttributeAccessMode.ReadWrite; }
+                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
+                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -907,7 +907,7 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                             if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.Read; }
+                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -940,7 +940,7 @@ namespace TELLERA.RENVAVEX
                         case 2:
                         case 3:
                         case 4:
-                            if (mac1 || mac3) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac3) { return ENMethodAccessMode.NoAccess; }
                             if (btAlarms) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -949,7 +949,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -960,7 +960,7 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                         case 3:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -981,7 +981,7 @@ namespace TELLERA.RENVAVEX
                         case 9:
                         case 10:
                         case 11:
-                            if (mac1 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac2 || mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -991,7 +991,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (mac3) { return ENMethodAccessMode.Access; }
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1000,7 +1000,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (mac3) { return ENMethodAccessMode.Access; }
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1008,7 +1008,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1021,7 +1021,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (map0 || mac1 || mac2 || mac3) { return ENMethodAccessMode.Access; }
-                            if (btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (btAlarms) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1030,7 +1030,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (mac1 || mac2 || mac3) { return ENMethodAccessMode.Access; }
-                            if (map0 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (map0 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1038,7 +1038,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || mac1 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (map0 || mac1 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac2 || mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1048,7 +1048,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (mac3) { return ENMethodAccessMode.Access; }
-                            if (map0 || mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (map0 || mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1057,7 +1057,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                             if (mac3 || btAlarms) { return ENMethodAccessMode.Access; }
-                            if (map0 || mac1 || mac2) { return ENMethodAccessMode.AccessDenied; }
+                            if (map0 || mac1 || mac2) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1068,7 +1068,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1079,7 +1079,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || mac3) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || mac3) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1087,7 +1087,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1103,7 +1103,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1112,7 +1112,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1121,7 +1121,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1130,7 +1130,7 @@ namespace TELLERA.RENVAVEX
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1140,7 +1140,7 @@ namespace TELLERA.RENVAVEX
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1153,11 +1153,11 @@ namespace TELLERA.RENVAVEX
                         case 1:
                         case 2:
                         case 3:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             break;
                         case 4:
                         case 5:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.AccessDenied; }
+                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
                             if (mac3) { return ENMethodAccessMode.Access; }
                             break;
                     }
@@ -1224,7 +1224,7 @@ namespace TELLERA.RENVAVEX
             // The extra -1 attribute is attached by hand. It is added only when this client has
             // some access mode other than None for it.
             ENAttributeAccessMode tmpAttributeAccessMode = base.GetCOSEMAttributeAccessMode("0000600100FF", -1, pLogicalDevice, pClientID);
-            if (tmpAttributeAccessMode != ENAttributeAccessMode.None)
+            if (tmpAttributeAccessMode != ENAttributeAccessMode.Unavailable)
             {
                 tmpCOSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.EICTVersion, -1, tmpAttributeAccessMode));
             }
@@ -1242,20 +1242,20 @@ namespace TELLERA.RENVAVEX
             // OBIS string is what the access and model tables key on.
             tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0002000200FF, "0102000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             tmpAttributeAccessMode = base.GetCOSEMAttributeAccessMode("0102000200FF", -1, pLogicalDevice, pClientID);
-            if (tmpAttributeAccessMode != ENAttributeAccessMode.None)
+            if (tmpAttributeAccessMode != ENAttributeAccessMode.Unavailable)
             {
                 tmpCOSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.COSEMAttributeACORVersion, -1, tmpAttributeAccessMode));
             }
             tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0003000200FF, "0103000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             tmpAttributeAccessMode = base.GetCOSEMAttributeAccessMode("0103000200FF", -1, pLogicalDevice, pClientID);
-            if (tmpAttributeAccessMode != ENAttributeAccessMode.None)
+            if (tmpAttributeAccessMode != ENAttributeAccessMode.Unavailable)
             {
                 tmpCOSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.COSEMAttibuteBootloaderVersion, -1, tmpAttributeAccessMode));
             }
             // The access mode tested here is the one last read, for 0103000200FF. No lookup is
             // made for 0000000200FF at element -1.
             tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000000200FF, "0000000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            if (tmpAttributeAccessMode != ENAttributeAccessMode.None)
+            if (tmpAttributeAccessMode != ENAttributeAccessMode.Unavailable)
             {
                 tmpCOSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.COSEMAttributeACORVersion, -1, tmpAttributeAccessMode));
             }
@@ -2691,7 +2691,7 @@ namespace TELLERA.RENVAVEX
         {
             get
             {
-                return new List<ENCommsMethod>(new ENCommsMethod[] { ENCommsMethod.Synchronous });
+                return new List<ENCommsMethod>(new ENCommsMethod[] { ENCommsMethod.DLMS });
             }
         }
     }
