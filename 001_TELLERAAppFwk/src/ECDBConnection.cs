@@ -107,7 +107,7 @@ namespace TELLERA.AppFwk
             }
         }
 
-        public void CreateIndex(string pTableName, string[] pColumnNames)
+        public void CreateIndex(string pTableName, params string[] pColumnNames)
         {
             string lIndexName = pTableName + String.Concat(pColumnNames);
             if (IndexNames.ContainsKey(pTableName) && IndexNames[pTableName].Contains(lIndexName))

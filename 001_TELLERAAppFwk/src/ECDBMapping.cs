@@ -227,7 +227,7 @@ namespace TELLERA.AppFwk
             return pDB.GetDataSet(GetSelectSQL() +
                                  (String.IsNullOrEmpty(pFilter) ? "" : " WHERE " + pFilter));
         }
-        public List<IEDBResult> GetDataWithFilter(IEDBConnection pDB, String[] pColNames, object[] pValues)
+        public List<IEDBResult> GetDataWithFilter(IEDBConnection pDB, String[] pColNames, params object[] pValues)
         {
             String lFilter = BuildColumnFilterSQL(pDB, pColNames, pValues);
             return GetDataWithFilter(pDB, lFilter);

@@ -28,7 +28,7 @@ namespace TELLERA.AppFwk {
     private readonly int FSchemaVersion;
     private readonly ENDBTableState FState;
 
-    protected ECDBTable(string pName, bool pKeyIsID, int pSchemaVersion, ENDBTableState pState, IEDBColumn[] pColumns) {
+    protected ECDBTable(string pName, bool pKeyIsID, int pSchemaVersion, ENDBTableState pState, params IEDBColumn[] pColumns) {
       FSchemaVersion = pSchemaVersion;
       FState = pState;
       foreach (IEDBColumn lColumn in pColumns) {

@@ -60,12 +60,12 @@ namespace TELLERA.AppFwk
     }
 
     public IEDBColumn NewDBColumn(string pTableName, string pColumnName, ENDBDataType pType, int pSize,
-      bool pIsKey, bool pIsNullable = false)
+      bool pIsKey = false, bool pIsNullable = false)
     {
       return (IEDBColumn)(new ESDBColumn(pTableName, pColumnName, pType, pSize, pIsKey, pIsNullable));
     }
 
-    public IEDBColumn NewDBColumn(string pTableName, string pColumnName, ENDBDataType pType, bool pIsKey, bool pIsNullable = false)
+    public IEDBColumn NewDBColumn(string pTableName, string pColumnName, ENDBDataType pType, bool pIsKey = false, bool pIsNullable = false)
     {
       // Overload for types with no size: the column is built with size 0.
       return (IEDBColumn)(new ESDBColumn(pTableName, pColumnName, pType, 0, pIsKey, pIsNullable));

@@ -81,7 +81,7 @@ namespace TELLERA.AppFwk
         /// <summary>
         /// Loads this view with the specified value(s).
         /// </summary>
-        protected void GetByKey(object[] pKeyValues)
+        protected void GetByKey(params object[] pKeyValues)
         {
             // A transaction is committed or rolled back only when this call started it, so an
             // outer transaction stays in the caller's control.

@@ -1219,8 +1219,8 @@ namespace TELLERA.AppFwk
 			IECommandLineParam currentParam = null;
 			foreach (string curParam in pParams)
 			{
-				// If it is an option
-				if ((curParam[0] == '/') || (curParam[0] == '-'))
+				// If it is an option; where '/' separates directories it begins a path, not an option
+				if (((curParam[0] == '/') && (Path.DirectorySeparatorChar != '/')) || (curParam[0] == '-'))
 				{
 					// If it is preceeded by an option, our processing wasn't what we thought
 					if (currentParam != null)

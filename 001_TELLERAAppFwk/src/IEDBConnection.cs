@@ -19,7 +19,7 @@ namespace TELLERA.AppFwk
 
         void Connect();
 
-        void CreateIndex(string pTableName, string[] pColumnNames);
+        void CreateIndex(string pTableName, params string[] pColumnNames);
 
         void CreateTable(string pName, List<IEDBColumn> pColumns);
 

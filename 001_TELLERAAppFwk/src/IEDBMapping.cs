@@ -23,7 +23,7 @@ namespace TELLERA.AppFwk
         /// </summary>
         List<IEDBResult> GetDataWithFilter(IEDBConnection pDB, string pFilter);
 
-        List<IEDBResult> GetDataWithFilter(IEDBConnection pDB, string[] pColNames, object[] pValues);
+        List<IEDBResult> GetDataWithFilter(IEDBConnection pDB, string[] pColNames, params object[] pValues);
 
         List<IEDBResult> GetDataWithFilter(IEDBConnection pDB, IEFilter pFilter);
 

@@ -27,9 +27,9 @@ namespace TELLERA.AppFwk
         /// <summary>
         /// pIsNullable defaults to false in both NewDBColumn overloads.
         /// </summary>
-        IEDBColumn NewDBColumn(string pTableName, string pColumnName, ENDBDataType pType, int pSize, bool pIsKey, bool pIsNullable = false);
+        IEDBColumn NewDBColumn(string pTableName, string pColumnName, ENDBDataType pType, int pSize, bool pIsKey = false, bool pIsNullable = false);
 
-        IEDBColumn NewDBColumn(string pTableName, string pColumnName, ENDBDataType pType, bool pIsKey, bool pIsNullable = false);
+        IEDBColumn NewDBColumn(string pTableName, string pColumnName, ENDBDataType pType, bool pIsKey = false, bool pIsNullable = false);
 
         IEDBJoin NewDBJoin(IEDBMapping pDataSet, string[] pFromColumns, string[] pToColumns, ENDBJoinType pType);
 

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Xml;
 using libCosemClientDotNet;
 
@@ -55,6 +58,60 @@ namespace TELLERA.PMU
         /// Days in each month of a common year, January first.
         /// </summary>
         public static readonly int[] DaysInMonth = { 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
+
+        /// <summary>
+        /// Result codes of a meter script, the first part (CCCC) of the achievement "CCCC:LLLL" in
+        /// the result file; 0 is success.
+        /// </summary>
+        private const ushort SCRIPT_ERROR_CONNECTION_FAILED = 0x0001;
+        public const ushort SCRIPT_ERROR_INCOMPATIBLE_METER = 0x0003;
+        public const ushort SCRIPT_ERROR_SERIAL_NUMBER_NOT_READ = 0x0004;
+        public const ushort SCRIPT_ERROR_GET_COMMAND_ERROR = 0x0005;
+        public const ushort SCRIPT_ERROR_GET_COMMAND_FAILED = 0x0006;
+        public const ushort SCRIPT_ERROR_SET_COMMAND_ERROR = 0x0007;
+        public const ushort SCRIPT_ERROR_SET_COMMAND_FAILED = 0x0008;
+        public const ushort SCRIPT_ERROR_ACTION_COMMAND_ERROR = 0x0009;
+        public const ushort SCRIPT_ERROR_ACTION_COMMAND_FAILED = 0x000A;
+        public const ushort SCRIPT_ERROR_ASSERTION_COMMAND_FAILED = 0x000B;
+        public const ushort SCRIPT_ERROR_IMAGE_TRANSFER_FAILED = 0x000C;
+        public const ushort SCRIPT_ERROR_SCHEDULER_READ_FAILED = 0x000D;
+        public const ushort SCRIPT_ERROR_SCHEDULER_UPDATE_FAILED = 0x000E;
+        public const ushort SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED = 0x000F;
+        private const ushort SCRIPT_ERROR_UNKNOWN = 0xFFFF;
+
+        /// <summary>
+        /// Image transfer status (attribute 6 of class 18) of a verified image.
+        /// </summary>
+        public const int STATUS_VERIFICATION_SUCCESSFUL = 3;
+
+        private const ushort CLASS_GAS_MIRROR_QUEUE = 7;
+        private const string GAS_MIRROR_QUEUE = "008063621FFF";
+        private const string ALLOW_UNHANDLED_EXCEPTIONS = "-AllowUnhandledExceptions";
+
+        /// <summary>
+        /// Data types of the values a script hands over without a model.
+        /// </summary>
+        private static readonly Dictionary<Type, ENDLMSDataType> FMeterDataTypes = new Dictionary<Type, ENDLMSDataType>
+        {
+            { typeof(bool), ENDLMSDataType.Boolean },
+            { typeof(sbyte), ENDLMSDataType.Integer8 },
+            { typeof(short), ENDLMSDataType.Integer16 },
+            { typeof(int), ENDLMSDataType.Integer32 },
+            { typeof(long), ENDLMSDataType.Integer64 },
+            { typeof(byte), ENDLMSDataType.Unsigned8 },
+            { typeof(ushort), ENDLMSDataType.Unsigned16 },
+            { typeof(uint), ENDLMSDataType.Unsigned32 },
+            { typeof(ulong), ENDLMSDataType.Unsigned64 },
+            { typeof(float), ENDLMSDataType.Float32 },
+            { typeof(double), ENDLMSDataType.Float64 },
+            { typeof(string), ENDLMSDataType.OctetString }
+        };
+
+        /// <summary>
+        /// Script parameters given as Name=Value on the command line; StartScript applies them to
+        /// every meter's parameters.
+        /// </summary>
+        private static readonly Dictionary<string, string> FCommandLineParameters = new Dictionary<string, string>();
 
         #endregion
 
@@ -583,6 +640,119 @@ namespace TELLERA.PMU
             return Enumerable.Range(0, pHex.Length).Where(pPtr => pPtr % 2 == 0).Select(pPtr => Convert.ToByte(pHex.Substring(pPtr, 2), 16)).ToArray();
         }
 
+        /// <summary>
+        /// One character per pair of hex digits, the reverse of ASCIIToHexString without length.
+        /// </summary>
+        public static string HexStringToASCII(string pHex)
+        {
+            return new string(ConvertHexStringToByteArray(pHex).Select(pByte => (char)pByte).ToArray());
+        }
+
+        /// <summary>
+        /// A logical name as twelve hex digits becomes the six-octet string the model holds.
+        /// </summary>
+        public static string ConvertHexOBISToBinary(string pOBISCode)
+        {
+            return HexStringToASCII(pOBISCode);
+        }
+
+        public static string ConvertBinaryOBISToHex(string pOBISCode)
+        {
+            return ASCIIToHexString(pOBISCode, false, false);
+        }
+
+        /// <summary>
+        /// A logical name in the A-B:C.D.E.F form, so "0100010800FF" gives "1-0:1.8.0.255".
+        /// </summary>
+        public static string ConvertHexToFullOBIS(string pOBISCode)
+        {
+            byte[] groups = ConvertHexStringToByteArray(pOBISCode);
+            return String.Format("{0}-{1}:{2}.{3}.{4}.{5}", groups[0], groups[1], groups[2], groups[3], groups[4], groups[5]);
+        }
+
+        /// <summary>
+        /// The meter data of a value a script holds without its model: dates and times give their
+        /// DLMS data, numbers the hex of their type, text its octets.
+        /// </summary>
+        public static string ToDLMSMeterData(object pValue)
+        {
+            if (pValue is IEDLMSDateTime)
+            {
+                return (pValue as IEDLMSDateTime).DLMSData;
+            }
+            if (pValue is IEDLMSDate)
+            {
+                return (pValue as IEDLMSDate).DLMSData;
+            }
+            if (pValue is IEDLMSTime)
+            {
+                return (pValue as IEDLMSTime).DLMSData;
+            }
+            ENDLMSDataType dataType;
+            return (pValue != null) && FMeterDataTypes.TryGetValue(pValue.GetType(), out dataType) ? ToMeterData(dataType, pValue, 0) : "";
+        }
+
+        /// <summary>
+        /// A value of the given type holding the meter data pHex, as data index 1.
+        /// </summary>
+        public static IEDLMSModelItem HexToDLMSModelValue(string pHex, ENDLMSDataType pDataType)
+        {
+            IEDLMSModelValue result = NewDLMSModelValue(pDataType, 1, pHex.Length / 2);
+            result.MeterData = pHex;
+            return result;
+        }
+
+        /// <summary>
+        /// A DLMS date-time of pDateTime to the second, with its day of the week (Monday 1), no
+        /// deviation given and no clock status.
+        /// </summary>
+        public static IEDLMSDateTime ToReferenceDLMSDateTime(DateTime pDateTime)
+        {
+            IEDLMSDateTime result = NewDLMSDateTime();
+            result.DLMSData = String.Format("{0:X4}{1:X2}{2:X2}{3:X2}{4:X2}{5:X2}{6:X2}00800000", pDateTime.Year, pDateTime.Month, pDateTime.Day,
+                                            pDateTime.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)pDateTime.DayOfWeek, pDateTime.Hour, pDateTime.Minute, pDateTime.Second);
+            return result;
+        }
+
+        /// <summary>
+        /// The meter data of the current local date-time, for values a script sets to the time of
+        /// execution.
+        /// </summary>
+        public static string GetCurrentDateTime()
+        {
+            return ToReferenceDLMSDateTime(DateTime.Now).DLMSData;
+        }
+
+        /// <summary>
+        /// As GetCurrentDateTime in UTC, with a deviation of 0.
+        /// </summary>
+        public static string GetCurrentUTCDateTime()
+        {
+            IEDLMSDateTime result = ToReferenceDLMSDateTime(DateTime.UtcNow);
+            result.Deviation = 0;
+            return result.DLMSData;
+        }
+
+        public static string CurrentTimeAsSortableText()
+        {
+            return DateTime.Now.ToString("yyyyMMddHHmmss");
+        }
+
+        /// <summary>
+        /// pValue converted to T, or pDefault when it is not a valid T.
+        /// </summary>
+        public static T ParseOrDefault<T>(string pValue, T pDefault)
+        {
+            try
+            {
+                return (T)Convert.ChangeType(pValue, typeof(T), CultureInfo.InvariantCulture);
+            }
+            catch (Exception)
+            {
+                return pDefault;
+            }
+        }
+
         #endregion
 
         #region Meter Access
@@ -692,6 +862,318 @@ namespace TELLERA.PMU
             return "No error";
         }
 
+        private static ushort HexToUInt16(string pHex)
+        {
+            return UInt16.Parse(pHex, NumberStyles.HexNumber);
+        }
+
+        private static sbyte HexToSByte(string pHex)
+        {
+            return (sbyte)Byte.Parse(pHex, NumberStyles.HexNumber);
+        }
+
+        /// <summary>
+        /// Sends one request through the COSEM client and adds the exchange to the result node
+        /// under pElementName (Request, Log, RequestSN or LogSN). Returns the response document; a
+        /// failure to reach the meter or to parse its reply throws with pFailure.
+        /// </summary>
+        private static XmlNode DoRequest(Func<string, string> pSend, string pRequest, XmlNode pResult, string pElementName, Func<XmlNode, string> pExtractError, bool pLogOnly,
+                                         ENResultLoggingLevel pLevel, Func<Exception, string> pFailure)
+        {
+            XmlDocument result = new XmlDocument();
+            try
+            {
+                result.LoadXml(pSend(pRequest));
+            }
+            catch (Exception exception)
+            {
+                throw new EXCommsCommonException(pFailure(exception), exception);
+            }
+            string error = pExtractError(result);
+            WriteResult(pElementName, pResult, pRequest, result.DocumentElement.OuterXml, error != "No error", error, pLogOnly, pLevel);
+            return result;
+        }
+
+        private static string LNDescriptor(string pDescriptor, ushort pClassID, string pInstanceID, sbyte pElement)
+        {
+            return String.Format("<{0}Descriptor><ClassId Value=\"{1:X4}\" /><InstanceId Value=\"{2}\" /><{0}Id Value=\"{3:X2}\" /></{0}Descriptor>", pDescriptor, pClassID, pInstanceID, pElement);
+        }
+
+        private static string AccessSelection(byte pAccessSelector, string pParameters)
+        {
+            return String.Format("<AccessSelection><AccessSelector Value=\"{0:X2}\" /><AccessParameters>{1}</AccessParameters></AccessSelection>", pAccessSelector, pParameters);
+        }
+
+        public static XmlNode LogGet(ICosem pCosem, XmlNode pResult, string pClassID, string pInstanceID, string pAttribute, ENResultLoggingLevel pLevel)
+        {
+            return LogGet(pCosem, pResult, HexToUInt16(pClassID), pInstanceID, HexToSByte(pAttribute), pLevel);
+        }
+
+        public static XmlNode LogRead(ICosem pCosem, XmlNode pResult, string pReference, ENResultLoggingLevel pLevel)
+        {
+            return LogRead(pCosem, pResult, HexToUInt16(pReference), pLevel);
+        }
+
+        /// <summary>
+        /// Reads one attribute by logical name and adds the exchange to the result node as a
+        /// Request entry, which the result file turns into a reading.
+        /// </summary>
+        public static XmlNode Get(ICosem pCosem, XmlNode pResult, ushort pClassID, string pInstanceID, sbyte pAttribute, ENResultLoggingLevel pLevel)
+        {
+            return DoRequest(pCosem.Get, "<GetRequest><GetRequestNormal>" + LNDescriptor("Attribute", pClassID, pInstanceID, pAttribute) + "</GetRequestNormal></GetRequest>",
+                             pResult, "Request", ExtractGetError, false, pLevel, pException => String.Format(ELCommsCommon.DLMSGetFailed, pAttribute, pInstanceID, pException.Message));
+        }
+
+        public static XmlNode Get(ICosem pCosem, XmlNode pResult, string pClassID, string pInstanceID, string pAttribute, ENResultLoggingLevel pLevel)
+        {
+            return Get(pCosem, pResult, HexToUInt16(pClassID), pInstanceID, HexToSByte(pAttribute), pLevel);
+        }
+
+        /// <summary>
+        /// As Get, with the access selector and its parameters (DLMS XML data).
+        /// </summary>
+        public static XmlNode GetWithSelectiveAccess(ICosem pCosem, XmlNode pResult, ushort pClassID, string pInstanceID, sbyte pAttribute, byte pAccessSelector, string pParameters, ENResultLoggingLevel pLevel)
+        {
+            return DoRequest(pCosem.Get, "<GetRequest><GetRequestNormal>" + LNDescriptor("Attribute", pClassID, pInstanceID, pAttribute) + AccessSelection(pAccessSelector, pParameters) + "</GetRequestNormal></GetRequest>",
+                             pResult, "Request", ExtractGetError, false, pLevel, pException => String.Format(ELCommsCommon.DLMSGetFailed, pAttribute, pInstanceID, pException.Message));
+        }
+
+        public static XmlNode GetWithSelectiveAccess(ICosem pCosem, XmlNode pResult, string pClassID, string pInstanceID, string pAttribute, byte pAccessSelector, string pParameters, ENResultLoggingLevel pLevel)
+        {
+            return GetWithSelectiveAccess(pCosem, pResult, HexToUInt16(pClassID), pInstanceID, HexToSByte(pAttribute), pAccessSelector, pParameters, pLevel);
+        }
+
+        /// <summary>
+        /// Writes one attribute by logical name; pValue is the value as DLMS XML data.
+        /// </summary>
+        public static XmlNode Set(ICosem pCosem, XmlNode pResult, ushort pClassID, string pInstanceID, sbyte pAttribute, string pValue, ENResultLoggingLevel pLevel)
+        {
+            return DoRequest(pCosem.Set, "<SetRequest><SetRequestNormal>" + LNDescriptor("Attribute", pClassID, pInstanceID, pAttribute) + "<Value>" + pValue + "</Value></SetRequestNormal></SetRequest>",
+                             pResult, "Request", ExtractSetError, false, pLevel, pException => String.Format(ELCommsCommon.DLMSSetFailed, pAttribute, pInstanceID, pException.Message));
+        }
+
+        public static XmlNode Set(ICosem pCosem, XmlNode pResult, string pClassID, string pInstanceID, string pAttribute, string pValue, ENResultLoggingLevel pLevel)
+        {
+            return Set(pCosem, pResult, HexToUInt16(pClassID), pInstanceID, HexToSByte(pAttribute), pValue, pLevel);
+        }
+
+        /// <summary>
+        /// Invokes one method by logical name; pParameters are the invocation parameters as DLMS
+        /// XML data, empty for none.
+        /// </summary>
+        public static XmlNode Action(ICosem pCosem, XmlNode pResult, ushort pClassID, string pInstanceID, sbyte pMethod, string pParameters, ENResultLoggingLevel pLevel)
+        {
+            return DoRequest(pCosem.Action, "<ActionRequest><ActionRequestNormal>" + LNDescriptor("Method", pClassID, pInstanceID, pMethod) + "<MethodInvocationParameters>" + pParameters +
+                             "</MethodInvocationParameters></ActionRequestNormal></ActionRequest>",
+                             pResult, "Request", ExtractActionError, false, pLevel, pException => String.Format(ELCommsCommon.DLMSActionFailed, pMethod, pInstanceID, pException.Message));
+        }
+
+        public static XmlNode Action(ICosem pCosem, XmlNode pResult, string pClassID, string pInstanceID, string pMethod, string pParameters, ENResultLoggingLevel pLevel)
+        {
+            return Action(pCosem, pResult, HexToUInt16(pClassID), pInstanceID, HexToSByte(pMethod), pParameters, pLevel);
+        }
+
+        /// <summary>
+        /// Reads one short name and adds the exchange to the result node as a RequestSN entry.
+        /// </summary>
+        public static XmlNode Read(ICosem pCosem, XmlNode pResult, ushort pReference, ENResultLoggingLevel pLevel)
+        {
+            return DoRequest(pCosem.Read, String.Format("<ReadRequest><VariableName Value=\"{0:X4}\" /></ReadRequest>", pReference),
+                             pResult, "RequestSN", ExtractReadError, false, pLevel, pException => String.Format(ELCommsCommon.DLMSReadFailed, pReference, pException.Message));
+        }
+
+        public static XmlNode Read(ICosem pCosem, XmlNode pResult, string pReference, ENResultLoggingLevel pLevel)
+        {
+            return Read(pCosem, pResult, HexToUInt16(pReference), pLevel);
+        }
+
+        public static XmlNode ReadWithSelectiveAccess(ICosem pCosem, XmlNode pResult, ushort pReference, byte pAccessSelector, string pParameters, ENResultLoggingLevel pLevel)
+        {
+            return DoRequest(pCosem.Read, String.Format("<ReadRequest><ParameterisedAccess><VariableName Value=\"{0:X4}\" /><Selector Value=\"{1:X2}\" /><Parameter>{2}</Parameter></ParameterisedAccess></ReadRequest>",
+                                                        pReference, pAccessSelector, pParameters),
+                             pResult, "RequestSN", ExtractReadError, false, pLevel, pException => String.Format(ELCommsCommon.DLMSReadFailed, pReference, pException.Message));
+        }
+
+        public static XmlNode ReadWithSelectiveAccess(ICosem pCosem, XmlNode pResult, string pReference, byte pAccessSelector, string pParameters, ENResultLoggingLevel pLevel)
+        {
+            return ReadWithSelectiveAccess(pCosem, pResult, HexToUInt16(pReference), pAccessSelector, pParameters, pLevel);
+        }
+
+        /// <summary>
+        /// Writes one short name (an attribute, or a method with its parameters as the value).
+        /// </summary>
+        public static XmlNode Write(ICosem pCosem, XmlNode pResult, ushort pReference, string pValue, ENResultLoggingLevel pLevel)
+        {
+            return DoRequest(pCosem.Write, String.Format("<WriteRequest><ListOfVariableAccessSpecification><VariableName Value=\"{0:X4}\" /></ListOfVariableAccessSpecification><ListOfData>{1}</ListOfData></WriteRequest>",
+                                                         pReference, pValue),
+                             pResult, "RequestSN", ExtractWriteError, false, pLevel, pException => String.Format(ELCommsCommon.DLMSWriteFailed, pReference, pException.Message));
+        }
+
+        public static XmlNode Write(ICosem pCosem, XmlNode pResult, string pReference, string pValue, ENResultLoggingLevel pLevel)
+        {
+            return Write(pCosem, pResult, HexToUInt16(pReference), pValue, pLevel);
+        }
+
+        /// <summary>
+        /// The reason of a failed reply whose Result carries the outcome as its Value, pDepth
+        /// levels under the root: "No error" for success, "Unknown" for a reply that cannot be read.
+        /// </summary>
+        private static string ExtractResultError(XmlNode pData, int pDepth)
+        {
+            try
+            {
+                XmlNode root = pData.ChildNodes[0];
+                if ((root.Name == "CosemError") || (root.Name == "XmlError"))
+                {
+                    return root.ChildNodes[0].Attributes["Value"].Value;
+                }
+                XmlNode result = pDepth == 2 ? root.ChildNodes[0].ChildNodes[0] : root.ChildNodes[0];
+                if (result.Attributes["Value"].Value != "success")
+                {
+                    return result.Attributes["Value"].Value;
+                }
+            }
+            catch
+            {
+                return "Unknown";
+            }
+            return "No error";
+        }
+
+        public static bool HasSetFailed(XmlNode pData)
+        {
+            return ExtractSetError(pData) != "No error";
+        }
+
+        public static string ExtractSetError(XmlNode pData)
+        {
+            return ExtractResultError(pData, 2);
+        }
+
+        public static bool HasActionFailed(XmlNode pData)
+        {
+            return ExtractActionError(pData) != "No error";
+        }
+
+        public static string ExtractActionError(XmlNode pData)
+        {
+            return ExtractResultError(pData, 2);
+        }
+
+        public static bool HasWriteFailed(XmlNode pData)
+        {
+            return ExtractWriteError(pData) != "No error";
+        }
+
+        public static string ExtractWriteError(XmlNode pData)
+        {
+            return ExtractResultError(pData, 1);
+        }
+
+        private static bool IsDLMSData(XmlNode pNode)
+        {
+            return (pNode is XmlElement) && ((pNode.Name == "Structure") || (pNode.Name == "Array") || (pNode.Name == "CompactArray") || Enum.IsDefined(typeof(ENDLMSDataType), pNode.Name));
+        }
+
+        /// <summary>
+        /// The Value (meter data) of one value in a reply. The reference is the script's path of
+        /// child indexes: the first four lead through the reply to its data, which a short name
+        /// reply reaches in three, and the rest pick the structure elements. Python's List[int]
+        /// holds big integers, so the indexes are taken as text.
+        /// </summary>
+        public static string ExtractValue(XmlNode pData, System.Collections.IList pReference)
+        {
+            XmlNode node = pData;
+            for (int index = 0; index < pReference.Count; index++)
+            {
+                if ((index >= 4) || !IsDLMSData(node))
+                {
+                    node = node.ChildNodes[Int32.Parse(Convert.ToString(pReference[index], CultureInfo.InvariantCulture))];
+                }
+            }
+            return node.Attributes["Value"].Value;
+        }
+
+        /// <summary>
+        /// The short name of the serial number object, from the object list of the short name
+        /// association (base name FA00, attribute 2 at FA08).
+        /// </summary>
+        private static ushort FindSerialNumberReference(ICosem pCosem, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            XmlNode objectList = LogRead(pCosem, pResult, 0xFA08, pLevel);
+            foreach (XmlNode entry in objectList.SelectNodes("/ReadResponse/Result/Array/Structure"))
+            {
+                if (entry.ChildNodes[3].Attributes["Value"].Value == "0000600100FF")
+                {
+                    return (ushort)(HexToUInt16(entry.ChildNodes[0].Attributes["Value"].Value) + GetCOSEMAttributeSNOffset(1, 0, 2));
+                }
+            }
+            throw new EXCommsCommonException(String.Format(ELCommsCommon.SerialNumberNotRead, ExtractReadError(objectList)));
+        }
+
+        /// <summary>
+        /// Reads the meter's serial number (0-0:96.1.0.255, attribute 2) and returns it as meter
+        /// data (hex), as the result file keeps it. The short name meter types find the object in
+        /// their object list. Throws when the meter refuses the read.
+        /// </summary>
+        public static string GetSerialNumber(ICosem pCosem, XmlNode pResult, ENMeterType pMeterType, ENResultLoggingLevel pLevel)
+        {
+            XmlNode reply;
+            string error;
+            switch (pMeterType)
+            {
+                case ENMeterType.RalmevelG101:
+                case ENMeterType.RalmevelModular01:
+                    reply = LogRead(pCosem, pResult, FindSerialNumberReference(pCosem, pResult, pLevel), pLevel);
+                    error = ExtractReadError(reply);
+                    break;
+                default:
+                    reply = LogGet(pCosem, pResult, 1, "0000600100FF", 2, pLevel);
+                    error = ExtractGetError(reply);
+                    break;
+            }
+            if (error != "No error")
+            {
+                throw new EXCommsCommonException(String.Format(ELCommsCommon.SerialNumberNotRead, error));
+            }
+            return ExtractValue(reply, new[] { 0, 0, 0, 0 });
+        }
+
+        /// <summary>
+        /// Records the meter read: its type (as a number) and serial number (meter data).
+        /// </summary>
+        public static void AddDevice(XmlNode pResult, ENMeterType pMeterType, string pSerialNumber, ENResultLoggingLevel pLevel)
+        {
+            if (pResult != null)
+            {
+                XmlElement meter = pResult.OwnerDocument.CreateElement("Meter");
+                meter.SetAttribute("Type", ((ushort)pMeterType).ToString());
+                meter.SetAttribute("SerialNumber", pSerialNumber);
+                pResult.AppendChild(meter);
+            }
+        }
+
+        /// <summary>
+        /// Adds the outcome of a procedure to the result node: its name and number (hex) and the
+        /// data it produced.
+        /// </summary>
+        public static void WriteProcedureResult(XmlNode pResult, string pName, string pNumber, string pData, bool pFailed, string pReason, ENResultLoggingLevel pLevel)
+        {
+            WriteResult("ProcedureRead", pResult, String.Format("<Procedure Name=\"{0}\" Number=\"{1}\" />", pName, pNumber), "<Result>" + pData + "</Result>", pFailed, pReason, false, pLevel);
+        }
+
+        /// <summary>
+        /// Activates a transferred and verified image when pActivate; the meter may restart, so the
+        /// session reconnects over the same port to read the final status.
+        /// </summary>
+        public static void ActivateImage(IEImageTransfer pImageTransfer, bool pActivate, IPort pPort, object pPortConnParam, IAuth pAuth, IDictionary<string, object> pParameters)
+        {
+            if (pActivate)
+            {
+                pImageTransfer.Activate(true, pPort, pPortConnParam, pAuth);
+            }
+        }
+
         /// <summary>
         /// Handler for IEImageTransfer.WriteResult: adds a logical name exchange to the result node
         /// as a Request entry, or a Log entry when pLogOnly.
@@ -703,9 +1185,522 @@ namespace TELLERA.PMU
 
         #endregion
 
+        #region Gas Mirror Queue
+
+        /// <summary>
+        /// Queues one gas mirror command: method 1 of the gas mirror queue object gets a structure
+        /// of the command number (the number of the scheme procedure or attribute) and its
+        /// parameters. Text parameters are octet strings given as hex, other text goes as its
+        /// octets; numbers keep their type.
+        /// </summary>
+        private static bool DoGMQCommand(ICosem pCosem, XmlNode pResult, ENResultLoggingLevel pLevel, byte pCommand, params object[] pParameters)
+        {
+            StringBuilder structure = new StringBuilder(String.Format("<Structure Qty=\"{0:X2}\"><Unsigned8 Value=\"{1:X2}\" />", pParameters.Length + 1, pCommand));
+            foreach (object parameter in pParameters)
+            {
+                string text = parameter as string;
+                bool isHex = (text != null) && (text.Length % 2 == 0) && text.All(Uri.IsHexDigit);
+                structure.AppendFormat("<{0} Value=\"{1}\" />", FMeterDataTypes[parameter.GetType()], text == null ? ToDLMSMeterData(parameter) : (isHex ? text : ASCIIToHexString(text, false, false)));
+            }
+            structure.Append("</Structure>");
+            return !HasActionFailed(Action(pCosem, pResult, CLASS_GAS_MIRROR_QUEUE, GAS_MIRROR_QUEUE, 1, structure.ToString(), pLevel));
+        }
+
+        /// <summary>
+        /// Queues the request for a response and reads the response buffer (attribute 2) of the
+        /// profile object pOBISCode into the result node.
+        /// </summary>
+        private static bool DoGMQResponse(ICosem pCosem, XmlNode pResult, ENResultLoggingLevel pLevel, byte pCommand, string pOBISCode, params object[] pParameters)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, pCommand, pParameters) && !HasGetFailed(Get(pCosem, pResult, CLASS_GAS_MIRROR_QUEUE, pOBISCode, 2, pLevel));
+        }
+
+        /// <summary>
+        /// The times are seconds since 2000 as eight hex digits.
+        /// </summary>
+        public static bool GMQGetPrepaySnapshotsRequest(ICosem pCosem, string pSampledDataOBISCode, string pSnapshotsOBISCode, string pEarliestDataTime, string pLatestDataTime,
+                                                        string pSnapshotEvents, string pDataObjects, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 1, pSampledDataOBISCode, pSnapshotsOBISCode, pEarliestDataTime, pLatestDataTime, pSnapshotEvents, pDataObjects);
+        }
+
+        public static bool GMQGetPrepaySnapshotsResponse(ICosem pCosem, string pSnapshotTypes, string pOBISCode, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQResponse(pCosem, pResult, pLevel, 27, pOBISCode, pSnapshotTypes);
+        }
+
+        public static bool GMQGetRepayDebtLog(ICosem pCosem, string pSnapshotTypes, string pOBISCode, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQResponse(pCosem, pResult, pLevel, 9, pOBISCode, pSnapshotTypes);
+        }
+
+        public static bool GMQGetTopUpLog(ICosem pCosem, string pSnapshotTypes, string pOBISCode, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQResponse(pCosem, pResult, pLevel, 10, pOBISCode, pSnapshotTypes);
+        }
+
+        public static bool GMQGetSampledData(ICosem pCosem, string pDataObjects, string pSnapshotEventFlags, string pEarliestDataTime, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 23, pDataObjects, pSnapshotEventFlags, pEarliestDataTime);
+        }
+
+        public static bool GMQGetSampledDataResponse(ICosem pCosem, string pOBISCode, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQResponse(pCosem, pResult, pLevel, 26, pOBISCode);
+        }
+
+        public static bool GMQCreditAdjustment(ICosem pCosem, string pCurrentCreditAmount, string pTypeOfDebt, string pTimeOfDebtRegistration, byte pOriginatorDeviceID, int pOriginalDebtValue,
+                                               XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 2, pCurrentCreditAmount, pTypeOfDebt, pTimeOfDebtRegistration, pOriginatorDeviceID, pOriginalDebtValue);
+        }
+
+        public static bool GMQChangeDebt(ICosem pCosem, string pTimeOfChange, string pOriginatorID, string pDebtRepaymentAdjustment, int pOriginatorDeviceID, byte pStartPointTypeIndex,
+                                         int pStartPointTypeFlags, string pDebtRecoveryStart, ushort pCollectorParameter1, byte pNumberOfCollectionSlots, int pDebtRecoveryValue,
+                                         ushort pDHFLetterProprietaryID, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 3, pTimeOfChange, pOriginatorID, pDebtRepaymentAdjustment, pOriginatorDeviceID, pStartPointTypeIndex, pStartPointTypeFlags,
+                                pDebtRecoveryStart, pCollectorParameter1, pNumberOfCollectionSlots, pDebtRecoveryValue, pDHFLetterProprietaryID);
+        }
+
+        public static bool GMQChangePaymentMode(ICosem pCosem, string pCurrentCreditAmount, string pTypeOfDebt, string pOriginatorID, string pTimeOfChange, string pTypeOfPayment,
+                                                int pOriginatorDeviceID, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 6, pCurrentCreditAmount, pTypeOfDebt, pOriginatorID, pTimeOfChange, pTypeOfPayment, pOriginatorDeviceID);
+        }
+
+        public static bool GMQConsumerTopUp(ICosem pCosem, string pCurrentCreditAmount, string pOriginatorID, string pTimeOfChange, string pTopUpCode, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 7, pCurrentCreditAmount, pOriginatorID, pTimeOfChange, pTopUpCode);
+        }
+
+        public static bool GMQEmergencyCreditSetup(ICosem pCosem, string pCurrentCreditAmount, string pOriginatorID, string pTimeOfChange, uint pEmergencyCreditAllowance,
+                                                   uint pEmergencyCreditThreshold, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 8, pCurrentCreditAmount, pOriginatorID, pTimeOfChange, pEmergencyCreditAllowance, pEmergencyCreditThreshold);
+        }
+
+        public static bool GMQPublishUncontrolledFlowThreshold(ICosem pCosem, string pCurrentFlowRate, string pOriginatorID, ushort pUncontrolledFlowThreshold, byte pFlowTimePeriod,
+                                                               ushort pDurationTimeThreshold, ushort pRestoreTimeThreshold, byte pReconnectionFactor, ushort pHighFlowThreshold,
+                                                               XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 11, pCurrentFlowRate, pOriginatorID, pUncontrolledFlowThreshold, pFlowTimePeriod, pDurationTimeThreshold, pRestoreTimeThreshold,
+                                pReconnectionFactor, pHighFlowThreshold);
+        }
+
+        /// <summary>
+        /// pPasswordType 1 asks for a new service password, 2 for a consumer password.
+        /// </summary>
+        public static bool GMQRequestNewPassword(ICosem pCosem, string pOriginatorID, string pTimeOfRequest, ushort pPasswordReference, int pPasswordType, string pPassword,
+                                                 XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, (byte)(pPasswordType == 1 ? 13 : 12), pOriginatorID, pTimeOfRequest, pPasswordReference, pPassword);
+        }
+
+        public static bool GMQSelectAvailableEmergencyCredit(ICosem pCosem, string pOriginatorID, string pTimeOfRequest, byte pCreditType, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 14, pOriginatorID, pTimeOfRequest, pCreditType);
+        }
+
+        public static bool GMQSetLowCreditWarningLevel(ICosem pCosem, string pCurrentCreditAmount, string pOriginatorID, uint pWarningLevel, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 15, pCurrentCreditAmount, pOriginatorID, pWarningLevel);
+        }
+
+        public static bool GMQSetSupplyStatus(ICosem pCosem, string pOriginatorID, byte pCommandType, byte pCommandQualifier, byte pTypeOfRequest, byte pCodeForCommand,
+                                              XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 16, pOriginatorID, pCommandType, pCommandQualifier, pTypeOfRequest, pCodeForCommand);
+        }
+
+        /// <summary>
+        /// The rates, references, season dates and assignments come as lists joined by '~'.
+        /// </summary>
+        public static bool GMQPublishCalendar(ICosem pCosem, string pOriginatorID, string pTimeOfRequest, string pStartTime, string pDayIds, byte pNumDayHeaders, byte pNumDayIDs,
+                                              byte pNumSeasons, string pRates, string pReferences, string pSeasonDates, string pSeasonAssignments, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 17, pOriginatorID, pTimeOfRequest, pStartTime, pDayIds, pNumDayHeaders, pNumDayIDs, pNumSeasons, pRates, pReferences,
+                                pSeasonDates, pSeasonAssignments);
+        }
+
+        public static bool GMQStartSampling(ICosem pCosem, string pOriginatorID, string pTimeOfRequest, string pSamplingPeriodTime, byte pConsumerSamplingMode,
+                                            ushort pConsumerSamplingInterval, ushort pNumberOfSamples, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 22, pOriginatorID, pTimeOfRequest, pSamplingPeriodTime, pConsumerSamplingMode, pConsumerSamplingInterval, pNumberOfSamples);
+        }
+
+        public static bool GMQChangeSupply(ICosem pCosem, string pOriginatorID, string pTimeOfRequest, string pIssuerTime, string pActioningTime, byte pSupplyStatus, string pActioningText,
+                                           XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 24, pOriginatorID, pTimeOfRequest, pIssuerTime, pActioningTime, pSupplyStatus, pActioningText);
+        }
+
+        public static bool GMQOverallDebtCap(ICosem pCosem, string pOriginatorID, string pTimeOfDebt, string pIssuerTime, string pClearingTime, int pOverallDebtValue,
+                                             XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 25, pOriginatorID, pTimeOfDebt, pIssuerTime, pClearingTime, pOverallDebtValue);
+        }
+
+        public static bool GMQClearEventLog(ICosem pCosem, string pOriginatorID, XmlNode pResult, ENResultLoggingLevel pLevel)
+        {
+            return DoGMQCommand(pCosem, pResult, pLevel, 28, pOriginatorID);
+        }
+
+        #endregion
+
+        #region Script
+
+        /// <summary>
+        /// A script parameter as T, or pDefault when the script does not give it. Python hands
+        /// numbers over as int, so they are converted to the type asked for.
+        /// </summary>
+        private static T GetParameter<T>(IDictionary<string, object> pParameters, string pKey, T pDefault)
+        {
+            object value;
+            if (!pParameters.TryGetValue(pKey, out value) || (value == null))
+            {
+                return pDefault;
+            }
+            if (value is T)
+            {
+                return (T)value;
+            }
+            return typeof(T).IsEnum ? (T)Enum.ToObject(typeof(T), value) : (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
+        }
+
+        private static XmlElement AddElement(XmlNode pParent, string pName, params string[] pAttributes)
+        {
+            XmlElement result = (pParent.OwnerDocument ?? (XmlDocument)pParent).CreateElement(pName);
+            for (int index = 0; index < pAttributes.Length; index += 2)
+            {
+                result.SetAttribute(pAttributes[index], pAttributes[index + 1]);
+            }
+            pParent.AppendChild(result);
+            return result;
+        }
+
+        /// <summary>
+        /// The Result element of one meter, with what the result file reads besides the requests:
+        /// its name and time, the script's source and the schemes it runs.
+        /// </summary>
+        private static XmlElement NewResult(XmlNode pParent, IDictionary<string, object> pParameters)
+        {
+            XmlElement result = AddElement(pParent, "Result", "Name", GetParameter(pParameters, "ResultName", ""), "Created", DateTime.Now.ToString("yyyyMMddHHmmss"),
+                                           "LayoutMajorVersion", "1", "LayoutMinorVersion", "0", "UserName", Environment.UserName, "MachineName", Environment.MachineName);
+            AddElement(result, "ScriptSource", "Application", GetParameter(pParameters, "ScriptApplicationName", ""), "Version", GetParameter(pParameters, "ScriptApplicationVersion", ""),
+                       "Component", GetParameter(pParameters, "ScriptApplicationComponent", ""), "Created", GetParameter(pParameters, "ScriptCreated", ""),
+                       "UserName", GetParameter(pParameters, "ScriptUserName", ""), "MachineName", GetParameter(pParameters, "ScriptMachineName", ""));
+            XmlElement schemes = AddElement(result, "Schemes");
+            for (int index = 0; index < GetParameter(pParameters, "SchemeCount", 0); index++)
+            {
+                AddElement(schemes, "Scheme", "Name", GetParameter(pParameters, "SchemeName[" + index + "]", ""), "Version", GetParameter(pParameters, "SchemeVersion[" + index + "]", 0).ToString(),
+                           "ID", GetParameter(pParameters, "SchemeID[" + index + "]", 0).ToString(), "Type", GetParameter(pParameters, "SchemeType[" + index + "]", 0).ToString());
+            }
+            return result;
+        }
+
+        private static byte[] HexParameterToBytes(IDictionary<string, object> pParameters, string pKey)
+        {
+            return ConvertHexStringToByteArray(GetParameter(pParameters, pKey, ""));
+        }
+
+        /// <summary>
+        /// The keys and titles of a ciphered association, or of high level security with GMAC;
+        /// null for the other associations.
+        /// </summary>
+        private static SecurityContext NewSecurityContext(IDictionary<string, object> pParameters)
+        {
+            CosemMode mode = GetParameter(pParameters, "COSEMMode", CosemMode.LogicalNameNoCipher);
+            if ((mode != CosemMode.LogicalNameCipher) && (mode != CosemMode.ShortNameCipher) && (GetParameter(pParameters, "AuthenticationType", AuthType.LowestLevel) != AuthType.HighLevelGmac))
+            {
+                return null;
+            }
+            SecurityContext result = new SecurityContext();
+            result.GlobalEncryptionKey.Key = HexParameterToBytes(pParameters, "GlobalEncryptionKey");
+            result.AuthenticationKey.Key = HexParameterToBytes(pParameters, "AuthenticationKey");
+            result.ClientSystemTitle.Title = Encoding.UTF8.GetBytes(GetParameter(pParameters, "ClientSystemTitle", ""));
+            result.DedicatedEncryptionKey.Key = new byte[16];
+            using (RNGCryptoServiceProvider random = new RNGCryptoServiceProvider())
+            {
+                random.GetBytes(result.DedicatedEncryptionKey.Key);
+            }
+            result.DedicatedEncryptionKeyPresent = GetParameter(pParameters, "UseDedicatedKey", false);
+            result.GlobalTxFrameCounter = 1;
+            return result;
+        }
+
+        /// <summary>
+        /// The authentication of the association: client, logical device and the password or secret
+        /// (with an eight-letter client-to-server challenge for the high levels).
+        /// </summary>
+        private static IAuth NewAuth(IDictionary<string, object> pParameters)
+        {
+            AuthType authType = GetParameter(pParameters, "AuthenticationType", AuthType.LowestLevel);
+            ushort logicalDevice = GetParameter<ushort>(pParameters, "LogicalDeviceID", 1);
+            ushort client = GetParameter<ushort>(pParameters, "ClientID", 16);
+            IAuth result = new AuthFactory().MakeAuth(authType);
+            switch (authType)
+            {
+                case AuthType.LowestLevel:
+                    result.Initialise(new AuthLowestLevelParams { LogicalDeviceId = logicalDevice, ClientId = client });
+                    break;
+                case AuthType.LowLevel:
+                    result.Initialise(new AuthLowLevelParams { LogicalDeviceId = logicalDevice, ClientId = client, Password = GetParameter(pParameters, "Password", "") });
+                    break;
+                default:
+                    byte[] challenge = new byte[8];
+                    using (RNGCryptoServiceProvider random = new RNGCryptoServiceProvider())
+                    {
+                        random.GetBytes(challenge);
+                    }
+                    result.Initialise(new AuthHighLevelParams { LogicalDeviceId = logicalDevice, ClientId = client, Secret = GetParameter(pParameters, "Password", ""),
+                                                                ClientToServerChallenge = new string(challenge.Select(pByte => (char)('A' + pByte % 26)).ToArray()) });
+                    break;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The port of the connection type, with its serial line for the HDLC connections, and the
+        /// parameter its Connect takes: the authentication (HDLC), the response time-out (TCP) or
+        /// the station addresses and speed (Euridis2). Null for a connection type without DLMS.
+        /// </summary>
+        private static IPort NewPort(IDictionary<string, object> pParameters, IAuth pAuth, out IPhy pPhy, out object pConnectParameter)
+        {
+            IPort result = null;
+            pPhy = null;
+            pConnectParameter = null;
+            switch (GetParameter(pParameters, "ConnectionType", ENConnectionType.DLMSOptical))
+            {
+                case ENConnectionType.DLMSOptical:
+                case ENConnectionType.DLMSRS485:
+                    pPhy = new PhyFactory().MakePhy(PhyType.PHYSerial);
+                    pPhy.Initialise(new PhySerialParams { BaudRate = GetParameter<uint>(pParameters, "BaudRate", 9600), IntercharTimeout = 100 });
+                    result = new PortFactory().MakePort(PortType.HDLCClient);
+                    result.Initialise(new HDLCClientParams
+                    {
+                        ServerAddressLength = GetParameter<byte>(pParameters, "ServerAddressLength", 1),
+                        ServerPhysicalAddress = GetParameter<ushort>(pParameters, "ServerPhysicalAddress", 0),
+                        MaxInformationFieldTransmit = GetParameter<uint>(pParameters, "MaxInformationFieldTransmit", 128),
+                        MaxInformationFieldReceive = GetParameter<uint>(pParameters, "MaxInformationFieldReceive", 128),
+                        WindowSizeTransmit = 1,
+                        WindowSizeReceive = 1,
+                        MaxNumberOfRetries = 3,
+                        KeepAliveTimer = 1,
+                        ResponseTimeout = 10
+                    }, pPhy);
+                    pConnectParameter = pAuth;
+                    break;
+                case ENConnectionType.DLMSTCPIP:
+                    result = new PortFactory().MakePort(PortType.TCPClient);
+                    result.Initialise(new TCPClientParams
+                    {
+                        ServerAddress = GetParameter(pParameters, "ServerIPAddress", ""),
+                        ServerPort = GetParameter<ushort>(pParameters, "ServerIPPort", 0),
+                        LocalAddress = GetParameter(pParameters, "LocalIPAddress", ""),
+                        LocalPort = GetParameter<ushort>(pParameters, "LocalIPPort", 0),
+                        IntercharacterTimeout = 3000
+                    }, null);
+                    pConnectParameter = GetParameter<uint>(pParameters, "COSEMResponseTimeOut", 35);
+                    break;
+                case ENConnectionType.DLMSEuridis2:
+                    result = new PortFactory().MakePort(PortType.Euridis2Client);
+                    result.Initialise(new Euridis2ClientParams { PortName = GetParameter(pParameters, "COMPort", "") }, null);
+                    pConnectParameter = new Euridis2ClientConnectParams
+                    {
+                        PrimaryStationAddress = 0x24,
+                        SecondaryStationAddressByte0 = GetParameter<byte>(pParameters, "SecondaryStationAddressByte0", 0),
+                        SecondaryStationAddressByte1 = GetParameter<byte>(pParameters, "SecondaryStationAddressByte1", 0),
+                        SecondaryStationAddressByte2 = GetParameter<byte>(pParameters, "SecondaryStationAddressByte2", 0),
+                        SecondaryStationAddressByte3 = GetParameter<byte>(pParameters, "SecondaryStationAddressByte3", 0),
+                        SecondaryStationAddressByte4 = GetParameter<byte>(pParameters, "SecondaryStationAddressByte4", 0),
+                        SecondaryStationAddressByte5 = GetParameter<byte>(pParameters, "SecondaryStationAddressByte5", 0),
+                        BaudRate = GetParameter(pParameters, "Euridis2BaudRate", Euridis2BaudrateType.NEGOTIATE_9600)
+                    };
+                    break;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Connects to one meter as its parameters say, runs its device script and returns the
+        /// script's result code. A connection failure, a MeterScriptException or any other error
+        /// of the script (unless AllowUnhandledExceptions) ends the meter with its code; the link is
+        /// released in every case. Requests and replies go to the pipe logger LoggerName.
+        /// </summary>
+        private static ushort RunDeviceScript(EHPythonDeviceScript pScript, IDictionary<string, object> pParameters, XmlElement pResult, EHShowPythonMessage pMessage)
+        {
+            ILogger logger = new LoggerFactory().MakeLogger(LoggerType.PipeLogger);
+            logger.Open(GetParameter(pParameters, "LoggerName", ""));
+            IAuth auth = NewAuth(pParameters);
+            IPhy phy;
+            object connectParameter;
+            IPort port = NewPort(pParameters, auth, out phy, out connectParameter);
+            ICosem cosem = new CosemFactory().MakeCosem();
+            bool predefined = GetParameter(pParameters, "PredefinedAssociation", false);
+            try
+            {
+                string result = "";
+                if (port != null)
+                {
+                    cosem.Initialise(new CosemParams { Mode = GetParameter(pParameters, "COSEMMode", CosemMode.LogicalNameNoCipher), ResponseTimeout = GetParameter<uint>(pParameters, "COSEMResponseTimeOut", 35) },
+                                     port, auth, logger);
+                    SecurityContext context = NewSecurityContext(pParameters);
+                    if (context != null)
+                    {
+                        cosem.SetSecurityContext(context);
+                    }
+                    result = phy == null ? Constants.LIBSUCCESS : phy.Open(GetParameter(pParameters, "COMPort", ""));
+                    if (result.EndsWith(Constants.LIBSUCCESS))
+                    {
+                        result = port.Connect(connectParameter);
+                    }
+                    if (result.EndsWith(Constants.LIBSUCCESS) && !predefined)
+                    {
+                        result = cosem.Open();
+                    }
+                }
+                if (!result.EndsWith(Constants.LIBSUCCESS))
+                {
+                    pMessage(String.Format(ELCommsCommon.ScriptConnectionFailed, result));
+                    return SCRIPT_ERROR_CONNECTION_FAILED;
+                }
+                try
+                {
+                    return (ushort)pScript(pResult, logger, cosem, port, auth, connectParameter, GetParameter(pParameters, "ResultLoggingLevel", ENResultLoggingLevel.Full));
+                }
+                catch (MeterScriptException exception)
+                {
+                    pMessage(exception.Message);
+                    return exception.ErrorCode;
+                }
+                catch (Exception exception) when (!AllowUnhandledExceptions)
+                {
+                    pMessage(exception.Message);
+                    return SCRIPT_ERROR_UNKNOWN;
+                }
+            }
+            finally
+            {
+                if (port != null)
+                {
+                    if (!predefined)
+                    {
+                        cosem.Close();
+                    }
+                    port.Disconnect(auth);
+                    port.Dispose();
+                }
+                if (phy != null)
+                {
+                    phy.Close();
+                    phy.Dispose();
+                }
+                cosem.Dispose();
+                auth.Dispose();
+                logger.Close();
+                logger.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Runs the device script of each meter (pScripts and pParameters pair by index) and writes
+        /// the results to the result file of the first meter's parameters (ResultFileName): one
+        /// Result, or a ResultSet of several, each ending in its ResultCode "CCCC:0000". Raises
+        /// OnResultFile and returns 0 when every meter succeeded, else the last failure's code.
+        /// </summary>
+        public static int StartScript(IList<EHPythonDeviceScript> pScripts, IList<Dictionary<string, object>> pParameters, EHShowPythonMessage pMessage)
+        {
+            int exitCode = 0;
+            XmlDocument document = new XmlDocument();
+            XmlNode parent = pScripts.Count > 1 ? AddElement(document, "ResultSet") : (XmlNode)document;
+            for (int meter = 0; meter < pScripts.Count; meter++)
+            {
+                OverrideParameters(pParameters[meter], FCommandLineParameters, pMessage);
+                XmlElement result = NewResult(parent, pParameters[meter]);
+                ushort code = RunDeviceScript(pScripts[meter], pParameters[meter], result, pMessage);
+                AddElement(result, "ResultCode", "Value", String.Format("{0:X4}:0000", code));
+                if (code != 0)
+                {
+                    exitCode = code;
+                }
+            }
+            string fileName = GetParameter(pParameters[0], "ResultFileName", "");
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(fileName)));
+            document.Save(fileName);
+            if (OnResultFile != null)
+            {
+                OnResultFile(fileName);
+            }
+            return exitCode;
+        }
+
+        /// <summary>
+        /// Reads the script's command line (pArguments[0] is the script): -AllowUnhandledExceptions
+        /// lets script errors through to Python; Name=Value overrides the script parameter Name of
+        /// every meter. Anything else is reported and ignored.
+        /// </summary>
+        public static void ParseCommandLine(System.Collections.IList pArguments, EHShowPythonMessage pMessage)
+        {
+            FCommandLineParameters.Clear();
+            AllowUnhandledExceptions = false;
+            foreach (string argument in pArguments.Cast<object>().Skip(1).Select(pArgument => Convert.ToString(pArgument)))
+            {
+                int separator = argument.IndexOf('=');
+                if (argument == ALLOW_UNHANDLED_EXCEPTIONS)
+                {
+                    AllowUnhandledExceptions = true;
+                }
+                else if (separator > 0)
+                {
+                    FCommandLineParameters[argument.Substring(0, separator)] = argument.Substring(separator + 1);
+                }
+                else if (pMessage != null)
+                {
+                    pMessage(String.Format(ELCommsCommon.ScriptUnknownArgument, argument));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the script parameters named in pOverrides (name to value). A text value for a
+        /// parameter of another type is converted to that type; each change is reported when
+        /// pMessage is given.
+        /// </summary>
+        public static void OverrideParameters(IDictionary<string, object> pParameters, System.Collections.IDictionary pOverrides, EHShowPythonMessage pMessage)
+        {
+            foreach (System.Collections.DictionaryEntry entry in pOverrides)
+            {
+                string key = Convert.ToString(entry.Key);
+                object value = entry.Value;
+                object current;
+                if ((value is string) && pParameters.TryGetValue(key, out current) && (current != null) && !(current is string))
+                {
+                    value = current is Enum ? Enum.Parse(current.GetType(), (string)value) : Convert.ChangeType(value, current.GetType(), CultureInfo.InvariantCulture);
+                }
+                pParameters[key] = value;
+                if (pMessage != null)
+                {
+                    pMessage(String.Format(ELCommsCommon.ScriptParameterOverridden, key, value));
+                }
+            }
+        }
+
+        public static void Sleep(int pMilliseconds)
+        {
+            Thread.Sleep(pMilliseconds);
+        }
+
+        #endregion
+
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// Set by the command line: script errors go on to Python instead of ending the meter.
+        /// </summary>
+        public static bool AllowUnhandledExceptions { get; private set; }
 
         public static string[] MonthsOfTheYear
         {

@@ -591,5 +591,59 @@ namespace TELLERA.PMU {
                 return ResourceManager.GetString("XmlErrorOccurred", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The DLMS set of attribute {0} of {1} failed: {2}.
+        /// </summary>
+        internal static string DLMSSetFailed {
+            get {
+                return ResourceManager.GetString("DLMSSetFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The DLMS write of {0:X4} failed: {1}.
+        /// </summary>
+        internal static string DLMSWriteFailed {
+            get {
+                return ResourceManager.GetString("DLMSWriteFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The connection to the meter failed: {0}.
+        /// </summary>
+        internal static string ScriptConnectionFailed {
+            get {
+                return ResourceManager.GetString("ScriptConnectionFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Script parameter {0} set to {1}.
+        /// </summary>
+        internal static string ScriptParameterOverridden {
+            get {
+                return ResourceManager.GetString("ScriptParameterOverridden", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unknown command line argument: {0}.
+        /// </summary>
+        internal static string ScriptUnknownArgument {
+            get {
+                return ResourceManager.GetString("ScriptUnknownArgument", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The serial number could not be read: {0}.
+        /// </summary>
+        internal static string SerialNumberNotRead {
+            get {
+                return ResourceManager.GetString("SerialNumberNotRead", resourceCulture);
+            }
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace TELLERA.PMU
             get
             {
                 ulong features = 0xC001;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.eICEdit))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     // The unlock adds bits 8..10. Example: 0xC001 becomes 0xC701.
                     features |= 0x700;
@@ -57,7 +57,7 @@ namespace TELLERA.PMU
             {
                 // The low byte 0x25 sets bits 0, 2 and 5, a superset of model 001's bit 0.
                 ulong features = 0xC025;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.eICEdit))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     features |= 0x700;
                 }
@@ -81,15 +81,15 @@ namespace TELLERA.PMU
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.eIEC:
-                case ENSchemeType.eIEC1107:
-                    if (pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitive)
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
+                    if (pSetType == ENPMUSetType.InstrumentationA1120)
                     {
                         return true;
                     }
                     break;
-                case ENSchemeType.eIFLAG:
-                    if (pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitive)
+                case ENSchemeType.Configuration:
+                    if (pSetType == ENPMUSetType.InstrumentationA1120)
                     {
                         return true;
                     }
@@ -109,7 +109,7 @@ namespace TELLERA.PMU
             {
                 // Low byte 0x7D sets bits 0 and 2..6.
                 ulong features = 0xC07D;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.eICEdit))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     features |= 0x700;
                 }
@@ -135,7 +135,7 @@ namespace TELLERA.PMU
             get
             {
                 ulong features = 0xC003;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.eICEdit))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     // From this model on, the unlock adds bits 8..13 (0x3F00) instead of 8..10.
                     // Example: 0xC003 becomes 0xFF03.
@@ -164,7 +164,7 @@ namespace TELLERA.PMU
             {
                 // Low byte 0x3F sets bits 0..5.
                 ulong features = 0xC03F;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.eICEdit))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     features |= 0x3F00;
                 }
@@ -188,15 +188,15 @@ namespace TELLERA.PMU
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.eIEC:
-                case ENSchemeType.eIEC1107:
-                    if (pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitive || pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitiveDisplayDependant)
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
+                    if (pSetType == ENPMUSetType.InstrumentationA1120 || pSetType == ENPMUSetType.A112002TariffAndDisplay)
                     {
                         return true;
                     }
                     break;
-                case ENSchemeType.eIFLAG:
-                    if (pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitive || pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitiveDisplayDependant)
+                case ENSchemeType.Configuration:
+                    if (pSetType == ENPMUSetType.InstrumentationA1120 || pSetType == ENPMUSetType.A112002TariffAndDisplay)
                     {
                         return true;
                     }
@@ -216,7 +216,7 @@ namespace TELLERA.PMU
             {
                 // Low byte 0xC3 sets bits 0, 1, 6 and 7.
                 ulong features = 0xC0C3;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.eICEdit))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     features |= 0x3F00;
                 }
@@ -240,15 +240,15 @@ namespace TELLERA.PMU
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.eIEC:
-                case ENSchemeType.eIEC1107:
-                    if (pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitive || pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitiveDisplayDependant)
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
+                    if (pSetType == ENPMUSetType.InstrumentationA1120 || pSetType == ENPMUSetType.A112002TariffAndDisplay)
                     {
                         return true;
                     }
                     break;
-                case ENSchemeType.eIFLAG:
-                    if (pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitive || pSetType == ENPMUSetType.measurandsSet2014NetworkGapInsensitiveDisplayDependant)
+                case ENSchemeType.Configuration:
+                    if (pSetType == ENPMUSetType.InstrumentationA1120 || pSetType == ENPMUSetType.A112002TariffAndDisplay)
                     {
                         return true;
                     }
@@ -268,7 +268,7 @@ namespace TELLERA.PMU
             {
                 // Low byte 0xFF sets bits 0..7. With the unlock the mask becomes 0xFFFF.
                 ulong features = 0xC0FF;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.eICEdit))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     features |= 0x3F00;
                 }

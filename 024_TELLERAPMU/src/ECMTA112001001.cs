@@ -1,7 +1,5 @@
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {

@@ -1,7 +1,5 @@
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {
@@ -35,12 +33,12 @@ namespace TELLERA.PMU
             switch (pSchemeType)
             {
                 // The polyphase and 4-wire schemes share this branch.
-                case ENSchemeType.Polyphase:
-                case ENSchemeType.SinglePhase4Wire:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
+                            case ENPMUSetType.QuadrantIconA1120:
                                 return true;
 
                             default:
@@ -51,11 +49,11 @@ namespace TELLERA.PMU
 
                 // The 2-wire branch repeats the list and has to be kept in step with the branch
                 // above.
-                case ENSchemeType.SinglePhase2Wire:
+                case ENSchemeType.Configuration:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
+                            case ENPMUSetType.QuadrantIconA1120:
                                 return true;
 
                             default:

@@ -1,7 +1,5 @@
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {
@@ -36,13 +34,13 @@ namespace TELLERA.PMU
             switch (pSchemeType)
             {
                 // The polyphase and 4-wire schemes share this branch.
-                case ENSchemeType.Polyphase:
-                case ENSchemeType.SinglePhase4Wire:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
-                            case ENPMUSetType.AlarmStatus:
+                            case ENPMUSetType.QuadrantIconA1120:
+                            case ENPMUSetType.PhaseIdentifiers:
                                 return true;
 
                             default:
@@ -53,12 +51,12 @@ namespace TELLERA.PMU
 
                 // The 2-wire branch repeats the same list and has to be edited together with the
                 // branch above.
-                case ENSchemeType.SinglePhase2Wire:
+                case ENSchemeType.Configuration:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
-                            case ENPMUSetType.AlarmStatus:
+                            case ENPMUSetType.QuadrantIconA1120:
+                            case ENPMUSetType.PhaseIdentifiers:
                                 return true;
 
                             default:

@@ -1,8 +1,5 @@
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
-using TELLERA.PMU.PlugIn.Mapping;
 
 namespace TELLERA.PMU
 {
@@ -26,7 +23,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.SMSPaging)
+            if (pMethod == ENCommsMethod.DSM)
             {
                 // This holds the object number that is computed for indexed max demand items.
                 int calcIndex;
@@ -41,7 +38,7 @@ namespace TELLERA.PMU
                             calcIndex = ((pIndices[0] * 4) + pIndices[1] + 520);
                             // Eight bytes from offset 0 are read most-significant byte first. This
                             // is the only mapping here that states the byte order.
-                            return EGMeterType.Factory.NewDataMapping(calcIndex.ToString(), 0, 8, ENMeterDataType.Value_Bit64, ENByteOrder.MSBFirst, pMethod);
+                            return EGMeterType.Factory.NewDataMapping(calcIndex.ToString(), 0, 8, ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod);
                         }
 
                     case ENPMUItemType.CumulativeTariff_n_MDIMaxDemandDateTime:
@@ -51,14 +48,14 @@ namespace TELLERA.PMU
                             calcIndex = ((pIndices[0] * 4) + pIndices[1] + 520);
                             // The date time follows the 8-byte value, in 16 bytes starting at
                             // offset 8.
-                            return EGMeterType.Factory.NewDataMapping(calcIndex.ToString(), 8, 16, ENMeterDataType.OctedStringDateTime, pMethod);
+                            return EGMeterType.Factory.NewDataMapping(calcIndex.ToString(), 8, 16, ENMeterDataType.TimeStamp, pMethod);
                         }
 
                     case ENPMUItemType.TariffStructure:
                         {
                             // The same 4 bytes at offset 8 of this object are read whole as a
                             // double here, and as single-bit fields by the four items below.
-                            return EGMeterType.Factory.NewDataMapping("724", 8, 4, ENMeterDataType.Value_Double, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("724", 8, 4, ENMeterDataType.Float, pMethod);
                         }
 
                     case ENPMUItemType.PriceOperator:
@@ -234,17 +231,17 @@ namespace TELLERA.PMU
             {
                 // The polyphase and 4-wire schemes share this list, which includes
                 // SiteConfiguration and management settings 1.
-                case ENSchemeType.Polyphase:
-                case ENSchemeType.SinglePhase4Wire:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.SiteConfiguration:
-                            case ENPMUSetType.Tariffs:
-                            case ENPMUSetType.AdministrativeCharges:
-                            case ENPMUSetType.MoneyBoxFlowControlFigures:
-                            case ENPMUSetType.Customer_Management_settings1_PMD:
-                            case ENPMUSetType.Customer_Management_settings2_PMD:
+                            case ENPMUSetType.ConfigurationNumber:
+                            case ENPMUSetType.A1120TariffAndDisplay:
+                            case ENPMUSetType.Level4Password:
+                            case ENPMUSetType.OutstationNumber:
+                            case ENPMUSetType.DeferredSetup:
+                            case ENPMUSetType.TimeAdjustment:
                                 return true;
 
                             default:
@@ -255,14 +252,14 @@ namespace TELLERA.PMU
 
                 // The 2-wire list leaves out SiteConfiguration and management settings 1. Those
                 // two fall through to the base family.
-                case ENSchemeType.SinglePhase2Wire:
+                case ENSchemeType.Configuration:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.Tariffs:
-                            case ENPMUSetType.AdministrativeCharges:
-                            case ENPMUSetType.MoneyBoxFlowControlFigures:
-                            case ENPMUSetType.Customer_Management_settings2_PMD:
+                            case ENPMUSetType.A1120TariffAndDisplay:
+                            case ENPMUSetType.Level4Password:
+                            case ENPMUSetType.OutstationNumber:
+                            case ENPMUSetType.TimeAdjustment:
                                 return true;
 
                             default:

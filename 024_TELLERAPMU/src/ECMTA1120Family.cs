@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.PMU.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -15,13 +14,13 @@ namespace TELLERA.PMU
         /// refuse TariffRate5 and holidays. Timeswitch is the same but without DemandThresholds. An
         /// explicit false here overrides whatever the base would answer.
         /// </summary>
-        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Rate:case ENSchemeType.Tariff:
-                        switch (pSetType) {case ENPMUSetType.TariffRate5:case ENPMUSetType.Holidays:case ENPMUSetType.HolidaysPeriods: return false;
-                            case ENPMUSetType.TariffRate6:case ENPMUSetType.DemandPeriods:case ENPMUSetType.DemandThresholds: return true;}
+        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Read:case ENSchemeType.Reading:
+                        switch (pSetType) {case ENPMUSetType.ModelCode:case ENPMUSetType.PagesToRead:case ENPMUSetType.NamePlateSerialNumber: return false;
+                            case ENPMUSetType.A1120TariffAndDisplay:case ENPMUSetType.Level4Password:case ENPMUSetType.DemandPeriodA1140: return true;}
                         break;
-                    case ENSchemeType.Timeswitch:
-                        switch (pSetType) {case ENPMUSetType.TariffRate5:case ENPMUSetType.Holidays:case ENPMUSetType.HolidaysPeriods: return false;
-                            case ENPMUSetType.TariffRate6:case ENPMUSetType.DemandPeriods: return true;}
+                    case ENSchemeType.Configuration:
+                        switch (pSetType) {case ENPMUSetType.ModelCode:case ENPMUSetType.PagesToRead:case ENPMUSetType.NamePlateSerialNumber: return false;
+                            case ENPMUSetType.A1120TariffAndDisplay:case ENPMUSetType.Level4Password: return true;}
                         break;}
             return base.IsCompatible(pSetType, pSchemeType); }
     }

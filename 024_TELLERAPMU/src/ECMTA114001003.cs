@@ -1,6 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.PMU.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -14,11 +12,11 @@ namespace TELLERA.PMU
         /// <summary>
         /// This model adds only TariffRate3, not TariffRate4, for Rate, Tariff and Timeswitch.
         /// </summary>
-        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Rate:case ENSchemeType.Tariff:
-                        switch (pSetType) {case ENPMUSetType.TariffRate3: return true;}
+        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Read:case ENSchemeType.Reading:
+                        switch (pSetType) {case ENPMUSetType.A1120TariffAndDisplay: return true;}
                         break;
-                    case ENSchemeType.Timeswitch:
-                        switch (pSetType) {case ENPMUSetType.TariffRate3: return true;}
+                    case ENSchemeType.Configuration:
+                        switch (pSetType) {case ENPMUSetType.A1120TariffAndDisplay: return true;}
                         break;}
             return base.IsCompatible(pSetType, pSchemeType); }
 

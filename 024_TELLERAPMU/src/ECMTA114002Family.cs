@@ -1,8 +1,6 @@
 using System;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.PMU.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -23,7 +21,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.Register)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 int reg;
                 switch (pItemType)
@@ -36,15 +34,15 @@ namespace TELLERA.PMU
                         reg = pIndices[0] * 4 + pIndices[1] + 0x208;
                         // Consumption and power share one register: consumption is the 8-byte
                         // MSB-first double at offset 0, and power is read from offset 8.
-                        return EGMeterType.Factory.NewDataMapping(reg.ToString(), 0, 8, ENMeterDataType.Double, ENByteOrder.MSBF, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(reg.ToString(), 0, 8, ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ChannelGlobalPower:
                         reg = pIndices[0] * 4 + pIndices[1] + 0x208;
-                        return EGMeterType.Factory.NewDataMapping(reg.ToString(), 8, 16, ENMeterDataType.Int, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(reg.ToString(), 8, 16, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.PowerFrequency:
                         // The frequency items all read register 724 at offset 8, length 4. The
                         // plain item takes it as a UInt32, and the Q variants select single-bit
                         // fields numbered 3 down to 0.
-                        return EGMeterType.Factory.NewDataMapping("724", 8, 4, ENMeterDataType.UInt32, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("724", 8, 4, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.PowerFrequencyQ31:
                         return EGMeterType.Factory.NewDataMapping("724", 8, 4, 3, 1, pMethod);
                     case ENPMUItemType.PowerFrequencyQ30:
@@ -117,13 +115,13 @@ namespace TELLERA.PMU
         /// event switches, demand intervals and demand capping. Timeswitch gets the same list
         /// except Seasons and DemandCapping.
         /// </summary>
-        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Rate:case ENSchemeType.Tariff:
-                        switch (pSetType) {case ENPMUSetType.Seasons:case ENPMUSetType.SeasonsPeriods:case ENPMUSetType.CoincidentHalfHour:
-                            case ENPMUSetType.EventSwitches:case ENPMUSetType.DemandIntervals:case ENPMUSetType.DemandCapping: return true;}
+        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Read:case ENSchemeType.Reading:
+                        switch (pSetType) {case ENPMUSetType.ModelCode:case ENPMUSetType.PagesToRead:case ENPMUSetType.NamePlateSerialNumber:
+                            case ENPMUSetType.ManufacturingSerialNumber:case ENPMUSetType.ConfigurationNumber:case ENPMUSetType.DemandPeriodA1140: return true;}
                         break;
-                    case ENSchemeType.Timeswitch:
-                        switch (pSetType) {case ENPMUSetType.SeasonsPeriods:case ENPMUSetType.CoincidentHalfHour:
-                            case ENPMUSetType.EventSwitches:case ENPMUSetType.DemandIntervals: return true;}
+                    case ENSchemeType.Configuration:
+                        switch (pSetType) {case ENPMUSetType.PagesToRead:case ENPMUSetType.NamePlateSerialNumber:
+                            case ENPMUSetType.ManufacturingSerialNumber:case ENPMUSetType.ConfigurationNumber: return true;}
                         break;}
             return base.IsCompatible(pSetType, pSchemeType); }
     }

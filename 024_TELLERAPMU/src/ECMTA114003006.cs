@@ -1,6 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.PMU.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -15,11 +13,11 @@ namespace TELLERA.PMU
         /// Adds TariffRate3 and TariffRate4 for Rate, Tariff and Timeswitch; other cases defer to
         /// the family.
         /// </summary>
-        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Rate:case ENSchemeType.Tariff:
-                        switch (pSetType) {case ENPMUSetType.TariffRate3:case ENPMUSetType.TariffRate4: return true;}
+        protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Read:case ENSchemeType.Reading:
+                        switch (pSetType) {case ENPMUSetType.A1120TariffAndDisplay:case ENPMUSetType.A1120DeferredTariffAndDisplay: return true;}
                         break;
-                    case ENSchemeType.Timeswitch:
-                        switch (pSetType) {case ENPMUSetType.TariffRate3:case ENPMUSetType.TariffRate4: return true;}
+                    case ENSchemeType.Configuration:
+                        switch (pSetType) {case ENPMUSetType.A1120TariffAndDisplay:case ENPMUSetType.A1120DeferredTariffAndDisplay: return true;}
                         break;}
             return base.IsCompatible(pSetType, pSchemeType); }
 

@@ -24,7 +24,7 @@ namespace TELLERA.PMU
       /// </summary>
       protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
       {
-         if (pMethod == ENCommsMethod.RadioMB)
+         if (pMethod == ENCommsMethod.DSM)
          {
             switch (pItemType)
             {
@@ -36,7 +36,7 @@ namespace TELLERA.PMU
                   return EGMeterType.Factory.NewDataMapping("730", 1, 1, ENMeterDataType.Byte, pMethod);
             }
          }
-         if (pMethod == ENCommsMethod.RadioMB || pMethod == ENCommsMethod.RS232)
+         if (pMethod == ENCommsMethod.DSM || pMethod == ENCommsMethod.Flag)
          {
             switch (pItemType)
             {
@@ -50,65 +50,65 @@ namespace TELLERA.PMU
                case ENPMUItemType.Flag_24_00_Modem_Failure:
                case ENPMUItemType.Flag_51_00_Meter_Configuration_Changed:
                case ENPMUItemType.Flag_51_01_Total_Usage_Threshold_Exceeded:
-                  return EGMeterType.Factory.NewDataMapping("177", pIndices[0] * 16, 16, ENMeterDataType.HexBinary, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("177", pIndices[0] * 16, 16, ENMeterDataType.RawString, pMethod);
                case ENPMUItemType.Instrument_Transformer_Flags:
-                  return EGMeterType.Factory.NewDataMapping("178", pIndices[0] * 16, 16, ENMeterDataType.HexBinary, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("178", pIndices[0] * 16, 16, ENMeterDataType.RawString, pMethod);
                // Register 545 is a run of 457-byte records, selected by pIndices[0]. Within a
                // record, values sit at 8-byte steps, so {1, 2} reads offset 457 + 16 = 473.
                case ENPMUItemType.Instantaneous_Delta_Values:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 8), 8, ENMeterDataType.Double, ENByteOrder.LittleEndian, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 8), 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                // The direction values are a second 8-byte array, starting 128 bytes into the
                // record.
                case ENPMUItemType.Instantaneous_Delta_Direction:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 8) + (128), 8, ENMeterDataType.Double, ENByteOrder.LittleEndian, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 8) + (128), 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                // Quality codes are one byte per value, starting at 256, so the step is 1 rather
                // than 8.
                case ENPMUItemType.Instantaneous_Delta_Quality_Code:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1]) + (256), 1, ENMeterDataType.Byte, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1]) + (256), 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                // Each demand takes 9 bytes: an 8-byte double, then its quality byte. That is why
                // the quality code item below sits 8 bytes later, at 280.
                case ENPMUItemType.Delta_Demands:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 9) + (272), 8, ENMeterDataType.Double, ENByteOrder.LittleEndian, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 9) + (272), 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Delta_Demand_Quality_Code:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 9) + (280), 1, ENMeterDataType.Byte, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 9) + (280), 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                // Times use two levels: 36 bytes per pIndices[1] and 12 bytes per pIndices[2]. Each
                // 12-byte entry holds a 4-byte time at 308, its quality byte at 312 and the total
                // at 313.
                case ENPMUItemType.Delta_Demand_Time_and_Date:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 36) + (pIndices[2] * 12) + (308), 4, ENMeterDataType.DateAndTime, ENByteOrder.LittleEndian, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 36) + (pIndices[2] * 12) + (308), 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Delta_Demand_Time_Quality_Code:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 36) + (pIndices[2] * 12) + (312), 1, ENMeterDataType.Byte, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 36) + (pIndices[2] * 12) + (312), 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Cumulative_Total_Character:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 36) + (pIndices[2] * 12) + (313), 7, ENMeterDataType.Double, ENByteOrder.LittleEndian, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 36) + (pIndices[2] * 12) + (313), 7, ENMeterDataType.Float, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                // Record byte 452 is read whole as the alarm status. The items below read single
                // bits of the same byte, from bit 7 down to bit 0.
                case ENPMUItemType.Alarm_Status_Flag:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, ENMeterDataType.Byte, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Meter_Mode_Flag:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 7, 1, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 7, 1, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.DST_Status_Flag:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 6, 1, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 6, 1, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.RTC_Battery_Status_Flag:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 5, 1, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 5, 1, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Aux_Switchboard_Installed_Flag:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 4, 1, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 4, 1, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Comms_Card_2_Installed_Flag:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 3, 1, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 3, 1, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Rate_2_Enabled_Flag:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 2, 1, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 2, 1, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Rate_3_Enabled_Flag:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 1, 1, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 1, 1, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Rate_4_Enabled_Flag:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 0, 1, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (452), 1, 0, 1, ENMappingAccess.ReadOnly, pMethod);
                // The 4-byte snapshot time at 453 fills the last bytes of the 457-byte record.
                case ENPMUItemType.Snapshot_Time_and_Date:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (453), 4, ENMeterDataType.DateAndTime, ENByteOrder.LittleEndian, ENMappingAccess.Read, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (453), 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                // These are process mappings run through the daily billings procedure, not register
                // reads.
                case ENPMUItemType.Historical_Billing_Billing_Date_Time:
-                  return EGMeterType.Factory.NewDataMapping("PROC:ReadA1120DailyBillings", 0, 1, ENMeterDataType.Byte, ENMappingAccess.Process, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("PROC:ReadA1120DailyBillings", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadByProc, pMethod);
                case ENPMUItemType.Historical_Billing_Register_Data_Flags:
-                  return EGMeterType.Factory.NewDataMapping("PROC:ReadA1120DailyBillings", 1, 1, ENMeterDataType.Byte, ENMappingAccess.Process, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("PROC:ReadA1120DailyBillings", 1, 1, ENMeterDataType.Byte, ENMappingAccess.ReadByProc, pMethod);
             }
          }
          return base.DoGetDataMapping(pItemType, pIndices, pMethod);
@@ -121,13 +121,13 @@ namespace TELLERA.PMU
       protected override void InitialiseFeatureMasks()
       {
          base.InitialiseFeatureMasks();
-         SetFeatureMask(ENMaskedFeature.LoadProfilingSets, EGMeterType.Manager.BuildMask<ENSupportedHistoricalSets>(new List<ENSupportedHistoricalSets>
+         SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask<ENSupportedHistoricalSets>(new List<ENSupportedHistoricalSets>
                                                                                                                {
-                                                                                                                  ENSupportedHistoricalSets.Four_Hours,
-                                                                                                                  ENSupportedHistoricalSets.Eight_Hours,
-                                                                                                                  ENSupportedHistoricalSets.Twelve_Hours,
-                                                                                                                  ENSupportedHistoricalSets.Day,
-                                                                                                                  ENSupportedHistoricalSets.Month
+                                                                                                                  ENSupportedHistoricalSets.Sets3,
+                                                                                                                  ENSupportedHistoricalSets.Sets12,
+                                                                                                                  ENSupportedHistoricalSets.Sets15,
+                                                                                                                  ENSupportedHistoricalSets.Sets18,
+                                                                                                                  ENSupportedHistoricalSets.Sets24
                                                                                                                }));
       }
 
@@ -139,33 +139,33 @@ namespace TELLERA.PMU
       {
          switch (pSchemeType)
          {
-            case ENSchemeType.One:
-            case ENSchemeType.S4:
+            case ENSchemeType.Read:
+            case ENSchemeType.Reading:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.ICP_30_Min_Peaks_Continuous:
-                  case ENPMUSetType.Historical_Billings_Daily:
-                  case ENPMUSetType.Data_Flags:
-                  case ENPMUSetType.ICP_30_Min_Peaks_4:
-                  case ENPMUSetType.ICP_30_Min_Peaks_To_Date:
-                  case ENPMUSetType.Historical_Billing_Som_Previous_Day_Flags:
+                  case ENPMUSetType.ModelCode:
+                  case ENPMUSetType.A1140HistoricalData:
+                  case ENPMUSetType.CommsBillingReset:
+                  case ENPMUSetType.A1120TariffAndDisplay:
+                  case ENPMUSetType.TimeAdjustment:
+                  case ENPMUSetType.DailyBilling:
                      return true;
-                  case ENPMUSetType.Load_Profiling:
+                  case ENPMUSetType.LoadProfileEventConfig:
                      return false;
                }
                break;
             }
-            case ENSchemeType.Two:
+            case ENSchemeType.Configuration:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.Load_Profiling:
+                  case ENPMUSetType.LoadProfileEventConfig:
                      return false;
-                  case ENPMUSetType.ICP_30_Min_Peaks_Continuous:
-                  case ENPMUSetType.ICP_30_Min_Peaks_4:
-                  case ENPMUSetType.ICP_30_Min_Peaks_To_Date:
-                  case ENPMUSetType.Historical_Billing_Som_Previous_Day_Flags:
+                  case ENPMUSetType.ModelCode:
+                  case ENPMUSetType.A1120TariffAndDisplay:
+                  case ENPMUSetType.TimeAdjustment:
+                  case ENPMUSetType.DailyBilling:
                      return true;
                }
                break;

@@ -27,21 +27,21 @@ namespace TELLERA.PMU
       {
          switch (pSchemeType)
          {
-            case ENSchemeType.One:
-            case ENSchemeType.S4:
+            case ENSchemeType.Read:
+            case ENSchemeType.Reading:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.Historical_Billings_Som_Previous_Day:
+                  case ENPMUSetType.DailyBilling:
                      return true;
                }
                break;
             }
-            case ENSchemeType.Two:
+            case ENSchemeType.Configuration:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.Historical_Billings_Som_Previous_Day:
+                  case ENPMUSetType.DailyBilling:
                      return true;
                }
                break;

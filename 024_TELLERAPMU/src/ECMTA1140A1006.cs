@@ -27,23 +27,23 @@ namespace TELLERA.PMU
       {
          switch (pSchemeType)
          {
-            case ENSchemeType.One:
-            case ENSchemeType.S4:
+            case ENSchemeType.Read:
+            case ENSchemeType.Reading:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.Historical_Billings_Som_Previous_Day:
-                  case ENPMUSetType.Complete_Historical_Register_Data_Pruned:
+                  case ENPMUSetType.DailyBilling:
+                  case ENPMUSetType.HistoricalSecurityA1140:
                      return true;
                }
                break;
             }
-            case ENSchemeType.Two:
+            case ENSchemeType.Configuration:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.Historical_Billings_Som_Previous_Day:
-                  case ENPMUSetType.Complete_Historical_Register_Data_Pruned:
+                  case ENPMUSetType.DailyBilling:
+                  case ENPMUSetType.HistoricalSecurityA1140:
                      return true;
                }
                break;

@@ -25,32 +25,32 @@ namespace TELLERA.PMU
       /// </summary>
       protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
       {
-         if (pMethod == ENCommsMethod.RadioMB || pMethod == ENCommsMethod.RS232)
+         if (pMethod == ENCommsMethod.DSM || pMethod == ENCommsMethod.Flag)
          {
             switch (pItemType)
             {
                case ENPMUItemType.Load_Profiling_Download_Command:
-                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 0, 1, ENMeterDataType.Byte, ENMappingAccess.Process, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadByProc, pMethod);
                case ENPMUItemType.Load_Profiling_From_Time_and_Date_Command:
-                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 1, 2, ENMeterDataType.Word, ENByteOrder.LittleEndian, ENMappingAccess.Process, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 1, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, ENMappingAccess.ReadByProc, pMethod);
                case ENPMUItemType.Date_Selected_Load_Profiling_Command:
-                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfileByDate", 0, 1, ENMeterDataType.Byte, ENMappingAccess.Process, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfileByDate", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadByProc, pMethod);
                case ENPMUItemType.Load_Profiling_Begin_Date:
-                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfileByDate", 1, 4, ENMeterDataType.DateAndTime, ENByteOrder.LittleEndian, ENMappingAccess.Process, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfileByDate", 1, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, ENMappingAccess.ReadByProc, pMethod);
                case ENPMUItemType.Load_Profiling_End_Date:
-                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfileByDate", 5, 4, ENMeterDataType.DateAndTime, ENByteOrder.LittleEndian, ENMappingAccess.Process, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfileByDate", 5, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, ENMappingAccess.ReadByProc, pMethod);
                // Register 550 is read in 256-byte blocks, selected by pIndices[0]. Block 0 covers
                // the byte that Meter_Mode_Command writes below.
                case ENPMUItemType.Free_Objects_11:
-                  return EGMeterType.Factory.NewDataMapping("550", 256 * pIndices[0], 256, ENMeterDataType.Any, ENMappingAccess.Process, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("550", 256 * pIndices[0], 256, ENMeterDataType.None, ENMappingAccess.ReadByProc, pMethod);
             }
          }
-         if (pMethod == ENCommsMethod.RadioMB)
+         if (pMethod == ENCommsMethod.DSM)
          {
             switch (pItemType)
             {
                case ENPMUItemType.Sample_Period:
-                  return EGMeterType.Factory.NewDataMapping("777", 0, 2, ENMeterDataType.Word, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("777", 0, 2, ENMeterDataType.UnsignedShort, pMethod);
                case ENPMUItemType.Load_Profiling_State:
                   // The state is one bit of the 2-byte sample word in register 777, so only bits 0
                   // to 15 are valid. An empty or out-of-range index returns null instead of
@@ -62,7 +62,7 @@ namespace TELLERA.PMU
                // This is the only write mapping here. It is a single byte at offset 0 of register
                // 550, over radio only.
                case ENPMUItemType.Meter_Mode_Command:
-                  return EGMeterType.Factory.NewDataMapping("550", 0, 1, ENMeterDataType.Byte, ENMappingAccess.Write, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("550", 0, 1, ENMeterDataType.Byte, ENMappingAccess.WriteOnly, pMethod);
             }
          }
          return base.DoGetDataMapping(pItemType, pIndices, pMethod);
@@ -76,24 +76,24 @@ namespace TELLERA.PMU
       {
          switch (pSchemeType)
          {
-            case ENSchemeType.One:
-            case ENSchemeType.S4:
+            case ENSchemeType.Read:
+            case ENSchemeType.Reading:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.Complete_Historical_Register_Data:
-                  case ENPMUSetType.Meter_Mode:
-                  case ENPMUSetType.Estimate_Billing_Deltas:
+                  case ENPMUSetType.A1140HistoricalData:
+                  case ENPMUSetType.DeferredSetup:
+                  case ENPMUSetType.AutomaticBillingDatesSelfRead:
                      return true;
                }
                break;
             }
-            case ENSchemeType.Two:
+            case ENSchemeType.Configuration:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.Complete_Historical_Register_Data:
-                  case ENPMUSetType.Estimate_Billings:
+                  case ENPMUSetType.A1140HistoricalData:
+                  case ENPMUSetType.EndOfBilling:
                      return true;
                }
                break;

@@ -27,34 +27,34 @@ namespace TELLERA.PMU
       {
          switch (pSchemeType)
          {
-            case ENSchemeType.One:
-            case ENSchemeType.S4:
+            case ENSchemeType.Read:
+            case ENSchemeType.Reading:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.Historical_Billing_Registers_Pruned:
-                  case ENPMUSetType.Estimate_Billings_Trip_Deltas:
-                  case ENPMUSetType.Complete_Historical_Register_Data_Pruned_CR:
+                  case ENPMUSetType.A1140HistoricalData:
+                  case ENPMUSetType.CommsBillingReset:
+                  case ENPMUSetType.RegisterFormatA1120:
                      return true;
 
-                  case ENPMUSetType.Historical_Billing_Registers:
-                  case ENPMUSetType.Estimate_Billing_Snapshot_Registers:
-                  case ENPMUSetType.Estimate_Billing_Snapshot_Deltas:
+                  case ENPMUSetType.EndOfBilling:
+                  case ENPMUSetType.BillingLockout:
+                  case ENPMUSetType.AutomaticBillingDates:
                      return false;
                }
                break;
             }
-            case ENSchemeType.Two:
+            case ENSchemeType.Configuration:
             {
                switch (pSetType)
                {
-                  case ENPMUSetType.Historical_Billing_Registers_Pruned:
-                  case ENPMUSetType.Estimate_Billings_Trip_Deltas:
+                  case ENPMUSetType.A1140HistoricalData:
+                  case ENPMUSetType.CommsBillingReset:
                      return true;
 
-                  case ENPMUSetType.Historical_Billing_Registers:
-                  case ENPMUSetType.Estimate_Billing_Snapshot_Registers:
-                  case ENPMUSetType.Estimate_Billing_Snapshot_Deltas:
+                  case ENPMUSetType.EndOfBilling:
+                  case ENPMUSetType.BillingLockout:
+                  case ENPMUSetType.AutomaticBillingDates:
                      return false;
                }
                break;

@@ -1,9 +1,7 @@
 using System;
 
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {
@@ -37,7 +35,7 @@ namespace TELLERA.PMU
                 ulong mask = (ulong)0x0000C001;
                 // The feature check is made on every read of the property, so unlocking the
                 // upgrade takes effect without rebuilding the object.
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.UpgradeToPolyphase))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     // With the upgrade the mask is 0xC001 | 0x700 = 0xC701. The upgrade only adds
                     // bits and never clears the base ones.

@@ -1,9 +1,7 @@
 using System;
 
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {
@@ -37,7 +35,7 @@ namespace TELLERA.PMU
                 ulong mask = (ulong)0x0000C025;
                 // The unlock is checked on each read, so the result follows the current unlocked
                 // feature state.
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.UpgradeToPolyphase))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     // With the upgrade the mask is 0xC025 | 0x700 = 0xC725, which adds the same
                     // upgrade bits as variant 001.

@@ -1,9 +1,7 @@
 using System;
 
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {
@@ -35,12 +33,12 @@ namespace TELLERA.PMU
             {
                 // Polyphase and SinglePhase4Wire share one branch, so a set added here applies to
                 // both schemes.
-                case ENSchemeType.Polyphase:
-                case ENSchemeType.SinglePhase4Wire:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
+                            case ENPMUSetType.QuadrantIconA1120:
                                 return true;
 
                             default:
@@ -51,11 +49,11 @@ namespace TELLERA.PMU
 
                 // The 2-wire branch repeats the same list. Keep it in step with the branch above
                 // if the two schemes are to stay alike.
-                case ENSchemeType.SinglePhase2Wire:
+                case ENSchemeType.Configuration:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
+                            case ENPMUSetType.QuadrantIconA1120:
                                 return true;
 
                             default:
@@ -89,7 +87,7 @@ namespace TELLERA.PMU
             {
                 // This is the base register set used while the polyphase upgrade is locked.
                 ulong mask = (ulong)0x0000C07D;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.UpgradeToPolyphase))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     // With the upgrade the mask is 0xC07D | 0x700 = 0xC77D.
                     mask |= (ulong)0x700;

@@ -1,9 +1,7 @@
 using System;
 
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {
@@ -33,7 +31,7 @@ namespace TELLERA.PMU
             {
                 // This is the base register set used while the polyphase upgrade is locked.
                 ulong mask = (ulong)0x0000C003;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.UpgradeToPolyphase))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     // This variant ORs in 0x3F00, not 0x700. With the upgrade the mask is 0xC003 |
                     // 0x3F00 = 0xFF03.

@@ -1,9 +1,7 @@
 using System;
 
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {
@@ -35,14 +33,14 @@ namespace TELLERA.PMU
             switch (pSchemeType)
             {
                 // The polyphase and 4-wire schemes share this branch.
-                case ENSchemeType.Polyphase:
-                case ENSchemeType.SinglePhase4Wire:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
+                            case ENPMUSetType.QuadrantIconA1120:
                             // AlarmStatus is accepted here in addition to what variant 003 allows.
-                            case ENPMUSetType.AlarmStatus:
+                            case ENPMUSetType.PhaseIdentifiers:
                                 return true;
 
                             default:
@@ -53,12 +51,12 @@ namespace TELLERA.PMU
 
                 // The 2-wire branch repeats the same two sets and has to be edited together with
                 // the branch above.
-                case ENSchemeType.SinglePhase2Wire:
+                case ENSchemeType.Configuration:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
-                            case ENPMUSetType.AlarmStatus:
+                            case ENPMUSetType.QuadrantIconA1120:
+                            case ENPMUSetType.PhaseIdentifiers:
                                 return true;
 
                             default:
@@ -92,7 +90,7 @@ namespace TELLERA.PMU
             {
                 // This is the base register set used while the polyphase upgrade is locked.
                 ulong mask = (ulong)0x0000C0C3;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.UpgradeToPolyphase))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     // With the upgrade the mask is 0xC0C3 | 0x3F00 = 0xFFC3.
                     mask |= (ulong)0x3F00;

@@ -1,9 +1,7 @@
 using System;
 
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {
@@ -35,13 +33,13 @@ namespace TELLERA.PMU
             switch (pSchemeType)
             {
                 // The polyphase and 4-wire schemes share this branch.
-                case ENSchemeType.Polyphase:
-                case ENSchemeType.SinglePhase4Wire:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
-                            case ENPMUSetType.AlarmStatus:
+                            case ENPMUSetType.QuadrantIconA1120:
+                            case ENPMUSetType.PhaseIdentifiers:
                                 return true;
 
                             default:
@@ -52,12 +50,12 @@ namespace TELLERA.PMU
 
                 // The 2-wire branch repeats the list and has to stay in step with the branch
                 // above.
-                case ENSchemeType.SinglePhase2Wire:
+                case ENSchemeType.Configuration:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.CurrentQuadrant:
-                            case ENPMUSetType.AlarmStatus:
+                            case ENPMUSetType.QuadrantIconA1120:
+                            case ENPMUSetType.PhaseIdentifiers:
                                 return true;
 
                             default:
@@ -91,7 +89,7 @@ namespace TELLERA.PMU
             {
                 // This is the base register set used while the polyphase upgrade is locked.
                 ulong mask = (ulong)0x0000C0FF;
-                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.UpgradeToPolyphase))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                 {
                     // With the upgrade the mask is 0xC0FF | 0x3F00 = 0xFFFF, so the low 16 bits
                     // are all set.

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 
-using TELLERA.Common;
 
 using TELLERA.PMU;
-using TELLERA.PMU.PlugIn.Common;
-using TELLERA.PMU.PlugIn.Mapping;
 
 namespace TELLERA.PMU
 {
@@ -30,7 +27,7 @@ namespace TELLERA.PMU
         {
             // This block is reached only for SMS paging. Other methods skip straight to the shared
             // block below.
-            if (pMethod == ENCommsMethod.SMSPaging)
+            if (pMethod == ENCommsMethod.DSM)
             {
                 switch (pItemType)
                 {
@@ -46,7 +43,7 @@ namespace TELLERA.PMU
                     case ENPMUItemType.CutDateTime:
                         {
                             // Eight bytes from offset 0 are read as one 64-bit value.
-                            return EGMeterType.Factory.NewDataMapping("506", 0, 8, ENMeterDataType.Value_Bit64, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("506", 0, 8, ENMeterDataType.Unsigned, pMethod);
                         }
 
                     case ENPMUItemType.SignOnMessage:
@@ -92,13 +89,13 @@ namespace TELLERA.PMU
 
                     case ENPMUItemType.TariffStructureVersion:
                         {
-                            return EGMeterType.Factory.NewDataMapping("879", 0, 1, ENMeterDataType.UnsignedInt8, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("879", 0, 1, ENMeterDataType.Byte, pMethod);
                         }
 
                     case ENPMUItemType.SiteConnectId:
                         {
                             // Seventeen bytes are read as a string from offset 0.
-                            return EGMeterType.Factory.NewDataMapping("980", 0, 17, ENMeterDataType.Value_String, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("980", 0, 17, ENMeterDataType.String, pMethod);
                         }
 
                     default:
@@ -111,7 +108,7 @@ namespace TELLERA.PMU
 
             // This block covers both handheld and paging, so paging requests that found nothing
             // above are tried again here.
-            if ((pMethod == ENCommsMethod.HHU) || (pMethod == ENCommsMethod.SMSPaging))
+            if ((pMethod == ENCommsMethod.Flag) || (pMethod == ENCommsMethod.DSM))
             {
                 switch (pItemType)
                 {
@@ -119,7 +116,7 @@ namespace TELLERA.PMU
                         {
                             // Each index selects a 16-byte block read as an Int16 array, so index
                             // 2 starts at offset 32. pIndices must be non-empty.
-                            return EGMeterType.Factory.NewDataMapping("177", pIndices[0] * 16, 16, ENMeterDataType.Value_Int16Array, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("177", pIndices[0] * 16, 16, ENMeterDataType.UnsignedShort, pMethod);
                         }
 
                     default:
@@ -141,7 +138,7 @@ namespace TELLERA.PMU
         {
             base.InitialiseFeatureMasks();
             // Reset covers historical log sets 1 to 4 plus the HAR and fraud pattern set.
-            base.SetFeatureMask(ENMaskedFeature.Reset, EGMeterType.Manager.BuildMask(new List<ENSupportedHistoricalSets> { ENSupportedHistoricalSets.HistoricalLogSet1, ENSupportedHistoricalSets.HistoricalLogSet2, ENSupportedHistoricalSets.HistoricalLogSet3, ENSupportedHistoricalSets.HistoricalLogSet4, ENSupportedHistoricalSets.HAR_and_Fraud_Pattern_Detect }));
+            base.SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask(new List<ENSupportedHistoricalSets> { ENSupportedHistoricalSets.Sets3, ENSupportedHistoricalSets.Sets12, ENSupportedHistoricalSets.Sets15, ENSupportedHistoricalSets.Sets18, ENSupportedHistoricalSets.Sets24 }));
         }
 
         /// <summary>
@@ -156,24 +153,24 @@ namespace TELLERA.PMU
             {
                 // The polyphase and 4-wire schemes share a list that includes HistoricalLog4 and
                 // BillingHistory.
-                case ENSchemeType.Polyphase:
-                case ENSchemeType.SinglePhase4Wire:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.EventAlarms:
+                            case ENPMUSetType.ModelCode:
                                 // This returns false explicitly, so a base family that accepts
                                 // EventAlarms is overridden. Variants that defer to this method
                                 // inherit the rejection.
                                 return false;
 
-                            case ENPMUSetType.HistoricalAlarms:
-                            case ENPMUSetType.HistoricalLog1:
-                            case ENPMUSetType.HistoricalLog3:
-                            case ENPMUSetType.HistoricalLog4:
-                            case ENPMUSetType.HistoricalTariffUsage:
-                            case ENPMUSetType.FirmwareImageInfo:
-                            case ENPMUSetType.BillingHistory:
+                            case ENPMUSetType.PagesToRead:
+                            case ENPMUSetType.NamePlateSerialNumber:
+                            case ENPMUSetType.HistoricalSecurityA1140:
+                            case ENPMUSetType.HistoricalSecurityA114003:
+                            case ENPMUSetType.A112003TariffAndDisplay:
+                            case ENPMUSetType.A112003DeferredTariffAndDisplay:
+                            case ENPMUSetType.DailyBillingsA1120:
                                 return true;
 
                             default:
@@ -184,19 +181,19 @@ namespace TELLERA.PMU
 
                 // The 2-wire list accepts HistoricalLog2 in place of HistoricalLog4 and
                 // BillingHistory.
-                case ENSchemeType.SinglePhase2Wire:
+                case ENSchemeType.Configuration:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.EventAlarms:
+                            case ENPMUSetType.ModelCode:
                                 return false;
 
-                            case ENPMUSetType.HistoricalAlarms:
-                            case ENPMUSetType.HistoricalLog1:
-                            case ENPMUSetType.HistoricalLog2:
-                            case ENPMUSetType.HistoricalLog3:
-                            case ENPMUSetType.HistoricalTariffUsage:
-                            case ENPMUSetType.FirmwareImageInfo:
+                            case ENPMUSetType.PagesToRead:
+                            case ENPMUSetType.NamePlateSerialNumber:
+                            case ENPMUSetType.A1140HistoricalData:
+                            case ENPMUSetType.HistoricalSecurityA1140:
+                            case ENPMUSetType.A112003TariffAndDisplay:
+                            case ENPMUSetType.A112003DeferredTariffAndDisplay:
                                 return true;
 
                             default:

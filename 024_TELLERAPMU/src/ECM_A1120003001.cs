@@ -1,10 +1,4 @@
 using System;
-using ValreNex.Common.Comms;
-using ValreNex.Common.Comms.DNP_Client.Family_Secure_V1;
-using TELLERA.Networking;
-using TELLERA.PMU.Factory;
-using TELLERA.PMU.Definitions;
-using ValreNex.Common.Comms.DNP_Client.Family_Open_V1;
 
 namespace TELLERA.PMU {
     /// <summary>
@@ -31,7 +25,7 @@ namespace TELLERA.PMU {
         {
             // A sign-on with "A1" in the third field selects this class. The first two fields are
             // the same as the matching "04" release.
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn("050", "001", "A1") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn("050", "001", "A1") }; }
         }
 
         /// <summary>
@@ -70,7 +64,7 @@ namespace TELLERA.PMU {
         /// <value>The compatible sign ons.</value>
         protected override IESignOn[] CompatibleSignOns
         {
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn("050", "002", "A1") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn("050", "002", "A1") }; }
         }
 
         /// <summary>
@@ -113,18 +107,18 @@ namespace TELLERA.PMU {
             // ECMTA1120VFamily.
             switch (pSchemeType)
             {
-                case ENSchemeType.Comtask_Base:
-                case ENSchemeType.Comtask_Interval:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Profiles:
+                        case ENPMUSetType.ModelCode:
                             return true;
                     }
                     break;
-                case ENSchemeType.Comtask_Auxiliary:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Profiles:
+                        case ENPMUSetType.ModelCode:
                             return true;
                     }
                     break;
@@ -139,7 +133,7 @@ namespace TELLERA.PMU {
         /// <value>The compatible sign ons.</value>
         protected override IESignOn[] CompatibleSignOns
         {
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn("050", "003", "A1") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn("050", "003", "A1") }; }
         }
 
         /// <summary>
@@ -177,7 +171,7 @@ namespace TELLERA.PMU {
         /// <value>The compatible sign ons.</value>
         protected override IESignOn[] CompatibleSignOns
         {
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn("050", "004", "A1") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn("050", "004", "A1") }; }
         }
 
         /// <summary>

@@ -1,11 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ValreNex.Common.Comms;
-using ValreNex.Common.Comms.DNP_Client.Family_Secure_V1;
-using TELLERA.Networking;
-using TELLERA.PMU.Factory;
-using TELLERA.PMU.Definitions;
-using ValreNex.Common.Comms.DNP_Client.Family_Open_V1;
 
 namespace TELLERA.PMU {
     /// <summary>
@@ -45,7 +39,7 @@ namespace TELLERA.PMU {
             //---------------------
             // Configuration Data.
             //---------------------
-            if (pMethod == ENCommsMethod.File)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 // These mappings are only given for full File access. File_Limited requests skip
                 // this switch and go straight to the block below.
@@ -58,33 +52,33 @@ namespace TELLERA.PMU {
                         // a fall-through to the base class. A missing or empty pIndices throws
                         // before this check.
                         if (pIndices[0] < 36)
-                            return Factory.EGMeterType.Factory.NewDataMapping(
-                                "663", pIndices[0] * 2, 2, ENMeterDataType.Word, pMethod);
+                            return EGMeterType.Factory.NewDataMapping(
+                                "663", pIndices[0] * 2, 2, ENMeterDataType.UnsignedShort, pMethod);
                         else
-                            return Factory.EGMeterType.Factory.NewDataMapping(
-                                "", 0, 0, ENMeterDataType.NotSupported, pMethod);
+                            return EGMeterType.Factory.NewDataMapping(
+                                "", 0, 0, ENMeterDataType.None, pMethod);
                     //-----------------
                     // Configuration.
                     //-----------------
                     case ENPMUItemType.ConfigurationData_Description:
                         // File "681" starts with a two-byte big-endian description. Four-byte
                         // timestamps follow from offset 2.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "681", 0, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "681", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Timestamp i sits at i * 4 + 2. The byte fields start at 14, so only i = 0..2
                     // fit without overlap (offsets 2, 6 and 10).
                     case ENPMUItemType.ConfigurationData_BillingReadingDateTimestamp:
                         // pIndices[0] = 2 gives offset 10, the last timestamp before the reading
                         // numbers.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "681", pIndices[0] * 4 + 2, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "681", pIndices[0] * 4 + 2, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     //-----------------
                     // Configuration.
                     //-----------------
                     case ENPMUItemType.ConfigurationData_BillingReadingNumber:
                         // One byte for each reading, starting right after the three timestamps.
                         // Reading 1 is at offset 15.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "681", pIndices[0] + 14, 1, ENMeterDataType.Byte, pMethod);
                     //-----------------
                     // Configuration.
@@ -92,19 +86,19 @@ namespace TELLERA.PMU {
                     case ENPMUItemType.ConfigurationData_ReadingDescriptor:
                         // File "682" uses the same layout as "681": a two-byte header, then
                         // four-byte timestamps from offset 2.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "682", 0, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "682", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ConfigurationData_ReadingDatestamp:
                         // pIndices[0] = 1 gives offset 6.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "682", pIndices[0] * 4 + 2, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "682", pIndices[0] * 4 + 2, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                 }
             }
 
             //-------------------------------
             // Configuration Data (Limited).
             //-------------------------------
-            if (pMethod == ENCommsMethod.File || pMethod == ENCommsMethod.File_Limited)
+            if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
             {
                 // These mappings apply to both File and File_Limited, so limited access can still
                 // read historical-event and interval data.
@@ -114,196 +108,196 @@ namespace TELLERA.PMU {
                     // timestamps. pIndices[0] chooses the set and pIndices[1] chooses the entry
                     // inside the block.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Retention_EventInterval:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Timestamps for the event interval occupy 2..13 of the set. Set 1, entry 2
                     // maps to 311 + 8 + 2 = 321.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Retention_EventIntervalTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 2, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 2, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // Starts at 14, right after the three event-interval timestamps end at 13.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Retention_MinLevel:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 14, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 14, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 16..27. Set 0, entry 1 maps to offset 20.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Retention_MinLevelTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 16, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 16, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // Three one-byte flags at 28..30 come before the next block at 31.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Retention_DegradedFlag:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 28, 1, ENMeterDataType.Byte, pMethod);
                     // This block starts at 31 because the degraded flags end at 30.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Generation_CaptureInterval:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 31, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 31, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 33..44 inside the set.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Generation_CaptureIntervalTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 33, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 33, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // Starts at 45, after the capture-interval timestamps.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Generation_CaptureCount:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 45, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 45, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 47..58.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Generation_CaptureCountTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 47, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 47, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // Three one-byte entries at 59..61 fill the gap before the condition strings
                     // at 62.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Generation_CaptureCountTriggered:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 59, 1, ENMeterDataType.Byte, pMethod);
                     // Three twelve-byte strings run from 62 to 97. Entry 2 of set 0 starts at 86.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_Generation_CaptureCondition:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 12 + 62, 12, ENMeterDataType.String, pMethod);
                     // The sag block starts at 98, after the last condition string ends at 97.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSag_CaptureMode:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 98, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 98, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 100..111.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSag_CaptureModeTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 100, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 100, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // Three one-byte entries occupy 112..114.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSag_CaptureModeAssociatedEventsTriggered:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 112, 1, ENMeterDataType.Byte, pMethod);
                     // Three twelve-byte strings occupy 115..150.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSag_CaptureModeAssociatedEvents:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 12 + 115, 12, ENMeterDataType.String, pMethod);
                     // The swell block starts at 151.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureMode:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 151, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 151, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 153..164.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 153, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 153, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // Three bytes occupy 165..167. The eight flag mappings below read single bits
                     // of these same bytes.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeAssociatedEventsTriggered:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 165, 1, ENMeterDataType.Byte, pMethod);
                     // This case addresses the same byte as CaptureModeAssociatedEventsTriggered.
                     // The flag cases H down to A differ only in the argument after the length, 7
                     // down to 0. Keep that pairing in step if a letter is added or moved.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeAssociatedEventFlag_EventH:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 165, 1, 7, 1, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeAssociatedEventFlag_EventG:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 165, 1, 6, 1, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeAssociatedEventFlag_EventF:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 165, 1, 5, 1, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeAssociatedEventFlag_EventE:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 165, 1, 4, 1, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeAssociatedEventFlag_EventD:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 165, 1, 3, 1, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeAssociatedEventFlag_EventC:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 165, 1, 2, 1, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeAssociatedEventFlag_EventB:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 165, 1, 1, 1, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_VoltageSwell_CaptureModeAssociatedEventFlag_EventA:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 165, 1, 0, 1, pMethod);
                     // Starts at 168, directly after the three swell trigger bytes.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_ChoppingDetection_CaptureMode:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 168, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 168, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 170..181.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_ChoppingDetection_CaptureModeTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 170, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 170, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // Starts at 182, after the chopping-detection timestamps.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_ChoppingDetection_CaptureCount:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 182, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 182, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 184..195.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_ChoppingDetection_CaptureCountTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 184, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 184, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // From here each block is a two-byte mode plus three four-byte timestamps, 14
                     // bytes in all. Blocks start at 196, 210, 224 and 238.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_DirectionForwardSurge_CaptureMode:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 196, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 196, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 198..209.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_DirectionForwardSurge_CaptureModeTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 198, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 198, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // 196 + 14 = 210.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_DirectionReverseSurge_CaptureMode:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 210, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 210, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 212..223.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_DirectionReverseSurge_CaptureModeTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 212, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 212, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_SignalToNoiseRatioLow_CaptureMode:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 224, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 224, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 226..237.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_SignalToNoiseRatioLow_CaptureModeTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 226, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 226, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_MagneticTamperDetection_CaptureMode:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 238, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 238, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 240..251.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_MagneticTamperDetection_CaptureModeTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 240, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 240, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // Five four-byte big-endian counts run from 252 to 271. They take no second
                     // index, so there is one value per set.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_MaximumPhasePowerL1_CaptureCount:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 252, 4, ENMeterDataType.Integer, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 252, 4, ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_MaximumPhasePowerL2_CaptureCount:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 256, 4, ENMeterDataType.Integer, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 256, 4, ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_MaximumPhasePowerL3_CaptureCount:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 260, 4, ENMeterDataType.Integer, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 260, 4, ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_MaximumThreePhaseApparentPower_CaptureCount:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 264, 4, ENMeterDataType.Integer, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 264, 4, ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_MaximumSiteApparentPower_CaptureCount:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 268, 4, ENMeterDataType.Integer, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 268, 4, ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod);
                     // Single four-byte fields at 272 and 276, with no per-entry index.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_MaximumPhasePowerL1_CaptureCountTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 272, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 272, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_MaximumPhasePowerL2_CaptureCountTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 276, 4, ENMeterDataType.Integer, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 276, 4, ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod);
                     // Starts at 280, after the two single fields at 272 and 276.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_CommunicationsParameter_CaptureCount:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 280, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 280, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 282..293.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_CommunicationsParameter_CaptureCountTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 282, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 282, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // The last block starts at 294.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_DisplayLCDSegmentTest_CaptureMode:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 294, 2, ENMeterDataType.UInt16, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + 294, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                     // Entries occupy 296..307.
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_DisplayLCDSegmentTest_CaptureModeTimestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 296, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] * 4 + 296, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     // Three bytes at 308..310 close the set exactly at HIST_EVENT_SET_SIZE (311).
                     case ENPMUItemType.ConfigurationData_HistoricalEvent_DisplayLCDSegmentTest_CaptureModeAssociatedEventsTriggered:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "544", pIndices[0] * HIST_EVENT_SET_SIZE + pIndices[1] + 308, 1, ENMeterDataType.Byte, pMethod);
                     //-----------------
                     // Configuration.
@@ -312,10 +306,10 @@ namespace TELLERA.PMU {
                         // The address is a "PROC:" name rather than a file number, and access is
                         // read-only. The descriptor uses offset 0 and the datestamp uses offset 1
                         // of the same name, so both items come from one named read.
-                        return Factory.EGMeterType.Factory.NewDataMapping("PROC:ReadA11XX03HistoricalEvents", 
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA11XX03HistoricalEvents", 
                             0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.ConfigurationData_IntervalReadingDatestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping("PROC:ReadA11XX03HistoricalEvents",
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA11XX03HistoricalEvents",
                             1, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod); 
                 }
             }
@@ -336,22 +330,22 @@ namespace TELLERA.PMU {
             //--------------------------------------
 			// A1120 Specific Feature Masks.
 			//--------------------------------------
-            SetFeatureMask(ENMaskedFeature.BillingDate, Factory.EGMeterType.Manager.BuildMask<ENSupportedBillingDates>(
+            SetFeatureMask(ENMaskedFeature.SupportedBillingDates, EGMeterType.Manager.BuildMask<ENSupportedBillingDates>(
                 new List<ENSupportedBillingDates> {
-                    ENSupportedBillingDates.BILLING_DATES_0_TO_2,
-                    ENSupportedBillingDates.BILLING_DATES_0_TO_12,
-                    ENSupportedBillingDates.BILLING_DATES_0_TO_2_with_RECORDS_0_TO_2
+                    ENSupportedBillingDates.Dates13,
+                    ENSupportedBillingDates.Dates24,
+                    ENSupportedBillingDates.Dates36
 							}));
             // This replaces any HistoricEvent mask set by the base call above. The BillingDate
             // mask just before it also overrides the base value for this family.
-            SetFeatureMask(ENMaskedFeature.HistoricEvent, Factory.EGMeterType.Manager.BuildMask<ENSupportedHistoricalSets>(
+            SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask<ENSupportedHistoricalSets>(
                 new List<ENSupportedHistoricalSets>
 						{
-						    ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_4,
-						    ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_5_NO_STATUS_METER_RESET_SAG_SWELL,
-						    ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_9_NO_MAGNETIC_TAMPER,
-						    ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_10_LIMITED_INTERVALS,
-	                        ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_11
+						    ENSupportedHistoricalSets.Sets3,
+						    ENSupportedHistoricalSets.Sets12,
+						    ENSupportedHistoricalSets.Sets15,
+						    ENSupportedHistoricalSets.Sets18,
+	                        ENSupportedHistoricalSets.Sets24
 						}));
         }
 
@@ -367,24 +361,24 @@ namespace TELLERA.PMU {
             switch (pSchemeType)
             {
                 // Base and Interval comtasks share the same list.
-                case ENSchemeType.Comtask_Base:
-                case ENSchemeType.Comtask_Interval:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Interval_SysConfig:
-                        case ENPMUSetType.Schedule_Daily:
-                        case ENPMUSetType.Schedule_IntervalStatus:
-                        case ENPMUSetType.Schedule_UTC0Day000:
+                        case ENPMUSetType.ConfigurationNumber:
+                        case ENPMUSetType.MeterSchemeID:
+                        case ENPMUSetType.Level1Password:
+                        case ENPMUSetType.Level2Password:
                             return true;
                     }
                     break;
                 // Auxiliary comtasks get a shorter list. Interval_SysConfig and Daily are not
                 // added here and are left to the base.
-                case ENSchemeType.Comtask_Auxiliary:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_IntervalStatus:
-                        case ENPMUSetType.Schedule_UTC0Day000:
+                        case ENPMUSetType.Level1Password:
+                        case ENPMUSetType.Level2Password:
                             return true;
                     }
                     break;
@@ -406,7 +400,7 @@ namespace TELLERA.PMU {
         /// Constructor.
         /// </summary>
         public ECMTA112004001()
-            : base(new Definitions. ECMDA112004001())
+            : base(new ECMDA112004001())
         {
         }
 
@@ -418,7 +412,7 @@ namespace TELLERA.PMU {
         {
             // The sign-on must match all three fields. The A1 classes reuse "050" and the same
             // middle field with "A1" in place of "04".
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn( "050", "001", "04") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn( "050", "001", "04") }; }
         }
 
         /// <summary>
@@ -434,7 +428,7 @@ namespace TELLERA.PMU {
                 UInt64 enabled = 0xC001;
 
                 // The unlock adds 0x0700 for releases 001 to 003, so the result here is 0xC701.
-                if (Factory.EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.REGISTERS))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                     enabled |= 0x0700;
 
                 return enabled;
@@ -451,7 +445,7 @@ namespace TELLERA.PMU {
         /// Constructor.
         /// </summary>
         public ECMTA112004002()
-            : base(new Definitions.ECMDA112004002())
+            : base(new ECMDA112004002())
         {
         }
 
@@ -461,7 +455,7 @@ namespace TELLERA.PMU {
         /// <value>The compatible sign ons.</value>
         protected override IESignOn[] CompatibleSignOns
         {
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn( "050", "002", "04") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn( "050", "002", "04") }; }
         }
 
         /// <summary>
@@ -474,7 +468,7 @@ namespace TELLERA.PMU {
                 // With the unlock the result is 0xC725.
                 UInt64 enabled = 0xC025;
 
-                if (Factory.EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.REGISTERS))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                     enabled |= 0x0700;
 
                 return enabled;
@@ -491,7 +485,7 @@ namespace TELLERA.PMU {
         /// Constructor.
         /// </summary>
         public ECMTA112004003()
-            : base(new Definitions.ECMDA112004003())
+            : base(new ECMDA112004003())
         {
         }
 
@@ -506,18 +500,18 @@ namespace TELLERA.PMU {
             // through to it.
             switch (pSchemeType)
             {
-                case ENSchemeType.Comtask_Base:
-                case ENSchemeType.Comtask_Interval:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Profiles:
+                        case ENPMUSetType.Level3Password:
                             return true;
                     }
                     break;
-                case ENSchemeType.Comtask_Auxiliary:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Profiles:
+                        case ENPMUSetType.Level3Password:
                             return true;
                     }
                     break;
@@ -532,7 +526,7 @@ namespace TELLERA.PMU {
         /// <value>The compatible sign ons.</value>
         protected override IESignOn[] CompatibleSignOns
         {
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn( "050", "003", "04") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn( "050", "003", "04") }; }
         }
 
         /// <summary>
@@ -545,7 +539,7 @@ namespace TELLERA.PMU {
                 // With the unlock the result is 0xC77D.
                 UInt64 enabled = 0xC07D;
 
-                if (Factory.EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.REGISTERS))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                     enabled |= 0x0700;
 
                 return enabled;
@@ -562,7 +556,7 @@ namespace TELLERA.PMU {
         /// Constructor.
         /// </summary>
         public ECMTA112004004()
-            : base(new Definitions.ECMDA112004004())
+            : base(new ECMDA112004004())
         {
         }
 
@@ -572,7 +566,7 @@ namespace TELLERA.PMU {
         /// <value>The compatible sign ons.</value>
         protected override IESignOn[] CompatibleSignOns
         {
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn( "050", "004", "04") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn( "050", "004", "04") }; }
         }
 
         /// <summary>
@@ -586,7 +580,7 @@ namespace TELLERA.PMU {
                 // is 0xFF03.
                 UInt64 enabled = 0xC003;
 
-                if (Factory.EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.REGISTERS))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                     enabled |= 0x3F00;
 
                 return enabled;
@@ -603,7 +597,7 @@ namespace TELLERA.PMU {
         /// Constructor.
         /// </summary>
         public ECMTA112004005()
-            : base(new Definitions.ECMDA112004005())
+            : base(new ECMDA112004005())
         {
         }
 
@@ -613,7 +607,7 @@ namespace TELLERA.PMU {
         /// <value>The compatible sign ons.</value>
         protected override IESignOn[] CompatibleSignOns
         {
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn( "050", "005", "04") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn( "050", "005", "04") }; }
         }
 
         /// <summary>
@@ -626,7 +620,7 @@ namespace TELLERA.PMU {
                 // With the unlock the result is 0xFF3F.
                 UInt64 enabled = 0xC03F;
 
-                if (Factory.EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.REGISTERS))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                     enabled |= 0x3F00;
 
                 return enabled;
@@ -643,7 +637,7 @@ namespace TELLERA.PMU {
         /// Constructor.
         /// </summary>
         public ECMTA112004006()
-            : base(new Definitions.ECMDA112004006())
+            : base(new ECMDA112004006())
         {
         }
 
@@ -658,20 +652,20 @@ namespace TELLERA.PMU {
             // adds only Profiles.
             switch (pSchemeType)
             {
-                case ENSchemeType.Comtask_Base:
-                case ENSchemeType.Comtask_Interval:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Profiles:
-                        case ENPMUSetType.Schedule_ProfilesStatus:
+                        case ENPMUSetType.Level3Password:
+                        case ENPMUSetType.ReverseRunLatchReset:
                             return true;
                     }
                     break;
-                case ENSchemeType.Comtask_Auxiliary:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Profiles:
-                        case ENPMUSetType.Schedule_ProfilesStatus:
+                        case ENPMUSetType.Level3Password:
+                        case ENPMUSetType.ReverseRunLatchReset:
                             return true;
                     }
                     break;
@@ -686,7 +680,7 @@ namespace TELLERA.PMU {
         /// <value>The compatible sign ons.</value>
         protected override IESignOn[] CompatibleSignOns
         {
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn( "050", "006", "04") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn( "050", "006", "04") }; }
         }
 
         /// <summary>
@@ -699,7 +693,7 @@ namespace TELLERA.PMU {
                 // With the unlock the result is 0xFFC3.
                 UInt64 enabled = 0xC0C3;
 
-                if (Factory.EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.REGISTERS))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                     enabled |= 0x3F00;
 
                 return enabled;
@@ -716,7 +710,7 @@ namespace TELLERA.PMU {
         /// Constructor.
         /// </summary>
         public ECMTA112004007()
-            : base(new Definitions.ECMDA112004007())
+            : base(new ECMDA112004007())
         {
         }
 
@@ -729,20 +723,20 @@ namespace TELLERA.PMU {
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.Comtask_Base:
-                case ENSchemeType.Comtask_Interval:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Profiles:
-                        case ENPMUSetType.Schedule_ProfilesStatus:
+                        case ENPMUSetType.Level3Password:
+                        case ENPMUSetType.ReverseRunLatchReset:
                             return true;
                     }
                     break;
-                case ENSchemeType.Comtask_Auxiliary:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Profiles:
-                        case ENPMUSetType.Schedule_ProfilesStatus:
+                        case ENPMUSetType.Level3Password:
+                        case ENPMUSetType.ReverseRunLatchReset:
                             return true;
                     }
                     break;
@@ -757,7 +751,7 @@ namespace TELLERA.PMU {
         /// <value>The compatible sign ons.</value>
         protected override IESignOn[] CompatibleSignOns
         {
-            get { return new IESignOn[] { Factory.EGMeterType.Factory.NewSignOn( "050", "007", "04") }; }
+            get { return new IESignOn[] { EGMeterType.Factory.NewSignOn( "050", "007", "04") }; }
         }
 
         /// <summary>
@@ -770,7 +764,7 @@ namespace TELLERA.PMU {
                 // With the unlock the result is 0xFFFF, every bit in the lower 16.
                 UInt64 enabled = 0xC0FF;
 
-                if (Factory.EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.REGISTERS))
+                if (EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.A1120PerPhaseRegistration))
                     enabled |= 0x3F00;
 
                 return enabled;
@@ -811,17 +805,17 @@ namespace TELLERA.PMU {
             //---------------------
             // Configuration Data.
             //---------------------
-            if (pMethod == ENCommsMethod.File)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 // Daily billing control is only mapped for full File access.
                 switch (pItemType)
                 {
                     // File "730" holds the enable byte at 0 and the hour byte at 1.
                     case ENPMUItemType.ConfigurationData_DailyBillingControl_Enable:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "730", 0, 1, ENMeterDataType.Byte, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBillingControl_Hour:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "730", 1, 1, ENMeterDataType.Byte, pMethod);
                 }
             }
@@ -829,100 +823,100 @@ namespace TELLERA.PMU {
             //-------------------------------
             // Configuration Data (Limited).
             //-------------------------------
-            if (pMethod == ENCommsMethod.File || pMethod == ENCommsMethod.File_Limited)
+            if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
             {
                 // Daily-billing values are reachable through File and File_Limited alike.
                 switch (pItemType)
                 {
                     // Sixteen-byte fixed strings, one per channel. Channel 3 starts at 48.
                     case ENPMUItemType.ConfigurationData_DailyBilling_ChannelName:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "177", pIndices[0] * 16, 16, ENMeterDataType.FixedString, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "177", pIndices[0] * 16, 16, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_ChannelUnits:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "178", pIndices[0] * 16, 16, ENMeterDataType.FixedString, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "178", pIndices[0] * 16, 16, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Value:
                         // Sixteen eight-byte doubles per set, 0..127. Set 1, channel 2 maps to 457
                         // + 16 = 473.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 8, 8, ENMeterDataType.Double, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 8, 8, ENMeterDataType.Float, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_PreviousValue:
                         // Same stride as Value, shifted by 128 into 128..255.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 8 + 128, 8, ENMeterDataType.Double, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 8 + 128, 8, ENMeterDataType.Float, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_ValueStatus:
                         // One status byte per channel at 256..271.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] + 256, 1, ENMeterDataType.Byte, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_MaxDemand:
                         // The nine-byte stride holds an eight-byte value followed by its status
                         // byte. Four entries fill 272..307.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 9 + 272, 8, ENMeterDataType.Double, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 9 + 272, 8, ENMeterDataType.Float, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_MaxDemandStatus:
                         // Sits in byte 8 of each nine-byte entry, right after the value.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 9 + 280, 1, ENMeterDataType.Byte, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_MaxDemandTimestamp:
                         // pIndices[1] selects a 36-byte group and pIndices[2] a 12-byte record
                         // inside it. Each record is a timestamp (4), a rate (1) and a value (7).
                         // Set 1, group 2, record 1 maps to 457 + 72 + 12 + 308 = 849.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 36 + pIndices[2] * 12 + 308, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 36 + pIndices[2] * 12 + 308, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_MaxDemandRate:
                         // The rate byte follows the four-byte timestamp, so it sits at record
                         // start + 4.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 36 + pIndices[2] * 12 + 312, 1, ENMeterDataType.Byte, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_MaxDemandValue:
                         // The value takes the last seven bytes of the record, at record start + 5
                         // to + 11.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 36 + pIndices[2] * 12 + 313, 7, ENMeterDataType.Double, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 36 + pIndices[2] * 12 + 313, 7, ENMeterDataType.Float, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flags:
                         // The flags byte follows the four 36-byte groups (308 + 144 = 452).
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 452, 1, ENMeterDataType.Byte, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flag_H:
                         // These eight mappings share the Flags byte at 452. They differ only in
                         // the argument after the length, 7 for H down to 0 for A.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 452, 1, 7, 1, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flag_G:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 452, 1, 6, 1, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flag_F:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 452, 1, 5, 1, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flag_E:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 452, 1, 4, 1, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flag_D:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 452, 1, 3, 1, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flag_C:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 452, 1, 2, 1, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flag_B:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 452, 1, 1, 1, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flag_A:
-                        return Factory.EGMeterType.Factory.NewDataMapping(
+                        return EGMeterType.Factory.NewDataMapping(
                             "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 452, 1, 0, 1, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Timestamp:
                         // The last four bytes of the set, 453..456.
-                        return Factory.EGMeterType.Factory.NewDataMapping(
-                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 453, 4, ENMeterDataType.DateTime, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(
+                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + 453, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
                     //-----------------
                     // Configuration.
                     //-----------------
                     case ENPMUItemType.ConfigurationData_DailyBillingDescriptor:
                         // A named read-only "PROC:" address, with offsets 0 and 1 for descriptor
                         // and datestamp, as for the historical events.
-                        return Factory.EGMeterType.Factory.NewDataMapping("PROC:ReadA1120DailyBillings",
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1120DailyBillings",
                             0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBillingDatestamp:
-                        return Factory.EGMeterType.Factory.NewDataMapping("PROC:ReadA1120DailyBillings",
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1120DailyBillings",
                             1, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                 }
             }
@@ -944,14 +938,14 @@ namespace TELLERA.PMU {
             //--------------------------------
             // A1120 Version 04 Feature Masks.
             //--------------------------------
-            SetFeatureMask(ENMaskedFeature.HistoricEvent, Factory.EGMeterType.Manager.BuildMask<ENSupportedHistoricalSets>(
+            SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask<ENSupportedHistoricalSets>(
                 new List<ENSupportedHistoricalSets>
                         {
-                            ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_4,
-                            ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_5_NO_STATUS_METER_RESET_SAG_SWELL,
-                            ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_9_NO_MAGNETIC_TAMPER,
-                            ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_10_LIMITED_INTERVALS_NO_STATUS_VALUE,
-                            ENSupportedHistoricalSets.HISTORICAL_SETS_0_TO_11
+                            ENSupportedHistoricalSets.Sets3,
+                            ENSupportedHistoricalSets.Sets12,
+                            ENSupportedHistoricalSets.Sets15,
+                            ENSupportedHistoricalSets.Sets36,
+                            ENSupportedHistoricalSets.Sets24
                         }));
         }
 
@@ -966,33 +960,33 @@ namespace TELLERA.PMU {
             switch (pSchemeType)
             {
                 // Base and Interval comtasks also accept the Csv and Alt statistics sets.
-                case ENSchemeType.Comtask_Base:
-                case ENSchemeType.Comtask_Interval:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
                         // Passwords are refused outright for every firmware 04 meter.
-                        case ENPMUSetType.Schedule_Passwords:
+                        case ENPMUSetType.Level4Password:
                             return false;
-                        case ENPMUSetType.Schedule_Statistics:
-                        case ENPMUSetType.Schedule_Period:
-                        case ENPMUSetType.Schedule_FlaggingVoltage:
-                        case ENPMUSetType.Schedule_FlaggingCurrentTHDMax:
-                        case ENPMUSetType.Schedule_Statistics_Csv:
-                        case ENPMUSetType.Schedule_Statistics_Alt:
+                        case ENPMUSetType.OutstationNumber:
+                        case ENPMUSetType.DemandPeriodA1140:
+                        case ENPMUSetType.VoltagePhaseStatus:
+                        case ENPMUSetType.CurrentValuesA114002:
+                        case ENPMUSetType.ClearBatteryElapsedFlag:
+                        case ENPMUSetType.ResetLatchedRelays:
                             return true;
                     }
                     break;
                 // Auxiliary comtasks refuse Passwords too, but do not add the Csv or Alt
                 // statistics sets. Those are left to the base.
-                case ENSchemeType.Comtask_Auxiliary:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Schedule_Passwords:
+                        case ENPMUSetType.Level4Password:
                             return false;
-                        case ENPMUSetType.Schedule_Statistics:
-                        case ENPMUSetType.Schedule_Period:
-                        case ENPMUSetType.Schedule_FlaggingVoltage:
-                        case ENPMUSetType.Schedule_FlaggingCurrentTHDMax:
+                        case ENPMUSetType.OutstationNumber:
+                        case ENPMUSetType.DemandPeriodA1140:
+                        case ENPMUSetType.VoltagePhaseStatus:
+                        case ENPMUSetType.CurrentValuesA114002:
                             return true;
                     }
                     break;

@@ -25,7 +25,7 @@ namespace TELLERA.PMU
 
             // The family is registered whatever the switches say, so with every switch off the
             // manager still knows the family but has no meter types for it.
-            pManager.AddMeterFamily(EGMeterType.Factory.NewMeterFamily(ENMeterFamily.ManufacturersA1120, ELMeterLibraryA1120.A112040Family, ExtractSchemeTypes(pFamilyNode), ExtractOutputFormats(pFamilyNode), ""));
+            pManager.AddMeterFamily(EGMeterType.Factory.NewMeterFamily(ENMeterFamily.A112040, ELMeterLibraryA1120.A112040Family, ExtractSchemeTypes(pFamilyNode), ExtractOutputFormats(pFamilyNode), ""));
 
             #region Add Support For Meter Types
 
@@ -122,26 +122,25 @@ namespace TELLERA.PMU
 
             // The set is registered only if at least one issue added a revision group, so an empty
             // per-model set never reaches the manager.
-            IEMeterGroupSet lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseA1120, ENMeterFamily.ManufacturersA1120);
+            IEMeterGroupSet lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseA1120, ENMeterFamily.A112040);
             IEMeterGroup lGroup;
 
 
             if (lIncludeIssue01)
             {
 
-                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1120RevA, ENMeterFamily.ManufacturersA1120);
+                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1120RevA, ENMeterFamily.A112040);
 
                 // GetMeterType looks up types that were registered by AddSupportFor earlier in
                 // this method, so the group building must stay after the support region. Issue01
-                // maps to the "_02_" enum values and to RevA here, so the issue number and the
-                // enum's middle number differ by one.
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_70));
+                // is RevA here.
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_007));
 
                 lGroupSet.Groups.Add(lGroup);
 
@@ -150,17 +149,17 @@ namespace TELLERA.PMU
             if (lIncludeIssue02)
             {
 
-                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1120RevC, ENMeterFamily.ManufacturersA1120);
+                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1120RevC, ENMeterFamily.A112040);
 
-                // Issue02 maps to the "_03_" enum values and to RevC. The revision letters are not
-                // consecutive, so B and D have no group.
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_70));
+                // Issue02 is RevC. The revision letters are not consecutive, so B and D have no
+                // group.
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_007));
 
                 lGroupSet.Groups.Add(lGroup);
 
@@ -169,16 +168,16 @@ namespace TELLERA.PMU
             if (lIncludeIssue03)
             {
 
-                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1120RevE, ENMeterFamily.ManufacturersA1120);
+                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1120RevE, ENMeterFamily.A112040);
 
-                // Issue03 maps to the "_04_" enum values and to RevE.
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_70));
+                // Issue03 is RevE.
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_007));
 
                 lGroupSet.Groups.Add(lGroup);
 
@@ -187,18 +186,18 @@ namespace TELLERA.PMU
             if (lIncludeIssue04)
             {
 
-                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1120RevF, ENMeterFamily.ManufacturersA1120);
+                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1120RevF, ENMeterFamily.A112040);
 
-                // Issue04 maps to the "_05_" enum values and to RevF. Any new issue needs the same
+                // Issue04 is RevF. Any new issue needs the same
                 // three changes: an AddSupportFor block, a revision group here and in the A1140
                 // set, and entries in each variant group.
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_007));
 
                 lGroupSet.Groups.Add(lGroup);
 
@@ -215,20 +214,20 @@ namespace TELLERA.PMU
 
             // The same group-set variable is reused for the A1140 set. The A1120 set has already
             // been handed over or dropped by this point.
-            lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseA1140, ENMeterFamily.ManufacturersA1120);
+            lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseA1140, ENMeterFamily.A112040);
 
             if (lIncludeIssue01)
             {
 
-                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1140RevA, ENMeterFamily.ManufacturersA1120);
+                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1140RevA, ENMeterFamily.A112040);
 
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_007));
 
                 lGroupSet.Groups.Add(lGroup);
 
@@ -237,15 +236,15 @@ namespace TELLERA.PMU
             if (lIncludeIssue02)
             {
 
-                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1140RevC, ENMeterFamily.ManufacturersA1120);
+                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1140RevC, ENMeterFamily.A112040);
 
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_007));
 
                 lGroupSet.Groups.Add(lGroup);
 
@@ -254,15 +253,15 @@ namespace TELLERA.PMU
             if (lIncludeIssue03)
             {
 
-                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1140RevE, ENMeterFamily.ManufacturersA1120);
+                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1140RevE, ENMeterFamily.A112040);
 
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_007));
 
                 lGroupSet.Groups.Add(lGroup);
 
@@ -271,15 +270,15 @@ namespace TELLERA.PMU
             if (lIncludeIssue04)
             {
 
-                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1140RevF, ENMeterFamily.ManufacturersA1120);
+                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1140RevF, ENMeterFamily.A112040);
 
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_007));
 
                 lGroupSet.Groups.Add(lGroup);
 
@@ -297,203 +296,203 @@ namespace TELLERA.PMU
             // Unlike the per-model sets above, this variant set is always passed to the manager,
             // and each of its seven groups is always added to it. When no issue switch is on, the
             // manager receives a set of seven groups that hold no meters.
-            lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseVariant, ENMeterFamily.ManufacturersA1120);
+            lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseVariant, ENMeterFamily.A112040);
             // Each variant group gathers one suffix across every enabled issue, for both the A1120
             // and A1140 models. For example, with Issue01 and Issue03 on, group B holds
-            // MTA1120_02_10, MTA1140_02_10, MTA1120_04_10 and MTA1140_04_10.
-            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040B, ENMeterFamily.ManufacturersA1120);
+            // A1120_01_001, A1140_01_001, A1120_03_001 and A1140_03_001.
+            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040B, ENMeterFamily.A112040);
 
             if (lIncludeIssue01)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_10));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_001));
             }
 
             if (lIncludeIssue02)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_10));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_001));
             }
 
             if (lIncludeIssue03)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_10));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_001));
             }
 
             if (lIncludeIssue04)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_10));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_10));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_001));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_001));
             }
 
             // The group is added even when no switch added meters to it.
             lGroupSet.Groups.Add(lGroup);
 
-            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040C, ENMeterFamily.ManufacturersA1120);
+            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040C, ENMeterFamily.A112040);
 
             if (lIncludeIssue01)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_20));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_002));
             }
 
             if (lIncludeIssue02)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_20));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_002));
             }
 
             if (lIncludeIssue03)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_20));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_002));
             }
 
             if (lIncludeIssue04)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_20));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_20));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_002));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_002));
             }
 
             lGroupSet.Groups.Add(lGroup);
 
-            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040D, ENMeterFamily.ManufacturersA1120);
+            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040D, ENMeterFamily.A112040);
 
             if (lIncludeIssue01)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_30));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_003));
             }
 
             if (lIncludeIssue02)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_30));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_003));
             }
 
             if (lIncludeIssue03)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_30));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_003));
             }
 
             if (lIncludeIssue04)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_30));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_003));
             }
 
             lGroupSet.Groups.Add(lGroup);
 
-            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040E, ENMeterFamily.ManufacturersA1120);
+            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040E, ENMeterFamily.A112040);
 
             if (lIncludeIssue01)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_40));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_004));
             }
 
             if (lIncludeIssue02)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_40));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_004));
             }
 
             if (lIncludeIssue03)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_40));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_004));
             }
 
             if (lIncludeIssue04)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_40));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_40));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_004));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_004));
             }
 
             lGroupSet.Groups.Add(lGroup);
 
-            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040F, ENMeterFamily.ManufacturersA1120);
+            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040F, ENMeterFamily.A112040);
 
             if (lIncludeIssue01)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_50));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_005));
             }
 
             if (lIncludeIssue02)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_50));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_005));
             }
 
             if (lIncludeIssue03)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_50));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_005));
             }
 
             if (lIncludeIssue04)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_50));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_50));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_005));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_005));
             }
 
             lGroupSet.Groups.Add(lGroup);
 
-            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040G, ENMeterFamily.ManufacturersA1120);
+            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040G, ENMeterFamily.A112040);
 
             if (lIncludeIssue01)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_60));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_006));
             }
 
             if (lIncludeIssue02)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_60));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_006));
             }
 
             if (lIncludeIssue03)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_60));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_006));
             }
 
             if (lIncludeIssue04)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_60));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_60));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_006));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_006));
             }
 
             lGroupSet.Groups.Add(lGroup);
 
-            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040H, ENMeterFamily.ManufacturersA1120);
+            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA112040H, ENMeterFamily.A112040);
 
             if (lIncludeIssue01)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_02_70));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_02_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_01_007));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_01_007));
             }
 
             if (lIncludeIssue02)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_03_70));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_03_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_02_007));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_02_007));
             }
 
             if (lIncludeIssue03)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_04_70));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_04_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_03_007));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_03_007));
             }
 
             if (lIncludeIssue04)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1120_05_70));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1140_05_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1120_04_007));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1140_04_007));
             }
 
             lGroupSet.Groups.Add(lGroup);
@@ -516,14 +515,14 @@ namespace TELLERA.PMU
             XmlAttribute lIssue05 = pFamilyNode.Attributes["IncludeIssue05"];
             bool lIncludeIssue05 = ((lIssue05 != null) && (lIssue05.Value == "Y"));
 
-            pManager.AddMeterFamily(EGMeterType.Factory.NewMeterFamily(ENMeterFamily.ManufacturersA1160, ELMeterLibraryA1120.A1160Family, ExtractSchemeTypes(pFamilyNode), ExtractOutputFormats(pFamilyNode), ""));
+            pManager.AddMeterFamily(EGMeterType.Factory.NewMeterFamily(ENMeterFamily.A1160, ELMeterLibraryA1120.A1160Family, ExtractSchemeTypes(pFamilyNode), ExtractOutputFormats(pFamilyNode), ""));
 
             #region Add Support For Meter Types
 
             if (lIncludeIssue05)
             {
                 // These two types must be registered before the group lookups below call
-                // GetMeterType on MTA1160_05_30 and MTA1160_05_70.
+                // GetMeterType on A1160_05_003 and A1160_05_007.
                 pManager.AddSupportFor(new ECMTA116005003());
                 pManager.AddSupportFor(new ECMTA116005007());
             }
@@ -532,7 +531,7 @@ namespace TELLERA.PMU
 
             #region Polyphase A1160
 
-            IEMeterGroupSet lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseA1160, ENMeterFamily.ManufacturersA1160);
+            IEMeterGroupSet lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseA1160, ENMeterFamily.A1160);
             IEMeterGroup lGroup;
 
             if (lIncludeIssue05)
@@ -540,10 +539,10 @@ namespace TELLERA.PMU
 
                 // Issue05 maps to RevA for A1160, even though A1120 and A1140 use RevA for
                 // Issue01.
-                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1160RevA, ENMeterFamily.ManufacturersA1160);
+                lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupPolyphaseA1160RevA, ENMeterFamily.A1160);
 
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1160_05_30));
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1160_05_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1160_05_003));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1160_05_007));
 
                 lGroupSet.Groups.Add(lGroup);
 
@@ -560,12 +559,12 @@ namespace TELLERA.PMU
 
             // This reuses the variant set name from the A1120 family, but tags it with the A1160
             // family.
-            lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseVariant, ENMeterFamily.ManufacturersA1160);
-            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA1160D, ENMeterFamily.ManufacturersA1160);
+            lGroupSet = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryA1120.GroupSetPolyphaseVariant, ENMeterFamily.A1160);
+            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA1160D, ENMeterFamily.A1160);
 
             if (lIncludeIssue05)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1160_05_30));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1160_05_003));
             }
 
             // Here a variant group is added only if it received a meter, and the set is added only
@@ -573,11 +572,11 @@ namespace TELLERA.PMU
             if (lGroup.Meters.Count > 0)
                 lGroupSet.Groups.Add(lGroup);
 
-            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA1160H, ENMeterFamily.ManufacturersA1160);
+            lGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryA1120.GroupA1160H, ENMeterFamily.A1160);
 
             if (lIncludeIssue05)
             {
-                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.MTA1160_05_70));
+                lGroup.Meters.Add(pManager.GetMeterType(ENMeterType.A1160_05_007));
             }
 
             if (lGroup.Meters.Count > 0)
@@ -589,6 +588,11 @@ namespace TELLERA.PMU
             #endregion
         }
 
+        public override ENMeterFamily[] MeterFamilies
+        {
+            get { return new ENMeterFamily[] { ENMeterFamily.A112040, ENMeterFamily.A1160 }; }
+        }
+
         /// <summary>
         /// This dispatches on the family the host asks for. Any other family value falls through
         /// and registers nothing. The association dictionary is not used by either branch.
@@ -598,13 +602,13 @@ namespace TELLERA.PMU
 
             switch (pFamily)
             {
-                case ENMeterFamily.ManufacturersA1120:
+                case ENMeterFamily.A112040:
                     // Only this node's attributes are consulted, so each family reads its own
                     // switches.
                     InitialiseA112040(pManager, pFamilyNode);
                     break;
                 
-                case ENMeterFamily.ManufacturersA1160:
+                case ENMeterFamily.A1160:
                     InitialiseA1160(pManager, pFamilyNode);
                     break;
             }

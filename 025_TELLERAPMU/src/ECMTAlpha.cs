@@ -57,16 +57,16 @@ namespace TELLERA.PMU
             // That string decodes back as Turnkey.
             switch (pRelay.Mode)
             {
-                case ENRelayMode.Turnkey:
+                case ENRelayMode.Leave:
                     lData = "00003801";
                     break;
-                case ENRelayMode.Data:
+                case ENRelayMode.EndOfBillingPeriod:
                     lData = "01003801";
                     break;
-                case ENRelayMode.KYZ:
+                case ENRelayMode.EndOfIntegrationPeriod:
                     lData = "02003801";
                     break;
-                case ENRelayMode.KYZProtected:
+                case ENRelayMode.LEDTracking:
                     lData = "0B00";
                     // The pulse width is stored in units of 8 and wrapped to 0–15 in this mode.
                     // The decoder multiplies by 8, so widths that are not multiples of 8 lose the
@@ -77,23 +77,23 @@ namespace TELLERA.PMU
                     // here appends nothing, and the record is then filled by the final padding.
                     switch (pRelay.LEDTrackingSource)
                     {
-                        case ENLEDTrackingSource.kWh:
+                        case ENLEDTrackingSource.ImportWh:
                             lData += "01";
                             break;
-                        case ENLEDTrackingSource.kVARh:
+                        case ENLEDTrackingSource.Importvarh:
                             lData += "02";
                             break;
-                        case ENLEDTrackingSource.kVAh:
+                        case ENLEDTrackingSource.ExportWh:
                             lData += "04";
                             break;
-                        case ENLEDTrackingSource.ReactiveTOU:
+                        case ENLEDTrackingSource.Exportvarh:
                             lData += "08";
                             break;
                     }
                     break;
                 // Energy layout: 0–3 mode, 4–7 pulse width, 8–9 source byte, 10–25 pulse value in
                 // decimal digits, and the rest padding.
-                case ENRelayMode.Energy:
+                case ENRelayMode.Retransmit:
                     lData = "0300";
                     // The pulse width is wrapped to 0–4095 units of 8, so widths up to 32760
                     // survive the round trip.
@@ -124,7 +124,7 @@ namespace TELLERA.PMU
                 // Demand layout: 0–3 mode (4, or 5 when the 90% option is on), 4–7 pulse width,
                 // 8–21 the 90% value, 22–35 the full value, 36–37 the source byte. Together these
                 // fill all 38 characters.
-                case ENRelayMode.Demand:
+                case ENRelayMode.DemandAlarm:
                     lData = pRelay.Demand90Enabled ? "0500" : "0400";
                     lData += ((ushort)((pRelay.PulseWidth / 8) % 4096)).ToString("X4").SwapByteOrder();
                     // The first field holds 90% of the pulse value, scaled by 1000. For example,
@@ -159,7 +159,7 @@ namespace TELLERA.PMU
                 // rate mask is four characters when the meter has 16 TOU registers and eight
                 // otherwise. The decoder uses the same NumberOfTOUs test to find the MD byte at
                 // offset 12 or 16.
-                case ENRelayMode.TOU:
+                case ENRelayMode.RateIndication:
                     lData = "0600";
                     lData += "0000";
                     if (NumberOfTOUs == MAX_NO_TOU_REGISTERS)
@@ -177,9 +177,9 @@ namespace TELLERA.PMU
                 // Conditional layout: the mode, a flags word, then two 8-character alarm words.
                 // Conjoined alarms set non-zero low bits in the flags word. Normally-closed sets
                 // the top nibble. The decoder reads both properties back from those bits.
-                case ENRelayMode.Conditional:
+                case ENRelayMode.MeterAlarm:
                     lData = "0700";
-                    if (pRelay.AlarmMode == ENRelayAlarmMode.AlarmsConjoined)
+                    if (pRelay.AlarmMode == ENRelayAlarmMode.WhileActive)
                     {
                         if (!pRelay.NormallyClosed)
                         {
@@ -208,43 +208,43 @@ namespace TELLERA.PMU
                     {
                         switch (lAlarm)
                         {
-                            case ENRelayMeterAlarm.TOC:
+                            case ENRelayMeterAlarm.OptionBoardError:
                                 lAlarmValue |= 0x00000038;
                                 break;
-                            case ENRelayMeterAlarm.PeriodAlarmThreshold:
+                            case ENRelayMeterAlarm.BatteryFailure:
                                 lAlarmValue |= 0x00008000;
                                 break;
-                            case ENRelayMeterAlarm.StartPeriodReminder:
+                            case ENRelayMeterAlarm.BatteryElapsedWarning:
                                 lAlarmValue |= 0x00004000;
                                 break;
-                            case ENRelayMeterAlarm.SinglePhaseSagSwell_TamperOrError:
+                            case ENRelayMeterAlarm.MeterFault:
                                 lAlarmValue |= 0x01003C02;
                                 break;
-                            case ENRelayMeterAlarm.MagneticTamper:
+                            case ENRelayMeterAlarm.ReverseRun:
                                 lAlarmValue |= 0x00400000;
                                 break;
-                            case ENRelayMeterAlarm.BatteryCoverTamper:
+                            case ENRelayMeterAlarm.OverCurrent:
                                 lAlarmValue |= 0x00380000;
                                 break;
-                            case ENRelayMeterAlarm.ProgrammingEnabled:
+                            case ENRelayMeterAlarm.PhaseFailure:
                                 lAlarmValue |= 0x00070000;
                                 break;
-                            case ENRelayMeterAlarm.ECDeliveryEnabled:
+                            case ENRelayMeterAlarm.PartialDemand:
                                 lAlarmValue |= 0x10000000;
                                 break;
-                            case ENRelayMeterAlarm.PVDeliveryEnabled:
+                            case ENRelayMeterAlarm.MeterCommsEvent:
                                 lAlarmValue |= 0x04000000;
                                 break;
-                            case ENRelayMeterAlarm.PFDeliveryEnabled:
+                            case ENRelayMeterAlarm.TimeDateChange:
                                 lAlarmValue |= 0x02000000;
                                 break;
-                            case ENRelayMeterAlarm.OutOfRangeError:
+                            case ENRelayMeterAlarm.VoltageImbalance:
                                 lAlarmValue |= 0xE0000000;
                                 break;
-                            case ENRelayMeterAlarm.ThreePhaseSagSwellError:
+                            case ENRelayMeterAlarm.WrongPassword:
                                 lAlarmValue |= 0x08000000;
                                 break;
-                            case ENRelayMeterAlarm.TamperEvent:
+                            case ENRelayMeterAlarm.PerPhaseReverseRun:
                                 lAlarmValue |= 0x00380000;
                                 break;
                         }
@@ -255,7 +255,7 @@ namespace TELLERA.PMU
                     // Disjoined alarms go in the second word, and the decoder treats a non-zero
                     // second word as the disjoined mark. A disjoined relay with no alarms writes
                     // two zero words and reads back as independent.
-                    if (pRelay.AlarmMode == ENRelayAlarmMode.AlarmsDisjoined)
+                    if (pRelay.AlarmMode == ENRelayAlarmMode.Latched)
                     {
                         lData += "00000000" + lAlarmString;
                     }
@@ -266,9 +266,9 @@ namespace TELLERA.PMU
                     break;
                 // Same record layout as Conditional, with mode 9 and its own bit assignment for
                 // the instantaneous alarms.
-                case ENRelayMode.InstantaneousConditional:
+                case ENRelayMode.InstEvent:
                     lData = "0900";
-                    if (pRelay.AlarmMode == ENRelayAlarmMode.AlarmsConjoined)
+                    if (pRelay.AlarmMode == ENRelayAlarmMode.WhileActive)
                     {
                         if (!pRelay.NormallyClosed)
                         {
@@ -295,94 +295,94 @@ namespace TELLERA.PMU
                     {
                         switch (lAlarm)
                         {
-                            case ENRelayInstMeterAlarm.StartPeriodWarning:
+                            case ENRelayInstMeterAlarm.Event1AUpper:
                                 lInstAlarmValue |= 0x01000000;
                                 break;
-                            case ENRelayInstMeterAlarm.EndPeriodWarning:
+                            case ENRelayInstMeterAlarm.Event1ALower:
                                 lInstAlarmValue |= 0x02000000;
                                 break;
-                            case ENRelayInstMeterAlarm.Over_Under_VoltageWarning:
+                            case ENRelayInstMeterAlarm.Event1BUpper:
                                 lInstAlarmValue |= 0x04000000;
                                 break;
-                            case ENRelayInstMeterAlarm.EarthLoadingWarning:
+                            case ENRelayInstMeterAlarm.Event1BLower:
                                 lInstAlarmValue |= 0x08000000;
                                 break;
-                            case ENRelayInstMeterAlarm.kWGreaterThanZeroWarning:
+                            case ENRelayInstMeterAlarm.Event1CUpper:
                                 lInstAlarmValue |= 0x10000000;
                                 break;
-                            case ENRelayInstMeterAlarm.kWLessThanZeroWarning:
+                            case ENRelayInstMeterAlarm.Event1CLower:
                                 lInstAlarmValue |= 0x20000000;
                                 break;
-                            case ENRelayInstMeterAlarm.kVArGreaterThanZeroWarning:
+                            case ENRelayInstMeterAlarm.Event2AUpper:
                                 lInstAlarmValue |= 0x40000000;
                                 break;
-                            case ENRelayInstMeterAlarm.kVArLessThanZeroWarning:
+                            case ENRelayInstMeterAlarm.Event2ALower:
                                 lInstAlarmValue |= 0x80000000;
                                 break;
-                            case ENRelayInstMeterAlarm.VoltageSagWarning:
+                            case ENRelayInstMeterAlarm.Event2BUpper:
                                 lInstAlarmValue |= 0x00010000;
                                 break;
-                            case ENRelayInstMeterAlarm.VoltageSwellWarning:
+                            case ENRelayInstMeterAlarm.Event2BLower:
                                 lInstAlarmValue |= 0x00020000;
                                 break;
-                            case ENRelayInstMeterAlarm.HighCurrentWarning:
+                            case ENRelayInstMeterAlarm.Event2CUpper:
                                 lInstAlarmValue |= 0x00040000;
                                 break;
-                            case ENRelayInstMeterAlarm.LowCurrentWarning:
+                            case ENRelayInstMeterAlarm.Event2CLower:
                                 lInstAlarmValue |= 0x00080000;
                                 break;
-                            case ENRelayInstMeterAlarm.TOC:
+                            case ENRelayInstMeterAlarm.Event3AUpper:
                                 lInstAlarmValue |= 0x00100000;
                                 break;
-                            case ENRelayInstMeterAlarm.TOD:
+                            case ENRelayInstMeterAlarm.Event3ALower:
                                 lInstAlarmValue |= 0x00200000;
                                 break;
-                            case ENRelayInstMeterAlarm.NoPowerFlowWarning:
+                            case ENRelayInstMeterAlarm.Event3BUpper:
                                 lInstAlarmValue |= 0x00400000;
                                 break;
-                            case ENRelayInstMeterAlarm.PowerFlowWarning:
+                            case ENRelayInstMeterAlarm.Event3BLower:
                                 lInstAlarmValue |= 0x00800000;
                                 break;
-                            case ENRelayInstMeterAlarm.MDDisplayWarning:
+                            case ENRelayInstMeterAlarm.Event3CUpper:
                                 lInstAlarmValue |= 0x00000100;
                                 break;
-                            case ENRelayInstMeterAlarm.TOUTransitionWarning:
+                            case ENRelayInstMeterAlarm.Event3CLower:
                                 lInstAlarmValue |= 0x00000200;
                                 break;
-                            case ENRelayInstMeterAlarm.LoadProfileCaptureWarning:
+                            case ENRelayInstMeterAlarm.Event4AUpper:
                                 lInstAlarmValue |= 0x00000400;
                                 break;
-                            case ENRelayInstMeterAlarm.Over_UnderFrequencyWarning:
+                            case ENRelayInstMeterAlarm.Event4ALower:
                                 lInstAlarmValue |= 0x00000800;
                                 break;
-                            case ENRelayInstMeterAlarm.PhaseAngleWarning:
+                            case ENRelayInstMeterAlarm.Event4BUpper:
                                 lInstAlarmValue |= 0x00001000;
                                 break;
-                            case ENRelayInstMeterAlarm.FwdActiveEnergyWarning:
+                            case ENRelayInstMeterAlarm.Event4BLower:
                                 lInstAlarmValue |= 0x00002000;
                                 break;
-                            case ENRelayInstMeterAlarm.RvsActiveEnergyWarning:
+                            case ENRelayInstMeterAlarm.Event4CUpper:
                                 lInstAlarmValue |= 0x00004000;
                                 break;
-                            case ENRelayInstMeterAlarm.FwdReactiveIncEnergyWarning:
+                            case ENRelayInstMeterAlarm.Event4CLower:
                                 lInstAlarmValue |= 0x00008000;
                                 break;
-                            case ENRelayInstMeterAlarm.NegPhaseSeqVoltageWarning:
+                            case ENRelayInstMeterAlarm.Event5AUpper:
                                 lInstAlarmValue |= 0x00000001;
                                 break;
-                            case ENRelayInstMeterAlarm.NegPhaseSeqCurrentWarning:
+                            case ENRelayInstMeterAlarm.Event5ALower:
                                 lInstAlarmValue |= 0x00000002;
                                 break;
-                            case ENRelayInstMeterAlarm.ReversePowerFlowWarning:
+                            case ENRelayInstMeterAlarm.Event5BUpper:
                                 lInstAlarmValue |= 0x00000004;
                                 break;
-                            case ENRelayInstMeterAlarm.ReverseCurrentWarning:
+                            case ENRelayInstMeterAlarm.Event5BLower:
                                 lInstAlarmValue |= 0x00000008;
                                 break;
-                            case ENRelayInstMeterAlarm.CurrentImbalanceWarning:
+                            case ENRelayInstMeterAlarm.Event5CUpper:
                                 lInstAlarmValue |= 0x00000010;
                                 break;
-                            case ENRelayInstMeterAlarm.FreqMppImbalanceWarning:
+                            case ENRelayInstMeterAlarm.Event5CLower:
                                 lInstAlarmValue |= 0x00000020;
                                 break;
                         }
@@ -390,7 +390,7 @@ namespace TELLERA.PMU
                     // The same placement rule as Conditional applies: the second word is used only
                     // for disjoined mode.
                     string lInstAlarmString = string.Format("{0:X8}", lInstAlarmValue);
-                    if (pRelay.AlarmMode == ENRelayAlarmMode.AlarmsDisjoined)
+                    if (pRelay.AlarmMode == ENRelayAlarmMode.Latched)
                     {
                         lData += "00000000" + lInstAlarmString;
                     }
@@ -399,7 +399,7 @@ namespace TELLERA.PMU
                         lData += lInstAlarmString + "00000000";
                     }
                     break;
-                case ENRelayMode.Disabled:
+                case ENRelayMode.None:
                     lData = "0800";
                     break;
             }
@@ -428,16 +428,16 @@ namespace TELLERA.PMU
                 switch (int.Parse(pData.Substring(0, 4).SwapByteOrder(), System.Globalization.NumberStyles.HexNumber))
                 {
                     case 0:
-                        lRelay.Mode = ENRelayMode.Turnkey;
+                        lRelay.Mode = ENRelayMode.Leave;
                         break;
                     case 1:
-                        lRelay.Mode = ENRelayMode.Data;
+                        lRelay.Mode = ENRelayMode.EndOfBillingPeriod;
                         break;
                     case 2:
-                        lRelay.Mode = ENRelayMode.KYZ;
+                        lRelay.Mode = ENRelayMode.EndOfIntegrationPeriod;
                         break;
                     case 11:
-                        lRelay.Mode = ENRelayMode.KYZProtected;
+                        lRelay.Mode = ENRelayMode.LEDTracking;
                         // The stored width is in units of 8, so the original value is rebuilt by
                         // multiplying by 8.
                         lRelay.PulseWidth = uint.Parse(pData.Substring(4, 4).SwapByteOrder(), System.Globalization.NumberStyles.HexNumber) * 8;
@@ -448,25 +448,25 @@ namespace TELLERA.PMU
                             case 3:
                                 break;
                             case 1:
-                                lRelay.LEDTrackingSource = ENLEDTrackingSource.kWh;
+                                lRelay.LEDTrackingSource = ENLEDTrackingSource.ImportWh;
                                 break;
                             case 2:
-                                lRelay.LEDTrackingSource = ENLEDTrackingSource.kVARh;
+                                lRelay.LEDTrackingSource = ENLEDTrackingSource.Importvarh;
                                 break;
                             case 4:
-                                lRelay.LEDTrackingSource = ENLEDTrackingSource.kVAh;
+                                lRelay.LEDTrackingSource = ENLEDTrackingSource.ExportWh;
                                 break;
                             case 8:
-                                lRelay.LEDTrackingSource = ENLEDTrackingSource.ReactiveTOU;
+                                lRelay.LEDTrackingSource = ENLEDTrackingSource.Exportvarh;
                                 break;
                         }
                         break;
                     case 3:
-                        lRelay.Mode = ENRelayMode.Energy;
+                        lRelay.Mode = ENRelayMode.Retransmit;
                         lRelay.PulseWidth = uint.Parse(pData.Substring(4, 4).SwapByteOrder(), System.Globalization.NumberStyles.HexNumber) * 8;
                         // Source starts as None, so a byte that has no entry in the mapping
                         // decodes as None.
-                        lRelay.Source = ENRelaySource.None;
+                        lRelay.Source = ENRelaySource.ImportWh;
                         byte lSourceValue = byte.Parse(pData.Substring(8, 2), System.Globalization.NumberStyles.HexNumber);
 
                         // All pairs are checked and the last match wins, which relies on the
@@ -485,13 +485,13 @@ namespace TELLERA.PMU
                         break;
                     case 4:
                     case 5:
-                        lRelay.Mode = ENRelayMode.Demand;
+                        lRelay.Mode = ENRelayMode.DemandAlarm;
                         lRelay.Demand90Enabled = int.Parse(pData.Substring(0, 4).SwapByteOrder(), System.Globalization.NumberStyles.HexNumber) == 5;
                         lRelay.PulseWidth = uint.Parse(pData.Substring(4, 4).SwapByteOrder(), System.Globalization.NumberStyles.HexNumber) * 8;
                         // The decoder reads only the full value at 22–35. The 90% field at 8–21 is
                         // not read back.
                         lRelay.PulseValue = (double)ulong.Parse(pData.Substring(22, 14).SwapByteOrder()) / 1000;
-                        lRelay.Source = ENRelaySource.None;
+                        lRelay.Source = ENRelaySource.ImportWh;
                         lSourceValue = byte.Parse(pData.Substring(36, 2), System.Globalization.NumberStyles.HexNumber);
 
                         foreach (KeyValuePair<ENRelaySource, byte> Pair in lSourceMapping)
@@ -503,7 +503,7 @@ namespace TELLERA.PMU
                         }
                         break;
                     case 6:
-                        lRelay.Mode = ENRelayMode.TOU;
+                        lRelay.Mode = ENRelayMode.RateIndication;
                         // Here 12 and 16 are used only as character offsets: the MD byte follows a
                         // 4-character or an 8-character rate mask.
                         if (NumberOfTOUs == MAX_NO_TOU_REGISTERS)
@@ -518,12 +518,12 @@ namespace TELLERA.PMU
                         }
                         break;
                     case 7:
-                        lRelay.Mode = ENRelayMode.Conditional;
+                        lRelay.Mode = ENRelayMode.MeterAlarm;
                         // The flags word is byte-swapped in the same way as the encoder wrote it.
                         // A zero low 12 bits means independent, anything else means conjoined, and
                         // a non-zero top nibble means normally closed.
                         int lFlagValue = int.Parse(pData.Substring(4, 4).SwapByteOrder(), System.Globalization.NumberStyles.HexNumber);
-                        lRelay.AlarmMode = ((lFlagValue & 0x0FFF) == 0) ? ENRelayAlarmMode.AlarmsIndependent : ENRelayAlarmMode.AlarmsConjoined;
+                        lRelay.AlarmMode = ((lFlagValue & 0x0FFF) == 0) ? ENRelayAlarmMode.Pulsed : ENRelayAlarmMode.WhileActive;
                         lRelay.NormallyClosed = (lFlagValue & 0xF000) > 0;
                         uint lActiveAlarms1 = uint.Parse(pData.Substring(8, 8), System.Globalization.NumberStyles.HexNumber);
                         uint lActiveAlarms2 = uint.Parse(pData.Substring(MAX_NO_TOU_REGISTERS, 8), System.Globalization.NumberStyles.HexNumber);
@@ -534,7 +534,7 @@ namespace TELLERA.PMU
                         // alarm bits.
                         if (lActiveAlarms2 != 0)
                         {
-                            lRelay.AlarmMode = ENRelayAlarmMode.AlarmsDisjoined;
+                            lRelay.AlarmMode = ENRelayAlarmMode.Latched;
                             lActiveAlarms = lActiveAlarms2;
                         }
 
@@ -542,61 +542,61 @@ namespace TELLERA.PMU
                         // more than one alarm.
                         if ((lActiveAlarms & 0x00000038) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.TOC);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.OptionBoardError);
                         }
                         if ((lActiveAlarms & 0x00008000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.PeriodAlarmThreshold);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.BatteryFailure);
                         }
                         if ((lActiveAlarms & 0x00004000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.StartPeriodReminder);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.BatteryElapsedWarning);
                         }
                         if ((lActiveAlarms & 0x01003C02) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.SinglePhaseSagSwell_TamperOrError);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.MeterFault);
                         }
                         if ((lActiveAlarms & 0x00400000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.MagneticTamper);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.ReverseRun);
                         }
                         if ((lActiveAlarms & 0x00380000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.BatteryCoverTamper);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.OverCurrent);
                         }
                         if ((lActiveAlarms & 0x00070000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.ProgrammingEnabled);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.PhaseFailure);
                         }
                         if ((lActiveAlarms & 0x10000000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.ECDeliveryEnabled);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.PartialDemand);
                         }
                         if ((lActiveAlarms & 0x04000000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.PVDeliveryEnabled);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.MeterCommsEvent);
                         }
                         if ((lActiveAlarms & 0x02000000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.PFDeliveryEnabled);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.TimeDateChange);
                         }
                         if ((lActiveAlarms & 0xE0000000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.OutOfRangeError);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.VoltageImbalance);
                         }
                         if ((lActiveAlarms & 0x08000000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.ThreePhaseSagSwellError);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.WrongPassword);
                         }
                         if ((lActiveAlarms & 0x00380000) > 0)
                         {
-                            lRelay.Alarms.Add(ENRelayMeterAlarm.TamperEvent);
+                            lRelay.Alarms.Add(ENRelayMeterAlarm.PerPhaseReverseRun);
                         }
                         break;
                     case 9:
-                        lRelay.Mode = ENRelayMode.InstantaneousConditional;
+                        lRelay.Mode = ENRelayMode.InstEvent;
                         lFlagValue = int.Parse(pData.Substring(4, 4).SwapByteOrder(), System.Globalization.NumberStyles.HexNumber);
-                        lRelay.AlarmMode = ((lFlagValue & 0x0FFF) == 0) ? ENRelayAlarmMode.AlarmsIndependent : ENRelayAlarmMode.AlarmsConjoined;
+                        lRelay.AlarmMode = ((lFlagValue & 0x0FFF) == 0) ? ENRelayAlarmMode.Pulsed : ENRelayAlarmMode.WhileActive;
                         lRelay.NormallyClosed = (lFlagValue & 0xF000) > 0;
                         lActiveAlarms1 = uint.Parse(pData.Substring(8, 8), System.Globalization.NumberStyles.HexNumber);
                         lActiveAlarms2 = uint.Parse(pData.Substring(MAX_NO_TOU_REGISTERS, 8), System.Globalization.NumberStyles.HexNumber);
@@ -605,133 +605,133 @@ namespace TELLERA.PMU
 
                         if (lActiveAlarms2 != 0)
                         {
-                            lRelay.AlarmMode = ENRelayAlarmMode.AlarmsDisjoined;
+                            lRelay.AlarmMode = ENRelayAlarmMode.Latched;
                             lActiveAlarms = lActiveAlarms2;
                         }
 
                         if ((lActiveAlarms & 0x01000000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.StartPeriodWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event1AUpper);
                         }
                         if ((lActiveAlarms & 0x02000000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.EndPeriodWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event1ALower);
                         }
                         if ((lActiveAlarms & 0x04000000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Over_Under_VoltageWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event1BUpper);
                         }
                         if ((lActiveAlarms & 0x08000000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.EarthLoadingWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event1BLower);
                         }
                         if ((lActiveAlarms & 0x10000000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.kWGreaterThanZeroWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event1CUpper);
                         }
                         if ((lActiveAlarms & 0x20000000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.kWLessThanZeroWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event1CLower);
                         }
                         if ((lActiveAlarms & 0x40000000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.kVArGreaterThanZeroWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event2AUpper);
                         }
                         if ((lActiveAlarms & 0x80000000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.kVArLessThanZeroWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event2ALower);
                         }
                         if ((lActiveAlarms & 0x00010000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.VoltageSagWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event2BUpper);
                         }
                         if ((lActiveAlarms & 0x00020000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.VoltageSwellWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event2BLower);
                         }
                         if ((lActiveAlarms & 0x00040000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.HighCurrentWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event2CUpper);
                         }
                         if ((lActiveAlarms & 0x00080000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.LowCurrentWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event2CLower);
                         }
                         if ((lActiveAlarms & 0x00100000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.TOC);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event3AUpper);
                         }
                         if ((lActiveAlarms & 0x00200000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.TOD);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event3ALower);
                         }
                         if ((lActiveAlarms & 0x00400000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.NoPowerFlowWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event3BUpper);
                         }
                         if ((lActiveAlarms & 0x00800000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.PowerFlowWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event3BLower);
                         }
                         if ((lActiveAlarms & 0x00000100) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.MDDisplayWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event3CUpper);
                         }
                         if ((lActiveAlarms & 0x00000200) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.TOUTransitionWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event3CLower);
                         }
                         if ((lActiveAlarms & 0x00000400) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.LoadProfileCaptureWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event4AUpper);
                         }
                         if ((lActiveAlarms & 0x00000800) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Over_UnderFrequencyWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event4ALower);
                         }
                         if ((lActiveAlarms & 0x00001000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.PhaseAngleWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event4BUpper);
                         }
                         if ((lActiveAlarms & 0x00002000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.FwdActiveEnergyWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event4BLower);
                         }
                         if ((lActiveAlarms & 0x00004000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.RvsActiveEnergyWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event4CUpper);
                         }
                         if ((lActiveAlarms & 0x00008000) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.FwdReactiveIncEnergyWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event4CLower);
                         }
                         if ((lActiveAlarms & 0x00000001) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.NegPhaseSeqVoltageWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event5AUpper);
                         }
                         if ((lActiveAlarms & 0x00000002) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.NegPhaseSeqCurrentWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event5ALower);
                         }
                         if ((lActiveAlarms & 0x00000004) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.ReversePowerFlowWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event5BUpper);
                         }
                         if ((lActiveAlarms & 0x00000008) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.ReverseCurrentWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event5BLower);
                         }
                         if ((lActiveAlarms & 0x00000010) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.CurrentImbalanceWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event5CUpper);
                         }
                         if ((lActiveAlarms & 0x00000020) > 0)
                         {
-                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.FreqMppImbalanceWarning);
+                            lRelay.InstAlarms.Add(ENRelayInstMeterAlarm.Event5CLower);
                         }
                         break;
                     case 8:
-                        lRelay.Mode = ENRelayMode.Disabled;
+                        lRelay.Mode = ENRelayMode.None;
                         break;
                 }
             }
@@ -794,7 +794,7 @@ namespace TELLERA.PMU
             // Only the Vision comms method is mapped here. Other methods, unknown item types, and
             // cases that break out because an index is out of range all fall through to the base
             // mapping.
-            if (pMethod == ENCommsMethod.Vision)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pItemType)
                 {
@@ -811,35 +811,35 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_SystemCrystalTypes:
                         return EGMeterType.Factory.NewDataMapping("104", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_MagneticTamperFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 6, 2, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 6, 2, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_BatteryCoverTamperFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 5, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 5, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_InitiatorWakeUpFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 4, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 4, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_SingleImpulseButtonFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 3, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 3, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_BackOffButtonFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 2, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 2, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_KillButtonFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 1, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 1, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_DisplayGroupDemandResetButtonFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 0, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 0, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_MasterDemandResetButtonFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 15, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 15, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_ServicingWarningFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 14, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 14, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_TestModeIndicatorFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 13, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 13, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_MicroAnalogueTestFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 12, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 12, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_RealTimeClockBatteryFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 11, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 11, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_ExportActiveFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 10, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 10, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_ActiveEnergyFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 9, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 9, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_EnergyDirectionFlags:
-                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 8, 1, ENByteOrder.MostSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("106", 0, 2, 8, 1, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.A_SwellFlags:
                         return EGMeterType.Factory.NewDataMapping("107", 0, 1, 7, 1, pMethod);
                     case ENPMUItemType.A_SagFlags:
@@ -883,15 +883,15 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_MeasurementIdentity:
                         // Each measurement entry spans 7 characters of register 109. The fields
                         // start at offsets 0, 1, 2, 4 and 6 within that entry.
-                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7, 1, ENMeterDataType.String, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7, 1, ENMeterDataType.String, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_ExternalMeasurementSource:
-                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7 + 1, 1, ENMeterDataType.String, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7 + 1, 1, ENMeterDataType.String, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_ExternalMeasurementChannel:
-                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7 + 2, 2, ENMeterDataType.TruncatedStringToInt, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7 + 2, 2, ENMeterDataType.Unsigned, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_ExternalMeasurementOffset:
-                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7 + 4, 2, ENMeterDataType.TruncatedStringToInt, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7 + 4, 2, ENMeterDataType.Unsigned, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_ExternalMeasurementUpdateTime:
-                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7 + 6, 1, ENMeterDataType.TruncatedStringToInt, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("109", pIndices[0] * 7 + 6, 1, ENMeterDataType.Unsigned, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_PostProcessingProcedures:
                         return EGMeterType.Factory.NewDataMapping("110", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_PostProcessingModes0_7:
@@ -945,30 +945,30 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_VTCorrectionOptionsPC:
                         return EGMeterType.Factory.NewDataMapping("158", 4, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_SpareUniValueInternal:
-                        return EGMeterType.Factory.NewDataMapping("456", 0, 4, ENMeterDataType.MeterBillDate, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("456", 0, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_SpareUniValueExternal:
-                        return EGMeterType.Factory.NewDataMapping("456", 4, 4, ENMeterDataType.MeterBillDate, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("456", 4, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_ElementEnable:
-                        return EGMeterType.Factory.NewDataMapping("507", pIndices[0] * 8, 8, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("507", pIndices[0] * 8, 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_ElementXFactor:
-                        return EGMeterType.Factory.NewDataMapping("508", pIndices[0] * 8, 8, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("508", pIndices[0] * 8, 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_ElementPhaseAngle:
-                        return EGMeterType.Factory.NewDataMapping("509", pIndices[0] * 9, 8, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("509", pIndices[0] * 9, 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_ElementZeroState:
                         return EGMeterType.Factory.NewDataMapping("509", pIndices[0] * 9 + 8, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_RateRegisterValue:
                         // Each rate block is 36 characters, made of 12-character sub-entries. Here
                         // 12 is a stride that happens to match SWITCHING_TIME_LENGTH. Within a
                         // sub-entry, the value, mode and sifter sit at 0, 4 and 5.
-                        return EGMeterType.Factory.NewDataMapping("510", pIndices[0] * 36 + pIndices[1] * SWITCHING_TIME_LENGTH, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("510", pIndices[0] * 36 + pIndices[1] * SWITCHING_TIME_LENGTH, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_RateTruncatedMode:
                         return EGMeterType.Factory.NewDataMapping("510", pIndices[0] * 36 + pIndices[1] * SWITCHING_TIME_LENGTH + 4, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_RateTruncatedSifter:
-                        return EGMeterType.Factory.NewDataMapping("510", pIndices[0] * 36 + pIndices[1] * SWITCHING_TIME_LENGTH + 5, 7, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("510", pIndices[0] * 36 + pIndices[1] * SWITCHING_TIME_LENGTH + 5, 7, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_RatesInDisplayLoop:
-                        return EGMeterType.Factory.NewDataMapping("510", 0, 64, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("510", 0, 64, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_ProfileLoadedPC:
-                        return EGMeterType.Factory.NewDataMapping("516", pIndices[0] * 8, 8, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("516", pIndices[0] * 8, 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_CommunicationsCircuitHardware:
                         return EGMeterType.Factory.NewDataMapping("525", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_LoadProfileChannelMeasurementsNumber:
@@ -979,71 +979,71 @@ namespace TELLERA.PMU
                         // Undefined mapping rather than the base mapping.
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8, 8, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8, 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileLimits:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 80, 8, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 80, 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileXFactors:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 208, 8, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 208, 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileModes:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             // The mode and zero-flag fields share a 9-character stride: 8
                             // characters of mode followed by 1 zero flag, starting at 240.
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 9 + 240, 8, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 9 + 240, 8, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileZeroFlags:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 9 + 248, 1, ENMeterDataType.String, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileAngles:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * SWITCHING_TIME_LENGTH + 312, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * SWITCHING_TIME_LENGTH + 312, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileMultipliers:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * SWITCHING_TIME_LENGTH + 316, 1, ENMeterDataType.String, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileDWellTimes:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * SWITCHING_TIME_LENGTH + 317, 7, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * SWITCHING_TIME_LENGTH + 317, 7, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileWordSize:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 600, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 600, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileElementBlockSize:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 602, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 602, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileTotalBlockSize:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 606, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 606, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileZoomMode:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
@@ -1051,131 +1051,131 @@ namespace TELLERA.PMU
                             // to 7.
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 0, 1, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileSignedMode:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 1, 1, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileCompressMode:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 2, 1, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfilePowerFailMode:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 3, 1, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileIntervalLengthMode:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 4, 1, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileAppendMode:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 5, 1, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileRetrieveMode:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 6, 1, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileTruncateMode:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 7, 1, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileTriggerLevels:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 611, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 611, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_0:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
                             // Each demand-monitor block is 66 characters. The second index is
                             // limited to 3 entries wherever a sub-array is mapped.
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_1_0:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH && pIndices[1] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] * 4 + 2, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] * 4 + 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_1_1:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH && pIndices[1] < 3)
                         {
                             return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] + 14, 1, ENMeterDataType.String, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_2_0:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + 17, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + 17, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_3_0:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH && pIndices[1] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] * 4 + 19, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] * 4 + 19, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_4_0:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + 31, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + 31, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_4_1:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH && pIndices[1] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] * 4 + 33, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] * 4 + 33, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_5_0:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + 45, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + 45, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_5_1:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH && pIndices[1] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] * 4 + 47, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] * 4 + 47, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_5_2:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH && pIndices[1] < 3)
                         {
                             return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + pIndices[1] + 59, 1, ENMeterDataType.String, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DemandMonitor1_6_0:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + 62, 4, ENMeterDataType.MeterBillDate, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66 + 62, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_SpareArrayInternal:
-                        return EGMeterType.Factory.NewDataMapping("546", 0, 4, ENMeterDataType.UniSignedIntVal, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("546", 0, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_SpareMeasurementSignedValueExternal:
-                        return EGMeterType.Factory.NewDataMapping("546", 0, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("546", 0, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_SpareArrayExternal0:
-                        return EGMeterType.Factory.NewDataMapping("546", 4, 4, ENMeterDataType.MeterBillDate, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("546", 4, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_SpareArrayExternal1:
-                        return EGMeterType.Factory.NewDataMapping("546", 8, 4, ENMeterDataType.MeterBillDate, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("546", 8, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_RatesHistoricalOrderA3:
                         // The stride here is 38, a value that happens to match the relay record
                         // length; it is not tied to relays.
@@ -1183,22 +1183,22 @@ namespace TELLERA.PMU
                         {
                             return EGMeterType.Factory.NewDataMapping("548", pIndices[0] * NO_OF_CHARS_IN_VISION_RELAY_STRING + pIndices[1] + 22, 1, ENMeterDataType.String, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_ByteArray:
                         // Reads register 550 in 256-character pages selected by the first index.
-                        return EGMeterType.Factory.NewDataMapping("550", 0x100 * pIndices[0], 0x100, ENMeterDataType.BinaryInteger, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("550", 0x100 * pIndices[0], 0x100, ENMeterDataType.Unsigned, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_ByteArray_PC:
-                        return EGMeterType.Factory.NewDataMapping("550", 0, 1, ENMeterDataType.String, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("550", 0, 1, ENMeterDataType.String, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_ProfileCapacityOptions:
                         return EGMeterType.Factory.NewDataMapping("553", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_SerialPortTimeoutOptions:
-                        return EGMeterType.Factory.NewDataMapping("571", 0, 8, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("571", 0, 8, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_LocalSerialNumberA3:
-                        return EGMeterType.Factory.NewDataMapping("572", 0, 8, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("572", 0, 8, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_LocalMeterIdentityNumberA3:
-                        return EGMeterType.Factory.NewDataMapping("573", 0, 8, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("573", 0, 8, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_MeterPasswordsPC:
-                        return EGMeterType.Factory.NewDataMapping("574", 0, 8, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("574", 0, 8, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_LoadProfilingStatus1_A:
                         return EGMeterType.Factory.NewDataMapping("601", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_LoadProfilingStatus1_B:
@@ -1212,23 +1212,23 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_LoadProfilingStatus2_B:
                         return EGMeterType.Factory.NewDataMapping("601", 5, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_HarmonicsOptions_A:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_HarmonicsOptions_B:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_HarmonicsOptions_C:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfilingStatusCommon_A:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfilingStatusCommon_B:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfilingStatusCommon_C:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfilingStatus2_C:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfilingStatus2_D:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfilingStatus2_E:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_PhaseError_A:
                         return EGMeterType.Factory.NewDataMapping("603", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_BatteryElapsedFlag:
@@ -1238,25 +1238,25 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_RTCSTimePulseSeconds:
                         return EGMeterType.Factory.NewDataMapping("606", 7 * pIndices[0], 1, 7, 1, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.A_RTCTimePulse:
-                        return EGMeterType.Factory.NewDataMapping("606", 7 * pIndices[0] + 1, 6, ENMeterDataType.TruncatedStringToDouble, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("606", 7 * pIndices[0] + 1, 6, ENMeterDataType.Float, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.A_PreviousProgrammingLoggerV4:
-                        return EGMeterType.Factory.NewDataMapping("610", 0, 2, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("610", 0, 2, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_LastProgrammingLoggerV4:
-                        return EGMeterType.Factory.NewDataMapping("610", 2, 2, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("610", 2, 2, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_ProcessingIntervalV4:
-                        return EGMeterType.Factory.NewDataMapping("610", 4, 2, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("610", 4, 2, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_PreviousProcessingIntervalV4:
-                        return EGMeterType.Factory.NewDataMapping("612", 0, 2, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("612", 0, 2, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_LastProcessingIntervalV4:
-                        return EGMeterType.Factory.NewDataMapping("612", 2, 2, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("612", 2, 2, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_CorrectionFactorsElementAngles:
-                        return EGMeterType.Factory.NewDataMapping("614", 0, 4, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("614", 0, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_CorrectionFactorsElementMultipliers:
-                        return EGMeterType.Factory.NewDataMapping("614", 4, 3, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("614", 4, 3, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_CorrectionFactorsElementAnglesUnbuffered:
-                        return EGMeterType.Factory.NewDataMapping("616", 0, 4, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("616", 0, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_CorrectionFactorsElementMultipliersUnbuffered:
-                        return EGMeterType.Factory.NewDataMapping("616", 4, 2, ENMeterDataType.TruncatedStringToDouble, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("616", 4, 2, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_HarmonicsStatus_A:
                         return EGMeterType.Factory.NewDataMapping("620", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_HarmonicsStatus_B:
@@ -1280,43 +1280,43 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_ECVFPhaseLimit:
                         return EGMeterType.Factory.NewDataMapping("626", 0, 1, 0, 1, pMethod);
                     case ENPMUItemType.A_SpareA5:
-                        return EGMeterType.Factory.NewDataMapping("642", 0, 1, ENMeterDataType.ScrambledPassword, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("642", 0, 1, ENMeterDataType.RawString, pMethod);
                     case ENPMUItemType.A_SpareB5:
-                        return EGMeterType.Factory.NewDataMapping("643", 0, 1, ENMeterDataType.ScrambledPassword, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("643", 0, 1, ENMeterDataType.RawString, pMethod);
                     case ENPMUItemType.A_SpareC5:
-                        return EGMeterType.Factory.NewDataMapping("644", 0, 1, ENMeterDataType.ScrambledPassword, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("644", 0, 1, ENMeterDataType.RawString, pMethod);
                     case ENPMUItemType.A_UserA5:
-                        return EGMeterType.Factory.NewDataMapping("645", 0, 1, ENMeterDataType.ScrambledPassword, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("645", 0, 1, ENMeterDataType.RawString, pMethod);
                     case ENPMUItemType.A_UserB5:
-                        return EGMeterType.Factory.NewDataMapping("646", 0, 1, ENMeterDataType.ScrambledPassword, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("646", 0, 1, ENMeterDataType.RawString, pMethod);
                     case ENPMUItemType.A_UserC5:
-                        return EGMeterType.Factory.NewDataMapping("647", 0, 1, ENMeterDataType.ScrambledPassword, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("647", 0, 1, ENMeterDataType.RawString, pMethod);
                     case ENPMUItemType.A_ConfigurationOptions2:
                         return EGMeterType.Factory.NewDataMapping("650", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_FourQuadrantOptions:
                         return EGMeterType.Factory.NewDataMapping("651", 0, 1, 0, 1, pMethod);
                     case ENPMUItemType.A_AuxCTXFactorV5:
-                        return EGMeterType.Factory.NewDataMapping("655", 0, 1, ENMeterDataType.String, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("655", 0, 1, ENMeterDataType.String, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_AuxCTXFactorV4:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_AuxCTXFactorV3:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_AuxCTXFactorV2:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_ECHarmonicsThresholdA5:
-                        return EGMeterType.Factory.NewDataMapping("660", 0, 4, ENMeterDataType.MaskedFloat, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("660", 0, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_ECHarmonicsThresholdB5:
-                        return EGMeterType.Factory.NewDataMapping("661", 0, 4, ENMeterDataType.MaskedFloat, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("661", 0, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_ECHarmonicsThresholdC5:
-                        return EGMeterType.Factory.NewDataMapping("662", 0, 4, ENMeterDataType.MaskedFloat, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("662", 0, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_SummationActivePC:
                         if (pIndices[0] < 13)
                         {
-                            return EGMeterType.Factory.NewDataMapping("663", pIndices[0] * 2, 2, ENMeterDataType.UnsignedInteger, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("663", pIndices[0] * 2, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_HarmonicSelections:
-                        return EGMeterType.Factory.NewDataMapping("664", 3 * pIndices[0], 2, ENMeterDataType.UnsignedInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("664", 3 * pIndices[0], 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_HarmonicSelectionPhase:
                         return EGMeterType.Factory.NewDataMapping("664", 3 * pIndices[0] + 2, 1, 0, 1, pMethod);
                     case ENPMUItemType.A_HarmonicSelectionParameter:
@@ -1327,9 +1327,9 @@ namespace TELLERA.PMU
                         // Despite the item name, these 6-character entries are decoded with the
                         // switching-time converter. That converter returns null unless it receives
                         // 12 characters.
-                        return EGMeterType.Factory.NewDataMapping("665", 6 * pIndices[0], 6, ENMeterDataType.SwitchingTimeData, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("665", 6 * pIndices[0], 6, ENMeterDataType.SwitchingTime, pMethod);
                     case ENPMUItemType.A_HarmonicsMultipleSelections:
-                        return EGMeterType.Factory.NewDataMapping("666", 3 * pIndices[0], 2, ENMeterDataType.UnsignedInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("666", 3 * pIndices[0], 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_HarmonicsMultipleSelectionPhase:
                         return EGMeterType.Factory.NewDataMapping("666", 3 * pIndices[0] + 2, 1, 0, 4, pMethod);
                     case ENPMUItemType.A_HarmonicsMultipleSelectionNumber:
@@ -1339,15 +1339,15 @@ namespace TELLERA.PMU
                         {
                             return EGMeterType.Factory.NewDataMapping("667", pIndices[0], 1, ENMeterDataType.String, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_HarmonicsBufferedPerLP:
                         if (pIndices[0] < MAX_NO_MD_REGISTERS)
                         {
                             return EGMeterType.Factory.NewDataMapping("668", pIndices[0], 1, ENMeterDataType.String, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_HarmonicSelectionsUnbuffered:
-                        return EGMeterType.Factory.NewDataMapping("674", 3 * pIndices[0], 2, ENMeterDataType.UnsignedInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("674", 3 * pIndices[0], 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_HarmonicSelectionPhaseUnbuffered:
                         return EGMeterType.Factory.NewDataMapping("674", 3 * pIndices[0] + 2, 1, 0, 1, pMethod);
                     case ENPMUItemType.A_HarmonicSelectionParameterUnbuffered:
@@ -1355,9 +1355,9 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_HarmonicSelectionEnableUnbuffered:
                         return EGMeterType.Factory.NewDataMapping("674", 3 * pIndices[0] + 2, 1, 4, 4, pMethod);
                     case ENPMUItemType.A_HarmonicsSingleReadingUnbuffered:
-                        return EGMeterType.Factory.NewDataMapping("675", 6 * pIndices[0], 6, ENMeterDataType.SwitchingTimeData, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("675", 6 * pIndices[0], 6, ENMeterDataType.SwitchingTime, pMethod);
                     case ENPMUItemType.A_HarmonicsMultipleSelectionsUnbuffered:
-                        return EGMeterType.Factory.NewDataMapping("676", 3 * pIndices[0], 2, ENMeterDataType.UnsignedInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("676", 3 * pIndices[0], 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_HarmonicsMultipleSelectionPhaseUnbuffered:
                         return EGMeterType.Factory.NewDataMapping("676", 3 * pIndices[0] + 2, 1, 0, 4, pMethod);
                     case ENPMUItemType.A_HarmonicsMultipleSelectionNumberUnbuffered:
@@ -1367,25 +1367,25 @@ namespace TELLERA.PMU
                         {
                             return EGMeterType.Factory.NewDataMapping("677", pIndices[0], 1, ENMeterDataType.String, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_HarmonicsBufferedPerLPUnbuffered:
                         if (pIndices[0] < MAX_NO_MD_REGISTERS)
                         {
                             return EGMeterType.Factory.NewDataMapping("678", pIndices[0], 1, ENMeterDataType.String, pMethod);
                         }
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_OpticalButtonV6:
-                        return EGMeterType.Factory.NewDataMapping("680", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("680", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DisplayWeekdays:
                         if (pIndices[0] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("680", 4 * pIndices[0] + 2, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("680", 4 * pIndices[0] + 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                         // An out-of-range index breaks out of the switch and uses the base
                         // mapping, not the empty one.
                         break;
                     case ENPMUItemType.A_OpticalButtonA5:
-                        return EGMeterType.Factory.NewDataMapping("685", 0, 1, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("685", 0, 1, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_SequenceCurrentThresholdsV6:
                         return EGMeterType.Factory.NewDataMapping("687", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_NeutralCurrentThresholdV6:
@@ -1393,17 +1393,17 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_SwellSagThresholdV6:
                         return EGMeterType.Factory.NewDataMapping("687", 2, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_IncrementalConfig_0:
-                        return EGMeterType.Factory.NewDataMapping("690", 0, 1, ENMeterDataType.String, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("690", 0, 1, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_IncrementalConfig_1:
-                        return EGMeterType.Factory.NewDataMapping("690", 1, 1, ENMeterDataType.String, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("690", 1, 1, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_CommsHoldV7:
-                        return EGMeterType.Factory.NewDataMapping("691", 0, 4, ENMeterDataType.MeterBillDate, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("691", 0, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DisplayGroupResetsV8_0:
-                        return EGMeterType.Factory.NewDataMapping("692", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("692", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DisplayGroupResetsV8_1:
                         if (pIndices[0] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("692", pIndices[0] * 4 + 2, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("692", pIndices[0] * 4 + 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                         break;
                     case ENPMUItemType.A_DisplayGroupResetsV8_2:
@@ -1413,11 +1413,11 @@ namespace TELLERA.PMU
                         }
                         break;
                     case ENPMUItemType.A_MasterResetsV8_0:
-                        return EGMeterType.Factory.NewDataMapping("693", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("693", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_MasterResetsV8_1:
                         if (pIndices[0] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 2, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                         break;
                     case ENPMUItemType.A_MasterResetsV8_2:
@@ -1427,35 +1427,35 @@ namespace TELLERA.PMU
                         }
                         break;
                     case ENPMUItemType.A_BillingDatesV8_0:
-                        return EGMeterType.Factory.NewDataMapping("694", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("694", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_BillingDatesV8_1:
                         if (pIndices[0] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 2, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                         break;
                     case ENPMUItemType.A_CallRequestResetDatesV8_0:
-                        return EGMeterType.Factory.NewDataMapping("695", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("695", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_CallRequestResetDatesV8_1:
                         if (pIndices[0] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("695", pIndices[0] * 4 + 2, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("695", pIndices[0] * 4 + 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                         break;
                     case ENPMUItemType.A_MaintenanceTimingDateV8_0:
-                        return EGMeterType.Factory.NewDataMapping("696", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("696", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_MaintenanceTimingDateV8_1:
                         if (pIndices[0] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("696", pIndices[0] * 4 + 2, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("696", pIndices[0] * 4 + 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                         break;
                     case ENPMUItemType.A_DisplayGroupResetsV8_0_Unbuffered:
-                        return EGMeterType.Factory.NewDataMapping("697", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("697", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DisplayGroupResetsV8_1_Unbuffered:
                         if (pIndices[0] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("697", pIndices[0] * 4 + 2, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("697", pIndices[0] * 4 + 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                         break;
                     case ENPMUItemType.A_ResetCounter:
@@ -1467,21 +1467,21 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_WakeUpA5_2:
                         return EGMeterType.Factory.NewDataMapping("709", 0, 1, 0, 3, pMethod);
                     case ENPMUItemType.A_SerialNumberA3:
-                        return EGMeterType.Factory.NewDataMapping("710", 0, 16, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("710", 0, 16, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_ResetsV8_0_A3:
-                        return EGMeterType.Factory.NewDataMapping("723", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("723", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_ResetsV8_1_A3:
                         if (pIndices[0] < 3)
                         {
-                            return EGMeterType.Factory.NewDataMapping("723", pIndices[0] * 4 + 2, 4, ENMeterDataType.MeterBillRegInt, ENByteOrder.LeastSignificant, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("723", pIndices[0] * 4 + 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                         break;
                     case ENPMUItemType.A_DateTime:
-                        return EGMeterType.Factory.NewDataMapping("724", 0, 4, ENMeterDataType.MeterBillDate, ENByteOrder.LeastSignificant, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("724", 0, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_Time:
-                        return EGMeterType.Factory.NewDataMapping("724", 0, 4, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("724", 0, 4, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_RatesUnbufferedA3:
-                        return EGMeterType.Factory.NewDataMapping("765", 0, 2, ENMeterDataType.Undefined, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("765", 0, 2, ENMeterDataType.None, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_CommsOptionsA5_0:
                         return EGMeterType.Factory.NewDataMapping("777", 0, 2, 0, 1, pMethod);
                     case ENPMUItemType.A_CommsOptionsA5_1:
@@ -1515,32 +1515,32 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_CommsOptionsA5_15:
                         return EGMeterType.Factory.NewDataMapping("777", 0, 2, 15, 1, pMethod);
                     case ENPMUItemType.A_IndexA5:
-                        return EGMeterType.Factory.NewDataMapping("778", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("778", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_PasswordsA5:
-                        return EGMeterType.Factory.NewDataMapping("778", 0, 2, 1, 15, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("778", 0, 2, 1, 15, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_FlagsA5:
-                        return EGMeterType.Factory.NewDataMapping("778", 0, 2, 0, 1, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("778", 0, 2, 0, 1, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_HarmonicsMeasAngle:
                         // The register number is computed as 781 plus the index. The 19-character
                         // field is decoded as a relay, which returns null unless it receives 38
                         // characters.
-                        return EGMeterType.Factory.NewDataMapping((781 + pIndices[0]).ToString(), 0, 19, ENMeterDataType.Relay, pMethod);
+                        return EGMeterType.Factory.NewDataMapping((781 + pIndices[0]).ToString(), 0, 19, ENMeterDataType.A1700Relay, pMethod);
                     case ENPMUItemType.A_LocalSerialNumberA5:
-                        return EGMeterType.Factory.NewDataMapping("795", 0, 8, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("795", 0, 8, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_MeterPasswordsA5:
-                        return EGMeterType.Factory.NewDataMapping("797", 0, 32, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("797", 0, 32, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_PasswordFlags:
-                        return EGMeterType.Factory.NewDataMapping("797", 0, 32, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("797", 0, 32, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_LocalMeterIdentityNumberA5:
-                        return EGMeterType.Factory.NewDataMapping("798", 0, 16, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("798", 0, 16, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_StandardizedMeterTypeA5:
-                        return EGMeterType.Factory.NewDataMapping("799", 0, 16, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("799", 0, 16, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_FrequencyChangeExportOptions:
-                        return EGMeterType.Factory.NewDataMapping("861", 0, 1, ENMeterDataType.Bitmask, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("861", 0, 1, ENMeterDataType.BitField, pMethod);
                     case ENPMUItemType.A_FrequencyChangeExportThreshold:
-                        return EGMeterType.Factory.NewDataMapping("861", 1, 1, ENMeterDataType.Bitmask, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("861", 1, 1, ENMeterDataType.BitField, pMethod);
                     case ENPMUItemType.A_FrequencyChangeExportFilter:
-                        return EGMeterType.Factory.NewDataMapping("861", 2, 1, ENMeterDataType.Bitmask, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("861", 2, 1, ENMeterDataType.BitField, pMethod);
                     case ENPMUItemType.A_SagSwellExceptionDivisionFactor:
                         return EGMeterType.Factory.NewDataMapping("861", 3, 1, 6, 2, pMethod);
                     case ENPMUItemType.A_SagSwellExceptionIncEventThreshold:
@@ -1552,119 +1552,119 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_SagSwellHugeExportExcThreshold:
                         return EGMeterType.Factory.NewDataMapping("861", 5, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_SagSwellHugeExportExceptLockout:
-                        return EGMeterType.Factory.NewDataMapping("861", 6, 1, ENMeterDataType.Bitmask, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("861", 6, 1, ENMeterDataType.BitField, pMethod);
                     case ENPMUItemType.A_RolloverFlagsA5:
                         return EGMeterType.Factory.NewDataMapping("865", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_CommsPortStatus:
                         return EGMeterType.Factory.NewDataMapping("873", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_MaskedCurrentThresholds:
-                        return EGMeterType.Factory.NewDataMapping("878", 0, 3, ENMeterDataType.MaskedLong, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("878", 0, 3, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_PVETF2_A:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Undefined, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_DNPFirmwareVersionMajor:
-                        return EGMeterType.Factory.NewDataMapping("980", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPFirmwareVersionMinor:
-                        return EGMeterType.Factory.NewDataMapping("980", 2, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 2, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPFirmwareVersionInternal:
-                        return EGMeterType.Factory.NewDataMapping("980", 4, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 4, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNP_Ibk_VersionMajor:
-                        return EGMeterType.Factory.NewDataMapping("980", 6, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 6, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNP_Ibk_VersionMinor:
-                        return EGMeterType.Factory.NewDataMapping("980", 8, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 8, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNP_Ibk_VersionBuild:
-                        return EGMeterType.Factory.NewDataMapping("980", 10, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 10, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNP_Ibk_VersionInternal:
-                        return EGMeterType.Factory.NewDataMapping("980", SWITCHING_TIME_LENGTH, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", SWITCHING_TIME_LENGTH, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPSlaveAddress:
-                        return EGMeterType.Factory.NewDataMapping("980", 14, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 14, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPMasterAddress:
-                        return EGMeterType.Factory.NewDataMapping("980", MAX_NO_TOU_REGISTERS, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", MAX_NO_TOU_REGISTERS, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPRegisterStartAddress:
-                        return EGMeterType.Factory.NewDataMapping("980", 18, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 18, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPRegisterEndAddress:
-                        return EGMeterType.Factory.NewDataMapping("980", 20, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 20, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPHeartbeatTimeout:
-                        return EGMeterType.Factory.NewDataMapping("980", 22, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 22, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPReplyTimeout:
-                        return EGMeterType.Factory.NewDataMapping("980", 24, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 24, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPConfirmationTimeout:
-                        return EGMeterType.Factory.NewDataMapping("980", 26, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 26, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPTCPListenPort:
-                        return EGMeterType.Factory.NewDataMapping("980", 28, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 28, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPOptions:
-                        return EGMeterType.Factory.NewDataMapping("980", 30, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 30, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPStatus:
-                        return EGMeterType.Factory.NewDataMapping("980", 32, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 32, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPRetries:
-                        return EGMeterType.Factory.NewDataMapping("980", 34, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 34, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLastSerialNumber:
-                        return EGMeterType.Factory.NewDataMapping("980", 36, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 36, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLastMeterType:
-                        return EGMeterType.Factory.NewDataMapping("980", NO_OF_CHARS_IN_VISION_RELAY_STRING, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", NO_OF_CHARS_IN_VISION_RELAY_STRING, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPErrorCode:
-                        return EGMeterType.Factory.NewDataMapping("980", 40, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 40, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLockoutStatus:
-                        return EGMeterType.Factory.NewDataMapping("980", 42, MAX_NO_TOU_REGISTERS, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 42, MAX_NO_TOU_REGISTERS, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_DNPElapsedTime:
-                        return EGMeterType.Factory.NewDataMapping("980", 58, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 58, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPReplyValidity:
-                        return EGMeterType.Factory.NewDataMapping("980", 60, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 60, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLastActionCompleted:
-                        return EGMeterType.Factory.NewDataMapping("980", 62, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 62, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLoadMapAddresses:
-                        return EGMeterType.Factory.NewDataMapping("980", 64, 8256, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("980", 64, 8256, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_DNPFirmwareVersionMajorV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 0, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 0, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPFirmwareVersionMinorV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 2, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 2, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPFirmwareVersionInternalV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 4, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 4, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNP_Ibk_VersionMajorV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 6, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 6, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNP_Ibk_VersionMinorV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 8, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 8, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNP_Ibk_VersionBuildV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 10, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 10, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNP_Ibk_VersionInternalV4:
-                        return EGMeterType.Factory.NewDataMapping("981", SWITCHING_TIME_LENGTH, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", SWITCHING_TIME_LENGTH, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPSlaveAddressV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 14, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 14, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPMasterAddressV4:
-                        return EGMeterType.Factory.NewDataMapping("981", MAX_NO_TOU_REGISTERS, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", MAX_NO_TOU_REGISTERS, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPRegisterStartAddressV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 18, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 18, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPRegisterEndAddressV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 20, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 20, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPHeartbeatTimeoutV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 22, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 22, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPReplyTimeoutV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 24, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 24, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPConfirmationTimeoutV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 26, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 26, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPTCPListenPortV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 28, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 28, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPOptionsV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 30, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 30, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPStatusV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 32, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 32, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPRetriesV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 34, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 34, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLastSerialNumberV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 36, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 36, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLastMeterTypeV4:
-                        return EGMeterType.Factory.NewDataMapping("981", NO_OF_CHARS_IN_VISION_RELAY_STRING, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", NO_OF_CHARS_IN_VISION_RELAY_STRING, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPErrorCodeV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 40, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 40, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLockoutStatusV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 42, MAX_NO_TOU_REGISTERS, ENMeterDataType.TruncatedStringToInt, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 42, MAX_NO_TOU_REGISTERS, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_DNPElapsedTimeV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 58, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 58, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPReplyValidityV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 60, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 60, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLastActionCompletedV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 62, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 62, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_DNPLoadMapAddressesV4:
-                        return EGMeterType.Factory.NewDataMapping("981", 64, 8256, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("981", 64, 8256, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_DNPPulseChannelAddress1ToReg0:
                         return EGMeterType.Factory.NewDataMapping("982", 0, 2, 8, 4, pMethod);
                     case ENPMUItemType.A_DNPPulseChannelAddress1ToReg1:
@@ -1732,13 +1732,13 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_RTCStandardizationReset:
                         return EGMeterType.Factory.NewDataMapping("989", 0, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_BufferData:
-                        return EGMeterType.Factory.NewDataMapping("997", 0, 0x21, ENMeterDataType.TruncatedStringToInt, ENMappingAccess.Update, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("997", 0, 0x21, ENMeterDataType.Unsigned, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.A_RTCDAY:
-                        return EGMeterType.Factory.NewDataMapping("CLK", 0, 1, ENMeterDataType.Bitmask, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("CLK", 0, 1, ENMeterDataType.BitField, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.A_RTCMONTH:
-                        return EGMeterType.Factory.NewDataMapping("CLK", 1, 1, ENMeterDataType.Bitmask, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("CLK", 1, 1, ENMeterDataType.BitField, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.A_RTCYEAR:
-                        return EGMeterType.Factory.NewDataMapping("CLK", 2, 1, ENMeterDataType.Bitmask, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("CLK", 2, 1, ENMeterDataType.BitField, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.A_RTCHOUR:
                         // Hour, minute, second and GMT offset share the same 2-character word at
                         // offset 3, split by bit position and width.
@@ -1752,49 +1752,49 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_RTCTIMEZONE:
                         return EGMeterType.Factory.NewDataMapping("CLK", 5, 1, ENMeterDataType.String, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.A_RTCDate:
-                        return EGMeterType.Factory.NewDataMapping("CLK", 6, 1, ENMeterDataType.Bitmask, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("CLK", 6, 1, ENMeterDataType.BitField, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.A_SignalSources:
-                        return EGMeterType.Factory.NewDataMapping("SGN", 0, 5, ENMeterDataType.BinaryInteger, ENMappingAccess.ReadWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("SGN", 0, 5, ENMeterDataType.Unsigned, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.A_LSLoadProfileProcedure:
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 0, 1, ENMeterDataType.String, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 0, 1, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_LSLoadProfileData:
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 1, 2, ENMeterDataType.RawInteger, ENByteOrder.LeastSignificant, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 1, 2, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_ReadInstParamProcedure:
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadInstParamVis", 0, 1, ENMeterDataType.String, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadInstParamVis", 0, 1, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_ReadInstParamData:
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadInstParamVis", 1, 36, ENMeterDataType.BinaryInteger, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadInstParamVis", 1, 36, ENMeterDataType.Unsigned, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_VFCAdjustVisionTimeFromEver:
-                        return EGMeterType.Factory.NewDataMapping("PROC:AdjustVisionTime", 0, 1, ENMeterDataType.String, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:AdjustVisionTime", 0, 1, ENMeterDataType.String, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_VFCAdjustVisionTimeFromEver2:
-                        return EGMeterType.Factory.NewDataMapping("PROC:SetTime", 0, 1, ENMeterDataType.String, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:SetTime", 0, 1, ENMeterDataType.String, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_CPUTimeRead:
-                        return EGMeterType.Factory.NewDataMapping("PROC:GetCPUTime", 0, 1, ENMeterDataType.String, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:GetCPUTime", 0, 1, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_ReadA170016RateHistoricalRegistersProcedure:
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA170016RateHistoricalRegisters", 0, 1, ENMeterDataType.String, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA170016RateHistoricalRegisters", 0, 1, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_ReadA170016RateHistoricalRegistersOffset:
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA170016RateHistoricalRegisters", 1, 1, ENMeterDataType.String, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA170016RateHistoricalRegisters", 1, 1, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_ReadA1700HistoricalEventsProcedure:
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700HistoricalEvents", 0, 1, ENMeterDataType.String, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700HistoricalEvents", 0, 1, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_ReadA1700HistoricalEventsOffset:
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700HistoricalEvents", 1, 1, ENMeterDataType.String, ENMappingAccess.Read, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700HistoricalEvents", 1, 1, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                     case ENPMUItemType.A_ClearBatteryElapsedFlagProcedure:
-                        return EGMeterType.Factory.NewDataMapping("PROC:ClearBatteryElapsedFlag", 0, 1, ENMeterDataType.String, ENMappingAccess.Write, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ClearBatteryElapsedFlag", 0, 1, ENMeterDataType.String, ENMappingAccess.WriteOnly, pMethod);
                     case ENPMUItemType.A_CurrentRates:
-                        return EGMeterType.Factory.NewDataMapping("507", 0, 0x40, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("507", 0, 0x40, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_FourQuadrantOptionsVisEmu:
-                        return EGMeterType.Factory.NewDataMapping("655", 0, 1, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("655", 0, 1, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_OperationalOpticalButton:
-                        return EGMeterType.Factory.NewDataMapping("680", 0, 0x10, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("680", 0, 0x10, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_ScrambledECFlags:
-                        return EGMeterType.Factory.NewDataMapping("878", 0, 1, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("878", 0, 1, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_CommsOption13:
-                        return EGMeterType.Factory.NewDataMapping("777", 0, 2, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("777", 0, 2, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_CommsHoldV7_5_5_Visecom:
-                        return EGMeterType.Factory.NewDataMapping("691", 0, 14, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("691", 0, 14, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_VectordialDataRam:
-                        return EGMeterType.Factory.NewDataMapping("543", 0, 0x6BE, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("543", 0, 0x6BE, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_CurrentRelays:
-                        return EGMeterType.Factory.NewDataMapping("508", 0, 0x18, ENMeterDataType.BinaryInteger, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("508", 0, 0x18, ENMeterDataType.Unsigned, pMethod);
                 }
             }
 
@@ -1851,173 +1851,173 @@ namespace TELLERA.PMU
 
             // This list has no OutOfRangeError, ThreePhaseSagSwellError or TamperEvent, although
             // the relay converters handle them.
-            SetFeatureMask(ENMaskedFeature.RelayTriggerConditions, EGMeterType.Manager.BuildMask(new List<ENRelayMeterAlarm>()
+            SetFeatureMask(ENMaskedFeature.RelayMeterAlarms, EGMeterType.Manager.BuildMask(new List<ENRelayMeterAlarm>()
                                                                                      {
-                                                                                         ENRelayMeterAlarm.TOC,
-                                                                                         ENRelayMeterAlarm.PeriodAlarmThreshold,
-                                                                                         ENRelayMeterAlarm.StartPeriodReminder,
-                                                                                         ENRelayMeterAlarm.SinglePhaseSagSwell_TamperOrError,
-                                                                                         ENRelayMeterAlarm.MagneticTamper,
-                                                                                         ENRelayMeterAlarm.BatteryCoverTamper,
-                                                                                         ENRelayMeterAlarm.ProgrammingEnabled,
-                                                                                         ENRelayMeterAlarm.ECDeliveryEnabled,
-                                                                                         ENRelayMeterAlarm.PVDeliveryEnabled,
-                                                                                         ENRelayMeterAlarm.PFDeliveryEnabled
+                                                                                         ENRelayMeterAlarm.OptionBoardError,
+                                                                                         ENRelayMeterAlarm.BatteryFailure,
+                                                                                         ENRelayMeterAlarm.BatteryElapsedWarning,
+                                                                                         ENRelayMeterAlarm.MeterFault,
+                                                                                         ENRelayMeterAlarm.ReverseRun,
+                                                                                         ENRelayMeterAlarm.OverCurrent,
+                                                                                         ENRelayMeterAlarm.PhaseFailure,
+                                                                                         ENRelayMeterAlarm.PartialDemand,
+                                                                                         ENRelayMeterAlarm.MeterCommsEvent,
+                                                                                         ENRelayMeterAlarm.TimeDateChange
                                                                                      }));
 
-            SetFeatureMask(ENMaskedFeature.SupportedRelayModes, EGMeterType.Manager.BuildMask(new List<ENRelayMode>()
+            SetFeatureMask(ENMaskedFeature.RelayFunction, EGMeterType.Manager.BuildMask(new List<ENRelayMode>()
                                                                                    {
                                                                                        ENRelayMode.None,
-                                                                                       ENRelayMode.Turnkey,
-                                                                                       ENRelayMode.Data,
-                                                                                       ENRelayMode.KYZ,
-                                                                                       ENRelayMode.Energy,
-                                                                                       ENRelayMode.Demand,
-                                                                                       ENRelayMode.TOU,
-                                                                                       ENRelayMode.Conditional,
-                                                                                       ENRelayMode.Disabled
+                                                                                       ENRelayMode.Leave,
+                                                                                       ENRelayMode.EndOfBillingPeriod,
+                                                                                       ENRelayMode.EndOfIntegrationPeriod,
+                                                                                       ENRelayMode.Retransmit,
+                                                                                       ENRelayMode.DemandAlarm,
+                                                                                       ENRelayMode.RateIndication,
+                                                                                       ENRelayMode.MeterAlarm,
+                                                                                       ENRelayMode.None
                                                                                    }));
-            SetFeatureMask(ENMaskedFeature.SupportedRelaySources, EGMeterType.Manager.BuildMask(new List<ENRelaySource>()
+            SetFeatureMask(ENMaskedFeature.RelayRetransmitSources, EGMeterType.Manager.BuildMask(new List<ENRelaySource>()
                                                                                     {
-                                                                                        ENRelaySource.kWh,
-                                                                                        ENRelaySource.kVARh,
-                                                                                        ENRelaySource.kVAh,
-                                                                                        ENRelaySource.Misc,
-                                                                                        ENRelaySource.ActiveTOU,
-                                                                                        ENRelaySource.kVAkWTotal,
-                                                                                        ENRelaySource.kVArTotal,
-                                                                                        ENRelaySource.kVArkWTotal,
-                                                                                        ENRelaySource.ECTotalTotal,
-                                                                                        ENRelaySource.MinuteEnergyKYZHalfCycleKYZ,
-                                                                                        ENRelaySource.ReverseVarInc,
-                                                                                        ENRelaySource.ReverseVarDec,
-                                                                                        ENRelaySource.MinuteEnergyActiveEnergyValue,
-                                                                                        ENRelaySource.ReactiveTOUActiveTières,
-                                                                                        ENRelaySource.ReactiveTOUActiveNoFwdQ3Q4,
-                                                                                        ENRelaySource.ReactiveTOUActiveODD,
-                                                                                        ENRelaySource.ReactiveTOUActiveNegativeRvsPwrFlow,
-                                                                                        ENRelaySource.ReactiveTOUActiveRvsActiveEnergy,
-                                                                                        ENRelaySource.ReactiveTOUActiveActiveEnergy,
-                                                                                        ENRelaySource.ReactiveTOUActiveÉVIDENCE,
-                                                                                        ENRelaySource.ReactiveTOUActiveFwdReactiveIncEnergy,
-                                                                                        ENRelaySource.ReactiveTOUActiveFwdReactiveDecEnergy,
-                                                                                        ENRelaySource.ReactiveTOUActiveRvsReactiveIncEnergy,
-                                                                                        ENRelaySource.ReactiveTOUActiveRvsReactiveDecEnergy,
-                                                                                        ENRelaySource.ReactiveTOUActiveFwdReactiveEnergy,
-                                                                                        ENRelaySource.ReactiveTOUActiveRvsReactiveEnergy
+                                                                                        ENRelaySource.ExportWh,
+                                                                                        ENRelaySource.ImportCapvarh,
+                                                                                        ENRelaySource.ExportCapvarh,
+                                                                                        ENRelaySource.ImportIndvarh,
+                                                                                        ENRelaySource.ExportIndvarh,
+                                                                                        ENRelaySource.TotalVA,
+                                                                                        ENRelaySource.CustDef1,
+                                                                                        ENRelaySource.CustDef2,
+                                                                                        ENRelaySource.CustDef3,
+                                                                                        ENRelaySource.Input1,
+                                                                                        ENRelaySource.Input2,
+                                                                                        ENRelaySource.Input3,
+                                                                                        ENRelaySource.Input4,
+                                                                                        ENRelaySource.TOU1,
+                                                                                        ENRelaySource.TOU2,
+                                                                                        ENRelaySource.TOU3,
+                                                                                        ENRelaySource.TOU4,
+                                                                                        ENRelaySource.TOU5,
+                                                                                        ENRelaySource.TOU6,
+                                                                                        ENRelaySource.TOU7,
+                                                                                        ENRelaySource.TOU8,
+                                                                                        ENRelaySource.TOU9,
+                                                                                        ENRelaySource.TOU10,
+                                                                                        ENRelaySource.TOU11,
+                                                                                        ENRelaySource.TOU12,
+                                                                                        ENRelaySource.TOU13
                                                                                     }));
-            SetFeatureMask(ENMaskedFeature.SupportedRelayExtendedSources, EGMeterType.Manager.BuildMask(new List<ENRelaySource>()
+            SetFeatureMask(ENMaskedFeature.RelayDemandSources, EGMeterType.Manager.BuildMask(new List<ENRelaySource>()
                                                                                             {
-                                                                                                ENRelaySource.kWh,
-                                                                                                ENRelaySource.kVARh,
-                                                                                                ENRelaySource.kVAh,
-                                                                                                ENRelaySource.Misc,
-                                                                                                ENRelaySource.ActiveTOU,
-                                                                                                ENRelaySource.kVAkWTotal,
-                                                                                                ENRelaySource.kVArTotal,
-                                                                                                ENRelaySource.kVArkWTotal,
-                                                                                                ENRelaySource.ECTotalTotal,
-                                                                                                ENRelaySource.MinuteEnergyKYZHalfCycleKYZ
+                                                                                                ENRelaySource.ExportWh,
+                                                                                                ENRelaySource.ImportCapvarh,
+                                                                                                ENRelaySource.ExportCapvarh,
+                                                                                                ENRelaySource.ImportIndvarh,
+                                                                                                ENRelaySource.ExportIndvarh,
+                                                                                                ENRelaySource.TotalVA,
+                                                                                                ENRelaySource.CustDef1,
+                                                                                                ENRelaySource.CustDef2,
+                                                                                                ENRelaySource.CustDef3,
+                                                                                                ENRelaySource.Input1
                                                                                             }));
-            SetFeatureMask(ENMaskedFeature.SupportedMDTypes, EGMeterType.Manager.BuildMask(new List<ENSupportedMDs>()
+            SetFeatureMask(ENMaskedFeature.SupportedMDs, EGMeterType.Manager.BuildMask(new List<ENSupportedMDs>()
                                                                              {
-                                                                                 ENSupportedMDs.Sliding,
-                                                                                 ENSupportedMDs.Rolling,
-                                                                                 ENSupportedMDs.Logarithmic,
-                                                                                 ENSupportedMDs.TriggerableFirstPhase
+                                                                                 ENSupportedMDs.MD2,
+                                                                                 ENSupportedMDs.MD4,
+                                                                                 ENSupportedMDs.MD4,
+                                                                                 ENSupportedMDs.MD8
                                                                              }));
-            SetFeatureMask(ENMaskedFeature.SupportedTOUMode, EGMeterType.Manager.BuildMask(new List<ENSupportedTOUs>()
+            SetFeatureMask(ENMaskedFeature.SupportedTOUs, EGMeterType.Manager.BuildMask(new List<ENSupportedTOUs>()
                                                                                {
-                                                                                   ENSupportedTOUs.YYMNDDHHMM,
-                                                                                   ENSupportedTOUs.HHMM
+                                                                                   ENSupportedTOUs.Rate16,
+                                                                                   ENSupportedTOUs.Rate8
                                                                                }));
-            SetFeatureMask(ENMaskedFeature.DataLogSources, EGMeterType.Manager.BuildMask(new List<ENA1700LoadProfileSource>()
+            SetFeatureMask(ENMaskedFeature.LoadProfileChannelSources, EGMeterType.Manager.BuildMask(new List<ENA1700LoadProfileSource>()
                                                                              {
-                                                                                 ENA1700LoadProfileSource.kW,
-                                                                                 ENA1700LoadProfileSource.kVAR,
-                                                                                 ENA1700LoadProfileSource.kVA,
-                                                                                 ENA1700LoadProfileSource.Volts,
-                                                                                 ENA1700LoadProfileSource.Current,
-                                                                                 ENA1700LoadProfileSource.ReactiveCurrent,
-                                                                                 ENA1700LoadProfileSource.PFx100,
-                                                                                 ENA1700LoadProfileSource.kWElements,
-                                                                                 ENA1700LoadProfileSource.kVARElements,
-                                                                                 ENA1700LoadProfileSource.VoltsElements
+                                                                                 ENA1700LoadProfileSource.ImportWh,
+                                                                                 ENA1700LoadProfileSource.ExportWh,
+                                                                                 ENA1700LoadProfileSource.ImportCapvarh,
+                                                                                 ENA1700LoadProfileSource.ExportCapvarh,
+                                                                                 ENA1700LoadProfileSource.ImportIndvarh,
+                                                                                 ENA1700LoadProfileSource.ExportIndvarh,
+                                                                                 ENA1700LoadProfileSource.TotalVA,
+                                                                                 ENA1700LoadProfileSource.CustDef1,
+                                                                                 ENA1700LoadProfileSource.CustDef2,
+                                                                                 ENA1700LoadProfileSource.CustDef3
                                                                              }));
-            SetFeatureMask(ENMaskedFeature.SupportedDisplayErrorFlag, EGMeterType.Manager.BuildMask(new List<ENDisplayErrorFlag>()
+            SetFeatureMask(ENMaskedFeature.DisplayErrorFlags, EGMeterType.Manager.BuildMask(new List<ENDisplayErrorFlag>()
                                                                                         {
-                                                                                            ENDisplayErrorFlag.None,
-                                                                                            ENDisplayErrorFlag.kVAErrors,
-                                                                                            ENDisplayErrorFlag.kWDirectionErrors,
-                                                                                            ENDisplayErrorFlag.kVADirectionErrors,
-                                                                                            ENDisplayErrorFlag.SupplyErrors
+                                                                                            ENDisplayErrorFlag.MeterError,
+                                                                                            ENDisplayErrorFlag.BatteryFault,
+                                                                                            ENDisplayErrorFlag.ReverseRun,
+                                                                                            ENDisplayErrorFlag.PhaseFailure,
+                                                                                            ENDisplayErrorFlag.OverCurrent
                                                                                         }));
 
-            SetFeatureMask(ENMaskedFeature.SupportedCustomerLogRegisters, EGMeterType.Manager.BuildMask(new List<ENCustomerRegisterSource>()
+            SetFeatureMask(ENMaskedFeature.CustomerRegisterSources, EGMeterType.Manager.BuildMask(new List<ENCustomerRegisterSource>()
                                                                                             {
-                                                                                                ENCustomerRegisterSource.Seconds,
-                                                                                                ENCustomerRegisterSource.Minutes,
-                                                                                                ENCustomerRegisterSource.Hours,
-                                                                                                ENCustomerRegisterSource.Days,
-                                                                                                ENCustomerRegisterSource.Months,
-                                                                                                ENCustomerRegisterSource.Years,
-                                                                                                ENCustomerRegisterSource.Rollovers
+                                                                                                ENCustomerRegisterSource.NoSource,
+                                                                                                ENCustomerRegisterSource.ImportWh,
+                                                                                                ENCustomerRegisterSource.ExportWh,
+                                                                                                ENCustomerRegisterSource.Q1varh,
+                                                                                                ENCustomerRegisterSource.Q2varh,
+                                                                                                ENCustomerRegisterSource.Q3varh,
+                                                                                                ENCustomerRegisterSource.Q4varh
                                                                                             }));
 
             SetFeatureMask(ENMaskedFeature.SupportedBillingDates, EGMeterType.Manager.BuildMask(new List<ENSupportedBillingDates>()
                                                                                  {
-                                                                                     ENSupportedBillingDates.Full
+                                                                                     ENSupportedBillingDates.Dates13
                                                                                  }));
 
-            SetFeatureMask(ENMaskedFeature.HistoricalRateHistory, EGMeterType.Manager.BuildMask<ENSupportedHistoricalSets>(new List<ENSupportedHistoricalSets>()
+            SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask<ENSupportedHistoricalSets>(new List<ENSupportedHistoricalSets>()
                                                                                     {
-                                                                                        ENSupportedHistoricalSets.v3,
-                                                                                        ENSupportedHistoricalSets.v4
+                                                                                        ENSupportedHistoricalSets.Sets3,
+                                                                                        ENSupportedHistoricalSets.Sets12
                                                                                     }));
 
             // A zero mask marks harmonics as unsupported for this type.
-            SetFeatureMask(ENMaskedFeature.Harmonics, 0);
+            SetFeatureMask(ENMaskedFeature.A1700TOUSources, 0);
 
-            SetFeatureMask(ENMaskedFeature.IterationSources, EGMeterType.Manager.BuildMask<ENA1700Source>(new List<ENA1700Source>()
+            SetFeatureMask(ENMaskedFeature.A1700MDSources, EGMeterType.Manager.BuildMask<ENA1700Source>(new List<ENA1700Source>()
                                                                                     {
-                                                                                        ENA1700Source.kWLimit,
-                                                                                        ENA1700Source.TOU,
-                                                                                        ENA1700Source.Volts,
-                                                                                        ENA1700Source.Current,
-                                                                                        ENA1700Source.kW,
-                                                                                        ENA1700Source.kVAR,
-                                                                                        ENA1700Source.kVA,
-                                                                                        ENA1700Source.PF,
-                                                                                        ENA1700Source.Harmonics,
-                                                                                        ENA1700Source.RealTimeClock,
-                                                                                        ENA1700Source.Misc
+                                                                                        ENA1700Source.NoSource,
+                                                                                        ENA1700Source.ImportW,
+                                                                                        ENA1700Source.ExportW,
+                                                                                        ENA1700Source.Q1var,
+                                                                                        ENA1700Source.Q2var,
+                                                                                        ENA1700Source.Q3var,
+                                                                                        ENA1700Source.Q4var,
+                                                                                        ENA1700Source.TotalVA,
+                                                                                        ENA1700Source.CustDef1,
+                                                                                        ENA1700Source.CustDef2,
+                                                                                        ENA1700Source.CustDef3
                                                                                     }));
 
-            SetFeatureMask(ENMaskedFeature.InstrumentationSources, EGMeterType.Manager.BuildMask<ENA1700Source>(new List<ENA1700Source>()
+            SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask<ENA1700Source>(new List<ENA1700Source>()
                                                                                     {
-                                                                                        ENA1700Source.kWLimit,
-                                                                                        ENA1700Source.TOU,
-                                                                                        ENA1700Source.Volts,
-                                                                                        ENA1700Source.Current,
-                                                                                        ENA1700Source.kW,
-                                                                                        ENA1700Source.kVAR,
-                                                                                        ENA1700Source.kVA,
-                                                                                        ENA1700Source.PF,
-                                                                                        ENA1700Source.Harmonics,
-                                                                                        ENA1700Source.RealTimeClock,
-                                                                                        ENA1700Source.Misc
+                                                                                        ENA1700Source.NoSource,
+                                                                                        ENA1700Source.ImportW,
+                                                                                        ENA1700Source.ExportW,
+                                                                                        ENA1700Source.Q1var,
+                                                                                        ENA1700Source.Q2var,
+                                                                                        ENA1700Source.Q3var,
+                                                                                        ENA1700Source.Q4var,
+                                                                                        ENA1700Source.TotalVA,
+                                                                                        ENA1700Source.CustDef1,
+                                                                                        ENA1700Source.CustDef2,
+                                                                                        ENA1700Source.CustDef3
                                                                                     }));
 
-            SetFeatureMask(ENMaskedFeature.PasswordLevels, 0);
+            SetFeatureMask(ENMaskedFeature.A1700DisplayGroups, 0);
 
-            SetFeatureMask(ENMaskedFeature.DisplayGroups, EGMeterType.Manager.BuildMask<ENA1700DisplayGroup>(new List<ENA1700DisplayGroup>()
+            SetFeatureMask(ENMaskedFeature.A1700DisplayGroups, EGMeterType.Manager.BuildMask<ENA1700DisplayGroup>(new List<ENA1700DisplayGroup>()
                                                                                     {
-                                                                                        ENA1700DisplayGroup.Misc
+                                                                                        ENA1700DisplayGroup.AllMeters
                                                                                     }));
 
-            SetFeatureMask(ENMaskedFeature.PeriodsOfAverage, EGMeterType.Manager.BuildMask<ENMaximumSubIntervals>(new List<ENMaximumSubIntervals>()
+            SetFeatureMask(ENMaskedFeature.MaximumSubIntervals, EGMeterType.Manager.BuildMask<ENMaximumSubIntervals>(new List<ENMaximumSubIntervals>()
                                                                                     {
-                                                                                        ENMaximumSubIntervals.None
+                                                                                        ENMaximumSubIntervals.SubInterval1
                                                                                     }));
         }
 
@@ -2033,130 +2033,130 @@ namespace TELLERA.PMU
             // scheme, is decided by the base class.
             switch (pSchemeType)
             {
-                case ENSchemeType.CommsTest:
-                case ENSchemeType.Normal:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.UVPDCData:
-                        case ENPMUSetType.ReadTestsLog:
-                        case ENPMUSetType.ECVF:
-                        case ENPMUSetType.PulseAmplitudeCorrection:
-                        case ENPMUSetType.ClockParameters:
-                        case ENPMUSetType.NeutralCurrentThreshold:
-                        case ENPMUSetType.SwellSagParams:
-                        case ENPMUSetType.ElementZeroDegState:
-                        case ENPMUSetType.ElementXFactor:
-                        case ENPMUSetType.ElementAngleCorrection:
-                        case ENPMUSetType.ResetCounterMask:
-                        case ENPMUSetType.MainCommsOptions:
-                        case ENPMUSetType.ApproximateEnergy:
-                        case ENPMUSetType.PhaseErrorData:
-                        case ENPMUSetType.MultiplierPairOptions:
-                        case ENPMUSetType.InstantaneousParameters:
-                        case ENPMUSetType.VoltageSelection:
-                        case ENPMUSetType.LoadProfileData:
-                        case ENPMUSetType.TestableThresholds:
-                        case ENPMUSetType.ProfileModes:
-                        case ENPMUSetType.RelayAssignment:
-                        case ENPMUSetType.TimeOfUseData:
-                        case ENPMUSetType.MaximumDemandsData:
-                        case ENPMUSetType.SpecialA5:
-                        case ENPMUSetType.SpecialA1700V3V4:
-                        case ENPMUSetType.DateTime:
-                        case ENPMUSetType.ALegChannelMeasurements:
-                        case ENPMUSetType.ALegMeasurements:
-                        case ENPMUSetType.ALegCalibration:
-                        case ENPMUSetType.BLegChannelMeasurements:
-                        case ENPMUSetType.BLegMeasurements:
-                        case ENPMUSetType.BLegCalibration:
-                        case ENPMUSetType.PackedData:
-                        case ENPMUSetType.CommsOption0:
-                        case ENPMUSetType.CommsOption1:
-                        case ENPMUSetType.CommsOption2:
-                        case ENPMUSetType.CommsOption3:
-                        case ENPMUSetType.StartupData:
-                        case ENPMUSetType.FrequencyChangeExport:
-                        case ENPMUSetType.SagSwellExceptExportTreatment:
-                        case ENPMUSetType.SagSwellHugeExportException:
-                        case ENPMUSetType.RolloverFlags:
-                        case ENPMUSetType.CommsPortStatus:
-                        case ENPMUSetType.MaskedThresholds:
-                        case ENPMUSetType.DesignFeatures:
-                        case ENPMUSetType.IncrementalConfig:
-                        case ENPMUSetType.PhaseErrors:
-                        case ENPMUSetType.NominalFrequency:
-                        case ENPMUSetType.SequenceStatus:
+                        case ENPMUSetType.ModelCode:
+                        case ENPMUSetType.PagesToRead:
+                        case ENPMUSetType.LoadProfileDLS:
+                        case ENPMUSetType.DisplayOverride:
+                        case ENPMUSetType.ReverseRunDetectionTime:
+                        case ENPMUSetType.CommunicationIndicator:
+                        case ENPMUSetType.VoltagePhaseStatus:
+                        case ENPMUSetType.PPMDeferredTariff:
+                        case ENPMUSetType.A1700Deferred16RateTariff:
+                        case ENPMUSetType.A1700Deferred32RateTariff:
+                        case ENPMUSetType.A1700Deferred32RateAlphaPPPTariff:
+                        case ENPMUSetType.RemotePortBits:
+                        case ENPMUSetType.CommunicationsTurnAroundTime:
+                        case ENPMUSetType.ActivePhases:
+                        case ENPMUSetType.VoltagePhaseFailureThreshold:
+                        case ENPMUSetType.InstrProfChannelDefinition:
+                        case ENPMUSetType.InstrProfPeriod:
+                        case ENPMUSetType.InstrProfClear:
+                        case ENPMUSetType.A1700Display:
+                        case ENPMUSetType.LoadProfileA1700Vietnam:
+                        case ENPMUSetType.ResetLatchedRelays:
+                        case ENPMUSetType.Sample:
+                        case ENPMUSetType.VoltageMonitoring:
+                        case ENPMUSetType.LongPowerFailThreshold:
+                        case ENPMUSetType.UserInterfaceAction:
+                        case ENPMUSetType.ExternalMessageOverride:
+                        case ENPMUSetType.CTVTRatioA1700:
+                        case ENPMUSetType.CTErrorA1700:
+                        case ENPMUSetType.RelayConfigurationA1700Relays1to4:
+                        case ENPMUSetType.LoadProfileChannelA1700:
+                        case ENPMUSetType.LoadProfileEventConfig:
+                        case ENPMUSetType.ClockSourceA1700:
+                        case ENPMUSetType.RegisterFormatA1700:
+                        case ENPMUSetType.DateFormatA1700:
+                        case ENPMUSetType.RemotePortEnableA1700:
+                        case ENPMUSetType.RemotePortBitsA1700:
+                        case ENPMUSetType.OpticalPortState:
+                        case ENPMUSetType.ClockFailModeA1700:
+                        case ENPMUSetType.WrongPasswordLockout:
+                        case ENPMUSetType.VoltagePhaseFailureThresholdA1700:
+                        case ENPMUSetType.VoltageImbalanceThreshold:
+                        case ENPMUSetType.VoltageImbalanceTimeout:
+                        case ENPMUSetType.VoltagePhaseStatusA1700:
+                        case ENPMUSetType.VersionInfoFW:
+                        case ENPMUSetType.VersionInfoFWandCE:
+                        case ENPMUSetType.DaylightSavingSetupA1700:
+                        case ENPMUSetType.CustomerRegister1Sources2:
+                        case ENPMUSetType.CustomerRegister1Sources5:
+                        case ENPMUSetType.CustomerRegister2Sources2:
                             return true;
                     }
                     break;
-                case ENSchemeType.SetsM1Engineering:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.ReadTestsLog:
-                        case ENPMUSetType.DisplayGroupResets:
-                        case ENPMUSetType.MasterResets:
-                        case ENPMUSetType.BillingDates:
-                        case ENPMUSetType.CallRequestResetDates:
-                        case ENPMUSetType.ECVF:
-                        case ENPMUSetType.PulseAmplitudeCorrection:
-                        case ENPMUSetType.MaintenanceTimingDate:
-                        case ENPMUSetType.DisplayOptions:
-                        case ENPMUSetType.ConfigurationOptions:
-                        case ENPMUSetType.NeutralCurrentThreshold:
-                        case ENPMUSetType.SwellSagParams:
-                        case ENPMUSetType.ElementZeroDegState:
-                        case ENPMUSetType.ElementXFactor:
-                        case ENPMUSetType.ElementAngleCorrection:
-                        case ENPMUSetType.ResetCounterMask:
-                        case ENPMUSetType.PhaseErrorData:
-                        case ENPMUSetType.MultiplierPairOptions:
-                        case ENPMUSetType.InstantaneousParameters:
-                        case ENPMUSetType.VoltageSelection:
-                        case ENPMUSetType.LoadProfileData:
-                        case ENPMUSetType.FourQuadrantOptions:
-                        case ENPMUSetType.TestableThresholds:
-                        case ENPMUSetType.ProfileModes:
-                        case ENPMUSetType.RelayAssignment:
-                        case ENPMUSetType.TimeOfUseData:
-                        case ENPMUSetType.MaximumDemandsData:
-                        case ENPMUSetType.SpecialA5:
-                        case ENPMUSetType.SpecialA1700V3V4:
-                        case ENPMUSetType.DateTime:
-                        case ENPMUSetType.ALegChannelMeasurements:
-                        case ENPMUSetType.ALegMeasurements:
-                        case ENPMUSetType.ALegCalibration:
-                        case ENPMUSetType.BLegChannelMeasurements:
-                        case ENPMUSetType.BLegMeasurements:
-                        case ENPMUSetType.BLegCalibration:
-                        case ENPMUSetType.PackedData:
-                        case ENPMUSetType.CommsOption0:
-                        case ENPMUSetType.CommsOption1:
-                        case ENPMUSetType.CommsOption2:
-                        case ENPMUSetType.CommsOption3:
-                        case ENPMUSetType.ConfigurationOptions2:
-                        case ENPMUSetType.FrequencyChangeExport:
-                        case ENPMUSetType.SagSwellExceptExportTreatment:
-                        case ENPMUSetType.SagSwellHugeExportException:
-                        case ENPMUSetType.NominalFrequency:
-                        case ENPMUSetType.SequenceStatus:
-                            return true;
-                    }
-                    break;
-
-                case ENSchemeType.Visitor:
-                    switch (pSetType)
-                    {
-                        case ENPMUSetType.CommsHold:
+                        case ENPMUSetType.PagesToRead:
+                        case ENPMUSetType.ReverseRunLatchReset:
+                        case ENPMUSetType.CommsBillingReset:
+                        case ENPMUSetType.AutomaticBillingDatesSelfRead:
+                        case ENPMUSetType.LastProgrammer:
+                        case ENPMUSetType.LoadProfileDLS:
+                        case ENPMUSetType.DisplayOverride:
+                        case ENPMUSetType.DisplayOptions2DateFormat:
+                        case ENPMUSetType.DisplayTiming:
+                        case ENPMUSetType.ErrorIcon:
+                        case ENPMUSetType.CommunicationIndicator:
+                        case ENPMUSetType.VoltagePhaseStatus:
+                        case ENPMUSetType.PPMDeferredTariff:
+                        case ENPMUSetType.A1700Deferred16RateTariff:
+                        case ENPMUSetType.A1700Deferred32RateTariff:
+                        case ENPMUSetType.A1700Deferred32RateAlphaPPPTariff:
+                        case ENPMUSetType.ActivePhases:
+                        case ENPMUSetType.VoltagePhaseFailureThreshold:
+                        case ENPMUSetType.InstrProfChannelDefinition:
+                        case ENPMUSetType.InstrProfPeriod:
+                        case ENPMUSetType.InstrProfClear:
+                        case ENPMUSetType.InstrProfDaylightSavingsConfiguration:
+                        case ENPMUSetType.A1700Display:
+                        case ENPMUSetType.LoadProfileA1700Vietnam:
+                        case ENPMUSetType.ResetLatchedRelays:
+                        case ENPMUSetType.Sample:
+                        case ENPMUSetType.VoltageMonitoring:
+                        case ENPMUSetType.LongPowerFailThreshold:
+                        case ENPMUSetType.UserInterfaceAction:
+                        case ENPMUSetType.ExternalMessageOverride:
+                        case ENPMUSetType.CTVTRatioA1700:
+                        case ENPMUSetType.CTErrorA1700:
+                        case ENPMUSetType.RelayConfigurationA1700Relays1to4:
+                        case ENPMUSetType.LoadProfileChannelA1700:
+                        case ENPMUSetType.LoadProfileEventConfig:
+                        case ENPMUSetType.ClockSourceA1700:
+                        case ENPMUSetType.RegisterFormatA1700:
+                        case ENPMUSetType.DateFormatA1700:
+                        case ENPMUSetType.RemotePortEnableA1700:
+                        case ENPMUSetType.RemotePortBitsA1700:
+                        case ENPMUSetType.OpticalPortState:
+                        case ENPMUSetType.ReverseRunState:
+                        case ENPMUSetType.WrongPasswordLockout:
+                        case ENPMUSetType.VoltagePhaseFailureThresholdA1700:
+                        case ENPMUSetType.VoltageImbalanceThreshold:
+                        case ENPMUSetType.CustomerRegister1Sources5:
+                        case ENPMUSetType.CustomerRegister2Sources2:
                             return true;
                     }
                     break;
 
-                case ENSchemeType.A2Compatability:
+                case ENSchemeType.LiveLink:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.CurrentRates:
-                        case ENPMUSetType.MainCommsOptions:
-                        case ENPMUSetType.ECConfigurationOptions:
+                        case ENPMUSetType.RemotePortEnable:
+                            return true;
+                    }
+                    break;
+
+                case ENSchemeType.ClearBatteryElapsedFlag:
+                    switch (pSetType)
+                    {
+                        case ENPMUSetType.RemotePortBaudRate:
+                        case ENPMUSetType.RemotePortBits:
+                        case ENPMUSetType.InputModuleConfigurationHeader:
                             return true;
                     }
                     break;
@@ -2176,9 +2176,9 @@ namespace TELLERA.PMU
             // length is wrong. Every other type goes to the base class.
             switch (pDataType)
             {
-                case ENMeterDataType.Relay:
+                case ENMeterDataType.A1700Relay:
                     return GetA1700RelayFromMeterData(pData);
-                case ENMeterDataType.SwitchingTimeData:
+                case ENMeterDataType.SwitchingTime:
                     return GetSwitchingTimeFromMeterData(pData);
             }
 
@@ -2195,7 +2195,7 @@ namespace TELLERA.PMU
         {
             switch (pDataType)
             {
-                case ENMeterDataType.Relay:
+                case ENMeterDataType.A1700Relay:
                     // A value of the wrong type breaks out of the switch and is handed to the base
                     // conversion rather than rejected.
                     if (pValue is IERelayA1700)
@@ -2203,7 +2203,7 @@ namespace TELLERA.PMU
                         return ConvertA1700RelayToMeterData(pValue as IERelayA1700);
                     }
                     break;
-                case ENMeterDataType.SwitchingTimeData:
+                case ENMeterDataType.SwitchingTime:
                     if (pValue is IESwitchingTimeData)
                     {
                         return ConvertSwitchingTimeToMeterData(pValue as IESwitchingTimeData);
@@ -2224,6 +2224,31 @@ namespace TELLERA.PMU
                 return 40;
             }
             return 450;
+        }
+
+        protected static ulong GetMDSchemeMask(params ENSupportedMDs[] pItems)
+        {
+            return EGMeterType.Manager.BuildMask(pItems);
+        }
+
+        protected static ulong GetTOUSchemeMask(params ENSupportedTOUs[] pItems)
+        {
+            return EGMeterType.Manager.BuildMask(pItems);
+        }
+
+        protected static ulong GetHistMDSchemeMask(params ENSupportedHistoricalSets[] pItems)
+        {
+            return EGMeterType.Manager.BuildMask(pItems);
+        }
+
+        protected static ulong GetDisplayErrorFlagMask(params ENDisplayErrorFlag[] pItems)
+        {
+            return EGMeterType.Manager.BuildMask(pItems);
+        }
+
+        protected static ulong GetRelayMeterAlarmMask(params ENRelayMeterAlarm[] pItems)
+        {
+            return EGMeterType.Manager.BuildMask(pItems);
         }
         #endregion
 
@@ -2257,33 +2282,33 @@ namespace TELLERA.PMU
             {
                 return new Dictionary<ENRelaySource, byte>()
                        {
-                           { ENRelaySource.kWh, 0x01 },
-                           { ENRelaySource.kVARh, 0x02 },
-                           { ENRelaySource.kVAh, 0x06 },
-                           { ENRelaySource.Misc, 0x04 },
-                           { ENRelaySource.ActiveTOU, 0x03 },
-                           { ENRelaySource.kVAkWTotal, 0x05 },
-                           { ENRelaySource.kVArTotal, 0x07 },
-                           { ENRelaySource.kVArkWTotal, 0x08 },
-                           { ENRelaySource.ECTotalTotal, 0x09 },
-                           { ENRelaySource.MinuteEnergyKYZHalfCycleKYZ, 0x0A },
-                           { ENRelaySource.ReverseVarInc, 0x0B },
-                           { ENRelaySource.ReverseVarDec, 0x0C },
-                           { ENRelaySource.MinuteEnergyActiveEnergyValue, 0x0D },
-                           { ENRelaySource.ReactiveTOUActiveTières, 0x0E },
-                           { ENRelaySource.ReactiveTOUActiveNoFwdQ3Q4, 0x0F },
-                           { ENRelaySource.ReactiveTOUActiveODD, 0x10 },
-                           { ENRelaySource.ReactiveTOUActiveNegativeRvsPwrFlow, 0x11 },
-                           { ENRelaySource.ReactiveTOUActiveRvsActiveEnergy, 0x12 },
-                           { ENRelaySource.ReactiveTOUActiveActiveEnergy, 0x13 },
-                           { ENRelaySource.ReactiveTOUActiveÉVIDENCE, 0x14 },
-                           { ENRelaySource.ReactiveTOUActiveFwdReactiveIncEnergy, 0x15 },
-                           { ENRelaySource.ReactiveTOUActiveFwdReactiveDecEnergy, 0x16 },
-                           { ENRelaySource.ReactiveTOUActiveRvsReactiveIncEnergy, 0x17 },
-                           { ENRelaySource.ReactiveTOUActiveRvsReactiveDecEnergy, 0x18 },
-                           { ENRelaySource.ReactiveTOUActiveFwdReactiveEnergy, 0x19 },
-                           { ENRelaySource.ReactiveTOUActiveRvsReactiveEnergy, 0x1A },
-                           { ENRelaySource.None, 0xFF }
+                           { ENRelaySource.ExportWh, 0x01 },
+                           { ENRelaySource.ImportCapvarh, 0x02 },
+                           { ENRelaySource.ExportCapvarh, 0x06 },
+                           { ENRelaySource.ImportIndvarh, 0x04 },
+                           { ENRelaySource.ExportIndvarh, 0x03 },
+                           { ENRelaySource.TotalVA, 0x05 },
+                           { ENRelaySource.CustDef1, 0x07 },
+                           { ENRelaySource.CustDef2, 0x08 },
+                           { ENRelaySource.CustDef3, 0x09 },
+                           { ENRelaySource.Input1, 0x0A },
+                           { ENRelaySource.Input2, 0x0B },
+                           { ENRelaySource.Input3, 0x0C },
+                           { ENRelaySource.Input4, 0x0D },
+                           { ENRelaySource.TOU1, 0x0E },
+                           { ENRelaySource.TOU2, 0x0F },
+                           { ENRelaySource.TOU3, 0x10 },
+                           { ENRelaySource.TOU4, 0x11 },
+                           { ENRelaySource.TOU5, 0x12 },
+                           { ENRelaySource.TOU6, 0x13 },
+                           { ENRelaySource.TOU7, 0x14 },
+                           { ENRelaySource.TOU8, 0x15 },
+                           { ENRelaySource.TOU9, 0x16 },
+                           { ENRelaySource.TOU10, 0x17 },
+                           { ENRelaySource.TOU11, 0x18 },
+                           { ENRelaySource.TOU12, 0x19 },
+                           { ENRelaySource.TOU13, 0x1A },
+                           { ENRelaySource.ImportWh, 0xFF }
                        };
             }
         }
@@ -2299,53 +2324,53 @@ namespace TELLERA.PMU
             {
                 return new Dictionary<ENRelaySource, byte>()
                        {
-                           { ENRelaySource.kWh, 0x01 },
-                           { ENRelaySource.kVARh, 0x02 },
-                           { ENRelaySource.kVAh, 0x06 },
-                           { ENRelaySource.Misc, 0x04 },
-                           { ENRelaySource.ActiveTOU, 0x03 },
-                           { ENRelaySource.kVAkWTotal, 0x05 },
-                           { ENRelaySource.kVArTotal, 0x07 },
-                           { ENRelaySource.kVArkWTotal, 0x08 },
-                           { ENRelaySource.ECTotalTotal, 0x09 },
-                           { ENRelaySource.MinuteEnergyKYZHalfCycleKYZ, 0x0A },
-                           { ENRelaySource.InputModuleInput1, 0x0B },
-                           { ENRelaySource.InputModuleInput2, 0x0C },
-                           { ENRelaySource.InputModuleInput3, 0x0D },
-                           { ENRelaySource.InputModuleInput4, 0x0E },
-                           { ENRelaySource.ReverseVarInc, 0x0F },
-                           { ENRelaySource.ReverseVarDec, 0x10 },
-                           { ENRelaySource.MinuteEnergyActiveEnergyValue, 0x11 },
-                           { ENRelaySource.ReactiveTOUActiveTières, 0x12 },
-                           { ENRelaySource.ReactiveTOUActiveNoFwdQ3Q4, 0x13 },
-                           { ENRelaySource.ReactiveTOUActiveODD, 0x14 },
-                           { ENRelaySource.ReactiveTOUActiveNegativeRvsPwrFlow, 0x15 },
-                           { ENRelaySource.ReactiveTOUActiveRvsActiveEnergy, 0x16 },
-                           { ENRelaySource.ReactiveTOUActiveActiveEnergy, 0x17 },
-                           { ENRelaySource.ReactiveTOUActiveÉVIDENCE, 0x18 },
-                           { ENRelaySource.ReactiveTOUActiveFwdReactiveIncEnergy, 0x19 },
-                           { ENRelaySource.ReactiveTOUActiveFwdReactiveDecEnergy, 0x1A },
-                           { ENRelaySource.ReactiveTOUActiveRvsReactiveIncEnergy, 0x1B },
-                           { ENRelaySource.ReactiveTOUActiveRvsReactiveDecEnergy, 0x1C },
-                           { ENRelaySource.ReactiveTOUActiveFwdReactiveEnergy, 0x1D },
-                           { ENRelaySource.ReactiveTOUActiveRvsReactiveEnergy, 0x1E },
-                           { ENRelaySource.MDEnergyAlarm, 0x1F },
-                           { ENRelaySource.MDEnergyUpperThreshold, 0x20 },
-                           { ENRelaySource.MDEnergyLowerThreshold, 0x21 },
-                           { ENRelaySource.MDOutput0, 0x22 },
-                           { ENRelaySource.MDOutput1, 0x23 },
-                           { ENRelaySource.MDOutput2, 0x24 },
-                           { ENRelaySource.MDOutput3, 0x25 },
-                           { ENRelaySource.MDEnergyAlarmFwd, 0x26 },
-                           { ENRelaySource.MDEnergyAlarmRvs, 0x27 },
-                           { ENRelaySource.MDEnergyUpperThresholdFwd, 0x28 },
-                           { ENRelaySource.MDEnergyUpperThresholdRvs, 0x29 },
-                           { ENRelaySource.MDEnergyLowerThresholdFwd, 0x2A },
-                           { ENRelaySource.MDEnergyLowerThresholdRvs, 0x2B },
-                           { ENRelaySource.MDEnergyAlarmFwdActive, 0x2C },
-                           { ENRelaySource.MDEnergyAlarmRvsActive, 0x2D },
-                           { ENRelaySource.MDEnergyUpperThresholdFwdActive, 0x2E },
-                           { ENRelaySource.None, 0xFF }
+                           { ENRelaySource.ExportWh, 0x01 },
+                           { ENRelaySource.ImportCapvarh, 0x02 },
+                           { ENRelaySource.ExportCapvarh, 0x06 },
+                           { ENRelaySource.ImportIndvarh, 0x04 },
+                           { ENRelaySource.ExportIndvarh, 0x03 },
+                           { ENRelaySource.TotalVA, 0x05 },
+                           { ENRelaySource.CustDef1, 0x07 },
+                           { ENRelaySource.CustDef2, 0x08 },
+                           { ENRelaySource.CustDef3, 0x09 },
+                           { ENRelaySource.Input1, 0x0A },
+                           { ENRelaySource.TOU14, 0x0B },
+                           { ENRelaySource.TOU15, 0x0C },
+                           { ENRelaySource.TOU16, 0x0D },
+                           { ENRelaySource.Importvarh, 0x0E },
+                           { ENRelaySource.Input2, 0x0F },
+                           { ENRelaySource.Input3, 0x10 },
+                           { ENRelaySource.Input4, 0x11 },
+                           { ENRelaySource.TOU1, 0x12 },
+                           { ENRelaySource.TOU2, 0x13 },
+                           { ENRelaySource.TOU3, 0x14 },
+                           { ENRelaySource.TOU4, 0x15 },
+                           { ENRelaySource.TOU5, 0x16 },
+                           { ENRelaySource.TOU6, 0x17 },
+                           { ENRelaySource.TOU7, 0x18 },
+                           { ENRelaySource.TOU8, 0x19 },
+                           { ENRelaySource.TOU9, 0x1A },
+                           { ENRelaySource.TOU10, 0x1B },
+                           { ENRelaySource.TOU11, 0x1C },
+                           { ENRelaySource.TOU12, 0x1D },
+                           { ENRelaySource.TOU13, 0x1E },
+                           { ENRelaySource.Exportvarh, 0x1F },
+                           { ENRelaySource.TOU17, 0x20 },
+                           { ENRelaySource.TOU18, 0x21 },
+                           { ENRelaySource.TOU19, 0x22 },
+                           { ENRelaySource.TOU20, 0x23 },
+                           { ENRelaySource.TOU21, 0x24 },
+                           { ENRelaySource.TOU22, 0x25 },
+                           { ENRelaySource.TOU23, 0x26 },
+                           { ENRelaySource.TOU24, 0x27 },
+                           { ENRelaySource.TOU25, 0x28 },
+                           { ENRelaySource.TOU26, 0x29 },
+                           { ENRelaySource.TOU27, 0x2A },
+                           { ENRelaySource.TOU28, 0x2B },
+                           { ENRelaySource.TOU29, 0x2C },
+                           { ENRelaySource.TOU30, 0x2D },
+                           { ENRelaySource.TOU31, 0x2E },
+                           { ENRelaySource.ImportWh, 0xFF }
                        };
             }
         }
@@ -2358,9 +2383,9 @@ namespace TELLERA.PMU
                 // supports.
                 List<IESelection<ENCommsModule>> lList = base.CommsModuleSelections;
 
-                lList.Add(EGFwk.Factory.NewSelection(CommsModuleToString(ENCommsModule.Ethernet), ENCommsModule.Ethernet));
-                lList.Add(EGFwk.Factory.NewSelection(CommsModuleToString(ENCommsModule.DNP), ENCommsModule.DNP));
-                lList.Add(EGFwk.Factory.NewSelection(CommsModuleToString(ENCommsModule.IEC101), ENCommsModule.IEC101));
+                lList.Add(EGFwk.Factory.NewSelection(CommsModuleToString(ENCommsModule.InternalModem), ENCommsModule.InternalModem));
+                lList.Add(EGFwk.Factory.NewSelection(CommsModuleToString(ENCommsModule.RS232), ENCommsModule.RS232));
+                lList.Add(EGFwk.Factory.NewSelection(CommsModuleToString(ENCommsModule.RS485), ENCommsModule.RS485));
 
                 return lList;
             }
@@ -2385,8 +2410,8 @@ namespace TELLERA.PMU
             {
                 List<IESelection<ENIOModule>> lList = base.IOModuleSelections;
 
-                lList.Add(EGFwk.Factory.NewSelection(IOModuleToString(ENIOModule.Digital), ENIOModule.Digital));
-                lList.Add(EGFwk.Factory.NewSelection(IOModuleToString(ENIOModule.Analogue), ENIOModule.Analogue));
+                lList.Add(EGFwk.Factory.NewSelection(IOModuleToString(ENIOModule.Inputs), ENIOModule.Inputs));
+                lList.Add(EGFwk.Factory.NewSelection(IOModuleToString(ENIOModule.Relays), ENIOModule.Relays));
 
                 return lList;
             }

@@ -30,7 +30,7 @@ namespace TELLERA.PMU
         {
             // Every item below is mapped only for native meter comms; any other method, or an item
             // not listed here, is resolved by the base class.
-            if (pMethod == ENCommsMethod.ecmNativeMeterComms)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 switch (pItemType)
                 {
@@ -86,50 +86,50 @@ namespace TELLERA.PMU
                     case ENPMUItemType.ecidInp1DebouncePeriodP1:
                     {
                         int aMeterMem = 136 + pIndices[0];
-                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 0, 6, ENMeterDataType.ecdtTimePeriod, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 0, 6, ENMeterDataType.ActionDate16Bit, pMethod);
                     }
                     case ENPMUItemType.ecidInp2DebouncePeriodP1:
                     {
                         int aMeterMem = 136 + pIndices[0];
-                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 6, 6, ENMeterDataType.ecdtTimePeriod, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 6, 6, ENMeterDataType.ActionDate16Bit, pMethod);
                     }
                     // This read-only switching time is 8 bytes starting at item 530. The 4-byte
                     // variant below starts at item 670.
                     case ENPMUItemType.ecidRelay1SwitchingTimeReadOnly:
                     {
                         int aMeterMem = 530 + pIndices[0];
-                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 0, 8, ENMeterDataType.ecdtTimeSpec, ENByteOrder.ecboNone, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 0, 8, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     }                    
                     case ENPMUItemType.ecidRelaySwitchingTimeReadOnly:
                     {
                         int aMeterMem = 670 + pIndices[0];
-                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 0, 4, ENMeterDataType.ecdtTimeSpec, ENByteOrder.ecboNone, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 0, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                     }                    
                     // Relay states sit one per item from 681, so index 0 maps to item 681 and
                     // index 3 to item 684.
                     case ENPMUItemType.ecidRelayPresentState:
                     {
                         int aMeterMem = 681 + pIndices[0];
-                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 0, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(aMeterMem.ToString(), 0, 1, ENMeterDataType.Byte, pMethod);
                     }
                     // These fixed item numbers take no indices, so pIndices may be empty for them.
                     case ENPMUItemType.ecidPresentRelaySource:
                     {
-                        return EGMeterType.Factory.NewDataMapping("685", 0, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("685", 0, 1, ENMeterDataType.Byte, pMethod);
                     }
                     case ENPMUItemType.ecidAutoReclose:
                     {
-                        return EGMeterType.Factory.NewDataMapping("686", 0, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("686", 0, 1, ENMeterDataType.Byte, pMethod);
                     }
                     // Lockout count and lockout interval are byte 0 and byte 1 of the same item
                     // 689. Moving one moves the other.
                     case ENPMUItemType.ecidLockoutCount:
                     {
-                        return EGMeterType.Factory.NewDataMapping("689", 0, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("689", 0, 1, ENMeterDataType.Byte, pMethod);
                     }
                     case ENPMUItemType.ecidLockoutInterval:
                     {
-                        return EGMeterType.Factory.NewDataMapping("689", 1, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("689", 1, 1, ENMeterDataType.Byte, pMethod);
                     }
                 }
             }
@@ -148,133 +148,133 @@ namespace TELLERA.PMU
             // applied after them.
             base.InitialiseFeatureMasks();
             // Source summation allows relay sources 1 to 30 on these meters.
-            SetFeatureMask(ENMaskedFeature.ecfSourceSummation, EGMeterType.Manager.BuildMask(new List<ENRelaySource>{
-                    ENRelaySource.ecrsSource1,
-                    ENRelaySource.ecrsSource2,
-                    ENRelaySource.ecrsSource3,
-                    ENRelaySource.ecrsSource4,
-                    ENRelaySource.ecrsSource5,
-                    ENRelaySource.ecrsSource6,
-                    ENRelaySource.ecrsSource7,
-                    ENRelaySource.ecrsSource8,
-                    ENRelaySource.ecrsSource9,
-                    ENRelaySource.ecrsSource10,
-                    ENRelaySource.ecrsSource11,
-                    ENRelaySource.ecrsSource12,
-                    ENRelaySource.ecrsSource13,
-                    ENRelaySource.ecrsSource14,
-                    ENRelaySource.ecrsSource15,
-                    ENRelaySource.ecrsSource16,
-                    ENRelaySource.ecrsSource17,
-                    ENRelaySource.ecrsSource18,
-                    ENRelaySource.ecrsSource19,
-                    ENRelaySource.ecrsSource20,
-                    ENRelaySource.ecrsSource21,
-                    ENRelaySource.ecrsSource22,
-                    ENRelaySource.ecrsSource23,
-                    ENRelaySource.ecrsSource24,
-                    ENRelaySource.ecrsSource25,
-                    ENRelaySource.ecrsSource26,
-                    ENRelaySource.ecrsSource27,
-                    ENRelaySource.ecrsSource28,
-                    ENRelaySource.ecrsSource29,
-                    ENRelaySource.ecrsSource30
+            SetFeatureMask(ENMaskedFeature.RelayRetransmitSources, EGMeterType.Manager.BuildMask(new List<ENRelaySource>{
+                    ENRelaySource.ImportWh,
+                    ENRelaySource.ExportWh,
+                    ENRelaySource.ImportCapvarh,
+                    ENRelaySource.ExportCapvarh,
+                    ENRelaySource.ImportIndvarh,
+                    ENRelaySource.ExportIndvarh,
+                    ENRelaySource.TotalVA,
+                    ENRelaySource.CustDef1,
+                    ENRelaySource.CustDef2,
+                    ENRelaySource.CustDef3,
+                    ENRelaySource.Input1,
+                    ENRelaySource.Input2,
+                    ENRelaySource.Input3,
+                    ENRelaySource.Input4,
+                    ENRelaySource.TOU1,
+                    ENRelaySource.TOU2,
+                    ENRelaySource.TOU3,
+                    ENRelaySource.TOU4,
+                    ENRelaySource.TOU5,
+                    ENRelaySource.TOU6,
+                    ENRelaySource.TOU7,
+                    ENRelaySource.TOU8,
+                    ENRelaySource.TOU9,
+                    ENRelaySource.TOU10,
+                    ENRelaySource.TOU11,
+                    ENRelaySource.TOU12,
+                    ENRelaySource.TOU13,
+                    ENRelaySource.TOU14,
+                    ENRelaySource.TOU15,
+                    ENRelaySource.TOU16
             }));
 
             // Input summation is limited to relay sources 1 to 14.
-            SetFeatureMask(ENMaskedFeature.ecfInputSummation, EGMeterType.Manager.BuildMask(new List<ENRelaySource>{
-                    ENRelaySource.ecrsSource1,
-                    ENRelaySource.ecrsSource2,
-                    ENRelaySource.ecrsSource3,
-                    ENRelaySource.ecrsSource4,
-                    ENRelaySource.ecrsSource5,
-                    ENRelaySource.ecrsSource6,
-                    ENRelaySource.ecrsSource7,
-                    ENRelaySource.ecrsSource8,
-                    ENRelaySource.ecrsSource9,
-                    ENRelaySource.ecrsSource10,
-                    ENRelaySource.ecrsSource11,
-                    ENRelaySource.ecrsSource12,
-                    ENRelaySource.ecrsSource13,
-                    ENRelaySource.ecrsSource14
+            SetFeatureMask(ENMaskedFeature.RelayDemandSources, EGMeterType.Manager.BuildMask(new List<ENRelaySource>{
+                    ENRelaySource.ImportWh,
+                    ENRelaySource.ExportWh,
+                    ENRelaySource.ImportCapvarh,
+                    ENRelaySource.ExportCapvarh,
+                    ENRelaySource.ImportIndvarh,
+                    ENRelaySource.ExportIndvarh,
+                    ENRelaySource.TotalVA,
+                    ENRelaySource.CustDef1,
+                    ENRelaySource.CustDef2,
+                    ENRelaySource.CustDef3,
+                    ENRelaySource.Input1,
+                    ENRelaySource.Input2,
+                    ENRelaySource.Input3,
+                    ENRelaySource.Input4
             }));
 
             // Load profile allows data sources 1 to 14.
-            SetFeatureMask(ENMaskedFeature.ecfLoadProfile, EGMeterType.Manager.BuildMask(new List<ENA1700LoadProfileSource>{
-                    ENA1700LoadProfileSource.ecaLpDataSource1,
-                    ENA1700LoadProfileSource.ecaLpDataSource2,
-                    ENA1700LoadProfileSource.ecaLpDataSource3,
-                    ENA1700LoadProfileSource.ecaLpDataSource4,
-                    ENA1700LoadProfileSource.ecaLpDataSource5,
-                    ENA1700LoadProfileSource.ecaLpDataSource6,
-                    ENA1700LoadProfileSource.ecaLpDataSource7,
-                    ENA1700LoadProfileSource.ecaLpDataSource8,
-                    ENA1700LoadProfileSource.ecaLpDataSource9,
-                    ENA1700LoadProfileSource.ecaLpDataSource10,
-                    ENA1700LoadProfileSource.ecaLpDataSource11,
-                    ENA1700LoadProfileSource.ecaLpDataSource12,
-                    ENA1700LoadProfileSource.ecaLpDataSource13,
-                    ENA1700LoadProfileSource.ecaLpDataSource14
+            SetFeatureMask(ENMaskedFeature.LoadProfileChannelSources, EGMeterType.Manager.BuildMask(new List<ENA1700LoadProfileSource>{
+                    ENA1700LoadProfileSource.ImportWh,
+                    ENA1700LoadProfileSource.ExportWh,
+                    ENA1700LoadProfileSource.ImportCapvarh,
+                    ENA1700LoadProfileSource.ExportCapvarh,
+                    ENA1700LoadProfileSource.ImportIndvarh,
+                    ENA1700LoadProfileSource.ExportIndvarh,
+                    ENA1700LoadProfileSource.TotalVA,
+                    ENA1700LoadProfileSource.CustDef1,
+                    ENA1700LoadProfileSource.CustDef2,
+                    ENA1700LoadProfileSource.CustDef3,
+                    ENA1700LoadProfileSource.Input1,
+                    ENA1700LoadProfileSource.Input2,
+                    ENA1700LoadProfileSource.Input3,
+                    ENA1700LoadProfileSource.Input4
             }));
 
-            SetFeatureMask(ENMaskedFeature.ecfRegisterTotaliser, EGMeterType.Manager.BuildMask(new List<ENCustomerRegisterSource>{
-                    ENCustomerRegisterSource.ecrPrimaryImportRegister,
-                    ENCustomerRegisterSource.ecrPrimaryExportRegister,
-                    ENCustomerRegisterSource.ecrPrimaryNetImportRegister,
-                    ENCustomerRegisterSource.ecrPrimaryNetExportRegister,
-                    ENCustomerRegisterSource.ecrSecondaryImportRegister,
-                    ENCustomerRegisterSource.ecrSecondaryExportRegister,
-                    ENCustomerRegisterSource.ecrSecondaryNetImportRegister,
-                    ENCustomerRegisterSource.ecrVTPrimaryExport,
-                    ENCustomerRegisterSource.ecrVTPrimaryImport,
-                    ENCustomerRegisterSource.ecrVTSecondaryExport,
-                    ENCustomerRegisterSource.ecrVTSecondaryImport
+            SetFeatureMask(ENMaskedFeature.CustomerRegisterSources, EGMeterType.Manager.BuildMask(new List<ENCustomerRegisterSource>{
+                    ENCustomerRegisterSource.NoSource,
+                    ENCustomerRegisterSource.ImportWh,
+                    ENCustomerRegisterSource.ExportWh,
+                    ENCustomerRegisterSource.Q1varh,
+                    ENCustomerRegisterSource.Q2varh,
+                    ENCustomerRegisterSource.Q3varh,
+                    ENCustomerRegisterSource.Q4varh,
+                    ENCustomerRegisterSource.VAh,
+                    ENCustomerRegisterSource.Input1,
+                    ENCustomerRegisterSource.Input2,
+                    ENCustomerRegisterSource.Input3
             }));
 
             // Input and output indication both accept sources 1 to 15.
-            SetFeatureMask(ENMaskedFeature.ecfCInputIndication, EGMeterType.Manager.BuildMask(new List<ENA1700Source>{
-                    ENA1700Source.ecansSource1,
-                    ENA1700Source.ecansSource2,
-                    ENA1700Source.ecansSource3,
-                    ENA1700Source.ecansSource4,
-                    ENA1700Source.ecansSource5,
-                    ENA1700Source.ecansSource6,
-                    ENA1700Source.ecansSource7,
-                    ENA1700Source.ecansSource8,
-                    ENA1700Source.ecansSource9,
-                    ENA1700Source.ecansSource10,
-                    ENA1700Source.ecansSource11,
-                    ENA1700Source.ecansSource12,
-                    ENA1700Source.ecansSource13,
-                    ENA1700Source.ecansSource14,
-                    ENA1700Source.ecansSource15
+            SetFeatureMask(ENMaskedFeature.A1700TOUSources, EGMeterType.Manager.BuildMask(new List<ENA1700Source>{
+                    ENA1700Source.NoSource,
+                    ENA1700Source.ImportW,
+                    ENA1700Source.ExportW,
+                    ENA1700Source.Q1var,
+                    ENA1700Source.Q2var,
+                    ENA1700Source.Q3var,
+                    ENA1700Source.Q4var,
+                    ENA1700Source.TotalVA,
+                    ENA1700Source.CustDef1,
+                    ENA1700Source.CustDef2,
+                    ENA1700Source.CustDef3,
+                    ENA1700Source.Input1,
+                    ENA1700Source.Input2,
+                    ENA1700Source.Input3,
+                    ENA1700Source.Input4
             }));
 
-            SetFeatureMask(ENMaskedFeature.ecfCOutputIndication, EGMeterType.Manager.BuildMask(new List<ENA1700Source>{
-                    ENA1700Source.ecansSource1,
-                    ENA1700Source.ecansSource2,
-                    ENA1700Source.ecansSource3,
-                    ENA1700Source.ecansSource4,
-                    ENA1700Source.ecansSource5,
-                    ENA1700Source.ecansSource6,
-                    ENA1700Source.ecansSource7,
-                    ENA1700Source.ecansSource8,
-                    ENA1700Source.ecansSource9,
-                    ENA1700Source.ecansSource10,
-                    ENA1700Source.ecansSource11,
-                    ENA1700Source.ecansSource12,
-                    ENA1700Source.ecansSource13,
-                    ENA1700Source.ecansSource14,
-                    ENA1700Source.ecansSource15
+            SetFeatureMask(ENMaskedFeature.A1700MDSources, EGMeterType.Manager.BuildMask(new List<ENA1700Source>{
+                    ENA1700Source.NoSource,
+                    ENA1700Source.ImportW,
+                    ENA1700Source.ExportW,
+                    ENA1700Source.Q1var,
+                    ENA1700Source.Q2var,
+                    ENA1700Source.Q3var,
+                    ENA1700Source.Q4var,
+                    ENA1700Source.TotalVA,
+                    ENA1700Source.CustDef1,
+                    ENA1700Source.CustDef2,
+                    ENA1700Source.CustDef3,
+                    ENA1700Source.Input1,
+                    ENA1700Source.Input2,
+                    ENA1700Source.Input3,
+                    ENA1700Source.Input4
             }));
 
             // Display definition offers menu groups 1, 3, 4 and 6 only; group 2 and group 5 are
             // not in this list.
-            SetFeatureMask(ENMaskedFeature.ecfDisplayDefinition, EGMeterType.Manager.BuildMask(new List<ENA1700DisplayGroup>{
-                    ENA1700DisplayGroup.ecagMenuGroup1,
-                    ENA1700DisplayGroup.ecagMenuGroup3,
-                    ENA1700DisplayGroup.ecagMenuGroup4,
-                    ENA1700DisplayGroup.ecagMenuGroup6
+            SetFeatureMask(ENMaskedFeature.A1700DisplayGroups, EGMeterType.Manager.BuildMask(new List<ENA1700DisplayGroup>{
+                    ENA1700DisplayGroup.AllMeters,
+                    ENA1700DisplayGroup.NonMultiUtilityRegisters,
+                    ENA1700DisplayGroup.MultiUtilityRegisters,
+                    ENA1700DisplayGroup.InputModule
             }));
         }
 
@@ -289,13 +289,13 @@ namespace TELLERA.PMU
             // here. Anything else is decided by the base class.
             switch (pSchemeType)
             {
-                case ENSchemeType.ecseMainStandard:
-                case ENSchemeType.ecseWND:
-                    if (pSetType == ENPMUSetType.ecpsMainElementChanger)
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
+                    if (pSetType == ENPMUSetType.ModelCode)
                         return true;
                     break;
-                case ENSchemeType.ecseAlternativeStandard:
-                    if (pSetType == ENPMUSetType.ecpsMainElementChanger)
+                case ENSchemeType.Configuration:
+                    if (pSetType == ENPMUSetType.ModelCode)
                         return true;
                     break;
             }

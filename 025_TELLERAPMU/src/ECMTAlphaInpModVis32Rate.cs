@@ -87,8 +87,8 @@ namespace TELLERA.PMU
         protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
         {
             // Need these mappings both over native meter comms, and through the processor.
-            if (pMethod == ENCommsMethod.ecmNativeMeterComms ||
-                pMethod == ENCommsMethod.ecmCommsProcessor)
+            if (pMethod == ENCommsMethod.Flag ||
+                pMethod == ENCommsMethod.DSM)
             {
                 // This group of items is mapped both over native comms and through the comms
                 // processor.
@@ -104,9 +104,9 @@ namespace TELLERA.PMU
                         // Block indices of 12 or more return a mapping marked not available
                         // instead of an offset beyond the item.
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 8), 8, ENMeterDataType.ecdtTimeSpec, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 8), 8, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     // Week entries begin after the 80 bytes of season entries, that is 10 season
@@ -114,9 +114,9 @@ namespace TELLERA.PMU
                     case ENPMUItemType.ecidRelaySwitchingTimeSpecWeek:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 8) + 80, 8, ENMeterDataType.ecdtTimeSpec, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 8) + 80, 8, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     // Special entries begin at 336, leaving 256 bytes, or 32 entries of 8 bytes,
@@ -124,9 +124,9 @@ namespace TELLERA.PMU
                     case ENPMUItemType.ecidRelaySwitchingTimeSpecSpecial:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 8) + 336, 8, ENMeterDataType.ecdtTimeSpec, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 8) + 336, 8, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     // Other-time entries are 9 bytes each: an 8-byte time spec followed by the
@@ -134,18 +134,18 @@ namespace TELLERA.PMU
                     case ENPMUItemType.ecidRelaySwitchingOtherTime:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 9) + 368, 8, ENMeterDataType.ecdtTimeSpec, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 9) + 368, 8, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     // The visible flag is the ninth byte of the same 9-byte entry, so it sits at
                     // 368 + 8 = 376 plus the entry offset.
                     case ENPMUItemType.ecidRelaySwitchingOtherIsVisible:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 9) + 376, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 9) + 376, 1, ENMeterDataType.Byte, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     // Other dates use 36 bytes per pIndices[1] and 12 bytes per pIndices[2]. Each
                     // 12-byte record is a 4-byte date, a 1-byte hour field and a 7-byte minutes
@@ -153,23 +153,23 @@ namespace TELLERA.PMU
                     case ENPMUItemType.ecidRelaySwitchingOtherDate:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 36) + (pIndices[2] * 12) + 440, 4, ENMeterDataType.ecdtDateTime, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 36) + (pIndices[2] * 12) + 440, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelaySwitchingOtherHours:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 36) + (pIndices[2] * 12) + 444, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 36) + (pIndices[2] * 12) + 444, 1, ENMeterDataType.Byte, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelaySwitchingOtherMinutes:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 36) + (pIndices[2] * 12) + 445, 7, ENMeterDataType.ecdtTimeSpec, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + (pIndices[1] * 36) + (pIndices[2] * 12) + 445, 7, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     // The process index is a 2-byte value at offset 728, followed by the active
@@ -177,23 +177,23 @@ namespace TELLERA.PMU
                     case ENPMUItemType.ecidRelaySwitchingProcessIndex:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 728, 2, ENMeterDataType.ecdtUInt16, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 728, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelayActiveSwitchingTime:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 730, 4, ENMeterDataType.ecdtDateTime, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 730, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidActiveSeasonDateTime:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 734, 4, ENMeterDataType.ecdtDateTime, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 734, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     // Byte 738 is shared by eight one-bit fields at bit positions 0 to 7: season,
                     // day of week, day flag, date flag, minutes flag, hours flag, input flag and
@@ -203,65 +203,65 @@ namespace TELLERA.PMU
                         if (pIndices[0] < 12)
                             return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 738, 1, 0, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelayActiveDayOfWeek:
                     {
                         if (pIndices[0] < 12)
                             return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 738, 1, 1, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelayActiveDayFlag:
                     {
                         if (pIndices[0] < 12)
                             return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 738, 1, 2, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelayActiveDateFlag:
                     {
                         if (pIndices[0] < 12)
                             return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 738, 1, 3, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelayActiveMinsFlag:
                     {
                         if (pIndices[0] < 12)
                             return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 738, 1, 4, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelayActiveHoursFlag:
                     {
                         if (pIndices[0] < 12)
                             return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 738, 1, 5, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelayActiveInputFlag:
                     {
                         if (pIndices[0] < 12)
                             return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 738, 1, 6, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidRelayActiveSwitchingDay:
                     {
                         if (pIndices[0] < 12)
                             return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 738, 1, 7, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     // The active date is the last field of the block, bytes 739 to 742, which ends
                     // exactly at the 743-byte stride.
                     case ENPMUItemType.ecidRelayActiveDate:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 739, 4, ENMeterDataType.ecdtDateTime, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 743) + 739, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     // Item 544 holds 66 bytes per block, with pIndices[0] below 12. The layout is:
@@ -271,98 +271,98 @@ namespace TELLERA.PMU
                     case ENPMUItemType.ecidCustomerArrays:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66, 2, ENMeterDataType.ecdtUInt16, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 66, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     // pIndices[1] is limited to 3, matching the three 4-byte dates between offsets
                     // 2 and 14. Block 1, date 2 is at 66 + 8 + 2 = 76.
                     case ENPMUItemType.ecidDataEndDateTime:
                     {
                         if (pIndices[0] < 12 && pIndices[1] < 3)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + (pIndices[1] * 4) + 2, 4, ENMeterDataType.ecdtDateTime, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + (pIndices[1] * 4) + 2, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     // The intervals are one byte each at 14, 15 and 16, so the summations index
                     // that follows starts at 17.
                     case ENPMUItemType.ecidDataInterval:
                     {
                         if (pIndices[0] < 12 && pIndices[1] < 3)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + pIndices[1] + 14, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + pIndices[1] + 14, 1, ENMeterDataType.Byte, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     case ENPMUItemType.ecidHistoricFirstSummationsIndex:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + 17, 2, ENMeterDataType.ecdtUInt16, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + 17, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     // Each historic group is a 2-byte index followed by three 4-byte dates, 14
                     // bytes in all, which is why the groups start 14 apart at 17, 31 and 45.
                     case ENPMUItemType.ecidHistoricFirstSummationsCustomerRegisterz:
                     {
                         if (pIndices[0] < 12 && pIndices[1] < 3)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + (pIndices[1] * 4) + 19, 4, ENMeterDataType.ecdtDateTime, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + (pIndices[1] * 4) + 19, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     case ENPMUItemType.ecidHistoricFirstRegisterConfigurationIndex:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + 31, 2, ENMeterDataType.ecdtUInt16, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + 31, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidHistoricFirstRegisterConfigurationCustomerRegisterz:
                     {
                         if (pIndices[0] < 12 && pIndices[1] < 3)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + (pIndices[1] * 4) + 33, 4, ENMeterDataType.ecdtDateTime, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + (pIndices[1] * 4) + 33, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     case ENPMUItemType.ecidHistoricSecondSummationsIndex:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + 45, 2, ENMeterDataType.ecdtUInt16, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + 45, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     case ENPMUItemType.ecidHistoricSecondSummationsCustomerRegisterz:
                     {
                         if (pIndices[0] < 12 && pIndices[1] < 3)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + (pIndices[1] * 4) + 47, 4, ENMeterDataType.ecdtDateTime, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + (pIndices[1] * 4) + 47, 4, ENMeterDataType.TimeStamp, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     // Three one-byte TOU choices occupy 59 to 61, just before the 4-byte value at
                     // 62.
                     case ENPMUItemType.ecidHistoricFirstRegisterConfigurationTOUChoice:
                     {
                         if (pIndices[0] < 12 && pIndices[1] < 3)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + pIndices[1] + 59, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + pIndices[1] + 59, 1, ENMeterDataType.Byte, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     case ENPMUItemType.ecidRateRegisterSet:
                     {
                         if (pIndices[0] < 12)
-                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + 62, 4, ENMeterDataType.ecdtSingle, ENByteOrder.ecboNone, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 66) + 62, 4, ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     // MD reset data takes 256 bytes per index within item 550 and is read only.
                     // The index is not range-checked here.
                     case ENPMUItemType.ecidRelayMDReset:
                     {
-                        return EGMeterType.Factory.NewDataMapping("550", 256 * pIndices[0], 256, ENMeterDataType.ecdtDemandRegister, ENMappingAccess.ecmaRead, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("550", 256 * pIndices[0], 256, ENMeterDataType.Unsigned, ENMappingAccess.ReadOnly, pMethod);
                     }
 
                     // Items named "PROC:" refer to read procedures rather than memory items. The
@@ -370,35 +370,35 @@ namespace TELLERA.PMU
                     // onward the period or month count.
                     case ENPMUItemType.ecidPerformRealTimeLPRead:
                     {
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 0, 1, ENMeterDataType.ecdtUInt8, ENMappingAccess.ecmaRead, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                     }
                     case ENPMUItemType.ecidPerformRealTimeLPIntegrationPeriodMinutes:
                     {
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 1, 2, ENMeterDataType.ecdtUInt16, ENByteOrder.ecboNone, ENMappingAccess.ecmaRead, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 1, 2, ENMeterDataType.UnsignedShort, ENByteOrder.BigEndian, ENMappingAccess.ReadOnly, pMethod);
                     }
 
                     case ENPMUItemType.ecidActivePerformRealTimeRatePhases:
                     {
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA170032RateHistoricalRegisters", 0, 1, ENMeterDataType.ecdtUInt8, ENMappingAccess.ecmaRead, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA170032RateHistoricalRegisters", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                     }
                     case ENPMUItemType.ecidPerformRealTimeRatePeriodMinutes:
                     {
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA170032RateHistoricalRegisters", 1, 1, ENMeterDataType.ecdtUInt8, ENMappingAccess.ecmaRead, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA170032RateHistoricalRegisters", 1, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                     }
 
                     case ENPMUItemType.ecidPerformRealTimeHistDataRead:
                     {
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700HistoricalEvents", 0, 1, ENMeterDataType.ecdtUInt8, ENMappingAccess.ecmaRead, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700HistoricalEvents", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                     }
                     case ENPMUItemType.ecidPerformRealTimeHistPartitionMonths:
                     {
-                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700HistoricalEvents", 1, 1, ENMeterDataType.ecdtUInt8, ENMappingAccess.ecmaRead, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700HistoricalEvents", 1, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                     }
                 }
             }
 
             // Need these mappings over native meter comms
-            if (pMethod == ENCommsMethod.ecmNativeMeterComms)
+            if (pMethod == ENCommsMethod.Flag)
             {
                 // These items are mapped over native meter comms only. Through the comms processor
                 // they fall through to the base class.
@@ -409,9 +409,9 @@ namespace TELLERA.PMU
                     case ENPMUItemType.ecidRelaySwitchingTimeSpecHoliday:
                     {
                         if (pIndices[0] < 12 && pIndices[1] < MAX_NO_TOU_REGISTERS)
-                            return EGMeterType.Factory.NewDataMapping("548", (pIndices[0] * 54) + pIndices[1] + 22, 1, ENMeterDataType.ecdtUInt8, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("548", (pIndices[0] * 54) + pIndices[1] + 22, 1, ENMeterDataType.Byte, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
 
                     // Historic register times are 8-byte entries per index in item 665, and the
@@ -419,27 +419,27 @@ namespace TELLERA.PMU
                     // limited to 32.
                     case ENPMUItemType.ecidHistoricFirstRegisterDataTime:
                     {
-                        return EGMeterType.Factory.NewDataMapping("665", (8 * pIndices[0]), 8, ENMeterDataType.ecdtDFhhmmssyymmddln, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("665", (8 * pIndices[0]), 8, ENMeterDataType.TimeStamp, pMethod);
                     }
                     case ENPMUItemType.ecidHistoricFirstRegisterViewTime:
                     {
                         if (pIndices[0] < MAX_NO_TOU_REGISTERS)
-                            return EGMeterType.Factory.NewDataMapping("667", pIndices[0], 1, ENMeterDataType.ecdtUInt8, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("667", pIndices[0], 1, ENMeterDataType.Byte, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                     // The second historic set repeats the first set's layout, using items 675 and
                     // 677.
                     case ENPMUItemType.ecidHistoricSecondRegisterDataTime:
                     {
-                        return EGMeterType.Factory.NewDataMapping("675", (8 * pIndices[0]), 8, ENMeterDataType.ecdtDFhhmmssyymmddln, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("675", (8 * pIndices[0]), 8, ENMeterDataType.TimeStamp, pMethod);
                     }
                     case ENPMUItemType.ecidHistorySecondRegisterViewTime:
                     {
                         if (pIndices[0] < MAX_NO_TOU_REGISTERS)
-                            return EGMeterType.Factory.NewDataMapping("677", pIndices[0], 1, ENMeterDataType.ecdtUInt8, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("677", pIndices[0], 1, ENMeterDataType.Byte, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ecdtNotAvailable, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     }
                 }
             }
@@ -492,70 +492,70 @@ namespace TELLERA.PMU
             // The base masks are applied first. The source summation and display definition masks
             // set below follow them, with 48 sources and with menu group 5 added.
             base.InitialiseFeatureMasks();
-            SetFeatureMask(ENMaskedFeature.ecfSourceSummation, EGMeterType.Manager.BuildMask(new List<ENRelaySource>{
-                    ENRelaySource.ecrsSource1,
-                    ENRelaySource.ecrsSource2,
-                    ENRelaySource.ecrsSource3,
-                    ENRelaySource.ecrsSource4,
-                    ENRelaySource.ecrsSource5,
-                    ENRelaySource.ecrsSource6,
-                    ENRelaySource.ecrsSource7,
-                    ENRelaySource.ecrsSource8,
-                    ENRelaySource.ecrsSource9,
-                    ENRelaySource.ecrsSource10,
-                    ENRelaySource.ecrsSource11,
-                    ENRelaySource.ecrsSource12,
-                    ENRelaySource.ecrsSource13,
-                    ENRelaySource.ecrsSource14,
-                    ENRelaySource.ecrsSource15,
-                    ENRelaySource.ecrsSource16,
-                    ENRelaySource.ecrsSource17,
-                    ENRelaySource.ecrsSource18,
-                    ENRelaySource.ecrsSource19,
-                    ENRelaySource.ecrsSource20,
-                    ENRelaySource.ecrsSource21,
-                    ENRelaySource.ecrsSource22,
-                    ENRelaySource.ecrsSource23,
-                    ENRelaySource.ecrsSource24,
-                    ENRelaySource.ecrsSource25,
-                    ENRelaySource.ecrsSource26,
-                    ENRelaySource.ecrsSource27,
-                    ENRelaySource.ecrsSource28,
-                    ENRelaySource.ecrsSource29,
-                    ENRelaySource.ecrsSource30,
-                    ENRelaySource.ecrsSource31,
-                    ENRelaySource.ecrsSource32,
-                    ENRelaySource.ecrsSource33,
-                    ENRelaySource.ecrsSource34,
-                    ENRelaySource.ecrsSource35,
-                    ENRelaySource.ecrsSource36,
-                    ENRelaySource.ecrsSource37,
-                    ENRelaySource.ecrsSource38,
-                    ENRelaySource.ecrsSource39,
-                    ENRelaySource.ecrsSource40,
-                    ENRelaySource.ecrsSource41,
-                    ENRelaySource.ecrsSource42,
-                    ENRelaySource.ecrsSource43,
-                    ENRelaySource.ecrsSource44,
-                    ENRelaySource.ecrsSource45,
-                    ENRelaySource.ecrsSource46,
-                    ENRelaySource.ecrsSource47,
-                    ENRelaySource.ecrsSource48
+            SetFeatureMask(ENMaskedFeature.RelayRetransmitSources, EGMeterType.Manager.BuildMask(new List<ENRelaySource>{
+                    ENRelaySource.ImportWh,
+                    ENRelaySource.ExportWh,
+                    ENRelaySource.ImportCapvarh,
+                    ENRelaySource.ExportCapvarh,
+                    ENRelaySource.ImportIndvarh,
+                    ENRelaySource.ExportIndvarh,
+                    ENRelaySource.TotalVA,
+                    ENRelaySource.CustDef1,
+                    ENRelaySource.CustDef2,
+                    ENRelaySource.CustDef3,
+                    ENRelaySource.Input1,
+                    ENRelaySource.Input2,
+                    ENRelaySource.Input3,
+                    ENRelaySource.Input4,
+                    ENRelaySource.TOU1,
+                    ENRelaySource.TOU2,
+                    ENRelaySource.TOU3,
+                    ENRelaySource.TOU4,
+                    ENRelaySource.TOU5,
+                    ENRelaySource.TOU6,
+                    ENRelaySource.TOU7,
+                    ENRelaySource.TOU8,
+                    ENRelaySource.TOU9,
+                    ENRelaySource.TOU10,
+                    ENRelaySource.TOU11,
+                    ENRelaySource.TOU12,
+                    ENRelaySource.TOU13,
+                    ENRelaySource.TOU14,
+                    ENRelaySource.TOU15,
+                    ENRelaySource.TOU16,
+                    ENRelaySource.Importvarh,
+                    ENRelaySource.Exportvarh,
+                    ENRelaySource.TOU17,
+                    ENRelaySource.TOU18,
+                    ENRelaySource.TOU19,
+                    ENRelaySource.TOU20,
+                    ENRelaySource.TOU21,
+                    ENRelaySource.TOU22,
+                    ENRelaySource.TOU23,
+                    ENRelaySource.TOU24,
+                    ENRelaySource.TOU25,
+                    ENRelaySource.TOU26,
+                    ENRelaySource.TOU27,
+                    ENRelaySource.TOU28,
+                    ENRelaySource.TOU29,
+                    ENRelaySource.TOU30,
+                    ENRelaySource.TOU31,
+                    ENRelaySource.TOU32
             }));
 
             // V1 TOU is offered in plain, simple switched and complex switched forms.
-            SetFeatureMask(ENMaskedFeature.ecfV1TOU, EGMeterType.Manager.BuildMask(new List<ENSupportedTOUs>{
-                    ENSupportedTOUs.ecstuV1,
-                    ENSupportedTOUs.ecstuSimpleSwitched,
-                    ENSupportedTOUs.ecstuComplexSwitched
+            SetFeatureMask(ENMaskedFeature.SupportedTOUs, EGMeterType.Manager.BuildMask(new List<ENSupportedTOUs>{
+                    ENSupportedTOUs.Rate8,
+                    ENSupportedTOUs.Rate16,
+                    ENSupportedTOUs.Rate32
             }));
 
-            SetFeatureMask(ENMaskedFeature.ecfDisplayDefinition, EGMeterType.Manager.BuildMask(new List<ENA1700DisplayGroup>{
-                    ENA1700DisplayGroup.ecagMenuGroup1,
-                    ENA1700DisplayGroup.ecagMenuGroup3,
-                    ENA1700DisplayGroup.ecagMenuGroup4,
-                    ENA1700DisplayGroup.ecagMenuGroup5,
-                    ENA1700DisplayGroup.ecagMenuGroup6
+            SetFeatureMask(ENMaskedFeature.A1700DisplayGroups, EGMeterType.Manager.BuildMask(new List<ENA1700DisplayGroup>{
+                    ENA1700DisplayGroup.AllMeters,
+                    ENA1700DisplayGroup.NonMultiUtilityRegisters,
+                    ENA1700DisplayGroup.MultiUtilityRegisters,
+                    ENA1700DisplayGroup.InputModule,
+                    ENA1700DisplayGroup.InputModule32Rate
             }));
         }
 
@@ -571,34 +571,34 @@ namespace TELLERA.PMU
             // decided by the base class.
             switch (pSchemeType)
             {
-                case ENSchemeType.ecseMainStandard:
-                case ENSchemeType.ecseWND:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.ecpsRelaySettings:
-                        case ENPMUSetType.ecpsRelaySwitchingTimes:
-                        case ENPMUSetType.ecpsMainElementPostSealed:
-                        case ENPMUSetType.ecpsSEFTransformerPreCharge:
-                        case ENPMUSetType.ecpsSEFRelativeAngle:
-                        case ENPMUSetType.ecpsSEFSignsAdjust:
-                        case ENPMUSetType.ecpsSEFAnglesAdjust:
-                        case ENPMUSetType.ecpsSEFMatchSavedDataAnglesRelative:
-                        case ENPMUSetType.ecpsSEFCheckInstallDataArePresent:
+                        case ENPMUSetType.RelayConfigurationA1700Relays1to4:
+                        case ENPMUSetType.RelayConfigurationA1700Relays5to8:
+                        case ENPMUSetType.DemandPeriodA1700:
+                        case ENPMUSetType.LoadProfileChannelA1700:
+                        case ENPMUSetType.LoadProfileEventConfig:
+                        case ENPMUSetType.ClockSourceA1700:
+                        case ENPMUSetType.RegisterFormatA1700:
+                        case ENPMUSetType.DateFormatA1700:
+                        case ENPMUSetType.ExternalBatteryInstallA1700:
                             return true;
                     }
                     break;
-                case ENSchemeType.ecseAlternativeStandard:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.ecpsRelaySettings:
-                        case ENPMUSetType.ecpsRelaySwitchingTimes:
-                        case ENPMUSetType.ecpsMainElementPostSealed:
-                        case ENPMUSetType.ecpsSEFTransformerPreCharge:
-                        case ENPMUSetType.ecpsSEFRelativeAngle:
-                        case ENPMUSetType.ecpsSEFSignsAdjust:
-                        case ENPMUSetType.ecpsSEFAnglesAdjust:
-                        case ENPMUSetType.ecpsSEFMatchSavedDataAnglesRelative:
-                        case ENPMUSetType.ecpsSEFCheckInstallDataArePresent:
+                        case ENPMUSetType.RelayConfigurationA1700Relays1to4:
+                        case ENPMUSetType.RelayConfigurationA1700Relays5to8:
+                        case ENPMUSetType.DemandPeriodA1700:
+                        case ENPMUSetType.LoadProfileChannelA1700:
+                        case ENPMUSetType.LoadProfileEventConfig:
+                        case ENPMUSetType.ClockSourceA1700:
+                        case ENPMUSetType.RegisterFormatA1700:
+                        case ENPMUSetType.DateFormatA1700:
+                        case ENPMUSetType.ExternalBatteryInstallA1700:
                             return true;
                     }
                     break;

@@ -19,42 +19,42 @@ namespace TELLERA.PMU
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.Multiple:
-                case ENSchemeType.PerItem:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.VisionQuantities:
-                        case ENPMUSetType.VisionCumulativeDemands:
-                        case ENPMUSetType.VisionChannelValues:
-                        case ENPMUSetType.VisionChannelConfiguration:
-                        case ENPMUSetType.VisionObjectHeaders:
-                        case ENPMUSetType.VisionUOMMap:
-                        case ENPMUSetType.ChannelReadings:
-                        case ENPMUSetType.UsageQuantities:
+                        case ENPMUSetType.InstrumentationVision:
+                        case ENPMUSetType.InstrumentationFinalVision:
+                        case ENPMUSetType.InstrProfChannelDefinition:
+                        case ENPMUSetType.InstrProfDaylightSavingsConfiguration:
+                        case ENPMUSetType.A1700Display:
+                        case ENPMUSetType.A1700DeferredDisplay:
+                        case ENPMUSetType.LoadProfileChannelA1700:
+                        case ENPMUSetType.LoadProfileEventConfig:
                             return true;
                     }
                     break;
 
                 // PeakDemandAndKWh is accepted only for the All scheme. ChannelReadings and
                 // UsageQuantities are accepted only for the Multiple and PerItem schemes.
-                case ENSchemeType.All:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.PeakDemandAndKWh:
-                        case ENPMUSetType.VisionQuantities:
-                        case ENPMUSetType.VisionCumulativeDemands:
-                        case ENPMUSetType.VisionChannelValues:
-                        case ENPMUSetType.VisionChannelConfiguration:
-                        case ENPMUSetType.VisionObjectHeaders:
-                        case ENPMUSetType.VisionUOMMap:
+                        case ENPMUSetType.ModelCode:
+                        case ENPMUSetType.InstrumentationVision:
+                        case ENPMUSetType.InstrumentationFinalVision:
+                        case ENPMUSetType.InstrProfChannelDefinition:
+                        case ENPMUSetType.InstrProfDaylightSavingsConfiguration:
+                        case ENPMUSetType.A1700Display:
+                        case ENPMUSetType.A1700DeferredDisplay:
                             return true;
                     }
                     break;
 
-                case ENSchemeType.ProfileData:
+                case ENSchemeType.LiveLink:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.ProfileData:
+                        case ENPMUSetType.LoadProfileA1700:
                             return true;
                     }
                     break;
@@ -94,12 +94,12 @@ namespace TELLERA.PMU
         /// </summary>
         protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.IRDA)
+            if (pMethod == ENCommsMethod.DSM)
             {
                 switch (pItemType)
                 {
                     case ENPMUItemType.FirmwareVersion:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                 }
             }
             return base.DoGetDataMapping(pItemType, pIndices, pMethod);

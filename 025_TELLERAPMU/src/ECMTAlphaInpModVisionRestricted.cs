@@ -21,7 +21,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.IRDA)
+            if (pMethod == ENCommsMethod.DSM)
             {
                 switch (pItemType)
                 {
@@ -36,38 +36,38 @@ namespace TELLERA.PMU
                     // 1, value 2 starts at 615 + 16 = 631.
                     case ENPMUItemType.VolValues:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 0, 8, ENMeterDataType.QUANTITIES, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 0, 8, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     // Instantaneous values use the same 8-byte slots, starting 80 bytes into the
                     // block.
                     case ENPMUItemType.VolInstValues:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 80, 8, ENMeterDataType.QUANTITIES, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 80, 8, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolMaxValues:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 208, 8, ENMeterDataType.QUANTITIES, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 8 + 208, 8, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     // TOU entries take 9 bytes each: an 8-byte value followed by a 1-byte select
                     // at offset 248, which is 240 + 8. For example, block 0, entry 1 has its value
                     // at 249 and its select byte at 257.
                     case ENPMUItemType.VolTOUValues:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 9 + 240, 8, ENMeterDataType.QUANTITIES, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 9 + 240, 8, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolTOUSelect:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 9 + 248, 1, ENMeterDataType.BYTE, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 9 + 248, 1, ENMeterDataType.Byte, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     // Demand entries take 12 bytes, with three per group, so each group is 36
                     // bytes. Each entry holds a 4-byte value, then a minute-mark byte at +4, then
@@ -75,42 +75,42 @@ namespace TELLERA.PMU
                     // value at 36 + 24 + 312 = 372.
                     case ENPMUItemType.VolDemandValue:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * 12 + 312, 4, ENMeterDataType.CURRENTDEMAND, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * 12 + 312, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolDemandMinuteMarks:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * 12 + 316, 1, ENMeterDataType.BYTE, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * 12 + 316, 1, ENMeterDataType.Byte, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolDemandTimeStamp:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * 12 + 317, 7, ENMeterDataType.QUANTITIES, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * 12 + 317, 7, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     // The cumulative demand fields sit just after offset 600. In order they are a
                     // 2-byte count, a 4-byte reset value at 602, a 4-byte timer at 606, a flag
                     // byte at 610 and a 4-byte reads value at 611.
                     case ENPMUItemType.VolCumulDemandValue:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 600, 2, ENMeterDataType.ACTUALCOUNT, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 600, 2, ENMeterDataType.Byte, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolCumulDemandReset:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 602, 4, ENMeterDataType.CURRENTDEMAND, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 602, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolCumulDemandTimer:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 606, 4, ENMeterDataType.CURRENTDEMAND, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 606, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     // Items from VolType through VolDecSigDig all read the single byte at offset
                     // 610. The fourth argument picks a bit from 0 to 7 and the fifth a width of 1,
@@ -119,60 +119,60 @@ namespace TELLERA.PMU
                         if (pIndices[0] < 3)
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 0, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolIntegrated:
                         if (pIndices[0] < 3)
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 1, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolCombined:
                         if (pIndices[0] < 3)
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 2, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolThreshold:
                         if (pIndices[0] < 3)
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 3, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolReverseHistData:
                         if (pIndices[0] < 3)
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 4, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolHistReverse:
                         if (pIndices[0] < 3)
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 5, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolRateDecSigDig:
                         if (pIndices[0] < 3)
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 6, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolDecSigDig:
                         if (pIndices[0] < 3)
                             return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 610, 1, 7, 1, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     case ENPMUItemType.VolCumulDemandReads:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 611, 4, ENMeterDataType.CURRENTDEMAND, ENByteOrder.LSB, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + 611, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         else
-                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
                     // Inside the IRDA branch the firmware version is never read and gives an ERROR
                     // mapping.
                     case ENPMUItemType.FirmwareVersion:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                 }
             }
             return base.DoGetDataMapping(pItemType, pIndices, pMethod);
@@ -185,18 +185,18 @@ namespace TELLERA.PMU
         protected override void InitialiseFeatureMasks()
         {
             base.InitialiseFeatureMasks();
-            SetFeatureMask(ENMaskedFeature.RelayAlarm, (ulong)0);
-            SetFeatureMask(ENMaskedFeature.DisplayOptions, (ulong)0);
-            SetFeatureMask(ENMaskedFeature.RealTimeReadings, (ulong)0);
-            SetFeatureMask(ENMaskedFeature.LoadControlSwitch, (ulong)0);
+            SetFeatureMask(ENMaskedFeature.EnabledRegisters, (ulong)0);
+            SetFeatureMask(ENMaskedFeature.EnabledRegisters, (ulong)0);
+            SetFeatureMask(ENMaskedFeature.EnabledRegisters, (ulong)0);
+            SetFeatureMask(ENMaskedFeature.EnabledRegisters, (ulong)0);
             // MD is limited to regular-reset and continuous-cumulative schemes, TOU allows none,
             // and historical demand allows only the one listed set.
-            SetFeatureMask(ENMaskedFeature.MD, GetMDSchemeMask(ENSupportedMDs.RegularReset, ENSupportedMDs.ContinuousCumulative));
-            SetFeatureMask(ENMaskedFeature.TOU, GetTOUSchemeMask(ENSupportedTOUs.None));
-            SetFeatureMask(ENMaskedFeature.IntegratedDemand, (ulong)0);
-            SetFeatureMask(ENMaskedFeature.Limiter, (ulong)0);
-            SetFeatureMask(ENMaskedFeature.HistoricalDemand, GetHistMDSchemeMask(ENSupportedHistoricalSets.Set_ENPMUSetType_129));
-            SetFeatureMask(ENMaskedFeature.MultiplierConstant, (ulong)0);
+            SetFeatureMask(ENMaskedFeature.SupportedMDs, GetMDSchemeMask(ENSupportedMDs.MD1, ENSupportedMDs.MD8));
+            SetFeatureMask(ENMaskedFeature.SupportedTOUs, GetTOUSchemeMask(ENSupportedTOUs.Rate8));
+            SetFeatureMask(ENMaskedFeature.EnabledRegisters, (ulong)0);
+            SetFeatureMask(ENMaskedFeature.EnabledRegisters, (ulong)0);
+            SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, GetHistMDSchemeMask(ENSupportedHistoricalSets.Sets3));
+            SetFeatureMask(ENMaskedFeature.EnabledRegisters, (ulong)0);
         }
         #endregion
         #region Protected Methods
@@ -208,89 +208,89 @@ namespace TELLERA.PMU
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.Multiple:
-                case ENSchemeType.PerItem:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.ChannelReadings:
+                        case ENPMUSetType.ModelCode:
                             return true;
-                        case ENPMUSetType.MultiplierConstants:
-                        case ENPMUSetType.MeterConfiguration:
-                        case ENPMUSetType.MaxDemandAndKWh:
-                        case ENPMUSetType.MDCalcDateTime:
-                        case ENPMUSetType.PresentDemand:
-                        case ENPMUSetType.CalendarDates:
-                        case ENPMUSetType.ClockSetAndRead:
-                        case ENPMUSetType.DaylightSavingDates:
-                        case ENPMUSetType.SpecialDays:
-                        case ENPMUSetType.SeasonChangeDates:
-                        case ENPMUSetType.TariffSwitchTimes:
-                        case ENPMUSetType.TariffRegisterAssignments:
-                        case ENPMUSetType.DemandResetCounts:
-                        case ENPMUSetType.DemandResetDateTimes:
-                        case ENPMUSetType.BillingPeriodData:
-                        case ENPMUSetType.HistoricalBillingData:
-                        case ENPMUSetType.CumulativeMaxDemands:
-                        case ENPMUSetType.ContinuousCumulativeDemands:
-                        case ENPMUSetType.CoincidentDemands:
-                        case ENPMUSetType.RollingDemands:
-                        case ENPMUSetType.ThresholdDemands:
-                        case ENPMUSetType.MaxDemandReset:
-                        case ENPMUSetType.RelayConfiguration:
-                        case ENPMUSetType.RelayAlarms:
-                        case ENPMUSetType.DisplayConfiguration:
-                        case ENPMUSetType.DisplayErrorFlags:
-                        case ENPMUSetType.LimiterConfiguration:
-                        case ENPMUSetType.LoadControlSwitch:
-                        case ENPMUSetType.RealTimeReadings:
-                        case ENPMUSetType.IntegratedDemands:
-                        case ENPMUSetType.EventLog:
-                        case ENPMUSetType.SecurityConfiguration:
+                        case ENPMUSetType.PagesToRead:
+                        case ENPMUSetType.ConfigurationNumber:
+                        case ENPMUSetType.Level3Password:
+                        case ENPMUSetType.TimeAdjustment:
+                        case ENPMUSetType.DaylightSavingSetup:
+                        case ENPMUSetType.ClearLoadProfile:
+                        case ENPMUSetType.AutomaticBillingDatesSelfRead:
+                        case ENPMUSetType.LoadProfileDLS:
+                        case ENPMUSetType.DisplayOverride:
+                        case ENPMUSetType.ReverseRunDetectionTime:
+                        case ENPMUSetType.DisplayOptions2DateFormat:
+                        case ENPMUSetType.DisplayTiming:
+                        case ENPMUSetType.EndOfBilling:
+                        case ENPMUSetType.PhaseIdentifiers:
+                        case ENPMUSetType.BillingLockout:
+                        case ENPMUSetType.AutomaticBillingDates:
+                        case ENPMUSetType.DailyBilling:
+                        case ENPMUSetType.TimestampDLS:
+                        case ENPMUSetType.ModemPowerSupply:
+                        case ENPMUSetType.ActivePhases:
+                        case ENPMUSetType.VoltagePhaseFailureThreshold:
+                        case ENPMUSetType.ResetLatchedRelays:
+                        case ENPMUSetType.RelayConfigurationA1700Relays1to4:
+                        case ENPMUSetType.RelayConfigurationA1700Relays5to8:
+                        case ENPMUSetType.LoadProfileEventConfig:
+                        case ENPMUSetType.DisplayTimingA1700:
+                        case ENPMUSetType.DaylightSavingSetupA1700:
+                        case ENPMUSetType.CustomerRegister1Sources2:
+                        case ENPMUSetType.CurrentValuesA1700:
+                        case ENPMUSetType.CurrentValuesA1700CD:
+                        case ENPMUSetType.InstrumentationEventsHeader:
+                        case ENPMUSetType.TLCDistributionTransformerLosses:
                             return false;
                     }
                     break;
                 // For the All scheme the list is wider than for Multiple and PerItem. It also
                 // rejects optics, power-fail, instantaneous, load profile and power quality sets.
-                case ENSchemeType.All:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.MeterConfiguration:
-                        case ENPMUSetType.CurrentOptics:
-                        case ENPMUSetType.PowerFailTimeCounters:
-                        case ENPMUSetType.PowerFailDateTimes:
-                        case ENPMUSetType.MaxDemandAndKWh:
-                        case ENPMUSetType.MDCalcDateTime:
-                        case ENPMUSetType.PresentDemand:
+                        case ENPMUSetType.ConfigurationNumber:
+                        case ENPMUSetType.MeterSchemeID:
+                        case ENPMUSetType.Level1Password:
+                        case ENPMUSetType.Level2Password:
+                        case ENPMUSetType.Level3Password:
+                        case ENPMUSetType.TimeAdjustment:
+                        case ENPMUSetType.DaylightSavingSetup:
                         case ENPMUSetType.InstantaneousValues:
-                        case ENPMUSetType.CalendarDates:
-                        case ENPMUSetType.ClockSetAndRead:
-                        case ENPMUSetType.DaylightSavingDates:
-                        case ENPMUSetType.SpecialDays:
-                        case ENPMUSetType.SeasonChangeDates:
-                        case ENPMUSetType.TariffSwitchTimes:
-                        case ENPMUSetType.TariffRegisterAssignments:
-                        case ENPMUSetType.LoadProfileConfiguration:
-                        case ENPMUSetType.DemandResetCounts:
-                        case ENPMUSetType.DemandResetDateTimes:
-                        case ENPMUSetType.BillingPeriodData:
-                        case ENPMUSetType.HistoricalBillingData:
-                        case ENPMUSetType.CumulativeMaxDemands:
-                        case ENPMUSetType.ContinuousCumulativeDemands:
-                        case ENPMUSetType.CoincidentDemands:
-                        case ENPMUSetType.RollingDemands:
-                        case ENPMUSetType.ThresholdDemands:
-                        case ENPMUSetType.MaxDemandReset:
-                        case ENPMUSetType.RelayConfiguration:
-                        case ENPMUSetType.RelayAlarms:
-                        case ENPMUSetType.DisplayConfiguration:
-                        case ENPMUSetType.DisplayErrorFlags:
-                        case ENPMUSetType.LimiterConfiguration:
-                        case ENPMUSetType.LoadControlSwitch:
-                        case ENPMUSetType.RealTimeReadings:
-                        case ENPMUSetType.IntegratedDemands:
-                        case ENPMUSetType.EventLog:
-                        case ENPMUSetType.PowerQualityData:
-                        case ENPMUSetType.SecurityConfiguration:
+                        case ENPMUSetType.ClearLoadProfile:
+                        case ENPMUSetType.AutomaticBillingDatesSelfRead:
+                        case ENPMUSetType.LoadProfileDLS:
+                        case ENPMUSetType.DisplayOverride:
+                        case ENPMUSetType.ReverseRunDetectionTime:
+                        case ENPMUSetType.DisplayOptions2DateFormat:
+                        case ENPMUSetType.DisplayTiming:
+                        case ENPMUSetType.LoadProfile:
+                        case ENPMUSetType.EndOfBilling:
+                        case ENPMUSetType.PhaseIdentifiers:
+                        case ENPMUSetType.BillingLockout:
+                        case ENPMUSetType.AutomaticBillingDates:
+                        case ENPMUSetType.DailyBilling:
+                        case ENPMUSetType.TimestampDLS:
+                        case ENPMUSetType.ModemPowerSupply:
+                        case ENPMUSetType.ActivePhases:
+                        case ENPMUSetType.VoltagePhaseFailureThreshold:
+                        case ENPMUSetType.ResetLatchedRelays:
+                        case ENPMUSetType.RelayConfigurationA1700Relays1to4:
+                        case ENPMUSetType.RelayConfigurationA1700Relays5to8:
+                        case ENPMUSetType.LoadProfileEventConfig:
+                        case ENPMUSetType.DisplayTimingA1700:
+                        case ENPMUSetType.DaylightSavingSetupA1700:
+                        case ENPMUSetType.CustomerRegister1Sources2:
+                        case ENPMUSetType.CurrentValuesA1700:
+                        case ENPMUSetType.CurrentValuesA1700CD:
+                        case ENPMUSetType.InstrumentationEventsHeader:
+                        case ENPMUSetType.TLCPowerLineLosses:
+                        case ENPMUSetType.TLCDistributionTransformerLosses:
                             return false;
                     }
                     break;

@@ -19,19 +19,19 @@ namespace TELLERA.PMU
         protected override void InitialiseFeatureMasks()
         {
             base.InitialiseFeatureMasks();
-            SetFeatureMask(ENMaskedFeature.RelayAlarm, GetRelayMeterAlarmMask(
-                ENRelayMeterAlarm.NeutralLatchOpen,
-                ENRelayMeterAlarm.ReverseCurrentFlow,
-                ENRelayMeterAlarm.SwitchCoverRemoved,
-                ENRelayMeterAlarm.LinkFailure,
-                ENRelayMeterAlarm.LoadConnectVoltageThresholdExceeded,
-                ENRelayMeterAlarm.LowVoltagePhaseA,
-                ENRelayMeterAlarm.LowVoltagePhaseC,
-                ENRelayMeterAlarm.ExtendedPowerDown));
-            SetFeatureMask(ENMaskedFeature.DisplayOptions, GetDisplayErrorFlagMask(ENDisplayErrorFlag.NeutralLatchOpen,
-                ENDisplayErrorFlag.ReverseCurrentFlow,
-                ENDisplayErrorFlag.SwitchCoverRemoved,
-                ENDisplayErrorFlag.LinkFailure));
+            SetFeatureMask(ENMaskedFeature.RelayMeterAlarms, GetRelayMeterAlarmMask(
+                ENRelayMeterAlarm.OptionBoardError,
+                ENRelayMeterAlarm.BatteryFailure,
+                ENRelayMeterAlarm.BatteryElapsedWarning,
+                ENRelayMeterAlarm.MeterFault,
+                ENRelayMeterAlarm.ReverseRun,
+                ENRelayMeterAlarm.OverCurrent,
+                ENRelayMeterAlarm.PhaseFailure,
+                ENRelayMeterAlarm.PartialDemand));
+            SetFeatureMask(ENMaskedFeature.DisplayErrorFlags, GetDisplayErrorFlagMask(ENDisplayErrorFlag.MeterError,
+                ENDisplayErrorFlag.BatteryFault,
+                ENDisplayErrorFlag.ReverseRun,
+                ENDisplayErrorFlag.PhaseFailure));
         }
         #endregion
         #region Overrides
@@ -44,20 +44,20 @@ namespace TELLERA.PMU
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.Multiple:
-                case ENSchemeType.PerItem:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.ChannelReadings:
+                        case ENPMUSetType.InstrProfChannelDefinition:
 
                             return true;
                     }
                     break;
 
-                case ENSchemeType.ProfileData:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.ProfileData:
+                        case ENPMUSetType.InstrProfPeriod:
 
                             return true;
                     }
@@ -94,12 +94,12 @@ namespace TELLERA.PMU
         /// </summary>
         protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.IRDA)
+            if (pMethod == ENCommsMethod.DSM)
             {
                 switch (pItemType)
                 {
                     case ENPMUItemType.FirmwareVersion:
-                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.ERROR, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                 }
             }
             return base.DoGetDataMapping(pItemType, pIndices, pMethod);

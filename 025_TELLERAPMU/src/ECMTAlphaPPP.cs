@@ -1,7 +1,6 @@
 #region Using directives
 
 
-using PPGPRSCodes = TELLERA.PMU.EGGPRSCodes.EGAlarm;
 
 #endregion
 
@@ -25,19 +24,19 @@ namespace TELLERA.PMU
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.Demonstration:
-                case ENSchemeType.DemonstrationWithOverflow:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.RateData:
-                        case ENPMUSetType.HistoricalEnergyAndFirmwareVersion:
+                        case ENPMUSetType.PPMTariff:
+                        case ENPMUSetType.VersionInfoFW:
                             return (true);
                     }
                     break;
-                case ENSchemeType.Full:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.RateData:
+                        case ENPMUSetType.PPMTariff:
                             return (true);
                     }
                 break;

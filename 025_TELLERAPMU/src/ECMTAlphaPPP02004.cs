@@ -2,7 +2,6 @@
 
 using System;
 
-using PPGPRSCodes = TELLERA.PMU.EGGPRSCodes.EGAlarm;
 
 #endregion
 
@@ -20,7 +19,7 @@ namespace TELLERA.PMU
 
         protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
         {
-            if (pMethod == ENCommsMethod.StandardHHP || pMethod == ENCommsMethod.EnhancedHHP)
+            if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
             {
                 switch (pItemType)
                 {
@@ -32,9 +31,9 @@ namespace TELLERA.PMU
                             // available. Negative indices are not checked.
                             if (pIndices[0] < 36)
                             {
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 8, 8, ENMeterDataType.BCD, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 8, 8, ENMeterDataType.BCD, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.RateEnergy2:
@@ -43,17 +42,17 @@ namespace TELLERA.PMU
                             {
                                 // Same 8-byte BCD layout, shifted by 10 * 8 = 80 bytes past the
                                 // start of RateEnergy inside the record.
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 8 + 10 * 8, 8, ENMeterDataType.BCD, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 8 + 10 * 8, 8, ENMeterDataType.BCD, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
                     case ENPMUItemType.RateEnergy7:
                         {
                             if (pIndices[0] < 36)
                             {
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 8 + 336, 8, ENMeterDataType.BCD, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 8 + 336, 8, ENMeterDataType.BCD, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.IReReRecording:
@@ -63,19 +62,19 @@ namespace TELLERA.PMU
                                 // Here the entries use a 9-byte stride, 8 bytes of BCD followed by
                                 // the 1-byte DwellTimeReset value at +376. With index 0 these sit
                                 // at 368 and 376.
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 9 + 368, 8, ENMeterDataType.BCD, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 9 + 368, 8, ENMeterDataType.BCD, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.DwellTimeReset:
                         {
                             if (pIndices[0] < 36)
                             {
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 9 + 376, 1, ENMeterDataType.Integer, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 9 + 376, 1, ENMeterDataType.Unsigned, pMethod));
 
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.RateMdIRe:
@@ -86,9 +85,9 @@ namespace TELLERA.PMU
                                 // pIndices[2] a 12-byte entry within it. Each entry holds a 4-byte
                                 // float at +440, one byte at +444 and 7 BCD bytes at +445, so 4 +
                                 // 1 + 7 = 12. pIndices needs three elements.
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 440, 4, ENMeterDataType.FloatingPointFromHex, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 440, 4, ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
 
                         }
 
@@ -96,18 +95,18 @@ namespace TELLERA.PMU
                         {
                             if (pIndices[0] < 36)
                             {
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 444, 1, ENMeterDataType.Integer, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 444, 1, ENMeterDataType.Unsigned, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.RateMdIReTiDa:
                         {
                             if (pIndices[0] < 36)
                             {
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 445, 7, ENMeterDataType.BCD, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 445, 7, ENMeterDataType.BCD, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.HistAbsMaxDemand:
@@ -116,18 +115,18 @@ namespace TELLERA.PMU
                             {
                                 // Entries are 8 bytes in groups of 24: one integer byte at +728
                                 // followed by 7 BCD date-time bytes at +729.
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 24 + pIndices[2] * 8 + 728, 1, ENMeterDataType.Integer, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 24 + pIndices[2] * 8 + 728, 1, ENMeterDataType.Unsigned, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.HistAbsMaxDemandDateTime:
                         {
                             if (pIndices[0] < 36)
                             {
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 24 + pIndices[2] * 8 + 729, 7, ENMeterDataType.BCD, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + pIndices[1] * 24 + pIndices[2] * 8 + 729, 7, ENMeterDataType.BCD, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.Rate6MaxMd:
@@ -137,27 +136,27 @@ namespace TELLERA.PMU
                                 // These are fixed fields per record with no inner index: 2 bytes
                                 // at 848 and floats at 850 and 854. They lead into the bit byte at
                                 // 858 and the float at 859, which ends at 863, the record length.
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 848, 2, ENMeterDataType.HexFromInteger, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 848, 2, ENMeterDataType.RawString, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.Rate6MaxMdDateTime:
                         {
                             if (pIndices[0] < 36)
                             {
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 850, 4, ENMeterDataType.FloatingPointFromHex, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 850, 4, ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.Rate6CumMdDateTime:
                         {
                             if (pIndices[0] < 36)
                             {
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 854, 4, ENMeterDataType.FloatingPointFromHex, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 854, 4, ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     // Single bits in byte at the 858 offset for index 0-7.
@@ -170,7 +169,7 @@ namespace TELLERA.PMU
                                 // fifth is its width.
                                 return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 858, 1, 0, 1, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.Hierarchy3P2POver:
@@ -179,7 +178,7 @@ namespace TELLERA.PMU
                             {
                                 return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 858, 1, 1, 1, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.Hierarchy2P1POver:
@@ -188,7 +187,7 @@ namespace TELLERA.PMU
                             {
                                 return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 858, 1, 2, 1, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.Hierarchy1P0POver:
@@ -197,7 +196,7 @@ namespace TELLERA.PMU
                             {
                                 return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 858, 1, 3, 1, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.HierarchyP0MBXP0Count:
@@ -206,7 +205,7 @@ namespace TELLERA.PMU
                             {
                                 return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 858, 1, 4, 1, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.HierarchyP0MBX3Count:
@@ -215,7 +214,7 @@ namespace TELLERA.PMU
                             {
                                 return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 858, 1, 5, 1, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.HierarchyDemandRollSequence:
@@ -224,7 +223,7 @@ namespace TELLERA.PMU
                             {
                                 return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 858, 1, 6, 1, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.HierarchyCredit:
@@ -233,24 +232,24 @@ namespace TELLERA.PMU
                             {
                                 return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 858, 1, 7, 1, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     case ENPMUItemType.HierarchyP0MRXP0Count2:
                         {
                             if (pIndices[0] < 36)
                             {
-                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 859, 4, ENMeterDataType.FloatingPointFromHex, ENByteOrder.MostSignificantFirst, pMethod));
+                                return (EGMeterType.Factory.NewDataMapping("843", pIndices[0] * 863 + 859, 4, ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod));
                             }
-                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.PPNotAvailable, pMethod));
+                            return (EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod));
                         }
 
                     // These two items are read and written through a named procedure, not a
                     // register; the offsets 0 and 1 index into that procedure's result.
                     case ENPMUItemType.ImperialPulseMultiplier:
-                        return (EGMeterType.Factory.NewDataMapping("PROC:ReadA170002004HistoricalRegisters", 0, 1, ENMeterDataType.Integer, ENMappingAccess.ReadWrite, pMethod));
+                        return (EGMeterType.Factory.NewDataMapping("PROC:ReadA170002004HistoricalRegisters", 0, 1, ENMeterDataType.Unsigned, ENMappingAccess.ReadWrite, pMethod));
                     case ENPMUItemType.CtRatio:
-                        return (EGMeterType.Factory.NewDataMapping("PROC:ReadA170002004HistoricalRegisters", 1, 1, ENMeterDataType.Integer, ENMappingAccess.ReadWrite, pMethod));
+                        return (EGMeterType.Factory.NewDataMapping("PROC:ReadA170002004HistoricalRegisters", 1, 1, ENMeterDataType.Unsigned, ENMappingAccess.ReadWrite, pMethod));
                 }
             }
 
@@ -265,18 +264,18 @@ namespace TELLERA.PMU
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.Demonstration:
-                case ENSchemeType.DemonstrationWithOverflow:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.HistoricalEnergyAndFirmwareVersion:
+                        case ENPMUSetType.VersionInfoFW:
                             return (true);
                     }
                 break;
-                case ENSchemeType.Full:
+                case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.Engineering:
+                        case ENPMUSetType.VersionInfoFWandCE:
                             return (true);
                     }
                 break;

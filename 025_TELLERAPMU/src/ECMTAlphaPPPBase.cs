@@ -25,7 +25,7 @@ namespace TELLERA.PMU
 		protected override IEPMUMapping DoGetDataMapping(ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod)
 		{
 			// FCL Mappings...
-			if (pMethod == ENCommsMethod.SP_FCL || pMethod == ENCommsMethod.SROM_FCL)
+			if (pMethod == ENCommsMethod.Flag || pMethod == ENCommsMethod.DSM)
 			{
 				// We only wish to map those items that are for a specific PPP - all else should be handled by the default class...
 				switch (pItemType)
@@ -35,65 +35,65 @@ namespace TELLERA.PMU
 						// 0 to 35 are mapped here. For example, pIndices {2, 3} gives 2 * 863 + 3
 						// * 8 = 1750. This needs at least two indices. An index of 36 or more
 						// returns a Null mapping instead of falling through to the base class.
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 8), 8, ENMeterDataType.String, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 8), 8, ENMeterDataType.String, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.MeasCHPPP:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 8) + 80, 8, ENMeterDataType.String, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 8) + 80, 8, ENMeterDataType.String, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.NominalValuesPPP:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 8) + 336, 8, ENMeterDataType.String, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 8) + 336, 8, ENMeterDataType.String, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.AlarmDataPPP:
 						// This case steps the second index by 9 bytes from 368. The earlier PPP
 						// items step by 8.
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 9) + 368, 8,ENMeterDataType.String, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 9) + 368, 8,ENMeterDataType.String, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.AlarmThresholdMGPPP:
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 9) + 376, 1,ENMeterDataType.Byte, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.AlarmLevelPPP:
 						// The alarm level uses three indices: 36 bytes per second index and 12 per
 						// third index, from base offset 440. For example, {0, 1, 2} gives 36 + 24
 						// + 440 = 500. The 4-byte float at +440, the byte at +444 and the 7-byte
 						// string at +445 make up the 12-byte record.
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 36) + (pIndices[2] * 12) + 440,4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 36) + (pIndices[2] * 12) + 440,4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.ValidMarkerPPP:
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 36) + (pIndices[2] * 12) + 444, 1,ENMeterDataType.Byte, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.AlarmTimestampPPP:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 36) + (pIndices[2] * 12) + 445,7,ENMeterDataType.String, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 36) + (pIndices[2] * 12) + 445,7,ENMeterDataType.String, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.AlarmLevelA2PPP:
 						// A 24-byte stride per second index and an 8-byte stride per third index,
 						// from offset 728. The byte at +728 and the 7-byte string at +729 fill
 						// each 8-byte record.
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 24) + (pIndices[2] * 8) + 728,1,ENMeterDataType.Byte, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.AlarmLevelA2TimestampPPP:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 24) + (pIndices[2] * 8) + 729,7,ENMeterDataType.String, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + (pIndices[1] * 24) + (pIndices[2] * 8) + 729,7,ENMeterDataType.String, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.RelayContactPPP:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 848,2,ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 848,2,ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.MainsFrequency:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 850, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 850, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.DisplayStatusWord:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 854, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 854, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PPPFailure:
 						// PPPFailure through ConfigurationError all read the single byte at offset
@@ -101,48 +101,48 @@ namespace TELLERA.PMU
 						// runs 0 to 7, and each has a fifth argument of 1. Keep these eight cases
 						// in step when changing the byte's position.
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 858,1,0, 1, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PPPFailureOrClockError:
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 858, 1, 1, 1, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.Fault:
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 858, 1, 2, 1, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.RAMError:
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 858, 1, 3, 1, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.MemoryError :
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 858, 1, 4, 1, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.Battery:
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 858, 1, 5, 1, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.Clock:
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 858, 1, 6, 1, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.ConfigurationError:
 						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 858, 1, 7, 1, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PPPAlarmTimeStamp:
 						// This 4-byte field at 859 ends at 863, which equals the per-index stride.
 						// Any field added past it would overlap the next PPP block.
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 859, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("543", (pIndices[0] * 863) + 859, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 				}
 			}
 
 			// This block has the same condition as the one above. Items not found in the first
 			// switch continue to this one, and the three switches together are tried before the
 			// base class.
-			if ((pMethod == ENCommsMethod.SP_FCL) || (pMethod == ENCommsMethod.SROM_FCL))
+			if ((pMethod == ENCommsMethod.Flag) || (pMethod == ENCommsMethod.DSM))
 			{
 				switch (pItemType)
 				{
@@ -150,82 +150,82 @@ namespace TELLERA.PMU
 						// Register 544 holds one 135-byte block per index, 0 to 35. For example,
 						// index 3 starts at 405. The fields in this switch tile that block
 						// exactly: the last one, at 131 with a length of 4, ends at 135.
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135), 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135), 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.DisplayCorrectedTime:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 2, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.DisplayUncorrectedTimeChange:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 4, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 4, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.DisplayCorrectedTimeChange1:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 6, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 6, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.DisplayCorrectedTimeChange2:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 10, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 10, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PPPGPS:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 14, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 14, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.DisplayOffset:
 						// The second index must be below 5, giving five 4-byte floats at offsets
 						// 18 to 37. For example, {1, 4} gives 135 + 16 + 18 = 169.
 						// DisplayClkQuality starts right after this range, at 38.
-						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 18,4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 18,4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.DisplayClkQuality:
-						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 38, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 38, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PPPClockFlag:
 						// Five one-byte flags occupy offsets 58 to 62, and the 2-byte
 						// DisplayClkFlags follows at 63.
 						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + pIndices[1] + 58, 1, ENMeterDataType.Byte, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.DisplayClkFlags:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 63, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 63, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.FrequencyFloat:
 						// Five floats occupy offsets 65 to 84, and PhaseShift follows at 85.
-						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 65, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 65, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PhaseShift:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 85, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 85, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PhaseShiftFloat:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 87, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 87, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.MaginitudeFloat:
 						// Five floats occupy offsets 91 to 110, and PhaseFloat follows at 111.
-						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 91, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 91, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PhaseFloat:
 						// Five floats occupy offsets 111 to 130, and the calibration offset
 						// follows at 131.
-						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 111, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36 && pIndices[1] < 5) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + (pIndices[1] * 4) + 111, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PPPCalibrationOffset:
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 131, 4,ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("544", (pIndices[0] * 135) + 131, 4,ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PPPStatus:
 						// Each index selects a whole 256-byte read-only slice of register 555,
 						// with no upper bound checked. For example, index 4 gives offset 1024.
-						return EGMeterType.Factory.NewDataMapping("555", 256 * pIndices[0], 256, ENMeterDataType.ByteArray, ENMappingAccess.ReadOnly, pMethod);
+						return EGMeterType.Factory.NewDataMapping("555", 256 * pIndices[0], 256, ENMeterDataType.RawString, ENMappingAccess.ReadOnly, pMethod);
 
 					case ENPMUItemType.RateCD_InstPs:
 						// A name starting with "PROC:" is passed where a register number goes
@@ -235,7 +235,7 @@ namespace TELLERA.PMU
 						return EGMeterType.Factory.NewDataMapping("PROC:ReadInstProfile", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
 
 					case ENPMUItemType.RateCD_NoOfInstPs:
-						return EGMeterType.Factory.NewDataMapping("PROC:ReadInstProfile", 1, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, ENMappingAccess.ReadOnly, pMethod);
+						return EGMeterType.Factory.NewDataMapping("PROC:ReadInstProfile", 1, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
 
 					case ENPMUItemType.RateCD_NoOfFlagSlots:
 						// These two items split the first two bytes of the same named read: a byte
@@ -256,7 +256,7 @@ namespace TELLERA.PMU
 
 			// Every mapping from here on applies to SP_FCL only. SROM_FCL requests for these items
 			// skip this switch and go to the base class.
-			if (pMethod == ENCommsMethod.SP_FCL)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				switch (pItemType)
 				{
@@ -278,27 +278,27 @@ namespace TELLERA.PMU
 						return EGMeterType.Factory.NewDataMapping("107", 1, 1, 0, 1, pMethod);
 
 					case ENPMUItemType.ClockChanges:
-						return EGMeterType.Factory.NewDataMapping("400", 0, 2, ENMeterDataType.Int16, ENMappingAccess.ReadOnly, pMethod);
+						return EGMeterType.Factory.NewDataMapping("400", 0, 2, ENMeterDataType.UnsignedShort, ENMappingAccess.ReadOnly, pMethod);
 
 					case ENPMUItemType.ClockChangesNoLeapNoDst:
-						return EGMeterType.Factory.NewDataMapping("403", 0, 2, ENMeterDataType.Int16, ENMappingAccess.ReadOnly, pMethod);
+						return EGMeterType.Factory.NewDataMapping("403", 0, 2, ENMeterDataType.UnsignedShort, ENMappingAccess.ReadOnly, pMethod);
 
 					case ENPMUItemType.DisplayTimeStartLE:
 						// The 455 layout is a 2-byte value at 0, a 4-byte value at 2, and then two
 						// runs of five floats at 6 to 25 and 26 to 45.
-						return EGMeterType.Factory.NewDataMapping("455", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("455", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayCorrectedTimeLE:
-						return EGMeterType.Factory.NewDataMapping("455", 2, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("455", 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayUncorrectedTimeChangeLE:
 						// An out-of-range index here uses break rather than a Null mapping. The
 						// request then leaves the switch and is answered by the base class.
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("455", pIndices[0] * 4 + 6, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("455", pIndices[0] * 4 + 6, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.DisplayCorrectedTimeChangeLE:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("455", pIndices[0] * 4 + 26, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("455", pIndices[0] * 4 + 26, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.MainValuesScaled :
@@ -308,14 +308,14 @@ namespace TELLERA.PMU
 						return EGMeterType.Factory.NewDataMapping("511", pIndices[0] * 24 + pIndices[1] * 8, 1, ENMeterDataType.Byte, pMethod);
 
 					case ENPMUItemType.PPPID:
-						return EGMeterType.Factory.NewDataMapping("511", pIndices[0] * 24 + pIndices[1] * 8 + 1, 7, ENMeterDataType.String, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("511", pIndices[0] * 24 + pIndices[1] * 8 + 1, 7, ENMeterDataType.String, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.PulseOutput:
 						// Register 548 uses a 63-byte stride with one byte per second index,
 						// starting at 31. With a second index below 32, offsets stay at 31 to 62
 						// of each stride. For example, {1, 31} gives 63 + 31 + 31 = 125.
 						if (pIndices[0] < 36 && pIndices[1] < 32) return EGMeterType.Factory.NewDataMapping("548", pIndices[0] * 63 + pIndices[1] + 31, 1, ENMeterDataType.Byte, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.PPPHistoryEvents:
 						// This is a write-only byte at offset 0 of the same register 555 that
@@ -381,12 +381,12 @@ namespace TELLERA.PMU
 					case ENPMUItemType.Status:
 						// Each index 0 to 35 reads a 2-byte hex value. For example, index 10 gives
 						// offset 20.
-						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("663", pIndices[0] * 2, 2, ENMeterDataType.Hex, ENByteOrder.Reverse, pMethod);
-						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.Null, pMethod);
+						if (pIndices[0] < 36) return EGMeterType.Factory.NewDataMapping("663", pIndices[0] * 2, 2, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
+						else return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 
 					case ENPMUItemType.AlarmLevel:
 						// Five floats start at offset 2. For example, index 4 gives 18.
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("680", 4 * pIndices[0] + 2, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("680", 4 * pIndices[0] + 2, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.AlarmLevel1:
@@ -400,29 +400,29 @@ namespace TELLERA.PMU
 						// The 693 layout is three 2-byte values at 0, 2 and 4, three 4-byte values
 						// at 6, 10 and 14, five floats at 18 to 37, five floats at 38 to 57 and
 						// five bytes at 58 to 62.
-						return EGMeterType.Factory.NewDataMapping("693", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("693", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.ContinuousStatus1:
-						return EGMeterType.Factory.NewDataMapping("693", 2, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("693", 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.ContinuousStatus2:
-						return EGMeterType.Factory.NewDataMapping("693", 4, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("693", 4, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime:
-						return EGMeterType.Factory.NewDataMapping("693", 6, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("693", 6, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime1:
-						return EGMeterType.Factory.NewDataMapping("693", 10, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("693", 10, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime2:
-						return EGMeterType.Factory.NewDataMapping("693", 14, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("693", 14, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.OffsetReference:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 18, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 18, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ClockQualityDisplay:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 38, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 38, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.PPPClockFlags:
@@ -432,102 +432,102 @@ namespace TELLERA.PMU
 					case ENPMUItemType.ContinuousStatus3:
 						// The 694 layout starts 4 bytes earlier than 693: a 2-byte value at 0, a
 						// 4-byte value at 2, then five floats at 6 to 25 and 26 to 45.
-						return EGMeterType.Factory.NewDataMapping("694", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("694", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime3:
-						return EGMeterType.Factory.NewDataMapping("694", 2, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("694", 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.OffsetReference1:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 6, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 6, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ClockQualityDisplay1:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 26, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 26, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.PhaseShiftDisplay:
 						// Registers 696, 697, 698, 700 and 723 each hold five floats from offset
 						// 2. Where a status word is mapped, it sits in the first two bytes.
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("696", pIndices[0] * 4 + 2, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("696", pIndices[0] * 4 + 2, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.PhaseShift1:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("697", pIndices[0] * 4 + 2, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("697", pIndices[0] * 4 + 2, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ContinuousStatus4:
-						return EGMeterType.Factory.NewDataMapping("698", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("698", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.PhaseShift2:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("698", pIndices[0] * 4 + 2, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("698", pIndices[0] * 4 + 2, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ContinuousStatus5:
-						return EGMeterType.Factory.NewDataMapping("700", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("700", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.PhaseShift3:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("700", pIndices[0] * 4 + 2, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("700", pIndices[0] * 4 + 2, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ContinuousStatus6:
-						return EGMeterType.Factory.NewDataMapping("701", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("701", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime4:
 						// 701 and 702 repeat the 694 layout.
-						return EGMeterType.Factory.NewDataMapping("701", 2, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("701", 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.OffsetReference2:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("701", pIndices[0] * 4 + 6,4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("701", pIndices[0] * 4 + 6,4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ClockQualityDisplay2:
 						//4 byte float
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("701", pIndices[0] * 4 + 26, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("701", pIndices[0] * 4 + 26, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ContinuousStatus7:
-						return EGMeterType.Factory.NewDataMapping("702", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("702", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime5:
-						return EGMeterType.Factory.NewDataMapping("702", 2, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("702", 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.OffsetReference3:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("702", pIndices[0] * 4 + 6,4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("702", pIndices[0] * 4 + 6,4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ClockQualityDisplay3:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("702", pIndices[0] * 4 + 26,4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("702", pIndices[0] * 4 + 26,4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.PhaseShift7:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("723", pIndices[0] * 4 + 2, 4, ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("723", pIndices[0] * 4 + 2, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ContinuousStatus8:
 						//2byte flag status
-						return EGMeterType.Factory.NewDataMapping("742", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("742", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.ContinuousStatus9:
-						return EGMeterType.Factory.NewDataMapping("742", 2, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("742", 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.ContinuousStatus10:
-						return EGMeterType.Factory.NewDataMapping("742", 4, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("742", 4, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime6:
-						return EGMeterType.Factory.NewDataMapping("742", 6, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("742", 6, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime7:
-						return EGMeterType.Factory.NewDataMapping("742", 10, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("742", 10, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime8:
-						return EGMeterType.Factory.NewDataMapping("742", 14, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("742", 14, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.OffsetReference4:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("742", pIndices[0] * 4 + 18, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("742", pIndices[0] * 4 + 18, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.ClockQualityDisplay4:
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("742", pIndices[0] * 4 + 38, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("742", pIndices[0] * 4 + 38, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.PPPClockFlags1:
@@ -549,10 +549,10 @@ namespace TELLERA.PMU
 					case ENPMUItemType.IMagContAlarmThreshold1:
 						// Two 4-byte floats sit at 1 and 5 in the same per-index register,
 						// followed by the bytes at 9 and 10.
-						return EGMeterType.Factory.NewDataMapping((750 + pIndices[0]).ToString(), 1, 4, ENMeterDataType.Float, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping((750 + pIndices[0]).ToString(), 1, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.IMagContAlarmThreshold2:
-						return EGMeterType.Factory.NewDataMapping((750 + pIndices[0]).ToString(), 5, 4, ENMeterDataType.Float, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping((750 + pIndices[0]).ToString(), 5, 4, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.IMagContAlarmA3Data:
 						return EGMeterType.Factory.NewDataMapping((750 + pIndices[0]).ToString(), 9, 1, ENMeterDataType.Byte, pMethod);
@@ -567,36 +567,36 @@ namespace TELLERA.PMU
 						// 4-byte values at 6, 10 and 14, five floats at 18 to 37, five floats at
 						// 38 to 57 and five bytes at 58 to 62. Only the register number changes
 						// between the sets.
-						return EGMeterType.Factory.NewDataMapping("755", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("755", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime1LE:
 
-						return EGMeterType.Factory.NewDataMapping("755", 2, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("755", 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange1LE:
 
-						return EGMeterType.Factory.NewDataMapping("755", 4, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("755", 4, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime1AsFloatLE:
 
-						return EGMeterType.Factory.NewDataMapping("755", 6, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("755", 6, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.RefInDisplayTo1LE:
 
-						return EGMeterType.Factory.NewDataMapping("755", 10, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("755", 10, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange1onlyLE:
 
-						return EGMeterType.Factory.NewDataMapping("755", 14, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("755", 14, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.UncorrectedTimeChangeLE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("755", pIndices[0] * 4 + 18, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("755", pIndices[0] * 4 + 18, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.CorrectedTimeChangeLE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("755", pIndices[0] * 4 + 38, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("755", pIndices[0] * 4 + 38, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.FastLock1LE:
@@ -606,36 +606,36 @@ namespace TELLERA.PMU
 
 					case ENPMUItemType.ContinuousStatus1LE:
 
-						return EGMeterType.Factory.NewDataMapping("756", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("756", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime2LE:
 
-						return EGMeterType.Factory.NewDataMapping("756", 2, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("756", 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange2LE:
 
-						return EGMeterType.Factory.NewDataMapping("756", 4, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("756", 4, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime2AsFloatLE:
 
-						return EGMeterType.Factory.NewDataMapping("756", 6, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("756", 6, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.RefInDisplayTo2LE:
 
-						return EGMeterType.Factory.NewDataMapping("756", 10, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("756", 10, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange2onlyLE:
 
-						return EGMeterType.Factory.NewDataMapping("756", 14, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("756", 14, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.UncorrectedTimeChange1LE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("756", pIndices[0] * 4 + 18, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("756", pIndices[0] * 4 + 18, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.CorrectedTimeChange1LE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("756", pIndices[0] * 4 + 38, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("756", pIndices[0] * 4 + 38, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.FastLock2LE:
@@ -645,36 +645,36 @@ namespace TELLERA.PMU
 
 					case ENPMUItemType.ContinuousStatus2LE:
 
-						return EGMeterType.Factory.NewDataMapping("757", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("757", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime3LE:
 
-						return EGMeterType.Factory.NewDataMapping("757", 2, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("757", 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange3LE:
 
-						return EGMeterType.Factory.NewDataMapping("757", 4, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("757", 4, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime3AsFloatLE:
 
-						return EGMeterType.Factory.NewDataMapping("757", 6, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("757", 6, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.RefInDisplayTo3LE:
 
-						return EGMeterType.Factory.NewDataMapping("757", 10, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("757", 10, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange3onlyLE:
 
-						return EGMeterType.Factory.NewDataMapping("757", 14, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("757", 14, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.UncorrectedTimeChange2LE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("757", pIndices[0] * 4 + 18, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("757", pIndices[0] * 4 + 18, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.CorrectedTimeChange2LE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("757", pIndices[0] * 4 + 38, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("757", pIndices[0] * 4 + 38, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.FastLock3LE:
@@ -684,36 +684,36 @@ namespace TELLERA.PMU
 
 					case ENPMUItemType.ContinuousStatus3LE:
 
-						return EGMeterType.Factory.NewDataMapping("758", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("758", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime4LE:
 
-						return EGMeterType.Factory.NewDataMapping("758", 2, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("758", 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange4LE:
 
-						return EGMeterType.Factory.NewDataMapping("758", 4, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("758", 4, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime4AsFloatLE:
 
-						return EGMeterType.Factory.NewDataMapping("758", 6, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("758", 6, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.RefInDisplayTo4LE:
 
-						return EGMeterType.Factory.NewDataMapping("758", 10, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("758", 10, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange4onlyLE:
 
-						return EGMeterType.Factory.NewDataMapping("758", 14, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("758", 14, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.UncorrectedTimeChange3LE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("758", pIndices[0] * 4 + 18, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("758", pIndices[0] * 4 + 18, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.CorrectedTimeChange3LE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("758", pIndices[0] * 4 + 38, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("758", pIndices[0] * 4 + 38, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.FastLock4LE:
@@ -723,36 +723,36 @@ namespace TELLERA.PMU
 
 					case ENPMUItemType.ContinuousStatus4LE:
 
-						return EGMeterType.Factory.NewDataMapping("759", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("759", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime5LE:
 
-						return EGMeterType.Factory.NewDataMapping("759", 2, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("759", 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange5LE:
 
-						return EGMeterType.Factory.NewDataMapping("759", 4, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("759", 4, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.DisplayTime5AsFloatLE:
 
-						return EGMeterType.Factory.NewDataMapping("759", 6, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("759", 6, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.RefInDisplayTo5LE:
 
-						return EGMeterType.Factory.NewDataMapping("759", 10, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("759", 10, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.MaxMinDateRange5onlyLE:
 
-						return EGMeterType.Factory.NewDataMapping("759", 14, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("759", 14, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.UncorrectedTimeChange4LE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("759", pIndices[0] * 4 + 18, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("759", pIndices[0] * 4 + 18, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.CorrectedTimeChange4LE:
 
-						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("759", pIndices[0] * 4 + 38, 4,ENMeterDataType.StandardFloat, ENByteOrder.Reverse, pMethod);
+						if (pIndices[0] < 5) return EGMeterType.Factory.NewDataMapping("759", pIndices[0] * 4 + 38, 4,ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
 						else break;
 
 					case ENPMUItemType.FastLock5LE:
@@ -763,47 +763,47 @@ namespace TELLERA.PMU
 					case ENPMUItemType.StatusExtHEULE:
 
 						// Unlike 761 below, this 4-byte value is mapped read-only.
-						return EGMeterType.Factory.NewDataMapping("760", 0, 4, ENMeterDataType.Int32, ENByteOrder.Reverse,ENMappingAccess.ReadOnly, pMethod);
+						return EGMeterType.Factory.NewDataMapping("760", 0, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian,ENMappingAccess.ReadOnly, pMethod);
 
 					case ENPMUItemType.StatusExtEDULE:
 
-						return EGMeterType.Factory.NewDataMapping("761", 0, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("761", 0, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.StatusRtcBackupDataLE:
 
-						return EGMeterType.Factory.NewDataMapping("765", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("765", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.ClockChangesNoLeap:
 						// Two 2-byte counters share register 770, at offsets 0 and 2.
-						return EGMeterType.Factory.NewDataMapping("770", 0, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("770", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.ClockChangesNoDstNoLeap:
-						return EGMeterType.Factory.NewDataMapping("770", 2, 2, ENMeterDataType.Int16, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("770", 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
 					case ENPMUItemType.PowerledFrequencyRange:
 						// These five items share the same 2-byte word per index and use Forward
 						// byte order, unlike the Reverse order used elsewhere in this class. The
 						// last two arguments tile 16 positions: 0/4, 4/3, 7/1, 8/2 and 10/6 cover
 						// 0 to 15.
-						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 10, 6, ENByteOrder.Forward, pMethod);
+						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 10, 6, ENByteOrder.BigEndian, pMethod);
 
 					case ENPMUItemType.PonoffPowerledFrequencyRange:
-						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 8, 2, ENByteOrder.Forward, pMethod);
+						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 8, 2, ENByteOrder.BigEndian, pMethod);
 
 					case ENPMUItemType.PowerfailFrequencyRange:
-						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 7, 1, ENByteOrder.Forward, pMethod);
+						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 7, 1, ENByteOrder.BigEndian, pMethod);
 
 					case ENPMUItemType.ClockErrorFrequencyRange:
-						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 4, 3, ENByteOrder.Forward, pMethod);
+						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 4, 3, ENByteOrder.BigEndian, pMethod);
 
 					case ENPMUItemType.ClockHardwareFrequencyRange:
-						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 0, 4, ENByteOrder.Forward, pMethod);
+						return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 0, 4, ENByteOrder.BigEndian, pMethod);
 
 					case ENPMUItemType.BCLHistoricalEvents:
 						// Byte 0 of 776 uses the Filter0 type. Byte 1 is shared by four items
 						// through the last two arguments: 3/5, 2/1, 1/1 and 0/1. A 4-byte value
 						// follows at 2.
-						return EGMeterType.Factory.NewDataMapping("776", 0, 1, ENMeterDataType.Filter0, pMethod);
+						return EGMeterType.Factory.NewDataMapping("776", 0, 1, ENMeterDataType.RawString, pMethod);
 
 					case ENPMUItemType.HourlyMaxScTimeStamp:
 						return EGMeterType.Factory.NewDataMapping("776", 1, 1, 3, 5, pMethod);
@@ -818,7 +818,7 @@ namespace TELLERA.PMU
 						return EGMeterType.Factory.NewDataMapping("776", 1, 1, 0, 1, pMethod);
 
 					case ENPMUItemType.HistoricalDataTimestamp:
-						return EGMeterType.Factory.NewDataMapping("776", 2, 4, ENMeterDataType.Int32, ENByteOrder.Reverse, pMethod);
+						return EGMeterType.Factory.NewDataMapping("776", 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
 
 				}
 			}
@@ -836,393 +836,393 @@ namespace TELLERA.PMU
 			base.InitialiseFeatureMasks();
 
 			// Relay alarms offered for this meter type.
-			SetFeatureMask(ENMaskedFeature.Relay, EGMeterType.Manager.BuildMask(new List<ENRelayMeterAlarm>()
+			SetFeatureMask(ENMaskedFeature.RelayMeterAlarms, EGMeterType.Manager.BuildMask(new List<ENRelayMeterAlarm>()
 				                                                                {
-					                                                                ENRelayMeterAlarm.Disabled,
-					                                                                ENRelayMeterAlarm.Normal,
-					                                                                ENRelayMeterAlarm.AlarmA1,
-					                                                                ENRelayMeterAlarm.AlarmA2,
-					                                                                ENRelayMeterAlarm.AlarmA3,
-					                                                                ENRelayMeterAlarm.AlarmPPP,
-					                                                                ENRelayMeterAlarm.LowBattery,
-					                                                                ENRelayMeterAlarm.Tamper,
-					                                                                ENRelayMeterAlarm.LocalControl,
-					                                                                ENRelayMeterAlarm.NonLocalControl,
-					                                                                ENRelayMeterAlarm.ControlFail,
+					                                                                ENRelayMeterAlarm.OptionBoardError,
+					                                                                ENRelayMeterAlarm.BatteryFailure,
+					                                                                ENRelayMeterAlarm.BatteryElapsedWarning,
+					                                                                ENRelayMeterAlarm.MeterFault,
+					                                                                ENRelayMeterAlarm.ReverseRun,
+					                                                                ENRelayMeterAlarm.OverCurrent,
+					                                                                ENRelayMeterAlarm.PhaseFailure,
+					                                                                ENRelayMeterAlarm.PartialDemand,
+					                                                                ENRelayMeterAlarm.MeterCommsEvent,
+					                                                                ENRelayMeterAlarm.TimeDateChange,
+					                                                                ENRelayMeterAlarm.VoltageImbalance,
 				                                                                }));
 
 			// Relay modes offered. This list includes OnAlarmA4, while the alarm list above has no
 			// AlarmA4.
-			SetFeatureMask(ENMaskedFeature.RelayMode, EGMeterType.Manager.BuildMask(new List<ENRelayMode>()
+			SetFeatureMask(ENMaskedFeature.RelayFunction, EGMeterType.Manager.BuildMask(new List<ENRelayMode>()
 				                                                                        {
-					                                                                        ENRelayMode.FullTimeClosed,
-					                                                                        ENRelayMode.OnAlarmA1,
-					                                                                        ENRelayMode.OnAlarmA2,
-					                                                                        ENRelayMode.OnAlarmA3,
-					                                                                        ENRelayMode.OnAlarmA4,
-					                                                                        ENRelayMode.OnAlarmPPP,
-					                                                                        ENRelayMode.OnLowBatteryAlarm,
-					                                                                        ENRelayMode.OnLocalControlAlarm,
-					                                                                        ENRelayMode.OnNonLocalControlAlarm,
-					                                                                        ENRelayMode.OnControlFailAlarm,
+					                                                                        ENRelayMode.Leave,
+					                                                                        ENRelayMode.None,
+					                                                                        ENRelayMode.EndOfBillingPeriod,
+					                                                                        ENRelayMode.EndOfIntegrationPeriod,
+					                                                                        ENRelayMode.Retransmit,
+					                                                                        ENRelayMode.DemandAlarm,
+					                                                                        ENRelayMode.RateIndication,
+					                                                                        ENRelayMode.MeterAlarm,
+					                                                                        ENRelayMode.PowerOn,
+					                                                                        ENRelayMode.ModuleInControl,
 				                                                                        }));
 
 			// Display error flags offered for this meter type.
-			SetFeatureMask(ENMaskedFeature.DisplayError, EGMeterType.Manager.BuildMask(new List<ENDisplayErrorFlag>()
+			SetFeatureMask(ENMaskedFeature.DisplayErrorFlags, EGMeterType.Manager.BuildMask(new List<ENDisplayErrorFlag>()
 				                                                                           {
-					                                                                           ENDisplayErrorFlag.NoFlags,
-					                                                                           ENDisplayErrorFlag.DCDError,
-					                                                                           ENDisplayErrorFlag.TariffChecksumError,
-					                                                                           ENDisplayErrorFlag.DefMD1ChecksumError,
-					                                                                           ENDisplayErrorFlag.BatteryLowError,
-					                                                                           ENDisplayErrorFlag.TamperError,
-					                                                                           ENDisplayErrorFlag.ClockError,
-					                                                                           ENDisplayErrorFlag.DefHistoryChecksumError,
-					                                                                           ENDisplayErrorFlag.PPPError,
-					                                                                           ENDisplayErrorFlag.Reserved,
-					                                                                           ENDisplayErrorFlag.MD1StartMarker,
+					                                                                           ENDisplayErrorFlag.MeterError,
+					                                                                           ENDisplayErrorFlag.BatteryFault,
+					                                                                           ENDisplayErrorFlag.ReverseRun,
+					                                                                           ENDisplayErrorFlag.PhaseFailure,
+					                                                                           ENDisplayErrorFlag.OverCurrent,
+					                                                                           ENDisplayErrorFlag.VoltageImbalance,
+					                                                                           ENDisplayErrorFlag.Reserved1,
+					                                                                           ENDisplayErrorFlag.Inst1Event,
+					                                                                           ENDisplayErrorFlag.Inst2Event,
+					                                                                           ENDisplayErrorFlag.Inst3Event,
+					                                                                           ENDisplayErrorFlag.Inst4Event,
 				                                                                           }));
 
 			// Billing date choices offered: disabled, or one of two schemes.
 			SetFeatureMask(ENMaskedFeature.SupportedBillingDates, EGMeterType.Manager.BuildMask(new List<ENSupportedBillingDates>()
 				                                                                                    {
-					                                                                                    ENSupportedBillingDates.Disabled,
-					                                                                                    ENSupportedBillingDates.SP_A1_A2,
-					                                                                                    ENSupportedBillingDates.SP_A4_F1,
+					                                                                                    ENSupportedBillingDates.Dates13,
+					                                                                                    ENSupportedBillingDates.Dates24,
+					                                                                                    ENSupportedBillingDates.Dates36,
 				                                                                                    }));
 
 			// Historical set choices offered: two SP sets and three SROM sets, or disabled.
 			SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask(new List<ENSupportedHistoricalSets>()
 				                                                                                      {
-					                                                                                      ENSupportedHistoricalSets.Disabled,
-					                                                                                      ENSupportedHistoricalSets.SPSet1,
-					                                                                                      ENSupportedHistoricalSets.SPSet2,
-					                                                                                      ENSupportedHistoricalSets.SROM1,
-					                                                                                      ENSupportedHistoricalSets.SROM2,
-					                                                                                      ENSupportedHistoricalSets.SROM3,
+					                                                                                      ENSupportedHistoricalSets.Sets3,
+					                                                                                      ENSupportedHistoricalSets.Sets3,
+					                                                                                      ENSupportedHistoricalSets.Sets12,
+					                                                                                      ENSupportedHistoricalSets.Sets12,
+					                                                                                      ENSupportedHistoricalSets.Sets15,
+					                                                                                      ENSupportedHistoricalSets.Sets15,
 				                                                                                      }));
 
 			SetFeatureMask(ENMaskedFeature.SupportedSDs, EGMeterType.Manager.BuildMask(new List<ENSupportedSDs>()
 				                                                                           {
-					                                                                           ENSupportedSDs.Disabled,
-					                                                                           ENSupportedSDs.Enabled,
+					                                                                           ENSupportedSDs.SD1,
+					                                                                           ENSupportedSDs.SD2,
 				                                                                           }));
 
 			// Source items offered for A1. The first eleven entries, Frequency through
 			// NeutralCurrent, are common to every source list in this method.
-			SetFeatureMask(ENMaskedFeature.SP_A1SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700TOUSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                            {
-					                                                                            ENA1700Source.Frequency,
-					                                                                            ENA1700Source.RMSVoltage,
-					                                                                            ENA1700Source.LineAngle,
-					                                                                            ENA1700Source.BlockCount,
-					                                                                            ENA1700Source.TXETime,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ExportW,
 					                                                                            ENA1700Source.PowerFactor,
-					                                                                            ENA1700Source.TPF,
-					                                                                            ENA1700Source.TDF,
-					                                                                            ENA1700Source.ActivePower3PH,
-					                                                                            ENA1700Source.ReactivePower,
-					                                                                            ENA1700Source.NeutralCurrent,
-					                                                                            ENA1700Source.PowerLowLimit,
-					                                                                            ENA1700Source.PowerHighLimit,
-					                                                                            ENA1700Source.PhaseLossThreshold,
-					                                                                            ENA1700Source.VLNRelatedAngles
+					                                                                            ENA1700Source.ExportW,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.Q3var,
+					                                                                            ENA1700Source.Q4var,
+					                                                                            ENA1700Source.Q4var,
+					                                                                            ENA1700Source.TotalVA
 				                                                                            })));
 
 			// A2 adds PhaseAngleSlope and PhaseReversalSlope to the A1 list.
-			SetFeatureMask(ENMaskedFeature.SP_A2SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700MDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                            {
-					                                                                            ENA1700Source.Frequency,
-					                                                                            ENA1700Source.RMSVoltage,
-					                                                                            ENA1700Source.LineAngle,
-					                                                                            ENA1700Source.BlockCount,
-					                                                                            ENA1700Source.TXETime,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ExportW,
 					                                                                            ENA1700Source.PowerFactor,
-					                                                                            ENA1700Source.TPF,
-					                                                                            ENA1700Source.TDF,
-					                                                                            ENA1700Source.ActivePower3PH,
-					                                                                            ENA1700Source.ReactivePower,
-					                                                                            ENA1700Source.NeutralCurrent,
-					                                                                            ENA1700Source.PhaseAngleSlope,
-					                                                                            ENA1700Source.PhaseReversalSlope,
-					                                                                            ENA1700Source.PowerLowLimit,
-					                                                                            ENA1700Source.PowerHighLimit,
-					                                                                            ENA1700Source.PhaseLossThreshold,
-					                                                                            ENA1700Source.VLNRelatedAngles,
+					                                                                            ENA1700Source.ExportW,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.TotalVA,
+					                                                                            ENA1700Source.CustDef1,
+					                                                                            ENA1700Source.Q3var,
+					                                                                            ENA1700Source.Q4var,
+					                                                                            ENA1700Source.Q4var,
+					                                                                            ENA1700Source.TotalVA,
 				                                                                            })));
 
 			// A3 has the common entries plus VLNRelatedAngles, with no power limits or phase loss
 			// threshold. A6 below is the same.
-			SetFeatureMask(ENMaskedFeature.SP_A3SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                            {
-					                                                                            ENA1700Source.Frequency,
-					                                                                            ENA1700Source.RMSVoltage,
-					                                                                            ENA1700Source.LineAngle,
-					                                                                            ENA1700Source.BlockCount,
-					                                                                            ENA1700Source.TXETime,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ExportW,
 					                                                                            ENA1700Source.PowerFactor,
-					                                                                            ENA1700Source.TPF,
-					                                                                            ENA1700Source.TDF,
-					                                                                            ENA1700Source.ActivePower3PH,
-					                                                                            ENA1700Source.ReactivePower,
-					                                                                            ENA1700Source.NeutralCurrent,
-					                                                                            ENA1700Source.VLNRelatedAngles
+					                                                                            ENA1700Source.ExportW,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.TotalVA
 				                                                                            })));
 
 			// A4 adds NoVoltage and PhaseReversal.
-			SetFeatureMask(ENMaskedFeature.SP_A4SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                            {
-					                                                                            ENA1700Source.Frequency,
-					                                                                            ENA1700Source.RMSVoltage,
-					                                                                            ENA1700Source.LineAngle,
-					                                                                            ENA1700Source.BlockCount,
-					                                                                            ENA1700Source.TXETime,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ExportW,
 					                                                                            ENA1700Source.PowerFactor,
-					                                                                            ENA1700Source.TPF,
-					                                                                            ENA1700Source.TDF,
-					                                                                            ENA1700Source.ActivePower3PH,
-					                                                                            ENA1700Source.ReactivePower,
-					                                                                            ENA1700Source.NeutralCurrent,
-					                                                                            ENA1700Source.NoVoltage,
-					                                                                            ENA1700Source.PhaseReversal,
-					                                                                            ENA1700Source.VLNRelatedAngles,
+					                                                                            ENA1700Source.ExportW,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.CustDef1,
+					                                                                            ENA1700Source.CustDef2,
+					                                                                            ENA1700Source.TotalVA,
 				                                                                            })));
 
-			SetFeatureMask(ENMaskedFeature.SP_A6SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                            {
-					                                                                            ENA1700Source.Frequency,
-					                                                                            ENA1700Source.RMSVoltage,
-					                                                                            ENA1700Source.LineAngle,
-					                                                                            ENA1700Source.BlockCount,
-					                                                                            ENA1700Source.TXETime,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.NoSource,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ImportW,
+					                                                                            ENA1700Source.ExportW,
 					                                                                            ENA1700Source.PowerFactor,
-					                                                                            ENA1700Source.TPF,
-					                                                                            ENA1700Source.TDF,
-					                                                                            ENA1700Source.ActivePower3PH,
-					                                                                            ENA1700Source.ReactivePower,
-					                                                                            ENA1700Source.NeutralCurrent,
-					                                                                            ENA1700Source.VLNRelatedAngles
+					                                                                            ENA1700Source.ExportW,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q1var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.Q2var,
+					                                                                            ENA1700Source.TotalVA
 				                                                                            })));
 
 			// M5 is the only M list here without VLNRelatedAngles and without Current, and it adds
 			// F1Multiplier.
-			SetFeatureMask(ENMaskedFeature.SP_M5_SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                             {
-					                                                                             ENA1700Source.Frequency,
-					                                                                             ENA1700Source.RMSVoltage,
-					                                                                             ENA1700Source.LineAngle,
-					                                                                             ENA1700Source.BlockCount,
-					                                                                             ENA1700Source.TXETime,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ExportW,
 					                                                                             ENA1700Source.PowerFactor,
-					                                                                             ENA1700Source.TPF,
-					                                                                             ENA1700Source.TDF,
-					                                                                             ENA1700Source.ActivePower3PH,
-					                                                                             ENA1700Source.ReactivePower,
-					                                                                             ENA1700Source.NeutralCurrent,
-					                                                                             ENA1700Source.F1Multiplier
+					                                                                             ENA1700Source.ExportW,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.CustDef2
 				                                                                             })));
 
 			// M6 adds the three trend models to F1Multiplier.
-			SetFeatureMask(ENMaskedFeature.SP_M6_SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                             {
-					                                                                             ENA1700Source.Frequency,
-					                                                                             ENA1700Source.RMSVoltage,
-					                                                                             ENA1700Source.LineAngle,
-					                                                                             ENA1700Source.BlockCount,
-					                                                                             ENA1700Source.TXETime,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ExportW,
 					                                                                             ENA1700Source.PowerFactor,
-					                                                                             ENA1700Source.TPF,
-					                                                                             ENA1700Source.TDF,
-					                                                                             ENA1700Source.ActivePower3PH,
-					                                                                             ENA1700Source.ReactivePower,
-					                                                                             ENA1700Source.NeutralCurrent,
-					                                                                             ENA1700Source.PowerTrendModel,
-					                                                                             ENA1700Source.VTrendModel,
-					                                                                             ENA1700Source.ITrendModel,
-					                                                                             ENA1700Source.F1Multiplier
+					                                                                             ENA1700Source.ExportW,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.CustDef3,
+					                                                                             ENA1700Source.CustDef3,
+					                                                                             ENA1700Source.Input1,
+					                                                                             ENA1700Source.CustDef2
 				                                                                             })));
 
 			// M7 adds Current, VectorLoadObservability and ShadowLoss. M8 adds VLNRelatedAngles on
 			// top of that.
-			SetFeatureMask(ENMaskedFeature.SP_M7_SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                             {
-					                                                                             ENA1700Source.Frequency,
-					                                                                             ENA1700Source.RMSVoltage,
-					                                                                             ENA1700Source.LineAngle,
-					                                                                             ENA1700Source.BlockCount,
-					                                                                             ENA1700Source.TXETime,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ExportW,
 					                                                                             ENA1700Source.PowerFactor,
-					                                                                             ENA1700Source.TPF,
-					                                                                             ENA1700Source.TDF,
-					                                                                             ENA1700Source.ActivePower3PH,
-					                                                                             ENA1700Source.ReactivePower,
-					                                                                             ENA1700Source.NeutralCurrent,
-					                                                                             ENA1700Source.Current,
-					                                                                             ENA1700Source.VectorLoadObservability,
-					                                                                             ENA1700Source.ShadowLoss,
-					                                                                             ENA1700Source.F1Multiplier,
+					                                                                             ENA1700Source.ExportW,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.Input2,
+					                                                                             ENA1700Source.Input2,
+					                                                                             ENA1700Source.Input3,
+					                                                                             ENA1700Source.CustDef2,
 				                                                                             })));
 
-			SetFeatureMask(ENMaskedFeature.SP_M8_SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                             {
-					                                                                             ENA1700Source.Frequency,
-					                                                                             ENA1700Source.RMSVoltage,
-					                                                                             ENA1700Source.LineAngle,
-					                                                                             ENA1700Source.BlockCount,
-					                                                                             ENA1700Source.TXETime,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ExportW,
 					                                                                             ENA1700Source.PowerFactor,
-					                                                                             ENA1700Source.TPF,
-					                                                                             ENA1700Source.TDF,
-					                                                                             ENA1700Source.ActivePower3PH,
-					                                                                             ENA1700Source.ReactivePower,
-					                                                                             ENA1700Source.NeutralCurrent,
-					                                                                             ENA1700Source.Current,
-					                                                                             ENA1700Source.VectorLoadObservability,
-					                                                                             ENA1700Source.ShadowLoss,
-					                                                                             ENA1700Source.F1Multiplier,
-					                                                                             ENA1700Source.VLNRelatedAngles
+					                                                                             ENA1700Source.ExportW,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.Input2,
+					                                                                             ENA1700Source.Input2,
+					                                                                             ENA1700Source.Input3,
+					                                                                             ENA1700Source.CustDef2,
+					                                                                             ENA1700Source.TotalVA
 				                                                                             })));
 
 			// M9 is the M8 list plus UnitMultiplierID and the three trend models.
-			SetFeatureMask(ENMaskedFeature.SP_M9_SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                             {
-					                                                                             ENA1700Source.Frequency,
-					                                                                             ENA1700Source.RMSVoltage,
-					                                                                             ENA1700Source.LineAngle,
-					                                                                             ENA1700Source.BlockCount,
-					                                                                             ENA1700Source.TXETime,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.NoSource,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ImportW,
+					                                                                             ENA1700Source.ExportW,
 					                                                                             ENA1700Source.PowerFactor,
-					                                                                             ENA1700Source.TPF,
-					                                                                             ENA1700Source.TDF,
-					                                                                             ENA1700Source.ActivePower3PH,
-					                                                                             ENA1700Source.ReactivePower,
-					                                                                             ENA1700Source.NeutralCurrent,
-					                                                                             ENA1700Source.Current,
-					                                                                             ENA1700Source.VectorLoadObservability,
-					                                                                             ENA1700Source.ShadowLoss,
-					                                                                             ENA1700Source.UnitMultiplierID,
-					                                                                             ENA1700Source.F1Multiplier,
-					                                                                             ENA1700Source.VLNRelatedAngles,
-					                                                                             ENA1700Source.PowerTrendModel,
-					                                                                             ENA1700Source.VTrendModel,
-					                                                                             ENA1700Source.ITrendModel
+					                                                                             ENA1700Source.ExportW,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q1var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.Q2var,
+					                                                                             ENA1700Source.Input2,
+					                                                                             ENA1700Source.Input2,
+					                                                                             ENA1700Source.Input3,
+					                                                                             ENA1700Source.Input3,
+					                                                                             ENA1700Source.CustDef2,
+					                                                                             ENA1700Source.TotalVA,
+					                                                                             ENA1700Source.CustDef3,
+					                                                                             ENA1700Source.CustDef3,
+					                                                                             ENA1700Source.Input1
 				                                                                             })));
 
 			// A810 is the M9 list plus AmpTurn, MaxDemand and the three harmonic sources. A911
 			// below is exactly the M9 list.
-			SetFeatureMask(ENMaskedFeature.SP_A810_SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                               {
-					                                                                               ENA1700Source.Frequency,
-					                                                                               ENA1700Source.RMSVoltage,
-					                                                                               ENA1700Source.LineAngle,
-					                                                                               ENA1700Source.BlockCount,
-					                                                                               ENA1700Source.TXETime,
+					                                                                               ENA1700Source.NoSource,
+					                                                                               ENA1700Source.NoSource,
+					                                                                               ENA1700Source.ImportW,
+					                                                                               ENA1700Source.ImportW,
+					                                                                               ENA1700Source.ExportW,
 					                                                                               ENA1700Source.PowerFactor,
-					                                                                               ENA1700Source.TPF,
-					                                                                               ENA1700Source.TDF,
-					                                                                               ENA1700Source.ActivePower3PH,
-					                                                                               ENA1700Source.ReactivePower,
-					                                                                               ENA1700Source.NeutralCurrent,
-					                                                                               ENA1700Source.Current,
-					                                                                               ENA1700Source.VectorLoadObservability,
-					                                                                               ENA1700Source.ShadowLoss,
-					                                                                               ENA1700Source.UnitMultiplierID,
-					                                                                               ENA1700Source.F1Multiplier,
-					                                                                               ENA1700Source.VLNRelatedAngles,
-					                                                                               ENA1700Source.PowerTrendModel,
-					                                                                               ENA1700Source.VTrendModel,
-					                                                                               ENA1700Source.ITrendModel,
-                                                                                                   ENA1700Source.AmpTurn,
-					                                                                               ENA1700Source.MaxDemand,
-					                                                                               ENA1700Source.HarmonicPower,
-					                                                                               ENA1700Source.HarmonicPowerFactor,
-					                                                                               ENA1700Source.HarmonicUnbalance
+					                                                                               ENA1700Source.ExportW,
+					                                                                               ENA1700Source.Q1var,
+					                                                                               ENA1700Source.Q1var,
+					                                                                               ENA1700Source.Q2var,
+					                                                                               ENA1700Source.Q2var,
+					                                                                               ENA1700Source.Input2,
+					                                                                               ENA1700Source.Input2,
+					                                                                               ENA1700Source.Input3,
+					                                                                               ENA1700Source.Input3,
+					                                                                               ENA1700Source.CustDef2,
+					                                                                               ENA1700Source.TotalVA,
+					                                                                               ENA1700Source.CustDef3,
+					                                                                               ENA1700Source.CustDef3,
+					                                                                               ENA1700Source.Input1,
+                                                                                                   ENA1700Source.Input4,
+					                                                                               ENA1700Source.Input4,
+					                                                                               ENA1700Source.SlidingDemand1,
+					                                                                               ENA1700Source.SlidingDemand1,
+					                                                                               ENA1700Source.SlidingDemand2
 				                                                                               })));
 
-			SetFeatureMask(ENMaskedFeature.SP_A911_SrcItem, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
+			SetFeatureMask(ENMaskedFeature.A1700CDSources, EGMeterType.Manager.BuildMask((new List<ENA1700Source>()
 				                                                                               {
-					                                                                               ENA1700Source.Frequency,
-					                                                                               ENA1700Source.RMSVoltage,
-					                                                                               ENA1700Source.LineAngle,
-					                                                                               ENA1700Source.BlockCount,
-					                                                                               ENA1700Source.TXETime,
+					                                                                               ENA1700Source.NoSource,
+					                                                                               ENA1700Source.NoSource,
+					                                                                               ENA1700Source.ImportW,
+					                                                                               ENA1700Source.ImportW,
+					                                                                               ENA1700Source.ExportW,
 					                                                                               ENA1700Source.PowerFactor,
-					                                                                               ENA1700Source.TPF,
-					                                                                               ENA1700Source.TDF,
-					                                                                               ENA1700Source.ActivePower3PH,
-					                                                                               ENA1700Source.ReactivePower,
-					                                                                               ENA1700Source.NeutralCurrent,
-					                                                                               ENA1700Source.Current,
-					                                                                               ENA1700Source.VectorLoadObservability,
-					                                                                               ENA1700Source.ShadowLoss,
-					                                                                               ENA1700Source.UnitMultiplierID,
-					                                                                               ENA1700Source.F1Multiplier,
-					                                                                               ENA1700Source.VLNRelatedAngles,
-					                                                                               ENA1700Source.PowerTrendModel,
-					                                                                               ENA1700Source.VTrendModel,
-                                                                                                   ENA1700Source.ITrendModel
+					                                                                               ENA1700Source.ExportW,
+					                                                                               ENA1700Source.Q1var,
+					                                                                               ENA1700Source.Q1var,
+					                                                                               ENA1700Source.Q2var,
+					                                                                               ENA1700Source.Q2var,
+					                                                                               ENA1700Source.Input2,
+					                                                                               ENA1700Source.Input2,
+					                                                                               ENA1700Source.Input3,
+					                                                                               ENA1700Source.Input3,
+					                                                                               ENA1700Source.CustDef2,
+					                                                                               ENA1700Source.TotalVA,
+					                                                                               ENA1700Source.CustDef3,
+					                                                                               ENA1700Source.CustDef3,
+                                                                                                   ENA1700Source.Input1
 				                                                                               })));
 
 			// R1 and M1 take six monthly slots, and H9 and M2 take six hourly slots. R3 and MG
 			// take only two slots.
-			SetFeatureMask(ENMaskedFeature.SROM_R1_Historical, EGMeterType.Manager.BuildMask((new List<ENA1700SlotMonthlySOO>()
+			SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask((new List<ENSupportedHistoricalSets>()
 				                                                                                  {
-					                                                                                  ENA1700SlotMonthlySOO.Slot1,
-					                                                                                  ENA1700SlotMonthlySOO.Slot2,
-					                                                                                  ENA1700SlotMonthlySOO.Slot3,
-					                                                                                  ENA1700SlotMonthlySOO.Slot4,
-					                                                                                  ENA1700SlotMonthlySOO.Slot5,
-					                                                                                  ENA1700SlotMonthlySOO.Slot6
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets24,
+					                                                                                  ENSupportedHistoricalSets.Sets24,
+					                                                                                  ENSupportedHistoricalSets.Sets36,
+					                                                                                  ENSupportedHistoricalSets.Sets36
 				                                                                                  })));
 
-			SetFeatureMask(ENMaskedFeature.SROM_H9_Historical, EGMeterType.Manager.BuildMask((new List<ENA1700HourlySOO>()
+			SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask((new List<ENSupportedHistoricalSets>()
 				                                                                                  {
-					                                                                                  ENA1700HourlySOO.Slot1,
-					                                                                                  ENA1700HourlySOO.Slot2,
-					                                                                                  ENA1700HourlySOO.Slot3,
-					                                                                                  ENA1700HourlySOO.Slot4,
-					                                                                                  ENA1700HourlySOO.Slot5,
-					                                                                                  ENA1700HourlySOO.Slot6
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets24,
+					                                                                                  ENSupportedHistoricalSets.Sets24,
+					                                                                                  ENSupportedHistoricalSets.Sets36,
+					                                                                                  ENSupportedHistoricalSets.Sets36
 				                                                                                  })));
 
-			SetFeatureMask(ENMaskedFeature.SROM_M1_Historical, EGMeterType.Manager.BuildMask((new List<ENA1700SlotMonthlySOO>()
+			SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask((new List<ENSupportedHistoricalSets>()
 				                                                                                  {
-					                                                                                  ENA1700SlotMonthlySOO.Slot1,
-					                                                                                  ENA1700SlotMonthlySOO.Slot2,
-					                                                                                  ENA1700SlotMonthlySOO.Slot3,
-					                                                                                  ENA1700SlotMonthlySOO.Slot4,
-					                                                                                  ENA1700SlotMonthlySOO.Slot5,
-					                                                                                  ENA1700SlotMonthlySOO.Slot6
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets24,
+					                                                                                  ENSupportedHistoricalSets.Sets24,
+					                                                                                  ENSupportedHistoricalSets.Sets36,
+					                                                                                  ENSupportedHistoricalSets.Sets36
 				                                                                                  })));
 
-			SetFeatureMask(ENMaskedFeature.SROM_M2_Historical, EGMeterType.Manager.BuildMask((new List<ENA1700HourlySOO>()
+			SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask((new List<ENSupportedHistoricalSets>()
 				                                                                                  {
-					                                                                                  ENA1700HourlySOO.Slot1,
-					                                                                                  ENA1700HourlySOO.Slot2,
-					                                                                                  ENA1700HourlySOO.Slot3,
-					                                                                                  ENA1700HourlySOO.Slot4,
-					                                                                                  ENA1700HourlySOO.Slot5,
-					                                                                                  ENA1700HourlySOO.Slot6
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets24,
+					                                                                                  ENSupportedHistoricalSets.Sets24,
+					                                                                                  ENSupportedHistoricalSets.Sets36,
+					                                                                                  ENSupportedHistoricalSets.Sets36
 				                                                                                  })));
 
-			SetFeatureMask(ENMaskedFeature.SROM_R3_Historical, EGMeterType.Manager.BuildMask((new List<ENA1700SlotMonthlySOO>()
+			SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask((new List<ENSupportedHistoricalSets>()
 				                                                                                  {
-					                                                                                  ENA1700SlotMonthlySOO.Slot1,
-					                                                                                  ENA1700SlotMonthlySOO.Slot2
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets18
 				                                                                                  })));
 
-			SetFeatureMask(ENMaskedFeature.SROM_MG_Historical, EGMeterType.Manager.BuildMask((new List<ENSROM_MGSOO>()
+			SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask((new List<ENSupportedHistoricalSets>()
 				                                                                                  {
-					                                                                                  ENSROM_MGSOO.Slot1,
-					                                                                                  ENSROM_MGSOO.Slot2
+					                                                                                  ENSupportedHistoricalSets.Sets18,
+					                                                                                  ENSupportedHistoricalSets.Sets18
 				                                                                                  })));
 
 			// Only 1, 2 or 8 sub-intervals per profile are offered.
 			SetFeatureMask(ENMaskedFeature.MaximumSubIntervals, EGMeterType.Manager.BuildMask((new List<ENMaximumSubIntervals>()
 				                                                                                  {
-					                                                                                  ENMaximumSubIntervals.OneSubIntervalPerProfile,
-					                                                                                  ENMaximumSubIntervals.TwoSubIntervalsPerProfile,
-					                                                                                  ENMaximumSubIntervals.EightSubIntervalsPerProfile,
+					                                                                                  ENMaximumSubIntervals.SubInterval1,
+					                                                                                  ENMaximumSubIntervals.SubInterval3,
+					                                                                                  ENMaximumSubIntervals.SubInterval15,
 				                                                                                  })));
 		}
 
@@ -1236,59 +1236,59 @@ namespace TELLERA.PMU
 			{
 				// S1 and S3 share one list. It includes SP_M5 to SP_M9 and SP_E1, which S2 leaves
 				// to the base class.
-				case ENSchemeType.S1: 
-				case ENSchemeType.S3:
-					if (pSetType == ENPMUSetType.Daily) return true;
+				case ENSchemeType.Read: 
+				case ENSchemeType.Reading:
+					if (pSetType == ENPMUSetType.DailyBilling) return true;
 					// An explicit false for DisplayPSFail stops the base class from ever allowing
 					// it under S1 or S3.
-					if (pSetType == ENPMUSetType.DisplayPSFail) return false;
-					if (pSetType == ENPMUSetType.SeasonalADS) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD1) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD2) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD3) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD5) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD6) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD8) return true;
-					if (pSetType == ENPMUSetType.SeasonalSD) return true;
-					if (pSetType == ENPMUSetType.SP_A1_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A2_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A3_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A4_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A8_A1_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A8_A9_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_M5_SP) return true;
-					if (pSetType == ENPMUSetType.SP_M6_SP) return true;
-					if (pSetType == ENPMUSetType.SP_M8_SP) return true;
-					if (pSetType == ENPMUSetType.SP_M9_SP) return true;
-					if (pSetType == ENPMUSetType.SP_F1) return true;
-					if (pSetType == ENPMUSetType.SP_F9) return true;
-					if (pSetType == ENPMUSetType.SP_E0) return true;
-					if (pSetType == ENPMUSetType.SP_E1) return true;
+					if (pSetType == ENPMUSetType.A1700Display) return false;
+					if (pSetType == ENPMUSetType.A1700DeferredDisplay) return true;
+					if (pSetType == ENPMUSetType.A1700DisplayCRC) return true;
+					if (pSetType == ENPMUSetType.A1700DeferredDisplayCRC) return true;
+					if (pSetType == ENPMUSetType.TLCHeader) return true;
+					if (pSetType == ENPMUSetType.LossConstants) return true;
+					if (pSetType == ENPMUSetType.CTVTCompensation) return true;
+					if (pSetType == ENPMUSetType.IHDMessage) return true;
+					if (pSetType == ENPMUSetType.CurrentValuesA1700CD) return true;
+					if (pSetType == ENPMUSetType.HardwareA1700) return true;
+					if (pSetType == ENPMUSetType.HardwareA1700PPP) return true;
+					if (pSetType == ENPMUSetType.HardwareA1700EVVANIX) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700PPP) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700CoP2) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700InpMod) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700Vietnam) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700VietnamPP) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700EVVANIX) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700China) return true;
+					if (pSetType == ENPMUSetType.HistoricalSecurityA1700) return true;
+					if (pSetType == ENPMUSetType.HistoricalSecurityA1700PPP) return true;
+					if (pSetType == ENPMUSetType.HistoricalDataA1700) return true;
 					break;
 
-				case ENSchemeType.S2:
+				case ENSchemeType.Configuration:
 					// S2 also accepts DailySP, which S1 and S3 leave to the base class.
-					if (pSetType == ENPMUSetType.DailySP) return true;
-					if (pSetType == ENPMUSetType.Daily) return true;
+					if (pSetType == ENPMUSetType.ModelCode) return true;
+					if (pSetType == ENPMUSetType.DailyBilling) return true;
 					// The explicit false blocks DisplayPSFail under S2 as well.
-					if (pSetType == ENPMUSetType.DisplayPSFail) return false;
-					if (pSetType == ENPMUSetType.SeasonalADS) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD1) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD2) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD3) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD5) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD6) return true;
-					if (pSetType == ENPMUSetType.SeasonalWSD8) return true;
-					if (pSetType == ENPMUSetType.SeasonalSD) return true;
-					if (pSetType == ENPMUSetType.SP_A1_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A2_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A3_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A4_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A8_A1_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_A8_A9_REBILL_SP) return true;
-					if (pSetType == ENPMUSetType.SP_F1) return true;
-					if (pSetType == ENPMUSetType.SP_F9) return true;
-					if (pSetType == ENPMUSetType.SP_E0) return true;
+					if (pSetType == ENPMUSetType.A1700Display) return false;
+					if (pSetType == ENPMUSetType.A1700DeferredDisplay) return true;
+					if (pSetType == ENPMUSetType.A1700DisplayCRC) return true;
+					if (pSetType == ENPMUSetType.A1700DeferredDisplayCRC) return true;
+					if (pSetType == ENPMUSetType.TLCHeader) return true;
+					if (pSetType == ENPMUSetType.LossConstants) return true;
+					if (pSetType == ENPMUSetType.CTVTCompensation) return true;
+					if (pSetType == ENPMUSetType.IHDMessage) return true;
+					if (pSetType == ENPMUSetType.CurrentValuesA1700CD) return true;
+					if (pSetType == ENPMUSetType.HardwareA1700) return true;
+					if (pSetType == ENPMUSetType.HardwareA1700PPP) return true;
+					if (pSetType == ENPMUSetType.HardwareA1700EVVANIX) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700PPP) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700CoP2) return true;
+					if (pSetType == ENPMUSetType.SecurityA1700China) return true;
+					if (pSetType == ENPMUSetType.HistoricalSecurityA1700) return true;
+					if (pSetType == ENPMUSetType.HistoricalSecurityA1700PPP) return true;
 					break;
 			}
 			// Other schemes, and set types not listed for S1, S2 or S3, are decided by the base

@@ -92,8 +92,8 @@ namespace TELLERA.PMU
         {
             switch (pMethod)
             {
-                case ENCommsMethod.ecmDLMS:
-                case ENCommsMethod.ecmIEC21:
+                case ENCommsMethod.DLMS:
+                case ENCommsMethod.DSM:
                     {
                         // Record 543 holds 36 blocks of 863 bytes, one per pIndices[0]. Example:
                         // block 2 starts at 2*863 = 1726. The last field, a 4-byte timestamp at
@@ -108,33 +108,33 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 8, 8, ENMeterDataType.mrtJData, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 8, 8, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstEnergyExport:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 8 + 80, 8, ENMeterDataType.mrtJData, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 8 + 80, 8, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstApparentPower:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 8 + 336, 8, ENMeterDataType.mrtJData, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 8 + 336, 8, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -146,11 +146,11 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 9 + 368, 8, ENMeterDataType.mrtJData, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 9 + 368, 8, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -159,11 +159,11 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 9 + 376, 1, ENMeterDataType.mrtByte, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 9 + 376, 1, ENMeterDataType.Byte, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -175,33 +175,33 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 440, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 440, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstProfileStatus:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 444, 1, ENMeterDataType.mrtByte, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 444, 1, ENMeterDataType.Byte, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstProfileBitString:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 445, 7, ENMeterDataType.mrtJData, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 36 + pIndices[2] * 12 + 445, 7, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -212,11 +212,11 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 24 + pIndices[2] * 8 + 728, 1, ENMeterDataType.mrtByte, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 24 + pIndices[2] * 8 + 728, 1, ENMeterDataType.Byte, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
 
@@ -224,11 +224,11 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 24 + pIndices[2] * 8 + 729, 7, ENMeterDataType.mrtJData, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + pIndices[1] * 24 + pIndices[2] * 8 + 729, 7, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -237,33 +237,33 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + 848, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + 848, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstIntervalDate:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + 850, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + 850, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstIntervalValue:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + 854, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + 854, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -279,7 +279,7 @@ namespace TELLERA.PMU
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstVoltageMinStatus:
@@ -290,7 +290,7 @@ namespace TELLERA.PMU
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstCurrentMaxStatus:
@@ -301,7 +301,7 @@ namespace TELLERA.PMU
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstCurrentMinStatus:
@@ -312,7 +312,7 @@ namespace TELLERA.PMU
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstPowerFactorMaxStatus:
@@ -323,7 +323,7 @@ namespace TELLERA.PMU
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstPowerFactorMinStatus:
@@ -334,7 +334,7 @@ namespace TELLERA.PMU
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstFrequencyMaxStatus:
@@ -345,7 +345,7 @@ namespace TELLERA.PMU
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitInstFrequencyMinStatus:
@@ -356,7 +356,7 @@ namespace TELLERA.PMU
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -364,11 +364,11 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + 859, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 863 + 859, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
 
@@ -382,66 +382,66 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitCumulativeExtremeVoltageMax1:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 2, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 2, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitCumulativeExtremeVoltageMax2:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 4, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 4, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitCumulativeExtremeCurrentMax0:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 6, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 6, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitCumulativeExtremeFrequencyMax:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 10, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 10, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitCumulativeExtremeEnergyLoss:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 14, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 14, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -453,99 +453,99 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36 && pIndices[1] < 5)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 18, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 18, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitCountError:
                                 {
                                     if (pIndices[0] < 36 && pIndices[1] < 5)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 38, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 38, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitMaximumExtremeThresholdFlag:
                                 {
                                     if (pIndices[0] < 36 && pIndices[1] < 5)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] + 58, 1, ENMeterDataType.mrtByte, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] + 58, 1, ENMeterDataType.Byte, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitLowVoltageTime:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 63, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 63, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitLowVoltageValue:
                                 {
                                     if (pIndices[0] < 36 && pIndices[1] < 5)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 65, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 65, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitHighVoltageTime:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 85, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 85, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitHighVoltageTimestamp:
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 87, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 87, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitHighVoltageValue:
                                 {
                                     if (pIndices[0] < 36 && pIndices[1] < 5)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 91, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 91, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             case ENPMUItemType.aitHighCurrentTime:
                                 {
                                     if (pIndices[0] < 36 && pIndices[1] < 5)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 111, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + pIndices[1] * 4 + 111, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -554,11 +554,11 @@ namespace TELLERA.PMU
                                 {
                                     if (pIndices[0] < 36)
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 131, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * 135 + 131, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                                     }
                                     else
                                     {
-                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                        return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                     }
                                 }
                             #endregion
@@ -568,11 +568,11 @@ namespace TELLERA.PMU
                                     // Each pIndices[0] selects a separate 256-byte read-only
                                     // window of record 550. There is no bounds check here, so the
                                     // index range is up to the caller.
-                                    return EGMeterType.Factory.NewDataMapping("550", 256 * pIndices[0], 256, ENMeterDataType.mrtStringSpaceFilled, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("550", 256 * pIndices[0], 256, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             case ENPMUItemType.A1700ClockUpdate:
                                 {
-                                    return EGMeterType.Factory.NewDataMapping("555", 256 * pIndices[0], 256, ENMeterDataType.mrtStringSpaceFilled, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("555", 256 * pIndices[0], 256, ENMeterDataType.String, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             #endregion
                             #region Inst. Profile formats
@@ -580,48 +580,48 @@ namespace TELLERA.PMU
                             // base mapping.
                             case ENPMUItemType.Unused:
                                 {
-                                    return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                                 }
                             case ENPMUItemType.InstProfileIntegerFormat:
                                 {
                                     // "PROC:" names go to a procedure rather than a plain record.
                                     // Offset 0 is a one-byte integer format and offset 1 is the
                                     // date format. These two offsets must stay distinct.
-                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadInstProfile", 0, 1, ENMeterDataType.mrtByte, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadInstProfile", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             case ENPMUItemType.InstProfileDateFormat:
                                 {
-                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadInstProfile", 1, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadInstProfile", 1, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             #endregion
                             #region Load Profile formats
                             case ENPMUItemType.LoadProfileIntegerFormat:
                                 {
-                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 0, 1, ENMeterDataType.mrtByte, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             case ENPMUItemType.LoadProfileDateFormat:
                                 {
-                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 1, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadLoadProfile", 1, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             #endregion
                             #region Historical formats
                             case ENPMUItemType.A170032RateCDHistoricalRegistersIntegerFormat:
                                 {
-                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadA170032RateCDHistoricalRegisters", 0, 1, ENMeterDataType.mrtByte, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadA170032RateCDHistoricalRegisters", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             case ENPMUItemType.A170032RateCDHistoricalRegistersDateFormat:
                                 {
                                     // For this procedure the date format is one byte, not two as
                                     // in the profile procedures above.
-                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadA170032RateCDHistoricalRegisters", 1, 1, ENMeterDataType.mrtByte, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadA170032RateCDHistoricalRegisters", 1, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             case ENPMUItemType.A1700PPPHistoricalEventsIntegerFormat:
                                 {
-                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700PPPHistoricalEvents", 0, 1, ENMeterDataType.mrtByte, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700PPPHistoricalEvents", 0, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             case ENPMUItemType.A1700PPPHistoricalEventsDateFormat:
                                 {
-                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700PPPHistoricalEvents", 1, 1, ENMeterDataType.mrtByte, ENMappingAccess.maRead, pMethod);
+                                    return EGMeterType.Factory.NewDataMapping("PROC:ReadA1700PPPHistoricalEvents", 1, 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                                 }
                             #endregion
                             default:
@@ -634,7 +634,7 @@ namespace TELLERA.PMU
             }
 
             // The mappings below exist for DLMS only.
-            if (pMethod == ENCommsMethod.ecmDLMS)
+            if (pMethod == ENCommsMethod.DLMS)
             {
                 switch (pItemType)
                 {
@@ -665,13 +665,13 @@ namespace TELLERA.PMU
                     #region R/W Registers, 16x (Rate A - Rate D, Data, MD, 'J')
                     case ENPMUItemType.aitImportEnergyTotalAccum:
                         {
-                            return EGMeterType.Factory.NewDataMapping("400", 0, 2, ENMeterDataType.mrtUnsignedShort, ENMappingAccess.maRead, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("400", 0, 2, ENMeterDataType.UnsignedShort, ENMappingAccess.ReadOnly, pMethod);
                         }
                     #endregion
                     #region R/W Registers, 16x (Rate A - Rate D, Data, MD, 'G')
                     case ENPMUItemType.BlockActiveEnergyImport:
                         {
-                            return EGMeterType.Factory.NewDataMapping("403", 0, 2, ENMeterDataType.mrtUnsignedShort, ENMappingAccess.maRead, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("403", 0, 2, ENMeterDataType.UnsignedShort, ENMappingAccess.ReadOnly, pMethod);
                         }
                     #endregion
                     #region R/W Registers, 15x (Rate A - Rate 5 , Data, MD, 'J')
@@ -680,11 +680,11 @@ namespace TELLERA.PMU
                     // 701 and 702 use the same layout.
                     case ENPMUItemType.aitActiveEnergyImportMDAOG:
                         {
-                            return EGMeterType.Factory.NewDataMapping("455", 0, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("455", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitActiveEnergyImportMDPTDPAOG:
                         {
-                            return EGMeterType.Factory.NewDataMapping("455", 2, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("455", 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxPmax:
                         {
@@ -693,7 +693,7 @@ namespace TELLERA.PMU
                             // that break do the same.
                             if (pIndices[0] < 5)
                             {
-                                return EGMeterType.Factory.NewDataMapping("455", pIndices[0] * 4 + 6, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("455", pIndices[0] * 4 + 6, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             }
                             break;
                         }
@@ -701,7 +701,7 @@ namespace TELLERA.PMU
                         {
                             if (pIndices[0] < 5)
                             {
-                                return EGMeterType.Factory.NewDataMapping("455", pIndices[0] * 4 + 26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("455", pIndices[0] * 4 + 26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             }
                             break;
                         }
@@ -711,11 +711,11 @@ namespace TELLERA.PMU
                         {
                             // Record 511 uses 24-byte groups of three 8-byte entries, each made of
                             // 1 byte plus 7 bytes. These indices are not checked.
-                            return EGMeterType.Factory.NewDataMapping("511", pIndices[0] * 24 + pIndices[1] * 8, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("511", pIndices[0] * 24 + pIndices[1] * 8, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitTOUActivityCalendarEditRegister1:
                         {
-                            return EGMeterType.Factory.NewDataMapping("511", pIndices[0] * 24 + pIndices[1] * 8 + 1, 7, ENMeterDataType.mrtJData, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("511", pIndices[0] * 24 + pIndices[1] * 8 + 1, 7, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                         }
                     #endregion
                     #region R/W Registers, TOU MD's Pmax
@@ -726,11 +726,11 @@ namespace TELLERA.PMU
                             // register 31 ends the block at 62.
                             if (pIndices[0] < 36 && pIndices[1] < MAX_NO_TOU_REGISTERS)
                             {
-                                return EGMeterType.Factory.NewDataMapping("548", pIndices[0] * 63 + pIndices[1] + 31, 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("548", pIndices[0] * 63 + pIndices[1] + 31, 1, ENMeterDataType.Byte, pMethod);
                             }
                             else
                             {
-                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                             }
                         }
                     #endregion
@@ -739,7 +739,7 @@ namespace TELLERA.PMU
                         {
                             // This is write-only. A single byte written to record 555 triggers the
                             // manual clock update, while A1700ClockUpdate reads the same record.
-                            return EGMeterType.Factory.NewDataMapping("555", 0, 1, ENMeterDataType.mrtByte, ENMappingAccess.maWrite, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("555", 0, 1, ENMeterDataType.Byte, ENMappingAccess.WriteOnly, pMethod);
                         }
                     #endregion
                     #region 'U' Registers AOG
@@ -747,63 +747,63 @@ namespace TELLERA.PMU
                     // unique.
                     case ENPMUItemType.aitU0101KVARInjectionImportLead:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 0, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 0, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0102KVARInjectionImportLag:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 1, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 1, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0103KVARInjectionExportLead:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 2, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 2, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0104KVARInjectionExportLag:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 3, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 3, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0201UnderVoltageWarningThreshold:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 4, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 4, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0202OverVoltageWarningThreshold:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 5, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 5, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0203OverCurrentWarningThreshold:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 6, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 6, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0204OverCurrentDisconnectThreshold:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 7, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 7, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0301OverKVAWarningImportLead:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 8, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 8, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0302OverKVAWarningImportLag:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 9, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 9, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0303OverKVAWarningExportLead:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 10, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 10, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0304OverKVAWarningExportLag:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 11, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 11, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0401AbnormalLoad:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 12, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 12, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0402DirectionalLoadAccumulation:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 13, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 13, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.aitU0403LastTimeForCalcAbnormalLoad:
                         {
-                            return EGMeterType.Factory.NewDataMapping("601", 14, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("601", 14, 1, ENMeterDataType.Byte, pMethod);
                         }
                     #endregion
                     #region Saved History Logs
@@ -813,17 +813,17 @@ namespace TELLERA.PMU
                             // take any index without a check.
                             if (pIndices[0] < 1)
                             {
-                                return EGMeterType.Factory.NewDataMapping("657", pIndices[0], 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("657", pIndices[0], 1, ENMeterDataType.Byte, pMethod);
                             }
                             else
                             {
-                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                             }
                         }
                     case ENPMUItemType.SavedActivityHistoryLog:
-                        return EGMeterType.Factory.NewDataMapping("658", pIndices[0], 1, ENMeterDataType.mrtByte, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("658", pIndices[0], 1, ENMeterDataType.Byte, pMethod);
                     case ENPMUItemType.SavedA1700HistoryLog:
-                        return EGMeterType.Factory.NewDataMapping("659", pIndices[0], 1, ENMeterDataType.mrtByte, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("659", pIndices[0], 1, ENMeterDataType.Byte, pMethod);
                     #endregion
                     #region Misc
                     case ENPMUItemType.aitTouDate:
@@ -831,11 +831,11 @@ namespace TELLERA.PMU
                             if (pIndices[0] < 36)
                             {
                                 // There is one 2-byte date per block for 36 blocks.
-                                return EGMeterType.Factory.NewDataMapping("663", pIndices[0] * 2, 2, ENMeterDataType.mrtDate, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("663", pIndices[0] * 2, 2, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod);
                             }
                             else
                             {
-                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                             }
                         }
                     #endregion
@@ -845,7 +845,7 @@ namespace TELLERA.PMU
                             // Each switching time occupies an 8-byte slot, which is 16 hex
                             // characters and matches SWITCHING_TIME_LENGTH. The slot index is not
                             // checked.
-                            return EGMeterType.Factory.NewDataMapping("665", 8 * pIndices[0], 8, ENMeterDataType.mrtTOUTimePPP, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("665", 8 * pIndices[0], 8, ENMeterDataType.SwitchingTime, pMethod);
                         }
                     #endregion
                     #region Init. Settings
@@ -854,18 +854,18 @@ namespace TELLERA.PMU
                             if (pIndices[0] < MAX_NO_TOU_REGISTERS)
                             {
                                 // There is one byte per TOU register, for the 32 registers.
-                                return EGMeterType.Factory.NewDataMapping("667", pIndices[0], 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("667", pIndices[0], 1, ENMeterDataType.Byte, pMethod);
                             }
                             else
                             {
-                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                             }
                         }
                     #endregion
                     #region Add for PPP China 2013 3
                     case ENPMUItemType.aitFuturePeriodPresentDayProfiles:
                         {
-                            return EGMeterType.Factory.NewDataMapping("675", 8 * pIndices[0], 8, ENMeterDataType.mrtTOUTimePPP, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("675", 8 * pIndices[0], 8, ENMeterDataType.SwitchingTime, pMethod);
                         }
                     #endregion
                     #region Switching Settings
@@ -873,11 +873,11 @@ namespace TELLERA.PMU
                         {
                             if (pIndices[0] < MAX_NO_TOU_REGISTERS)
                             {
-                                return EGMeterType.Factory.NewDataMapping("677", pIndices[0], 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("677", pIndices[0], 1, ENMeterDataType.Byte, pMethod);
                             }
                             else
                             {
-                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.mrtInvalidRegType, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                             }
                         }
                     #endregion
@@ -886,7 +886,7 @@ namespace TELLERA.PMU
                         {
                             if (pIndices[0] < 5)
                             {
-                                return EGMeterType.Factory.NewDataMapping("680", 4 * pIndices[0] + 2, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("680", 4 * pIndices[0] + 2, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             }
                             break;
                         }
@@ -905,24 +905,24 @@ namespace TELLERA.PMU
                         // fields at 6, 0x0A and 0x0E. Next come five 4-byte values from 0x12, five
                         // from 0x26 (0x12+20), and five status bytes from 0x3A (0x26+20). Records
                         // 742 and 755 to 759 use the same layout.
-                        return EGMeterType.Factory.NewDataMapping("693", 0x0000, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("693", 0x0000, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.imp_kWrD__TOD:
-                        return EGMeterType.Factory.NewDataMapping("693", 0x0002, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("693", 0x0002, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.imp_kWrD__Date:
-                        return EGMeterType.Factory.NewDataMapping("693", 0x0004, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("693", 0x0004, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.exp_kWrD_:
-                        return EGMeterType.Factory.NewDataMapping("693", 0x0006, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("693", 0x0006, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.exp_kWrD__TOD:
-                        return EGMeterType.Factory.NewDataMapping("693", 0x000A, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("693", 0x000A, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.exp_kWrD__Date:
-                        return EGMeterType.Factory.NewDataMapping("693", 0x000E, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("693", 0x000E, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     #endregion
                     #region Moar Rate Ax Registers
                     case ENPMUItemType.aitRatesAxPmaxTimestamp:	// x 5
                         {
                             if (pIndices[0] < 5)
                             {
-                                return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             }
                             break;
                         }
@@ -931,7 +931,7 @@ namespace TELLERA.PMU
                         {
                             if (pIndices[0] < 5)
                             {
-                                return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("693", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             }
                             break;
                         }
@@ -940,26 +940,26 @@ namespace TELLERA.PMU
                         {
                             if (pIndices[0] < 5)
                             {
-                                return EGMeterType.Factory.NewDataMapping("693", pIndices[0] + 0x3a, 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("693", pIndices[0] + 0x3a, 1, ENMeterDataType.Byte, pMethod);
                             }
                             break;
                         }
                     #endregion
                     #region Max MD Info
                     case ENPMUItemType.MaxMD_DateTime:
-                        return EGMeterType.Factory.NewDataMapping("694", 0x0000, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("694", 0x0000, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.MaxMD_Timestamp:
-                        return EGMeterType.Factory.NewDataMapping("694", 0x0002, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("694", 0x0002, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.MaxMD_DateAndTime:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 6, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 6, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.MaxMD_ExportDateAndTime:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("694", pIndices[0] * 4 + 26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     #endregion
@@ -967,14 +967,14 @@ namespace TELLERA.PMU
                     case ENPMUItemType.IE_MaxDemandActiveEnergy:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("696", pIndices[0] * 4 + 0x0002, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("696", pIndices[0] * 4 + 0x0002, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitLogicalDeviceAddress:
                         {
                             if (pIndices[0] < 5)
                             {
-                                return EGMeterType.Factory.NewDataMapping("697", pIndices[0] * 4 + 2, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("697", pIndices[0] * 4 + 2, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             }
                             break;
                         }
@@ -982,58 +982,58 @@ namespace TELLERA.PMU
                     #region Moar Rate Ax
                     case ENPMUItemType.aitRatesAxContinuousCumulativePmax:
                         {
-                            return EGMeterType.Factory.NewDataMapping("700", 0, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("700", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
 
                     case ENPMUItemType.aitM0101ActiveEnergyImportContinuousCumulativeMD:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("700", pIndices[0] * 4 + 2, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("700", pIndices[0] * 4 + 2, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     #endregion
                     #region Current billing period registers
                     case ENPMUItemType.aitRatesAxPmaxCurrentbillingperiod:
                         {
-                            return EGMeterType.Factory.NewDataMapping("701", 0, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("701", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxPmaxCurrentbillingperiodTimestamp:
                         {
-                            return EGMeterType.Factory.NewDataMapping("701", 2, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("701", 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
 
                     case ENPMUItemType.aitM0101ActiveEnergyImportAtBillingReset:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("701", pIndices[0] * 4 + 6, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("701", pIndices[0] * 4 + 6, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitM0401ActiveEnergyExportAtBillingReset:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("701", pIndices[0] * 4 + 26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("701", pIndices[0] * 4 + 26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     #endregion
                     #region PPP China 2013 2
                     case ENPMUItemType.aitPresentDaySwitchingSetting:
                         {
-                            return EGMeterType.Factory.NewDataMapping("702", 0, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("702", 0, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitPresentDaySwitchingTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("702", 2, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("702", 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitM0101ActiveEnergyImportAtContinuousCumulativeMD:	// x 5
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("702", pIndices[0] * 4 + 6, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("702", pIndices[0] * 4 + 6, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitM0401ActiveEnergyExportAtContinuousCumulativeMD:	// x 5
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("702", pIndices[0] * 4 + 26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("702", pIndices[0] * 4 + 26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     #endregion
@@ -1041,51 +1041,51 @@ namespace TELLERA.PMU
                     case ENPMUItemType.aitM0401ActiveEnergyExportMD:	// x 5
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("723", pIndices[0] * 4 + 2, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("723", pIndices[0] * 4 + 2, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     #endregion
                     #region Last billing
                     case ENPMUItemType.aitRatesAxPmaxLastBilling:
                         {
-                            return EGMeterType.Factory.NewDataMapping("742", 0x00, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("742", 0x00, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxPmaxTOULastBillingReset:
                         {
-                            return EGMeterType.Factory.NewDataMapping("742", 0x02, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("742", 0x02, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxPmaxTOUAtBillingReset:
                         {
-                            return EGMeterType.Factory.NewDataMapping("742", 0x04, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("742", 0x04, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxPmaxLastBillingTimestamp:
                         {
-                            return EGMeterType.Factory.NewDataMapping("742", 0x06, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("742", 0x06, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxPmaxTOULastBillingResetTimestamp:
                         {
-                            return EGMeterType.Factory.NewDataMapping("742", 0x0A, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("742", 0x0A, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxPmaxTOUAtBillingResetTimestamp:
                         {
-                            return EGMeterType.Factory.NewDataMapping("742", 0x0E, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("742", 0x0E, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportActiveEnergyForEachRateAtEachMaxPforCurrentBillingPeriod:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("742", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("742", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitM0401aM0601aImportExportReactiveMDTimeStampFromLastBillingReset:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("742", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("742", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitM0101StatusAtContinuousCumulativeMDTimestamp:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("742", pIndices[0] + 0x3a, 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("742", pIndices[0] + 0x3a, 1, ENMeterDataType.Byte, pMethod);
                             break;
                         }
                     #endregion
@@ -1115,236 +1115,236 @@ namespace TELLERA.PMU
                             int index = 750 + pIndices[0];
                             // Two 4-byte date-times follow at 1 and 5, ending at 9. The counter
                             // sits at 9 and the set count at 10.
-                            return EGMeterType.Factory.NewDataMapping(index.ToString(), 1, 4, ENMeterDataType.mrtDateTime, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping(index.ToString(), 1, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.IndexBillingDateTime:
                         {
                             int index = 750 + pIndices[0];
-                            return EGMeterType.Factory.NewDataMapping(index.ToString(), 5, 4, ENMeterDataType.mrtDateTime, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping(index.ToString(), 5, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.BillingCounter:
                         {
                             int index = 750 + pIndices[0];
-                            return EGMeterType.Factory.NewDataMapping(index.ToString(), 9, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping(index.ToString(), 9, 1, ENMeterDataType.Byte, pMethod);
                         }
                     case ENPMUItemType.NumberOfArchieveSetsSupported:
                         {
                             int index = 750 + pIndices[0];
-                            return EGMeterType.Factory.NewDataMapping(index.ToString(), 10, 1, ENMeterDataType.mrtByte, pMethod);
+                            return EGMeterType.Factory.NewDataMapping(index.ToString(), 10, 1, ENMeterDataType.Byte, pMethod);
                         }
                     #endregion
                     #region 'W'
                     case ENPMUItemType.aitRatesAxImportActiveEnergyDailyRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("755", 0x00, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("755", 0x00, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxImportActiveEnergyDailyRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("755", 0x02, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("755", 0x02, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxImportActiveEnergyDailyRegisterDateAndTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("755", 0x04, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("755", 0x04, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxExportActiveEnergyDailyRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("755", 0x06, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("755", 0x06, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxExportActiveEnergyDailyRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("755", 0x0A, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("755", 0x0A, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitRatesAxExportActiveEnergyDailyRegisterDateAndTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("755", 0x0E, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("755", 0x0E, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportActiveEnergyForDailyRatesAxMaxThisDay:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("755", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("755", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitExportActiveEnergyForDailyRatesAxMaxThisDay:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("755", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("755", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitEnergyStatusAssociatedWithDailyRatesAxActiveEnergy:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("755", pIndices[0] + 0x3A, 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("755", pIndices[0] + 0x3A, 1, ENMeterDataType.Byte, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitImportReactiveEnergyDailyRatesAxRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("756", 0x00, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("756", 0x00, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportReactiveEnergyDailyRatesAxRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("756", 0x02, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("756", 0x02, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportReactiveEnergyDailyRatesAxRegisterDateAndTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("756", 0x04, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("756", 0x04, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportReactiveEnergyDailyRatesAxRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("756", 0x06, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("756", 0x06, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportReactiveEnergyDailyRatesAxRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("756", 0x0A, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("756", 0x0A, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportReactiveEnergyDailyRatesAxRegisterDateAndTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("756", 0x0E, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("756", 0x0E, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportReactiveEnergyForDailyRatesAxMaxThisDay:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("756", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("756", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitExportReactiveEnergyForDailyRatesAxMaxThisDay:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("756", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("756", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitEnergyStatusAssociatedWithDailyRatesAxReactiveEnergy:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("756", pIndices[0] + 0x3A, 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("756", pIndices[0] + 0x3A, 1, ENMeterDataType.Byte, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitImportApparentEnergyDailyRatesAxRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("757", 0x00, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("757", 0x00, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportApparentEnergyDailyRatesAxRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("757", 0x02, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("757", 0x02, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportApparentEnergyDailyRatesAxRegisterDateAndTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("757", 0x04, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("757", 0x04, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportApparentEnergyDailyRatesAxRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("757", 0x06, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("757", 0x06, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportApparentEnergyDailyRatesAxRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("757", 0x0A, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("757", 0x0A, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportApparentEnergyDailyRatesAxRegisterDateAndTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("757", 0x0E, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("757", 0x0E, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportApparentEnergyForDailyRatesAxMaxThisDay:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("757", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("757", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitExportApparentEnergyForDailyRatesAxMaxThisDay:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("757", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("757", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitEnergyStatusAssociatedWithDailyRatesAxApparentEnergy:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("757", pIndices[0] + 0x3A, 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("757", pIndices[0] + 0x3A, 1, ENMeterDataType.Byte, pMethod);
                             break;
                         }
                     #endregion
 
                     case ENPMUItemType.aitImportActiveEnergyContinuousCumulativeRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("758", 0x00, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("758", 0x00, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportActiveEnergyContinuousCumulativeRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("758", 0x02, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("758", 0x02, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportActiveEnergyContinuousCumulativeRegisterContinuousCumulativeTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("758", 0x04, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("758", 0x04, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportActiveEnergyContinuousCumulativeRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("758", 0x06, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("758", 0x06, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportActiveEnergyContinuousCumulativeRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("758", 0x0A, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("758", 0x0A, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportActiveEnergyContinuousCumulativeRegisterContinuousCumulativeTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("758", 0x0E, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("758", 0x0E, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportActiveEnergyAtContinuousCumulativeMaximumPowerForDailyRatesAxMr:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("758", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("758", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitExportActiveEnergyAtContinuousCumulativeMaximumPowerForDailyRatesAxMr:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("758", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("758", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitEnergyStatusAssociatedWithDailyRatesAxContinuousCumulativeMaximumPower:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("758", pIndices[0] + 0x3A, 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("758", pIndices[0] + 0x3A, 1, ENMeterDataType.Byte, pMethod);
                             break;
                         }
 
                     case ENPMUItemType.aitImportReversedActiveEnergyContinuousCumulativeRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("759", 0x00, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("759", 0x00, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportReversedActiveEnergyContinuousCumulativeRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("759", 0x02, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("759", 0x02, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportReversedActiveEnergyContinuousCumulativeRegisterContinuousCumulativeTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("759", 0x04, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("759", 0x04, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportReversedActiveEnergyContinuousCumulativeRegister:
                         {
-                            return EGMeterType.Factory.NewDataMapping("759", 0x06, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("759", 0x06, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportReversedActiveEnergyContinuousCumulativeRegisterTOD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("759", 0x0A, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("759", 0x0A, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitExportReversedActiveEnergyContinuousCumulativeRegisterContinuousCumulativeTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("759", 0x0E, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("759", 0x0E, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     case ENPMUItemType.aitImportReversedActiveEnergyForContinuousCumulativeMaximumPowerForDailyRatesAxMr:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("759", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("759", pIndices[0] * 4 + 0x12, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitExportReversedActiveEnergyAtContinuousCumulativeMaximumPowerForDailyRatesAxMr:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("759", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.mrtSignedLong, ENByteOrder.boTransposed, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("759", pIndices[0] * 4 + 0x26, 4, ENMeterDataType.Signed, ENByteOrder.LittleEndian, pMethod);
                             break;
                         }
                     case ENPMUItemType.aitEnergyStatusAssociatedWithDailyRatesAxReversedContinuousCumulativeMaximumPower:
                         {
                             if (pIndices[0] < 5)
-                                return EGMeterType.Factory.NewDataMapping("759", pIndices[0] + 0x3A, 1, ENMeterDataType.mrtByte, pMethod);
+                                return EGMeterType.Factory.NewDataMapping("759", pIndices[0] + 0x3A, 1, ENMeterDataType.Byte, pMethod);
                             break;
                         }
 
@@ -1353,21 +1353,21 @@ namespace TELLERA.PMU
                         {
                             // This is read-only, while the time in record 761 has no access
                             // restriction.
-                            return EGMeterType.Factory.NewDataMapping("760", 0, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, ENMappingAccess.maRead, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("760", 0, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                         }
                     case ENPMUItemType.DemandTimeAndMonitorTime:
                         {
-                            return EGMeterType.Factory.NewDataMapping("761", 0, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("761", 0, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     #endregion
                     #region Imp Tri Cycle
                     case ENPMUItemType.M0101_TriCycleInterval1ActiveEnergyImport:
-                        return EGMeterType.Factory.NewDataMapping("765", 0x00, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("765", 0x00, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
 
                     case ENPMUItemType.M0102_TriCycleInterval1TimeOfDay:
-                        return EGMeterType.Factory.NewDataMapping("770", 0x00, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("770", 0x00, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.M0103_TriCycleInterval1ImportValue:
-                        return EGMeterType.Factory.NewDataMapping("770", 0x02, 2, ENMeterDataType.mrtUnsignedShort, ENByteOrder.boTransposed, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("770", 0x02, 2, ENMeterDataType.UnsignedShort, ENByteOrder.LittleEndian, pMethod);
                     #endregion
 
                     #region Multi irregulated reads with fixed upper bound on index range
@@ -1376,23 +1376,23 @@ namespace TELLERA.PMU
                             // Each index selects a 2-byte word in record 775. The pairs 0/4, 4/3,
                             // 7/1, 8/2 and 10/6 cover 16 positions without overlap, so a new field
                             // needs a free range. The word is read straight, not transposed.
-                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 10, 6, ENByteOrder.boStraight, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 10, 6, ENByteOrder.BigEndian, pMethod);
                         }
                     case ENPMUItemType.aitEnergyRate1:
                         {
-                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 8, 2, ENByteOrder.boStraight, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 8, 2, ENByteOrder.BigEndian, pMethod);
                         }
                     case ENPMUItemType.aitEnergyRateD:
                         {
-                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 7, 1, ENByteOrder.boStraight, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 7, 1, ENByteOrder.BigEndian, pMethod);
                         }
                     case ENPMUItemType.aitEnergyRateA:
                         {
-                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 4, 3, ENByteOrder.boStraight, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 4, 3, ENByteOrder.BigEndian, pMethod);
                         }
                     case ENPMUItemType.aitEnergyRate0:
                         {
-                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 0, 4, ENByteOrder.boStraight, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("775", pIndices[0] * 2, 2, 0, 4, ENByteOrder.BigEndian, pMethod);
                         }
                     #endregion
                     #region Total Energy Rate
@@ -1401,7 +1401,7 @@ namespace TELLERA.PMU
                             // Byte 0 of record 776 is a double. Byte 1 holds four items whose
                             // pairs 0/1, 1/1, 2/1 and 3/5 cover 8 positions. A 4-byte value
                             // follows at 2.
-                            return EGMeterType.Factory.NewDataMapping("776", 0, 1, ENMeterDataType.mrtDouble, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("776", 0, 1, ENMeterDataType.Float, pMethod);
                         }
                     case ENPMUItemType.Active_Rate0:
                         {
@@ -1421,14 +1421,14 @@ namespace TELLERA.PMU
                         }
                     case ENPMUItemType.BillingAveragePowerFactor:
                         {
-                            return EGMeterType.Factory.NewDataMapping("776", 2, 4, ENMeterDataType.mrtUnsignedLong, ENByteOrder.boTransposed, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("776", 2, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
                         }
                     #endregion
                     #region CHINA 2013-3 stuff
                     case ENPMUItemType.aitDateAndTimeForMeteringChannelCompensationCalibration:
                         // This is write-only. A single byte written to record 880 triggers the
                         // action.
-                        return EGMeterType.Factory.NewDataMapping("880", 0, 1, ENMeterDataType.mrtByte, ENMappingAccess.maWrite, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("880", 0, 1, ENMeterDataType.Byte, ENMappingAccess.WriteOnly, pMethod);
                     #endregion
                     default:
                         break;
@@ -1489,112 +1489,112 @@ namespace TELLERA.PMU
         {
             base.InitialiseFeatureMasks();
 
-            SetFeatureMask(ENMaskedFeature.amfDisplayDigit, EGMeterType.Manager.BuildMask(new List<ENDisplayDigit>
+            SetFeatureMask(ENMaskedFeature.CustomerRegisterSources, EGMeterType.Manager.BuildMask(new List<ENCustomerRegisterSource>
                 {
-                    ENDisplayDigit.eddMDLostMax, ENDisplayDigit.eddMDLostMin, ENDisplayDigit.eddMDExpMax, ENDisplayDigit.eddMDExpMin,
-                    ENDisplayDigit.eddImportMax, ENDisplayDigit.eddImportMin,
-                    ENDisplayDigit.eddExport, ENDisplayDigit.eddExportMax, ENDisplayDigit.eddExportMin,
-                    ENDisplayDigit.eddMDImpMax, ENDisplayDigit.eddMDImpMin
+                    ENCustomerRegisterSource.NoSource, ENCustomerRegisterSource.ImportWh, ENCustomerRegisterSource.ExportWh, ENCustomerRegisterSource.Q1varh,
+                    ENCustomerRegisterSource.Q2varh, ENCustomerRegisterSource.Q3varh,
+                    ENCustomerRegisterSource.Q4varh, ENCustomerRegisterSource.VAh, ENCustomerRegisterSource.Input1,
+                    ENCustomerRegisterSource.Input2, ENCustomerRegisterSource.Input3
                 }));
 
-            SetFeatureMask(ENMaskedFeature.amfRelayMode, EGMeterType.Manager.BuildMask(new List<ENRelayMode>
+            SetFeatureMask(ENMaskedFeature.RelayFunction, EGMeterType.Manager.BuildMask(new List<ENRelayMode>
                 {
-                    ENRelayMode.ermPassword, ENRelayMode.ermManualOnOnly, ENRelayMode.ermManual, ENRelayMode.ermThreeStateManual,
-                    ENRelayMode.ermTariff, ENRelayMode.ermBlock, ENRelayMode.ermAlarmOverride, ENRelayMode.ermLimit,
-                    ENRelayMode.ermPromptLimit, ENRelayMode.ermDeviceCommunication
+                    ENRelayMode.Leave, ENRelayMode.None, ENRelayMode.EndOfBillingPeriod, ENRelayMode.EndOfIntegrationPeriod,
+                    ENRelayMode.Retransmit, ENRelayMode.DemandAlarm, ENRelayMode.RateIndication, ENRelayMode.MeterAlarm,
+                    ENRelayMode.PowerOn, ENRelayMode.ModuleInControl
                 }));
 
-            SetFeatureMask(ENMaskedFeature.amfRelaySource, EGMeterType.Manager.BuildMask(new List<ENRelaySource>
+            SetFeatureMask(ENMaskedFeature.RelayRetransmitSources, EGMeterType.Manager.BuildMask(new List<ENRelaySource>
                 {
-                    ENRelaySource.ersNone, ENRelaySource.ersTouEnergy, ENRelaySource.ersTerminalBlock, ENRelaySource.ersCustomerCommand,
-                    ENRelaySource.ersManual, ENRelaySource.ersTouCode, ENRelaySource.ersProgramAlarm, ENRelaySource.ersProgramNormal,
-                    ENRelaySource.ersProgramTemporary, ENRelaySource.ersNotDetected, ENRelaySource.ersNPInputModuleStatus, ENRelaySource.ersPPInputModuleStatus,
-                    ENRelaySource.ersDEInputModuleStatus, ENRelaySource.ersIEC1InputModuleStatus, ENRelaySource.ersIEC2OutputModuleStatus, ENRelaySource.ersIEC3OutputModuleStatus,
-                    ENRelaySource.ersIEC4OutputModuleStatus, ENRelaySource.ersPromptLimit, ENRelaySource.ersUnderVoltageLockout, ENRelaySource.ersOverVoltageLockout,
-                    ENRelaySource.ersCutoutWindow, ENRelaySource.ersCutinWindow, ENRelaySource.ersRcfAlarm, ENRelaySource.ersLatchAlarm,
-                    ENRelaySource.ersAlarmCondition, ENRelaySource.ersApparentPowerLimit, ENRelaySource.ersHardwiredLimit, ENRelaySource.ersTimeOfDayLimit,
-                    ENRelaySource.ersLoadLimit, ENRelaySource.ersThermalLimit, ENRelaySource.ersAirBreakLimit, ENRelaySource.ersOverCurrentAlarm,
-                    ENRelaySource.ersSwitchEnergy, ENRelaySource.ersSwitchTime, ENRelaySource.ersCommand, ENRelaySource.ersOptermModuleStatus,
-                    ENRelaySource.ersRemoteAlarmStatus, ENRelaySource.ersLawAlarm
+                    ENRelaySource.ImportWh, ENRelaySource.ExportWh, ENRelaySource.ImportCapvarh, ENRelaySource.ExportCapvarh,
+                    ENRelaySource.ImportIndvarh, ENRelaySource.ExportIndvarh, ENRelaySource.TotalVA, ENRelaySource.CustDef1,
+                    ENRelaySource.CustDef2, ENRelaySource.CustDef3, ENRelaySource.Input1, ENRelaySource.Input2,
+                    ENRelaySource.Input3, ENRelaySource.Input4, ENRelaySource.TOU1, ENRelaySource.TOU2,
+                    ENRelaySource.TOU3, ENRelaySource.TOU4, ENRelaySource.TOU5, ENRelaySource.TOU6,
+                    ENRelaySource.TOU7, ENRelaySource.TOU8, ENRelaySource.TOU9, ENRelaySource.TOU10,
+                    ENRelaySource.TOU11, ENRelaySource.TOU12, ENRelaySource.TOU13, ENRelaySource.TOU14,
+                    ENRelaySource.TOU15, ENRelaySource.TOU16, ENRelaySource.Importvarh, ENRelaySource.Exportvarh,
+                    ENRelaySource.TOU17, ENRelaySource.TOU18, ENRelaySource.TOU19, ENRelaySource.TOU20,
+                    ENRelaySource.TOU21, ENRelaySource.TOU22
                 }));
 
             // Only rates A to C are listed, even though NumberOfTOUs reports 32 registers.
-            SetFeatureMask(ENMaskedFeature.amfSupportedTOUs, EGMeterType.Manager.BuildMask(new List<ENSupportedTOUs>
+            SetFeatureMask(ENMaskedFeature.SupportedTOUs, EGMeterType.Manager.BuildMask(new List<ENSupportedTOUs>
                 {
-                    ENSupportedTOUs.estouRateA, ENSupportedTOUs.estouRateB, ENSupportedTOUs.estouRateC
+                    ENSupportedTOUs.Rate8, ENSupportedTOUs.Rate16, ENSupportedTOUs.Rate32
                 }));
 
-            SetFeatureMask(ENMaskedFeature.amfDisplayErrorFlag, EGMeterType.Manager.BuildMask(new List<ENDisplayErrorFlag>
+            SetFeatureMask(ENMaskedFeature.DisplayErrorFlags, EGMeterType.Manager.BuildMask(new List<ENDisplayErrorFlag>
                 {
-                    ENDisplayErrorFlag.edefVLine1Err, ENDisplayErrorFlag.edefVLine2Err, ENDisplayErrorFlag.edefVLine3Err, ENDisplayErrorFlag.edefDefaultMeterProgram,
-                    ENDisplayErrorFlag.edefUnlockedMeterProgram, ENDisplayErrorFlag.edefHistoricalMemoryError,
-                    ENDisplayErrorFlag.edefBillingMemoryError, ENDisplayErrorFlag.edefAccumulatedDataError, ENDisplayErrorFlag.edefLockOut,
-                    ENDisplayErrorFlag.edefCausesBuffering
+                    ENDisplayErrorFlag.MeterError, ENDisplayErrorFlag.BatteryFault, ENDisplayErrorFlag.ReverseRun, ENDisplayErrorFlag.PhaseFailure,
+                    ENDisplayErrorFlag.OverCurrent, ENDisplayErrorFlag.VoltageImbalance,
+                    ENDisplayErrorFlag.Reserved1, ENDisplayErrorFlag.Inst1Event, ENDisplayErrorFlag.Inst2Event,
+                    ENDisplayErrorFlag.Inst3Event
                 }));
 
-            SetFeatureMask(ENMaskedFeature.amfSupportedBillingDates, EGMeterType.Manager.BuildMask(new List<ENSupportedBillingDates>
+            SetFeatureMask(ENMaskedFeature.SupportedBillingDates, EGMeterType.Manager.BuildMask(new List<ENSupportedBillingDates>
                 {
-                    ENSupportedBillingDates.esbdBillingReset1, ENSupportedBillingDates.esbdBillingReset2, ENSupportedBillingDates.esbdBillingReset3
+                    ENSupportedBillingDates.Dates13, ENSupportedBillingDates.Dates24, ENSupportedBillingDates.Dates36
                 }));
 
-            SetFeatureMask(ENMaskedFeature.amfSupportedHistoricalSets, EGMeterType.Manager.BuildMask(new List<ENSupportedHistoricalSets>
+            SetFeatureMask(ENMaskedFeature.SupportedHistoricalSets, EGMeterType.Manager.BuildMask(new List<ENSupportedHistoricalSets>
                 {
-                    ENSupportedHistoricalSets.eshsRateAB, ENSupportedHistoricalSets.eshsRateCD, ENSupportedHistoricalSets.eshsDayOfWeekendLastWeek,
-                    ENSupportedHistoricalSets.eshsLast30Days, ENSupportedHistoricalSets.eshsAccumHistorical, ENSupportedHistoricalSets.eshsPast52Weeks
+                    ENSupportedHistoricalSets.Sets3, ENSupportedHistoricalSets.Sets12, ENSupportedHistoricalSets.Sets15,
+                    ENSupportedHistoricalSets.Sets18, ENSupportedHistoricalSets.Sets24, ENSupportedHistoricalSets.Sets36
                 }));
 
-            SetFeatureMask(ENMaskedFeature.amfSupportedSDs, EGMeterType.Manager.BuildMask(new List<ENSupportedSDs>
+            SetFeatureMask(ENMaskedFeature.SupportedSDs, EGMeterType.Manager.BuildMask(new List<ENSupportedSDs>
                 {
-                    ENSupportedSDs.essd1, ENSupportedSDs.essd2, ENSupportedSDs.essd3,
-                    ENSupportedSDs.essd4, ENSupportedSDs.essd5, ENSupportedSDs.essd6,
-                    ENSupportedSDs.essd7, ENSupportedSDs.essd8, ENSupportedSDs.essd9,
-                    ENSupportedSDs.essd10,
-                    ENSupportedSDs.essd11, ENSupportedSDs.essd12, ENSupportedSDs.essd13,
-                    ENSupportedSDs.essd14, ENSupportedSDs.essd15, ENSupportedSDs.essd16,
-                    ENSupportedSDs.essd17, ENSupportedSDs.essd18, ENSupportedSDs.essd19,
-                    ENSupportedSDs.essd20,
-                    ENSupportedSDs.essd21, ENSupportedSDs.essd22, ENSupportedSDs.essd23,
-                    ENSupportedSDs.essd24, ENSupportedSDs.essd25, ENSupportedSDs.essd26,
-                    ENSupportedSDs.essd27, ENSupportedSDs.essd28, ENSupportedSDs.essd29,
-                    ENSupportedSDs.essd30,
-                    ENSupportedSDs.essd31, ENSupportedSDs.essd32, ENSupportedSDs.essd33,
-                    ENSupportedSDs.essd34, ENSupportedSDs.essd35, ENSupportedSDs.essd36,
-                    ENSupportedSDs.essd37, ENSupportedSDs.essd38, ENSupportedSDs.essd39,
-                    ENSupportedSDs.essd40,
-                    ENSupportedSDs.essd41, ENSupportedSDs.essd42, ENSupportedSDs.essd43,
-                    ENSupportedSDs.essd44, ENSupportedSDs.essd45, ENSupportedSDs.essd46,
-                    ENSupportedSDs.essd47, ENSupportedSDs.essd48, ENSupportedSDs.essd49,
-                    ENSupportedSDs.essd50,
-                    ENSupportedSDs.essd_NAG,
-                    ENSupportedSDs.essdLossToUtility, ENSupportedSDs.essdGainFromUtility
+                    ENSupportedSDs.SD1, ENSupportedSDs.SD1, ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1, ENSupportedSDs.SD1, ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1, ENSupportedSDs.SD1, ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1, ENSupportedSDs.SD1, ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1, ENSupportedSDs.SD1, ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1, ENSupportedSDs.SD1, ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1, ENSupportedSDs.SD1, ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1, ENSupportedSDs.SD1, ENSupportedSDs.SD1,
+                    ENSupportedSDs.SD1, ENSupportedSDs.SD2, ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2, ENSupportedSDs.SD2, ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2, ENSupportedSDs.SD2, ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2, ENSupportedSDs.SD2, ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2, ENSupportedSDs.SD2, ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2, ENSupportedSDs.SD2, ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2, ENSupportedSDs.SD2, ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2,
+                    ENSupportedSDs.SD2, ENSupportedSDs.SD2
                 }));
 
-            SetFeatureMask(ENMaskedFeature.amfA1700DisplayGroupSource, EGMeterType.Manager.BuildMask(new List<ENA1700Source>
+            SetFeatureMask(ENMaskedFeature.A1700TOUSources, EGMeterType.Manager.BuildMask(new List<ENA1700Source>
                 {
-                    ENA1700Source.easRoot, ENA1700Source.easKW, ENA1700Source.easKWh, ENA1700Source.easKVAR,
-                    ENA1700Source.easKVARh, ENA1700Source.easKVAh, ENA1700Source.easVRMS, ENA1700Source.easARMS,
-                    ENA1700Source.easPowerFactor, ENA1700Source.easHz, ENA1700Source.easMaximumDemand
+                    ENA1700Source.NoSource, ENA1700Source.ImportW, ENA1700Source.ExportW, ENA1700Source.Q1var,
+                    ENA1700Source.Q2var, ENA1700Source.Q3var, ENA1700Source.Q4var, ENA1700Source.TotalVA,
+                    ENA1700Source.PowerFactor, ENA1700Source.CustDef1, ENA1700Source.CustDef2
                 }));
 
-            SetFeatureMask(ENMaskedFeature.amfA1700DisplayDataSource, EGMeterType.Manager.BuildMask(new List<ENA1700Source>
+            SetFeatureMask(ENMaskedFeature.A1700MDSources, EGMeterType.Manager.BuildMask(new List<ENA1700Source>
                 {
-                    ENA1700Source.easRoot, ENA1700Source.easKW, ENA1700Source.easKWh, ENA1700Source.easKVAR,
-                    ENA1700Source.easKVARh, ENA1700Source.easKVAh, ENA1700Source.easVRMS, ENA1700Source.easARMS,
-                    ENA1700Source.easPowerFactor, ENA1700Source.easHz, ENA1700Source.easMaximumDemands
+                    ENA1700Source.NoSource, ENA1700Source.ImportW, ENA1700Source.ExportW, ENA1700Source.Q1var,
+                    ENA1700Source.Q2var, ENA1700Source.Q3var, ENA1700Source.Q4var, ENA1700Source.TotalVA,
+                    ENA1700Source.PowerFactor, ENA1700Source.CustDef1, ENA1700Source.CustDef3
                 }));
 
-            SetFeatureMask(ENMaskedFeature.a1700DisplayDataGroupList, EGMeterType.Manager.BuildMask(new List<ENA1700DisplayGroup>
+            SetFeatureMask(ENMaskedFeature.A1700DisplayGroups, EGMeterType.Manager.BuildMask(new List<ENA1700DisplayGroup>
                 {
-                    ENA1700DisplayGroup.a1700_DD_Group0,
-                    ENA1700DisplayGroup.a1700_DD_Group1,
-                    ENA1700DisplayGroup.a1700_DD_Group2,
-                    ENA1700DisplayGroup.a1700_DD_Group3,
-                    ENA1700DisplayGroup.a1700_DD_CumulativeExtremeValues
+                    ENA1700DisplayGroup.AllMeters,
+                    ENA1700DisplayGroup.NonMultiUtilityRegisters,
+                    ENA1700DisplayGroup.MultiUtilityRegisters,
+                    ENA1700DisplayGroup.InputModule,
+                    ENA1700DisplayGroup.InputModule32Rate
                 }));
 
-            SetFeatureMask(ENMaskedFeature.amfA1700SubIntervals, EGMeterType.Manager.BuildMask(new List<ENMaximumSubIntervals>
+            SetFeatureMask(ENMaskedFeature.MaximumSubIntervals, EGMeterType.Manager.BuildMask(new List<ENMaximumSubIntervals>
                 {
-                    ENMaximumSubIntervals.OneSubIntervalsPerMD, ENMaximumSubIntervals.TwoSubIntervalsPerMD, ENMaximumSubIntervals.ThreeSubIntervalsPerMD, ENMaximumSubIntervals.FourSubIntervalsPerMD
+                    ENMaximumSubIntervals.SubInterval1, ENMaximumSubIntervals.SubInterval3, ENMaximumSubIntervals.SubInterval5, ENMaximumSubIntervals.SubInterval15
                 }));
         }
 
@@ -1609,45 +1609,45 @@ namespace TELLERA.PMU
                 #region topCT
                 // Top and inverse CT share one list. It differs from the Alpha list in stPr, the
                 // CT transmit/receive sets and stDisplayErrorFlags.
-                case ENSchemeType.styleTopCT:
-                case ENSchemeType.styleInverseCT:
+                case ENSchemeType.Read:
+                case ENSchemeType.Reading:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.stPr:
-                            case ENPMUSetType.stTemporarySag:
-                            case ENPMUSetType.stTemporarySwells:
-                            case ENPMUSetType.stAvailableProfiles:
-                            case ENPMUSetType.stHardwareVersion:
-                            case ENPMUSetType.stA170032LoadProfile1:
-                            case ENPMUSetType.stA170032LoadProfile1DateFormat:
-                            case ENPMUSetType.stA170032LoadProfileIndices:
-                            case ENPMUSetType.stA170032RateCDHistoricalRegisters:
-                            case ENPMUSetType.stA170032RateCDHistoricalRegistersDateFormat:
-                            case ENPMUSetType.stA1700MaximumDemandsWithTimestamps:
-                            case ENPMUSetType.stKVAhLabelsRateCD:
-                            case ENPMUSetType.stRateCDActiveDailyReadings:
-                            case ENPMUSetType.stRateCDReactiveDailyReadings:
-                            case ENPMUSetType.stRateCDApparentDailyReadings:
-                            case ENPMUSetType.stRateCDMaximumDemandsWithTimestampsThisDay:
-                            case ENPMUSetType.stCTReceivedData:
-                            case ENPMUSetType.stCT_Generic_Command:
-                            case ENPMUSetType.stCTTransmitData1:
-                            case ENPMUSetType.stCTTransmitData2:
-                            case ENPMUSetType.stCTTransmitData3:
-                            case ENPMUSetType.stCTTransmitData4:
-                            case ENPMUSetType.stPerformanceStandardStatisticsResettable:
-                            case ENPMUSetType.stPerformanceStandardStatisticsNonResettable:
-                            case ENPMUSetType.stWholeSeasonHistoryRegister:
-                            case ENPMUSetType.stCurrentWholeSeasonRegisterValue:
-                            case ENPMUSetType.stAbnormalLoadInformation:
-                            case ENPMUSetType.stDedicated4To20mAChannelHighRuleFunction1:
+                            case ENPMUSetType.ModelCode:
+                            case ENPMUSetType.NamePlateSerialNumber:
+                            case ENPMUSetType.ManufacturingSerialNumber:
+                            case ENPMUSetType.ConfigurationNumber:
+                            case ENPMUSetType.MeterSchemeID:
+                            case ENPMUSetType.ClearLoadProfile:
+                            case ENPMUSetType.DisplayOptions2DateFormat:
+                            case ENPMUSetType.LoadProfile:
+                            case ENPMUSetType.PPMDeferredTariff:
+                            case ENPMUSetType.A1700Deferred16RateTariff:
+                            case ENPMUSetType.A1700Deferred32RateTariff:
+                            case ENPMUSetType.A1700Deferred32RateAlphaPPPTariff:
+                            case ENPMUSetType.A1700Deferred32RateAlphaPPPChinaTariff:
+                            case ENPMUSetType.RemotePortBaudRate:
+                            case ENPMUSetType.ExternalTariff:
+                            case ENPMUSetType.DailyBilling:
+                            case ENPMUSetType.TimestampDLS:
+                            case ENPMUSetType.CTVTCompensation:
+                            case ENPMUSetType.IHDMessage:
+                            case ENPMUSetType.LoadProfileA1700Vietnam:
+                            case ENPMUSetType.ClearBatteryElapsedFlag:
+                            case ENPMUSetType.ResetLatchedRelays:
+                            case ENPMUSetType.Sample:
+                            case ENPMUSetType.VoltageMonitoring:
+                            case ENPMUSetType.RegisterFormatA1700:
+                            case ENPMUSetType.OverCurrentThreshold:
+                            case ENPMUSetType.LoadProfileA1700:
+                            case ENPMUSetType.InstProfileA1700:
                                 {
                                     return true;
                                 }
                             // This returns false explicitly, so the base class cannot enable the
                             // set for these schemes.
-                            case ENPMUSetType.stIssue1CommonOBISCodes:
+                            case ENPMUSetType.TariffA1700:
                                 {
                                     return false;
                                 }
@@ -1660,36 +1660,36 @@ namespace TELLERA.PMU
                 #endregion
 
                 #region ALPHA
-                case ENSchemeType.styleAlpha:
+                case ENSchemeType.Configuration:
                     {
                         switch (pSetType)
                         {
-                            case ENPMUSetType.stDisplayErrorFlags:
-                            case ENPMUSetType.stTemporarySag:
-                            case ENPMUSetType.stTemporarySwells:
-                            case ENPMUSetType.stAvailableProfiles:
-                            case ENPMUSetType.stHardwareVersion:
-                            case ENPMUSetType.stA170032LoadProfile1:
-                            case ENPMUSetType.stA170032LoadProfile1DateFormat:
-                            case ENPMUSetType.stA170032LoadProfileIndices:
-                            case ENPMUSetType.stA170032RateCDHistoricalRegisters:
-                            case ENPMUSetType.stA170032RateCDHistoricalRegistersDateFormat:
-                            case ENPMUSetType.stA1700MaximumDemandsWithTimestamps:
-                            case ENPMUSetType.stKVAhLabelsRateCD:
-                            case ENPMUSetType.stRateCDActiveDailyReadings:
-                            case ENPMUSetType.stRateCDReactiveDailyReadings:
-                            case ENPMUSetType.stRateCDApparentDailyReadings:
-                            case ENPMUSetType.stRateCDMaximumDemandsWithTimestampsThisDay:
-                            case ENPMUSetType.stPerformanceStandardStatisticsResettable:
-                            case ENPMUSetType.stPerformanceStandardStatisticsNonResettable:
-                            case ENPMUSetType.stWholeSeasonHistoryRegister:
-                            case ENPMUSetType.stCurrentWholeSeasonRegisterValue:
-                            case ENPMUSetType.stAbnormalLoadInformation:
-                            case ENPMUSetType.stDedicated4To20mAChannelHighRuleFunction1:
+                            case ENPMUSetType.PagesToRead:
+                            case ENPMUSetType.NamePlateSerialNumber:
+                            case ENPMUSetType.ManufacturingSerialNumber:
+                            case ENPMUSetType.ConfigurationNumber:
+                            case ENPMUSetType.MeterSchemeID:
+                            case ENPMUSetType.ClearLoadProfile:
+                            case ENPMUSetType.DisplayOptions2DateFormat:
+                            case ENPMUSetType.LoadProfile:
+                            case ENPMUSetType.PPMDeferredTariff:
+                            case ENPMUSetType.A1700Deferred16RateTariff:
+                            case ENPMUSetType.A1700Deferred32RateTariff:
+                            case ENPMUSetType.A1700Deferred32RateAlphaPPPTariff:
+                            case ENPMUSetType.A1700Deferred32RateAlphaPPPChinaTariff:
+                            case ENPMUSetType.RemotePortBaudRate:
+                            case ENPMUSetType.ExternalTariff:
+                            case ENPMUSetType.DailyBilling:
+                            case ENPMUSetType.Sample:
+                            case ENPMUSetType.VoltageMonitoring:
+                            case ENPMUSetType.RegisterFormatA1700:
+                            case ENPMUSetType.OverCurrentThreshold:
+                            case ENPMUSetType.LoadProfileA1700:
+                            case ENPMUSetType.InstProfileA1700:
                                 {
                                     return true;
                                 }
-                            case ENPMUSetType.stIssue1CommonOBISCodes:
+                            case ENPMUSetType.TariffA1700:
                                 {
                                     return false;
                                 }
@@ -1702,13 +1702,13 @@ namespace TELLERA.PMU
                 #endregion
 
                 #region DLMS
-                case ENSchemeType.styleDLMS:
+                case ENSchemeType.LiveLink:
                     {
                         switch (pSetType)
                         {
                             // Under DLMS only stPr is forced on. Every other set falls to the base
                             // class.
-                            case ENPMUSetType.stPr:
+                            case ENPMUSetType.ModelCode:
                                 {
                                     return true;
                                 }

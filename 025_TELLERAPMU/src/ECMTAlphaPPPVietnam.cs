@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using PMUCommon;
-using CommsCommon;
-using PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -25,16 +22,16 @@ namespace TELLERA.PMU
       base.InitialiseFeatureMasks();
       // Breaker status is shown and power quality is left out, unlike the relay variant. The base
       // mask is replaced, not extended.
-      SetFeatureMask(ENMaskedFeature.Display, EGMeterType.Manager.BuildMask<ENA1700DisplayGroup>(new List<ENA1700DisplayGroup>
+      SetFeatureMask(ENMaskedFeature.A1700DisplayGroups, EGMeterType.Manager.BuildMask<ENA1700DisplayGroup>(new List<ENA1700DisplayGroup>
                                                                                        {
-																													  ENA1700DisplayGroup.Phase_Info,
-																													  ENA1700DisplayGroup.Sys_Mon,
-																													  ENA1700DisplayGroup.Bus_B_Q,
-																													  ENA1700DisplayGroup.One_Line_Diagram,
-																													  ENA1700DisplayGroup.Phase_Rotation,
-																													  ENA1700DisplayGroup.Relay_Status,
-																													  ENA1700DisplayGroup.Misc,
-																													  ENA1700DisplayGroup.Breaker_Status
+																													  ENA1700DisplayGroup.AllMeters,
+																													  ENA1700DisplayGroup.NonMultiUtilityRegisters,
+																													  ENA1700DisplayGroup.MultiUtilityRegisters,
+																													  ENA1700DisplayGroup.InputModule,
+																													  ENA1700DisplayGroup.InputModule32Rate,
+																													  ENA1700DisplayGroup.NonAlphaPPP,
+																													  ENA1700DisplayGroup.AlphaPPP,
+																													  ENA1700DisplayGroup.Vietnam
                                                                                        }));
     }
     #endregion Feature masks
@@ -49,21 +46,21 @@ namespace TELLERA.PMU
     {
       switch (pSchemeType)
       {
-        case ENSchemeType.Live:
-        case ENSchemeType.Historical:
+        case ENSchemeType.Read:
+        case ENSchemeType.Reading:
           switch (pSetType)
           {
-            case ENPMUSetType.PS_MEASUREMENTS:
-            case ENPMUSetType.PS_DISPLAY_SETUP_BLOCK:
-            case ENPMUSetType.LOAD_GRID_BALANCE_REALTIME:
+            case ENPMUSetType.InstrumentationVision:
+            case ENPMUSetType.InstrProfDaylightSavingsConfiguration:
+            case ENPMUSetType.LoadProfileA1700Vietnam:
               return true;
           }
           break;
 
-        case ENSchemeType.Profile:
+        case ENSchemeType.Configuration:
           switch (pSetType)
           {
-            case ENPMUSetType.PS_MEASUREMENTS:
+            case ENPMUSetType.InstrumentationVision:
               return true;
           }
           break;

@@ -1,6 +1,3 @@
-using PMUCommon;
-using CommsCommon;
-using PMUPlugInCommon;
 using System.Collections.Generic;
 
 namespace TELLERA.PMU
@@ -22,17 +19,17 @@ namespace TELLERA.PMU
     {
       base.InitialiseFeatureMasks();
       // Only three display groups are offered, and sub-intervals are limited to one or three.
-      SetFeatureMask(ENMaskedFeature.Display, EGMeterType.Manager.BuildMask<ENA1700DisplayGroup>(new List<ENA1700DisplayGroup>
+      SetFeatureMask(ENMaskedFeature.A1700DisplayGroups, EGMeterType.Manager.BuildMask<ENA1700DisplayGroup>(new List<ENA1700DisplayGroup>
 	                                                                                     {
-																											 ENA1700DisplayGroup.Phase_Info,
-																											 ENA1700DisplayGroup.Alarms_Setup,
-		                                                                                     ENA1700DisplayGroup.Energy_Info
+																											 ENA1700DisplayGroup.AllMeters,
+																											 ENA1700DisplayGroup.NonMultiUtilityRegisters,
+		                                                                                     ENA1700DisplayGroup.MultiUtilityRegisters
 	                                                                                     }));
 
-      SetFeatureMask(ENMaskedFeature.SubIntervals, EGMeterType.Manager.BuildMask<ENMaximumSubIntervals>(new List<ENMaximumSubIntervals>
+      SetFeatureMask(ENMaskedFeature.MaximumSubIntervals, EGMeterType.Manager.BuildMask<ENMaximumSubIntervals>(new List<ENMaximumSubIntervals>
 	                                                                                     {
-		                                                                                    ENMaximumSubIntervals.One,
-		                                                                                    ENMaximumSubIntervals.Three
+		                                                                                    ENMaximumSubIntervals.SubInterval1,
+		                                                                                    ENMaximumSubIntervals.SubInterval3
 	                                                                                     }));
     }
 
@@ -48,19 +45,19 @@ namespace TELLERA.PMU
     {
       switch (pSchemeType)
       {
-        case ENSchemeType.Live:
-        case ENSchemeType.Historical:
+        case ENSchemeType.Read:
+        case ENSchemeType.Reading:
           switch (pSetType)
           {
-            case ENPMUSetType.PS_VISION_MEASUREMENTS:
+            case ENPMUSetType.InstrumentationVision:
               return true;
           }
           break;
 
-        case ENSchemeType.Setup:
+        case ENSchemeType.Configuration:
           switch (pSetType)
           {
-            case ENPMUSetType.PS_VISION_MEASUREMENTS:
+            case ENPMUSetType.InstrumentationVision:
               return true;
           }
           break;
@@ -99,7 +96,7 @@ namespace TELLERA.PMU
     {
       // Over FLAG, optical enable maps to an empty None mapping, so the register that the base
       // type may define is not used for this variant.
-      if((pMethod == ENCommsMethod.FLAG) && pItemType == ENPMUItemType.VOpticalEnable )
+      if((pMethod == ENCommsMethod.Flag) && pItemType == ENPMUItemType.VOpticalEnable )
       {
         return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
       }

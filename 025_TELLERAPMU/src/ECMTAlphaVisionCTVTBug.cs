@@ -1,6 +1,3 @@
-using PMUCommon;
-using CommsCommon;
-using PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -35,7 +32,7 @@ namespace TELLERA.PMU
       // Each nominal CT or VT value is a one-byte list entry in a separate register, 642 through
       // 647. Other items and other methods fall back to the Vision mappings, including its optical
       // enable rule.
-      if (pMethod == ENCommsMethod.FLAG)
+      if (pMethod == ENCommsMethod.Flag)
       {
         switch (pItemType)
         {
@@ -43,22 +40,22 @@ namespace TELLERA.PMU
           #region Setup Control
 
           case ENPMUItemType.VNominalCT1:
-            return EGMeterType.Factory.NewDataMapping("642", 0, 1, ENMeterDataType.ListText, pMethod);
+            return EGMeterType.Factory.NewDataMapping("642", 0, 1, ENMeterDataType.String, pMethod);
 
           case ENPMUItemType.VNominalCT2:
-            return EGMeterType.Factory.NewDataMapping("643", 0, 1, ENMeterDataType.ListText, pMethod);
+            return EGMeterType.Factory.NewDataMapping("643", 0, 1, ENMeterDataType.String, pMethod);
 
           case ENPMUItemType.VNominalCT3:
-            return EGMeterType.Factory.NewDataMapping("644", 0, 1, ENMeterDataType.ListText, pMethod);
+            return EGMeterType.Factory.NewDataMapping("644", 0, 1, ENMeterDataType.String, pMethod);
 
           case ENPMUItemType.VNominalVT1:
-            return EGMeterType.Factory.NewDataMapping("645", 0, 1, ENMeterDataType.ListText, pMethod);
+            return EGMeterType.Factory.NewDataMapping("645", 0, 1, ENMeterDataType.String, pMethod);
 
           case ENPMUItemType.VNominalVT2:
-            return EGMeterType.Factory.NewDataMapping("646", 0, 1, ENMeterDataType.ListText, pMethod);
+            return EGMeterType.Factory.NewDataMapping("646", 0, 1, ENMeterDataType.String, pMethod);
 
           case ENPMUItemType.VNominalVT3:
-            return EGMeterType.Factory.NewDataMapping("647", 0, 1, ENMeterDataType.ListText, pMethod);
+            return EGMeterType.Factory.NewDataMapping("647", 0, 1, ENMeterDataType.String, pMethod);
 
           #endregion Setup Control
         }

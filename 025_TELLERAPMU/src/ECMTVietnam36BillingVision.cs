@@ -1,6 +1,3 @@
-using PMUCommon;
-using CommsCommon;
-using PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -36,7 +33,7 @@ namespace TELLERA.PMU
     {
       // Optical enable is disabled over FLAG with an empty mapping. All other items come from the
       // rate base.
-      if((pMethod == ENCommsMethod.FLAG) && pItemType == ENPMUItemType.VOpticalEnable)
+      if((pMethod == ENCommsMethod.Flag) && pItemType == ENPMUItemType.VOpticalEnable)
       {
         return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
       }

@@ -3,10 +3,6 @@ using System.Collections.Generic;
 // namespace clauses
 using TELLERA;
 using TELLERA.PMU;
-using TELLERA.Instruments;
-using TELLERA.Signals;
-using TELLERA.Identifiers;
-using TELLERA.MeterCore;
 
 namespace TELLERA.PMU
 {
@@ -27,12 +23,12 @@ namespace TELLERA.PMU
 		/// </summary>
 		protected override IEPMUMapping DoGetDataMapping( ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod )
 		{
-			if( ENCommsMethod.eCommsMethodActualMeter == pMethod )
+			if( ENCommsMethod.Flag == pMethod )
 			{
 				if( ENPMUItemType.eTouBilliedDate == pItemType )
 				{
-					if( pIndices[ 0 ] < 36 ) return EGMeterType.Factory.NewDataMapping( "663", pIndices[ 0 ] * 2, 2, ENMeterDataType.eTypeD16, ENByteOrder.eByteOrderA0A1, pMethod );
-					else                   return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.eInvalid, pMethod );
+					if( pIndices[ 0 ] < 36 ) return EGMeterType.Factory.NewDataMapping( "663", pIndices[ 0 ] * 2, 2, ENMeterDataType.BCD, ENByteOrder.LittleEndian, pMethod );
+					else                   return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.None, pMethod );
 				}
 			}
 			return base.DoGetDataMapping( pItemType, pIndices, pMethod );
@@ -48,11 +44,11 @@ namespace TELLERA.PMU
 
 			/* These should set up the bitsets correctly for the tariff so far */
 
-			SetFeatureMask( ENMaskedFeature.eBillingDatesSignons, EGMeterType.Manager.BuildMask<ENSupportedBillingDates>( new List<ENSupportedBillingDates>()
+			SetFeatureMask( ENMaskedFeature.SupportedBillingDates, EGMeterType.Manager.BuildMask<ENSupportedBillingDates>( new List<ENSupportedBillingDates>()
 				{ 
-					ENSupportedBillingDates.eLastResetDateSignons,
-					ENSupportedBillingDates.eHistoricalLastResetDateSignons,
-					ENSupportedBillingDates.eVNamA2BillingLastResetDateSignons,
+					ENSupportedBillingDates.Dates13,
+					ENSupportedBillingDates.Dates24,
+					ENSupportedBillingDates.Dates36,
 				} ) );
 		}
 	}

@@ -21,12 +21,12 @@ namespace TELLERA.PMU
 
     protected override IEPMUMapping DoGetDataMapping( ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod )
     {
-      if ( pMethod == ENCommsMethod.RightOptical )
+      if ( pMethod == ENCommsMethod.DSM )
       {
         switch ( pItemType )
         {
           case ENPMUItemType.MeterStatus: // not supported for right optical
-            return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.NotSupported, pMethod );
+            return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.None, pMethod );
 
           case ENPMUItemType.own5: // ECMC Status - Load Profile Memory
             // Only indices 0 to 23 map to a slot, two bytes each at offset index times two, so
@@ -34,11 +34,11 @@ namespace TELLERA.PMU
             if ( pIndices[ 0] < 24 )
             {
               return EGMeterType.Factory.NewDataMapping( "663", pIndices[ 0] * 2, 2
-                , ENMeterDataType.BitArray, ENByteOrder.Forward, pMethod );
+                , ENMeterDataType.BitField, ENByteOrder.BigEndian, pMethod );
             }
             else
             {
-              return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.NotSupported, pMethod );
+              return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.None, pMethod );
             }
         }
       }
@@ -52,8 +52,8 @@ namespace TELLERA.PMU
       base.InitialiseFeatureMasks();
 
       // Billing date is narrowed to the last day of the month or the nearest past billing date.
-      base.SetFeatureMask( ENMaskedFeature.BillingDate
-                         , EGMeterType.Manager.BuildMask<ENSupportedBillingDates>( new List<ENSupportedBillingDates>() { ENSupportedBillingDates.LastDayOfMonth, ENSupportedBillingDates.PastNearestBilling } ) );
+      base.SetFeatureMask( ENMaskedFeature.SupportedBillingDates
+                         , EGMeterType.Manager.BuildMask<ENSupportedBillingDates>( new List<ENSupportedBillingDates>() { ENSupportedBillingDates.Dates13, ENSupportedBillingDates.Dates24 } ) );
     }
 
     protected override IESignOn[] CompatibleSignOns

@@ -11,7 +11,7 @@ namespace TELLERA.PMU
 
     protected override IEPMUMapping DoGetDataMapping( ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod )
     {
-      if ( pMethod == ENCommsMethod.RightOptical )
+      if ( pMethod == ENCommsMethod.DSM )
       {
         switch ( pItemType )
         {
@@ -20,27 +20,27 @@ namespace TELLERA.PMU
           // 12-17. Changing one offset shifts the rest.
           case ENPMUItemType.own6: //SIF Data for Register #5 for Last billing period
             return EGMeterType.Factory.NewDataMapping( "726", 0, 2
-              , ENMeterDataType.SIFInteger, ENByteOrder.Forward, pMethod );
+              , ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod );
 
           case ENPMUItemType.own7: //SIF Data for Register #5 for Current billing period
             return EGMeterType.Factory.NewDataMapping( "726", 2, 4
-              , ENMeterDataType.SIFReal, ENByteOrder.Forward, pMethod );
+              , ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod );
 
           case ENPMUItemType.own8: //SIF Data for Register #6 for Last billing period
             return EGMeterType.Factory.NewDataMapping( "726", 6, 2
-              , ENMeterDataType.SIFInteger, ENByteOrder.Forward, pMethod );
+              , ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod );
 
           case ENPMUItemType.own9: //SIF Data for Register #6 for Current billing period
             return EGMeterType.Factory.NewDataMapping( "726", 8, 4
-              , ENMeterDataType.SIFReal, ENByteOrder.Forward, pMethod );
+              , ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod );
 
           case ENPMUItemType.own10: //SIF Data for Register #7 for Last billing period
             return EGMeterType.Factory.NewDataMapping( "726", 12, 2
-              , ENMeterDataType.SIFInteger, ENByteOrder.Forward, pMethod );
+              , ENMeterDataType.Unsigned, ENByteOrder.BigEndian, pMethod );
 
           case ENPMUItemType.own11: //SIF Data for Register #7 for Current billing period
             return EGMeterType.Factory.NewDataMapping( "726", 14, 4
-              , ENMeterDataType.SIFReal, ENByteOrder.Forward, pMethod );
+              , ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod );
         }
       }
 
@@ -52,12 +52,12 @@ namespace TELLERA.PMU
       base.InitialiseFeatureMasks();
 
       // Only display groups Dev1, Dev2, Dev5 and Dev7 are offered for this family.
-      base.SetFeatureMask( ENMaskedFeature.DisplayGroup
-                         , EGMeterType.Manager.BuildMask<ENA1700DisplayGroup>( new List<ENA1700DisplayGroup>() { ENA1700DisplayGroup.Dev1, ENA1700DisplayGroup.Dev2, ENA1700DisplayGroup.Dev5, ENA1700DisplayGroup.Dev7 } ) );
+      base.SetFeatureMask( ENMaskedFeature.A1700DisplayGroups
+                         , EGMeterType.Manager.BuildMask<ENA1700DisplayGroup>( new List<ENA1700DisplayGroup>() { ENA1700DisplayGroup.AllMeters, ENA1700DisplayGroup.NonMultiUtilityRegisters, ENA1700DisplayGroup.MultiUtilityRegisters, ENA1700DisplayGroup.InputModule } ) );
 
       // Sub-intervals are either none or thirty-one, with no values in between.
-      base.SetFeatureMask( ENMaskedFeature.NumberOfSubIntervals
-                         , EGMeterType.Manager.BuildMask<ENMaximumSubIntervals>( new List<ENMaximumSubIntervals>() { ENMaximumSubIntervals.None, ENMaximumSubIntervals.ThirtyOne } ) );
+      base.SetFeatureMask( ENMaskedFeature.MaximumSubIntervals
+                         , EGMeterType.Manager.BuildMask<ENMaximumSubIntervals>( new List<ENMaximumSubIntervals>() { ENMaximumSubIntervals.SubInterval1, ENMaximumSubIntervals.SubInterval15 } ) );
     }
 
     protected override bool IsCompatible( ENPMUSetType pSetType, ENSchemeType pSchemeType )
@@ -68,10 +68,10 @@ namespace TELLERA.PMU
       {
         // For these two schemes the listed billing set types are accepted outright; other set
         // types still go to the base check.
-        case ENSchemeType.SchemePP:
-        case ENSchemeType.SchemeT:
-          if ( pSetType == ENPMUSetType.BillingAllAdvanced || 
-            pSetType == ENPMUSetType.BillingAllAdvancedAndStandard || pSetType == ENPMUSetType.BillingAllIncludingNone )
+        case ENSchemeType.Read:
+        case ENSchemeType.Reading:
+          if ( pSetType == ENPMUSetType.CommsBillingReset || 
+            pSetType == ENPMUSetType.AutomaticBillingDatesSelfRead || pSetType == ENPMUSetType.EndOfBilling )
           {
             return true;
           }
@@ -79,9 +79,9 @@ namespace TELLERA.PMU
 
         // The unknown scheme accepts only the combined advanced and standard billing set,
         // everything else defers to the base.
-        case ENSchemeType.SchemeUnknown:
+        case ENSchemeType.Configuration:
           //UnknownScheme SIF 
-          if ( pSetType == ENPMUSetType.BillingAllAdvancedAndStandard )
+          if ( pSetType == ENPMUSetType.AutomaticBillingDatesSelfRead )
           {
             return true;
           }

@@ -10,7 +10,7 @@ namespace TELLERA.PMU
 
     protected override IEPMUMapping DoGetDataMapping( ENPMUItemType pItemType, int[] pIndices, ENCommsMethod pMethod )
     {
-      if ( pMethod == ENCommsMethod.RightOptical )
+      if ( pMethod == ENCommsMethod.DSM )
       {
         switch ( pItemType )
         {
@@ -18,27 +18,27 @@ namespace TELLERA.PMU
           // in order; these override the base mappings only over right optical.
           case ENPMUItemType.kWExp: //MDI1 EXP 10
             return EGMeterType.Factory.NewDataMapping( "642", 0, 1
-              , ENMeterDataType.UInt8, pMethod );
+              , ENMeterDataType.Byte, pMethod );
 
           case ENPMUItemType.kVARExp: //MDI2 EXP 11
             return EGMeterType.Factory.NewDataMapping( "643", 0, 1
-              , ENMeterDataType.UInt8, pMethod );
+              , ENMeterDataType.Byte, pMethod );
 
           case ENPMUItemType.kVAExp: //MDI3 EXP 12
             return EGMeterType.Factory.NewDataMapping( "644", 0, 1
-              , ENMeterDataType.UInt8, pMethod );
+              , ENMeterDataType.Byte, pMethod );
 
           case ENPMUItemType.kWhDay: //MDI1 IMP 14
             return EGMeterType.Factory.NewDataMapping( "645", 0, 1
-              , ENMeterDataType.UInt8, pMethod );
+              , ENMeterDataType.Byte, pMethod );
 
           case ENPMUItemType.kWhNight: //MDI2 IMP 15
             return EGMeterType.Factory.NewDataMapping( "646", 0, 1
-              , ENMeterDataType.UInt8, pMethod );
+              , ENMeterDataType.Byte, pMethod );
 
           case ENPMUItemType.kWhWeekend: //MDI3 IMP 16
             return EGMeterType.Factory.NewDataMapping( "647", 0, 1
-              , ENMeterDataType.UInt8, pMethod );
+              , ENMeterDataType.Byte, pMethod );
         }
       }
 

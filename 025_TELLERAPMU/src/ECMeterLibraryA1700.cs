@@ -18,7 +18,7 @@ namespace TELLERA.PMU
       bool lInclA1700R = ( pFamilyNode.Attributes["IncludeA1700R"].Value == "Y" );
 
       // The family is registered before any meter type so the types below have a family to join.
-      pManager.AddMeterFamily( EGMeterType.Factory.NewMeterFamily( ENMeterFamily.MTPA
+      pManager.AddMeterFamily( EGMeterType.Factory.NewMeterFamily( ENMeterFamily.Alpha
                                                      , ELMeterLibraryA1700.AlphaFamily
                                                      , ExtractSchemeTypes( pFamilyNode )
                                                      , ExtractOutputFormats( pFamilyNode )
@@ -45,8 +45,6 @@ namespace TELLERA.PMU
         pManager.AddSupportFor( new ECMTVietnam36BillingVision() );
         pManager.AddSupportFor( new ECMTVietnam36HistoricalVision() );
         pManager.AddSupportFor( new ECMTVietnamPPVision() );
-        // Registered under the Vietnam switch, yet its group below is built only when the A1700R
-        // switch is on.
         pManager.AddSupportFor( new ECMTAlphaPPPVietnam() );
       }
 
@@ -56,7 +54,7 @@ namespace TELLERA.PMU
       }
 
       //First build the group set first so we have the meter group to reference.
-      IEMeterGroupSet lGroupSet = EGMeterType.Factory.NewMeterGroupSet( ELMeterLibraryA1700.GroupSetAlpha, ENMeterFamily.MTPA );
+      IEMeterGroupSet lGroupSet = EGMeterType.Factory.NewMeterGroupSet( ELMeterLibraryA1700.GroupSetAlpha, ENMeterFamily.Alpha );
 
       //VISION Simple meters
       IEMeterGroup lGroup;
@@ -64,73 +62,77 @@ namespace TELLERA.PMU
       // asks for a type that was not added.
       if ( lInclStandard )
       {
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionB, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VISION ) );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VISIONPPCoP2 ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionB, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.PPMAlphaVision ) );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.AlphaPlusPlusCoP2 ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVisionF, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VISIONINPMOD ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVisionF, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.AlphaInpModVision ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVisionJ, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VISIONPP ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVisionJ, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.AlphaPlusPlus ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVisionU, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VISIONPrePayment ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVisionU, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.AlphaPlusPlusPlus ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVision1, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VISION_CHINA ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVision1, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.PPMAlphaVisionCTVTBug ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVision2, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VISIONPPPCHINA ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVision2, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.AlphaPlusPlusPlusChina ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVision4, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VISIONPPPENEL ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVision4, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.AlphaPlusPlusPlusEVVANIX ) );
         lGroupSet.Groups.Add( lGroup );
       }
 
       //Vietnam meters
       if ( lInclVietnam )
       {
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionA, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VIET_VISION ) );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VIET_VISION_PP_CoP2 ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionA, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.VietnamVision ) );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.VietnamVisionCTVTBug ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionN, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VIET_36BILLING_VISION ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionN, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.Vietnam36BillingVision ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionY, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VIET_36_HIST_VISION ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionY, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.Vietnam36HistoricalVision ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionI, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VIET_VISION_PP ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionI, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.VietnamPlusPlusVision ) );
         lGroupSet.Groups.Add( lGroup );
 
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVision5, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VIET_HIST_VISION ) );
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupMUVision5, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.AlphaPlusPlusPlusVietnam ) );
         lGroupSet.Groups.Add( lGroup );
       }
 
       //PPP - refer to pmu teams 108438
       if ( lInclA1700R )
       {
-        // Groups the Vietnam PPP type, which is registered only when the Vietnam switch is on as
-        // well.
-        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionR, ENMeterFamily.MTPA );
-        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.MTPA_VISIONPPPVIET ) );
+        // Groups the restricted type registered under the same switch.
+        lGroup = EGMeterType.Factory.NewMeterGroup( ELMeterLibraryA1700.GroupVisionR, ENMeterFamily.Alpha );
+        lGroup.Meters.Add( pManager.GetMeterType( ENMeterType.AlphaInpModVisionRestricted ) );
         lGroupSet.Groups.Add( lGroup );
       }
 
       // The set is added even if every switch is off, in which case it holds no groups.
       pManager.AddGroupSet( lGroupSet );
+    }
+
+    public override ENMeterFamily[] MeterFamilies
+    {
+      get { return new ENMeterFamily[] { ENMeterFamily.Alpha }; }
     }
 
     #endregion ECDeviceLibraryBase	Members

@@ -22,18 +22,18 @@ namespace TELLERA.PMU
 
 		protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType)
 		{
-			// Only Type6 sets are added here, for the Magazine, Tou and Profile schemes; every
+			// Only PagesToRead sets are added here, for the read, reading and configuration schemes; every
 			// other pair falls through to the base rule.
 			switch (pSchemeType)
 			{
-				case ENSchemeType.Magazine:
-				case ENSchemeType.Tou:
-					if (pSetType == ENPMUSetType.Type6)
+				case ENSchemeType.Read:
+				case ENSchemeType.Reading:
+					if (pSetType == ENPMUSetType.PagesToRead)
 						return true;
 					break;
 
-				case ENSchemeType.Profile:
-					if (pSetType == ENPMUSetType.Type6)
+				case ENSchemeType.Configuration:
+					if (pSetType == ENPMUSetType.PagesToRead)
 						return true;
 					break;
 			}

@@ -32,13 +32,18 @@ namespace TELLERA.PMU
             IEMeterGroupSet GroupSetAMI = EGMeterType.Factory.NewMeterGroupSet(ELMeterLibraryAS230.GroupSetAMI, ENMeterFamily.AMI);
             IEMeterGroup mGroup = EGMeterType.Factory.NewMeterGroup(ELMeterLibraryAS230.GroupAMISinglePhase, ENMeterFamily.AMI);
 
-            // This assumes the type registered above is reported as AMISinglePhaseDirect.
-            mGroup.Meters.Add(pManager.GetMeterType(ENMeterType.AMISinglePhaseDirect));
+            // This assumes the type registered above is reported as AMISinglePhase.
+            mGroup.Meters.Add(pManager.GetMeterType(ENMeterType.AMISinglePhase));
             GroupSetAMI.Groups.Add(mGroup);
             // The group set is added last, once its group already holds the meter.
             pManager.AddGroupSet(GroupSetAMI);
 
         }
+
+		public override ENMeterFamily[] MeterFamilies
+		{
+			get { return new ENMeterFamily[] { ENMeterFamily.AMI }; }
+		}
 
 		#endregion ************************************************* overrides **
 	}

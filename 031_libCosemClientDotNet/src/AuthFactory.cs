@@ -67,8 +67,8 @@ namespace libCosemClientDotNet
     /// </summary>
     internal class AuthLowestLevel : IAuth
     {
-        private unsafe CosemClient.CAuth_LowestLevel* pAuth_LowestLevel;
-        private unsafe CosemClient.CAuth_LowestLevel.TParameters* pAuth_LowestLevelParams;
+        private CosemClient.CAuth_LowestLevel pAuth_LowestLevel;
+        private CosemClient.CAuth_LowestLevel.TParameters pAuth_LowestLevelParams;
         private unsafe sbyte* pTraceName;
 
         public unsafe AuthLowestLevel()
@@ -100,7 +100,19 @@ namespace libCosemClientDotNet
         /// </summary>
         public virtual unsafe void* GetManagedAuth()
         {
-            return (void*)this.pAuth_LowestLevel;
+            return this.pAuth_LowestLevel == null ? null : this.pAuth_LowestLevel.Pointer;
+        }
+
+        /// <summary>
+        /// Takes AuthLowestLevelParams or their JSON: the client and the logical device.
+        /// </summary>
+        public virtual unsafe string Initialise(object obj)
+        {
+            this.Cleanup();
+            AuthLowestLevelParams lParams = obj is string ? AuthLowestLevelParams.FromJSON((string)obj) : (AuthLowestLevelParams)obj;
+            this.pAuth_LowestLevel = Module1.Get_Auth_LowestLevel_Instance(this.pTraceName);
+            this.pAuth_LowestLevelParams = new CosemClient.CAuth_LowestLevel.TParameters { ClientId = lParams.ClientId, LogicalDeviceId = lParams.LogicalDeviceId };
+            return "AuthLowestLevel::Initialise: " + ErrorStrings.GetErrorString(this.pAuth_LowestLevel.Initialise(this.pAuth_LowestLevelParams));
         }
 
         /// <summary>
@@ -110,20 +122,14 @@ namespace libCosemClientDotNet
         /// </summary>
         protected virtual unsafe void Cleanup()
         {
-            CosemClient.CAuth_LowestLevel* ptr = this.pAuth_LowestLevel;
+            CosemClient.CAuth_LowestLevel ptr = this.pAuth_LowestLevel;
             bool flag = ptr != null;
             if (flag)
             {
                 Module1.Release_Auth_LowestLevel_Instance(ptr);
                 this.pAuth_LowestLevel = null;
             }
-            CosemClient.CAuth_LowestLevel.TParameters* ptr2 = this.pAuth_LowestLevelParams;
-            bool flag2 = ptr2 != null;
-            if (flag2)
-            {
-                Module1.delete((void*)ptr2);
-                this.pAuth_LowestLevelParams = null;
-            }
+            this.pAuth_LowestLevelParams = null;
             sbyte* ptr3 = this.pTraceName;
             bool flag3 = ptr3 != null;
             if (flag3)
@@ -159,8 +165,8 @@ namespace libCosemClientDotNet
     internal class AuthHighLevel : IAuth
     {
         private AuthType mType;
-        private unsafe CosemClient.CAuth_HighLevel* pAuth_HighLevel;
-        private unsafe CosemClient.CAuth_HighLevel.TParameters* pAuth_HighLevelParams;
+        private CosemClient.CAuth_HighLevel pAuth_HighLevel;
+        private CosemClient.CAuth_HighLevel.TParameters pAuth_HighLevelParams;
         private unsafe sbyte* pAuth_Secret;
         private unsafe sbyte* pAuth_ClientToServerChallenge;
         private unsafe sbyte* pTraceName;
@@ -192,12 +198,33 @@ namespace libCosemClientDotNet
 
         public virtual unsafe void* GetManagedAuth()
         {
-            return (void*)this.pAuth_HighLevel;
+            return this.pAuth_HighLevel == null ? null : this.pAuth_HighLevel.Pointer;
+        }
+
+        /// <summary>
+        /// Takes AuthHighLevelParams or their JSON: client, logical device, the secret and the
+        /// client-to-server challenge.
+        /// </summary>
+        public virtual unsafe string Initialise(object obj)
+        {
+            this.Cleanup();
+            AuthHighLevelParams lParams = obj is string ? AuthHighLevelParams.FromJSON((string)obj) : (AuthHighLevelParams)obj;
+            this.pAuth_HighLevel = this.GetInstance();
+            this.pAuth_Secret = MarshallUtils.CharPointer(lParams.Secret ?? "");
+            this.pAuth_ClientToServerChallenge = MarshallUtils.CharPointer(lParams.ClientToServerChallenge ?? "");
+            this.pAuth_HighLevelParams = new CosemClient.CAuth_HighLevel.TParameters
+            {
+                ClientId = lParams.ClientId,
+                LogicalDeviceId = lParams.LogicalDeviceId,
+                Secret = this.pAuth_Secret,
+                ClientToServerChallenge = this.pAuth_ClientToServerChallenge
+            };
+            return "AuthHighLevel::Initialise: " + ErrorStrings.GetErrorString(this.pAuth_HighLevel.Initialise(this.pAuth_HighLevelParams));
         }
 
         protected virtual unsafe void Cleanup()
         {
-            CosemClient.CAuth_HighLevel* ptr = this.pAuth_HighLevel;
+            CosemClient.CAuth_HighLevel ptr = this.pAuth_HighLevel;
             bool flag = ptr != null;
             if (flag)
             {
@@ -214,13 +241,7 @@ namespace libCosemClientDotNet
                 }
                 this.pAuth_HighLevel = null;
             }
-            CosemClient.CAuth_HighLevel.TParameters* ptr2 = this.pAuth_HighLevelParams;
-            bool flag2 = ptr2 != null;
-            if (flag2)
-            {
-                Module1.delete((void*)ptr2);
-                this.pAuth_HighLevelParams = null;
-            }
+            this.pAuth_HighLevelParams = null;
             sbyte* ptr3 = this.pAuth_Secret;
             bool flag3 = ptr3 != null;
             if (flag3)
@@ -248,7 +269,7 @@ namespace libCosemClientDotNet
         /// Any other type throws InvalidOperationException, whereas ReleaseInstance does nothing
         /// for such a type.
         /// </summary>
-        private unsafe CosemClient.CAuth_HighLevel* GetInstance()
+        private unsafe CosemClient.CAuth_HighLevel GetInstance()
         {
             AuthType authType = this.mType;
             switch (authType)
@@ -306,8 +327,8 @@ namespace libCosemClientDotNet
     /// </summary>
     internal class AuthLowLevel : IAuth
     {
-        private unsafe CosemClient.CAuth_LowLevel* pAuth_LowLevel;
-        private unsafe CosemClient.CAuth_LowLevel.TParameters* pAuth_LowLevelParams;
+        private CosemClient.CAuth_LowLevel pAuth_LowLevel;
+        private CosemClient.CAuth_LowLevel.TParameters pAuth_LowLevelParams;
         private unsafe sbyte* pAuth_Password;
         private unsafe sbyte* pTraceName;
 
@@ -336,25 +357,32 @@ namespace libCosemClientDotNet
 
         public virtual unsafe void* GetManagedAuth()
         {
-            return (void*)this.pAuth_LowLevel;
+            return this.pAuth_LowLevel == null ? null : this.pAuth_LowLevel.Pointer;
+        }
+
+        /// <summary>
+        /// Takes AuthLowLevelParams or their JSON: client, logical device and password.
+        /// </summary>
+        public virtual unsafe string Initialise(object obj)
+        {
+            this.Cleanup();
+            AuthLowLevelParams lParams = obj is string ? AuthLowLevelParams.FromJSON((string)obj) : (AuthLowLevelParams)obj;
+            this.pAuth_LowLevel = Module1.Get_Auth_LowLevel_Instance(this.pTraceName);
+            this.pAuth_Password = MarshallUtils.CharPointer(lParams.Password ?? "");
+            this.pAuth_LowLevelParams = new CosemClient.CAuth_LowLevel.TParameters { ClientId = lParams.ClientId, LogicalDeviceId = lParams.LogicalDeviceId, Password = this.pAuth_Password };
+            return "AuthLowLevel::Initialise: " + ErrorStrings.GetErrorString(this.pAuth_LowLevel.Initialise(this.pAuth_LowLevelParams));
         }
 
         protected virtual unsafe void Cleanup()
         {
-            CosemClient.CAuth_LowLevel* ptr = this.pAuth_LowLevel;
+            CosemClient.CAuth_LowLevel ptr = this.pAuth_LowLevel;
             bool flag = ptr != null;
             if (flag)
             {
                 Module1.Release_Auth_LowLevel_Instance(ptr);
                 this.pAuth_LowLevel = null;
             }
-            CosemClient.CAuth_LowLevel.TParameters* ptr2 = this.pAuth_LowLevelParams;
-            bool flag2 = ptr2 != null;
-            if (flag2)
-            {
-                Module1.delete((void*)ptr2);
-                this.pAuth_LowLevelParams = null;
-            }
+            this.pAuth_LowLevelParams = null;
             sbyte* ptr3 = this.pAuth_Password;
             bool flag3 = ptr3 != null;
             if (flag3)

@@ -23,8 +23,8 @@ namespace libCosemClientDotNet
 			this.Cleanup();
 		}
 		
-		private unsafe CosemClient.CPhyPort_Serial* pPhy_Serial;
-		private unsafe CosemClient.CPhyPort_Serial.TParameters* pPhy_SerialParams;
+		private CosemClient.CPhyPort_Serial pPhy_Serial;
+		private CosemClient.CPhyPort_Serial.TParameters pPhy_SerialParams;
 		private unsafe sbyte* pPortName;
 		private unsafe sbyte* pTraceName;
 		private static string sig = "PhySerial::";
@@ -47,8 +47,40 @@ namespace libCosemClientDotNet
 		public virtual unsafe void* GetManagedPhy()
 		{
 			void * functionReturnValue = null;
-            functionReturnValue = (void *) this.pPhy_Serial;
+            functionReturnValue = this.pPhy_Serial == null ? null : this.pPhy_Serial.Pointer;
             return functionReturnValue;
+		}
+
+		/// <summary>
+		/// Parameters come as PhySerialParams or as their JSON; the port name is given to Open.
+		/// </summary>
+		public virtual unsafe string Initialise(object obj)
+		{
+			this.Cleanup();
+			PhySerialParams lParams = (PhySerialParams)(obj is string ? ParameterBase.FromJSON((string)obj) : obj);
+			this.pPhy_Serial = Module1.Get_PhyPort_Serial_Instance(this.pTraceName);
+			this.pPhy_SerialParams = new CosemClient.CPhyPort_Serial.TParameters { BaudRate = lParams.BaudRate, IntercharTimeout = lParams.IntercharTimeout };
+			return sig + "Initialise: " + ErrorStrings.GetErrorString(this.pPhy_Serial.Initialise(this.pPhy_SerialParams));
+		}
+
+		public virtual unsafe string Open(object obj)
+		{
+			if (this.pPortName != null)
+			{
+				MarshallUtils.DisposeOfCharPointer(this.pPortName);
+			}
+			this.pPortName = MarshallUtils.CharPointer((string)obj);
+			return sig + "Open: " + ErrorStrings.GetErrorString(this.pPhy_Serial.Open(this.pPortName));
+		}
+
+		public virtual string Close()
+		{
+			return sig + "Close: " + ErrorStrings.GetErrorString(this.pPhy_Serial.Close());
+		}
+
+		public virtual string Version()
+		{
+			return Constants.VERSION();
 		}
 		
 		/// <summary>
@@ -58,20 +90,13 @@ namespace libCosemClientDotNet
 		/// </summary>
 		protected virtual unsafe void Cleanup()
 		{
-			CosemClient.CPhyPort_Serial * pPhy = this.pPhy_Serial;
+			CosemClient.CPhyPort_Serial pPhy = this.pPhy_Serial;
             if (pPhy != null)
             {
-                CosemClient.CPhyPort_Serial * argu1 = pPhy;
-                Module1.Release_PhyPort_Serial_Instance(argu1);
+                Module1.Release_PhyPort_Serial_Instance(pPhy);
                 this.pPhy_Serial = null;
             }
-            CosemClient.CPhyPort_Serial.TParameters * pPhyParams = this.pPhy_SerialParams;
-            if (pPhyParams != null)
-            {
-                CosemClient.CPhyPort_Serial.TParameters * p__1 = pPhyParams;
-                Module1.delete((void *) p__1);
-                this.pPhy_SerialParams = null;
-            }
+            this.pPhy_SerialParams = null;
             sbyte * pMarshalledStr = this.pPortName;
             if (pMarshalledStr != null)
             {

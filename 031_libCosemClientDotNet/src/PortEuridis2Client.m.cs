@@ -18,9 +18,9 @@ namespace libCosemClientDotNet
 			this.Cleanup();
 		}
 		
-		private unsafe CosemClient.CPort_Euridis2* pPort_Euridis2Client;
-		private unsafe CosemClient.CPort_Euridis2.TParameters* pPort_Euridis2ClientParams;
-		private unsafe CosemClient.CPort_Euridis2.TConnectParameters* pPort_Euridis2ConnectParams;
+		private CosemClient.CPort_Euridis2 pPort_Euridis2Client;
+		private CosemClient.CPort_Euridis2.TParameters pPort_Euridis2ClientParams;
+		private CosemClient.CPort_Euridis2.TConnectParameters pPort_Euridis2ConnectParams;
 		private unsafe sbyte* pTraceName;
 		
 		private static string sig = "PortEuridis2Client::";
@@ -42,8 +42,46 @@ namespace libCosemClientDotNet
 		public virtual unsafe void* GetManagedPort()
 		{
 			void * functionReturnValue = null;
-            functionReturnValue = (void *) this.pPort_Euridis2Client;
+            functionReturnValue = this.pPort_Euridis2Client == null ? null : this.pPort_Euridis2Client.Pointer;
             return functionReturnValue;
+		}
+
+		/// <summary>
+		/// obj1 is Euridis2ClientParams or their JSON; obj2 is not used.
+		/// </summary>
+		public virtual unsafe string Initialise(object obj1, object obj2)
+		{
+			this.Cleanup();
+			Euridis2ClientParams lParams = (Euridis2ClientParams)(obj1 is string ? ParameterBase.FromJSON((string)obj1) : obj1);
+			this.pPort_Euridis2Client = Module1.Get_Port_Euridis2_Instance(this.pTraceName);
+			this.pPort_Euridis2ClientParams = new CosemClient.CPort_Euridis2.TParameters { PortName = MarshallUtils.CharPointer(lParams.PortName ?? "") };
+			return sig + "Initialise: " + ErrorStrings.GetErrorString(this.pPort_Euridis2Client.Initialise(this.pPort_Euridis2ClientParams));
+		}
+
+		/// <summary>
+		/// obj is Euridis2ClientConnectParams (or their JSON): station addresses and speed.
+		/// </summary>
+		public virtual string Connect(object obj)
+		{
+			Euridis2ClientConnectParams lParams = (Euridis2ClientConnectParams)(obj is string ? ParameterBase.FromJSON((string)obj) : obj);
+			this.pPort_Euridis2ConnectParams = new CosemClient.CPort_Euridis2.TConnectParameters
+			{
+				PrimaryStationAddress = lParams.PrimaryStationAddress,
+				SecondaryStationAddress = new byte[] { lParams.SecondaryStationAddressByte0, lParams.SecondaryStationAddressByte1, lParams.SecondaryStationAddressByte2,
+				                                       lParams.SecondaryStationAddressByte3, lParams.SecondaryStationAddressByte4, lParams.SecondaryStationAddressByte5 },
+				BaudRate = lParams.BaudRate
+			};
+			return sig + "Connect: " + ErrorStrings.GetErrorString(this.pPort_Euridis2Client.Connect(this.pPort_Euridis2ConnectParams));
+		}
+
+		public virtual string Disconnect(object obj)
+		{
+			return sig + "Disconnect: " + ErrorStrings.GetErrorString(this.pPort_Euridis2Client.Disconnect());
+		}
+
+		public virtual string Version()
+		{
+			return Constants.VERSION();
 		}
 		
 		/// <summary>
@@ -52,33 +90,20 @@ namespace libCosemClientDotNet
 		/// </summary>
 		protected virtual unsafe void Cleanup()
 		{
-			CosemClient.CPort_Euridis2 * pPort = this.pPort_Euridis2Client;
+			CosemClient.CPort_Euridis2 pPort = this.pPort_Euridis2Client;
             if (pPort != null)
             {
-                CosemClient.CPort_Euridis2 * argu1 = pPort;
-                Module1.Release_Port_Euridis2_Instance(argu1);
+                Module1.Release_Port_Euridis2_Instance(pPort);
                 this.pPort_Euridis2Client = null;
             }
-            CosemClient.CPort_Euridis2.TParameters * pPortParams = this.pPort_Euridis2ClientParams;
+            CosemClient.CPort_Euridis2.TParameters pPortParams = this.pPort_Euridis2ClientParams;
             if (pPortParams != null)
             {
-                CosemClient.CPort_Euridis2.TParameters * p__1 = pPortParams;
-                // The first field of the parameter block holds a string pointer that is freed
-                // through MarshallUtils. It is read here as a 32-bit value before the block is
-                // deleted, because once the block is gone it could no longer be reached.
-                sbyte * argParameters1_PhysParams_PortName1 = (sbyte *) *((int *) p__1);
-                MarshallUtils.DisposeOfCharPointer(argParameters1_PhysParams_PortName1);
-                CosemClient.CPort_Euridis2.TParameters * p__2 = this.pPort_Euridis2ClientParams;
-                Module1.delete((void *) p__2);
+                // The port name is a marshalled string of the parameter block, freed with it.
+                MarshallUtils.DisposeOfCharPointer(pPortParams.PortName);
                 this.pPort_Euridis2ClientParams = null;
             }
-            CosemClient.CPort_Euridis2.TConnectParameters * pPortConnect = this.pPort_Euridis2ConnectParams;
-            if (pPortConnect != null)
-            {
-                CosemClient.CPort_Euridis2.TConnectParameters * p__3 = pPortConnect;
-                Module1.delete((void *) p__3);
-                this.pPort_Euridis2ConnectParams = null;
-            }
+            this.pPort_Euridis2ConnectParams = null;
             sbyte * pTrace = this.pTraceName;
             if (pTrace != null)
             {

@@ -22,8 +22,8 @@ namespace libCosemClientDotNet
 			this.Cleanup();
 		}
 		
-		private unsafe CosemClient.CPort_HdlcClient* pPort_HDLCClient;
-		private unsafe CosemClient.CPort_HdlcClient.TParameters* pPort_HDLCClientParams;
+		private CosemClient.CPort_HdlcClient pPort_HDLCClient;
+		private CosemClient.CPort_HdlcClient.TParameters pPort_HDLCClientParams;
 		private unsafe sbyte* pTraceName;
 		private static string sig = "PortHDLCClient::";
 		
@@ -45,8 +45,52 @@ namespace libCosemClientDotNet
 		public virtual unsafe void* GetManagedPort()
 		{
 			void * functionReturnValue = null;
-            functionReturnValue = (void *) this.pPort_HDLCClient;
+            functionReturnValue = this.pPort_HDLCClient == null ? null : this.pPort_HDLCClient.Pointer;
             return functionReturnValue;
+		}
+
+		/// <summary>
+		/// obj1 is HDLCClientParams or their JSON, obj2 the initialised serial line (IPhy).
+		/// </summary>
+		public virtual unsafe string Initialise(object obj1, object obj2)
+		{
+			this.Cleanup();
+			HDLCClientParams lParams = (HDLCClientParams)(obj1 is string ? ParameterBase.FromJSON((string)obj1) : obj1);
+			this.pPort_HDLCClient = Module1.Get_Port_HdlcClient_Instance(this.pTraceName);
+			this.pPort_HDLCClientParams = new CosemClient.CPort_HdlcClient.TParameters
+			{
+				ServerAddressLength = lParams.ServerAddressLength,
+				ServerPhysicalAddress = lParams.ServerPhysicalAddress,
+				MaxInformationFieldTransmit = lParams.MaxInformationFieldTransmit,
+				MaxInformationFieldReceive = lParams.MaxInformationFieldReceive,
+				WindowSizeTransmit = lParams.WindowSizeTransmit,
+				WindowSizeReceive = lParams.WindowSizeReceive,
+				MaxNumberOfRetries = lParams.MaxNumberOfRetries,
+				KeepAliveTimer = lParams.KeepAliveTimer,
+				ResponseTimeout = lParams.ResponseTimeout
+			};
+			IPhy lPhy = obj2 as IPhy;
+			return sig + "Initialise: " + ErrorStrings.GetErrorString(this.pPort_HDLCClient.Initialise(this.pPort_HDLCClientParams,
+				lPhy == null ? null : CosemClient.CInstance.FromPointer<CosemClient.CPhyPort_Serial>(lPhy.GetManagedPhy())));
+		}
+
+		/// <summary>
+		/// obj is the IAuth of the association, which gives the HDLC client address.
+		/// </summary>
+		public virtual unsafe string Connect(object obj)
+		{
+			IAuth lAuth = obj as IAuth;
+			return sig + "Connect: " + ErrorStrings.GetErrorString(this.pPort_HDLCClient.Connect(lAuth == null ? null : CosemClient.CInstance.FromPointer<CosemClient.CAuth>(lAuth.GetManagedAuth())));
+		}
+
+		public virtual string Disconnect(object obj)
+		{
+			return sig + "Disconnect: " + ErrorStrings.GetErrorString(this.pPort_HDLCClient.Disconnect());
+		}
+
+		public virtual string Version()
+		{
+			return Constants.VERSION();
 		}
 		
 		/// <summary>
@@ -55,20 +99,13 @@ namespace libCosemClientDotNet
 		/// </summary>
 		protected virtual unsafe void Cleanup()
 		{
-			CosemClient.CPort_HdlcClient * pPort = this.pPort_HDLCClient;
+			CosemClient.CPort_HdlcClient pPort = this.pPort_HDLCClient;
             if (pPort != null)
             {
-                CosemClient.CPort_HdlcClient * argu1 = pPort;
-                Module1.Release_Port_HdlcClient_Instance(argu1);
+                Module1.Release_Port_HdlcClient_Instance(pPort);
                 this.pPort_HDLCClient = null;
             }
-            CosemClient.CPort_HdlcClient.TParameters * pPortParams = this.pPort_HDLCClientParams;
-            if (pPortParams != null)
-            {
-                CosemClient.CPort_HdlcClient.TParameters * p__1 = pPortParams;
-                Module1.delete((void *) p__1);
-                this.pPort_HDLCClientParams = null;
-            }
+            this.pPort_HDLCClientParams = null;
             sbyte * pTrace = this.pTraceName;
             if (pTrace != null)
             {

@@ -22,8 +22,8 @@ namespace libCosemClientDotNet
 			this.Cleanup();
 		}
 		
-		private unsafe CosemClient.CPort_TCPClient* pPort_TCPClient;
-		private unsafe CosemClient.CPort_TCPClient.TParameters* pPort_TCPClientParams;
+		private CosemClient.CPort_TCPClient pPort_TCPClient;
+		private CosemClient.CPort_TCPClient.TParameters pPort_TCPClientParams;
 		private unsafe sbyte* pTraceName;
 		private static string sig = "PortTCPClient::";
 		
@@ -44,8 +44,45 @@ namespace libCosemClientDotNet
 		public virtual unsafe void* GetManagedPort()
 		{
 			void * functionReturnValue = null;
-            functionReturnValue = (void *) this.pPort_TCPClient;
+            functionReturnValue = this.pPort_TCPClient == null ? null : this.pPort_TCPClient.Pointer;
             return functionReturnValue;
+		}
+
+		/// <summary>
+		/// obj1 is TCPClientParams or their JSON; obj2 is not used, a TCP port has no serial line.
+		/// </summary>
+		public virtual unsafe string Initialise(object obj1, object obj2)
+		{
+			this.Cleanup();
+			TCPClientParams lParams = (TCPClientParams)(obj1 is string ? ParameterBase.FromJSON((string)obj1) : obj1);
+			this.pPort_TCPClient = Module1.Get_Port_TCPClient_Instance(this.pTraceName);
+			this.pPort_TCPClientParams = new CosemClient.CPort_TCPClient.TParameters
+			{
+				ServerAddress = MarshallUtils.CharPointer(lParams.ServerAddress ?? ""),
+				ServerPort = lParams.ServerPort,
+				LocalAddress = MarshallUtils.CharPointer(lParams.LocalAddress ?? ""),
+				LocalPort = lParams.LocalPort,
+				IntercharacterTimeout = lParams.IntercharacterTimeout
+			};
+			return sig + "Initialise: " + ErrorStrings.GetErrorString(this.pPort_TCPClient.Initialise(this.pPort_TCPClientParams));
+		}
+
+		/// <summary>
+		/// obj is the connection timeout in seconds.
+		/// </summary>
+		public virtual string Connect(object obj)
+		{
+			return sig + "Connect: " + ErrorStrings.GetErrorString(this.pPort_TCPClient.Connect(Convert.ToUInt32(obj)));
+		}
+
+		public virtual string Disconnect(object obj)
+		{
+			return sig + "Disconnect: " + ErrorStrings.GetErrorString(this.pPort_TCPClient.Disconnect());
+		}
+
+		public virtual string Version()
+		{
+			return Constants.VERSION();
 		}
 		
 		/// <summary>
@@ -54,26 +91,18 @@ namespace libCosemClientDotNet
 		/// </summary>
 		protected virtual unsafe void Cleanup()
 		{
-			CosemClient.CPort_TCPClient * pPort = this.pPort_TCPClient;
+			CosemClient.CPort_TCPClient pPort = this.pPort_TCPClient;
             if (pPort != null)
             {
-                CosemClient.CPort_TCPClient * argu1 = pPort;
-                Module1.Release_Port_TCPClient_Instance(argu1);
+                Module1.Release_Port_TCPClient_Instance(pPort);
                 this.pPort_TCPClient = null;
             }
-            CosemClient.CPort_TCPClient.TParameters * pPortParams = this.pPort_TCPClientParams;
+            CosemClient.CPort_TCPClient.TParameters pPortParams = this.pPort_TCPClientParams;
             if (pPortParams != null)
             {
-                CosemClient.CPort_TCPClient.TParameters * p__1 = pPortParams;
-                // Two string pointers sit in the parameter block, at byte offsets 0 and 8, and
-                // each is read as a 32-bit value. Both are freed before the block is deleted,
-                // because deleting it first would lose them.
-                sbyte * argParameters1_PhysParams_PortName1 = (sbyte *) *((int *) p__1);
-                MarshallUtils.DisposeOfCharPointer(argParameters1_PhysParams_PortName1);
-                sbyte * argu2 = (sbyte *) *((int *) (((byte *) this.pPort_TCPClientParams) + 8));
-                MarshallUtils.DisposeOfCharPointer(argu2);
-                CosemClient.CPort_TCPClient.TParameters * p__2 = this.pPort_TCPClientParams;
-                Module1.delete((void *) p__2);
+                // Both addresses are marshalled strings of the parameter block, freed with it.
+                MarshallUtils.DisposeOfCharPointer(pPortParams.ServerAddress);
+                MarshallUtils.DisposeOfCharPointer(pPortParams.LocalAddress);
                 this.pPort_TCPClientParams = null;
             }
             sbyte * pTrace = this.pTraceName;

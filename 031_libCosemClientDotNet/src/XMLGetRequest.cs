@@ -1,21 +1,58 @@
+using System.Xml;
+
 namespace libCosemClientDotNet
 {
     public class XMLGetRequest : XMLRequest
     {
-        unsafe private CosemClient.CCosem.TGetObjectParameter* pGet;
+        private CosemClient.CCosem.TGetObjectParameter pGet;
 
         /// <summary>
-        /// Clears the field after deleting it, so repeated calls or a second Dispose never free it
-        /// twice.
+        /// pFuncName is Get (logical name) or Read (short name).
         /// </summary>
-        unsafe private void ReleaseGetParameter()
+        public XMLGetRequest(ICosem pCosem, ILogger pLogger, string pFuncName) : base(pCosem, pLogger, pFuncName, "Attribute")
         {
-            CosemClient.CCosem.TGetObjectParameter* temp = this.pGet;
-            if (temp != null)
+        }
+
+        protected override CosemClient.CCosem.EResult Do()
+        {
+            pGet = new CosemClient.CCosem.TGetObjectParameter
             {
-                Module1.delete(temp);
-                this.pGet = null;
+                ClassId = class_id,
+                InstanceId = instance_id,
+                AttributeId = attribute_id,
+                ShortName = short_name_id,
+                SelectiveAccess = selective_access_descriptor
+            };
+            return func_name == "Get" ? NativeCosem.Get(pGet) : NativeCosem.Read(pGet);
+        }
+
+        /// <summary>
+        /// The data read, or a DataAccessError with the meter's reason, in the Result of a
+        /// GetResponse (GetResponseNormal) or ReadResponse.
+        /// </summary>
+        protected override string ConstructResponse()
+        {
+            doc_out.LoadXml(func_name == "Get" ? "<GetResponse><GetResponseNormal><Result /></GetResponseNormal></GetResponse>" : "<ReadResponse><Result /></ReadResponse>");
+            XmlNode result = doc_out.SelectSingleNode("//Result");
+            if (pGet.udaResult == "success")
+            {
+                result.AppendChild(doc_out.ImportNode(pGet.Data.Data, true));
             }
+            else
+            {
+                XmlElement error = doc_out.CreateElement("DataAccessError");
+                error.SetAttribute("Value", pGet.udaResult);
+                result.AppendChild(error);
+            }
+            return doc_out.InnerXml;
+        }
+
+        /// <summary>
+        /// Clears the field, so repeated calls or a second Dispose release nothing twice.
+        /// </summary>
+        private void ReleaseGetParameter()
+        {
+            this.pGet = null;
         }
 
         //

@@ -16,14 +16,121 @@ namespace libCosemClientDotNet
         protected ICosem cosem;
         protected string request_xpath;
         protected string parse_token;
-        protected unsafe byte* instance_id;
+        protected byte[] instance_id;
         protected bool xml_correct;
         protected ushort class_id;
         protected byte attribute_id;
         protected short short_name_id;
-        protected unsafe CosemClient.CCosem.TSelectiveAccessDescriptor* selective_access_descriptor;
+        protected CosemClient.CCosem.TSelectiveAccessDescriptor selective_access_descriptor;
         protected ILogger logger;
         protected abstract CosemClient.CCosem.EResult Do();
+
+        /// <summary>
+        /// The DLMS data types the XML may carry, besides Structure, Array and CompactArray.
+        /// </summary>
+        private static readonly string[] data_types = { "NullData", "Boolean", "BitString", "Integer32", "Unsigned32", "OctetString", "VisibleString", "UTF8String", "Bcd",
+                                                        "Integer8", "Integer16", "Unsigned8", "Unsigned16", "Integer64", "Unsigned64", "Enumerated", "Float32", "Float64",
+                                                        "DateTime", "Date", "Time", "DontCare" };
+
+        /// <summary>
+        /// pFuncName is Get, Set, Action, Read or Write; pParseToken names the descriptor of the
+        /// LN requests (Attribute or Method).
+        /// </summary>
+        protected XMLRequest(ICosem pCosem, ILogger pLogger, string pFuncName, string pParseToken)
+        {
+            cosem = pCosem;
+            logger = pLogger;
+            func_name = pFuncName;
+            parse_token = pParseToken;
+            doc_in = new XmlDocument();
+            doc_out = new XmlDocument();
+            xml_correct = true;
+        }
+
+        /// <summary>
+        /// The native client of the ICosem this request goes through.
+        /// </summary>
+        protected unsafe CosemClient.CCosem NativeCosem
+        {
+            get { return CosemClient.CInstance.FromPointer<CosemClient.CCosem>(cosem.GetManagedCosem()); }
+        }
+
+        /// <summary>
+        /// Parses the request, has the native client carry it out and returns the reply. A request
+        /// that cannot be parsed gives an XmlError or NotFoundError reply, and a failure of the
+        /// client or the link a CosemError reply. Both directions go to the logger.
+        /// </summary>
+        public string Process(string pRequest)
+        {
+            logger.Write("SENT: " + pRequest);
+            try
+            {
+                try
+                {
+                    doc_in.LoadXml(pRequest);
+                }
+                catch (XmlException x)
+                {
+                    InformAboutException("Xml", x.Message, "");
+                }
+                ParseRequest();
+                CosemClient.CCosem.EResult result = Do();
+                if (result != CosemClient.CCosem.EResult.LIB_SUCCESS)
+                {
+                    InformAboutException("Cosem", ErrorStrings.GetErrorString(result), "");
+                }
+                string response = ConstructResponse();
+                logger.Write("RECEIVED: " + response);
+                return response;
+            }
+            catch (InvalidOperationException)
+            {
+                if (rethrow_exception)
+                {
+                    throw;
+                }
+                return OutXML();
+            }
+        }
+
+        /// <summary>
+        /// Checks a data node of the request, elements of a structure or array included, and keeps
+        /// it in data for the native client.
+        /// </summary>
+        protected XmlNode ParseCosemData(XmlNode node, CosemClient.CCosem.TCosemData data)
+        {
+            CheckCosemData(node);
+            data.Data = node;
+            return node;
+        }
+
+        private void CheckCosemData(XmlNode node)
+        {
+            if ((node.Name == "Structure") || (node.Name == "Array") || (node.Name == "CompactArray"))
+            {
+                foreach (XmlNode child in node.ChildNodes)
+                {
+                    if (child is XmlElement)
+                    {
+                        CheckCosemData(child);
+                    }
+                }
+            }
+            else if (Array.IndexOf(data_types, node.Name) < 0)
+            {
+                InformAboutException("Xml", "Unknown data type:" + node.Name, "");
+            }
+            else if ((node.Name != "NullData") && (node.Attributes["Value"] == null))
+            {
+                InformAboutException("Xml", "Value missing:" + node.Name, "");
+            }
+        }
+
+        private void OnDispose()
+        {
+            instance_id = null;
+            selective_access_descriptor = null;
+        }
 
         public String OutXML()
         {
@@ -35,15 +142,14 @@ namespace libCosemClientDotNet
         /// or method id. Read and Write address it by a short name. Any other func_name leaves
         /// request_xpath unset and parses nothing.
         /// </summary>
-        protected virtual unsafe void ParseRequest()
+        protected virtual void ParseRequest()
         {
             if (func_name == "Get" || func_name == "Set" || func_name == "Action")
             {
                 // For "Get" this gives "/GetRequest/GetRequestNormal".
                 request_xpath = "/" + func_name + "Request/" + func_name + "RequestNormal";
-                // Six native bytes for the instance id, filled by ParseLNRequest from twelve hex
-                // digits.
-                instance_id = (byte*)Module1.@new(6);
+                // Six bytes for the instance id, filled by ParseLNRequest from twelve hex digits.
+                instance_id = new byte[6];
                 this.ParseLNRequest();
             }
             else if (func_name == "Read" || func_name == "Write")
@@ -95,14 +201,14 @@ namespace libCosemClientDotNet
             doc_out.LoadXml(xmlerror);
         }
 
-        protected unsafe XmlNode ParseSelectiveAccessDescriptor(XmlNode node, CosemClient.CCosem.TSelectiveAccessDescriptor* sad)
+        protected XmlNode ParseSelectiveAccessDescriptor(XmlNode node, CosemClient.CCosem.TSelectiveAccessDescriptor sad)
         {
             XmlNode sadnode;
             String nodestr;
 
-            // The selector goes into the first byte of sad and is read as decimal, unlike the hex
-            // ids. A value above 255 throws OverflowException. The access parameters come from the
-            // first child of AccessParameters and are parsed into the data 8 bytes in.
+            // The selector goes into sad and is read as decimal, unlike the hex ids. A value above
+            // 255 throws OverflowException. The access parameters come from the first child of
+            // AccessParameters and are parsed into the data of sad.
             nodestr = request_xpath + "/AccessSelection/AccessSelector/@Value";
 
             sadnode = doc_in.SelectSingleNode(nodestr);
@@ -110,7 +216,7 @@ namespace libCosemClientDotNet
             if (sadnode == null)
                 this.InformAboutException("Xml", "Node not found:" + nodestr, "");
 
-            *(byte*)sad = Convert.ToByte(sadnode.Value);
+            sad.Selector = Convert.ToByte(sadnode.Value);
 
             nodestr = request_xpath + "/AccessSelection/AccessParameters";
 
@@ -125,15 +231,15 @@ namespace libCosemClientDotNet
                 this.InformAboutException("Xml", "Child node of:" + nodestr + " not found", "");
 
 
-            return ParseCosemData(sadnode, (CosemClient.CCosem.TCosemData*)((byte*)sad + 8));
+            return ParseCosemData(sadnode, sad.Parameters);
         }
 
         /// <summary>
-        /// Uses the same layout as ParseSelectiveAccessDescriptor, with the data taken from the
+        /// Fills sad as ParseSelectiveAccessDescriptor does, with the data taken from the
         /// first child of ParameterisedAccess/Parameter. No selector is read here; the caller
         /// writes it.
         /// </summary>
-        protected unsafe XmlNode ParseParameter(XmlNode node, CosemClient.CCosem.TSelectiveAccessDescriptor* sad)
+        protected XmlNode ParseParameter(XmlNode node, CosemClient.CCosem.TSelectiveAccessDescriptor sad)
         {
             XmlNode sadnode;
             String nodestr;
@@ -151,7 +257,7 @@ namespace libCosemClientDotNet
                 this.InformAboutException("Xml", "Child node of:" + nodestr + " not found", "");
 
 
-            return ParseCosemData(sadnode, (CosemClient.CCosem.TCosemData*)((byte*)sad + 8));
+            return ParseCosemData(sadnode, sad.Parameters);
         }
 
         /// <summary>
@@ -159,7 +265,7 @@ namespace libCosemClientDotNet
         /// InvalidOperationException for a missing node is not among the caught types, so it passes
         /// straight to the caller.
         /// </summary>
-        private unsafe void ParseLNRequest()
+        private void ParseLNRequest()
         {
             XmlNode node;
             String nodestr = null;
@@ -236,13 +342,7 @@ namespace libCosemClientDotNet
                 // it was.
                 if (node != null)
                 {
-                    // 32 native bytes. The int at offset 8 is preset to 255 before ParseCosemData
-                    // fills data at that offset.
-                    selective_access_descriptor = (CosemClient.CCosem.TSelectiveAccessDescriptor*)Module1.@new(32);
-                    if (selective_access_descriptor != null)
-                    {
-                        *((int*)((byte*)selective_access_descriptor + 8)) = 255;
-                    }
+                    selective_access_descriptor = new CosemClient.CCosem.TSelectiveAccessDescriptor();
 
                     this.ParseSelectiveAccessDescriptor(node, selective_access_descriptor);
                 }
@@ -267,7 +367,7 @@ namespace libCosemClientDotNet
         /// is present, nothing is parsed and no error is raised. For Write, only the first matching
         /// variable name is read.
         /// </summary>
-        private unsafe void ParseSNRequest()
+        private void ParseSNRequest()
         {
             XmlNode node;
             String nodestr = null;
@@ -320,8 +420,7 @@ namespace libCosemClientDotNet
                             short_name_id = (short)UInt16.Parse(node.Value, NumberStyles.HexNumber);
 
                             // The selector is decimal via Convert.ToByte and goes into the
-                            // descriptor's first byte. ParseParameter then fills the data at
-                            // offset 8.
+                            // descriptor. ParseParameter then fills its data.
                             nodestr = request_xpath + "/ParameterisedAccess/Selector/@Value";
 
                             node = doc_in.SelectSingleNode(nodestr);
@@ -329,13 +428,9 @@ namespace libCosemClientDotNet
                             if (node == null)
                                 InformAboutException("Xml", "Node Not Found:" + nodestr, "");
 
-                            selective_access_descriptor = (CosemClient.CCosem.TSelectiveAccessDescriptor*)Module1.@new(32);
-                            if (selective_access_descriptor != null)
-                            {
-                                *((int*)((byte*)selective_access_descriptor + 8)) = 255;
-                            }
+                            selective_access_descriptor = new CosemClient.CCosem.TSelectiveAccessDescriptor();
 
-                            *(byte*)selective_access_descriptor = System.Convert.ToByte(node.Value);
+                            selective_access_descriptor.Selector = System.Convert.ToByte(node.Value);
                             ParseParameter(node, selective_access_descriptor);
 
                         }

@@ -4,39 +4,60 @@ namespace libCosemClientDotNet
 {
     public class XMLSetRequest : XMLRequest
     {
-        unsafe private CosemClient.CCosem.TSetObjectParameter* pSet;
+        private CosemClient.CCosem.TSetObjectParameter pSet;
 
-        unsafe protected override string ConstructResponse()
+        /// <summary>
+        /// pFuncName is Set (logical name) or Write (short name).
+        /// </summary>
+        public XMLSetRequest(ICosem pCosem, ILogger pLogger, string pFuncName) : base(pCosem, pLogger, pFuncName, "Attribute")
         {
-            string text = "/SetResponse/SetResponseNormal/Result";
-            // doc_out must already hold the reply skeleton containing this path.
+        }
+
+        /// <summary>
+        /// The value is the first child of Value (Set) or of ListOfData (Write).
+        /// </summary>
+        protected override CosemClient.CCosem.EResult Do()
+        {
+            string text = func_name == "Set" ? request_xpath + "/Value" : request_xpath + "/ListOfData";
+            XmlNode node = doc_in.SelectSingleNode(text);
+            if ((node == null) || (node.FirstChild == null))
+            {
+                InformAboutException("Xml", "Node not found:" + text, "");
+            }
+            pSet = new CosemClient.CCosem.TSetObjectParameter
+            {
+                ClassId = class_id,
+                InstanceId = instance_id,
+                AttributeId = attribute_id,
+                ShortName = short_name_id
+            };
+            ParseCosemData(node.FirstChild, pSet.Value);
+            return func_name == "Set" ? NativeCosem.Set(pSet) : NativeCosem.Write(pSet);
+        }
+
+        protected override string ConstructResponse()
+        {
+            doc_out.LoadXml(func_name == "Set" ? "<SetResponse><SetResponseNormal><Result /></SetResponseNormal></SetResponse>" : "<WriteResponse><Result /></WriteResponse>");
+            string text = func_name == "Set" ? "/SetResponse/SetResponseNormal/Result" : "/WriteResponse/Result";
             XmlNode node = doc_out.SelectSingleNode(text);
             if (node == null)
             {
-                // Execution continues after this call, so if it returns, the cast below receives a
-                // null node.
                 InformAboutException("Xml", "Node not found:" + text, "");
             }
 
             XmlAttribute xmlAttribute = doc_out.CreateAttribute("Value");
             // Reads pSet, so the set parameter must still be allocated, which means before
             // Dispose.
-            xmlAttribute.Value = Module1.cu(pSet->udaResult);
+            xmlAttribute.Value = pSet.udaResult;
 
             ((XmlElement)node).SetAttributeNode(xmlAttribute);
             return doc_out.InnerXml;
 
         }
-        unsafe private void ReleaseSetParameter()
+        private void ReleaseSetParameter()
         {
-            // Clears the field after deleting it, so repeated calls or a second Dispose never free
-            // it twice.
-            CosemClient.CCosem.TSetObjectParameter* temp = this.pSet;
-            if (temp != null)
-            {
-                Module1.delete(temp);
-                this.pSet = null;
-            }
+            // Clears the field, so repeated calls or a second Dispose release nothing twice.
+            this.pSet = null;
         }
 
         //

@@ -58,7 +58,7 @@ namespace TELLERA.PMU
         {
             switch (this.RepeatInterval)
             {
-                case ENActionDateRepeatInterval.AbsoluteDays:
+                case ENActionDateRepeatInterval.Absolute:
                     {
                         DateTime localAbsoluteDateTime = CalcDateTime(pDay, 
                                                                       pMonth, 
@@ -69,7 +69,7 @@ namespace TELLERA.PMU
                                                  FAbsoluteBaseDateTime;
                         return Convert.ToUInt16(localTimeSpan.TotalDays);
                     }
-                case ENActionDateRepeatInterval.RepeatingYearly:
+                case ENActionDateRepeatInterval.EveryYear:
                     {
                         DateTime localRepeatingYearlyDateTime = 
                                  CalcDateTime(pDay, pMonth, pYear, 0, 0);
@@ -77,7 +77,7 @@ namespace TELLERA.PMU
                                                  FRepeatingEveryYearBaseDateTime;
                         return Convert.ToUInt16(localTimeSpan.TotalDays);
                     }
-                case ENActionDateRepeatInterval.RepeatingEveryFourYears:
+                case ENActionDateRepeatInterval.EveryFourYears:
                     {
                         DateTime localAbsoluteDateTime = CalcDateTime(pDay, 
                                                                       pMonth, 
@@ -105,13 +105,13 @@ namespace TELLERA.PMU
         {
             switch (this.RepeatInterval)
             {
-                case ENActionDateRepeatInterval.AbsoluteDays:
+                case ENActionDateRepeatInterval.Absolute:
                     return (String.Format(ELMeterTypeCommon.Absolute16BitActionDateFormat,
                                           Day,
                                           EGFwk.DateTimeFormat.MonthNames[Month - 1],
                                           Year));
-                case ENActionDateRepeatInterval.RepeatingYearly:
-                    if (MatchingDayNumber == ENMatchingDayNumber.Day)
+                case ENActionDateRepeatInterval.EveryYear:
+                    if (MatchingDayNumber == ENMatchingDayNumber.ExactDay)
                     {
                         // The 29th of February of a yearly date is described as "28/29", because
                         // the day count of leap year 2000 is compared.
@@ -136,8 +136,8 @@ namespace TELLERA.PMU
                                               DayName,
                                               EGFwk.DateTimeFormat.MonthNames[Month-1]));
                     }
-                case ENActionDateRepeatInterval.RepeatingEveryFourYears:
-                    if (MatchingDayNumber == ENMatchingDayNumber.Day)
+                case ENActionDateRepeatInterval.EveryFourYears:
+                    if (MatchingDayNumber == ENMatchingDayNumber.ExactDay)
                     {
                         return (String.Format(ELMeterTypeCommon.Repeating4Yearly16BitActionDateFormat,
                                               GetOrdinal(Year),
@@ -173,9 +173,9 @@ namespace TELLERA.PMU
             { 
                 return new ENActionDateRepeatInterval[]
                        {
-                            ENActionDateRepeatInterval.AbsoluteDays,
-                            ENActionDateRepeatInterval.RepeatingYearly,
-                            ENActionDateRepeatInterval.RepeatingEveryFourYears
+                            ENActionDateRepeatInterval.Absolute,
+                            ENActionDateRepeatInterval.EveryYear,
+                            ENActionDateRepeatInterval.EveryFourYears
                        };
             }
         }
@@ -197,14 +197,14 @@ namespace TELLERA.PMU
             get
             {
                 UInt16 localDays = this.Days;
-                if (this.RepeatInterval == ENActionDateRepeatInterval.AbsoluteDays)
+                if (this.RepeatInterval == ENActionDateRepeatInterval.Absolute)
                 {
                     // The absolute form keeps 15 bits, and the top bit clear marks it as absolute.
                     localDays = Convert.ToUInt16(localDays & 0x7fff);
                 }
                 else
                 {
-                    if (this.RepeatInterval == ENActionDateRepeatInterval.RepeatingYearly)
+                    if (this.RepeatInterval == ENActionDateRepeatInterval.EveryYear)
                     {
                         // The yearly form uses 10 bits for the day offset. Bit 0x0400 is the
                         // Feb-28 translation flag.
@@ -275,20 +275,20 @@ namespace TELLERA.PMU
                             MatchingDayNumber = ENMatchingDayNumber.Saturday;
                             break;
                         case 7:
-                            MatchingDayNumber = ENMatchingDayNumber.Day;
+                            MatchingDayNumber = ENMatchingDayNumber.ExactDay;
                             break;
                         default:
                             throw EGFwk.Factory.NewException(ELMeterTypeCommon.MeterDataInvalidMatchingDayNumberError);
                     }
                     if ((localDays & 0x4000) > 0)
                     {
-                        this.SetRepeatInterval(ENActionDateRepeatInterval.RepeatingEveryFourYears);
+                        this.SetRepeatInterval(ENActionDateRepeatInterval.EveryFourYears);
                         // The four-yearly days value takes its low 11 bits.
                         localDays = Convert.ToUInt16(localDays & 0x07ff);
                     }
                     else
                     {
-                        this.SetRepeatInterval(ENActionDateRepeatInterval.RepeatingYearly);
+                        this.SetRepeatInterval(ENActionDateRepeatInterval.EveryYear);
                         // Bit 0x0400 sits above the 10 yearly day bits, so it is read before
                         // masking.
                         TranslateFeb28 = (localDays & 0x0400) > 0;
@@ -297,8 +297,8 @@ namespace TELLERA.PMU
                 }
                 else
                 {
-                    this.SetRepeatInterval(ENActionDateRepeatInterval.AbsoluteDays);
-                    MatchingDayNumber = ENMatchingDayNumber.Day;
+                    this.SetRepeatInterval(ENActionDateRepeatInterval.Absolute);
+                    MatchingDayNumber = ENMatchingDayNumber.ExactDay;
                     localDays = Convert.ToUInt16(localDays & 0x7fff);
                 }
                 // The Days setter depends on the repeat interval, so it is called last, after
@@ -320,7 +320,7 @@ namespace TELLERA.PMU
             {
                 switch (this.RepeatInterval)
                 {
-                    case ENActionDateRepeatInterval.AbsoluteDays:
+                    case ENActionDateRepeatInterval.Absolute:
                         {
                             DateTime localDate = FAbsoluteBaseDateTime.AddDays(value);
                             if (localDate > GetLatestAbsoluteDate())
@@ -333,7 +333,7 @@ namespace TELLERA.PMU
                             this.Day = Convert.ToByte(localDate.Day);
                             break;
                         }
-                    case ENActionDateRepeatInterval.RepeatingYearly:
+                    case ENActionDateRepeatInterval.EveryYear:
                         {
                             // Offsets 0 to 365 are allowed, counting from the yearly base date,
                             // which includes the 29th of February.
@@ -349,7 +349,7 @@ namespace TELLERA.PMU
                             this.Day = Convert.ToByte(localDate.Day);
                             break;
                         }
-                    case ENActionDateRepeatInterval.RepeatingEveryFourYears:
+                    case ENActionDateRepeatInterval.EveryFourYears:
                         {
                             if (value > MAX_DAYS_REPEAT_EVERY_FOUR_YEARS)
                             {

@@ -56,7 +56,7 @@ namespace TELLERA.PMU
         {
             switch (this.RepeatInterval)
             {
-                case ENActionDateRepeatInterval.AbsoluteDays:
+                case ENActionDateRepeatInterval.Absolute:
                     {
                         DateTime localAbsoluteDateTime = CalcDateTime(pDay,
                                                                       pMonth,
@@ -67,7 +67,7 @@ namespace TELLERA.PMU
                                                  this.FAbsoluteBaseDateTime;
                         return Convert.ToUInt32(localTimeSpan.TotalMinutes);
                     }
-                case ENActionDateRepeatInterval.RepeatingYearly:
+                case ENActionDateRepeatInterval.EveryYear:
                     {
                         DateTime localRepeatingYearlyDate = CalcDateTime(pDay,
                                                                          pMonth,
@@ -78,7 +78,7 @@ namespace TELLERA.PMU
                                                  FRepeatingEveryYearBaseDateTime;
                         return Convert.ToUInt32(localTimeSpan.TotalMinutes);
                     }
-                case ENActionDateRepeatInterval.RepeatingEveryFourYears:
+                case ENActionDateRepeatInterval.EveryFourYears:
                     {
                         DateTime localAbsoluteDateTime = CalcDateTime(pDay,
                                                                       pMonth,
@@ -89,13 +89,13 @@ namespace TELLERA.PMU
                                                  FRepeatingEveryFourYearBaseDateTime;
                         return Convert.ToUInt32(localTimeSpan.TotalMinutes);
                     }
-                case ENActionDateRepeatInterval.RepeatingWeekly:
+                case ENActionDateRepeatInterval.EveryWeek:
                     {
                         // For a weekly date, Day holds the weekday index from 0. For example, day
                         // 2 at 01:30 gives (2*24+1)*60+30 = 2970.
                         return (Convert.ToUInt32(((pDay * 24 + pHour) * 60 + pMinutes)));
                     }
-                case ENActionDateRepeatInterval.RepeatingDaily:
+                case ENActionDateRepeatInterval.EveryDay:
                     {
                         // A daily date counts minutes since midnight, so 23:59 gives 1439.
                         return (Convert.ToUInt32((pHour * 60 + pMinutes)));
@@ -116,15 +116,15 @@ namespace TELLERA.PMU
         {
             switch (this.RepeatInterval)
             {
-                case ENActionDateRepeatInterval.AbsoluteDays:
+                case ENActionDateRepeatInterval.Absolute:
                     return(String.Format(ELMeterTypeCommon.Absolute32BitActionDateFormat,
                                          Day,
                                          EGFwk.DateTimeFormat.MonthNames[Month - 1], 
                                          Year,
                                          Hour,
                                          Minute));
-                case ENActionDateRepeatInterval.RepeatingYearly:
-                    if (MatchingDayNumber == ENMatchingDayNumber.Day)
+                case ENActionDateRepeatInterval.EveryYear:
+                    if (MatchingDayNumber == ENMatchingDayNumber.ExactDay)
                     {
                         if ((Month == 2) && (Day == EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2000, 2)))
                         {
@@ -143,8 +143,8 @@ namespace TELLERA.PMU
                                               GetOrdinal(WeekNumber), DayName, 
                                               EGFwk.DateTimeFormat.MonthNames[Month-1], Hour, Minute));
                     }
-                case ENActionDateRepeatInterval.RepeatingEveryFourYears:
-                    if (MatchingDayNumber == ENMatchingDayNumber.Day)
+                case ENActionDateRepeatInterval.EveryFourYears:
+                    if (MatchingDayNumber == ENMatchingDayNumber.ExactDay)
                     {
                         return (String.Format(ELMeterTypeCommon.Repeating4Yearly32BitActionDateFormat,
                                               GetOrdinal(Year), Day, EGFwk.DateTimeFormat.MonthNames[Month - 1],
@@ -159,10 +159,10 @@ namespace TELLERA.PMU
                                               EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2000, 2),
                                               EGFwk.DateTimeFormat.MonthNames[1], Hour, Minute));
                     }
-                case ENActionDateRepeatInterval.RepeatingWeekly:
+                case ENActionDateRepeatInterval.EveryWeek:
                     return (String.Format(ELMeterTypeCommon.RepeatingWeeklyFormat,
                                           Day+1, Hour, Minute));
-                case ENActionDateRepeatInterval.RepeatingDaily:
+                case ENActionDateRepeatInterval.EveryDay:
                     return (String.Format(ELMeterTypeCommon.RepeatingDailyFormat, Hour, Minute));
                 default:
                     return ("");
@@ -179,11 +179,11 @@ namespace TELLERA.PMU
             { 
                 return new ENActionDateRepeatInterval[]
                        {
-                            ENActionDateRepeatInterval.AbsoluteDays,
-                            ENActionDateRepeatInterval.RepeatingEveryFourYears,
-                            ENActionDateRepeatInterval.RepeatingYearly,
-                            ENActionDateRepeatInterval.RepeatingWeekly,
-                            ENActionDateRepeatInterval.RepeatingDaily
+                            ENActionDateRepeatInterval.Absolute,
+                            ENActionDateRepeatInterval.EveryFourYears,
+                            ENActionDateRepeatInterval.EveryYear,
+                            ENActionDateRepeatInterval.EveryWeek,
+                            ENActionDateRepeatInterval.EveryDay
                        };
             }
         }
@@ -205,7 +205,7 @@ namespace TELLERA.PMU
             get
             {
                 UInt32 localDate = this.Minutes;
-                if (this.RepeatInterval == ENActionDateRepeatInterval.AbsoluteDays)
+                if (this.RepeatInterval == ENActionDateRepeatInterval.Absolute)
                 {
                     // The absolute form keeps 27 bits. The bits above them hold the option flags
                     // and the repeat marker.
@@ -230,17 +230,17 @@ namespace TELLERA.PMU
                     // here.
                     switch (this.RepeatInterval)
                     {
-                        case ENActionDateRepeatInterval.RepeatingYearly:
+                        case ENActionDateRepeatInterval.EveryYear:
                             {
                                 localDate |= 0x00400000;
                             }
                             break;
-                        case ENActionDateRepeatInterval.RepeatingWeekly:
+                        case ENActionDateRepeatInterval.EveryWeek:
                             {
                                 localDate |= 0x00800000;
                             }
                             break;
-                        case ENActionDateRepeatInterval.RepeatingDaily:
+                        case ENActionDateRepeatInterval.EveryDay:
                             {
                                 localDate |= 0x00C00000;
                             }
@@ -308,7 +308,7 @@ namespace TELLERA.PMU
                             MatchingDayNumber = ENMatchingDayNumber.Saturday;
                             break;
                         case 7:
-                            MatchingDayNumber = ENMatchingDayNumber.Day;
+                            MatchingDayNumber = ENMatchingDayNumber.ExactDay;
                             break;
                         default:
                             throw EGFwk.Factory.NewException(ELMeterTypeCommon.MeterDataInvalidMatchingDayNumberError);
@@ -318,16 +318,16 @@ namespace TELLERA.PMU
                     switch (((localDate & 0x00c00000) / (UInt32)0x00400000))
                     {
                         case 0:
-                            this.SetRepeatInterval(ENActionDateRepeatInterval.RepeatingEveryFourYears);
+                            this.SetRepeatInterval(ENActionDateRepeatInterval.EveryFourYears);
                             break;
                         case 1:
-                            this.SetRepeatInterval(ENActionDateRepeatInterval.RepeatingYearly);
+                            this.SetRepeatInterval(ENActionDateRepeatInterval.EveryYear);
                             break;
                         case 2:
-                            this.SetRepeatInterval(ENActionDateRepeatInterval.RepeatingWeekly);
+                            this.SetRepeatInterval(ENActionDateRepeatInterval.EveryWeek);
                             break;
                         case 3:
-                            this.SetRepeatInterval(ENActionDateRepeatInterval.RepeatingDaily);
+                            this.SetRepeatInterval(ENActionDateRepeatInterval.EveryDay);
                             break;
                         default:
                             throw EGFwk.Factory.NewException(ELMeterTypeCommon.MeterDataInvalidRepeatIntervalError);
@@ -338,8 +338,8 @@ namespace TELLERA.PMU
                 }
                 else
                 {
-                    this.SetRepeatInterval(ENActionDateRepeatInterval.AbsoluteDays);
-                    MatchingDayNumber = ENMatchingDayNumber.Day;
+                    this.SetRepeatInterval(ENActionDateRepeatInterval.Absolute);
+                    MatchingDayNumber = ENMatchingDayNumber.ExactDay;
                     localDate = localDate & 0x07ffffff;
                 }
                 // Set last, because the Minutes setter depends on the repeat interval chosen
@@ -392,7 +392,7 @@ namespace TELLERA.PMU
             {
                 switch (RepeatInterval)
                 {
-                    case ENActionDateRepeatInterval.AbsoluteDays:
+                    case ENActionDateRepeatInterval.Absolute:
                         {
                             DateTime localDate = FAbsoluteBaseDateTime.AddMinutes(value);
                             if (localDate > GetLatestAbsoluteDate())
@@ -407,7 +407,7 @@ namespace TELLERA.PMU
                             this.Minute = Convert.ToByte(localDate.Minute);
                             break;
                         }
-                    case ENActionDateRepeatInterval.RepeatingYearly:
+                    case ENActionDateRepeatInterval.EveryYear:
                         {
                             // 527039 is the last minute of a 366-day year.
                             if (value > 527039)
@@ -423,7 +423,7 @@ namespace TELLERA.PMU
                             this.Minute = Convert.ToByte(localDate.Minute);
                             break;
                         }
-                    case ENActionDateRepeatInterval.RepeatingEveryFourYears:
+                    case ENActionDateRepeatInterval.EveryFourYears:
                         {
                             // 2103839 is the last minute of a four-year cycle of 1461 days.
                             if (value > 2103839)
@@ -445,7 +445,7 @@ namespace TELLERA.PMU
                             this.Minute = Convert.ToByte(localDate.Minute);
                             break;
                         }
-                    case ENActionDateRepeatInterval.RepeatingWeekly:
+                    case ENActionDateRepeatInterval.EveryWeek:
                         {
                             // 10079 is the last minute of a week.
                             if (value > 7 * 24 * 60 - 1)
@@ -465,7 +465,7 @@ namespace TELLERA.PMU
  
                             break;
                         }
-                    case ENActionDateRepeatInterval.RepeatingDaily:
+                    case ENActionDateRepeatInterval.EveryDay:
                         {
                             // 1439 is the last minute of a day.
                             if (value > 1439)

@@ -17,8 +17,8 @@ namespace TELLERA.PMU
 		private byte FMonth = 3;
 		private byte FHour;
 		private byte FMinute;
-		private ENActionDateRepeatInterval FRepeatInterval = ENActionDateRepeatInterval.Annually;
-		private ENMatchingDayNumber FMatchingDayNumber = ENMatchingDayNumber.Any;
+		private ENActionDateRepeatInterval FRepeatInterval = ENActionDateRepeatInterval.EveryYear;
+		private ENMatchingDayNumber FMatchingDayNumber = ENMatchingDayNumber.ExactDay;
 		private bool FTranslateFeb28;
 		private bool FIsDirty = true;
 		protected readonly DateTime FAbsoluteBaseDateTime = new DateTime(1970, 1, 1);
@@ -80,7 +80,7 @@ namespace TELLERA.PMU
 				case ENActionDateRepeatInterval.Absolute:
 					return new DateTime(pYear, pMonth, pDay, pHour, pMinutes, 0);
 
-				case ENActionDateRepeatInterval.Annually:
+				case ENActionDateRepeatInterval.EveryYear:
 					ushort year = (ushort)(FRepeatingEveryYearBaseDateTime.Year);
 					// January and February belong to the year after the March base.
 					if (pMonth <= LEAP_MONTH)
@@ -89,7 +89,7 @@ namespace TELLERA.PMU
 					}
 					return new DateTime(year, pMonth, pDay, pHour, pMinutes, 0);
 
-				case ENActionDateRepeatInterval.EveryFourYearBased:
+				case ENActionDateRepeatInterval.EveryFourYears:
 					year = (ushort)((FRepeatingEveryFourYearBaseDateTime.Year) + pYear);
 					if (pMonth <= LEAP_MONTH)
 					{
@@ -135,22 +135,22 @@ namespace TELLERA.PMU
 						FHour = (byte)(FAbsoluteBaseDateTime.Hour);
 						FMinute = (byte)(FAbsoluteBaseDateTime.Minute);
 						break;
-					case ENActionDateRepeatInterval.Annually:
+					case ENActionDateRepeatInterval.EveryYear:
 						FDay = (byte)(FRepeatingEveryYearBaseDateTime.Day);
 						FMonth = (byte)(FRepeatingEveryYearBaseDateTime.Month);
 						FYear = 0;
 						FHour = 0;
 						FMinute = 0;
 						break;
-					case ENActionDateRepeatInterval.EveryFourYearBased:
+					case ENActionDateRepeatInterval.EveryFourYears:
 						FDay = (byte)(FRepeatingEveryFourYearBaseDateTime.Day);
 						FMonth = (byte)(FRepeatingEveryFourYearBaseDateTime.Month);
 						FYear = 0;
 						FHour = 0;
 						FMinute = 0;
 						break;
-					case ENActionDateRepeatInterval.Monthly:
-					case ENActionDateRepeatInterval.WeeklyNoMonth:
+					case ENActionDateRepeatInterval.EveryDay:
+					case ENActionDateRepeatInterval.EveryWeek:
 						FDay = 0;
 						FMonth = 0;		
 						FYear = 0;
@@ -224,7 +224,7 @@ namespace TELLERA.PMU
 			{
 				// A yearly Feb 29 is stored as Feb 28 with TranslateFeb28 set, and 28 is turned
 				// back into 29 here.
-				if (FRepeatInterval == ENActionDateRepeatInterval.Annually && Month == LEAP_MONTH && FDay == EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, LEAP_MONTH) && TranslateFeb28)
+				if (FRepeatInterval == ENActionDateRepeatInterval.EveryYear && Month == LEAP_MONTH && FDay == EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, LEAP_MONTH) && TranslateFeb28)
 				{
 					return (byte)(FDay + 1);
 				}
@@ -240,11 +240,11 @@ namespace TELLERA.PMU
 				byte day = value;
 				switch (this.FRepeatInterval)
 				{
-					case ENActionDateRepeatInterval.WeeklyNoMonth:
+					case ENActionDateRepeatInterval.EveryWeek:
 						if(day > 6)
 							throw EGFwk.Factory.NewException(string.Format(ELMeterTypeCommon.InvalidDayNumberWithoutMonth, value));
 						break;
-					case ENActionDateRepeatInterval.Monthly:
+					case ENActionDateRepeatInterval.EveryDay:
 						if (day != 0)
 							throw EGFwk.Factory.NewException(string.Format(ELMeterTypeCommon.InvalidDayNumberWithoutMonth, value));
 						break;
@@ -255,7 +255,7 @@ namespace TELLERA.PMU
 						{
 							switch (FRepeatInterval)
 							{
-								case ENActionDateRepeatInterval.EveryFourYearBased:
+								case ENActionDateRepeatInterval.EveryFourYears:
 									// Only four-year Year 3 maps to a leap February, as the base
 									// comment shows.
 									if (FYear < 3)
@@ -263,7 +263,7 @@ namespace TELLERA.PMU
 										throw EGFwk.Factory.NewException(string.Format(ELMeterTypeCommon.InvalidDayNumber, value, EGFwk.DateTimeFormat.MonthNames[Month - 1]));
 									}
 									break;
-								case ENActionDateRepeatInterval.Annually:
+								case ENActionDateRepeatInterval.EveryYear:
 									// Stores 28 and sets the flag; the Day getter reports 29
 									// again.
 									day = (byte)(EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, LEAP_MONTH));
@@ -332,7 +332,7 @@ namespace TELLERA.PMU
 			{
 				if (Month != value)
 				{
-					if (FRepeatInterval == ENActionDateRepeatInterval.WeeklyNoMonth || FRepeatInterval == ENActionDateRepeatInterval.Monthly)
+					if (FRepeatInterval == ENActionDateRepeatInterval.EveryWeek || FRepeatInterval == ENActionDateRepeatInterval.EveryDay)
 					{
 						if(value != 0)
 							throw EGFwk.Factory.NewException(string.Format(ELMeterTypeCommon.MonthNotApplicable, FRepeatInterval.ToString()));
@@ -349,7 +349,7 @@ namespace TELLERA.PMU
 						{
 							switch (FRepeatInterval)
 							{
-								case ENActionDateRepeatInterval.EveryFourYearBased:
+								case ENActionDateRepeatInterval.EveryFourYears:
 									if (FYear != 3)
 									{
 										FDay = leapYearDays;
@@ -427,15 +427,15 @@ namespace TELLERA.PMU
 								throw EGFwk.Factory.NewException(string.Format(ELMeterTypeCommon.InvalidYearNumber, value));
 							}
 							break;
-						case ENActionDateRepeatInterval.Annually:
-						case ENActionDateRepeatInterval.Monthly:
-						case ENActionDateRepeatInterval.WeeklyNoMonth:
+						case ENActionDateRepeatInterval.EveryYear:
+						case ENActionDateRepeatInterval.EveryDay:
+						case ENActionDateRepeatInterval.EveryWeek:
 							if (value != 0)
 							{
 								throw EGFwk.Factory.NewException(string.Format(ELMeterTypeCommon.InvalidYearNumber, value));
 							}
 							break;
-						case ENActionDateRepeatInterval.EveryFourYearBased:
+						case ENActionDateRepeatInterval.EveryFourYears:
 							// Four-year Year is an offset of 0..3 into the leap cycle.
 							if (value > 3)
 							{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -7,7 +8,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using TELLERA.AppFwk;
-using TELLERA.PlugInFwk;
 
 namespace TELLERA.PMU
 {
@@ -373,18 +373,18 @@ namespace TELLERA.PMU
         {
             switch (pConnectionType)
             {
-                case ENConnectionType.LAN: return ENCommsServer.EnhancedServer;
-                case ENConnectionType.CircuitSwitched:
-                case ENConnectionType.Dialup:
-                case ENConnectionType.ShortRange:
-                case ENConnectionType.IEC1107:
-                case ENConnectionType.GPRS:
-                case ENConnectionType.PakNetX25: return ENCommsServer.ChirpsFESServer;
-                case ENConnectionType.Serial:
-                case ENConnectionType.USB:
-                case ENConnectionType.SerialUSBHDLC:
-                case ENConnectionType.USBIEC1107: return ENCommsServer.DLMSCommsServer;
-                case ENConnectionType.Pager: return ENCommsServer.PagerServer;
+                case ENConnectionType.Optical:
+                case ENConnectionType.RS232:
+                case ENConnectionType.Modem:
+                case ENConnectionType.LocalProxy:
+                case ENConnectionType.RemoteProxy:
+                case ENConnectionType.Network: return ENCommsServer.CommsApp;
+                case ENConnectionType.Chirps: return ENCommsServer.CHIRPS;
+                case ENConnectionType.CommandFile: return ENCommsServer.CommandFile;
+                case ENConnectionType.DLMSOptical:
+                case ENConnectionType.DLMSRS485:
+                case ENConnectionType.DLMSTCPIP:
+                case ENConnectionType.DLMSEuridis2: return ENCommsServer.DLMSComms;
                 default: throw new EXException(String.Format(ELConnection.UnknownCommsServer, pConnectionType.ToString()));
             }
         }
@@ -523,51 +523,18 @@ namespace TELLERA.PMU
             new UICommsSession(pSchemeName, pScript, pScriptCounter).Show();
         }
         /// <summary>
-        /// Order is preference: for Bi schemes on dial-type links the backup method comes before
-        /// Chirps. Only methods in pAllowed are returned; a scheme type not listed gives an empty
-        /// list.
+        /// Order is preference: a FLAG link offers FLAG before DSM. Only methods in pAllowed are
+        /// returned.
         /// </summary>
         public IList<ENCommsMethod> RankedCommsMethods(ENConnectionType pConnectionType, ENSchemeType pSchemeType, IList<ENCommsMethod> pAllowed)
         {
             List<ENCommsMethod> lResult = new List<ENCommsMethod>();
-            switch (pSchemeType)
+            switch (GetCommsServer(pConnectionType))
             {
-                case ENSchemeType.Uni:
-                case ENSchemeType.Query:
-                case ENSchemeType.ArtemisQuery:
-                    switch (pConnectionType)
-                    {
-                        case ENConnectionType.LAN:
-                        case ENConnectionType.CircuitSwitched:
-                        case ENConnectionType.Dialup:
-                        case ENConnectionType.ShortRange:
-                        case ENConnectionType.IEC1107:
-                        case ENConnectionType.GPRS:
-                        case ENConnectionType.PakNetX25: if (pAllowed.Contains(ENCommsMethod.Chirps)) { lResult.Add(ENCommsMethod.Chirps); } break;
-                        case ENConnectionType.Pager: if (pAllowed.Contains(ENCommsMethod.Pager)) { lResult.Add(ENCommsMethod.Pager); } break;
-                        case ENConnectionType.Serial:
-                        case ENConnectionType.USB:
-                        case ENConnectionType.SerialUSBHDLC:
-                        case ENConnectionType.USBIEC1107: if (pAllowed.Contains(ENCommsMethod.DLMS)) { lResult.Add(ENCommsMethod.DLMS); } break;
-                    }
-                    break;
-                case ENSchemeType.Bi:
-                    switch (pConnectionType)
-                    {
-                        case ENConnectionType.PakNetX25:
-                        case ENConnectionType.LAN: if (pAllowed.Contains(ENCommsMethod.Chirps)) { lResult.Add(ENCommsMethod.Chirps); } break;
-                        case ENConnectionType.CircuitSwitched:
-                        case ENConnectionType.Dialup:
-                        case ENConnectionType.ShortRange:
-                        case ENConnectionType.IEC1107:
-                        case ENConnectionType.GPRS: if (pAllowed.Contains(ENCommsMethod.ChirtekBackupChirps)) { lResult.Add(ENCommsMethod.ChirtekBackupChirps); }
-                            if (pAllowed.Contains(ENCommsMethod.Chirps)) { lResult.Add(ENCommsMethod.Chirps); } break;
-                        case ENConnectionType.Serial:
-                        case ENConnectionType.USB:
-                        case ENConnectionType.SerialUSBHDLC:
-                        case ENConnectionType.USBIEC1107: if (pAllowed.Contains(ENCommsMethod.DLMS)) { lResult.Add(ENCommsMethod.DLMS); } break;
-                    }
-                    break;
+                case ENCommsServer.CommsApp: lResult.AddRange(new[] { ENCommsMethod.Flag, ENCommsMethod.DSM }.Where(pAllowed.Contains)); break;
+                case ENCommsServer.CHIRPS: if (pAllowed.Contains(ENCommsMethod.Flag)) { lResult.Add(ENCommsMethod.Flag); } break;
+                case ENCommsServer.CommandFile: if (pAllowed.Contains(ENCommsMethod.CommandFile)) { lResult.Add(ENCommsMethod.CommandFile); } break;
+                case ENCommsServer.DLMSComms: if (pAllowed.Contains(ENCommsMethod.DLMS)) { lResult.Add(ENCommsMethod.DLMS); } break;
             }
             return lResult;
         }

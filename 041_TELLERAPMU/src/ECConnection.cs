@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using TELLERA.AppFwk;
-using TELLERA.PlugInFwk;
 
 namespace TELLERA.PMU
 {
@@ -112,6 +111,23 @@ namespace TELLERA.PMU
 		public void Get(int pID)
 		{
 			this.GetByKey(pID);
+		}
+
+		/// <summary>
+		/// Looks the name up among the stored connections (this one included once saved); -1 and
+		/// Optical when none carries it.
+		/// </summary>
+		public bool NameExists(out int pExistingID, out ENConnectionType pExistingType)
+		{
+			List<IEDBResult> lRecords = Mapping.GetDataWithFilter(DB, new string[] { EDConnection.CONNECTION_NAME }, new object[] { Name });
+			pExistingID = -1;
+			pExistingType = ENConnectionType.Optical;
+			if (lRecords.Count > 0)
+			{
+				pExistingID = Mapping.GetValue<int>(lRecords[0], EDConnection.CONNECTION_ID, -1);
+				pExistingType = (ENConnectionType)Mapping.GetValue<int>(lRecords[0], EDConnection.CONNECTION_TYPE, (int)ENConnectionType.Optical);
+			}
+			return lRecords.Count > 0;
 		}
 
 		public virtual Object GetConnectionObject(ENConnectionObjectType pObjectType, params Object[] pParams)

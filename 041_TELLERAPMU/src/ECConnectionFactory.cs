@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsFwk;
 
 namespace TELLERA.PMU
 {
@@ -59,7 +58,7 @@ namespace TELLERA.PMU
                     return new ECRemoteProxy(pDB);
                 case ENConnectionType.Network:
                     return new ECNetworkConnection(pDB);
-                case ENConnectionType.CHIRPS:
+                case ENConnectionType.Chirps:
                     return new ECChirpsConnection(pDB);
                 case ENConnectionType.DLMSOptical:
                     return new ECDLMSOpticalConnection(pDB);

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsFwk;
 
 namespace TELLERA.PMU
 {
@@ -57,7 +56,7 @@ namespace TELLERA.PMU
             // The stored type column is read first so the right subclass is created before the
             // rest of the row is loaded; an unknown stored type makes the factory throw and stops
             // the load.
-            return AddNewItem((ENConnectionType)Mapping.GetValue<int>(pDataRow, EDConnection.CONNECTION_TYPE));
+            return AddNewItem((ENConnectionType)Mapping.GetValue<int>(pDataRow, EDConnection.CONNECTION_TYPE, 0));
         }
         #endregion
     }

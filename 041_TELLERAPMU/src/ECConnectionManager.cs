@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsFwk;
 
 namespace TELLERA.PMU
 {
@@ -39,7 +38,7 @@ namespace TELLERA.PMU
             bool result = false;
             using (IUMaintainItem<IEConnection> ui = EGConnection.Factory.NewUIMaintConnection())
             {
-                ui.Mode = ENMaintMode.mtmAmend;
+                ui.Mode = ENMaintMode.Amend;
                 // A fresh instance is loaded from the database by ID so edits go to that copy,
                 // leaving the passed-in connection unchanged if the dialog is cancelled.
                 ui.Item = EGConnection.Factory.NewConnection(pDB, pConnection.ConnectionType, pConnection.ID);
@@ -59,21 +58,21 @@ namespace TELLERA.PMU
             // 19200 bps giving "7"; any unlisted rate falls back to "0", the same as 300 bps.
             switch (pBaud)
             {
-                case ENBaudRate.bps300:
+                case ENBaudRate.Baud300:
                     return "0";
-                case ENBaudRate.bps600:
+                case ENBaudRate.Baud600:
                     return "1";
-                case ENBaudRate.bps1200:
+                case ENBaudRate.Baud1200:
                     return "2";
-                case ENBaudRate.bps2400:
+                case ENBaudRate.Baud2400:
                     return "3";
-                case ENBaudRate.bps4800:
+                case ENBaudRate.Baud4800:
                     return "4";
-                case ENBaudRate.bps9600:
+                case ENBaudRate.Baud9600:
                     return "5";
-                case ENBaudRate.bps14400:
+                case ENBaudRate.Baud14400:
                     return "6";
-                case ENBaudRate.bps19200:
+                case ENBaudRate.Baud19200:
                     return "7";
                 default:
                     return "0";
@@ -89,21 +88,21 @@ namespace TELLERA.PMU
         {
             switch (pBaud)
             {
-                case ENBaudRate.bps300:
+                case ENBaudRate.Baud300:
                     return ELConnection.BPS300Description;
-                case ENBaudRate.bps600:
+                case ENBaudRate.Baud600:
                     return ELConnection.BPS600Description;
-                case ENBaudRate.bps1200:
+                case ENBaudRate.Baud1200:
                     return ELConnection.BPS1200Description;
-                case ENBaudRate.bps2400:
+                case ENBaudRate.Baud2400:
                     return ELConnection.BPS2400Description;
-                case ENBaudRate.bps4800:
+                case ENBaudRate.Baud4800:
                     return ELConnection.BPS4800Description;
-                case ENBaudRate.bps9600:
+                case ENBaudRate.Baud9600:
                     return ELConnection.BPS9600Description;
-                case ENBaudRate.bps14400:
+                case ENBaudRate.Baud14400:
                     return ELConnection.BPS14400Description;
-                case ENBaudRate.bps19200:
+                case ENBaudRate.Baud19200:
                     return ELConnection.BPS19200Description;
                 default:
                     return ELConnection.BPSUnknownDescription;
@@ -122,8 +121,8 @@ namespace TELLERA.PMU
             // Select mode is offered only when the caller wants a connection back; otherwise the
             // browser only maintains the list.
             ENBrowserMode[] xModes = pWithSelect
-                ? new[] { ENBrowserMode.mtmView, ENBrowserMode.mtmAdd, ENBrowserMode.mtmAmend, ENBrowserMode.mtmDelete, ENBrowserMode.mtmCopy, ENBrowserMode.mtmSelect }
-                : new[] { ENBrowserMode.mtmView, ENBrowserMode.mtmAdd, ENBrowserMode.mtmAmend, ENBrowserMode.mtmDelete, ENBrowserMode.mtmCopy };
+                ? new[] { ENBrowserMode.View, ENBrowserMode.Create, ENBrowserMode.Amend, ENBrowserMode.Delete, ENBrowserMode.Copy, ENBrowserMode.Select }
+                : new[] { ENBrowserMode.View, ENBrowserMode.Create, ENBrowserMode.Amend, ENBrowserMode.Delete, ENBrowserMode.Copy };
             using (IUBrowseConnections ui = EGConnection.Factory.NewUIBrowseConnections(xModes))
             {
                 if (ui.ShowDialog() == DialogResult.OK)
@@ -144,7 +143,7 @@ namespace TELLERA.PMU
         {
             switch (pType)
             {
-                case ENConnectionType.CHIRPS:
+                case ENConnectionType.Chirps:
                     return ELConnection.ConnectionTypeDescriptionChirps;
                 case ENConnectionType.Optical:
                     return ELConnection.ConnectionTypeDescriptionOptical;
@@ -232,7 +231,7 @@ namespace TELLERA.PMU
                                                 xConnection = EGConnection.Factory.NewConnection(pDB, ENConnectionType.RS232);
                                                 break;
                                             case 4:     // CHIRPS
-                                                xConnection = EGConnection.Factory.NewConnection(pDB, ENConnectionType.CHIRPS);
+                                                xConnection = EGConnection.Factory.NewConnection(pDB, ENConnectionType.Chirps);
                                                 break;
                                             case 7:     // Network
                                                 xConnection = EGConnection.Factory.NewConnection(pDB, ENConnectionType.Network);
@@ -346,7 +345,7 @@ namespace TELLERA.PMU
             bool result = false;
             using (IUMaintainItem<IEConnection> ui = EGConnection.Factory.NewUIMaintConnection())
             {
-                ui.Mode = ENMaintMode.mtmCopy;
+                ui.Mode = ENMaintMode.Copy;
                 IEConnection xItem = EGConnection.Factory.NewConnection(pDB, pConnection.ConnectionType, pConnection.ID);
                 // An ID of -1 matches no saved row, so the uniqueness check compares the copy
                 // against every existing connection, the source one included.
@@ -399,7 +398,7 @@ namespace TELLERA.PMU
             {
                 using (IUMaintainItem<IEConnection> ui = EGConnection.Factory.NewUIMaintConnection())
                 {
-                    ui.Mode = ENMaintMode.mtmAdd;
+                    ui.Mode = ENMaintMode.Create;
                     ui.Item = EGConnection.Factory.NewConnection(pDB, xType);
                     result = ui.ShowDialog() == DialogResult.OK;
                 }
@@ -433,7 +432,7 @@ namespace TELLERA.PMU
         {
             using (IUMaintainItem<IEConnection> ui = EGConnection.Factory.NewUIMaintConnection())
             {
-                ui.Mode = ENMaintMode.mtmView;
+                ui.Mode = ENMaintMode.View;
                 ui.Item = pConnection;
                 // The result is ignored because view mode changes nothing.
                 ui.ShowDialog();

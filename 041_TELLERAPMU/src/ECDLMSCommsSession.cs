@@ -74,7 +74,7 @@ namespace TELLERA.PMU
             random = new Random();
 
             FCommsConnection = pConnection;
-            FLogger = FLoggerFactory.MakeLogger(LoggerType.MessageLogger);
+            FLogger = FLoggerFactory.MakeLogger(LoggerType.PipeLogger);
             FLogger.Open("SMARTset");
             FPhy = null;
             FPhyParams = null;
@@ -85,9 +85,9 @@ namespace TELLERA.PMU
             FIsFrameCounterMethod = pIsFrameCounterMethod;
             switch (pConnection.ConnectionType)
             {
-                case ENConnectionType.DirectShort:
-                case ENConnectionType.DirectLong:
-                    FPhy = new PhyFactory().MakePhy(PhyType.Serial);
+                case ENConnectionType.DLMSOptical:
+                case ENConnectionType.DLMSRS485:
+                    FPhy = new PhyFactory().MakePhy(PhyType.PHYSerial);
                     PhySerialParams LParams = new PhySerialParams();
                     // A baud value not listed here leaves the serial default in place rather than
                     // failing.
@@ -123,7 +123,7 @@ namespace TELLERA.PMU
                     LParams.IntercharTimeout = 100;
                     FPhyParams = LParams;
                     FPhy.Initialise(FPhyParams);
-                    FPort = new PortFactory().MakePort(PortType.HDLCCLient);
+                    FPort = new PortFactory().MakePort(PortType.HDLCClient);
                     FPortParams = new HDLCClientParams()
                     {
                         ServerAddressLength = ((IEMultiDropDLMSConnection)((IESerialDLMSConnection)pConnection)).PhysicalDeviceLength,
@@ -146,7 +146,7 @@ namespace TELLERA.PMU
                     }
                     FPort.Initialise(FPortParams, FPhy);
                     break;
-                case ENConnectionType.TCPIP:
+                case ENConnectionType.DLMSTCPIP:
                     FPort = new PortFactory().MakePort(PortType.TCPClient);
                     FPortParams = new TCPClientParams()
                     {
@@ -158,7 +158,7 @@ namespace TELLERA.PMU
                     };
                     FPort.Initialise(FPortParams, null);
                     break;
-                case ENConnectionType.Euridis2:
+                case ENConnectionType.DLMSEuridis2:
                     FPort = new PortFactory().MakePort(PortType.Euridis2Client);
                     FPortParams = new Euridis2ClientParams()
                     {
@@ -217,8 +217,8 @@ namespace TELLERA.PMU
             // then fail on it.
             switch (pAssociation.Authentication)
             {
-                case ENDLMSAuthentication.AssociationLowestLevel:
-                    FAuth = FAuthFactory.MakeAuth(AuthType.Lowest);
+                case ENDLMSAuthentication.None:
+                    FAuth = FAuthFactory.MakeAuth(AuthType.LowestLevel);
                     FAuth.Initialise(new AuthLowestLevelParams()
                     {
                         LogicalDeviceId = pAssociation.LogicalDevice,
@@ -226,8 +226,8 @@ namespace TELLERA.PMU
                     });
                     FLogicalDeviceID = pAssociation.LogicalDevice;
                     break;
-                case ENDLMSAuthentication.AssociationLowLevel:
-                    FAuth = FAuthFactory.MakeAuth(AuthType.Low);
+                case ENDLMSAuthentication.LowLevelSecurity:
+                    FAuth = FAuthFactory.MakeAuth(AuthType.LowLevel);
                     FAuth.Initialise(new AuthLowLevelParams()
                     {
                         LogicalDeviceId = pAssociation.LogicalDevice,
@@ -236,8 +236,8 @@ namespace TELLERA.PMU
                     });
                     FLogicalDeviceID = pAssociation.LogicalDevice;
                     break;
-                case ENDLMSAuthentication.AssociationHighLevel:
-                    FAuth = FAuthFactory.MakeAuth(AuthType.Secret);
+                case ENDLMSAuthentication.HighLevelSecurityGMAC:
+                    FAuth = FAuthFactory.MakeAuth(AuthType.HighLevelGmac);
                     FAuth.Initialise(new AuthHighLevelParams()
                     {
                         LogicalDeviceId = pAssociation.LogicalDevice,
@@ -247,8 +247,8 @@ namespace TELLERA.PMU
                     });
                     FLogicalDeviceID = pAssociation.LogicalDevice;
                     break;
-                case ENDLMSAuthentication.AssociationHighLevelMD5:
-                    FAuth = FAuthFactory.MakeAuth(AuthType.HighMD5);
+                case ENDLMSAuthentication.HighLevelSecurityMD5:
+                    FAuth = FAuthFactory.MakeAuth(AuthType.HighLevelMd5);
                     FAuth.Initialise(new AuthHighLevelParams()
                     {
                         LogicalDeviceId = pAssociation.LogicalDevice,
@@ -263,7 +263,7 @@ namespace TELLERA.PMU
             // Keys are given as hex text, two characters per byte; "0A1B" becomes {0x0A, 0x1B}.
             // With an odd length the last character is dropped, and a character that is not hex
             // makes Byte.Parse throw.
-            if ((pAssociation.Authentication == ENDLMSAuthentication.AssociationHighLevel) || (pAssociation.COSEMMode == CosemMode.LNCipheringInitiator) || (pAssociation.COSEMMode == CosemMode.SNCipheringInitiator))
+            if ((pAssociation.Authentication == ENDLMSAuthentication.HighLevelSecurityGMAC) || (pAssociation.COSEMMode == CosemMode.LogicalNameCipher) || (pAssociation.COSEMMode == CosemMode.ShortNameCipher))
             {
                 FSecurityContext = new SecurityContext();
                 byte[] lEncryptionHexBytes = new byte[pGlobalKey.Length / 2];
@@ -298,7 +298,7 @@ namespace TELLERA.PMU
             };
             // Only the two LN modes use logical name requests; every other mode uses short name
             // references, which changes which request the frame counter read sends.
-            FUseLNReferences = (pAssociation.COSEMMode == CosemMode.LNCipheringInitiator) || (pAssociation.COSEMMode == CosemMode.LNNoCiphering);
+            FUseLNReferences = (pAssociation.COSEMMode == CosemMode.LogicalNameCipher) || (pAssociation.COSEMMode == CosemMode.LogicalNameNoCipher);
 			// The timeout comes from the connection when it is a DLMS connection, otherwise 35.
 			FResponseTimeOut = pConnection is IEDLMSConnection ? (uint) (pConnection as IEDLMSConnection).COSEMTimeOut : 35;
             LParams1.ResponseTimeout = FResponseTimeOut;
@@ -612,14 +612,14 @@ namespace TELLERA.PMU
                     aParams.ClientId = 16;
                     AuthFactory aAuthFactory = new AuthFactory();
                     IAuth aAuth;
-                    aAuth = aAuthFactory.MakeAuth(AuthType.Lowest);
+                    aAuth = aAuthFactory.MakeAuth(AuthType.LowestLevel);
                     aAuth.Initialise(aParams);
                     aAuthFactory.Dispose();
 
                     CosemFactory aCosemFactory = new CosemFactory();
                     CosemParams aParams1 = new CosemParams();
                     // Same addressing scheme as the main association, but without ciphering.
-                    aParams1.Mode = FUseLNReferences ? CosemMode.LNNoCiphering : CosemMode.SNNoCiphering;
+                    aParams1.Mode = FUseLNReferences ? CosemMode.LogicalNameNoCipher : CosemMode.ShortNameNoCipher;
                     aParams1.ResponseTimeout = FResponseTimeOut;
                     SecurityContext aSecurityContext = new SecurityContext();
                     aSecurityContext.ClientSystemTitle.Title = new byte[]{0x4D, 0x4D, 0x4D, 0, 0, 0, 0, 0};
@@ -632,20 +632,20 @@ namespace TELLERA.PMU
                     {
                         switch (FCommsConnection.ConnectionType)
                         {
-                            case ENConnectionType.DirectShort:
-                            case ENConnectionType.DirectLong:
+                            case ENConnectionType.DLMSOptical:
+                            case ENConnectionType.DLMSRS485:
                                 LResult = FPhy.Open("\\\\.\\COM" + ((IECOMPortConnection)((IESerialDLMSConnection)FCommsConnection)).COMPort.ToString());
                                 if (LResult.EndsWith(Constants.LIBSUCCESS))
                                 {
                                     LResult = FPort.Connect(aAuth);
                                 }
                                 break;
-                            case ENConnectionType.TCPIP:
+                            case ENConnectionType.DLMSTCPIP:
                                 // 35 is passed to the TCP connect here and again for the main
                                 // connection.
                                 LResult = FPort.Connect(35);
                                 break;
-                            case ENConnectionType.Euridis2:
+                            case ENConnectionType.DLMSEuridis2:
                                 LResult = FPort.Connect(FPortConnectionParams);
                                 break;
                             default:
@@ -774,18 +774,18 @@ namespace TELLERA.PMU
             {
                 switch (FCommsConnection.ConnectionType)
                 {
-                    case ENConnectionType.DirectShort:
-                    case ENConnectionType.DirectLong:
+                    case ENConnectionType.DLMSOptical:
+                    case ENConnectionType.DLMSRS485:
                         LResult = FPhy.Open("\\\\.\\COM" + ((IECOMPortConnection)((IESerialDLMSConnection)FCommsConnection)).COMPort.ToString());
                         if (LResult.EndsWith(Constants.LIBSUCCESS))
                         {
                             LResult = FPort.Connect(FAuth);
                         }
                         break;
-                    case ENConnectionType.TCPIP:
+                    case ENConnectionType.DLMSTCPIP:
                         LResult = FPort.Connect(35);
                         break;
-                    case ENConnectionType.Euridis2:
+                    case ENConnectionType.DLMSEuridis2:
                         LResult = FPort.Connect(FPortConnectionParams);
                         break;
                     default:
@@ -878,7 +878,7 @@ namespace TELLERA.PMU
             unhashedData[ind++] = (Byte)((unverifiedFrameCounter & 0x0000FF00) >> 8);
             unhashedData[ind++] = (Byte)(unverifiedFrameCounter & 0x000000FF);
 
-            byte[] hashedData = Hash(unhashedData, FSecurityContext.AuthenticationKey.Key);
+            byte[] hashedData = HashHMAC(FSecurityContext.AuthenticationKey.Key, unhashedData);
             byte[] receivedhashedBytes = EGCommsCommon.ConvertHexStringToByteArray(EGCommsCommon.ASCIIToHexString(challengeResponse.ExtractValue(0).ToString(), false, false));
             // An empty hash or a length mismatch fails the check before any byte is compared.
             if (hashedData == null || hashedData.Length == 0 || receivedhashedBytes.Length != hashedData.Length)

@@ -19,13 +19,13 @@ namespace TELLERA.PMU
     /// </summary>
     private const string DEF_SECONDARY_STATION_ADDRESS = "341167000001";
     private string FSecondaryStationAddress = DEF_SECONDARY_STATION_ADDRESS;
-    private const Euridis2BaudrateType DEF_BAUD_RATE = Euridis2BaudrateType.BaudRate9600;
+    private const Euridis2BaudrateType DEF_BAUD_RATE = Euridis2BaudrateType.NEGOTIATE_9600;
     private Euridis2BaudrateType FBaudRate = DEF_BAUD_RATE;
     private string FClientSystemTitle = "ELSSS1.0";
     #endregion
     #region constructor
     public ECDLMSEuridis2Connection(IEDBConnection pDB)
-      : base(pDB, ENConnectionType.ctDLMSEuridis2MeterSectorCentric)
+      : base(pDB, ENConnectionType.DLMSEuridis2)
     {
     }
     protected ECDLMSEuridis2Connection(IEDBConnection pDB, ENConnectionType pType)
@@ -57,16 +57,16 @@ namespace TELLERA.PMU
       switch (Mapping.GetValue<int>(pRecord, "Baud", 0))
       {
         case 1200:
-          BaudRate = Euridis2BaudrateType.BaudRate1200;
+          BaudRate = Euridis2BaudrateType.NEGOTIATE_1200;
           break;
         case 2400:
-          BaudRate = Euridis2BaudrateType.BaudRate2400;
+          BaudRate = Euridis2BaudrateType.NEGOTIATE_2400;
           break;
         case 4800:
-          BaudRate = Euridis2BaudrateType.BaudRate4800;
+          BaudRate = Euridis2BaudrateType.NEGOTIATE_4800;
           break;
         default:
-          BaudRate = Euridis2BaudrateType.BaudRate9600;
+          BaudRate = Euridis2BaudrateType.NEGOTIATE_9600;
           break;
       }
       // The secondary station address is kept in the shared "Host" column, which the TCP/IP
@@ -87,13 +87,13 @@ namespace TELLERA.PMU
       Mapping.SetValue(pRecord, "COMPort", COMPort);
       switch (BaudRate)
       {
-        case Euridis2BaudrateType.BaudRate1200:
+        case Euridis2BaudrateType.NEGOTIATE_1200:
           Mapping.SetValue(pRecord, "Baud", 1200);
           break;
-        case Euridis2BaudrateType.BaudRate2400:
+        case Euridis2BaudrateType.NEGOTIATE_2400:
           Mapping.SetValue(pRecord, "Baud", 2400);
           break;
-        case Euridis2BaudrateType.BaudRate4800:
+        case Euridis2BaudrateType.NEGOTIATE_4800:
           Mapping.SetValue(pRecord, "Baud", 4800);
           break;
         // Writes 9600 for any enum value not listed, which matches the default in ReadDataRecord,
@@ -150,10 +150,10 @@ namespace TELLERA.PMU
       {
         List<IESelection<Euridis2BaudrateType>> aList = new List<IESelection<Euridis2BaudrateType>>();
 
-        aList.Add(EGFwk.Factory.NewSelection<Euridis2BaudrateType>(ELConnection.BPS1200Description, Euridis2BaudrateType.BaudRate1200));
-        aList.Add(EGFwk.Factory.NewSelection<Euridis2BaudrateType>(ELConnection.BPS2400Description, Euridis2BaudrateType.BaudRate2400));
-        aList.Add(EGFwk.Factory.NewSelection<Euridis2BaudrateType>(ELConnection.BPS4800Description, Euridis2BaudrateType.BaudRate4800));
-        aList.Add(EGFwk.Factory.NewSelection<Euridis2BaudrateType>(ELConnection.BPS9600Description, Euridis2BaudrateType.BaudRate9600));
+        aList.Add(EGFwk.Factory.NewSelection<Euridis2BaudrateType>(ELConnection.BPS1200Description, Euridis2BaudrateType.NEGOTIATE_1200));
+        aList.Add(EGFwk.Factory.NewSelection<Euridis2BaudrateType>(ELConnection.BPS2400Description, Euridis2BaudrateType.NEGOTIATE_2400));
+        aList.Add(EGFwk.Factory.NewSelection<Euridis2BaudrateType>(ELConnection.BPS4800Description, Euridis2BaudrateType.NEGOTIATE_4800));
+        aList.Add(EGFwk.Factory.NewSelection<Euridis2BaudrateType>(ELConnection.BPS9600Description, Euridis2BaudrateType.NEGOTIATE_9600));
 
         return aList;
       }

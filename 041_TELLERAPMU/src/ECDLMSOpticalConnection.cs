@@ -17,7 +17,7 @@ namespace TELLERA.PMU
         /// read from a record with missing fields start out with the same settings.
         /// </summary>
         private int FCOMPort = 1;
-        private ENBaudRate FBaud = ENBaudRate.br9600;
+        private ENBaudRate FBaud = ENBaudRate.Baud9600;
         private ushort FPhysicalDeviceID = 1;
         private byte FPhysicalDeviceLength = 2;
         private uint FMaxInformationFieldTransmit = 128;
@@ -35,7 +35,7 @@ namespace TELLERA.PMU
         /// </summary>
         /// <param name="pDB">The database that should hold the connection.</param>
         public ECDLMSOpticalConnection(IEDBConnection pDB)
-            : base(pDB, ENConnectionType.cpDLMSOpticalConnection)
+            : base(pDB, ENConnectionType.DLMSOptical)
         {
         }
 
@@ -339,42 +339,42 @@ namespace TELLERA.PMU
             // No BaudRate entry is added for an ENBaudRate value that is not listed below.
             switch (this.Baud)
             {
-                case ENBaudRate.br300:
+                case ENBaudRate.Baud300:
                     {
                         localReturn.Add("BaudRate", 300);
                         break;
                     }
-                case ENBaudRate.br600:
+                case ENBaudRate.Baud600:
                     {
                         localReturn.Add("BaudRate", 600);
                         break;
                     }
-                case ENBaudRate.br1200:
+                case ENBaudRate.Baud1200:
                     {
                         localReturn.Add("BaudRate", 1200);
                         break;
                     }
-                case ENBaudRate.br2400:
+                case ENBaudRate.Baud2400:
                     {
                         localReturn.Add("BaudRate", 2400);
                         break;
                     }
-                case ENBaudRate.br4800:
+                case ENBaudRate.Baud4800:
                     {
                         localReturn.Add("BaudRate", 4800);
                         break;
                     }
-                case ENBaudRate.br9600:
+                case ENBaudRate.Baud9600:
                     {
                         localReturn.Add("BaudRate", 9600);
                         break;
                     }
-                case ENBaudRate.br14400:
+                case ENBaudRate.Baud14400:
                     {
                         localReturn.Add("BaudRate", 14400);
                         break;
                     }
-                case ENBaudRate.br19200:
+                case ENBaudRate.Baud19200:
                     {
                         localReturn.Add("BaudRate", 19200);
                         break;

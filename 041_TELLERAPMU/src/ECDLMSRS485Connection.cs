@@ -11,7 +11,7 @@ namespace TELLERA.PMU
   {
     #region constructor
     public ECDLMSRS485Connection(IEDBConnection pDB)
-      : base(pDB, ENConnectionType.ctDLMSRS485MeterSectorCentric)
+      : base(pDB, ENConnectionType.DLMSRS485)
     {
     }
     #endregion

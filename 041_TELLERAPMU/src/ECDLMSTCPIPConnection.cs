@@ -27,7 +27,7 @@ namespace TELLERA.PMU
     #endregion
     #region constructor
     public ECDLMSTCPIPConnection(IEDBConnection pDB)
-      : base(pDB, ENConnectionType.ctDLMSTCPIPMeterSectorCentric)
+      : base(pDB, ENConnectionType.DLMSTCPIP)
     {
     }
     protected ECDLMSTCPIPConnection(IEDBConnection pDB, ENConnectionType pType)

@@ -17,7 +17,7 @@ namespace TELLERA.PMU {
         private readonly string FCode = "";
         private readonly int FOffset;
         private readonly int FSize;
-        private readonly ENMeterDataType FDataType = ENMeterDataType.Raw;
+        private readonly ENMeterDataType FDataType = ENMeterDataType.RawString;
         private readonly int FBitOffset;
         private readonly int FBitSize;
         private readonly ENMappingAccess FAccess = ENMappingAccess.ReadWrite;
@@ -39,7 +39,7 @@ namespace TELLERA.PMU {
 
             // A code beginning "PROC:" marks a script mapping and any other code a group mapping.
             // A null code throws here, because StartsWith is called on it.
-            FMappingType = pCode.StartsWith("PROC:") ? ENMappingType.SCRIPT : ENMappingType.GROUP;
+            FMappingType = pCode.StartsWith("PROC:") ? ENMappingType.Procedure : ENMappingType.MeterData;
             FCode = pCode;
             FOffset = pOffset;
             FSize = pSize;
@@ -51,7 +51,7 @@ namespace TELLERA.PMU {
         public ECDataMapping(string pCode, int pOffset, int pSize, int pBitOffset, int pBitSize, ENCommsMethod pMethod) {
             // Same rule as the other offset constructor: the "PROC:" prefix selects SCRIPT and
             // anything else GROUP. This overload always sets the data type to BitField.
-            FMappingType = pCode.StartsWith("PROC:") ? ENMappingType.SCRIPT : ENMappingType.GROUP;
+            FMappingType = pCode.StartsWith("PROC:") ? ENMappingType.Procedure : ENMappingType.MeterData;
             FCode = pCode;
             FOffset = pOffset;
             FSize = pSize;
@@ -196,11 +196,11 @@ namespace TELLERA.PMU {
                 lValue = pData;
                 // Byte order is reversed before any type is decoded. Every offset and length used
                 // below therefore applies to the swapped string.
-                if (this.ByteOrder == ENByteOrder.Reversed) {
+                if (this.ByteOrder == ENByteOrder.LittleEndian) {
                     lValue = EGFwk.SwapByteOrder(pData);
                 }
                 switch (this.DataType) {
-                    case ENMeterDataType.VisionFloat:
+                    case ENMeterDataType.A1700CTVTError:
                         try {
                             Int16 lVisionByte = Int16.Parse(lValue, System.Globalization.NumberStyles.HexNumber);
                             // The byte is signed two's complement. For example, "FE" is 254, less
@@ -217,7 +217,7 @@ namespace TELLERA.PMU {
                             throw;
                         }
                         break;
-                    case ENMeterDataType.TweakedVisionFloat:
+                    case ENMeterDataType.A1700CTVTErrorTweaked:
                         try {
                             Int16 lVisionByte = Int16.Parse(lValue, System.Globalization.NumberStyles.HexNumber);
                             if (lVisionByte > 127) {
@@ -236,13 +236,13 @@ namespace TELLERA.PMU {
                             throw;
                         }
                         break;
-                    case ENMeterDataType.ActionDate16:
+                    case ENMeterDataType.ActionDate16Bit:
                         lResult = EGMeterType.Factory.New16BitActionDate(lValue);
                         break;
-                    case ENMeterDataType.ActionDate32:
+                    case ENMeterDataType.ActionDate32Bit:
                         lResult = EGMeterType.Factory.New32BitActionDate(lValue);
                         break;
-                    case ENMeterDataType.NumberBCD:
+                    case ENMeterDataType.BCD:
                         string lBCDValue = lValue;
                         // Leading zeros are stripped but at least one digit is kept, so "0000"
                         // parses as 0. The hex digits are read as decimal digits, so "0123" gives
@@ -257,7 +257,7 @@ namespace TELLERA.PMU {
                             lResult = 0UL;
                         }
                         break;
-                    case ENMeterDataType.ByteBCD:
+                    case ENMeterDataType.BCD2:
                         string lByteBCDValue = lValue;
                         // Same rule as NumberBCD, but the value must fit a byte. "0256" fails the
                         // parse and also silently becomes 0 instead of throwing.
@@ -317,8 +317,8 @@ namespace TELLERA.PMU {
                         }
                         break;
                     case ENMeterDataType.SimpleChecksum:
-                    case ENMeterDataType.Null:
-                    case ENMeterDataType.Raw:
+                    case ENMeterDataType.None:
+                    case ENMeterDataType.RawString:
                         // Data longer than one byte becomes a byte array of length/2, and an odd
                         // trailing nibble is ignored. Up to one byte is returned as a single byte,
                         // and that byte is parsed from pData before any byte swap. Empty data
@@ -338,7 +338,7 @@ namespace TELLERA.PMU {
                             lResult = byte.Parse(pData, System.Globalization.NumberStyles.HexNumber);
                         }
                         break;
-                    case ENMeterDataType.Float32Bit:
+                    case ENMeterDataType.Float:
                         try {
                             // Only 8-digit (single) and 16-digit (double) data is decoded. Any
                             // other length leaves the result null with no error.
@@ -355,7 +355,7 @@ namespace TELLERA.PMU {
                             throw;
                         }
                         break;
-                    case ENMeterDataType.SignedInt:
+                    case ENMeterDataType.Signed:
                         try {
                             // The digits parse as two's complement, so "FFFFFFFF" gives -1. More
                             // than 8 digits overflows.
@@ -380,7 +380,7 @@ namespace TELLERA.PMU {
                     case ENMeterDataType.String:
                         lResult = this.MeterDataToString(lValue);
                         break;
-                    case ENMeterDataType.ThreeCharString:
+                    case ENMeterDataType.A1120DisplayID:
                         lResult = lValue;
                         break;
                     case ENMeterDataType.TimeStamp:
@@ -400,7 +400,7 @@ namespace TELLERA.PMU {
                         // The meter data is ignored and the local time at conversion is returned.
                         lResult = DateTime.Now;
                         break;
-                    case ENMeterDataType.Time32Bit:
+                    case ENMeterDataType.Unsigned:
                         try {
                             lResult = UInt32.Parse(lValue, System.Globalization.NumberStyles.HexNumber);
                         }
@@ -410,7 +410,7 @@ namespace TELLERA.PMU {
                             throw;
                         }
                         break;
-                    case ENMeterDataType.UnsignedShort32:
+                    case ENMeterDataType.UnsignedShort:
                         try {
                             // Despite the type name, the value must fit 16 bits. Data longer than
                             // 4 significant digits overflows.
@@ -422,7 +422,7 @@ namespace TELLERA.PMU {
                             throw;
                         }
                         break;
-                    case ENMeterDataType.CustomerDefined:
+                    case ENMeterDataType.A1700Relay:
                         try {
                             // Decoding is delegated to the meter type. Its parse exceptions are
                             // rewrapped with this mapping's details.
@@ -434,7 +434,7 @@ namespace TELLERA.PMU {
                             throw;
                         }
                         break;
-                    case ENMeterDataType.DemandPeriodA1700:
+                    case ENMeterDataType.A1700DemandPeriod:
                         try {
                             lResult = EGMeterType.Factory.NewDemandPeriodA1700();
                             // The period digits are parsed as decimal, as BCD. Digits 2 to 3 are
@@ -453,7 +453,7 @@ namespace TELLERA.PMU {
                             throw;
                         }
                         break;
-                    case ENMeterDataType.DisplayDefinitionA1120:
+                    case ENMeterDataType.A1120DisplayDefinition:
                         try {
                             lResult = EGMeterType.Factory.NewDisplayDefinitionA1120();
                             // Exactly 16 bytes are decoded. Shorter data returns a default
@@ -484,7 +484,7 @@ namespace TELLERA.PMU {
                             throw;
                         }
                         break;
-                    case ENMeterDataType.DisplayDefinitionAMI:
+                    case ENMeterDataType.AMIDisplayDefinition:
                         try {
                             lResult = EGMeterType.Factory.NewDisplayDefinitionAMI();
                             // Shorter data returns a default definition. Index text is 5 bytes
@@ -510,7 +510,7 @@ namespace TELLERA.PMU {
                             throw;
                         }
                         break;
-                    case ENMeterDataType.SwitchingTimeCalendar:
+                    case ENMeterDataType.SwitchingTime:
                         try {
                             lResult = pMeterType.ConvertFromMeterData(this.DataType, lValue);
                         }
@@ -543,7 +543,7 @@ namespace TELLERA.PMU {
             string lResult = "";
             string lValue;
             switch (this.DataType) {
-                case ENMeterDataType.VisionFloat:
+                case ENMeterDataType.A1700CTVTError:
                     if (pValue is float) {
                         // This is the inverse of the read scaling. For example, -0.04 / 0.02 gives
                         // -2, and adding 256 gives 254, written as "FE". Values beyond ±2.54 do
@@ -559,7 +559,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataFloatExpectedError, this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.TweakedVisionFloat:
+                case ENMeterDataType.A1700CTVTErrorTweaked:
                     if (pValue is float) {
                         double lTweakedValue = ((float)pValue) / 100;
                         // The value is encoded as 100·p(1+p)/step, with p = value/100. For
@@ -575,7 +575,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataFloatExpectedError, this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.ActionDate16:
+                case ENMeterDataType.ActionDate16Bit:
                     EC16BitActionDate l16Date = pValue as EC16BitActionDate;
                     if (l16Date != null) {
                         lResult = l16Date.AsMeterData;
@@ -584,7 +584,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterData16BitActionDateExpectedError, this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.ActionDate32:
+                case ENMeterDataType.ActionDate32Bit:
                     EC32BitActionDate l32Date = pValue as EC32BitActionDate;
                     if (l32Date != null) {
                         lResult = l32Date.AsMeterData;
@@ -593,7 +593,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterData32BitActionDateExpectedError, this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.NumberBCD:
+                case ENMeterDataType.BCD:
                     // Only unsigned integers are accepted. Their decimal digits are written
                     // directly as BCD nibbles and left-padded with zeros to the mapping size. For
                     // example, 123 in 2 bytes gives "0123".
@@ -617,7 +617,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataUnsignedValueExpectedError, this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.ByteBCD:
+                case ENMeterDataType.BCD2:
                     if (pValue is byte) {
                         string lBCDValue = pValue.ToString();
                         for (int i = 0; i < lBCDValue.Length; i++) {
@@ -689,8 +689,8 @@ namespace TELLERA.PMU {
                         throw;
                     }
                     break;
-                case ENMeterDataType.Raw:
-                case ENMeterDataType.Null:
+                case ENMeterDataType.RawString:
+                case ENMeterDataType.None:
                     if (pValue is byte) {
                         lResult = string.Format("{0:X2}", pValue);
                     }
@@ -706,7 +706,7 @@ namespace TELLERA.PMU {
                     // is ignored.
                     lResult = EGMeterType.Manager.SimpleChecksumCode;
                     break;
-                case ENMeterDataType.Float32Bit:
+                case ENMeterDataType.Float:
                     // The mapping size decides the width. A 4-byte mapping needs a float and an
                     // 8-byte mapping needs a double, written as raw IEEE bits in host byte order.
                     if (this.MeterDataSize == 8 && pValue is float) {
@@ -721,7 +721,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataFloatExpectedError, this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.SignedInt:
+                case ENMeterDataType.Signed:
                     if (pValue is int) {
                         // X8 writes the two's complement form, so -1 becomes "FFFFFFFF". That is
                         // the form the read side parses.
@@ -739,7 +739,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataSignedShortExpectedError, this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.ThreeCharString:
+                case ENMeterDataType.A1120DisplayID:
                     string lStrValue = pValue as string;
                     if (lStrValue != null) {
                         // The string is written as it stands, without any hex encoding or length
@@ -785,7 +785,7 @@ namespace TELLERA.PMU {
                     uint lNowSecs = (uint)(DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds;
                     lResult = string.Format("{0:X8}", lNowSecs);
                     break;
-                case ENMeterDataType.Time32Bit:
+                case ENMeterDataType.Unsigned:
                     if (pValue is uint) {
                         lResult = string.Format("{0:X8}", (uint)pValue);
                     }
@@ -793,7 +793,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataUnsignedValueExpectedError, this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.UnsignedShort32:
+                case ENMeterDataType.UnsignedShort:
                     if (pValue is UInt16) {
                         lResult = string.Format("{0:X4}", (UInt16)pValue);
                     }
@@ -801,7 +801,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataUnsignedShortExpectedError, this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.CustomerDefined:
+                case ENMeterDataType.A1700Relay:
                     // Only relay values are accepted here, although the read side delegates any
                     // customer defined data to the meter type.
                     if (pValue is IERelayA1700) {
@@ -811,7 +811,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataCustomerDefinedExpectedError, this.DataType.ToString(), this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.DemandPeriodA1700:
+                case ENMeterDataType.A1700DemandPeriod:
                     if (pValue is IEDemandPeriodA1700) {
                         // Each part is written as two decimal digits (BCD), and values above 99
                         // throw. The sub-interval parts are written only when the mapping is at
@@ -837,7 +837,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataCustomerDefinedExpectedError, this.DataType.ToString(), this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.DisplayDefinitionA1120:
+                case ENMeterDataType.A1120DisplayDefinition:
                     if (pValue is IEDisplayDefinitionA1120) {
                         lResult = string.Format("{0:X2}", (pValue as IEDisplayDefinitionA1120).OBISFields[0]);
                         lResult += string.Format("{0:X2}", (pValue as IEDisplayDefinitionA1120).OBISFields[1]);
@@ -862,7 +862,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataCustomerDefinedExpectedError, this.DataType.ToString(), this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.DisplayDefinitionAMI:
+                case ENMeterDataType.AMIDisplayDefinition:
                     if (pValue is IEDisplayDefinitionAMI) {
                         lResult = string.Format("{0:X2}", (pValue as IEDisplayDefinitionAMI).Channels);
                         lResult += string.Format("{0:X4}", (pValue as IEDisplayDefinitionAMI).DisplayID);
@@ -893,7 +893,7 @@ namespace TELLERA.PMU {
                         throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.MeterDataCustomerDefinedExpectedError, this.DataType.ToString(), this.Code, this.Offset, this.Size));
                     }
                     break;
-                case ENMeterDataType.SwitchingTimeCalendar:
+                case ENMeterDataType.SwitchingTime:
                     if (pValue is IESwitchingTimeData) {
                         lResult = pMeterType.ConvertToMeterData(pValue, this.DataType);
                     }
@@ -906,7 +906,7 @@ namespace TELLERA.PMU {
             }
             lValue = lResult;
             // The byte swap comes last, to mirror the swap made first when reading.
-            if (this.ByteOrder == ENByteOrder.Reversed) {
+            if (this.ByteOrder == ENByteOrder.LittleEndian) {
                 lValue = EGFwk.SwapByteOrder(lResult);
             }
             return lValue;
@@ -924,29 +924,29 @@ namespace TELLERA.PMU {
             string lResult = "";
             string lValue;
             switch (this.DataType) {
-                case ENMeterDataType.Float32Bit:
-                case ENMeterDataType.ByteBCD:
-                case ENMeterDataType.NumberBCD:
+                case ENMeterDataType.Float:
+                case ENMeterDataType.BCD2:
+                case ENMeterDataType.BCD:
                 case ENMeterDataType.TimeStampNow:
                 case ENMeterDataType.TimeStamp:
-                case ENMeterDataType.SignedInt:
+                case ENMeterDataType.Signed:
                 case ENMeterDataType.SignedShort:
                 case ENMeterDataType.String:
-                case ENMeterDataType.Raw:
+                case ENMeterDataType.RawString:
                 case ENMeterDataType.SimpleChecksum:
-                case ENMeterDataType.Null:
-                case ENMeterDataType.Time32Bit:
-                case ENMeterDataType.UnsignedShort32:
-                case ENMeterDataType.VisionFloat:
-                case ENMeterDataType.TweakedVisionFloat:
-                case ENMeterDataType.ActionDate16:
-                case ENMeterDataType.ActionDate32:
-                case ENMeterDataType.ThreeCharString:
-                case ENMeterDataType.CustomerDefined:
-                case ENMeterDataType.DemandPeriodA1700:
-                case ENMeterDataType.DisplayDefinitionA1120:
-                case ENMeterDataType.DisplayDefinitionAMI:
-                case ENMeterDataType.SwitchingTimeCalendar:
+                case ENMeterDataType.None:
+                case ENMeterDataType.Unsigned:
+                case ENMeterDataType.UnsignedShort:
+                case ENMeterDataType.A1700CTVTError:
+                case ENMeterDataType.A1700CTVTErrorTweaked:
+                case ENMeterDataType.ActionDate16Bit:
+                case ENMeterDataType.ActionDate32Bit:
+                case ENMeterDataType.A1120DisplayID:
+                case ENMeterDataType.A1700Relay:
+                case ENMeterDataType.A1700DemandPeriod:
+                case ENMeterDataType.A1120DisplayDefinition:
+                case ENMeterDataType.AMIDisplayDefinition:
+                case ENMeterDataType.SwitchingTime:
                     // Whole-value types get one "FF" per byte of the mapping, so every bit is
                     // replaced. For example, Size 4 gives "FFFFFFFF".
                     for (int i = 0; i < this.Size; i++) {
@@ -973,7 +973,7 @@ namespace TELLERA.PMU {
                     throw EGFwk.Factory.NewException(String.Format(ELMeterTypeCommon.GenerateMaskError, this.DataType.ToString()));
             }
             lValue = lResult;
-            if (this.ByteOrder == ENByteOrder.Reversed) {
+            if (this.ByteOrder == ENByteOrder.LittleEndian) {
                 lValue = EGFwk.SwapByteOrder(lResult);
             }
             return lValue;

@@ -23,7 +23,7 @@ namespace TELLERA.PMU
         }
 
         public ECLocalProxy(IEDBConnection pDB)
-            : this(pDB, ENConnectionType.ePRX)
+            : this(pDB, ENConnectionType.LocalProxy)
         {
         }
         #endregion

@@ -20,6 +20,7 @@ namespace TELLERA.PMU
             0x00a0, //WM_NCMOUSEMOVE
             0x0113, //WM_TIMER
             0x0118, //WM_SYSTIMER
+            0x0121, //WM_ENTERIDLE (Mono posts it whenever its message loop waits)
             0x0200, //WM_MOUSEMOVE
             0x02a1, //WM_MOUSEHOVER
             0x02a2, //WM_NCMOUSELEAVE

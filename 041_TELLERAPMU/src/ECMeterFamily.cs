@@ -12,7 +12,7 @@ namespace TELLERA.PMU
     internal class ECMeterFamily : ECBase, IEMeterFamily
     {
         #region Members
-        private readonly ENMeterFamily FType = ENMeterFamily.eElectric;
+        private readonly ENMeterFamily FType = ENMeterFamily.Undefined;
         private readonly String FName = "";
         private readonly ENSchemeType[] FSchemeTypes;
         private readonly ENOutputFormat[] FOutputFormats;

@@ -14,7 +14,7 @@ namespace TELLERA.PMU
         #region Members
         private readonly String FName = "";
         private readonly IEMeterTypeList FMeters = EGMeterType.Factory.NewMeterTypeList();
-        private readonly ENMeterFamily FFamily = ENMeterFamily.eElectric;
+        private readonly ENMeterFamily FFamily = ENMeterFamily.Undefined;
         #endregion //Members
 
         #region Construction

@@ -13,7 +13,7 @@ namespace TELLERA.PMU
     {
         #region Private fields
 
-        private ENMeterFamily FFamily = ENMeterFamily.All;
+        private ENMeterFamily FFamily = ENMeterFamily.Undefined;
         private String FDefaults = "";
 
         #endregion
@@ -60,6 +60,14 @@ namespace TELLERA.PMU
         #endregion
 
         #region IEMeterTypeDefaults implementation
+
+        /// <summary>
+        /// The meter types flagged "Y", in enum order.
+        /// </summary>
+        public ENMeterType[] Defaults
+        {
+            get { return Enum.GetValues(typeof(ENMeterType)).Cast<ENMeterType>().Where((pMeterType, pIndex) => pIndex < FDefaults.Length && FDefaults[pIndex] == 'Y').ToArray(); }
+        }
         
         /// <summary>
         /// Rebuilds the flag string in enum order, e.g. [N, Y, N] when only the second type is in

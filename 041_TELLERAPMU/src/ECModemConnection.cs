@@ -14,7 +14,7 @@ namespace TELLERA.PMU
         private string FModemInitString = "";
 
         public ECModemConnection(IEDBConnection pDB)
-            : base(pDB, ENConnectionType.MODEM)
+            : base(pDB, ENConnectionType.Modem)
         { }
 
         protected override void ReadDataRecord(IEDBResult pRecord)

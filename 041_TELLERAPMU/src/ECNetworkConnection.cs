@@ -17,7 +17,7 @@ namespace TELLERA.PMU
         private String FOutstation = "001";
 
         public ECNetworkConnection(IEDBConnection pDB)
-            : base(pDB, ENConnectionType.NETWORK)
+            : base(pDB, ENConnectionType.Network)
         { }
 
         protected override void DoValidate()

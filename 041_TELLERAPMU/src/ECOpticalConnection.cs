@@ -13,7 +13,7 @@ namespace TELLERA.PMU
         private int FCOMPort = 1;
 
         public ECOpticalConnection(IEDBConnection pDB)
-            : base(pDB, ENConnectionType.OPTICAL)
+            : base(pDB, ENConnectionType.Optical)
         { }
 
         protected ECOpticalConnection(IEDBConnection pDB, ENConnectionType pType)

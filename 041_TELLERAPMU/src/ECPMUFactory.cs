@@ -1,4 +1,3 @@
-using TELLERA.PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {

@@ -279,7 +279,7 @@ namespace TELLERA.PMU
                 IEPMUPlugIn lInstance = null;
                 foreach (IEPMUPlugIn lPlugIn in GetSetOfPlugIns())
                 {
-                    if (lPlugIn.PlugInType == ENPlugInType.Smart)
+                    if (lPlugIn.PlugInType == ENPlugInType.SchemeManager)
                     {
                         lInstance = lPlugIn;
                     }

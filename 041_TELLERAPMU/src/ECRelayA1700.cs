@@ -13,7 +13,7 @@ namespace TELLERA.PMU
     internal class ECRelayA1700 : ECBase, IERelayA1700
     {
         private ENRelayMode FMode;
-        private ENRelaySource FSource = ENRelaySource.None;
+        private ENRelaySource FSource = ENRelaySource.ImportWh;
         private ENLEDTrackingSource FLEDTrackingSource;
         private double FPulseValue;
         private uint FPulseWidth;

@@ -257,7 +257,7 @@ namespace TELLERA.PMU
         protected override void SetupSecurityItems()
         {
             AddGroup(ENSecurityGroup.Application, ELPMU.ApplicationSecurityGroup);
-            AddItem(ENSecurityGroup.Application, ENSecurityItem.ChangeInactivityTimeOut, ELPMU.ChangeInactivityTimeOutSecurityItem, "E", "ENN");
+            AddItem(ENSecurityGroup.Application, ENSecurityItem.ChangeInactivityTimeout, ELPMU.ChangeInactivityTimeOutSecurityItem, "E", "ENN");
             AddItem(ENSecurityGroup.Application, ENSecurityItem.OtherApplicationConfiguration, ELPMU.OtherApplicationConfigurationSecurityItem, "E", "EEE");
 
             //As well as adding our own security items above, the following security loop will

@@ -46,30 +46,30 @@ namespace TELLERA.PMU
 		/// Constructor
 		/// </summary>
 		public EDConnection()
-            : base(TABLE_NAME, true, 1, ENDBTableState.etsNone, 
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, 
                     new IEDBColumn[]
                     {
-                        EGFwk.Factory.NewDBColumn("Connection", "ConnectionID", ENDBDataType.ddtNumeric, true, false),
-                        EGFwk.Factory.NewDBColumn("Connection", "ConnectionType", ENDBDataType.ddtNumeric, false, false),
-                        EGFwk.Factory.NewDBColumn("Connection", "ConnectionName", ENDBDataType.ddtText, 40, false, false),
-                        EGFwk.Factory.NewDBColumn("Connection", "UseDSM", ENDBDataType.ddtBool, false, false),
-                        EGFwk.Factory.NewDBColumn("Connection", "Bits", ENDBDataType.ddtNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "Parity", ENDBDataType.ddtNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "COMPort", ENDBDataType.ddtNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "Baud", ENDBDataType.ddtNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "Outstation", ENDBDataType.ddtText, 32, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "Telephone", ENDBDataType.ddtText, 32, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "Host", ENDBDataType.ddtText, 32, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "Port", ENDBDataType.ddtNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "ModemInitString", ENDBDataType.ddtText, 32, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "TimeOut", ENDBDataType.ddtNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "LocalAddress", ENDBDataType.ddtText, 32, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "LocalPort", ENDBDataType.ddtNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "ResponseTimeOut", ENDBDataType.ddtNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "MaxInformationFieldTransmit", ENDBDataType.ddtLongNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "MaxInformationFieldReceive", ENDBDataType.ddtLongNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "PhysicalDeviceLength", ENDBDataType.ddtNumeric, false, true),
-                        EGFwk.Factory.NewDBColumn("Connection", "ClientSystemTitle", ENDBDataType.ddtText, 8, false, true)
+                        EGFwk.Factory.NewDBColumn("Connection", "ConnectionID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("Connection", "ConnectionType", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("Connection", "ConnectionName", ENDBDataType.Varchar, 40, false, false),
+                        EGFwk.Factory.NewDBColumn("Connection", "UseDSM", ENDBDataType.Boolean, false, false),
+                        EGFwk.Factory.NewDBColumn("Connection", "Bits", ENDBDataType.Integer, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "Parity", ENDBDataType.Integer, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "COMPort", ENDBDataType.Integer, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "Baud", ENDBDataType.Integer, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "Outstation", ENDBDataType.Varchar, 32, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "Telephone", ENDBDataType.Varchar, 32, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "Host", ENDBDataType.Varchar, 32, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "Port", ENDBDataType.Integer, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "ModemInitString", ENDBDataType.Varchar, 32, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "TimeOut", ENDBDataType.Integer, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "LocalAddress", ENDBDataType.Varchar, 32, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "LocalPort", ENDBDataType.Integer, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "ResponseTimeOut", ENDBDataType.Integer, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "MaxInformationFieldTransmit", ENDBDataType.Long, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "MaxInformationFieldReceive", ENDBDataType.Long, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "PhysicalDeviceLength", ENDBDataType.Integer, false, true),
+                        EGFwk.Factory.NewDBColumn("Connection", "ClientSystemTitle", ENDBDataType.Varchar, 8, false, true)
                     }) 
         {
         }
@@ -125,7 +125,7 @@ namespace TELLERA.PMU
             // their ID, type, name, DSM flag and COM port columns are filled, and the rest stay
             // null.
             pDB.Insert(TABLE_NAME, new String[]{CONNECTION_ID, CONNECTION_TYPE, CONNECTION_NAME, USE_DSM, COM_PORT}, new object[]{1, (int)ENConnectionType.Optical, "Local Flag", "N", 1}, true, "CURRENT");
-            pDB.Insert(TABLE_NAME, new String[]{CONNECTION_ID, CONNECTION_TYPE, CONNECTION_NAME, USE_DSM, COM_PORT}, new object[]{2, (int)ENConnectionType.CHIRPS, "Chirps", "N", 1}, true, "CURRENT");
+            pDB.Insert(TABLE_NAME, new String[]{CONNECTION_ID, CONNECTION_TYPE, CONNECTION_NAME, USE_DSM, COM_PORT}, new object[]{2, (int)ENConnectionType.Chirps, "Chirps", "N", 1}, true, "CURRENT");
             // The baud value 5 is stored as a byte and matches the code BaudToCommsAppCode returns
             // for 9600 bps.
             pDB.Insert(TABLE_NAME, new String[]{CONNECTION_ID, CONNECTION_TYPE, CONNECTION_NAME, USE_DSM, COM_PORT, BAUD, OUTSTATION}, new object[]{3, (int)ENConnectionType.DLMSOptical, "Local Optical DLMS", "N", 1, (byte)5, "17"}, true, "CURRENT");

@@ -18,11 +18,11 @@ namespace TELLERA.PMU
         /// grow to at most 500 values.
         /// </summary>
         public EDMeterTypeDefaults() :
-            base(TABLE_NAME, true, 1, ENDBTableState.Fixed, new IEDBColumn[] 
+            base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] 
                                                                 {
-                                                                    EGFwk.Factory.NewDBColumn(TABLE_NAME, DEFAULTS_ID, ENDBDataType.Int32, true, false),
-                                                                    EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_FAMILY, ENDBDataType.Int32, false, false),
-                                                                    EGFwk.Factory.NewDBColumn(TABLE_NAME, DEFAULT_TYPES, ENDBDataType.String, 500, false, false)
+                                                                    EGFwk.Factory.NewDBColumn(TABLE_NAME, DEFAULTS_ID, ENDBDataType.Integer, true, false),
+                                                                    EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_FAMILY, ENDBDataType.Integer, false, false),
+                                                                    EGFwk.Factory.NewDBColumn(TABLE_NAME, DEFAULT_TYPES, ENDBDataType.Varchar, 500, false, false)
                                                                 })
         {
         }

@@ -239,20 +239,20 @@ namespace TELLERA.PMU
                                     EGFwk.Factory.NewDBColumn("Connection", "ConnectionID", ENDBDataType.Long, true, false),
                                     EGFwk.Factory.NewDBColumn("Connection", "ConnectionType", ENDBDataType.Long, false,
                                                         false),
-                                    EGFwk.Factory.NewDBColumn("Connection", "ConnectionName", ENDBDataType.String, 40, false,
+                                    EGFwk.Factory.NewDBColumn("Connection", "ConnectionName", ENDBDataType.Varchar, 40, false,
                                                         false),
-                                    EGFwk.Factory.NewDBColumn("Connection", "UseDSM", ENDBDataType.String, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("Connection", "UseDSM", ENDBDataType.Varchar, 1, false, false),
                                     EGFwk.Factory.NewDBColumn("Connection", "Bits", ENDBDataType.Long, false, true),
                                     EGFwk.Factory.NewDBColumn("Connection", "Parity", ENDBDataType.Long, false, true),
                                     EGFwk.Factory.NewDBColumn("Connection", "COMPort", ENDBDataType.Long, false, true),
                                     EGFwk.Factory.NewDBColumn("Connection", "Baud", ENDBDataType.Long, false, true),
-                                    EGFwk.Factory.NewDBColumn("Connection", "Outstation", ENDBDataType.String, 32, false,
+                                    EGFwk.Factory.NewDBColumn("Connection", "Outstation", ENDBDataType.Varchar, 32, false,
                                                         true),
-                                    EGFwk.Factory.NewDBColumn("Connection", "Telephone", ENDBDataType.String, 32, false,
+                                    EGFwk.Factory.NewDBColumn("Connection", "Telephone", ENDBDataType.Varchar, 32, false,
                                                         true),
-                                    EGFwk.Factory.NewDBColumn("Connection", "Host", ENDBDataType.String, 32, false, true),
+                                    EGFwk.Factory.NewDBColumn("Connection", "Host", ENDBDataType.Varchar, 32, false, true),
                                     EGFwk.Factory.NewDBColumn("Connection", "Port", ENDBDataType.Long, false, true),
-                                    EGFwk.Factory.NewDBColumn("Connection", "ModemInitString", ENDBDataType.String, 32, false,
+                                    EGFwk.Factory.NewDBColumn("Connection", "ModemInitString", ENDBDataType.Varchar, 32, false,
                                                         true)
                                 });
                         // The first row takes ConnectionID 1 explicitly. The rows that follow take
@@ -302,7 +302,7 @@ namespace TELLERA.PMU
                         pDB.AddColumns(
                             "Connection", new List<IEDBColumn>
                                               {
-                                                  EGFwk.Factory.NewDBColumn("Connection", "LocalAddress", ENDBDataType.String, 32, false, true),
+                                                  EGFwk.Factory.NewDBColumn("Connection", "LocalAddress", ENDBDataType.Varchar, 32, false, true),
                                                   EGFwk.Factory.NewDBColumn("Connection", "LocalPort", ENDBDataType.Long, false, true),
                                                   EGFwk.Factory.NewDBColumn("Connection", "ResponseTimeOut", ENDBDataType.Long, false, true)
                                               },
@@ -338,7 +338,7 @@ namespace TELLERA.PMU
                         pDB.AddColumns(
                             "Connection", new List<IEDBColumn>
                                               {
-                                                  EGFwk.Factory.NewDBColumn("Connection", "ClientSystemTitle",ENDBDataType.String, 8, false, true)
+                                                  EGFwk.Factory.NewDBColumn("Connection", "ClientSystemTitle",ENDBDataType.Varchar, 8, false, true)
                                               },
                             "PhysicalDeviceLength");
                         break;

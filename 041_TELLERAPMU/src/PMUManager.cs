@@ -50,7 +50,7 @@ namespace TELLERA.PMU
         /// Creates the main window, which then exports in the given file format.
         /// </summary>
         TELLERA.PMU.IUMain StartPMU(ENExportFileFormat pExportFileFormat);
-        TELLERA.PMU.IUImport StartImport();
+        IUImport StartImport();
 
         /// <summary>
         /// Registering an export database is the action that OnRegisterExportDatabase reports to

@@ -16,7 +16,7 @@ namespace TELLERA.PMU
 		private List<CheckBox> FCheckBox = new List<CheckBox>();
 
 		public static RadioButton LastCheckedRadioButton = new RadioButton();
-		private ENMeterFamily FFamily = ENMeterFamily.Itaron_3_1;
+		private ENMeterFamily FFamily = ENMeterFamily.A112040;
 
 		public static bool SchemeWasOpenedNotCreated = false;
 
@@ -55,10 +55,10 @@ namespace TELLERA.PMU
 				// radio buttons. GetCompatibility tests the same families against FFamily, so the
 				// two lists must stay identical.
 				if(
-					lSet.Family == ENMeterFamily.ccITRON ||
-					lSet.Family == ENMeterFamily.LandisGyr ||
-					lSet.Family == ENMeterFamily.PSEM ||
-					lSet.Family == ENMeterFamily.Itaron_3_1)
+					lSet.Family == ENMeterFamily.Alpha ||
+					lSet.Family == ENMeterFamily.SinglePhase ||
+					lSet.Family == ENMeterFamily.PPM ||
+					lSet.Family == ENMeterFamily.A112040)
 				{
 					foreach(IEMeterGroup lGroup1 in lSet.Groups)
 					{
@@ -142,10 +142,10 @@ namespace TELLERA.PMU
 		public IEMeterTypeList GetCompatibility()
 		{
 			if (
-				FFamily == ENMeterFamily.ccITRON ||
-				FFamily == ENMeterFamily.LandisGyr ||
-				FFamily == ENMeterFamily.PSEM ||
-				FFamily == ENMeterFamily.Itaron_3_1)
+				FFamily == ENMeterFamily.Alpha ||
+				FFamily == ENMeterFamily.SinglePhase ||
+				FFamily == ENMeterFamily.PPM ||
+				FFamily == ENMeterFamily.A112040)
 			{
 				IEMeterTypeList lResult = EGMeterType.Factory.NewMeterTypeList();
 				foreach (CheckBox ck in FCheckBox)

@@ -99,7 +99,7 @@ namespace TELLERA.PMU
 			// txtMainDatabase
 			// 
 			this.txtMainDatabase.AllowBlank = true;
-			this.txtMainDatabase.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+			this.txtMainDatabase.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
 			this.txtMainDatabase.DecimalPlaces = 2;
 			this.txtMainDatabase.ErrorIndicator = null;
 			this.txtMainDatabase.Location = new System.Drawing.Point(173, 20);
@@ -137,7 +137,7 @@ namespace TELLERA.PMU
 			// txtBackupFolder
 			// 
 			this.txtBackupFolder.AllowBlank = true;
-			this.txtBackupFolder.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+			this.txtBackupFolder.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
 			this.txtBackupFolder.DecimalPlaces = 2;
 			this.txtBackupFolder.ErrorIndicator = null;
 			this.txtBackupFolder.Location = new System.Drawing.Point(173, 46);
@@ -267,10 +267,10 @@ namespace TELLERA.PMU
                 // other answer closes without saving.
                 switch (EGFwk.SaveChanges())
                 {
-                    case ENSaveChanges.ok:
+                    case ENSaveChanges.Save:
                         e.CancelClose |= !DoSave();
                         break;
-                    case ENSaveChanges.error:
+                    case ENSaveChanges.Cancel:
                         e.CancelClose = true;
                         break;
                 }

@@ -31,9 +31,9 @@ namespace TELLERA.PMU
         private void ApplySecurity()
         {
             // All three items are governed by the single comms-server setup permission.
-            tsmiDatabaseLocations.Enabled = EGPMUSecurity.CanExecute(ENSecurityItem.ConfigureCommsServerSetup);
-            tsmiCommunicationsServerSetup.Enabled = EGPMUSecurity.CanExecute(ENSecurityItem.ConfigureCommsServerSetup);
-            tsmiMaintainConnections.Enabled = EGPMUSecurity.CanExecute(ENSecurityItem.ConfigureCommsServerSetup);
+            tsmiDatabaseLocations.Enabled = EGPMUSecurity.CanExecute(ENSecurityItem.OtherApplicationConfiguration);
+            tsmiCommunicationsServerSetup.Enabled = EGPMUSecurity.CanExecute(ENSecurityItem.OtherApplicationConfiguration);
+            tsmiMaintainConnections.Enabled = EGPMUSecurity.CanExecute(ENSecurityItem.OtherApplicationConfiguration);
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace TELLERA.PMU
                         // Disabled plugins are not parented at load, and their menu item starts
                         // hidden. StartPlugIn or a menu click can still open them, and the click
                         // path sets MdiParent itself.
-                        if (plugIn.StartUpMode != ENPMUPlugInStartupMode.Disabled)
+                        if (plugIn.StartUpMode != ENPMUPlugInStartupMode.OnDemand)
                         {
                             plugIn.Editor.MdiParent = this;
                         }
@@ -150,9 +150,9 @@ namespace TELLERA.PMU
 
                         plugIn.ApplySecurity();
                         bool show = false;
-                        if (plugIn.StartUpMode != ENPMUPlugInStartupMode.Disabled)
+                        if (plugIn.StartUpMode != ENPMUPlugInStartupMode.OnDemand)
                         {
-                            if (plugIn.StartUpMode == ENPMUPlugInStartupMode.ShowAutomatically)
+                            if (plugIn.StartUpMode == ENPMUPlugInStartupMode.AutomaticShow)
                             {
                                 show = true;
                             }
@@ -230,7 +230,7 @@ namespace TELLERA.PMU
                         {
                             Checked = show,
                             Tag = plugIn,
-                            Visible = plugIn.StartUpMode != ENPMUPlugInStartupMode.Disabled
+                            Visible = plugIn.StartUpMode != ENPMUPlugInStartupMode.OnDemand
                         };
                         
                         mnuItem.Click += new EventHandler(SelectPluginEditor_Click);
@@ -238,7 +238,7 @@ namespace TELLERA.PMU
 
                         // Only one scheme management plugin is tracked; a later one of that type
                         // replaces the earlier one.
-                        if (plugIn.PlugInType == ENPlugInType.SchemeManagement)
+                        if (plugIn.PlugInType == ENPlugInType.SchemeManager)
                         {
                             SchemeManagerPlugIn = plugIn as IESchemePlugIn;
                             TSMISchemeManager = mnuItem;
@@ -398,7 +398,7 @@ namespace TELLERA.PMU
 
                                 // Once a disabled plugin's editor closes, its menu item is hidden
                                 // again, undoing StartPlugIn.
-                                if (plugIn.StartUpMode == ENPMUPlugInStartupMode.Disabled)
+                                if (plugIn.StartUpMode == ENPMUPlugInStartupMode.OnDemand)
                                 {
                                     mnuItem.Visible = false;
                                 }
@@ -424,7 +424,7 @@ namespace TELLERA.PMU
                 {
                     // While any scheme has an entry in its submenu, the scheme manager editor
                     // cannot be closed from the menu, and the click is ignored.
-                    if ((plugIn.PlugInType == ENPlugInType.SchemeManagement) && (TSMISchemeManager.DropDownItems.Count > 0))
+                    if ((plugIn.PlugInType == ENPlugInType.SchemeManager) && (TSMISchemeManager.DropDownItems.Count > 0))
                     {
                         return;
                     }

@@ -129,7 +129,7 @@ namespace TELLERA.PMU
             // txtName
             // 
             this.txtName.AllowBlank = true;
-            this.txtName.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtName.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtName.DecimalPlaces = 2;
             this.txtName.ErrorIndicator = null;
             this.txtName.Location = new System.Drawing.Point(121, 29);
@@ -157,7 +157,7 @@ namespace TELLERA.PMU
             // txtConnectionType
             // 
             this.txtConnectionType.AllowBlank = true;
-            this.txtConnectionType.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtConnectionType.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtConnectionType.DecimalPlaces = 2;
             this.txtConnectionType.ErrorIndicator = null;
             this.txtConnectionType.Location = new System.Drawing.Point(121, 3);
@@ -301,7 +301,7 @@ namespace TELLERA.PMU
             // txtOutstation
             // 
             this.txtOutstation.AllowBlank = true;
-            this.txtOutstation.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtOutstation.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtOutstation.DecimalPlaces = 2;
             this.txtOutstation.ErrorIndicator = null;
             this.txtOutstation.Location = new System.Drawing.Point(121, 6);
@@ -342,7 +342,7 @@ namespace TELLERA.PMU
             // txtInitString
             // 
             this.txtInitString.AllowBlank = true;
-            this.txtInitString.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtInitString.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtInitString.DecimalPlaces = 2;
             this.txtInitString.ErrorIndicator = null;
             this.txtInitString.Location = new System.Drawing.Point(121, 32);
@@ -370,7 +370,7 @@ namespace TELLERA.PMU
             // txtTelephone
             // 
             this.txtTelephone.AllowBlank = true;
-            this.txtTelephone.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtTelephone.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtTelephone.DecimalPlaces = 2;
             this.txtTelephone.ErrorIndicator = null;
             this.txtTelephone.Location = new System.Drawing.Point(121, 6);
@@ -437,7 +437,7 @@ namespace TELLERA.PMU
             // txtHost
             // 
             this.txtHost.AllowBlank = true;
-            this.txtHost.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtHost.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtHost.DecimalPlaces = 2;
             this.txtHost.ErrorIndicator = null;
             this.txtHost.Location = new System.Drawing.Point(121, 6);
@@ -698,7 +698,7 @@ namespace TELLERA.PMU
             // 
             this.txtClientSystemTitle.AllowBlank = false;
             this.txtClientSystemTitle.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtClientSystemTitle.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtClientSystemTitle.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtClientSystemTitle.DecimalPlaces = 2;
             this.txtClientSystemTitle.ErrorIndicator = null;
             this.txtClientSystemTitle.Location = new System.Drawing.Point(121, 6);
@@ -812,7 +812,7 @@ namespace TELLERA.PMU
             // txtLocalAddress
             // 
             this.txtLocalAddress.AllowBlank = true;
-            this.txtLocalAddress.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtLocalAddress.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtLocalAddress.DecimalPlaces = 2;
             this.txtLocalAddress.ErrorIndicator = null;
             this.txtLocalAddress.Location = new System.Drawing.Point(121, 58);
@@ -867,7 +867,7 @@ namespace TELLERA.PMU
             // txtServerAddress
             // 
             this.txtServerAddress.AllowBlank = true;
-            this.txtServerAddress.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtServerAddress.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtServerAddress.DecimalPlaces = 2;
             this.txtServerAddress.ErrorIndicator = null;
             this.txtServerAddress.Location = new System.Drawing.Point(121, 6);
@@ -928,7 +928,7 @@ namespace TELLERA.PMU
             // 
             this.txtSecondaryStationAddress.AllowBlank = false;
             this.txtSecondaryStationAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSecondaryStationAddress.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtSecondaryStationAddress.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtSecondaryStationAddress.DecimalPlaces = 2;
             this.txtSecondaryStationAddress.ErrorIndicator = null;
             this.txtSecondaryStationAddress.Location = new System.Drawing.Point(121, 6);

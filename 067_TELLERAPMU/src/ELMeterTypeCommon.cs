@@ -1183,5 +1183,500 @@ namespace TELLERA.PMU {
                 return ResourceManager.GetString("UndefinedGroup", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Absolute16 bit action date format: {0}, {1}, {2}.
+        /// </summary>
+        internal static string Absolute16BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("Absolute16BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Absolute32 bit action date format: {0}, {1}, {2}, {3}, {4}.
+        /// </summary>
+        internal static string Absolute32BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("Absolute32BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Convert meter data error: {0}, {1}, {2}, {3}.
+        /// </summary>
+        internal static string ConvertMeterDataError {
+            get {
+                return ResourceManager.GetString("ConvertMeterDataError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Data mapping bit field without bit offset error.
+        /// </summary>
+        internal static string DataMappingBitFieldWithoutBitOffsetError {
+            get {
+                return ResourceManager.GetString("DataMappingBitFieldWithoutBitOffsetError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Generate mask error: {0}.
+        /// </summary>
+        internal static string GenerateMaskError {
+            get {
+                return ResourceManager.GetString("GenerateMaskError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid A11 XX character: {0}.
+        /// </summary>
+        internal static string InvalidA11XXCharacter {
+            get {
+                return ResourceManager.GetString("InvalidA11XXCharacter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid day number: {0}, {1}.
+        /// </summary>
+        internal static string InvalidDayNumber {
+            get {
+                return ResourceManager.GetString("InvalidDayNumber", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid day number without month: {0}.
+        /// </summary>
+        internal static string InvalidDayNumberWithoutMonth {
+            get {
+                return ResourceManager.GetString("InvalidDayNumberWithoutMonth", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid days value: {0}, {1}.
+        /// </summary>
+        internal static string InvalidDaysValue {
+            get {
+                return ResourceManager.GetString("InvalidDaysValue", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid hour number: {0}.
+        /// </summary>
+        internal static string InvalidHourNumber {
+            get {
+                return ResourceManager.GetString("InvalidHourNumber", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid minute number: {0}.
+        /// </summary>
+        internal static string InvalidMinuteNumber {
+            get {
+                return ResourceManager.GetString("InvalidMinuteNumber", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid minutes value: {0}, {1}.
+        /// </summary>
+        internal static string InvalidMinutesValue {
+            get {
+                return ResourceManager.GetString("InvalidMinutesValue", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid month number: {0}.
+        /// </summary>
+        internal static string InvalidMonthNumber {
+            get {
+                return ResourceManager.GetString("InvalidMonthNumber", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid number of sub intervals: {0}, {1}.
+        /// </summary>
+        internal static string InvalidNumberOfSubIntervals {
+            get {
+                return ResourceManager.GetString("InvalidNumberOfSubIntervals", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid repeat interval: {0}.
+        /// </summary>
+        internal static string InvalidRepeatInterval {
+            get {
+                return ResourceManager.GetString("InvalidRepeatInterval", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid year number: {0}.
+        /// </summary>
+        internal static string InvalidYearNumber {
+            get {
+                return ResourceManager.GetString("InvalidYearNumber", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Mapping convert from meter data error: {0}, {1}, {2}, {3}, {4}.
+        /// </summary>
+        internal static string MappingConvertFromMeterDataError {
+            get {
+                return ResourceManager.GetString("MappingConvertFromMeterDataError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data16 bit action date expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterData16BitActionDateExpectedError {
+            get {
+                return ResourceManager.GetString("MeterData16BitActionDateExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data32 bit action date expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterData32BitActionDateExpectedError {
+            get {
+                return ResourceManager.GetString("MeterData32BitActionDateExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data BCD too large error: {0}, {1}, {2}, {3}.
+        /// </summary>
+        internal static string MeterDataBCDTooLargeError {
+            get {
+                return ResourceManager.GetString("MeterDataBCDTooLargeError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data bit field invalid data error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataBitFieldInvalidDataError {
+            get {
+                return ResourceManager.GetString("MeterDataBitFieldInvalidDataError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data byte expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataByteExpectedError {
+            get {
+                return ResourceManager.GetString("MeterDataByteExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data conversion error: {0}, {1}, {2}, {3}.
+        /// </summary>
+        internal static string MeterDataConversionError {
+            get {
+                return ResourceManager.GetString("MeterDataConversionError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data customer defined expected error: {0}, {1}, {2}, {3}.
+        /// </summary>
+        internal static string MeterDataCustomerDefinedExpectedError {
+            get {
+                return ResourceManager.GetString("MeterDataCustomerDefinedExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data date time expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataDateTimeExpectedError {
+            get {
+                return ResourceManager.GetString("MeterDataDateTimeExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data float expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataFloatExpectedError {
+            get {
+                return ResourceManager.GetString("MeterDataFloatExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data invalid date time error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataInvalidDateTimeError {
+            get {
+                return ResourceManager.GetString("MeterDataInvalidDateTimeError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data invalid matching day number error.
+        /// </summary>
+        internal static string MeterDataInvalidMatchingDayNumberError {
+            get {
+                return ResourceManager.GetString("MeterDataInvalidMatchingDayNumberError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data invalid repeat interval error.
+        /// </summary>
+        internal static string MeterDataInvalidRepeatIntervalError {
+            get {
+                return ResourceManager.GetString("MeterDataInvalidRepeatIntervalError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data non numeric in BCD error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataNonNumericInBCDError {
+            get {
+                return ResourceManager.GetString("MeterDataNonNumericInBCDError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data signed short expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataSignedShortExpectedError {
+            get {
+                return ResourceManager.GetString("MeterDataSignedShortExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data signed value expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataSignedValueExpectedError {
+            get {
+                return ResourceManager.GetString("MeterDataSignedValueExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data string expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataStringExpectedError {
+            get {
+                return ResourceManager.GetString("MeterDataStringExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data string too large error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataStringTooLargeError {
+            get {
+                return ResourceManager.GetString("MeterDataStringTooLargeError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data unsigned short expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataUnsignedShortExpectedError {
+            get {
+                return ResourceManager.GetString("MeterDataUnsignedShortExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meter data unsigned value expected error: {0}, {1}, {2}.
+        /// </summary>
+        internal static string MeterDataUnsignedValueExpectedError {
+            get {
+                return ResourceManager.GetString("MeterDataUnsignedValueExpectedError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Month not applicable: {0}.
+        /// </summary>
+        internal static string MonthNotApplicable {
+            get {
+                return ResourceManager.GetString("MonthNotApplicable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ordinal first.
+        /// </summary>
+        internal static string OrdinalFirst {
+            get {
+                return ResourceManager.GetString("OrdinalFirst", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ordinal fourth.
+        /// </summary>
+        internal static string OrdinalFourth {
+            get {
+                return ResourceManager.GetString("OrdinalFourth", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ordinal last.
+        /// </summary>
+        internal static string OrdinalLast {
+            get {
+                return ResourceManager.GetString("OrdinalLast", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ordinal second.
+        /// </summary>
+        internal static string OrdinalSecond {
+            get {
+                return ResourceManager.GetString("OrdinalSecond", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ordinal third.
+        /// </summary>
+        internal static string OrdinalThird {
+            get {
+                return ResourceManager.GetString("OrdinalThird", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating4 yearly16 bit action date format: {0}, {1}, {2}, {3}, {4}.
+        /// </summary>
+        internal static string Repeating4Yearly16BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("Repeating4Yearly16BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating4 yearly32 bit action date format: {0}, {1}, {2}, {3}, {4}, {5}, {6}.
+        /// </summary>
+        internal static string Repeating4Yearly32BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("Repeating4Yearly32BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating4 yearly matched16 bit action date format: {0}, {1}, {2}, {3}, {4}, {5}.
+        /// </summary>
+        internal static string Repeating4YearlyMatched16BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("Repeating4YearlyMatched16BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating4 yearly matched32 bit action date format: {0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}.
+        /// </summary>
+        internal static string Repeating4YearlyMatched32BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("Repeating4YearlyMatched32BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating daily format: {0}, {1}.
+        /// </summary>
+        internal static string RepeatingDailyFormat {
+            get {
+                return ResourceManager.GetString("RepeatingDailyFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating weekly format: {0}, {1}, {2}.
+        /// </summary>
+        internal static string RepeatingWeeklyFormat {
+            get {
+                return ResourceManager.GetString("RepeatingWeeklyFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating yearly16 bit action date format: {0}, {1}.
+        /// </summary>
+        internal static string RepeatingYearly16BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("RepeatingYearly16BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating yearly16 bit action date format leap: {0}, {1}, {2}.
+        /// </summary>
+        internal static string RepeatingYearly16BitActionDateFormatLeap {
+            get {
+                return ResourceManager.GetString("RepeatingYearly16BitActionDateFormatLeap", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating yearly32 bit action date format: {0}, {1}, {2}, {3}.
+        /// </summary>
+        internal static string RepeatingYearly32BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("RepeatingYearly32BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating yearly32 bit action date format leap: {0}, {1}, {2}, {3}, {4}.
+        /// </summary>
+        internal static string RepeatingYearly32BitActionDateFormatLeap {
+            get {
+                return ResourceManager.GetString("RepeatingYearly32BitActionDateFormatLeap", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating yearly matched16 bit action date format: {0}, {1}, {2}.
+        /// </summary>
+        internal static string RepeatingYearlyMatched16BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("RepeatingYearlyMatched16BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Repeating yearly matched32 bit action date format: {0}, {1}, {2}, {3}, {4}.
+        /// </summary>
+        internal static string RepeatingYearlyMatched32BitActionDateFormat {
+            get {
+                return ResourceManager.GetString("RepeatingYearlyMatched32BitActionDateFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unknown day.
+        /// </summary>
+        internal static string UnknownDay {
+            get {
+                return ResourceManager.GetString("UnknownDay", resourceCulture);
+            }
+        }
     }
 }

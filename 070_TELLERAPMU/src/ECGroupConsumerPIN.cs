@@ -1,8 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.Storage;
-using TELLERA.PowerQuality;
 
 namespace TELLERA.PMU
 {

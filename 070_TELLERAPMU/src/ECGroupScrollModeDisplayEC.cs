@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.PowerQuality;
-using TELLERA.Storage;
 
 namespace TELLERA.PMU
 {

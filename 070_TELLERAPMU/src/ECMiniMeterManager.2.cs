@@ -51,7 +51,7 @@ namespace TELLERA.PMU
 	/// are also provided as array lists.
 	/// </para>
 	/// </remarks>
-	public class ECMiniMeterManager
+	public class ECMiniMeterManager : IEMiniMeterManager
 	{
 		#region Class Constants
 
@@ -474,6 +474,21 @@ namespace TELLERA.PMU
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// Sends the security bytes (as hex) as the password, then sends it as a secure hash.
+		/// </summary>
+		public void SendHashSequence(byte[] pSecurity, ENMeterFamily pMeterFamily)
+		{
+			lock(this)
+			{
+				if(FIsOpen)
+				{
+					FSessionIntf.Pwd(BitConverter.ToString(pSecurity).Replace("-", ""));
+					FSessionIntf.Sendhash();
+				}
+			}
+		}
 
 		#region ReadPacket Method
 		/// <summary>

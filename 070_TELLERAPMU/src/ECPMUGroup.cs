@@ -141,7 +141,7 @@ namespace TELLERA.PMU
 
       public void DetermineBestSet(IEMeterTypeList pMeterTypes)
       {
-         FBestSet = Sets.GetCompatibleSet(pMeterTypes, Page.Scheme != null ? Page.Scheme.SchemeType : ENSchemeType.Unknown);
+         FBestSet = Sets.GetCompatibleSet(pMeterTypes, Page.Scheme != null ? Page.Scheme.SchemeType : ENSchemeType.Undefined);
 
          // In a configuration scheme inclusion follows compatibility directly: a group becomes
          // included whenever a compatible set is found.

@@ -1,7 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.CryptoAppFwk;
-using TELLERA.Schema.Hydra;
 
 namespace TELLERA.PMU
 {

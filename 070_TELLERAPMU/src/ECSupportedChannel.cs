@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.PMU.Properties;
 
 namespace TELLERA.PMU
 {

@@ -31,15 +31,15 @@ namespace TELLERA.PMU
         public EDCaptureObjectDefinition()
             : base(TABLE_NAME, true, 1, default(ENDBTableState), new IEDBColumn[]
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_ID, ENDBDataType.INTEGER, true, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.INTEGER, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_ID, ENDBDataType.Integer, true, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, LIST_TYPE, ENDBDataType.BYTE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX, ENDBDataType.INTEGER, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CLASS, ENDBDataType.SHORT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, OBIS_CODE, ENDBDataType.CHAR, 12, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, ATTRIBUTE, ENDBDataType.SBYTE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA_INDEX, ENDBDataType.SHORT, false, false)
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, LIST_TYPE, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CLASS, ENDBDataType.Short, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, OBIS_CODE, ENDBDataType.Varchar, 12, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, ATTRIBUTE, ENDBDataType.Short, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA_INDEX, ENDBDataType.Short, false, false)
             })
         {
         }

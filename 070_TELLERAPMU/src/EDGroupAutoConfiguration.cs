@@ -22,7 +22,7 @@ namespace TELLERA.PMU
         public EDGroupAutoConfiguration()
             : base(TABLE_NAME, 1, default(ENDBTableState), new IEDBColumn[]
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_CONFIG, ENDBDataType.BOOL, false, false)
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_CONFIG, ENDBDataType.Boolean, false, false)
             })
         {
         }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using TELLERA.AppFwk;
-using TELLERA.AppLib;
 
 namespace TELLERA.PMU {
 	/// <summary>
@@ -26,6 +25,10 @@ namespace TELLERA.PMU {
 		                      IEnumerable<IEDBColumn> pColumns)
 		: base(pTableName, true, pSchemaVersion, pState, BuildColumnList(pTableName, pColumns)) {
 		}
+
+		protected EDGroupBase(string pTableName, int pSchemaVersion, ENDBTableState pState, params IEDBColumn[] pColumns)
+		: this(pTableName, pSchemaVersion, pState, (IEnumerable<IEDBColumn>)pColumns) {
+		}
 		
 		private static IEDBColumn[] BuildColumnList(string pTableName, IEnumerable<IEDBColumn> pColumns) {
 			List<IEDBColumn> newColumns = new List<IEDBColumn>();
@@ -38,7 +41,7 @@ namespace TELLERA.PMU {
 			newColumns.Add(EGFwk.Factory.NewDBColumn(pTableName, PAGE_ID,      ENDBDataType.Integer,  false, false));
 
 			// Add a bit type column for definition.
-			newColumns.Add(EGFwk.Factory.NewDBColumn(pTableName, IS_INCLUDED,  ENDBDataType.Bit,      false, false));
+			newColumns.Add(EGFwk.Factory.NewDBColumn(pTableName, IS_INCLUDED,  ENDBDataType.Boolean,      false, false));
 			
 			return newColumns.ToArray();
 		}

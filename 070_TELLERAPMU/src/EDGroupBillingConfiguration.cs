@@ -13,7 +13,7 @@ namespace TELLERA.PMU
 
 
     public EDGroupBillingConfiguration()
-      : base(TABLE_NAME, 1, ENDBTableState.Data,
+      : base(TABLE_NAME, 1, ENDBTableState.Created,
           new IEDBColumn[] 
           { 
             EGFwk.Factory.NewDBColumn(TABLE_NAME, LIST_TYPE, ENDBDataType.Byte, false, false)

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.Storage;
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -15,10 +14,10 @@ namespace TELLERA.PMU
         public const string CONSUMER_PIN_TIMEOUT = "ConsumerPINCodeDuration";
 
         internal EDGroupConsumerPIN()
-            : base(TABLE_NAME,1, ENDBTableState.Normal, new IEDBColumn[] 
+            : base(TABLE_NAME,1, ENDBTableState.Created, new IEDBColumn[] 
             {
-               EGFwk.Factory.NewDBColumn(TABLE_NAME, CONSUMER_PIN_CODE, ENDBDataType.Int, false,false), 
-               EGFwk.Factory.NewDBColumn(TABLE_NAME, CONSUMER_PIN_TIMEOUT, ENDBDataType.Int, false, false),
+               EGFwk.Factory.NewDBColumn(TABLE_NAME, CONSUMER_PIN_CODE, ENDBDataType.Integer, false,false), 
+               EGFwk.Factory.NewDBColumn(TABLE_NAME, CONSUMER_PIN_TIMEOUT, ENDBDataType.Integer, false, false),
             })
         {
         }

@@ -18,14 +18,14 @@ namespace TELLERA.PMU
     internal const int MAX_DATETIME_LENGTH = 24;
 
     internal EDGroupEngineeringPIN()
-      : base(TABLE_NAME, 1, ENDBTableState.Data, 
+      : base(TABLE_NAME, 1, ENDBTableState.Created, 
           new IEDBColumn[] 
           { 
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_PIN_CODE, ENDBDataType.String, MAX_PIN_CODE_LENGTH, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_PIN_TIMEOUT, ENDBDataType.Numeric, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PASSIVE_PIN_CODE, ENDBDataType.String, MAX_PIN_CODE_LENGTH, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PASSIVE_PIN_TIMEOUT, ENDBDataType.Numeric, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVATION_TIME, ENDBDataType.String, MAX_DATETIME_LENGTH, false, false)
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_PIN_CODE, ENDBDataType.Varchar, MAX_PIN_CODE_LENGTH, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_PIN_TIMEOUT, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PASSIVE_PIN_CODE, ENDBDataType.Varchar, MAX_PIN_CODE_LENGTH, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PASSIVE_PIN_TIMEOUT, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVATION_TIME, ENDBDataType.Varchar, MAX_DATETIME_LENGTH, false, false)
           })
     {
     }

@@ -11,7 +11,7 @@ namespace TELLERA.PMU
     /// The table has no columns of its own beyond the base ones.
     /// </summary>
     public EDGroupMenuMode()
-      : base(TABLE_NAME, 1, ENDBTableState.Data, null)
+      : base(TABLE_NAME, 1, ENDBTableState.Created, null)
     {
     }
   }

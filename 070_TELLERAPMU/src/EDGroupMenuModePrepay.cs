@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.Storage;
 
 namespace TELLERA.PMU
 {
@@ -13,6 +12,6 @@ namespace TELLERA.PMU
         /// </summary>
         public const string TABLE_NAME = "MenuModeDisplayPrepay";
 
-        public EDGroupMenuModePrepay() : base(TABLE_NAME, 1, ENDBTableState.Normal, null) { }
+        public EDGroupMenuModePrepay() : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 }

@@ -9,7 +9,7 @@ namespace TELLERA.PMU
         public const string TABLE_NAME = "ScrollModeDisplay";
 
         /// <summary> Constructor </summary>
-        public EDGroupScrollModeDisplay() : base(TABLE_NAME, 1, ENDBTableState.Persisted, null)
+        public EDGroupScrollModeDisplay() : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         {
         }
     }

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.Storage;
 
 namespace TELLERA.PMU
 {
@@ -14,6 +13,6 @@ namespace TELLERA.PMU
         /// </summary>
         public const string TABLE_NAME = "ScrollModeDisplayEC";
 
-        public EDGroupScrollModeDisplayEC() : base(TABLE_NAME, 1, ENDBTableState.Normal, null) { }
+        public EDGroupScrollModeDisplayEC() : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 }

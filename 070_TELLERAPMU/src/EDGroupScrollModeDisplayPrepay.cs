@@ -18,7 +18,7 @@ namespace TELLERA.PMU {
     /// <summary>
     /// No columns are declared here; the list data is held by the capture object definitions.
     /// </summary>
-    public EDGroupScrollModeDisplayPrepay() : base(TABLE_NAME, 1, ENDBTableState.Undefined, null) {
+    public EDGroupScrollModeDisplayPrepay() : base(TABLE_NAME, 1, ENDBTableState.Created, null) {
     }
 
   }

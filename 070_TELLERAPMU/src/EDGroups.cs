@@ -61,7 +61,7 @@ namespace TELLERA.PMU
         /// </summary>
         public EDGroupBacklightTimeout()
             : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old, new IEDBColumn[1]
-                { EGFwk.Factory.NewDBColumn(TABLE_NAME, BACKLIGHT_TIMEOUT, ENDBDataType.Int)})
+                { EGFwk.Factory.NewDBColumn(TABLE_NAME, BACKLIGHT_TIMEOUT, ENDBDataType.Integer)})
         {
         }
         #endregion
@@ -406,7 +406,7 @@ namespace TELLERA.PMU
         /// </summary>
         public EDGroupScrollModeCycle()
             : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old, new IEDBColumn[1]
-                { EGFwk.Factory.NewDBColumn(TABLE_NAME, SCROLL_MODE_CYCLE, ENDBDataType.Int)})
+                { EGFwk.Factory.NewDBColumn(TABLE_NAME, SCROLL_MODE_CYCLE, ENDBDataType.Integer)})
         {
         }
         #endregion

@@ -25,11 +25,11 @@ namespace TELLERA.PMU
         public const String CHANNEL8 = "Channel8";
 
         public EDLoadProfilePeriod8Channel() :
-            base(TABLE_NAME, true, 1, ENDBTableState.Static,
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PERIOD_ID, ENDBDataType.Int32, true),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int32),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PERIOD_START, ENDBDataType.String, 24),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, STATUS, ENDBDataType.Int32),
+            base(TABLE_NAME, true, 1, ENDBTableState.Created,
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PERIOD_ID, ENDBDataType.Integer, true),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PERIOD_START, ENDBDataType.Varchar, 24),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, STATUS, ENDBDataType.Integer),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANNEL1, ENDBDataType.Double),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANNEL2, ENDBDataType.Double),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANNEL3, ENDBDataType.Double),

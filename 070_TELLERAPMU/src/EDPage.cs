@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
 
         public EDPage()
-            : base(EDPage.TABLE_NAME, true, 1, ENDBTableState.String, new IEDBColumn[] 
+            : base(EDPage.TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] 
                 { EGFwk.Factory.NewDBColumn(EDPage.TABLE_NAME, 
                                         EDPage.PAGE_ID, 
                                         ENDBDataType.Integer, 
@@ -23,7 +23,7 @@ namespace TELLERA.PMU
                                         false),
                 EGFwk.Factory.NewDBColumn(EDPage.TABLE_NAME, 
                                         EDPage.NAME, 
-                                        ENDBDataType.Char, 
+                                        ENDBDataType.Varchar, 
                                         100, 
                                         false, 
                                         false),

@@ -21,16 +21,16 @@ namespace TELLERA.PMU
         /// Schema version 1; if columns change later, the version must be raised and an UpgradeTo
         /// step added, as EDWeekProfile does.
         /// </summary>
-        public EDSelectedChannel() : base (TABLE_NAME, true, 1, ENDBTableState.Normal, new IEDBColumn[] 
+        public EDSelectedChannel() : base (TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] 
         {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, SELECTED_CHANNELS_TABLE_ID, ENDBDataType.Int, true, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_INDEX, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, IDX, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, OBIS, ENDBDataType.NVarChar, 50, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, SOURCE, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, CLASS, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ATTRIBUTE, ENDBDataType.Int, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, SELECTED_CHANNELS_TABLE_ID, ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_INDEX, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, IDX, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, OBIS, ENDBDataType.Varchar, 50, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, SOURCE, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, CLASS, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ATTRIBUTE, ENDBDataType.Integer, false, false),
         })
         {
         }

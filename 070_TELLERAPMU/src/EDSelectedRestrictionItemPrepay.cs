@@ -11,12 +11,12 @@ namespace TELLERA.PMU
         public const string IDX = "Idx";
         public const string ITEM_ID = "ItemId";
 
-        public EDSelectedRestrictionItemPrepay() : base(TABLE_NAME, true, 1, ENDBTableState.Persisted, new IEDBColumn[]
+        public EDSelectedRestrictionItemPrepay() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]
         {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, SELECTED_RESTRICTION_ITEM_TABLE_ID, ENDBDataType.Int, true, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, IDX, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ITEM_ID, ENDBDataType.UnsignedInt, false, false)
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, SELECTED_RESTRICTION_ITEM_TABLE_ID, ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, IDX, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ITEM_ID, ENDBDataType.UInt, false, false)
         })
         {
         }

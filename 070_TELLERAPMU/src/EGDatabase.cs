@@ -39,6 +39,7 @@ namespace TELLERA.PMU
         {
             return new List<IEDBTable>
             {
+#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
                 new EDA1120DisplayDefaultText(),
                 new EDA1120DisplaySequenceItem(),
 
@@ -59,7 +60,9 @@ namespace TELLERA.PMU
                 new EDExclusionDate(),
                 new EDGroupAMITariff(),
                 new EDMDSource(),
+#endif
                 new EDPage(),
+#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
                 new EDPPMChangeoverDate(),
                 new EDPPMExclusionAction(),
                 new EDPPMExclusionDate(),
@@ -77,7 +80,9 @@ namespace TELLERA.PMU
                 new EDTOUBlockThresholds(),
                 new EDTOUSource(),
                 new EDWeekProfile(),
+#endif
                 new EDSelectedChannel(),
+#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
                 new EDLoadProfilePeriod12Channel(),
                 new EDGroupLoadProfile12Channels(),
                 new EDGroupDeferredSetupC1(),
@@ -90,8 +95,10 @@ namespace TELLERA.PMU
                 new EDGroupSpecialDaysContract2(),
                 new EDGroupSpecialDaysContract3(),
                 new EDGroupDemandThresholds(),
+#endif
                 new EDLoadProfilePeriod8Channel(),
                 new EDGroupLoadProfile8Channels(),
+#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
                 new EDGroupActivityCalendarContract1SSWG02(),
                 new EDGroupBlockConfigurationExportWh(),
                 new EDGroupBlockConfigurationImportWh(),
@@ -124,6 +131,7 @@ namespace TELLERA.PMU
                 new EDGroupRateLabelsSSWG(),
                 new EDRateLabelSSWG(),
                 new EDGroupBacklightTimeout(),
+#endif
                 new EDSelectedRestrictionItem(),
                 new EDSelectedRestrictionItemPrepay(),
                 new EDGroupScrollModeDisplay(),
@@ -137,7 +145,9 @@ namespace TELLERA.PMU
                 new EDGroupAutoConfiguration(),
                 new EDGroupEngineeringPIN(),
                 new EDGroupConsumerPIN(),
+#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
                 new EDGroupTariffPaymentMode(),
+#endif
             };
         }
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 using TELLERA.AppFwk;
-using TELLERA.AppLib;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU {
 	/// <remarks>The following constants refer to features of the scroll items in the meter type definition database tables.
@@ -66,9 +64,9 @@ namespace TELLERA.PMU {
 			switch (pRoute) {
 				case ENConnectionRoute.None   : return ELMeterType.RouteNone;
 				case ENConnectionRoute.Direct : return ELMeterType.RouteDirect;
-				case ENConnectionRoute.ViaR2  : return ELMeterType.RouteViaAM110R;
-				case ENConnectionRoute.ViaR4  : return ELMeterType.RouteViaEMeter;
-				case ENConnectionRoute.ViaR5  : return ELMeterType.RouteViaAM100;
+				case ENConnectionRoute.ViaAM110R  : return ELMeterType.RouteViaAM110R;
+				case ENConnectionRoute.ViaEMeter  : return ELMeterType.RouteViaEMeter;
+				case ENConnectionRoute.ViaAM100  : return ELMeterType.RouteViaAM100;
 				// Routes with no case here, including future ones, get the unknown route name.
 				default                       : return ELMeterType.RouteUnknown;
 			}

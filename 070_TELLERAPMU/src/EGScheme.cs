@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using TELLERA.AppFwk;
-using TELLERA.AppLib;
-using TELLERA.CommsCommon;
 
 using TELLERA.PMU.Properties;
 
@@ -92,12 +90,12 @@ namespace TELLERA.PMU {
 				result.Add(pIndent + "</Structure>");
 			} else if (pData is IEDLMSModelValue) {
 				switch ((pData as IEDLMSModelValue).DataType) {
-					case ENDLMSDataType.CurrDateTime :
+					case ENDLMSDataType.CurrentDateTime :
 						// In real time mode a placeholder is written in place of a date, to be
 						// filled in with the current time later; otherwise FixedDateTime is
 						// encoded now.
 						if (UseRealTime) {
-							result.Add(pIndent + string.Format("<{0} Value=\"~GetCurrentDateTime~\" DataIndex=\"{1}\" />", ENDLMSDataType.Octet, (pData as IEDLMSModelValue).DataIndex));
+							result.Add(pIndent + string.Format("<{0} Value=\"~GetCurrentDateTime~\" DataIndex=\"{1}\" />", ENDLMSDataType.OctetString, (pData as IEDLMSModelValue).DataIndex));
 						} else {
 							IEDLMSDateTime ddt = EGCommsCommon.NewDLMSDateTime();
 							ddt.Date.Year = (ushort)FixedDateTime.Year;
@@ -109,12 +107,12 @@ namespace TELLERA.PMU {
 							// Hundredths is always written as 0, so fixed timestamps have whole
 							// second resolution.
 							ddt.Time.Hundredths = (byte)0;
-							result.Add(pIndent + string.Format("<{0} Value=\"{1}\" DataIndex=\"{2}\" />", ENDLMSDataType.Octet, ddt.DLMSData, (pData as IEDLMSModelValue).DataIndex));
+							result.Add(pIndent + string.Format("<{0} Value=\"{1}\" DataIndex=\"{2}\" />", ENDLMSDataType.OctetString, ddt.DLMSData, (pData as IEDLMSModelValue).DataIndex));
 						}
 						break;
-					case ENDLMSDataType.CurrUTCDateTime :
+					case ENDLMSDataType.CurrentUTCDateTime :
 						if (UseRealTime) {
-							result.Add(pIndent + string.Format("<{0} Value=\"~GetCurrentUTCDateTime~\" DataIndex=\"{1}\" />", ENDLMSDataType.Octet, (pData as IEDLMSModelValue).DataIndex));
+							result.Add(pIndent + string.Format("<{0} Value=\"~GetCurrentUTCDateTime~\" DataIndex=\"{1}\" />", ENDLMSDataType.OctetString, (pData as IEDLMSModelValue).DataIndex));
 						} else {
 							IEDLMSDateTime ddt = EGCommsCommon.NewDLMSDateTime();
 							ddt.Date.Year = (ushort)FixedDateTime.Year;
@@ -124,35 +122,33 @@ namespace TELLERA.PMU {
 							ddt.Time.Minute = (byte)FixedDateTime.Minute;
 							ddt.Time.Second = (byte)FixedDateTime.Second;
 							ddt.Time.Hundredths = (byte)0;
-							result.Add(pIndent + string.Format("<{0} Value=\"{1}\" DataIndex=\"{2}\" />", ENDLMSDataType.Octet, ddt.DLMSData, (pData as IEDLMSModelValue).DataIndex));
+							result.Add(pIndent + string.Format("<{0} Value=\"{1}\" DataIndex=\"{2}\" />", ENDLMSDataType.OctetString, ddt.DLMSData, (pData as IEDLMSModelValue).DataIndex));
 						}
 						break;
-					case ENDLMSDataType.None :
-						result.Add(pIndent + string.Format("<{0} DataIndex=\"{1}\" />", ENDLMSDataType.None, (pData as IEDLMSModelValue).DataIndex));
+					case ENDLMSDataType.NullData :
+						result.Add(pIndent + string.Format("<{0} DataIndex=\"{1}\" />", ENDLMSDataType.NullData, (pData as IEDLMSModelValue).DataIndex));
 						break;
-					case ENDLMSDataType.Integer :
+					case ENDLMSDataType.Generic :
 						// Integer values wrap another model item, which is converted at the same
 						// indent instead of being written as a value element.
 						result.AddRange(DoConvertDLMSModelToXML((pData as IEDLMSModelValue<IEDLMSModelItem>).DLMSData, pIndent));
 						break;
-					case ENDLMSDataType.Bit :
+					case ENDLMSDataType.BitString :
 						// A bit value with no data is written as "?", but its Length is still
 						// taken from DLMSData.
 						string strBit = "?";
 						if ((pData as IEDLMSModelValue).HasData) {
 							strBit = (pData as IEDLMSModelValue).MeterData;
 						}
-						result.Add(pIndent + string.Format("<{0} Value=\"{1}\" Length=\"{2:X}\" DataIndex=\"{3}\" />", ENDLMSDataType.Bit, strBit, (pData as IEDLMSModelValue<string>).DLMSData.Length, (pData as IEDLMSModelValue).DataIndex));
+						result.Add(pIndent + string.Format("<{0} Value=\"{1}\" Length=\"{2:X}\" DataIndex=\"{3}\" />", ENDLMSDataType.BitString, strBit, (pData as IEDLMSModelValue<string>).DLMSData.Length, (pData as IEDLMSModelValue).DataIndex));
 						break;
 					default :
 						string strType = (pData as IEDLMSModelValue).DataType.ToString();
 						switch ((pData as IEDLMSModelValue).DataType) {
-							case ENDLMSDataType.NumericString :
-							case ENDLMSDataType.AlphaNumericString :
-							case ENDLMSDataType.PrintableString :
+							case ENDLMSDataType.VisibleString :
 								// All string types are written as Octet, so reading them back
 								// gives Octet values, not the original string type.
-								strType = ENDLMSDataType.Octet.ToString();
+								strType = ENDLMSDataType.OctetString.ToString();
 								break;
 							default : break;
 						}
@@ -218,11 +214,11 @@ namespace TELLERA.PMU {
 					foreach (ENDLMSDataType eType in Enum.GetValues(typeof(ENDLMSDataType))) {
 						if (eType.ToString() == pNode.Name) {
 							int length = 0;
-							if ((eType == ENDLMSDataType.Octet) || (eType == ENDLMSDataType.DateTime)) {
+							if ((eType == ENDLMSDataType.OctetString) || (eType == ENDLMSDataType.DateTime)) {
 								// Octet and DateTime values are hex text, two characters per byte,
 								// so "0A1B" gives length 2.
 								length = pNode.Attributes["Value"].Value.Length / 2;
-							} else if (eType == ENDLMSDataType.Bit) {
+							} else if (eType == ENDLMSDataType.BitString) {
 								length = int.Parse(pNode.Attributes["Length"].Value, System.Globalization.NumberStyles.HexNumber);
 							}
 							ushort aDataIndex = 0;
@@ -231,7 +227,7 @@ namespace TELLERA.PMU {
 								aDataIndex = ushort.Parse(pNode.Attributes["DataIndex"].Value);
 							}
 							IEDLMSModelValue mValue = EGCommsCommon.NewDLMSModelValue(eType, aDataIndex, length);
-							if (eType != ENDLMSDataType.None) {
+							if (eType != ENDLMSDataType.NullData) {
 								mValue.MeterData = pNode.Attributes["Value"].Value;
 							}
 							return mValue;

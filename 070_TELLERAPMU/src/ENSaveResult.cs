@@ -7,6 +7,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		NotSaved,
 		Saved,
-		SavedAs
+		SavedAs,
+		Deleted
 	}
 }

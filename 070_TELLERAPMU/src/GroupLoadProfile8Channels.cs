@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -196,16 +195,16 @@ namespace TELLERA.PMU
         #region Constructors
 
         public EDGroupLoadProfile8Channels()
-            : base(EDGroupLoadProfile8Channels.TABLE_NAME, 1, ENDBTableState.MASTER,
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CAPTURE_PERIOD, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE1, ENDBDataType.LONG64, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE2, ENDBDataType.LONG64, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE3, ENDBDataType.LONG64, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE4, ENDBDataType.LONG64, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE5, ENDBDataType.LONG64, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE6, ENDBDataType.LONG64, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE7, ENDBDataType.LONG64, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE8, ENDBDataType.LONG64, false, false)) { }
+            : base(EDGroupLoadProfile8Channels.TABLE_NAME, 1, ENDBTableState.Created,
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CAPTURE_PERIOD, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE1, ENDBDataType.Long, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE2, ENDBDataType.Long, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE3, ENDBDataType.Long, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE4, ENDBDataType.Long, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE5, ENDBDataType.Long, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE6, ENDBDataType.Long, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE7, ENDBDataType.Long, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VALUE8, ENDBDataType.Long, false, false)) { }
 
         #endregion
     }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml;
 
 using TELLERA.AppFwk;
-using TELLERA.Generic;
 
 namespace TELLERA.PMU
 {

@@ -1,7 +1,6 @@
 using libCosemClientDotNet;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.Generic;
 
 namespace TELLERA.PMU
 {

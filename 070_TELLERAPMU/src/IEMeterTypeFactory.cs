@@ -1,3 +1,4 @@
+using TELLERA.AppFwk;
 namespace TELLERA.PMU
 {
 	/// <summary>

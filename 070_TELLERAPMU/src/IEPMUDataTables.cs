@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 using libCosemClientDotNet;
 
 namespace TELLERA.PMU
@@ -20,7 +19,7 @@ namespace TELLERA.PMU
         public const string DAY_INDEX_6 = "DayIndex6";
         public const string DAY_INDEX_7 = "DayIndex7";
 
-        public EDSeasonDefinition() : base(TABLE_NAME, true, 1, ENDBTableState.ENCreated, 
+        public EDSeasonDefinition() : base(TABLE_NAME, true, 1, ENDBTableState.Created, 
             EGFwk.Factory.NewDBColumn("SeasonDefinition", "SeasonDefinitionID", ENDBDataType.ENInt, true, false),
             EGFwk.Factory.NewDBColumn("SeasonDefinition", "PageID", ENDBDataType.ENInt, false, false),
             EGFwk.Factory.NewDBColumn("SeasonDefinition", "Season", ENDBDataType.ENInt, false, false),

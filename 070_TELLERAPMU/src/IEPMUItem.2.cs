@@ -4,12 +4,6 @@ using TELLERA.AppFwk;
 namespace TELLERA.PMU
 {
 	/// <summary>
-	/// Delegate for when the value of a PMU data item changes.
-	/// </summary>
-	/// <param name="pNewValue">The new value of the item.</param>
-	public delegate void EHPMUItemValueChanged<ETDataType>(ETDataType pNewValue);
-
-	/// <summary>
 	/// Common interface for all PMU items which are derived from the persistence framework.
 	/// </summary>
 	public interface IEPMUItem<ETDataType> : IEPMUItem, IEBase

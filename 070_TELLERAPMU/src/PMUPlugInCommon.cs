@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TELLERA.CommsCommon;
 using TELLERA.AppFwk;
 using System.Windows.Forms;
 using System.Xml.Serialization;

@@ -1,4 +1,3 @@
-using libPMUPlugIn;
 using System.Windows.Forms;
 
 namespace TELLERA.PMU

@@ -4,8 +4,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.PMU.Forms;
-using TELLERA.PMU.PlugIn;
 
 namespace TELLERA.PMU
 {
@@ -22,7 +20,7 @@ namespace TELLERA.PMU
 		/// <summary>
 		/// Constant for initializing export file format
 		/// </summary>
-		private const ENExportFileFormat EXPORT_FILE_FORMAT = ENExportFileFormat.eeffSpreadsheet;
+		private const ENExportFileFormat EXPORT_FILE_FORMAT = ENExportFileFormat.SQLServerCE;
 
 		/// <summary>
 		/// The default database backup location
@@ -55,7 +53,7 @@ namespace TELLERA.PMU
 			else
 			{
 				EGPMU.Manager.OnRegisterExportDatabase += PMUManager_OnRegisterExportDatabase;
-				IUMain lPMUMainForm = EGPMU.Manager.StartPMU(ENExportFileFormat.eeffSpreadsheet);
+				IUMain lPMUMainForm = EGPMU.Manager.StartPMU(ENExportFileFormat.SQLServerCE);
       			lPMUMainForm.Closed += OnFormClosed;
 				lPMUMainForm.Show();
 			}
@@ -105,7 +103,7 @@ namespace TELLERA.PMU
 			// Enable visual syles
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			EGFwk.LoggingLevel = ENLoggingLevel.elVerbose;
+			EGFwk.LoggingLevel = ENLoggingLevel.Full;
 
 			// Check if the application is already running
 			bool lCreatedNewMutex;
@@ -177,7 +175,7 @@ namespace TELLERA.PMU
 										// defaults to the configured name or to
 										// DEFAULT_DATABASE_NAME. Relative paths are resolved
 										// against the current directory.
-										EGDatabase.MainDB = EGFwkSQLServerCE.RegisterDBManager((byte) EDDatabaseCategory.dcMain, "MAIN", Path.GetFullPath(EGFwk.GetCommandLineParam("r").Value), true, EGPMU.BackupLocation, EGDatabase.DBTables, true, new ECSecurityManager()).CreateConnection();
+										EGDatabase.MainDB = EGFwkSQLServerCE.RegisterDBManager(EGDatabase.MAIN_DB_ID, "MAIN", Path.GetFullPath(EGFwk.GetCommandLineParam("r").Value), true, EGPMU.BackupLocation, EGDatabase.DBTables, true, new ECSecurityManager()).CreateConnection();
 										EGFwkSQLServerCE.OnOldStyleSchemaUpgrade -= DoOldStyleSchemaUpgrade;
 										EGDatabase.SecurityDB = EGDatabase.MainDB;
 									}
@@ -197,11 +195,11 @@ namespace TELLERA.PMU
 									}
 									else
 									{
-										lLogonResult = EGFwk.SecurityManager.Logon(secRequestUserName: false,
-																																							 secCheckPassword: true,
-																																							 caseSensitiveUsername: true,
-																																							 secChangePassword: true,
-																																							 secMaxLogonAttempts: MAX_LOGON_ATTEMPTS);
+										lLogonResult = EGFwk.SecurityManager.Logon(pUseUserName: false,
+																																							 pSelectUserName: true,
+																																							 pStoreUserName: true,
+																																							 pObscurePassword: true,
+																																							 pMaxAttempts: MAX_LOGON_ATTEMPTS);
 									}
 									if (lLogonResult)
 									{

@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using TELLERA.AppFwk;
+using TELLERA.PMU;
+using Xunit;
+
+// The framework keeps its databases, security manager and command line in static state.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TELLERA.Tests.Start
+{
+  /// <summary>
+  /// The PMU security manager, with the connection it saves through, for building new users and
+  /// roles the way its forms do.
+  /// </summary>
+  public class ECTestSecurityManager : ECSecurityManager
+  {
+    public IEDBConnection Connection { get { return DB; } }
+  }
+
+  public class StartTests : IDisposable
+  {
+    private const string ADMIN = "Administrator";
+    private const string ADMIN_PASSWORD = "<ADMIN_PASSWORD>";
+    private static byte FNextID = 150;
+    private readonly string FFolder = Path.Combine(Path.GetTempPath(), "pmu-start-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly string FFile;
+
+    public StartTests()
+    {
+      Directory.CreateDirectory(FFolder);
+      FFile = Path.Combine(FFolder, "SMARTset.sdf");
+    }
+
+    public void Dispose()
+    {
+      EGFwk.Reset();
+      Directory.Delete(FFolder, true);
+    }
+
+    /// <summary>
+    /// Opens the database as the start does: the PMU security manager behind the main database.
+    /// </summary>
+    private ECTestSecurityManager Open()
+    {
+      EGFwk.Reset();
+      ECTestSecurityManager lManager = new ECTestSecurityManager();
+      EGFwkSQLServerCE.RegisterDBManager(FNextID++, "MAIN", FFile, true, FFolder, new List<IEDBTable>(), true, lManager).CreateConnection();
+      return lManager;
+    }
+
+    [Fact]
+    public void NewDatabaseLogsOnAdministratorAndRefusesAWrongPassword()
+    {
+      ECSecurityManager lManager = Open();
+      Assert.False(lManager.Logon(ADMIN, "wrong"));
+      Assert.Equal(1u, lManager.IncorrectCredentialsCount);
+      Assert.True(lManager.Logon(ADMIN, ADMIN_PASSWORD));
+      Assert.Equal(ADMIN, lManager.LoggedOnUserName);
+    }
+
+    [Fact]
+    public void CreatedUserAndRoleAreSavedAndReadBack()
+    {
+      ECTestSecurityManager lManager = Open();
+      IEDBConnection lDB = lManager.Connection;
+      List<IESecurityRole> lRoles = lManager.CopyOfRoles;
+      IESecurityRole lRole = EGFwk.InternalFactory.NewSecurityRole(lDB, lRoles.Max(pRole => pRole.ID) + 1);
+      lRole.Name = "Readers";
+      lRoles.Add(lRole);
+      Assert.True(lManager.UpdateRoles(lRoles));
+
+      List<IESecurityUser> lUsers = lManager.CopyOfUsers;
+      IESecurityUser lUser = EGFwk.InternalFactory.NewSecurityUser(lDB, lUsers.Max(pUser => pUser.ID) + 1);
+      lUser.Name = "Fred";
+      lUser.Description = "Fred Bloggs";
+      lUser.Password = EGFwk.MidafenEncrypt("secret");
+      lUser.AddRoles(lManager.CopyOfRoles.Where(pRole => pRole.Name == "Readers").ToList());
+      lUsers.Add(lUser);
+      Assert.True(lManager.UpdateUsers(lUsers));
+
+      ECSecurityManager lReopened = Open();
+      Assert.Contains(lReopened.CopyOfRoles, pRole => pRole.Name == "Readers");
+      IESecurityUser lRead = lReopened.CopyOfUsers.Single(pItem => pItem.Name == "Fred");
+      Assert.Equal("Fred Bloggs", lRead.Description);
+      Assert.Contains(lReopened.GetSelectedUserRoles(lRead), pRole => pRole.Name == "Readers");
+      Assert.True(lReopened.Logon("Fred", "secret"));
+    }
+
+    [Fact]
+    public void ChangedPasswordTakesEffect()
+    {
+      ECSecurityManager lManager = Open();
+      List<IESecurityUser> lUsers = lManager.CopyOfUsers;
+      lUsers.Single(pUser => pUser.Name == ADMIN).Password = EGFwk.MidafenEncrypt("n3w");
+      Assert.True(lManager.UpdateUsers(lUsers));
+
+      ECSecurityManager lReopened = Open();
+      Assert.False(lReopened.Logon(ADMIN, ADMIN_PASSWORD));
+      Assert.True(lReopened.Logon(ADMIN, "n3w"));
+    }
+
+    [Fact]
+    public void CommandLineTakesDatabaseUserAndPasswordAndRefusesAnUnknownOption()
+    {
+      EGFwk.Reset();
+      MethodInfo lParse = typeof(ECSecurityManager).Assembly.GetType("TELLERA.PMU.ECStartup").GetMethod("ParseParameters", BindingFlags.NonPublic | BindingFlags.Static);
+      string lOther = Path.Combine(FFolder, "Other.sdf");
+      Assert.True((bool)lParse.Invoke(null, new object[] { new[] { "-r", lOther, "-u", ADMIN, "-p", ADMIN_PASSWORD }, "", FFile }));
+      Assert.Equal(lOther, EGFwk.GetCommandLineParam("r").Value);
+      Assert.True(EGFwk.GetCommandLineParam("u").IsSpecified);
+      Assert.Equal(ADMIN, EGFwk.GetCommandLineParam("u").Value);
+      Assert.Equal(ADMIN_PASSWORD, EGFwk.GetCommandLineParam("p").Value);
+
+      Assert.True(EGFwk.ParseCommandLineParams(new string[0]));
+      Assert.False(EGFwk.GetCommandLineParam("u").IsSpecified);
+      Assert.Throws<EXCommandLineParamException>(() => EGFwk.ParseCommandLineParams(new[] { "-x" }));
+    }
+  }
+}
