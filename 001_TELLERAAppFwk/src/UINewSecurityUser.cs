@@ -106,7 +106,7 @@ namespace TELLERA.AppFwk {
 
     private void UINewSecurityUser_FormClosing(object sender, FormClosingEventArgs e) {
       try {
-        if (FValidateOnExit)
+        if (FValidateOnExit || DialogResult == DialogResult.OK)
           e.Cancel |= Save();
         else if (FNewUser.IsDirty) {
           switch (EGFwk.SaveChanges()) {
