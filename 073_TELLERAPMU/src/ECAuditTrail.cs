@@ -18,7 +18,7 @@ namespace TELLERA.PMU
         private static readonly DateTime DEF_EVENT_CREATED = EGScheme.DefaultTimestamp;
         private const string DEF_EVENT_USER_NAME = "";
         private const string DEF_EVENT_MACHINE_NAME = "";
-        private const ENMeterType DEF_METER_TYPE = ENMeterType.mtUnknown;
+        private const ENMeterType DEF_METER_TYPE = ENMeterType.Undefined;
         private const string DEF_SERIAL_NUMBER = "";
         private const string DEF_SCRIPT_APPLICATION_NAME = "";
         private const string DEF_SCRIPT_APPLICATION_VERSION = "";
@@ -34,7 +34,7 @@ namespace TELLERA.PMU
         private DateTime FEventCreated = DEF_EVENT_CREATED;
         private string FEventUserName = "";
         private string FEventMachineName = "";
-        private ENMeterType FMeterType = ENMeterType.mtUnknown;
+        private ENMeterType FMeterType = ENMeterType.Undefined;
         private string FSerialNumber = "";
         private string FScriptApplicationName = "";
         private string FScriptApplicationVersion = "";
@@ -334,11 +334,11 @@ namespace TELLERA.PMU
             {
                 // Matches the enum member's name text; any other component string counts as a
                 // custom script.
-                if (this.ScriptApplicationComponent == ENPlugInType.isSingleScheme.ToString())
+                if (this.ScriptApplicationComponent == ENPlugInType.SchemeManager.ToString())
                 {
                     return ELSchemeManager.SingleSchemeScriptType;
                 }
-                if (this.ScriptApplicationComponent == ENPlugInType.isMeterList.ToString())
+                if (this.ScriptApplicationComponent == ENPlugInType.MeterListManager.ToString())
                 {
                     return ELSchemeManager.MeterListScriptType;
                 }

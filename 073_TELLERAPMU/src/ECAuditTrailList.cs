@@ -17,7 +17,7 @@ namespace TELLERA.PMU
         {
             // The end date is inclusive by whole day: a filter To of 5 March becomes "< 6 March
             // 00:00". Results come newest first.
-            base.LoadData(base.Mapping.GetDataWithFilter(base.DB, string.Format("{0} >= {1} AND {0} < {2} ORDER BY {0} DESC", "EventCreated", base.DB.ToSQL(pFilter.EventCreatedFrom), base.DB.ToSQL(pFilter.EventCreatedTo.AddDays(1.0))), new object[0]), true);
+            base.LoadData(base.Mapping.GetDataWithFilter(base.DB, string.Format("{0} >= {1} AND {0} < {2} ORDER BY {0} DESC", "EventCreated", base.DB.ToSQL(pFilter.EventCreatedFrom), base.DB.ToSQL(pFilter.EventCreatedTo.AddDays(1.0)))), true);
         }
     }
 }

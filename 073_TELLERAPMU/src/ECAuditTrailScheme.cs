@@ -9,14 +9,14 @@ namespace TELLERA.PMU
     internal class ECAuditTrailScheme : ECPersisted, IEAuditTrailScheme, IEPersisted, IEView, IEBase
     {
         private IEAuditTrail FAuditTrail;
-        private ENSchemeType FSchemeType = ENSchemeType.stWriteScheme;
+        private ENSchemeType FSchemeType = ENSchemeType.Write;
         private int FSchemeVersion = 0;
         private int FSchemeID = -1;
         private const int DEF_SCHEME_ID = -1;
         private string FSchemeName = "";
         private const string DEF_SCHEME_NAME = "";
         private bool FSchemeExists = false;
-        private const ENSchemeType DEF_SCHEME_TYPE = ENSchemeType.stWriteScheme;
+        private const ENSchemeType DEF_SCHEME_TYPE = ENSchemeType.Write;
         private const int DEF_SCHEME_VERSION = 0;
         private const bool DEF_SCHEME_EXISTS = false;
 

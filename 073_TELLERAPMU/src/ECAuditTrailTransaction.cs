@@ -10,7 +10,7 @@ namespace TELLERA.PMU
     internal class ECAuditTrailTransaction : ECPersisted, IEAuditTrailTransaction, IEPersisted, IEView, IEBase
     {
         private IEAuditTrail FAuditTrail;
-        private const ENAuditTrailTransactionType DEF_TRANSACTION_TYPE = ENAuditTrailTransactionType.ttUnknown;
+        private const ENAuditTrailTransactionType DEF_TRANSACTION_TYPE = ENAuditTrailTransactionType.Undefined;
         private string FDescription = "";
         private const string DEF_DESCRIPTION = "";
         private const bool DEF_HAS_FAILED = false;
@@ -22,7 +22,7 @@ namespace TELLERA.PMU
         /// DateTime.MinValue.
         /// </summary>
         private DateTime FTimestamp = GetDefaultTimestamp();
-        private ENAuditTrailTransactionType FTransactionType = ENAuditTrailTransactionType.ttUnknown;
+        private ENAuditTrailTransactionType FTransactionType = ENAuditTrailTransactionType.Undefined;
 
         public ECAuditTrailTransaction(IEDBConnection pDB) : base(pDB, "AuditTrailTransaction")
         {
@@ -178,16 +178,16 @@ namespace TELLERA.PMU
             {
                 switch (this.FTransactionType)
                 {
-                    case ENAuditTrailTransactionType.ttAction:
+                    case ENAuditTrailTransactionType.Action:
                         return ELSchemeManager.TransactionTypeAction;
 
-                    case ENAuditTrailTransactionType.ttProcedure:
+                    case ENAuditTrailTransactionType.Procedure:
                         return ELSchemeManager.TransactionTypeProcedure;
 
-                    case ENAuditTrailTransactionType.ttRead:
+                    case ENAuditTrailTransactionType.Read:
                         return ELSchemeManager.TransactionTypeRead;
 
-                    case ENAuditTrailTransactionType.ttWrite:
+                    case ENAuditTrailTransactionType.Write:
                         return ELSchemeManager.TransactionTypeWrite;
                 }
                 return ELSchemeManager.TransactionTypeUndefined;

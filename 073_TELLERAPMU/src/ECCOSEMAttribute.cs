@@ -17,7 +17,7 @@ namespace TELLERA.PMU
 		/// match here.
 		/// </summary>
 		public override bool Matches(IEPMUMapping pMapping, byte pPriority) {
-			if ((pMapping.DataType == ENMeterDataType.ByteArray) || pMapping.DataType == ENMeterDataType.TextString || pMapping.DataType == ENMeterDataType.BooleanArray || pMapping.DataType == ENMeterDataType.ScalerUnit || pMapping.DataType == ENMeterDataType.CaptureObjects || pMapping.DataType == ENMeterDataType.RegClassScalerUnit || pMapping.DataType == ENMeterDataType.Bitstring || pMapping.DataType == ENMeterDataType.Array) {
+			if ((pMapping.DataType == ENMeterDataType.COSEMMethodDefinition) || pMapping.DataType == ENMeterDataType.COSEMObjectDefinition || pMapping.DataType == ENMeterDataType.COSEMScriptAction || pMapping.DataType == ENMeterDataType.COSEMCaptureObjectDefinition || pMapping.DataType == ENMeterDataType.COSEMCaptureObjectDefinition || pMapping.DataType == ENMeterDataType.COSEMAttributeDefinition || pMapping.DataType == ENMeterDataType.COSEMOBISCodeDefinition || pMapping.DataType == ENMeterDataType.COSEMAttribute) {
 				if ((OBISCode == pMapping.Code) && (Attribute == pMapping.Attribute) && (SNReference == pMapping.SNReference))
 					return pPriority == Priority;
 			}

@@ -27,7 +27,7 @@ namespace TELLERA.PMU
 		/// priority.
 		/// </summary>
 		public override bool Matches(IEPMUMapping pMapping, byte pPriority) {
-			return (pMapping.DataType == ENMeterDataType.Method) && (OBISCode == pMapping.Code) && (SNReference == pMapping.SNReference) && (Method == pMapping.Attribute) && (FConditions.Count == 0) && (Priority == pPriority);
+			return (pMapping.DataType == ENMeterDataType.COSEMMethod) && (OBISCode == pMapping.Code) && (SNReference == pMapping.SNReference) && (Method == pMapping.Attribute) && (FConditions.Count == 0) && (Priority == pPriority);
 		}
 		
 		/// <summary>

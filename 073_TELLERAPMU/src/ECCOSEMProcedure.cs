@@ -29,7 +29,7 @@ namespace TELLERA.PMU
 		/// has no conditions, because a conditional call is not a plain mapping.
 		/// </summary>
 		public override bool Matches(IEPMUMapping pMapping, byte pPriority) {
-			if ((pMapping.DataType == ENMeterDataType.Procedure) || (pMapping.DataType == ENMeterDataType.DecrementingProcedure)) {
+			if ((pMapping.DataType == ENMeterDataType.COSEMProcedure) || (pMapping.DataType == ENMeterDataType.COSEMProcedureOBISCode)) {
 				if ((OBISCode == pMapping.Code) && (ProcedureNumber == pMapping.Attribute) && (FConditions.Count == 0))
 					return Priority == pPriority;
 			}

@@ -572,22 +572,22 @@ namespace TELLERA.PMU
             // included.
             switch (pSchemeType)
             {
-                case ENSchemeType.ReadEngineeringScheme:
+                case ENSchemeType.Configuration:
                     DoWriteScript(pSchemeType, pWriter, pAssertList.MergeBlocks(), pFLAGDataList.MergeBlocks(), 1, ref pLabelCounter, ref pMeterCounter, ref pConditionCounter);
                     break;
 
-                case ENSchemeType.ReadSiteScheme:
+                case ENSchemeType.Read:
                     // Read segments have no asserts or conditions, and they move only the label
                     // counter. DoReadScript returns the new value, because it takes the counter by
                     // value.
                     pLabelCounter = DoReadScript(pSchemeType, pWriter, pFLAGDataList.MergeBlocks(), 1, pLabelCounter);
                     break;
 
-                case ENSchemeType.WriteSiteScheme:
+                case ENSchemeType.Write:
                     DoWriteScript(pSchemeType, pWriter, pAssertList.MergeBlocks(), pFLAGDataList.MergeBlocks(), 1, ref pLabelCounter, ref pMeterCounter, ref pConditionCounter);
                     break;
 
-                case ENSchemeType.Unsupported:
+                case ENSchemeType.ClearBatteryElapsedFlag:
                     DoWriteScript(pSchemeType, pWriter, pAssertList.MergeBlocks(), pFLAGDataList.MergeBlocks(), 1, ref pLabelCounter, ref pMeterCounter, ref pConditionCounter);
                     break;
             }
@@ -687,7 +687,7 @@ namespace TELLERA.PMU
                         {
                             // Only blocks marked Droid produce a read. Definitions for other comms
                             // methods are silently skipped.
-                            case ENCommsMethod.Droid:
+                            case ENCommsMethod.Flag:
                                 pWriter.WriteLine("\tXX " + string.Format(ELSchemeManager.ScriptReadFromBlock, GetBlockRef(lBlock as IEFLAGDataDefinition)));
                                 pWriter.WriteLine("\tRE{0}{1:X2}", GetBlockRef(lBlock as IEFLAGDataDefinition), (lBlock as IEFLAGDataDefinition).ByteCount);
                                 break;
@@ -1287,7 +1287,7 @@ namespace TELLERA.PMU
                 }
 
                 // The write scheme always uses Droid, whatever the comms settings.
-                List<ENCommsMethod> lCommsMethodsCollection = new List<ENCommsMethod>(new ENCommsMethod[] { ENCommsMethod.Droid });
+                List<ENCommsMethod> lCommsMethodsCollection = new List<ENCommsMethod>(new ENCommsMethod[] { ENCommsMethod.Flag });
 
                 using (TextWriter lFile = File.CreateText(EGChirps.Manager.GetScriptsFolder() + "\\RENNOLOR.SOD"))
                 {
@@ -1508,7 +1508,7 @@ namespace TELLERA.PMU
                         var lMeterType = EGMeterType.Manager.GetMeterType(lMeterItem.MeterType);
                         if (lMeterType is IEFLAGMeterType)
                         {
-                            ENSchemeType lSchemeType = ENSchemeType.NoScheme;
+                            ENSchemeType lSchemeType = ENSchemeType.Undefined;
                             foreach (IESchemeBase lSchemeItem in lMeterItem.Schemes)
                             {
                                 switch (lSchemeItem.SchemeType)
@@ -1517,33 +1517,33 @@ namespace TELLERA.PMU
                                     // which wins over all others. ReadEngineering counts as Write,
                                     // and unknown types count as Read. This ranking picks which
                                     // sign-ons the meter is matched against.
-                                    case ENSchemeType.Unsupported: // Pref with master lowest - read or write
-                                        if (lSchemeType == ENSchemeType.NoScheme)
+                                    case ENSchemeType.ClearBatteryElapsedFlag: // Pref with master lowest - read or write
+                                        if (lSchemeType == ENSchemeType.Undefined)
                                         {
-                                            lSchemeType = ENSchemeType.Unsupported;
+                                            lSchemeType = ENSchemeType.ClearBatteryElapsedFlag;
                                         }
                                         break;
 
-                                    case ENSchemeType.WriteSiteScheme:
-                                        if (lSchemeType != ENSchemeType.ReadSiteScheme)
+                                    case ENSchemeType.Write:
+                                        if (lSchemeType != ENSchemeType.Read)
                                         {
-                                            lSchemeType = ENSchemeType.WriteSiteScheme;
+                                            lSchemeType = ENSchemeType.Write;
                                         }
                                         break;
 
-                                    case ENSchemeType.ReadSiteScheme:
-                                        lSchemeType = ENSchemeType.ReadSiteScheme;
+                                    case ENSchemeType.Read:
+                                        lSchemeType = ENSchemeType.Read;
                                         break;
 
-                                    case ENSchemeType.ReadEngineeringScheme:
-                                        if (lSchemeType != ENSchemeType.ReadSiteScheme)
+                                    case ENSchemeType.Configuration:
+                                        if (lSchemeType != ENSchemeType.Read)
                                         {
-                                            lSchemeType = ENSchemeType.WriteSiteScheme;
+                                            lSchemeType = ENSchemeType.Write;
                                         }
                                         break;
 
                                     default:
-                                        lSchemeType = ENSchemeType.ReadSiteScheme;
+                                        lSchemeType = ENSchemeType.Read;
                                         break;
                                 }
                             }
@@ -1604,7 +1604,7 @@ namespace TELLERA.PMU
                         string lMeterSearchType = "M";
                         // Unicau meters use file type "U" and search type "A". All others use "A"
                         // and "M".
-                        if (lMeterItem.ChirpsMode == ENChirpsMode.Unicau)
+                        if (lMeterItem.ChirpsMode == ENChirpsMode.Automatic)
                         {
                             lFileType = "U";
                             lMeterSearchType = "A";
@@ -1663,22 +1663,22 @@ namespace TELLERA.PMU
                         {
                             FDoWarmStart = false;
 
-                            var lMPLSchemeType = ENSchemeType.NoScheme;
+                            var lMPLSchemeType = ENSchemeType.Undefined;
                             foreach (IESchemeBase lSchemeItem in lMeterItem.Schemes)
                             {
                                 switch (lSchemeItem.SchemeType)
                                 {
                                     // This simpler ranking decides which comms methods are used:
                                     // any scheme other than Read makes the meter count as a write.
-                                    case ENSchemeType.ReadSiteScheme:
-                                        if (lMPLSchemeType != ENSchemeType.WriteSiteScheme)
+                                    case ENSchemeType.Read:
+                                        if (lMPLSchemeType != ENSchemeType.Write)
                                         {
-                                            lMPLSchemeType = ENSchemeType.ReadSiteScheme;
+                                            lMPLSchemeType = ENSchemeType.Read;
                                         }
                                         break;
 
                                     default:
-                                        lMPLSchemeType = ENSchemeType.WriteSiteScheme;
+                                        lMPLSchemeType = ENSchemeType.Write;
                                         break;
                                 }
                             }
@@ -1790,36 +1790,36 @@ namespace TELLERA.PMU
 
                             lFile.WriteLine("\tXX " + ELSchemeManager.ScriptMeterTypeCompatibility + ": " + lMeterType.MeterType.ToString());
 
-                            var lSchemeType = ENSchemeType.NoScheme;
+                            var lSchemeType = ENSchemeType.Undefined;
                             foreach (IESchemeBase lSchemeItem in lMeterItem.Schemes)
                             {
                                 switch (lSchemeItem.SchemeType)
                                 {
-                                    case ENSchemeType.Unsupported: // Pref with master lowest - read or write
-                                        if (lSchemeType == ENSchemeType.NoScheme)
+                                    case ENSchemeType.ClearBatteryElapsedFlag: // Pref with master lowest - read or write
+                                        if (lSchemeType == ENSchemeType.Undefined)
                                         {
-                                            lSchemeType = ENSchemeType.Unsupported;
+                                            lSchemeType = ENSchemeType.ClearBatteryElapsedFlag;
                                         }
                                         break;
 
-                                    case ENSchemeType.WriteSiteScheme:
-                                        if (lSchemeType != ENSchemeType.ReadSiteScheme)
+                                    case ENSchemeType.Write:
+                                        if (lSchemeType != ENSchemeType.Read)
                                         {
-                                            lSchemeType = ENSchemeType.WriteSiteScheme;
+                                            lSchemeType = ENSchemeType.Write;
                                         }
                                         break;
 
-                                    case ENSchemeType.ReadSiteScheme:
-                                        lSchemeType = ENSchemeType.ReadSiteScheme;
+                                    case ENSchemeType.Read:
+                                        lSchemeType = ENSchemeType.Read;
                                         break;
 
                                     default:
-                                        lSchemeType = ENSchemeType.ReadSiteScheme;
+                                        lSchemeType = ENSchemeType.Read;
                                         break;
-                                    case ENSchemeType.ReadEngineeringScheme:
-                                        if (lSchemeType != ENSchemeType.ReadSiteScheme)
+                                    case ENSchemeType.Configuration:
+                                        if (lSchemeType != ENSchemeType.Read)
                                         {
-                                            lSchemeType = ENSchemeType.WriteSiteScheme;
+                                            lSchemeType = ENSchemeType.Write;
                                         }
                                         break;
                                 }
@@ -1856,13 +1856,13 @@ namespace TELLERA.PMU
                             {
                                 IEFLAGDataSetList lLAGAssertionList = EGScheme.Factory.NewFLAGDataSetList();
                                 IEFLAGDataSetList lFLAGDataList = EGScheme.Factory.NewFLAGDataSetList();
-                                var lPreviousMeterDataItemsSchemeType = ENSchemeType.NoScheme;
+                                var lPreviousMeterDataItemsSchemeType = ENSchemeType.Undefined;
                                 // Schemes of the same type next to each other are merged into one
                                 // segment. A change of type flushes the sets built so far, so
                                 // asserts and writes keep the order of the schemes.
                                 foreach (IESchemeBase lSchemeItem in lMeterItem.Schemes)
                                 {
-                                    if ((lSchemeItem.SchemeType != lPreviousMeterDataItemsSchemeType) && (lPreviousMeterDataItemsSchemeType != ENSchemeType.NoScheme))
+                                    if ((lSchemeItem.SchemeType != lPreviousMeterDataItemsSchemeType) && (lPreviousMeterDataItemsSchemeType != ENSchemeType.Undefined))
                                     {
                                         DoMeterListSegment(lPreviousMeterDataItemsSchemeType, lFile, lLAGAssertionList, lFLAGDataList, ref lLabelCounter, ref lPCounter, ref lConditionCounter);
                                         lLAGAssertionList = EGScheme.Factory.NewFLAGDataSetList();
@@ -1874,8 +1874,8 @@ namespace TELLERA.PMU
                                     IEMeterDataItemsList lMeterDataItems = lSchemeItem.GetDataItems(lMeterType.AsList);
                                     switch (lSchemeItem.SchemeType)
                                     {
-                                        case ENSchemeType.Unsupported:
-                                        case ENSchemeType.ReadEngineeringScheme:
+                                        case ENSchemeType.ClearBatteryElapsedFlag:
+                                        case ENSchemeType.Configuration:
                                       
                                             foreach (IEFLAGDataSet lDataSet in EGScheme.Manager.BuildFLAGDataToAssert(lMeterType.AsList.FLAG, lMeterDataItems, lCommsMethods))
                                             {
@@ -1902,7 +1902,7 @@ namespace TELLERA.PMU
                                             }
                                             break;
 
-                                        case ENSchemeType.ReadSiteScheme:
+                                        case ENSchemeType.Read:
                                             // Build data from read scheme
                                             foreach (IEFLAGDataSet lDataSet in EGScheme.Manager.BuildFLAGDataToRead(lMeterType.AsList.FLAG, lMeterDataItems, lCommsMethods))
                                             {
@@ -1915,7 +1915,7 @@ namespace TELLERA.PMU
                                             }
                                             break;
 
-                                        case ENSchemeType.WriteSiteScheme:
+                                        case ENSchemeType.Write:
                                             // Build data from write scheme
                                            
                                             foreach (IEFLAGDataSet lDataSet in EGScheme.Manager.BuildFLAGDataToAssert(lMeterType.AsList.FLAG, lMeterDataItems, lCommsMethods))
@@ -1943,7 +1943,7 @@ namespace TELLERA.PMU
                                 }
                                 // This flushes the last pending segment. A meter with no schemes
                                 // writes none.
-                                if (lPreviousMeterDataItemsSchemeType != ENSchemeType.NoScheme)
+                                if (lPreviousMeterDataItemsSchemeType != ENSchemeType.Undefined)
                                 {
                                     DoMeterListSegment(lPreviousMeterDataItemsSchemeType, lFile, lLAGAssertionList, lFLAGDataList, ref lLabelCounter, ref lPCounter, ref lConditionCounter);
                                 }

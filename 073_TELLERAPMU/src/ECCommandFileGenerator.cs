@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.CommsApp;
 
 namespace TELLERA.PMU
 {
@@ -41,7 +40,7 @@ namespace TELLERA.PMU
                 }
 
                 // Only a data-line warm start is recorded; other methods are ignored.
-                if (lProcedure == "WarmStart" && pBlock.Method == ENCommsMethod.ECDataLine)
+                if (lProcedure == "WarmStart" && pBlock.Method == ENCommsMethod.CommandFile)
                 {
                     FDoWarmstart = true;
                 }
@@ -70,7 +69,7 @@ namespace TELLERA.PMU
             {
                 // The command file only carries data-line writes, so a scheme whose meter types
                 // cannot use that method is rejected before the file is created.
-                if (!pScheme.MeterTypes.SupportedCommsMethods.Contains(ENCommsMethod.ECDataLine))
+                if (!pScheme.MeterTypes.SupportedCommsMethods.Contains(ENCommsMethod.CommandFile))
                 {
                     throw (EGFwk.Factory.NewException(ELSchemeManager.NoCommsMethodsAvailable));
                 }
@@ -78,7 +77,7 @@ namespace TELLERA.PMU
                 TextWriter lFile = File.CreateText(pFileName);
                 try
                 {
-                    List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod> { ENCommsMethod.ECDataLine };
+                    List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod> { ENCommsMethod.CommandFile };
                     IEFLAGMeterTypeList lFLAGMeterTypes = pScheme.MeterTypes.FLAG;
                     IEMeterDataItemsList lDataItems = pScheme.GetDataItems(pScheme.MeterTypes);
 
@@ -192,11 +191,11 @@ namespace TELLERA.PMU
             FDoWarmstart = false;
             try
             {
-                if (!pScheme.MeterTypes.SupportedCommsMethods.Contains(ENCommsMethod.ECDataLine))
+                if (!pScheme.MeterTypes.SupportedCommsMethods.Contains(ENCommsMethod.CommandFile))
                 {
                     throw (EGFwk.Factory.NewException(ELSchemeManager.NoCommsMethodsAvailable));
                 }
-                List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod> { ENCommsMethod.ECDataLine };
+                List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod> { ENCommsMethod.CommandFile };
                 IEFLAGMeterTypeList lFLAGMeterTypes = pScheme.MeterTypes.FLAG;
                 IEMeterDataItemsList lDataItems = pScheme.GetDataItems(pScheme.MeterTypes);
 

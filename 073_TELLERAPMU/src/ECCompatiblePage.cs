@@ -99,12 +99,12 @@ namespace TELLERA.PMU
 			IEDBMapping schemeMapping = EGFwk.Factory.NewDBMapping(schemeTable, "s", new [] { schemeTable["SchemeType"] });
 			IEDBMapping schemePageMapping = EGFwk.Factory.NewDBMapping(schemePageTable, "sp", new IEDBColumn[0], new[] 
                 { 
-                    EGFwk.Factory.NewDBJoin(schemeMapping, new[] { "SchemeID" }, new[] { "SchemeID" }) 
+                    EGFwk.Factory.NewDBJoin(schemeMapping, new[] { "SchemeID" }, new[] { "SchemeID" }, ENDBJoinType.Inner) 
                 });
 			// A page linked to several schemes can yield one row per SchemePage link.
 			IEDBMapping mapping = EGFwk.Factory.NewDBMapping(table, "p", table.Columns, new[]
                 { 
-                    EGFwk.Factory.NewDBJoin(schemePageMapping, new[] { "PageID" }, new[] { "PageID" })
+                    EGFwk.Factory.NewDBJoin(schemePageMapping, new[] { "PageID" }, new[] { "PageID" }, ENDBJoinType.Inner)
                 });
 
 			return mapping;

@@ -28,7 +28,7 @@ namespace TELLERA.PMU
 
             // SMS pages are matched only against SMS info panel schemes; other pages are matched
             // against their own scheme kind plus Read schemes.
-            if (pPage.PageType == ENPageType.PMU_SMS)
+            if (pPage.PageType == ENPageType.IHDMessage)
             {
                 string meterTypes = "";
 
@@ -53,7 +53,7 @@ namespace TELLERA.PMU
 						"       p.PageType = " + pageType
 						+ "   AND p.PageID != " + pPage.ID
                         + "   AND sp.Active = 'Y'"
-                        + "   AND s.SchemeType = " + (int) ENSchemeType.SMSInfoPanelScheme
+                        + "   AND s.SchemeType = " + (int) ENSchemeType.Read
                         + "   AND EXISTS (SELECT *"
                         + "                 FROM SchemeMeter sm"
                         + "                WHERE sm.SchemeID = s.SchemeID "
@@ -84,7 +84,7 @@ namespace TELLERA.PMU
                 }
                 else if (pPage.Scheme is IEConfigScheme)
                 {
-                    schemeType = ENSchemeType.Config;
+                    schemeType = ENSchemeType.Configuration;
 
                     foreach (IEMeterType meterType in (pPage.Scheme as IEConfigScheme).MeterTypes)
                     {

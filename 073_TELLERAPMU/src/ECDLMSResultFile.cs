@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Globalization;
 
 using TELLERA.AppFwk;
-using TELLERA.PlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -59,7 +58,7 @@ namespace TELLERA.PMU
             {
                 lResult = EGScheme.ToDLMSModel( pResultNode.ChildNodes[0] );
             }
-            return EGScheme.Factory.NewCOSEMDataRead( pName, pNumber, 0, 0, lResult, null, ENCOSEMReadError.EcrNone, "" );
+            return EGScheme.Factory.NewCOSEMDataRead( pName, pNumber, 0, 0, lResult, null, ENCOSEMReadError.None, "" );
         }
 
         /// <summary>
@@ -70,7 +69,7 @@ namespace TELLERA.PMU
         private IECOSEMDataRead BuildRequest( UInt16 pClassID, string pOBISCode, SByte pAttribute, XmlNode pResponseNode, Byte pAccessSelector, IEDLMSModelItem pSelAccessParams )
         {
             IEDLMSModelItem lResult = null;
-            ENCOSEMReadError lError = ENCOSEMReadError.EcrNone;
+            ENCOSEMReadError lError = ENCOSEMReadError.None;
             string lErrorString = "";
             IECOSEMSelectiveAccess lSelAccess;
 
@@ -87,7 +86,7 @@ namespace TELLERA.PMU
                             // so the read carries a null value.
                             if ( lResultNode.ChildNodes.Count > 0 && lResultNode.ChildNodes[0].Name == "DataAccessError" )
                             {
-                                lError = ENCOSEMReadError.EcrDataAccess;
+                                lError = ENCOSEMReadError.DataAccessError;
                                 lErrorString = lResultNode.ChildNodes[0].Attributes["Value"].Value;
                             }
                             else
@@ -114,7 +113,7 @@ namespace TELLERA.PMU
         private IECOSEMDataRead BuildSNRequest( ushort pSNReference, XmlNode pResponseNode, Byte pAccessSelector, IEDLMSModelItem pSelAccessParams )
         {
             IEDLMSModelItem lResult = null;
-            ENCOSEMReadError lError = ENCOSEMReadError.EcrNone;
+            ENCOSEMReadError lError = ENCOSEMReadError.None;
             string lErrorString = "";
             IECOSEMSelectiveAccess lSelAccess;
 
@@ -124,7 +123,7 @@ namespace TELLERA.PMU
                 {
                     if ( lChildNode.ChildNodes.Count > 0 && lChildNode.ChildNodes[0].Name == "DataAccessError" )
                     {
-                        lError = ENCOSEMReadError.EcrDataAccess;
+                        lError = ENCOSEMReadError.DataAccessError;
                         lErrorString = lChildNode.ChildNodes[0].Attributes["Value"].Value;
                     }
                     else
@@ -372,7 +371,7 @@ namespace TELLERA.PMU
                     lNumber = SByte.Parse( lProcedure.Attributes["Number"].Value, NumberStyles.HexNumber );
                 }
                 FResults.Add( BuildProcedureRead( lName, lNumber, lResult ) );
-                lTransaction.TransactionType = ENAuditTrailTransactionType.tttExecuteProcedure;
+                lTransaction.TransactionType = ENAuditTrailTransactionType.Procedure;
                 lTransaction.Description = string.Format( ELSchemeManager.AuditExecuteProcedure, lName, lNumber );
                 // The 15-space prefix indents transaction lines under the 5-space reading line
                 // sent by CreateScheme.
@@ -458,7 +457,7 @@ namespace TELLERA.PMU
                             }
                         }
                     }
-                    lTransaction.TransactionType = ENAuditTrailTransactionType.tttWriteAttribute;
+                    lTransaction.TransactionType = ENAuditTrailTransactionType.Write;
                     lTransaction.Description = string.Format( ELSchemeManager.AuditWriteLNTransaction, lAttribute, lObisCode, lClassID );
                     FSendMessage( "               " + lTransaction.Description );
                     FAuditTrail.AddTransaction( lTransaction );
@@ -501,7 +500,7 @@ namespace TELLERA.PMU
                             }
                         }
                     }
-                    lTransaction.TransactionType = ENAuditTrailTransactionType.tttExecuteMethod;
+                    lTransaction.TransactionType = ENAuditTrailTransactionType.Action;
                     lTransaction.Description = string.Format( ELSchemeManager.AuditActionLNTransaction, lMethod, lObisCode, lClassID );
                     FSendMessage( "               " + lTransaction.Description );
                     FAuditTrail.AddTransaction( lTransaction );
@@ -569,7 +568,7 @@ namespace TELLERA.PMU
                 // entry, because there is no data to hold.
                 if ( !pLogOnly && lResponse.Name != "CosemError" )
                     FResults.Add( BuildRequest( lClassID, lObisCode, lAttribute, lResponse, lAccessSelector, lSelAccessParams ) );
-                lTransaction.TransactionType = ENAuditTrailTransactionType.tttReadAttribute;
+                lTransaction.TransactionType = ENAuditTrailTransactionType.Read;
                 lTransaction.Description = lSelAccessParams == null ?
                     string.Format( ELSchemeManager.AuditReadLNTransaction, lAttribute, lObisCode, lClassID ) :
                     string.Format( ELSchemeManager.AuditReadLNTransactionWithSelAccess, lAttribute, lObisCode, lClassID, lAccessSelector );
@@ -626,7 +625,7 @@ namespace TELLERA.PMU
                             lSNReference = UInt16.Parse( lResultNode.Attributes["Value"].Value, NumberStyles.HexNumber );
                         }
                     }
-                    lTransaction.TransactionType = ENAuditTrailTransactionType.tttWriteAttribute;
+                    lTransaction.TransactionType = ENAuditTrailTransactionType.Write;
                     lTransaction.Description = string.Format( ELSchemeManager.AuditWriteSNTransaction, lSNReference );
                     FSendMessage( "               " + lTransaction.Description );
                     FAuditTrail.AddTransaction( lTransaction );
@@ -668,7 +667,7 @@ namespace TELLERA.PMU
                 // cannot find them.
                 if ( !pLogOnly )
                     FResults.Add( BuildSNRequest( lSNReference, lResponse, lAccessSelector, lSelAccessParams ) );
-                lTransaction.TransactionType = ENAuditTrailTransactionType.tttReadAttribute;
+                lTransaction.TransactionType = ENAuditTrailTransactionType.Read;
                 lTransaction.Description = lSelAccessParams == null ?
                     string.Format( ELSchemeManager.AuditReadSNTransaction, lSNReference ) :
                     string.Format( ELSchemeManager.AuditReadSNTransactionWithSelAccess, lSNReference, lAccessSelector );
@@ -713,7 +712,7 @@ namespace TELLERA.PMU
                 // of being rejected.
                 if ( FMeterType == null || EGMeterType.Manager.CanLoadReading( FMeterType ) )
                 {
-                    ENMeterFamily lFamily = ENMeterFamily.emfOther;
+                    ENMeterFamily lFamily = ENMeterFamily.Undefined;
                     if ( FMeterType != null )
                         lFamily = EGMeterType.Manager.GetFamilyForMeterType( FMeterType ).FamilyType;
                     try
@@ -722,7 +721,7 @@ namespace TELLERA.PMU
                         // Passes this object so the loader can pull values back through GetResult.
                         // FResults must therefore be complete before this call, which the
                         // constructor ensures.
-                        lError = EGScheme.Manager.LoadDLMSResults( lReading, this, ENCommsMethod.ecmMIA4100, FMeterType, FSendMessage );
+                        lError = EGScheme.Manager.LoadDLMSResults( lReading, this, ENCommsMethod.DLMS, FMeterType, FSendMessage );
                         // The achievement code is set after loading and before saving, so it is
                         // stored with the reading.
                         lReading.AchievementCode = FAchievement;

@@ -837,8 +837,8 @@ namespace TELLERA.PMU
       switch (pSchemeType)
       {
         case ENSchemeType.Configuration:
-        case ENSchemeType.BillingData:
-        case ENSchemeType.Prepayment:
+        case ENSchemeType.Write:
+        case ENSchemeType.ClearBatteryElapsedFlag:
           foreach (IECOSEMItem lItem in pWriteList)
           {
             if (pMeterType is IEDLMSLNMeterType)
@@ -869,7 +869,7 @@ namespace TELLERA.PMU
           // The assertion and write lists are sorted in place by BuildWriteScript.
           pWriter.Write(this.BuildWriteScript(pMeterType, pAssertList, pWriteList));
           break;
-        case ENSchemeType.MeterData:
+        case ENSchemeType.Read:
           pWriter.Write(this.BuildReadScript(pMeterType, pReadList));
           break;
         default:
@@ -1300,7 +1300,7 @@ namespace TELLERA.PMU
 
               lWriter.WriteLine("<Meter Type=\"{0}\" Name=\"{1}\">", (ushort)lMeterType.MeterType, lMeterType.MeterType.ToString());
 
-              ENSchemeType lCurrentSchemeType = ENSchemeType.Default;
+              ENSchemeType lCurrentSchemeType = ENSchemeType.Undefined;
 
               IECOSEMAssertionList lAssert = EGScheme.Factory.NewCOSEMAssertionList();
               IECOSEMItemList lWrite = EGScheme.Factory.NewCOSEMItemList();
@@ -1312,7 +1312,7 @@ namespace TELLERA.PMU
                 // each time the type changes. Consecutive schemes of one type are therefore merged
                 // into a single read or write section. Example: Configuration, Prepayment,
                 // MeterData gives one write segment followed by one read segment.
-                if ((lScheme.SchemeType != lCurrentSchemeType) && (lCurrentSchemeType != ENSchemeType.Default))
+                if ((lScheme.SchemeType != lCurrentSchemeType) && (lCurrentSchemeType != ENSchemeType.Undefined))
                 {
                   DoMeterListSegment((lMeterType as IEDLMSMeterType), lCurrentSchemeType, lWriter, lRead, lAssert, lWrite);
                 }
@@ -1326,12 +1326,12 @@ namespace TELLERA.PMU
                 switch (lScheme.SchemeType)
                 {
                   case ENSchemeType.Configuration:
-                  case ENSchemeType.BillingData:
-                  case ENSchemeType.Prepayment:
+                  case ENSchemeType.Write:
+                  case ENSchemeType.ClearBatteryElapsedFlag:
                     lAssert.Merge(EGScheme.Manager.BuildCOSEMAttributesToAssert(lMeterType as IEDLMSMeterType, lData));
                     lWrite.Merge(EGScheme.Manager.BuildCOSEMAttributesToWrite(lMeterType as IEDLMSMeterType, lData));
                     break;
-                  case ENSchemeType.MeterData:
+                  case ENSchemeType.Read:
                     lRead.Merge(EGScheme.Manager.BuildCOSEMAttributesToRead(lMeterType as IEDLMSMeterType, lData));
                     break;
                   default:
@@ -1341,7 +1341,7 @@ namespace TELLERA.PMU
 
               // The last run is never followed by a type change, so it is written here. A meter
               // with no schemes keeps the Default type and gets an empty Meter element.
-              if (lCurrentSchemeType != ENSchemeType.Default)
+              if (lCurrentSchemeType != ENSchemeType.Undefined)
               {
                 DoMeterListSegment((lMeterType as IEDLMSMeterType), lCurrentSchemeType, lWriter, lRead, lAssert, lWrite);
               }
@@ -1428,7 +1428,7 @@ namespace TELLERA.PMU
 
             pWriter.WriteLine("<Meter Type=\"{0}\" Name=\"{1}\">", (ushort)lMeterType.MeterType, lMeterType.MeterType.ToString());
 
-            ENSchemeType lCurrentSchemeType = ENSchemeType.Default;
+            ENSchemeType lCurrentSchemeType = ENSchemeType.Undefined;
 
             IECOSEMAssertionList lAssert = EGScheme.Factory.NewCOSEMAssertionList();
             IECOSEMItemList lWrite = EGScheme.Factory.NewCOSEMItemList();
@@ -1436,7 +1436,7 @@ namespace TELLERA.PMU
 
             foreach (IESchemeBase lScheme in lItem.Schemes)
             {
-              if ((lScheme.SchemeType != lCurrentSchemeType) && (lCurrentSchemeType != ENSchemeType.Default))
+              if ((lScheme.SchemeType != lCurrentSchemeType) && (lCurrentSchemeType != ENSchemeType.Undefined))
               {
                 DoMeterListSegment((lMeterType as IEDLMSMeterType), lCurrentSchemeType, pWriter, lRead, lAssert, lWrite);
               }
@@ -1446,12 +1446,12 @@ namespace TELLERA.PMU
               switch (lScheme.SchemeType)
               {
                 case ENSchemeType.Configuration:
-                case ENSchemeType.BillingData:
-                case ENSchemeType.Prepayment:
+                case ENSchemeType.Write:
+                case ENSchemeType.ClearBatteryElapsedFlag:
                   lAssert.Merge(EGScheme.Manager.BuildCOSEMAttributesToAssert(lMeterType as IEDLMSMeterType, lData));
                   lWrite.Merge(EGScheme.Manager.BuildCOSEMAttributesToWrite(lMeterType as IEDLMSMeterType, lData));
                   break;
-                case ENSchemeType.MeterData:
+                case ENSchemeType.Read:
                   lRead.Merge(EGScheme.Manager.BuildCOSEMAttributesToRead(lMeterType as IEDLMSMeterType, lData));
                   break;
                 default:
@@ -1459,7 +1459,7 @@ namespace TELLERA.PMU
               }
             }
 
-            if (lCurrentSchemeType != ENSchemeType.Default)
+            if (lCurrentSchemeType != ENSchemeType.Undefined)
             {
               DoMeterListSegment((lMeterType as IEDLMSMeterType), lCurrentSchemeType, pWriter, lRead, lAssert, lWrite);
             }

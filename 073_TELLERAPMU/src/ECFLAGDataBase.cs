@@ -9,7 +9,7 @@ namespace TELLERA.PMU
 	/// <summary>
 	/// Summary description for ECFlagData
 	/// </summary>
-	internal abstract class ECFLAGDataBase : ECFLAGDataDefinitionBase
+	internal abstract class ECFLAGDataBase : ECFLAGDataDefinitionBase, IEFLAGDataSetCompatible
 	{
 		/// <summary>
 		/// Hex text, two characters per byte; ByteCount and every offset depend on that.
@@ -140,7 +140,7 @@ namespace TELLERA.PMU
 
 			// For MasterEnum, 255 is replaced by the meter definition's display terminator. The
 			// unboxing cast requires pValue to be a boxed byte.
-			if ((pMapping.DataType == ENMeterDataType.MasterEnum) && ((byte) val == 255) && (pMeterType is IEFLAGMeterType))
+			if ((pMapping.DataType == ENMeterDataType.A1120DisplayID) && ((byte) val == 255) && (pMeterType is IEFLAGMeterType))
 				val = (pMeterType as IEFLAGMeterType).Definition.DisplayTerminator;
 
 			// Offset is in bytes, so it is doubled for the hex string; MeterDataSize is already in

@@ -6,7 +6,7 @@ namespace TELLERA.PMU
     /// <summary>
     /// Block definition that also carries a byte count.
     /// </summary>
-    internal class ECFLAGDataDefinition : ECFLAGDataDefinitionBase, IEFLAGDataDefinition
+    internal class ECFLAGDataDefinition : ECFLAGDataDefinitionBase, IEFLAGDataDefinition, IEFLAGDataSetCompatible
     {
         private readonly int FByteCount;
 

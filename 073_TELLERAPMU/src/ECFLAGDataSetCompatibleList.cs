@@ -32,7 +32,7 @@ namespace TELLERA.PMU
                                                                                                 (System.Collections.Generic.IEnumerable<TELLERA.PMU.IEFLAGDataSetCompatible>)this,
                                                                                                 item => item is TELLERA.PMU.IEFLAGDataDefinition &&
                                                                                                 !(item is TELLERA.PMU.IEFLAGProcedure) &&
-                                                                                                 (item as TELLERA.PMU.IEFLAGDataDefinition).Method == ENCommsMethod.Read),
+                                                                                                 (item as TELLERA.PMU.IEFLAGDataDefinition).Method == ENCommsMethod.Flag),
                                                                                             item => item as TELLERA.PMU.IEFLAGDataDefinition)
                                                                                         )
                                                                 );

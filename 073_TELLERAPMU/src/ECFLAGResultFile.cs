@@ -70,7 +70,7 @@ namespace TELLERA.PMU
             {
                 IEAuditTrailTransaction T = EGScheme.Factory.NewAuditTrailTransaction(FDB);
                 T.Timestamp = ECAuditTrailTransaction.GetDefaultTimestamp();
-                T.TransactionType = ENAuditTrailTransactionType.ReadCode;
+                T.TransactionType = ENAuditTrailTransactionType.Read;
                 T.Description = string.Format(ELSchemeManager.AuditReadFLAGTransaction, B, C);
                 // A block counts as failed when its data contains "ERR", and then the data itself
                 // is the failure reason.
@@ -102,8 +102,8 @@ namespace TELLERA.PMU
                 {
                     // With no recognised meter type, the audit is marked as FLAG and the reading
                     // uses the unknown family.
-                    FAuditTrail.MeterType = ENMeterType.FLAG;
-                    ENMeterFamily AMFamily = ENMeterFamily.UnknownFamily;
+                    FAuditTrail.MeterType = ENMeterType.Undefined;
+                    ENMeterFamily AMFamily = ENMeterFamily.Undefined;
                     if (M != null)
                     {
                         FAuditTrail.MeterType = M.MeterType;
@@ -258,7 +258,7 @@ namespace TELLERA.PMU
                         if (B.FLAGDataSize >= 5) { N1 = B.FLAGData.Substring(2, 3); }
                         if (B.FLAGDataSize >= 8) { N2 = B.FLAGData.Substring(5, 3); }
                         if (B.FLAGDataSize >= 10) { N3 = B.FLAGData.Substring(8, 2); }
-                        T = EGMeterType.Manager.GetMeterType(ENSchemeType.Settings, N1, N2, N3);
+                        T = EGMeterType.Manager.GetMeterType(ENSchemeType.Read, N1, N2, N3);
                         break;
                     }
                 }

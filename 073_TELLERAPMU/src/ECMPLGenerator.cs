@@ -38,7 +38,7 @@ namespace TELLERA.PMU
                 switch (lFunc)
                 {
                     case "ReadLoadProfile":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
                             pFile.WriteLine("\tCopy $\"" + lData + "\", $6F[$0, $4]");
                             pFile.WriteLine("\tSend @551001, 6F[$0, $4]");
@@ -65,7 +65,7 @@ namespace TELLERA.PMU
                             pFile.WriteLine("\tBulkRead #\"550001\", $\"1\", #\"64\", $6F");
                             pFile.WriteLine(":End" + FProcedureCount.ToString("0000"));
                         }
-                        else if (pBlock.Method == ENCommsMethod.MethodDSM)
+                        else if (pBlock.Method == ENCommsMethod.DSM)
                         {
                             pFile.WriteLine("\tCopy $\"" + lData + "\", $6F[$0, $4]");
                             pFile.WriteLine("\tSend @551001, 6F[$0, $4]");
@@ -140,7 +140,7 @@ namespace TELLERA.PMU
                         }
                         break;
                     case "ReadLoadProfileByDate":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
                             pFile.WriteLine("\tCopy $\"" + lData + "\", $6E[$0, $10]");
                             pFile.WriteLine("\tSend @554001, 6E[$0, $10]");
@@ -167,7 +167,7 @@ namespace TELLERA.PMU
                             pFile.WriteLine("\tBulkRead #\"550001\", $\"1\", #\"64\", $6F");
                             pFile.WriteLine(":End" + FProcedureCount.ToString("0000"));
                         }
-                        else if (pBlock.Method == ENCommsMethod.MethodDSM)
+                        else if (pBlock.Method == ENCommsMethod.DSM)
                         {
                             pFile.WriteLine("\tCopy $\"" + lData + "\", $6E[$0, $10]");
                             pFile.WriteLine("\tSend @554001, 6E[$0, $10]");
@@ -242,7 +242,7 @@ namespace TELLERA.PMU
                         }
                         break;
                     case "AdjustTime":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
                             pFile.WriteLine("\tGet @861001, $\"7\", 68[$0, $E]");
                             pFile.WriteLine("\tTime 4, 3");
@@ -301,7 +301,7 @@ namespace TELLERA.PMU
                         }
                         break;
                     case "AdjustVisionTime":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
 
                             pFile.WriteLine("\tGet @861001, $\"7\", 68[$0, $E]");
@@ -363,7 +363,7 @@ namespace TELLERA.PMU
                         }
                         break;
                     case "SetTime":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
                             if (EGScheme.UseRealTime == true)
                             {
@@ -384,13 +384,13 @@ namespace TELLERA.PMU
                         }
                         break;
                     case "WarmStart":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
                             FDoWarmStart = true;
                         }
                         break;
                     case "ReadInstParamVis":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
                             pFile.WriteLine("\tJa \"SkipProcReadInstParamVis" + FProcedureCount.ToString("0000") + "\"");
                             pFile.WriteLine(";---------------------------------------------------------------------------------------------------");
@@ -536,7 +536,7 @@ namespace TELLERA.PMU
                         pFile.WriteLine("\tSend @986001, 6E[$0, $50]");
                         break;
                     case "ReadInstProfile":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
                             pFile.WriteLine("\tCopy $\"" + lData + "\", $6F[$0, $4]");
                             pFile.WriteLine("\tSend @556001, 6F[$0, $4]");
@@ -563,7 +563,7 @@ namespace TELLERA.PMU
                             pFile.WriteLine("\tBulkRead #\"555001\", $\"1\", #\"64\", $6F");
                             pFile.WriteLine(":End" + FProcedureCount.ToString("0000"));
                         }
-                        else if (pBlock.Method == ENCommsMethod.MethodDSM)
+                        else if (pBlock.Method == ENCommsMethod.DSM)
                         {
                             pFile.WriteLine("\tCopy $\"" + lData + "\", $6F[$0, $4]");
                             pFile.WriteLine("\tSend @556001, 6F[$0, $4]");
@@ -638,7 +638,7 @@ namespace TELLERA.PMU
                         }
                         break;
                     case "ReadInstProfileByDate":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
                             pFile.WriteLine("\tCopy $\"" + lData + "\", $6E[$0, $10]");
                             pFile.WriteLine("\tSend @558001, 6E[$0, $10]");
@@ -665,7 +665,7 @@ namespace TELLERA.PMU
                             pFile.WriteLine("\tBulkRead #\"555001\", $\"1\", #\"64\", $6F");
                             pFile.WriteLine(":End" + FProcedureCount.ToString("0000"));
                         }
-                        else if (pBlock.Method == ENCommsMethod.MethodDSM)
+                        else if (pBlock.Method == ENCommsMethod.DSM)
                         {
                             pFile.WriteLine("\tCopy $\"" + lData + "\", $6E[$0, $10]");
                             pFile.WriteLine("\tSend @558001, 6E[$0, $10]");
@@ -782,7 +782,7 @@ namespace TELLERA.PMU
                         }
                         break;
                     case "ClearBatteryElapsedFlag":
-                        if (pBlock.Method == ENCommsMethod.MethodFLAG)
+                        if (pBlock.Method == ENCommsMethod.Flag)
                         {
                             pFile.WriteLine("\tTime 4,3");
                             pFile.WriteLine("\tMan $\"B\"");
@@ -808,13 +808,13 @@ namespace TELLERA.PMU
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.SchemeTypeConfig:
-                case ENSchemeType.SchemeTypeSetDateTime:
-                case ENSchemeType.SchemeTypeMeterStatus:
+                case ENSchemeType.Configuration:
+                case ENSchemeType.ClearBatteryElapsedFlag:
+                case ENSchemeType.Write:
                     DoWriteScript(pSchemeType, pWriter, pAssertList.MergeBlocks(), pDataList.MergeBlocks(),
                         1, ref pLabelCounter, ref pMeterCounter, ref pConditionCounter);
                     break;
-                case ENSchemeType.SchemeTypeRead:
+                case ENSchemeType.Read:
                     pLabelCounter = DoReadScript(pSchemeType, pWriter, pDataList.MergeBlocks(), 1, pLabelCounter);
                     break;
             }
@@ -823,7 +823,7 @@ namespace TELLERA.PMU
         private void DoReadHistSets(TextWriter pFile, string pParameters, ENCommsMethod pMethod, string pCode, int pBlocksPerSet, int pLastPacketSize, int pDSMBlocksPerSet)
         {
             int lHistSets = int.Parse(pParameters, System.Globalization.NumberStyles.HexNumber);
-            if (pMethod == ENCommsMethod.MethodFLAG && pBlocksPerSet > 0)
+            if (pMethod == ENCommsMethod.Flag && pBlocksPerSet > 0)
             {
                 for (int n = 1; n <= lHistSets * pBlocksPerSet; n++)
                 {
@@ -835,7 +835,7 @@ namespace TELLERA.PMU
                     pFile.WriteLine("\tGet @" + pCode + string.Format("{0:X3}", n) + ", #\"" + lPacketSize.ToString() + "\"");
                 }
             }
-            else if (pMethod == ENCommsMethod.MethodDSM && pDSMBlocksPerSet > 0)
+            else if (pMethod == ENCommsMethod.DSM && pDSMBlocksPerSet > 0)
             {
                 int lBlocks = lHistSets * pDSMBlocksPerSet;
                 pFile.WriteLine("\tdsget #\"" + pCode + "\", #\"001\", #\"" + lBlocks.ToString() + "\"");
@@ -904,7 +904,7 @@ namespace TELLERA.PMU
                     else if (lBlock is IEFLAGDataDefinition)
                     {
                         ENCommsMethod lMethod = (lBlock as IEFLAGDataDefinition).Method;
-                        if (lMethod == ENCommsMethod.MethodFLAG)
+                        if (lMethod == ENCommsMethod.Flag)
                         {
                             pWriter.WriteLine("\t; " + String.Format(ELSchemeManager.ScriptReadFromBlock, this.GetBlockRef(lBlock as IEFLAGDataDefinition)));
                             pWriter.WriteLine("\tGet @{0},#\"{1}\"", this.GetBlockRef(lBlock as IEFLAGDataDefinition), (lBlock as IEFLAGDataDefinition).ByteCount);
@@ -1095,10 +1095,10 @@ namespace TELLERA.PMU
                             {
                                 switch (lCondition.Operator)
                                 {
-                                    case ENConditionOperator.ConditionOperatorEqual:
+                                    case ENConditionOperator.Equal:
                                         pWriter.WriteLine("\t;    " + String.Format(ELSchemeManager.ScriptCheckConditionEqualComment, this.GetBlockRef(lCondition), lCondition.ScriptMask, lCondition.FLAGData));
                                         break;
-                                    case ENConditionOperator.ConditionOperatorNotEqual:
+                                    case ENConditionOperator.NotEqual:
                                         pWriter.WriteLine("\t;    " + String.Format(ELSchemeManager.ScriptCheckConditionNotEqualComment, this.GetBlockRef(lCondition), lCondition.ScriptMask, lCondition.FLAGData));
                                         break;
                                 }
@@ -1124,11 +1124,11 @@ namespace TELLERA.PMU
 
                                 switch (lCondition.Operator)
                                 {
-                                    case ENConditionOperator.ConditionOperatorEqual:
+                                    case ENConditionOperator.Equal:
                                         pWriter.WriteLine("\tJeq \"COND" + pConditionCounter.ToString("0000") + "\"");
                                         pWriter.WriteLine("\tJa \"NOTCOND" + pConditionCounter.ToString("0000") + "\"");
                                         break;
-                                    case ENConditionOperator.ConditionOperatorNotEqual:
+                                    case ENConditionOperator.NotEqual:
                                         pWriter.WriteLine("\tJeq \"NOTCOND" + pConditionCounter.ToString("0000") + "\"");
                                         break;
                                 }
@@ -1311,7 +1311,7 @@ namespace TELLERA.PMU
                     // must use MPL default SER as scheme can be applied via DSM with no defined SERs in meter overrides.
                     lFile.WriteLine("\tDefaultSer \"" + DefaultSerialNumber + "\"");
 
-                    lFile.WriteLine(pCommsSettings.CommsMethods.Contains(ENCommsMethod.MethodDSM) ? "\tDsenable \"true\"" : "\tDsenable \"false\"");
+                    lFile.WriteLine(pCommsSettings.CommsMethods.Contains(ENCommsMethod.DSM) ? "\tDsenable \"true\"" : "\tDsenable \"false\"");
 
                     lFile.WriteLine("\tLogon\r\n");
 
@@ -1434,7 +1434,7 @@ namespace TELLERA.PMU
                     // must use MPL default SER as scheme can be applied via DSM with no defined SERs in meter overrides.
                     pWriter.WriteLine("\tDefaultSer \"" + DefaultSerialNumber + "\"");
 
-                    pWriter.WriteLine(pCommsSettings.CommsMethods.Contains(ENCommsMethod.MethodDSM) ? "\tDsenable \"true\"" : "\tDsenable \"false\"");
+                    pWriter.WriteLine(pCommsSettings.CommsMethods.Contains(ENCommsMethod.DSM) ? "\tDsenable \"true\"" : "\tDsenable \"false\"");
 
                     pWriter.WriteLine("\tLogon\r\n");
 
@@ -1821,30 +1821,30 @@ namespace TELLERA.PMU
                         {
                             this.FDoWarmStart = false;
 
-                            ENSchemeType lSchemeType = ENSchemeType.SchemeTypeUnknown;
+                            ENSchemeType lSchemeType = ENSchemeType.Undefined;
 
                             foreach (IESchemeBase lSchemeInfo in lMeter.Schemes)
                             {
                                 switch (lSchemeInfo.SchemeType)
                                 {
-                                    case ENSchemeType.SchemeTypeRead:
-                                        if (lSchemeType != ENSchemeType.SchemeTypeConfig)
+                                    case ENSchemeType.Read:
+                                        if (lSchemeType != ENSchemeType.Configuration)
                                         {
-                                            lSchemeType = ENSchemeType.SchemeTypeRead;
+                                            lSchemeType = ENSchemeType.Read;
                                         }
                                         break;
                                     default:
-                                        lSchemeType = ENSchemeType.SchemeTypeConfig;
+                                        lSchemeType = ENSchemeType.Configuration;
                                         break;
                                 }
                             }
 
                             IList<ENCommsMethod> lCommsMethodsToUse = EGComms.Manager.RankedCommsMethods(lMeter.Connection.ConnectionType, lSchemeType, lMeterType.Definition.SupportedCommsMethods);
-                            if (lCommsMethodsToUse.Contains(ENCommsMethod.MethodDSM))
+                            if (lCommsMethodsToUse.Contains(ENCommsMethod.DSM))
                             {
                                 if (lMeter.UseDSM == false || lMeter.Connection.IsDSMAvailable == false)
                                 {
-                                    lCommsMethodsToUse.Remove(ENCommsMethod.MethodDSM);
+                                    lCommsMethodsToUse.Remove(ENCommsMethod.DSM);
                                 }
                             }
 
@@ -1909,7 +1909,7 @@ namespace TELLERA.PMU
                             // must use MPL default SER as scheme can be applied via DSM with no defined SERs in meter overrides.
                             lFile.WriteLine("\tDefaultSer \"" + DefaultSerialNumber + "\"");
 
-                            lFile.WriteLine(lCommsMethodsToUse.Contains(ENCommsMethod.MethodDSM) ? "\tDsenable \"true\"" : "\tDsenable \"false\"");
+                            lFile.WriteLine(lCommsMethodsToUse.Contains(ENCommsMethod.DSM) ? "\tDsenable \"true\"" : "\tDsenable \"false\"");
 
                             lFile.WriteLine("\tLogon\r\n");
 
@@ -1934,29 +1934,29 @@ namespace TELLERA.PMU
 
                             lFile.WriteLine("\t; " + ELSchemeManager.ScriptMeterTypeCompatibility + ": " + lMeterType.MeterType.ToString());
 
-                            ENSchemeType lSchemeTypeCurrent = ENSchemeType.SchemeTypeUnknown;
+                            ENSchemeType lSchemeTypeCurrent = ENSchemeType.Undefined;
                             foreach (IESchemeBase lSchemeInfo in lMeter.Schemes)
                             {
                                 switch (lSchemeInfo.SchemeType)
                                 {
-                                    case ENSchemeType.SchemeTypeRead:
-                                        lSchemeTypeCurrent = ENSchemeType.SchemeTypeRead;
+                                    case ENSchemeType.Read:
+                                        lSchemeTypeCurrent = ENSchemeType.Read;
                                         break;
-                                    case ENSchemeType.SchemeTypeSetDateTime:
-                                        if (lSchemeTypeCurrent == ENSchemeType.SchemeTypeUnknown)
+                                    case ENSchemeType.ClearBatteryElapsedFlag:
+                                        if (lSchemeTypeCurrent == ENSchemeType.Undefined)
                                         {
-                                            lSchemeTypeCurrent = ENSchemeType.SchemeTypeSetDateTime;
+                                            lSchemeTypeCurrent = ENSchemeType.ClearBatteryElapsedFlag;
                                         }
                                         break;
-                                    case ENSchemeType.SchemeTypeConfig:
-                                    case ENSchemeType.SchemeTypeMeterStatus:
-                                        if (lSchemeTypeCurrent != ENSchemeType.SchemeTypeRead)
+                                    case ENSchemeType.Configuration:
+                                    case ENSchemeType.Write:
+                                        if (lSchemeTypeCurrent != ENSchemeType.Read)
                                         {
-                                            lSchemeTypeCurrent = ENSchemeType.SchemeTypeConfig;
+                                            lSchemeTypeCurrent = ENSchemeType.Configuration;
                                         }
                                         break;
                                     default:
-                                        lSchemeTypeCurrent = ENSchemeType.SchemeTypeRead;
+                                        lSchemeTypeCurrent = ENSchemeType.Read;
                                         break;
                                 }
                             }
@@ -1988,10 +1988,10 @@ namespace TELLERA.PMU
                             lMeterCounter++;
                             IEFLAGDataSetList lSetsAssert = EGScheme.Factory.NewFLAGDataSetList();
                             IEFLAGDataSetList lSetsData = EGScheme.Factory.NewFLAGDataSetList();
-                            ENSchemeType lSchemeTypePrev = ENSchemeType.SchemeTypeUnknown;
+                            ENSchemeType lSchemeTypePrev = ENSchemeType.Undefined;
                             foreach (IESchemeBase lSchemeInfo in lMeter.Schemes)
                             {
-                                if (lSchemeInfo.SchemeType != lSchemeTypePrev && lSchemeTypePrev != ENSchemeType.SchemeTypeUnknown)
+                                if (lSchemeInfo.SchemeType != lSchemeTypePrev && lSchemeTypePrev != ENSchemeType.Undefined)
                                 {
                                     DoMeterListSegment(lSchemeTypePrev, lFile, lSetsAssert, lSetsData, ref lCounter, ref lMeterCounter, ref lConditionCounter);
                                     lSetsAssert = EGScheme.Factory.NewFLAGDataSetList();
@@ -2001,7 +2001,7 @@ namespace TELLERA.PMU
                                 IEMeterDataItemsList lDataItems = lSchemeInfo.GetDataItems(lMeterType.AsList);
                                 switch (lSchemeInfo.SchemeType)
                                 {
-                                    case ENSchemeType.SchemeTypeRead:
+                                    case ENSchemeType.Read:
                                         foreach (IEFLAGDataSet lFLAGData in EGScheme.Manager.BuildFLAGDataToRead(lMeterType.AsList.FLAG, lDataItems, lCommsMethodsToUse))
                                         {
                                             if (lFLAGData.MeterTypes.Contains(lMeterType))
@@ -2012,9 +2012,9 @@ namespace TELLERA.PMU
                                             }
                                         }
                                         break;
-                                    case ENSchemeType.SchemeTypeSetDateTime:
-                                    case ENSchemeType.SchemeTypeConfig:
-                                    case ENSchemeType.SchemeTypeMeterStatus:
+                                    case ENSchemeType.ClearBatteryElapsedFlag:
+                                    case ENSchemeType.Configuration:
+                                    case ENSchemeType.Write:
                                         foreach (IEFLAGDataSet lFLAGData in EGScheme.Manager.BuildFLAGDataToAssert(lMeterType.AsList.FLAG, lDataItems, lCommsMethodsToUse))
                                         {
                                             if (lFLAGData.MeterTypes.Contains(lMeterType))
@@ -2034,12 +2034,12 @@ namespace TELLERA.PMU
                                             }
                                         }
                                         break;
-                                    case ENSchemeType.SchemeTypeRegister:
+                                    case ENSchemeType.Reading:
                                         break;
                                 }
                             }
 
-                            if (lSchemeTypePrev != ENSchemeType.SchemeTypeUnknown)
+                            if (lSchemeTypePrev != ENSchemeType.Undefined)
                             {
                                 DoMeterListSegment(lSchemeTypePrev, lFile, lSetsAssert, lSetsData, ref lCounter, ref lMeterCounter, ref lConditionCounter);
                             }
@@ -2117,31 +2117,31 @@ namespace TELLERA.PMU
                         {
                             this.FDoWarmStart = false;
 
-                            ENSchemeType lSchemeType = ENSchemeType.SchemeTypeUnknown;
+                            ENSchemeType lSchemeType = ENSchemeType.Undefined;
 
                             foreach (IESchemeBase lSchemeInfo in lMeter.Schemes)
                             {
                                 switch (lSchemeInfo.SchemeType)
                                 {
-                                    case ENSchemeType.SchemeTypeRead:
-                                        if (lSchemeType != ENSchemeType.SchemeTypeConfig)
+                                    case ENSchemeType.Read:
+                                        if (lSchemeType != ENSchemeType.Configuration)
                                         {
-                                            lSchemeType = ENSchemeType.SchemeTypeRead;
+                                            lSchemeType = ENSchemeType.Read;
                                         }
                                         break;
                                     default:
-                                        lSchemeType = ENSchemeType.SchemeTypeConfig;
+                                        lSchemeType = ENSchemeType.Configuration;
                                         break;
                                 }
 
                             }
 
                             IList<ENCommsMethod> lCommsMethodsToUse = EGComms.Manager.RankedCommsMethods(lMeter.Connection.ConnectionType, lSchemeType, lMeterType.Definition.SupportedCommsMethods);
-                            if (lCommsMethodsToUse.Contains(ENCommsMethod.MethodDSM))
+                            if (lCommsMethodsToUse.Contains(ENCommsMethod.DSM))
                             {
                                 if (lMeter.UseDSM == false || lMeter.Connection.IsDSMAvailable == false)
                                 {
-                                    lCommsMethodsToUse.Remove(ENCommsMethod.MethodDSM);
+                                    lCommsMethodsToUse.Remove(ENCommsMethod.DSM);
                                 }
                             }
 
@@ -2206,7 +2206,7 @@ namespace TELLERA.PMU
                             // must use MPL default SER as scheme can be applied via DSM with no defined SERs in meter overrides.
                             pWriter.WriteLine("\tDefaultSer \"" + DefaultSerialNumber + "\"");
 
-                            pWriter.WriteLine(lCommsMethodsToUse.Contains(ENCommsMethod.MethodDSM) ? "\tDsenable \"true\"" : "\tDsenable \"false\"");
+                            pWriter.WriteLine(lCommsMethodsToUse.Contains(ENCommsMethod.DSM) ? "\tDsenable \"true\"" : "\tDsenable \"false\"");
 
                             pWriter.WriteLine("\tLogon\r\n");
 
@@ -2233,29 +2233,29 @@ namespace TELLERA.PMU
                             // Now, we first write the code for MeterType compatibility
                             pWriter.WriteLine("\t; " + ELSchemeManager.ScriptMeterTypeCompatibility + ": " + lMeterType.MeterType.ToString());
 
-                            ENSchemeType lSchemeTypeCurrent = ENSchemeType.SchemeTypeUnknown;
+                            ENSchemeType lSchemeTypeCurrent = ENSchemeType.Undefined;
                             foreach (IESchemeBase lSchemeInfo in lMeter.Schemes)
                             {
                                 switch (lSchemeInfo.SchemeType)
                                 {
-                                    case ENSchemeType.SchemeTypeRead:
-                                        lSchemeTypeCurrent = ENSchemeType.SchemeTypeRead;
+                                    case ENSchemeType.Read:
+                                        lSchemeTypeCurrent = ENSchemeType.Read;
                                         break;
-                                    case ENSchemeType.SchemeTypeSetDateTime:
-                                        if (lSchemeTypeCurrent == ENSchemeType.SchemeTypeUnknown)
+                                    case ENSchemeType.ClearBatteryElapsedFlag:
+                                        if (lSchemeTypeCurrent == ENSchemeType.Undefined)
                                         {
-                                            lSchemeTypeCurrent = ENSchemeType.SchemeTypeSetDateTime;
+                                            lSchemeTypeCurrent = ENSchemeType.ClearBatteryElapsedFlag;
                                         }
                                         break;
-                                    case ENSchemeType.SchemeTypeConfig:
-                                    case ENSchemeType.SchemeTypeMeterStatus:
-                                        if (lSchemeTypeCurrent != ENSchemeType.SchemeTypeRead)
+                                    case ENSchemeType.Configuration:
+                                    case ENSchemeType.Write:
+                                        if (lSchemeTypeCurrent != ENSchemeType.Read)
                                         {
-                                            lSchemeTypeCurrent = ENSchemeType.SchemeTypeConfig;
+                                            lSchemeTypeCurrent = ENSchemeType.Configuration;
                                         }
                                         break;
                                     default:
-                                        lSchemeTypeCurrent = ENSchemeType.SchemeTypeRead;
+                                        lSchemeTypeCurrent = ENSchemeType.Read;
                                         break;
                                 }
                             }
@@ -2287,10 +2287,10 @@ namespace TELLERA.PMU
                             lMeterCounter++;
                             IEFLAGDataSetList lSetsAssert = EGScheme.Factory.NewFLAGDataSetList();
                             IEFLAGDataSetList lSetsData = EGScheme.Factory.NewFLAGDataSetList();
-                            ENSchemeType lSchemeTypePrev = ENSchemeType.SchemeTypeUnknown;
+                            ENSchemeType lSchemeTypePrev = ENSchemeType.Undefined;
                             foreach (IESchemeBase lSchemeInfo in lMeter.Schemes)
                             {
-                                if (lSchemeInfo.SchemeType != lSchemeTypePrev && lSchemeTypePrev != ENSchemeType.SchemeTypeUnknown)
+                                if (lSchemeInfo.SchemeType != lSchemeTypePrev && lSchemeTypePrev != ENSchemeType.Undefined)
                                 {
                                     DoMeterListSegment(lSchemeTypePrev, pWriter, lSetsAssert, lSetsData, ref lCounter, ref lMeterCounter, ref lConditionCounter);
                                     lSetsAssert = EGScheme.Factory.NewFLAGDataSetList();
@@ -2300,7 +2300,7 @@ namespace TELLERA.PMU
                                 IEMeterDataItemsList lDataItems = lSchemeInfo.GetDataItems(lMeterType.AsList);
                                 switch (lSchemeInfo.SchemeType)
                                 {
-                                    case ENSchemeType.SchemeTypeRead:
+                                    case ENSchemeType.Read:
                                         foreach (IEFLAGDataSet lFLAGData in EGScheme.Manager.BuildFLAGDataToRead(lMeterType.AsList.FLAG, lDataItems, lCommsMethodsToUse))
                                         {
                                             if (lFLAGData.MeterTypes.Contains(lMeterType))
@@ -2311,9 +2311,9 @@ namespace TELLERA.PMU
                                             }
                                         }
                                         break;
-                                    case ENSchemeType.SchemeTypeSetDateTime:
-                                    case ENSchemeType.SchemeTypeConfig:
-                                    case ENSchemeType.SchemeTypeMeterStatus:
+                                    case ENSchemeType.ClearBatteryElapsedFlag:
+                                    case ENSchemeType.Configuration:
+                                    case ENSchemeType.Write:
                                         foreach (IEFLAGDataSet lFLAGData in EGScheme.Manager.BuildFLAGDataToAssert(lMeterType.AsList.FLAG, lDataItems, lCommsMethodsToUse))
                                         {
                                             if (lFLAGData.MeterTypes.Contains(lMeterType))
@@ -2333,12 +2333,12 @@ namespace TELLERA.PMU
                                             }
                                         }
                                         break;
-                                    case ENSchemeType.SchemeTypeRegister:
+                                    case ENSchemeType.Reading:
                                         break;
                                 }
                             }
 
-                            if (lSchemeTypePrev != ENSchemeType.SchemeTypeUnknown)
+                            if (lSchemeTypePrev != ENSchemeType.Undefined)
                             {
                                 DoMeterListSegment(lSchemeTypePrev, pWriter, lSetsAssert, lSetsData, ref lCounter, ref lMeterCounter, ref lConditionCounter);
                             }

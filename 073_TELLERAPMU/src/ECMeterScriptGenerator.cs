@@ -38,7 +38,7 @@ namespace TELLERA.PMU
 				{
 					result += " and ";
 				}
-				result = result + "(" + objname + (condition.Operator == ENConditionOperator.EQ ? " == " : " != ") +
+				result = result + "(" + objname + (condition.Operator == ENConditionOperator.Equal ? " == " : " != ") +
 						 "'" + condition.Data.ExtractMeterData(condition.DataIndex) + "')";
 			}
 			if (pConditions.Count > 1)
@@ -61,7 +61,7 @@ namespace TELLERA.PMU
 				meterList += string.Format("EHPythonDeviceScript(DoScheme{0:X4})", i);
 			}
 			return @"def ShowMessage(pMessage):
-	print pMessage
+	print(pMessage)
 
 if __name__ == '__main__':
 	exitCode=0
@@ -116,7 +116,7 @@ if __name__ == '__main__':
 			var logLevel = pIsManufacturing ? "ENResultLoggingLevel.None" : "pLevel";
 			
 			pReadList.Sort();
-			var objname = "\tprint '" + ELSchemeManager.ScriptExecuteScheme + "'\n";
+			var objname = "\tprint('" + ELSchemeManager.ScriptExecuteScheme + "')\n";
 
 			foreach (var attribute in pReadList)
 			{
@@ -132,10 +132,10 @@ if __name__ == '__main__':
 						var schedinterval = (ushort)attribute.Parameters.ExtractValue(8);
 						var schedoffset = (ushort)attribute.Parameters.ExtractValue(9);
 
-						objname += "\tprint '"+string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute)+"'\n"+
+						objname += "\tprint('"+string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute)+"')\n"+
 							"\ttry:\n"+String.Format("\t\tschedentries=EGCommsCommon.LogRead(pCosem, {1}, '{0:X4}', {2})\n",schedlogicalname,result,logLevel)+
 							"\t\tif EGCommsCommon.HasReadFailed(schedentries):\n"+
-							"\t\t\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractReadError(schedentries)\n"+
+							"\t\t\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractReadError(schedentries))\n"+
 							String.Format("\t\t\tif (exitCode==0):\n")+
 							"\t\t\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GET_COMMAND_ERROR\n"+
 							String.Format("\t\tschedresult=(\n")+
@@ -179,10 +179,10 @@ if __name__ == '__main__':
 						var schedinterval = (ushort)attribute.Parameters.ExtractValue(8);
 						var schedoffset = (ushort)attribute.Parameters.ExtractValue(9);
 
-						objname += "\tprint '"+string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute)+"'\n"+
+						objname += "\tprint('"+string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute)+"')\n"+
 							"\ttry:\n"+String.Format("\t\tschedentries=EGCommsCommon.LogGet(pCosem, {1}, '000A', '{0}', '02', {2})\n","00000C0003FF",result,logLevel)+
 							"\t\tif EGCommsCommon.HasGetFailed(schedentries):\n"+
-							"\t\t\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractGetError(schedentries)\n"+
+							"\t\t\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractGetError(schedentries))\n"+
 							String.Format("\t\t\tif (exitCode==0):\n")+
 							"\t\t\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GET_COMMAND_ERROR\n"+
 							String.Format("\t\tschedresult=(\n")+
@@ -224,10 +224,10 @@ if __name__ == '__main__':
 				{
 					var snapshotTypes = (string)attribute.Parameters.ExtractValue(1);
 					var entryidforretrieval = (string)attribute.Parameters.ExtractValue(2);
-					objname += "\tprint '" + string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute) + "'\n" +
+					objname += "\tprint('" + string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute) + "')\n" +
 						"\ttry:\n";
 					objname = objname + string.Format("\t\tif not EGCommsCommon.GMQGetPrepaySnapshotsResponse(pCosem,'{0}','{1}',{2},{3}):\n" +
-						"\t\t\tprint '{4}: Get Prepay Snapshots Response'\n" +
+						"\t\t\tprint('{4}: Get Prepay Snapshots Response')\n" +
 						"\t\t\tif (exitCode==0):\n" +
 						"\t\t\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 					snapshotTypes, "00003D0100FF", result, logLevel, ELSchemeManager.ScriptGasMirrorQueueFailure) +
@@ -238,10 +238,10 @@ if __name__ == '__main__':
 				{
 					var snapshotTypes = (string)attribute.Parameters.ExtractValue(1);
 					var entryidforretrieval = (string)attribute.Parameters.ExtractValue(2);
-					objname += "\tprint '" + string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute) + "'\n" +
+					objname += "\tprint('" + string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute) + "')\n" +
 						"\ttry:\n";
 					objname = objname + string.Format("\t\tif not EGCommsCommon.GMQGetRepayDebtLog(pCosem,'{0}','{1}',{2},{3}):\n" +
-						"\t\t\tprint '{4}: Get Debt Repayment Log(s)'\n" +
+						"\t\t\tprint('{4}: Get Debt Repayment Log(s)')\n" +
 						"\t\t\tif (exitCode==0):\n" +
 						"\t\t\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 					snapshotTypes, "00003D0100FF", result, logLevel, ELSchemeManager.ScriptGasMirrorQueueFailure) +
@@ -252,10 +252,10 @@ if __name__ == '__main__':
 				{
 					var snapshotTypes = (string)attribute.Parameters.ExtractValue(1);
 					var entryidforretrieval = (string)attribute.Parameters.ExtractValue(2);
-					objname += "\tprint '" + string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute) + "'\n" +
+					objname += "\tprint('" + string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute) + "')\n" +
 						"\ttry:\n";
 					objname = objname + string.Format("\t\tif not EGCommsCommon.GMQGetTopUpLog(pCosem,'{0}','{1}',{2},{3}):\n" +
-						"\t\t\tprint '{4}: Get Top Up Log'\n" +
+						"\t\t\tprint('{4}: Get Top Up Log')\n" +
 						"\t\t\tif (exitCode==0):\n" +
 						"\t\t\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 					snapshotTypes, "00003D0100FF", result, logLevel, ELSchemeManager.ScriptGasMirrorQueueFailure) +
@@ -265,10 +265,10 @@ if __name__ == '__main__':
 				else if ((attribute.OBISCode == "GasMirrorQueue") && (attribute.Attribute == 26))
 				{
 					var entryidforretrieval = (string)attribute.Parameters.ExtractValue(1);
-					objname += "\tprint '" + string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute) + "'\n" +
+					objname += "\tprint('" + string.Format(ELSchemeManager.ScriptReadProcedure, attribute.OBISCode, attribute.Attribute) + "')\n" +
 						"\ttry:\n";
 					objname = objname + string.Format("\t\tif not EGCommsCommon.GMQGetSampledDataResponse(pCosem,'{0}', {1} ,{2}):\n" +
-						"\t\t\tprint '{3}: Get Sampled Data Response'\n" +
+						"\t\t\tprint('{3}: Get Sampled Data Response')\n" +
 						"\t\t\tif (exitCode==0):\n" +
 						"\t\t\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 					"0000230200FF", result, logLevel, ELSchemeManager.ScriptGasMirrorQueueFailure) +
@@ -279,11 +279,11 @@ if __name__ == '__main__':
 				{
 					if (pMeterType is IEDLMSLNMeterType)
 					{
-						objname += "\tprint '" + string.Format(ELSchemeManager.ScriptReadAttribute, attribute.Attribute, attribute.OBISCode) + "'\n";
+						objname += "\tprint('" + string.Format(ELSchemeManager.ScriptReadAttribute, attribute.Attribute, attribute.OBISCode) + "')\n";
 					}
 					else
 					{
-						objname += "\tprint '" + string.Format(ELSchemeManager.ScriptReadSNAttribute, attribute.SNReference) + "'\n";
+						objname += "\tprint('" + string.Format(ELSchemeManager.ScriptReadSNAttribute, attribute.SNReference) + "')\n";
 					}
 
 					objname += "\ttry:\n";
@@ -327,7 +327,7 @@ if __name__ == '__main__':
 						objname = objname + string.Format("\t\tdata=EGCommsCommon.Get(pCosem, {3}, '{0}', '{1}', '{2}', {4})\n",
 							attribute.Class.ToString("X4"), attribute.OBISCode, attribute.Attribute.ToString("X2"), result, logLevel) +
 							"\t\tif EGCommsCommon.HasGetFailed(data):\n" +
-							"\t\t\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractGetError(data)\n" +
+							"\t\t\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractGetError(data))\n" +
 							"\t\t\tif (exitCode==0):\n" +
 							"\t\t\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GET_COMMAND_ERROR\n";
 					}
@@ -335,7 +335,7 @@ if __name__ == '__main__':
 					{
 						objname = objname + string.Format("\t\tdata=EGCommsCommon.Read(pCosem, {1}, '{0}', {2})\n", attribute.SNReference.ToString("X4"), result, logLevel) +
 							"\t\tif EGCommsCommon.HasReadFailed(data):\n" +
-							"\t\t\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractReadError(data)\n" +
+							"\t\t\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractReadError(data))\n" +
 							"\t\t\tif (exitCode==0):\n" +
 							"\t\t\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GET_COMMAND_ERROR\n";
 					}
@@ -355,7 +355,7 @@ if __name__ == '__main__':
 				"\texitCode=0\n";
 			if (!pIsManufacturing)
 			{
-				objname += "\tprint '" + string.Format(ELSchemeManager.ScriptReadSerialNumber, pMeterType.MeterType.ToString()) + "'\n" +
+				objname += "\tprint('" + string.Format(ELSchemeManager.ScriptReadSerialNumber, pMeterType.MeterType.ToString()) + "')\n" +
 							"\ttry:\n" +
 							string.Format("\t\tserial_number=EGCommsCommon.GetSerialNumber(pCosem,{0},ENMeterType.{1},{2})\n", result, pMeterType.MeterType.ToString(), logLevel) +
 							string.Format("\t\tEGCommsCommon.AddDevice({0}, ENMeterType.{1}, serial_number, {2})\n", result, pMeterType.MeterType.ToString(), logLevel) +
@@ -386,11 +386,11 @@ if __name__ == '__main__':
 				"directory = Directory.GetCurrentDirectory()\n";
 			if (EGFwk.InDebugMode)
 			{
-				script += "print '" + ELSchemeManager.ScriptRunTimeFolder + "', directory\n";
+				script += "print('" + ELSchemeManager.ScriptRunTimeFolder + "', directory)\n";
 			}
-			script += "clr.AddReferenceToFileAndPath(directory + '\\libCosemClientDotNet.dll')\n" +
+			script += "clr.AddReference('" + typeof(ICosem).Assembly.GetName().Name + "')\n" +
 				"from libCosemClientDotNet import *\n" +
-				"clr.AddReferenceToFileAndPath(directory + '\\CommsCommon.dll')\n" +
+				"clr.AddReference('" + typeof(EGCommsCommon).Assembly.GetName().Name + "')\n" +
 				"from TELLERA.PMU import *\n\n";
 			if (!pIsManufacturing)
 			{
@@ -412,7 +412,7 @@ if __name__ == '__main__':
 
 			var scriptprops = new Dictionary<string, object>(pConnection.GetDictionary())
 			{
-				{"ResultLoggingLevel", ENResultLoggingLevel.NONE|ENResultLoggingLevel.DLMS_RESULT|ENResultLoggingLevel.READ_ERR_ON_FAIL},
+				{"ResultLoggingLevel", ENResultLoggingLevel.Full},
 				{"ConnectionType", pConnection.ConnectionType},
 				{"ConnectionName", pConnection.ConnectionTypeDescription},
 				{"LoggerName", string.Format("SMARTset_{0:X8}", pScriptCounter)},
@@ -440,19 +440,19 @@ if __name__ == '__main__':
 			{
 				switch (pAssociation.Authentication)
 				{
-				case ENDLMSAuthentication.NONE:
-					scriptprops.Add("AuthenticationType", AuthType.NONE);
+				case ENDLMSAuthentication.None:
+					scriptprops.Add("AuthenticationType", AuthType.LowestLevel);
 					break;
-				case ENDLMSAuthentication.LOW:
-					scriptprops.Add("AuthenticationType", AuthType.LOW);
+				case ENDLMSAuthentication.LowLevelSecurity:
+					scriptprops.Add("AuthenticationType", AuthType.LowLevel);
 					scriptprops.Add("Password", pPassword);
 					break;
-				case ENDLMSAuthentication.HLS_GMAC:
-					scriptprops.Add("AuthenticationType", AuthType.HLSGMAC);
+				case ENDLMSAuthentication.HighLevelSecurityGMAC:
+					scriptprops.Add("AuthenticationType", AuthType.HighLevelGmac);
 					scriptprops.Add("Password", pPassword);
 					break;
-				case ENDLMSAuthentication.HLS_A:
-					scriptprops.Add("AuthenticationType", AuthType.HLSA);
+				case ENDLMSAuthentication.HighLevelSecurityMD5:
+					scriptprops.Add("AuthenticationType", AuthType.HighLevelMd5);
 					scriptprops.Add("Password", pPassword);
 					break;
 			
@@ -469,7 +469,7 @@ if __name__ == '__main__':
 				var receiveframecounterobiscode = "";
 				sbyte receiveframecounterattribute = 0;
 				var receiveframecounterdataindex = (ushort)0;
-				var receiveframecounterdatamodel = EGCommsCommon.NewDLMSModelUnsigned32(1);
+				IEDLMSModelItem receiveframecounterdatamodel = EGCommsCommon.NewDLMSModelUnsigned32(1);
 				var receiveframecounterdatareference = (ushort)1;
 				if (pAssociation.FrameCounterReference != null)
 				{
@@ -556,23 +556,23 @@ except:
 			pAssertList.Sort();
 			pWriteList.Sort();
 
-			var objname = "\tprint '" + ELSchemeManager.ScriptExecuteScheme + "'\n";
+			var objname = "\tprint('" + ELSchemeManager.ScriptExecuteScheme + "')\n";
 			foreach (IECOSEMAssertion assertion in pAssertList)
 			{
 				if (pMeterType is IEDLMSLNMeterType)
 				{
 					if (assertion.Attribute == -122)
 					{
-						objname += "\tprint '" + ELSchemeManager.ScriptAssertTariffOperatingMode + "'\n";
+						objname += "\tprint('" + ELSchemeManager.ScriptAssertTariffOperatingMode + "')\n";
 					}
 					else
 					{
-						objname += "\tprint '" + string.Format(ELSchemeManager.ScriptAssertAttribute, assertion.Attribute, assertion.OBISCode) + "'\n";
+						objname += "\tprint('" + string.Format(ELSchemeManager.ScriptAssertAttribute, assertion.Attribute, assertion.OBISCode) + "')\n";
 					}
 				}
 				else
 				{
-					objname += "\tprint '" + string.Format(ELSchemeManager.ScriptAssertSNAttribute, assertion.SNReference) + "'\n";
+					objname += "\tprint('" + string.Format(ELSchemeManager.ScriptAssertSNAttribute, assertion.SNReference) + "')\n";
 				}
 
 				objname += "\tasrtResult=True\n" +
@@ -614,11 +614,11 @@ except:
 					{
 						if (pMeterType is IEDLMSLNMeterType)
 						{
-							objname += "\tprint '" + string.Format(ELSchemeManager.ScriptWriteAttribute, (item as IECOSEMData).Attribute, item.OBISCode) + "'\n";
+							objname += "\tprint('" + string.Format(ELSchemeManager.ScriptWriteAttribute, (item as IECOSEMData).Attribute, item.OBISCode) + "')\n";
 						}
 						else
 						{
-							objname += "\tprint '" + string.Format(ELSchemeManager.ScriptWriteSNAttribute, item.SNReference) + "'\n";
+							objname += "\tprint('" + string.Format(ELSchemeManager.ScriptWriteSNAttribute, item.SNReference) + "')\n";
 						}
 						objname += "\ttry:\n";
 						var indent = "\t\t";
@@ -648,7 +648,7 @@ except:
 							objname = objname + indent + string.Format("data=EGCommsCommon.Set(pCosem, {4}, '{0}', '{1}', '{2}', {3}, {5})\n",
 								item.Class.ToString("X4"), item.OBISCode, (item as IECOSEMData).Attribute.ToString("X2"), objnametoset, result, logLevel) +
 							indent + "if EGCommsCommon.HasSetFailed(data):\n" +
-							indent + "\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractSetError(data)\n" +
+							indent + "\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractSetError(data))\n" +
 							indent + "\tif (exitCode==0):\n" +
 							indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_SET_COMMAND_ERROR\n";
 						}
@@ -657,7 +657,7 @@ except:
 							objname = objname + indent + string.Format("data=EGCommsCommon.Write(pCosem, {2}, '{0}', {1}, {3})\n",
 								item.SNReference.ToString("X4"), objnametoset, result, logLevel) +
 							indent + "if EGCommsCommon.HasWriteFailed(data):\n" +
-							indent + "\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractWriteError(data)\n" +
+							indent + "\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractWriteError(data))\n" +
 							indent + "\tif (exitCode==0):\n" +
 							indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_SET_COMMAND_ERROR\n";
 						}
@@ -672,11 +672,11 @@ except:
 				{
 					if (pMeterType is IEDLMSLNMeterType)
 					{
-						objname += "\tprint '" + string.Format(ELSchemeManager.ScriptExecuteMethod, (item as IECOSEMMethod).Method, item.OBISCode) + "'\n";
+						objname += "\tprint('" + string.Format(ELSchemeManager.ScriptExecuteMethod, (item as IECOSEMMethod).Method, item.OBISCode) + "')\n";
 					}
 					else
 					{
-						objname += "\tprint '" + string.Format(ELSchemeManager.ScriptExecuteSNMethod, item.SNReference) + "'\n";
+						objname += "\tprint('" + string.Format(ELSchemeManager.ScriptExecuteSNMethod, item.SNReference) + "')\n";
 					}
 					objname += "\ttry:\n";
 					var indent = "\t\t";
@@ -706,7 +706,7 @@ except:
 						objname = objname + indent + string.Format("data=EGCommsCommon.Action(pCosem, {4}, '{0}', '{1}', '{2}', {3}, {5})\n",
 							item.Class.ToString("X4"), item.OBISCode, (item as IECOSEMMethod).Method.ToString("X2"), objnametoset, result, logLevel) +
 						indent + "if EGCommsCommon.HasActionFailed(data):\n" +
-						indent + "\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractActionError(data)\n" +
+						indent + "\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractActionError(data))\n" +
 						indent + "\tif (exitCode==0):\n" +
 						indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_ACTION_COMMAND_ERROR\n";
 					}
@@ -715,7 +715,7 @@ except:
 						objname = objname + indent + string.Format("data=EGCommsCommon.Write(pCosem, {2}, '{0}', {1}, {3})\n",
 							item.SNReference.ToString("X4"), objnametoset, result, logLevel) +
 						indent + "if EGCommsCommon.HasWriteFailed(data):\n" +
-						indent + "\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractWriteError(data)\n" +
+						indent + "\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractWriteError(data))\n" +
 						indent + "\tif (exitCode==0):\n" +
 						indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_ACTION_COMMAND_ERROR\n";
 					}
@@ -725,7 +725,7 @@ except:
 				else if (item is IECOSEMProcedure)
 				{
 					var procedure = item as IECOSEMProcedure;
-					objname += "\tprint '" + string.Format(ELSchemeManager.ScriptExecuteProcedure, item.OBISCode, procedure.ProcedureNumber) + "'\n" +
+					objname += "\tprint('" + string.Format(ELSchemeManager.ScriptExecuteProcedure, item.OBISCode, procedure.ProcedureNumber) + "')\n" +
 						"\ttry:\n";
 					var indent = "\t\t";
 					if (procedure.Conditions.Count > 0)
@@ -751,8 +751,8 @@ except:
 						objname += indent + "imageTransfer=EGCommsCommon.GetImageTransfer(pCosem, '" + imageIdentifier + "', True, " + result + ", " + logLevel + ")\n" +
 							indent + "imageTransfer.PrintMessage+=ShowMessage\n" +
 							indent + "imageTransfer.WriteResult+=EGCommsCommon.WriteLNResult\n" +
-							indent + "print '" + ELSchemeManager.ScriptTransferBlockSize + " =', imageTransfer.Data.ImageBlockSize\n" +
-							indent + "print '" + ELSchemeManager.ScriptTransferEnabled + " =', imageTransfer.Data.ImageTransferEnabled\n" +
+							indent + "print('" + ELSchemeManager.ScriptTransferBlockSize + " =', imageTransfer.Data.ImageBlockSize)\n" +
+							indent + "print('" + ELSchemeManager.ScriptTransferEnabled + " =', imageTransfer.Data.ImageTransferEnabled)\n" +
 							indent + "buffer=(\n";
 
 						if (strImageBlockOctString.Length == 0)
@@ -775,7 +775,7 @@ except:
 						objname = objname + indent + "imageTransfer.Transfer('" + strImageName + "',buffer)\n" +
 							indent + "if imageTransfer.Data.ImageTransferStatus==EGCommsCommon.STATUS_VERIFICATION_SUCCESSFUL:\n" +
 							indent + string.Format("\tEGCommsCommon.ActivateImage(imageTransfer,{0},pPort,pPortConnParam,pAuth,scriptParams[{1}])\n", activateImage ? "True" : "False", pMeterCounter) +
-							"\texcept EXImageTransferException, e:\n" +
+							"\texcept EXImageTransferException as e:\n" +
 							"\t\traise MeterScriptException(EGCommsCommon.SCRIPT_ERROR_IMAGE_TRANSFER_FAILED, e.Message)\n" +
 							"\texcept:\n" +
 							"\t\traise MeterScriptException(EGCommsCommon.SCRIPT_ERROR_IMAGE_TRANSFER_FAILED, str(sys.exc_info()[1]))\n";
@@ -795,7 +795,7 @@ except:
 								objname = objname + string.Format(indent + "data=EGCommsCommon.Write(pCosem, {3}, '{0:X4}', '<Structure Qty=\"02\"><Unsigned16 Value=\"{1:X4}\" /><Unsigned16 Value=\"{2:X4}\" /></Structure>', {4})\n",
 									schedlogicalname,schedinterval,schedoffset,result, logLevel) +
 								indent + "if EGCommsCommon.HasWriteFailed(data):\n" +
-								indent + "\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractWriteError(data)\n" +
+								indent + "\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractWriteError(data))\n" +
 								indent + "\tif (exitCode==0):\n" +
 								indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_ACTION_COMMAND_ERROR\n";
 							}
@@ -821,7 +821,7 @@ except:
 									objname = objname + indent + string.Format("data=EGCommsCommon.Write(pCosem, {1}, '{0:X4}', schedentry, {2})\n",
 										"00000C0003FF",result, logLevel) +
 									indent + "if EGCommsCommon.HasWriteFailed(data):\n" +
-									indent + "\tprint '"+ELSchemeManager.ScriptTransactionFailed+" -',EGCommsCommon.ExtractWriteError(data)\n" +
+									indent + "\tprint('"+ELSchemeManager.ScriptTransactionFailed+" -',EGCommsCommon.ExtractWriteError(data))\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_ACTION_COMMAND_ERROR\n";
 								}
@@ -841,7 +841,7 @@ except:
 								objname = objname + string.Format(indent + "data=EGCommsCommon.Action(pCosem, {3}, '000A', '{0}', '03', '<Structure Qty=\"02\"><Unsigned16 Value=\"{1:X4}\" /><Unsigned16 Value=\"{2:X4}\" /></Structure>', {4})\n",
 									"00000C0003FF", schedinterval,schedoffset,result, logLevel) +
 								indent + "if EGCommsCommon.HasActionFailed(data):\n" +
-								indent + "\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractActionError(data)\n" +
+								indent + "\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractActionError(data))\n" +
 								indent + "\tif (exitCode==0):\n" +
 								indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_ACTION_COMMAND_ERROR\n";
 								
@@ -867,7 +867,7 @@ except:
 										objname = objname + indent + string.Format("data=EGCommsCommon.Action(pCosem, {1}, '000A', '{0}', '02', schedentry, {2})\n",
 										"00000C0003FF",result, logLevel) +
 										indent + "if EGCommsCommon.HasActionFailed(data):\n" +
-										indent + "\tprint '" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractActionError(data)\n" +
+										indent + "\tprint('" + ELSchemeManager.ScriptTransactionFailed + " -',EGCommsCommon.ExtractActionError(data))\n" +
 										indent + "\tif (exitCode==0):\n" +
 										indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_ACTION_COMMAND_ERROR\n";
 									}
@@ -911,7 +911,7 @@ except:
 								int addDebt_DebtRecoveryValue = (int)procedure.Parameters.ExtractValue(10);
 								ushort addDebt_DHFLetterProprietaryID = (ushort)procedure.Parameters.ExtractValue(11);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQChangeDebt(pCosem,'{0}','{1}','{2}', {3}, {4}, {5}, '{6}', {7}, {8}, {9} , {10}, {11}, {12}):\n" +
-									indent + "\tprint '{13}: Change Debt'\n" +
+									indent + "\tprint('{13}: Change Debt')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									addDebt_TimeOfChange, addDebt_OriginatorID, addDebt_DebtRepaymentAdjustment, addDebt_OriginatorDeviceID,
@@ -933,7 +933,7 @@ except:
 								else
 									creditAdjust_TimeOfDebtRegistrationData = EGCommsCommon.ToDLMSMeterData(creditAdjust_TimeOfDebtRegistration);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQCreditAdjustment(pCosem,'{0}','{1}','{2}',{3},{4},{5},{6}):\n" +
-									indent + "\tprint '{7}: Credit Adjustment'\n" +
+									indent + "\tprint('{7}: Credit Adjustment')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									creditAdjust_CurrentCreditAmount, creditAdjust_TypeOfDebt, creditAdjust_TimeOfDebtRegistrationData,
@@ -947,7 +947,7 @@ except:
 								string changePayMode_TypeOfPayment = (string)procedure.Parameters.ExtractValue(5);
 								int changePayMode_OriginatorDeviceID = (int)procedure.Parameters.ExtractValue(6);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQChangePaymentMode(pCosem,'{0}','{1}','{2}','{3}','{4}',{5},{6},{7}):\n" +
-									indent + "\tprint '{8}: Credit Adjustment'\n" +
+									indent + "\tprint('{8}: Credit Adjustment')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									changePayMode_CurrentCreditAmount, changePayMode_TypeOfDebt, changePayMode_OriginatorID,
@@ -961,7 +961,7 @@ except:
 								UInt32 emergencyCreditSetup_EmergencyCreditAllowance = (UInt32)procedure.Parameters.ExtractValue(4);
 								UInt32 emergencyCreditSetup_EmergencyCreditThreshold = (UInt32)procedure.Parameters.ExtractValue(5);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQEmergencyCreditSetup(pCosem,'{0}','{1}','{2}',{3},{4},{5},{6}):\n" +
-									indent + "\tprint '{7}: Emergency Credit Setup'\n" +
+									indent + "\tprint('{7}: Emergency Credit Setup')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									emergencyCreditSetup_CurrentCreditAmount, emergencyCreditSetup_OriginatorID, EGCommsCommon.ToDLMSMeterData(emergencyCreditSetup_TimeOfChange),
@@ -982,7 +982,7 @@ except:
 									requestNew_ProcDisplayName = "Request New Consumer Password";
 
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQRequestNewPassword(pCosem,'{0}','{1}',{2},{3},'{4}',{5},{6}):\n" +
-									indent + "\tprint '{7}: " + requestNew_ProcDisplayName + "'\n" +
+									indent + "\tprint('{7}: " + requestNew_ProcDisplayName + "')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									requestNew_OriginatorID, EGCommsCommon.ToDLMSMeterData(requestNew_TimeOfRequest), requestNew_PasswordReference,
@@ -993,7 +993,7 @@ except:
 								IEDLMSDateTime selAvailCredit_TimeOfRequest = (IEDLMSDateTime)procedure.Parameters.ExtractValue(2);
 								byte selAvailCredit_CreditType = (byte)procedure.Parameters.ExtractValue(3);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQSelectAvailableEmergencyCredit(pCosem,'{0}','{1}',{2},{3},{4}):\n" +
-									indent + "\tprint '{5}: Available Emergency Credit'\n" +
+									indent + "\tprint('{5}: Available Emergency Credit')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									selAvailCredit_OriginatorID, EGCommsCommon.ToDLMSMeterData(selAvailCredit_TimeOfRequest), selAvailCredit_CreditType,
@@ -1006,7 +1006,7 @@ except:
 								byte suppCommand_TypeOfRequest = (byte)procedure.Parameters.ExtractValue(4);
 								byte suppCommand_CodeForCommand = (byte)procedure.Parameters.ExtractValue(5);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQSetSupplyStatus(pCosem,'{0}',{1},{2},{3},{4},{5},{6}):\n" +
-									indent + "\tprint '{7}: Supply Status'\n" +
+									indent + "\tprint('{7}: Supply Status')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									suppCommand_OriginatorID, suppCommand_CommandType, suppCommand_CommandQualifier, suppCommand_TypeOfRequest,
@@ -1018,7 +1018,7 @@ except:
 								string consTopUp_TimeOfChange = (string)procedure.Parameters.ExtractValue(3);
 								string consTopUp_TopUpCode = (string)procedure.Parameters.ExtractValue(4);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQConsumerTopUp(pCosem,'{0}','{1}','{2}','{3}', {4}, {5} ):\n" +
-									indent + "\tprint '{6}: Consumer Top Up'\n" +
+									indent + "\tprint('{6}: Consumer Top Up')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									consTopUp_CurrentCreditAmount_DisplayString, consTopUp_OriginatorID, consTopUp_TimeOfChange, consTopUp_TopUpCode,
@@ -1029,7 +1029,7 @@ except:
 								string lowCredit_OriginatorID = (string)procedure.Parameters.ExtractValue(2);
 								UInt32 lowCredit_WarningLevel = (UInt32)procedure.Parameters.ExtractValue(3);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQSetLowCreditWarningLevel(pCosem,'{0}','{1}',{2},{3},{4}):\n" +
-									indent + "\tprint '{5}: Set Low Credit Warning Level'\n" +
+									indent + "\tprint('{5}: Set Low Credit Warning Level')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									lowCredit_CurrentCreditAmount, lowCredit_OriginatorID, lowCredit_WarningLevel,
@@ -1045,7 +1045,7 @@ except:
 								byte uncFlow_ReconnectionFactor = (byte)procedure.Parameters.ExtractValue(7);
 								ushort uncFlow_HighFlowThreshold = (ushort)procedure.Parameters.ExtractValue(8);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQPublishUncontrolledFlowThreshold(pCosem,'{0}','{1}',{2},{3},{4},{5},{6},{7},{8},{9}):\n" +
-									indent + "\tprint '{10}: Set Low Credit Warning Level'\n" +
+									indent + "\tprint('{10}: Set Low Credit Warning Level')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									uncFlow_CurrentFlowRate, uncFlow_OriginatorID, uncFlow_UncontrolledFlowThreshold, uncFlow_FlowTimePeriod,
@@ -1060,7 +1060,7 @@ except:
 								byte changeSupply_SupplyStatus = (byte)procedure.Parameters.ExtractValue(5);
 								string changeSupply_ActioningText = (string)procedure.Parameters.ExtractValue(6);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQChangeSupply(pCosem,'{0}','{1}','{2}','{3}',{4},'{5}',{6},{7}):\n" +
-									indent + "\tprint '{8}: Change Supply'\n" +
+									indent + "\tprint('{8}: Change Supply')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									changeSupply_OriginatorID, changeSupply_TimeOfRequest, EGCommsCommon.ToDLMSMeterData(changeSupply_IssuerTime),
@@ -1074,7 +1074,7 @@ except:
 								IEDLMSDateTime overallDeb_ClearingTime = (IEDLMSDateTime)procedure.Parameters.ExtractValue(4);
 								int overallDeb_OverallDebtValue = (int)procedure.Parameters.ExtractValue(5);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQOverallDebtCap(pCosem,'{0}','{1}','{2}','{3}',{4},{5},{6}):\n" +
-									indent + "\tprint '{7}: Overall Debt Cap'\n" +
+									indent + "\tprint('{7}: Overall Debt Cap')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									overallDeb_OriginatorID, overallDeb_TimeOfDebt, EGCommsCommon.ToDLMSMeterData(overallDeb_IssuerTime),
@@ -1092,7 +1092,7 @@ except:
 								snapshotsEarliestDataTime_Converted = ((UInt32)(getSnaps_EarliestDataTime.ToDateTime() - new System.DateTime(2000, 1, 1, 0, 0, 0)).TotalSeconds).ToString("X8");
 								snapshotsLatestDataTime_Converted = ((UInt32)(getSnaps_LatestDataTime.ToDateTime() - new System.DateTime(2000, 1, 1, 0, 0, 0)).TotalSeconds).ToString("X8");
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQGetPrepaySnapshotsRequest(pCosem,'{0}','{1}','{2}', '{3}', '{4}', '{5}', {6}, {7}):\n" +
-									indent + "\tprint '{8}: Get Prepay Snapshots Request'\n" +
+									indent + "\tprint('{8}: Get Prepay Snapshots Request')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									"0000230200FF", "00003D0100FF", snapshotsEarliestDataTime_Converted, snapshotsLatestDataTime_Converted, getSnaps_SnapshotEvents, getSnaps_DataObjects, result, logLevel, ELSchemeManager.ScriptGasMirrorQueueFailure);
@@ -1107,7 +1107,7 @@ except:
 								else
 									getSampledData_EarliestDataTimeData = EGCommsCommon.ToDLMSMeterData(getSampledData_EarliestDataTime);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQGetSampledData(pCosem,'{0}','{1}','{2}', {3}, {4}):\n" +
-									indent + "\tprint '{5}: Get Sampled Data'\n" +
+									indent + "\tprint('{5}: Get Sampled Data')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									getsampdata_dataobjects, getsampdata_snapshoteventsflags, getSampledData_EarliestDataTimeData,
@@ -1128,7 +1128,7 @@ except:
 								else
 									startSamp_SamplingPeriodTimeData = EGCommsCommon.ToDLMSMeterData(startSamp_SamplingPeriodTime);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQStartSampling(pCosem,'{0}','{1}', '{2}', {3}, {4}, {5}, {6}, {7} ):\n" +
-									indent + "\tprint '{8}: Start Sampling'\n" +
+									indent + "\tprint('{8}: Start Sampling')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									startSamp_OriginatorID, startSamp_TimeOfRequest, startSamp_SamplingPeriodTimeData, startSamp_ConsumerSamplingMode,
@@ -1213,7 +1213,7 @@ except:
 								if (FCC_Calendar_SeasonAssignment!="")
 									FCC_Calendar_SeasonAssignment = FCC_Calendar_SeasonAssignment.Remove(FCC_Calendar_SeasonAssignment.Length - 1);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQPublishCalendar(pCosem,'{0}','{1}','{2}','{3}',{4},{5},{6},'{7}','{8}','{9}','{10}',{11},{12}):\n" +
-									indent + "\tprint '{13}: Friendly credit calendar'\n" +
+									indent + "\tprint('{13}: Friendly credit calendar')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									FCC_Calendar_OriginatorID, FCC_Calendar_TimeOfRequest, EGCommsCommon.ToDLMSMeterData(FCC_Calendar_StartTime), FCC_Calendar_DayIds,
@@ -1223,7 +1223,7 @@ except:
 							case 28:
 								string clearEventLog_OriginatorID = (string)procedure.Parameters.ExtractValue(1);
 								objname = objname + indent + string.Format("if not EGCommsCommon.GMQClearEventLog(pCosem,'{0}',{1},{2} ):\n" +
-									indent + "\tprint '{3}: Consumer Top Up'\n" +
+									indent + "\tprint('{3}: Consumer Top Up')\n" +
 									indent + "\tif (exitCode==0):\n" +
 									indent + "\t\texitCode=EGCommsCommon.SCRIPT_ERROR_GAS_MIRROR_QUEUE_FAILED\n",
 									clearEventLog_OriginatorID, result, logLevel, ELSchemeManager.ScriptGasMirrorQueueFailure);
@@ -1240,9 +1240,9 @@ except:
 		{
 			switch (pSchemeType)
 			{
-				case ENSchemeType.NORMAL:
-				case ENSchemeType.SET:
-				case ENSchemeType.FILE:
+				case ENSchemeType.Configuration:
+				case ENSchemeType.Write:
+				case ENSchemeType.ClearBatteryElapsedFlag:
 					foreach (IECOSEMItem item in pWriteList)
 					{
 						if (pMeterType is IEDLMSLNMeterType)
@@ -1272,7 +1272,7 @@ except:
 					}
 					pWriter.Write(BuildWriteScript(false, pMeterCounter, pMeterType, pAssertList, pWriteList));
 					break;
-				case ENSchemeType.MANUFACTURING:
+				case ENSchemeType.Read:
 					pWriter.Write(BuildReadScript(false, pMeterType, pReadList));
 					break;
 			}
@@ -1509,7 +1509,7 @@ except:
 
 				foreach (var meter in pMeters)
 				{
-					var cms = new List<ENCommsMethod> { ENCommsMethod.EUP };
+					var cms = new List<ENCommsMethod> { ENCommsMethod.DLMS };
 					IEDLMSAssociationList associations = null;
 					foreach (IESchemeBase scheme in meter.Schemes)
 					{
@@ -1537,7 +1537,7 @@ except:
 							}
 						}
 					}
-					var auths = new List<ENDLMSAuthentication> { ENDLMSAuthentication.NONE, ENDLMSAuthentication.LOW, ENDLMSAuthentication.HLS_GMAC, ENDLMSAuthentication.HLS_A };
+					var auths = new List<ENDLMSAuthentication> { ENDLMSAuthentication.None, ENDLMSAuthentication.LowLevelSecurity, ENDLMSAuthentication.HighLevelSecurityGMAC, ENDLMSAuthentication.HighLevelSecurityMD5 };
 					IEDLMSAssociation association2 = null;
 					var globaldedicatedkey = false;
 					var pw = "";
@@ -1553,16 +1553,16 @@ except:
 								{
 									switch (auth)
 									{
-										case ENDLMSAuthentication.NONE:
+										case ENDLMSAuthentication.None:
 											association2 = dassociation;
 											break;
-										case ENDLMSAuthentication.LOW:
-										case ENDLMSAuthentication.HLS_A:
+										case ENDLMSAuthentication.LowLevelSecurity:
+										case ENDLMSAuthentication.HighLevelSecurityMD5:
 											foreach (IEMeterSecurity security in meter.Security)
 											{
 												if (security.LogicalDevice == dassociation.LogicalDevice && security.ClientID == dassociation.ClientID && security.Authentication == dassociation.Authentication && security.COSEMMode == dassociation.COSEMMode && security.Password != "")
 												{
-													if (security.COSEMMode == CosemMode.SNRM || security.COSEMMode == CosemMode.Euridis2 ||(security.GlobalKey != "" && security.AuthKey != ""))
+													if (security.COSEMMode == CosemMode.ShortNameNoCipher || security.COSEMMode == CosemMode.LogicalNameNoCipher ||(security.GlobalKey != "" && security.AuthKey != ""))
 													{
 														association2 = dassociation;
 														pw = security.Password;
@@ -1574,7 +1574,7 @@ except:
 												}
 											}
 											break;
-										case ENDLMSAuthentication.HLS_GMAC:
+										case ENDLMSAuthentication.HighLevelSecurityGMAC:
 											foreach (IEMeterSecurity security in meter.Security)
 											{
 												if (security.LogicalDevice == dassociation.LogicalDevice && security.ClientID == dassociation.ClientID && security.Authentication == dassociation.Authentication && security.COSEMMode == dassociation.COSEMMode && (security.GlobalKey != "" && security.AuthKey != ""))
@@ -1648,13 +1648,13 @@ except:
 					{
 						pWriter.Write(BuildMeterHeader(meterCounter, amterType.AsList.DLMS));
 						pWriter.Write(BuildSchemeHeader(ismanufacturing, meterCounter, (amterType as IEDLMSMeterType)));
-						var schemeType2 = ENSchemeType.NONE;
+						var schemeType2 = ENSchemeType.Undefined;
 						var assertList = EGScheme.Factory.NewCOSEMAssertionList();
 						var writeList = EGScheme.Factory.NewCOSEMItemList();
 						var readList = EGScheme.Factory.NewCOSEMAttributeToReadList();
 						foreach (IESchemeBase scheme in scriptmeter.Schemes)
 						{
-							if (scheme.SchemeType != schemeType2 && schemeType2 != ENSchemeType.NONE)
+							if (scheme.SchemeType != schemeType2 && schemeType2 != ENSchemeType.Undefined)
 							{
 								DoMeterListSegment(meterCounter, (amterType as IEDLMSMeterType), schemeType2, pWriter, readList, assertList, writeList);
 							}
@@ -1662,18 +1662,18 @@ except:
 							var itemsdatamodel = scheme.GetDataItems(amterType.AsList);
 							switch (scheme.SchemeType)
 							{
-								case ENSchemeType.NORMAL:
-								case ENSchemeType.SET:
-								case ENSchemeType.FILE:
+								case ENSchemeType.Configuration:
+								case ENSchemeType.Write:
+								case ENSchemeType.ClearBatteryElapsedFlag:
 									assertList.Merge(EGScheme.Manager.BuildCOSEMAttributesToAssert(amterType as IEDLMSMeterType, itemsdatamodel));
 									writeList.Merge(EGScheme.Manager.BuildCOSEMAttributesToWrite(amterType as IEDLMSMeterType, itemsdatamodel));
 									break;
-								case ENSchemeType.MANUFACTURING:
+								case ENSchemeType.Read:
 									readList.Merge(EGScheme.Manager.BuildCOSEMAttributesToRead(amterType as IEDLMSMeterType, itemsdatamodel));
 									break;
 							}
 						}
-						if (schemeType2 != ENSchemeType.NONE)
+						if (schemeType2 != ENSchemeType.Undefined)
 						{
 							DoMeterListSegment(meterCounter, (amterType as IEDLMSMeterType), schemeType2, pWriter, readList, assertList, writeList);
 						}

@@ -45,7 +45,7 @@ namespace TELLERA.PMU
 			{
 				foreach (IEPMUGroup lGroup in this)
 				{
-					if (lGroup.ReadState !=  ENGroupReadState.eGRSNone)
+					if (lGroup.ReadState !=  ENGroupReadState.NotCompatible)
 					{ lMeterItemsList.Add(EGScheme.Factory.NewMeterDataItems(lMeterType, lGroup.GetDataItemsToLoad(), lGroup.GetAssertItemsToLoad())); }
 				}
 			}
@@ -108,7 +108,7 @@ namespace TELLERA.PMU
 		}
 
 		public bool HasCompleteGroup
-		{ get { return this.Any(pGroup => pGroup.ReadState == ENGroupReadState.eGRSReadComplete); } }
+		{ get { return this.Any(pGroup => pGroup.ReadState == ENGroupReadState.Complete); } }
 
 		public void DetermineCompatibility(IEMeterTypeList pMeterTypes)
 		{

@@ -51,6 +51,10 @@ namespace TELLERA.PMU {
         /// Changes nothing when the new value equals the current one, so repeated sets raise no
         /// events. OnSetDirty fires only on the first change from clean, before OnValueChanged.
         /// </summary>
+        bool ValueEquals(ETDataType pValue, bool pHasValue) {
+            return (this.FHasValue == pHasValue) && System.Collections.Generic.EqualityComparer<ETDataType>.Default.Equals(this.FValue, pValue);
+        }
+
         void SetData(ETDataType pValue, bool pHasValue) {
             if (!ValueEquals(pValue, pHasValue)) {
                 this.FValue = pValue;

@@ -79,7 +79,7 @@ namespace TELLERA.PMU
         public IECOSEMSelectiveAccess GetForMeter(IEDLMSMeterType pMeterType)
         {
             IEDLMSModelStructure lSelectorData = EGCommsCommon.NewDLMSModelStructure();
-            List<ENCommsMethod> lMethods = new List<ENCommsMethod> { ENCommsMethod.AsyncSupport };
+            List<ENCommsMethod> lMethods = new List<ENCommsMethod> { ENCommsMethod.DLMS };
 
             IEPMUMapping lMulMapping = pMeterType.GetDataMapping(FRestrictingItem.ItemType, FRestrictingItem.Indices, lMethods);
             IEDLMSModelStructure lCapturedObject = EGCommsCommon.NewDLMSModelStructure();
@@ -139,7 +139,7 @@ namespace TELLERA.PMU
 
         public void PopulateFromMeter(IECOSEMSelectiveAccess pSelectiveAccess, IEDLMSMeterType pMeterType)
         {
-            List<ENCommsMethod> lMethods = new List<ENCommsMethod> { ENCommsMethod.AsyncSupport };
+            List<ENCommsMethod> lMethods = new List<ENCommsMethod> { ENCommsMethod.DLMS };
             // Each available item is mapped once up front so the restricting item and every
             // selected column are matched against the same mappings. ToDictionary throws if the
             // available list holds the same item twice.

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using TELLERA.AppFwk;
 
-using Schemes.Properties;
 
 namespace TELLERA.PMU
 {

@@ -1,6 +1,4 @@
 using System;
-using TELLERA.Base;
-using TELLERA.PMUScheme;
 
 namespace TELLERA.PMU {
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using TELLERA.AppFwk;
-using TELLERA.PMU.PlugInFramework;
 
 namespace TELLERA.PMU
 {
@@ -181,7 +180,7 @@ namespace TELLERA.PMU
 					int ReadRecords = int.Parse(ProcedureParams, System.Globalization.NumberStyles.HexNumber);
 
 					// Only write them out here if using command level comms
-					if (pBlock.Method == ENCommsMethod.eMipCommand)
+					if (pBlock.Method == ENCommsMethod.Flag)
 					{
 						// These 548 reads use consecutive packets 1, 2, 3 and so on. The 32-rate
 						// variants below step packets by three instead.
@@ -196,7 +195,7 @@ namespace TELLERA.PMU
 					ReadRecords = int.Parse(ProcedureParams, System.Globalization.NumberStyles.HexNumber);
 
 					// Only write them out here if using command level comms
-					if (pBlock.Method == ENCommsMethod.eMipCommand)
+					if (pBlock.Method == ENCommsMethod.Flag)
 					{
 						// Packets run 1, 4, 7 and so on, one read per record.
 						for (int i=0; i < ReadRecords; i++)
@@ -210,7 +209,7 @@ namespace TELLERA.PMU
 					ReadRecords = int.Parse(ProcedureParams, System.Globalization.NumberStyles.HexNumber);
 
 					// Only write them out here if using command level comms
-					if (pBlock.Method == ENCommsMethod.eMipCommand)
+					if (pBlock.Method == ENCommsMethod.Flag)
 					{
 						for (int i=0; i < ReadRecords; i++)
 							pFile.WriteLine("\t\t<Read id=\"{0}\" packet=\"{1:X3}\" length=\"{2}\"/>", "548", (i * 3) + 1, 63);
@@ -224,7 +223,7 @@ namespace TELLERA.PMU
 					ReadRecords = int.Parse(ProcedureParams, System.Globalization.NumberStyles.HexNumber);
 
 					// Only write them out here if using command level comms
-					if (pBlock.Method == ENCommsMethod.eMipCommand)
+					if (pBlock.Method == ENCommsMethod.Flag)
 					{
 						for (int i=0; i < ReadRecords; i++)
 							pFile.WriteLine("\t\t<Read id=\"{0}\" packet=\"{1:X3}\" length=\"{2}\"/>", "548", (i * 3) + 1, 63);
@@ -254,14 +253,14 @@ namespace TELLERA.PMU
 			switch (pSchemeType)
 			{
 				// Add Assertions
-				case ENSchemeType.eScheme:
-				case ENSchemeType.eVisionData:
-				case ENSchemeType.eComms:
+				case ENSchemeType.Configuration:
+				case ENSchemeType.Write:
+				case ENSchemeType.ClearBatteryElapsedFlag:
 					DoWriteQuickCommand(pSchemeType, pWriter, pAssertList.MergeBlocks(), pDataList.MergeBlocks(), 1, ref pLabelCounter);
 					break;
 
 				// Add read data
-				case ENSchemeType.eRead:
+				case ENSchemeType.Read:
 					DoReadQuickCommand(pSchemeType, pWriter, pDataList.MergeBlocks(), 1);
 					// Reads emit one packet per block for each record set, and only under
 					// command-level comms. With other methods nothing is written here.
@@ -284,7 +283,7 @@ namespace TELLERA.PMU
 			int ReadRecords = int.Parse(pParameters, System.Globalization.NumberStyles.HexNumber);
 
 			// Only write them out here if using command level comms
-			if (pMethod == ENCommsMethod.eMipCommand)
+			if (pMethod == ENCommsMethod.Flag)
 			{
 				// Packets are numbered from 1 across all sets. The last block of every set uses
 				// the shorter size. For example, 2 records with 5 blocks per set and a last size
@@ -509,10 +508,10 @@ namespace TELLERA.PMU
 									foreach (IEFLAGDataCondition Condition in (DataBlock as IEConditionalFLAGData).Conditions)
 										switch (Condition.Operator)
 										{
-											case ENConditionOperator.eEqual:
+											case ENConditionOperator.Equal:
 												pWriter.WriteLine("\t\t<!--    " + String.Format(ELSchemeManager.ScriptCheckConditionEqualComment, GetBlockRef(Condition), Condition.ScriptMask, Condition.FLAGData) + " -->");
 												break;
-											case ENConditionOperator.eNotEqual:
+											case ENConditionOperator.NotEqual:
 												pWriter.WriteLine("\t\t<!--    " + String.Format(ELSchemeManager.ScriptCheckConditionNotEqualComment, GetBlockRef(Condition), Condition.ScriptMask, Condition.FLAGData) + " -->");
 												break;
 										}
@@ -560,11 +559,11 @@ namespace TELLERA.PMU
 								foreach (IEFLAGDataCondition Condition in (DataBlock as IEConditionalFLAGData).Conditions)
 									switch (Condition.Operator)
 									{
-										case ENConditionOperator.eEqual:
+										case ENConditionOperator.Equal:
 											pWriter.WriteLine("\t\t\t<!--    " + String.Format(ELSchemeManager.ScriptCheckConditionEqualComment, GetBlockRef(Condition), Condition.ScriptMask, Condition.FLAGData) + " -->");
 											pWriter.WriteLine("\t\t\t<Condition id=\"{0}\" packet=\"{1:X3}\" data=\"{2}\" mask=\"{3}\" operator=\"EQ\" />", ((IEFLAGDataDefinition)Condition).Code, ((IEFLAGDataDefinition)Condition).BlockNumber, Condition.FLAGData, Condition.ScriptMask);
 											break;
-										case ENConditionOperator.eNotEqual:
+										case ENConditionOperator.NotEqual:
 											pWriter.WriteLine("\t\t\t<!--    " + String.Format(ELSchemeManager.ScriptCheckConditionNotEqualComment, GetBlockRef(Condition), Condition.ScriptMask, Condition.FLAGData) + " -->");
 											pWriter.WriteLine("\t\t\t<Condition id=\"{0}\" packet=\"{1:X3}\" data=\"{2}\" mask=\"{3}\" operator=\"NEQ\" />", ((IEFLAGDataDefinition)Condition).Code, ((IEFLAGDataDefinition)Condition).BlockNumber, Condition.FLAGData, Condition.ScriptMask);
 											break;
@@ -601,7 +600,7 @@ namespace TELLERA.PMU
 			try
 			{
 				// Get access to the available comms methods
-				IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.eDirectSerial, pScheme.SchemeType, pScheme.MeterTypes.SupportedCommsMethods);
+				IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.RS232, pScheme.SchemeType, pScheme.MeterTypes.SupportedCommsMethods);
 
 				// Can't build script
 				if (CommsMethods.Count == 0)
@@ -702,7 +701,7 @@ namespace TELLERA.PMU
 			try
 			{
 				// Get access to the available comms methods
-				IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.eDirectSerial, pScheme.SchemeType, pScheme.MeterTypes.SupportedCommsMethods);
+				IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.RS232, pScheme.SchemeType, pScheme.MeterTypes.SupportedCommsMethods);
 
 				// Can't build script
 				if (CommsMethods.Count == 0)
@@ -794,7 +793,7 @@ namespace TELLERA.PMU
 			try
 			{
 				// Get access to the available comms methods
-				IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.eDirectSerial, pScheme.SchemeType, pScheme.MeterTypes.SupportedCommsMethods);
+				IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.RS232, pScheme.SchemeType, pScheme.MeterTypes.SupportedCommsMethods);
 
 				// Can't build script
 				if (CommsMethods.Count == 0)
@@ -916,7 +915,7 @@ namespace TELLERA.PMU
 			try
 			{
 				// Get access to the available comms methods
-				IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.eDirectSerial, pScheme.SchemeType, pScheme.MeterTypes.SupportedCommsMethods);
+				IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.RS232, pScheme.SchemeType, pScheme.MeterTypes.SupportedCommsMethods);
 
 				// Can't build script
 				if (CommsMethods.Count == 0)
@@ -1059,7 +1058,7 @@ namespace TELLERA.PMU
 						FDoWarmStart = false;
 
 						// Determine which scheme types we need in this qc
-						ENSchemeType eSchemeType = ENSchemeType.eNone;
+						ENSchemeType eSchemeType = ENSchemeType.Undefined;
 
 						// If we have a read, or a scheme type then go ahead
 						foreach (IESchemeBase scheme in meter.Schemes)
@@ -1068,13 +1067,13 @@ namespace TELLERA.PMU
 							// read, and read is kept only when no other kind is present.
 							switch (scheme.SchemeType)
 							{
-							case ENSchemeType.eRead:
-								if (eSchemeType != ENSchemeType.eScheme)
-									eSchemeType = ENSchemeType.eRead;
+							case ENSchemeType.Read:
+								if (eSchemeType != ENSchemeType.Configuration)
+									eSchemeType = ENSchemeType.Read;
 								break;
 
 							default:
-								eSchemeType = ENSchemeType.eScheme;
+								eSchemeType = ENSchemeType.Configuration;
 								break;
 							}
 						}
@@ -1085,7 +1084,7 @@ namespace TELLERA.PMU
 						if (type is IEFLAGMeterType)
 						{
 							// Get access to the available comms methods
-							IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.eDirectSerial, eSchemeType, type.Definition.SupportedCommsMethods);
+							IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.RS232, eSchemeType, type.Definition.SupportedCommsMethods);
 
 							// Can't build script
 							if (CommsMethods.Count == 0)
@@ -1121,7 +1120,7 @@ namespace TELLERA.PMU
 							pFile.WriteLine("\t<!-- =============================================================================== -->");
 
 							// Determine Scheme Type
-							ENSchemeType ScriptSchemeType = ENSchemeType.eNone;
+							ENSchemeType ScriptSchemeType = ENSchemeType.Undefined;
 
 							// This type picks the sign-ons and uses a different precedence from
 							// the one above. Read outranks everything, scheme or vision data
@@ -1130,20 +1129,20 @@ namespace TELLERA.PMU
 							{
 								switch (scheme.SchemeType)
 								{
-								case ENSchemeType.eComms:
-									if (ScriptSchemeType == ENSchemeType.eNone)
-										ScriptSchemeType = ENSchemeType.eComms;
+								case ENSchemeType.ClearBatteryElapsedFlag:
+									if (ScriptSchemeType == ENSchemeType.Undefined)
+										ScriptSchemeType = ENSchemeType.ClearBatteryElapsedFlag;
 									break;
 
-								case ENSchemeType.eScheme:
-								case ENSchemeType.eVisionData:
-									if (ScriptSchemeType != ENSchemeType.eRead)
-										ScriptSchemeType = ENSchemeType.eScheme;
+								case ENSchemeType.Configuration:
+								case ENSchemeType.Write:
+									if (ScriptSchemeType != ENSchemeType.Read)
+										ScriptSchemeType = ENSchemeType.Configuration;
 									break;
 
-								case ENSchemeType.eRead:
+								case ENSchemeType.Read:
 								default:
-									ScriptSchemeType = ENSchemeType.eRead;
+									ScriptSchemeType = ENSchemeType.Read;
 									break;
 								}
 							}
@@ -1172,7 +1171,7 @@ namespace TELLERA.PMU
 							IEFLAGDataSetList AssertDataSets = EGScheme.Factory.NewFLAGDataSetList();
 							IEFLAGDataSetList WriteDataSets = EGScheme.Factory.NewFLAGDataSetList();
 
-							ENSchemeType LastScheme = ENSchemeType.eNone;
+							ENSchemeType LastScheme = ENSchemeType.Undefined;
 
 							// Consecutive schemes of the same type are accumulated together. A
 							// change of type flushes the collected sets as one segment before new
@@ -1180,7 +1179,7 @@ namespace TELLERA.PMU
 							foreach (IESchemeBase scheme in meter.Schemes)
 							{
 								// Flush the generator for the last scheme, type
-								if (scheme.SchemeType != LastScheme && LastScheme != ENSchemeType.eNone)
+								if (scheme.SchemeType != LastScheme && LastScheme != ENSchemeType.Undefined)
 								{
 									DoMeterListSegment(LastScheme, pFile, AssertDataSets, WriteDataSets, ref LabelCounter);
 
@@ -1198,7 +1197,7 @@ namespace TELLERA.PMU
 								{
 								// Read sets go into the write list because DoMeterListSegment
 								// takes the reads for a read segment from that list.
-								case ENSchemeType.eRead:
+								case ENSchemeType.Read:
 									foreach (IEFLAGDataSet set in EGScheme.Manager.BuildFLAGDataToRead(type.AsList.FLAG, DataItems, CommsMethods))
 										if (set.MeterTypes.Contains(type))
 										{
@@ -1212,9 +1211,9 @@ namespace TELLERA.PMU
 										}
 									break;
 
-								case ENSchemeType.eComms:
-								case ENSchemeType.eScheme:
-								case ENSchemeType.eVisionData:
+								case ENSchemeType.ClearBatteryElapsedFlag:
+								case ENSchemeType.Configuration:
+								case ENSchemeType.Write:
 									foreach (IEFLAGDataSet set in EGScheme.Manager.BuildFLAGDataToAssert(type.AsList.FLAG, DataItems, CommsMethods))
 										if (set.MeterTypes.Contains(type))
 										{
@@ -1236,7 +1235,7 @@ namespace TELLERA.PMU
 							}
 
 							// Flush the generator for the last scheme type
-							if (LastScheme != ENSchemeType.eNone)
+							if (LastScheme != ENSchemeType.Undefined)
 								DoMeterListSegment(LastScheme, pFile, AssertDataSets, WriteDataSets, ref LabelCounter);
 
 							// Issue a warm start if need be
@@ -1307,20 +1306,20 @@ namespace TELLERA.PMU
 					FDoWarmStart = false;
 
 					// Determine which scheme types we need in this qc
-					ENSchemeType eSchemeType = ENSchemeType.eNone;
+					ENSchemeType eSchemeType = ENSchemeType.Undefined;
 
 					// If we have a read, or a scheme type then go ahead
 					foreach (IESchemeBase scheme in meter.Schemes)
 					{
 						switch (scheme.SchemeType)
 						{
-						case ENSchemeType.eRead:
-							if (eSchemeType != ENSchemeType.eScheme)
-								eSchemeType = ENSchemeType.eRead;
+						case ENSchemeType.Read:
+							if (eSchemeType != ENSchemeType.Configuration)
+								eSchemeType = ENSchemeType.Read;
 							break;
 
 						default:
-							eSchemeType = ENSchemeType.eScheme;
+							eSchemeType = ENSchemeType.Configuration;
 							break;
 						}
 					}
@@ -1331,7 +1330,7 @@ namespace TELLERA.PMU
 					if (type is IEFLAGMeterType)
 					{
 						// Get access to the available comms methods
-						IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.eDirectSerial, eSchemeType, type.Definition.SupportedCommsMethods);
+						IList<ENCommsMethod> CommsMethods = EGComms.Manager.RankedCommsMethods(ENConnectionType.RS232, eSchemeType, type.Definition.SupportedCommsMethods);
 
 						// Can't build script
 						if (CommsMethods.Count == 0)
@@ -1365,26 +1364,26 @@ namespace TELLERA.PMU
 						pWriter.WriteLine("\t<!-- =============================================================================== -->");
 
 						// Determine Scheme Type
-						ENSchemeType ScriptSchemeType = ENSchemeType.eNone;
+						ENSchemeType ScriptSchemeType = ENSchemeType.Undefined;
 
 						foreach (IESchemeBase scheme in meter.Schemes)
 						{
 							switch (scheme.SchemeType)
 							{
-							case ENSchemeType.eComms:
-								if (ScriptSchemeType == ENSchemeType.eNone)
-									ScriptSchemeType = ENSchemeType.eComms;
+							case ENSchemeType.ClearBatteryElapsedFlag:
+								if (ScriptSchemeType == ENSchemeType.Undefined)
+									ScriptSchemeType = ENSchemeType.ClearBatteryElapsedFlag;
 								break;
 
-							case ENSchemeType.eScheme:
-							case ENSchemeType.eVisionData:
-								if (ScriptSchemeType != ENSchemeType.eRead)
-									ScriptSchemeType = ENSchemeType.eScheme;
+							case ENSchemeType.Configuration:
+							case ENSchemeType.Write:
+								if (ScriptSchemeType != ENSchemeType.Read)
+									ScriptSchemeType = ENSchemeType.Configuration;
 								break;
 
-							case ENSchemeType.eRead:
+							case ENSchemeType.Read:
 							default:
-								ScriptSchemeType = ENSchemeType.eRead;
+								ScriptSchemeType = ENSchemeType.Read;
 								break;
 							}
 						}
@@ -1413,12 +1412,12 @@ namespace TELLERA.PMU
 						IEFLAGDataSetList AssertDataSets = EGScheme.Factory.NewFLAGDataSetList();
 						IEFLAGDataSetList WriteDataSets = EGScheme.Factory.NewFLAGDataSetList();
 
-						ENSchemeType LastScheme = ENSchemeType.eNone;
+						ENSchemeType LastScheme = ENSchemeType.Undefined;
 
 						foreach (IESchemeBase scheme in meter.Schemes)
 						{
 							// Flush the generator for the last scheme, type
-							if (scheme.SchemeType != LastScheme && LastScheme != ENSchemeType.eNone)
+							if (scheme.SchemeType != LastScheme && LastScheme != ENSchemeType.Undefined)
 							{
 								DoMeterListSegment(LastScheme, pWriter, AssertDataSets, WriteDataSets, ref LabelCounter);
 
@@ -1434,7 +1433,7 @@ namespace TELLERA.PMU
 
 							switch (scheme.SchemeType)
 							{
-							case ENSchemeType.eRead:
+							case ENSchemeType.Read:
 								foreach (IEFLAGDataSet set in EGScheme.Manager.BuildFLAGDataToRead(type.AsList.FLAG, DataItems, CommsMethods))
 									if (set.MeterTypes.Contains(type))
 									{
@@ -1444,9 +1443,9 @@ namespace TELLERA.PMU
 									}
 								break;
 
-							case ENSchemeType.eComms:
-							case ENSchemeType.eScheme:
-							case ENSchemeType.eVisionData:
+							case ENSchemeType.ClearBatteryElapsedFlag:
+							case ENSchemeType.Configuration:
+							case ENSchemeType.Write:
 								foreach (IEFLAGDataSet set in EGScheme.Manager.BuildFLAGDataToAssert(type.AsList.FLAG, DataItems, CommsMethods))
 									if (set.MeterTypes.Contains(type))
 									{
@@ -1468,7 +1467,7 @@ namespace TELLERA.PMU
 						}
 
 						// Flush the generator for the last scheme type
-						if (LastScheme != ENSchemeType.eNone)
+						if (LastScheme != ENSchemeType.Undefined)
 							DoMeterListSegment(LastScheme, pWriter, AssertDataSets, WriteDataSets, ref LabelCounter);
 
 						// Issue a warm start if need be

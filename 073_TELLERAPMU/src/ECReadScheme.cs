@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -53,7 +52,7 @@ namespace TELLERA.PMU
                     // is handed on; any server not listed here does nothing.
                     switch (lDialogue.CommsSettings.Connection.CommsServer)
                     {
-                        case ENCommsServer.MPL:
+                        case ENCommsServer.CommsApp:
                             IECodeGenerator lMPLScript = EGScheme.Factory.NewMPLGenerator();
                             // The MPL script is written to the shared scripts folder as the scheme
                             // name plus the MPLFileType app setting, "mmpl" when unset, so a
@@ -65,7 +64,7 @@ namespace TELLERA.PMU
                                 EGComms.Manager.InvokeCommsServer();
                             }
                             break;
-                        case ENCommsServer.IEC1107:
+                        case ENCommsServer.CHIRPS:
                             IECodeGenerator lChirpsScript = EGScheme.Factory.NewChirpsGenerator();
                             // The Chirps generator is given the scheme name, not a file path, so
                             // it decides where its output goes.
@@ -74,7 +73,7 @@ namespace TELLERA.PMU
                                 EGChirps.Manager.InvokeChirps(false, true);
                             }
                             break;
-                        case ENCommsServer.DLMS:
+                        case ENCommsServer.DLMSComms:
                             IECodeGenerator lMeterScriptGenerator = EGScheme.Factory.NewMeterScriptGenerator();
                             // The same script number is passed to the generator and to the DLMS
                             // comms server, so both sides refer to the one script.
@@ -148,7 +147,7 @@ namespace TELLERA.PMU
 					SaveFileDialog lSaveFileDialog = new SaveFileDialog() { RestoreDirectory = true };
 					switch (lDialogue.CommsSettings.Connection.CommsServer)
 					{
-						case ENCommsServer.MPL:
+						case ENCommsServer.CommsApp:
 							lSaveFileDialog.Filter = string.Format("{0} (*.mmpl)|*.mmpl", ELSchemeManager.GenerateMPLFilter);
 							lSaveFileDialog.Title = ELSchemeManager.GenerateMPLDialogueTitle;
 							if (lSaveFileDialog.ShowDialog() == DialogResult.OK)
@@ -156,12 +155,12 @@ namespace TELLERA.PMU
 								EGScheme.Factory.NewMPLGenerator().GenerateScript(lSaveFileDialog.FileName, this, false, lDialogue.CommsSettings, 0);
 							}
 							break;
-						case ENCommsServer.IEC1107:
+						case ENCommsServer.CHIRPS:
 							// For IEC1107 no save dialogue is shown; the generator is given only
 							// the scheme name.
 							EGScheme.Factory.NewChirpsGenerator().GenerateScript(Name, this, false, lDialogue.CommsSettings, 0);
                             break;
-                        case ENCommsServer.DLMS:
+                        case ENCommsServer.DLMSComms:
                             lSaveFileDialog.Filter = string.Format("{0} (*.py)|*.py", ELSchemeManager.GeneratePythonScriptFilter);
                             lSaveFileDialog.Title = ELSchemeManager.GeneratePythonScriptDialogueTitle;
                             if (lSaveFileDialog.ShowDialog() == DialogResult.OK)
@@ -246,7 +245,7 @@ namespace TELLERA.PMU
             foreach (IESchemePage lPage in Pages)
             {
                 // Only pages in read mode contribute data items to read.
-                if (lPage.Page.PageMode == ENPageMode.ReadMode)
+                if (lPage.Page.PageMode == ENPageMode.Read)
                 {
                     lMeterDataItemsList.Add(lPage.Page.GetDataItemsToRead(pMeterTypes));
                 }
@@ -269,7 +268,7 @@ namespace TELLERA.PMU
         protected override ENPageMode[] PageModes
         {
             // A read scheme only allows read-mode pages, which is what GetDataItems filters on.
-            get { return new ENPageMode[] { ENPageMode.ReadMode }; }
+            get { return new ENPageMode[] { ENPageMode.Read }; }
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using TELLERA.AppFwk;
 
-using Schemes.Properties;
 
 
 
@@ -41,7 +40,7 @@ namespace TELLERA.PMU
 		/// Puts a null placeholder at MeterTypes[0], so MeterType returns null until a type is set.
 		/// </summary>
 		private void Init()
-		{ MeterTypes.Add(null); }
+		{ MeterTypes.Add((IEMeterType)null); }
 
 		private DateTime FReadingDate;
 		private bool FHasFailedResult;
@@ -92,12 +91,12 @@ namespace TELLERA.PMU
 				// On delete, a page that is not cancelled and has no references is deleted with
 				// the reading. Otherwise a non-cancelled page is saved only if one of its groups
 				// is fully read. Cancelled pages are never saved or deleted here.
-				if (IsDeleted && lSchemePage.Page.PageMode != ENPageMode.eCSJobCancelled && lSchemePage.Page.PageMode != ENPageMode.eCSScriptCancelled && lSchemePage.Page.ReferenceCount == 0)
+				if (IsDeleted && lSchemePage.Page.PageMode != ENPageMode.NotPersisted && lSchemePage.Page.PageMode != ENPageMode.NotPersisted && lSchemePage.Page.ReferenceCount == 0)
 				{
 					lSchemePage.Page.SetDeleted();
 					lSchemePage.Page.Save(false);
 				}
-				else if ((lSchemePage.Page.PageMode != ENPageMode.eCSJobCancelled && lSchemePage.Page.PageMode != ENPageMode.eCSScriptCancelled) && lSchemePage.Page.Groups.HasCompleteGroup)
+				else if ((lSchemePage.Page.PageMode != ENPageMode.NotPersisted && lSchemePage.Page.PageMode != ENPageMode.NotPersisted) && lSchemePage.Page.Groups.HasCompleteGroup)
 				{ lSchemePage.Save(false); }
 			}
 			base.DoSubSave();
@@ -182,7 +181,7 @@ namespace TELLERA.PMU
 		{ get { return true; } }
 
 		protected override ENPageMode[] PageModes
-		{ get { return new ENPageMode[] { ENPageMode.eCSFull, ENPageMode.eCSSummary, ENPageMode.eCSJobCancelled }; } }
+		{ get { return new ENPageMode[] { ENPageMode.Read, ENPageMode.Summary, ENPageMode.NotPersisted }; } }
 
 		/// <summary>
 		/// Taken from the first version-info page; empty when there is none.
@@ -245,8 +244,8 @@ namespace TELLERA.PMU
 				// Only pages that are not cancelled, are shown and are included.
 				return
 					(from page in Pages
-					 where page.Page.PageMode != ENPageMode.eCSJobCancelled &&
-						page.Page.PageMode != ENPageMode.eCSScriptCancelled &&
+					 where page.Page.PageMode != ENPageMode.NotPersisted &&
+						page.Page.PageMode != ENPageMode.NotPersisted &&
 						page.Page.ShowPage && page.Page.IsIncluded
 					 select page.Page).ToList();
 			}

@@ -123,8 +123,8 @@ namespace TELLERA.PMU
                     float lPaddingLeft = lCell.PaddingLeft;
                     float lPaddingRight = lCell.PaddingRight;
                     if ((lLines[lDocument.Offset].LineType == ENReportLineType.Setting)
-                        || (lLines[lDocument.Offset].LineType == ENReportLineType.Underline1)
-                        || (lLines[lDocument.Offset].LineType == ENReportLineType.Underline2))
+                        || (lLines[lDocument.Offset].LineType == ENReportLineType.FullTableRow)
+                        || (lLines[lDocument.Offset].LineType == ENReportLineType.FullTableHeader))
                     {
                         // Re-scale the cell to fit exactly in the table width
                         lCellSize *= lMaximumWidth / lCurrentDesiredWidth;
@@ -138,7 +138,7 @@ namespace TELLERA.PMU
                         case ENReportTextJustification.Right:
                             lJustification.Alignment = StringAlignment.Far;
                             break;
-                        case ENReportTextJustification.Center:
+                        case ENReportTextJustification.Centre:
                             lJustification.Alignment = StringAlignment.Center;
                             break;
                     }

@@ -172,7 +172,7 @@ namespace TELLERA.PMU
         IEReportLine
     {
         private readonly int FLevel;
-        private readonly ENReportLineType FLineType = ENReportLineType.Unknown;
+        private readonly ENReportLineType FLineType = ENReportLineType.Normal;
         /// <summary>
         /// Every line gets its own empty cell list from the scheme factory when it is created.
         /// Cells are only ever added to it through AddCell.

@@ -159,8 +159,8 @@ namespace TELLERA.PMU
             // Draw the application name and version
             string lSignature = string.Format(ELSchemeManager.ReportPrintedBy, Application.ProductName, Application.ProductVersion);
             // The signature always ends the printed report, measured with the scaled footer font.
-            pDocument.AddLine(EGScheme.Factory.NewReportLine(0, ENReportLineType.Footer,
-                EGScheme.Factory.NewReportLineCell(lSignature, pGraphics.MeasureString(lSignature, GetFont(-1, pDocument.Scale)).Width, GetFont(-1, pDocument.Scale), 0)));
+            pDocument.AddLine(EGScheme.Factory.NewReportLine(0, ENReportLineType.Normal,
+                new IEReportLineCell[] { EGScheme.Factory.NewReportLineCell(lSignature, pGraphics.MeasureString(lSignature, GetFont(-1, pDocument.Scale)).Width, GetFont(-1, pDocument.Scale), 0) }));
         }
 
         /// <summary>
@@ -173,8 +173,8 @@ namespace TELLERA.PMU
         {
             // Print the title bar of each table and the contents of each table
             if (Title != "")
-                pDocument.AddLine(EGScheme.Factory.NewReportLine(pLevel, ENReportLineType.Text, 
-                    EGScheme.Factory.NewReportLineCell(Title, pGraphics.MeasureString(Title, GetFont(pLevel, pDocument.Scale)).Width, GetFont(pLevel, pDocument.Scale), GetPadding(pLevel, pDocument.Scale) * 2, GetPadding(pLevel, pDocument.Scale))));
+                pDocument.AddLine(EGScheme.Factory.NewReportLine(pLevel, ENReportLineType.SectionHeader, 
+                    new IEReportLineCell[] { EGScheme.Factory.NewReportLineCell(Title, pGraphics.MeasureString(Title, GetFont(pLevel, pDocument.Scale)).Width, GetFont(pLevel, pDocument.Scale), GetPadding(pLevel, pDocument.Scale) * 2, GetPadding(pLevel, pDocument.Scale), 0, 0) }));
             // Write the subsections
             foreach (IEReportWritable lItem in SubItems)
             {

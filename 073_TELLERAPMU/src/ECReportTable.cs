@@ -159,8 +159,8 @@ namespace TELLERA.PMU
             // untitled columns prints data rows only.
             if (HasColumnHeaders)
             {
-                ENReportLineType T = ENReportLineType.ColumnHeading;
-                if (FullWidth) { T = ENReportLineType.FullWidth; }
+                ENReportLineType T = ENReportLineType.TableHeader;
+                if (FullWidth) { T = ENReportLineType.FullTableHeader; }
                 IEReportLine L = EGScheme.Factory.NewReportLine(pLevel, T);
                 IEReportColumn[] Cs = Columns;
                 for (int I = 0; I < Cs.Length; I++)
@@ -179,10 +179,10 @@ namespace TELLERA.PMU
             }
             foreach (IEReportRow R in Rows)
             {
-                ENReportLineType T = ENReportLineType.TableLine;
+                ENReportLineType T = ENReportLineType.TableRow;
                 // The settings-table check comes before FullWidth, so a settings table is always
                 // written as settings lines even when FullWidth is set.
-                if (this is ECReportSettingsTable) { T = ENReportLineType.SettingsLine; } else if (FullWidth) { T = ENReportLineType.TableLineFullWidth; }
+                if (this is ECReportSettingsTable) { T = ENReportLineType.Setting; } else if (FullWidth) { T = ENReportLineType.FullTableRow; }
                 IEReportLine L = EGScheme.Factory.NewReportLine(pLevel, T);
                 // Each row is laid out by its own cell count, while widths are measured per column
                 // index, so a row with more cells than the table has columns reaches past the
@@ -256,7 +256,7 @@ namespace TELLERA.PMU
                     string J = "";
                     switch (C.Justification)
                     {
-                        case ENReportTextJustification.Center: J = "ALIGN=\"CENTER\""; break;
+                        case ENReportTextJustification.Centre: J = "ALIGN=\"CENTER\""; break;
                         case ENReportTextJustification.Left: J = "ALIGN=\"LEFT\""; break;
                         case ENReportTextJustification.Right: J = "ALIGN=\"RIGHT\""; break;
                     }
@@ -278,7 +278,7 @@ namespace TELLERA.PMU
                     string J = "";
                     switch (I.Justification)
                     {
-                        case ENReportTextJustification.Center: J = "ALIGN=\"CENTER\""; break;
+                        case ENReportTextJustification.Centre: J = "ALIGN=\"CENTER\""; break;
                         case ENReportTextJustification.Left: J = "ALIGN=\"LEFT\""; break;
                         case ENReportTextJustification.Right: J = "ALIGN=\"RIGHT\""; break;
                     }

@@ -85,7 +85,7 @@ namespace TELLERA.PMU
         public void WriteToDocument(int pLevel, IEReportDocument pDocument, Graphics pGraphics)
         {
             // The cell carries its measured width and the justification set on this block.
-            pDocument.AddLine(EGScheme.Factory.NewReportLine(pLevel, ENReportLineType.TextBlock, new IEReportLineCell[] { EGScheme.Factory.NewReportLineCell(Value, GetMinWidth(pGraphics, pDocument.Scale), GetFont(pDocument.Scale), 0.0f, Justification) }));
+            pDocument.AddLine(EGScheme.Factory.NewReportLine(pLevel, ENReportLineType.Normal, new IEReportLineCell[] { EGScheme.Factory.NewReportLineCell(Value, GetMinWidth(pGraphics, pDocument.Scale), GetFont(pDocument.Scale), 0.0f, Justification) }));
         }
 
         /// <summary>

@@ -10,8 +10,6 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.Library;
-using TELLERA.COSEM;
 
 namespace TELLERA.PMU
   {
@@ -138,7 +136,7 @@ namespace TELLERA.PMU
                 var SGN = 1;
                 // Each data set begins with an SGN block numbered 1 that carries the from
                 // attribute.
-                resultFile.AddBlock("SGN", SGN, ENCommsMethod.None, From);
+                resultFile.AddBlock("SGN", SGN, ENCommsMethod.Undefined, From);
 
                 foreach (XmlNode DataReadNode in nd.ChildNodes)
                   if (DataReadNode.Name.ToLower() == "dataread")
@@ -158,7 +156,7 @@ namespace TELLERA.PMU
                     // characters: three for the block name and three hex digits for its number, so
                     // "ABC01F" gives block "ABC" number 31.
                     if (DataStatus.ToLower() == "ok" && ID.Length >= 6)
-                      resultFile.AddBlock(ID.Substring(0, 3), int.Parse(ID.Substring(3, 3), System.Globalization.NumberStyles.HexNumber), ENCommsMethod.None, Data);
+                      resultFile.AddBlock(ID.Substring(0, 3), int.Parse(ID.Substring(3, 3), System.Globalization.NumberStyles.HexNumber), ENCommsMethod.Undefined, Data);
                     }
 
                 resultFile.NumberOfReadings = resultFile.Blocks.Count;
@@ -169,7 +167,7 @@ namespace TELLERA.PMU
                 resultFile.MeterDataSetOriginator = Originator;
 
                 // Only the last data set's outcome decides whether the file is marked bad.
-                BadResult = resultFile.CreateScheme(treeItem, ENCommsMethod.None, new EHSendScanMessage(this.SendScanMessage));
+                BadResult = resultFile.CreateScheme(treeItem, ENCommsMethod.Undefined, new EHSendScanMessage(this.SendScanMessage));
 
                 if (folderIsNew && treeItem.HasChildren)
                   AddNewReadingsFolder(treeItem);
@@ -334,20 +332,20 @@ namespace TELLERA.PMU
                   {
                   // Session head found
                   if (NewResultFile != null)
-                    BadResult = NewResultFile.CreateScheme(treeItem, ENCommsMethod.None, new EHSendScanMessage(this.SendScanMessage));
+                    BadResult = NewResultFile.CreateScheme(treeItem, ENCommsMethod.Undefined, new EHSendScanMessage(this.SendScanMessage));
 
                   NewResultFile = EGScheme.Factory.NewResultFile(pMainDB);
                   NewResultFile.SessionHeader = Text;
                   SendResultFound(NewResultFile.SchemeName);
                   }
                 else if (NewResultFile != null && NewResultFile.AchievementAsStored != "aaaaaa")
-                  NewResultFile.AddBlock(Text.Substring(0, 3), int.Parse(Text.Substring(3, 3), System.Globalization.NumberStyles.HexNumber), ENCommsMethod.None, Text.Substring(7));
+                  NewResultFile.AddBlock(Text.Substring(0, 3), int.Parse(Text.Substring(3, 3), System.Globalization.NumberStyles.HexNumber), ENCommsMethod.Undefined, Text.Substring(7));
                 }
               }
             }
           if (NewResultFile != null && !IsDone)
             {
-            BadResult = NewResultFile.CreateScheme(treeItem, ENCommsMethod.None, this.SendScanMessage);
+            BadResult = NewResultFile.CreateScheme(treeItem, ENCommsMethod.Undefined, this.SendScanMessage);
             if (folderIsNew && treeItem.HasChildren)
               AddNewReadingsFolder(treeItem);
             }
@@ -418,19 +416,19 @@ namespace TELLERA.PMU
           IESchemeBase TempScheme = null;
           switch (Scheme.SchemeType)
             {
-            case ENSchemeType.Synchronize:
+            case ENSchemeType.Read:
               TempScheme = EGScheme.Factory.NewReadScheme(DB, Scheme.ID, null);
               break;
-            case ENSchemeType.Set:
+            case ENSchemeType.Write:
               TempScheme = EGScheme.Factory.NewWriteScheme(DB, Scheme.ID, null);
               break;
-            case ENSchemeType.Configure:
+            case ENSchemeType.Configuration:
               TempScheme = EGScheme.Factory.NewConfigScheme(DB, Scheme.ID, EGMeterType.Manager.GetDefaultModelCode(Scheme.FamilyType), null);
               break;
-            case ENSchemeType.BatteryElapsedFlag:
+            case ENSchemeType.ClearBatteryElapsedFlag:
               TempScheme = EGScheme.Factory.NewClearBatteryElapsedFlagScheme(DB, Scheme.ID, null);
               break;
-            case ENSchemeType.Read:
+            case ENSchemeType.Reading:
               TempScheme = EGScheme.Factory.NewReading(DB, Scheme.ID, null);
               break;
             }
@@ -535,11 +533,11 @@ namespace TELLERA.PMU
                     ScanSchemeExportFile(DB);
                     break;
 
-                  case ENScanFileType.ResultFile:
+                  case ENScanFileType.CommsAppResult:
                     ScanResultFile(DB, Task.FileDetails);
                     break;
 
-                  case ENScanFileType.ResultSet:
+                  case ENScanFileType.CHIRPSResult:
                     ScanResultFile(DB, Task.FileDetails);
                     break;
 
@@ -547,7 +545,7 @@ namespace TELLERA.PMU
                     ScanMeterDataSetFile(DB, Task.FileDetails);
                     break;
 
-                  case ENScanFileType.MeterResult:
+                  case ENScanFileType.DLMSCommsResult:
                     ScanMeterResultFile(DB, Task.FileDetails);
                     break;
                   }

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.Library;
 using System.Linq;
 
 namespace TELLERA.PMU
@@ -48,7 +47,7 @@ namespace TELLERA.PMU
         {
         foreach (IESchemePage SchemePage in Pages)
           {
-          if (SchemePage.Page.PageMode != ENPageMode.Export && SchemePage.Page.PageMode != ENPageMode.Import && SchemePage.Page.ReferenceCount == 0)
+          if (SchemePage.Page.PageMode != ENPageMode.NotPersisted && SchemePage.Page.PageMode != ENPageMode.NotPersisted && SchemePage.Page.ReferenceCount == 0)
             {
             SchemePage.Page.SetDeleted();
             SchemePage.Page.Save(false);
@@ -59,7 +58,7 @@ namespace TELLERA.PMU
         {
         foreach (IESchemePage SchemePage in Pages)
           {
-          if (SchemePage.Page.PageMode != ENPageMode.Export && SchemePage.Page.PageMode != ENPageMode.Import && SchemePage.Page.Groups.Count > 0)
+          if (SchemePage.Page.PageMode != ENPageMode.NotPersisted && SchemePage.Page.PageMode != ENPageMode.NotPersisted && SchemePage.Page.Groups.Count > 0)
             {
             SchemePage.Save(false);
             }
@@ -75,7 +74,7 @@ namespace TELLERA.PMU
     /// </summary>
     protected override void DoPostSave()
       {
-      if (TransferMode != ENTransferMode.Yes)
+      if (TransferMode == ENTransferMode.Normal)
         {
         if (IsDeleted)
           EGScheme.Manager.NotifySchemeDeleted(ID);
@@ -114,7 +113,7 @@ namespace TELLERA.PMU
     /// </summary>
     public override List<IEPage> PagesRead
       {
-      get { return Pages.Where(page => page.Page.PageMode != ENPageMode.Export && page.Page.PageMode != ENPageMode.Import && page.Page.ShowPage).Select(page => page.Page).ToList(); }
+      get { return Pages.Where(page => page.Page.PageMode != ENPageMode.NotPersisted && page.Page.PageMode != ENPageMode.NotPersisted && page.Page.ShowPage).Select(page => page.Page).ToList(); }
       }
 
     public override List<IESelection<IEPage>> PageSelections

@@ -215,7 +215,7 @@ namespace TELLERA.PMU
       lSaveFileDialog.Title = ELSchemeManager.ExportSchemeDialogueTitle;
       // The file extension follows the configured export format: .pmuexp for Binary, .ssxp
       // otherwise. OverwritePrompt is off, so choosing an existing file raises no question here.
-      lSaveFileDialog.Filter = (EGPMU.Manager.ExportFileFormat == ENExportFileFormat.Binary) ? ELSchemeManager.ExportSchemeFilter + " (*.pmuexp)|*.pmuexp" : ELSchemeManager.ExportSchemeFilter + " (*.ssxp)|*.ssxp";
+      lSaveFileDialog.Filter = (EGPMU.Manager.ExportFileFormat == ENExportFileFormat.SQLite) ? ELSchemeManager.ExportSchemeFilter + " (*.pmuexp)|*.pmuexp" : ELSchemeManager.ExportSchemeFilter + " (*.ssxp)|*.ssxp";
       using (lSaveFileDialog)
       {
          if (lSaveFileDialog.ShowDialog() == DialogResult.OK)
@@ -346,10 +346,10 @@ namespace TELLERA.PMU
          case ENOutputFormat.HTML:
             GenerateHTML();
             break;
-         case ENOutputFormat.Execute:
+         case ENOutputFormat.Meter:
             Execute();
             break;
-         case ENOutputFormat.Print:
+         case ENOutputFormat.Printer:
             Print();
             break;
          case ENOutputFormat.Script:
@@ -361,10 +361,10 @@ namespace TELLERA.PMU
          case ENOutputFormat.QuickCommand:
             GenerateQuickCommand();
             break;
-         case ENOutputFormat.DLMSXML:
+         case ENOutputFormat.XML:
             GenerateDLMSXML();
             break;
-         case ENOutputFormat.ExportToPMU:
+         case ENOutputFormat.ExportFile:
             // Export runs on a fresh instance of the same scheme kind, loaded by ID with no editor
             // parent. Export's state changes and renaming then do not touch this instance.
             IESchemeBase lScheme = null;
@@ -510,7 +510,7 @@ namespace TELLERA.PMU
             foreach (IEPage page in lSelectForm.SelectedPages)
             {
                // Tree pages are skipped even when selected, because they add nothing to a report.
-               if (page.Category != ENPageCategory.Tree)
+               if (page.Category != ENPageCategory.Invisible)
                {
                   page.PopulateReport(lReport);
                }
@@ -823,7 +823,7 @@ namespace TELLERA.PMU
          {
             // Fixed-name pages always take the scheme name. Other pages are renamed only when
             // their name is blank or when pResetPageNames is set.
-            if (lSchemePage.Page.PageMode == ENPageMode.FixedNamePage)
+            if (lSchemePage.Page.PageMode == ENPageMode.Summary)
             {
                lSchemePage.Page.Name = pName;
             }
@@ -884,15 +884,15 @@ namespace TELLERA.PMU
          }
          else if (this is IEReadScheme)
          {
-            lResult = ENSchemeType.ReadData;
+            lResult = ENSchemeType.Read;
          }
          else if (this is IEClearBatteryElapsedFlagScheme)
          {
-            lResult = ENSchemeType.ResetBatteryElapsedFlag;
+            lResult = ENSchemeType.ClearBatteryElapsedFlag;
          }
          else if (this is IEConfigScheme)
          {
-            lResult = ENSchemeType.Configure;
+            lResult = ENSchemeType.Configuration;
          }
          else if (this is IEWriteScheme)
          {

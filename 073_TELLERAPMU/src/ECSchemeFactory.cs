@@ -456,7 +456,7 @@ namespace TELLERA.PMU
       // The range's data type is always dltypeDateTime here, matching the IEDLMSDateTime bounds.
       // Any other range type needs its own method so that the type and the bound values stay in
       // step.
-      return new ECPMUItemSelectiveAccessRange<IEDLMSDateTime>(pRestrictingItem, ENDLMSDataType.dltypeDateTime, pDefaultFromValue, pDefaultToValue, pAvailableItems);
+      return new ECPMUItemSelectiveAccessRange<IEDLMSDateTime>(pRestrictingItem, ENDLMSDataType.DateTime, pDefaultFromValue, pDefaultToValue, pAvailableItems);
     }
 
     /// <summary>
@@ -891,7 +891,7 @@ namespace TELLERA.PMU
       // Every result file made here starts with a "PMU" block (block number 2, sent as characters)
       // holding the running application's product version. It is added before the file is
       // returned, so callers always get this block ahead of anything they add themselves.
-      aFile.AddBlock("PMU", 2, ENCommsMethod.cmCHARS, Application.ProductVersion);
+      aFile.AddBlock("PMU", 2, ENCommsMethod.Flag, Application.ProductVersion);
 
       return aFile;
     }

@@ -8,7 +8,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.PlugInCommon;
 #endregion
 namespace TELLERA.PMU
 {
@@ -121,8 +120,8 @@ namespace TELLERA.PMU
                     // Recurse, but not if the child is a scheme
                     switch (lItem.ItemType)
                     {
-                        case ENSchemeTreeItemType.sttiReadingScheme:
-                        case ENSchemeTreeItemType.sttiWriteScheme:
+                        case ENSchemeTreeItemType.Reading:
+                        case ENSchemeTreeItemType.Scheme:
                             // Nothing to do for a scheme
                             break;
                         default:
@@ -144,7 +143,7 @@ namespace TELLERA.PMU
             IECOSEMConditionList lResult = new ECCOSEMConditionList();
             // Mappings are looked up for the combined LN-and-SN method so that one mapping serves
             // both addressing modes.
-            List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod>() { ENCommsMethod.cmLNandSN };
+            List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod>() { ENCommsMethod.DLMS };
             foreach (IEPMUItemCondition lCondition in pConditions)
             {
                 IEPMUMapping lMapping = pMeterType.GetDataMapping(lCondition.DataItem.ItemType, lCondition.DataItem.Indices, lCommsMethods);
@@ -152,28 +151,28 @@ namespace TELLERA.PMU
                 {
                     throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.MissingDataItemMappingError, pMeterType.MeterType, pSetType, lCondition.DataItem.ItemType));
                 }
-                if ((lMapping.Access != ENMappingAccess.maRead) && (lMapping.Access != ENMappingAccess.maReadWrite))
+                if ((lMapping.Access != ENMappingAccess.ReadOnly) && (lMapping.Access != ENMappingAccess.ReadWrite))
                 {
                     throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertWriteOnlyDataItem, lCondition.DataItem.ItemType, pMeterType.MeterType));
                 }
-                if (lMapping.DataType == ENMeterDataType.mdMethod)
+                if (lMapping.DataType == ENMeterDataType.COSEMMethod)
                 {
                     throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertUsingCOSEMMethod, lCondition.DataItem.ItemType, pMeterType.MeterType));
                 }
-                if (lMapping.DataType == ENMeterDataType.mdBuffer)
+                if (lMapping.DataType == ENMeterDataType.COSEMBuffer)
                 {
                     throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertUsingCOSEMBuffer, lCondition.DataItem.ItemType, pMeterType.MeterType));
                 }
-                if ((lMapping.DataType == ENMeterDataType.mdProcedure) || (lMapping.DataType == ENMeterDataType.mdReconnectProcedure))
+                if ((lMapping.DataType == ENMeterDataType.COSEMProcedure) || (lMapping.DataType == ENMeterDataType.COSEMProcedureOBISCode))
                 {
                     throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertUsingCOSEMProcedure, lCondition.DataItem.ItemType, pMeterType.MeterType));
                 }
                 // Only these data types produce a condition. Any other type that passes the checks
                 // above is silently left out.
-                if ((lMapping.DataType == ENMeterDataType.mdArray) || (lMapping.DataType == ENMeterDataType.mdBitField) 
-                    || (lMapping.DataType == ENMeterDataType.mdLongEnum) || (lMapping.DataType == ENMeterDataType.mdLongString) 
-                    || (lMapping.DataType == ENMeterDataType.mdLongUnsigned) || (lMapping.DataType == ENMeterDataType.mdOctetString) 
-                    || (lMapping.DataType == ENMeterDataType.mdScalerUnit))
+                if ((lMapping.DataType == ENMeterDataType.COSEMAttribute) || (lMapping.DataType == ENMeterDataType.COSEMScriptAction) 
+                    || (lMapping.DataType == ENMeterDataType.COSEMOBISCodeDefinition) || (lMapping.DataType == ENMeterDataType.COSEMObjectDefinition) 
+                    || (lMapping.DataType == ENMeterDataType.COSEMAttributeDefinition) || (lMapping.DataType == ENMeterDataType.COSEMMethodDefinition) 
+                    || (lMapping.DataType == ENMeterDataType.COSEMCaptureObjectDefinition))
                 {
                     IECOSEMCondition lC = EGScheme.Factory.NewCOSEMCondition(lMapping.Code, lMapping.Attribute, pMeterType.Definition.GetDLMSClass(lMapping.Code), lMapping.SNReference, lCondition.Operator, 
                         pMeterType.Definition.GetDLMSAttributeModel(EGScheme.ToElement(lMapping)), lMapping.DataIndex);
@@ -303,11 +302,11 @@ namespace TELLERA.PMU
             {
                 // Write-only, no-access and undefined mappings produce no read block. Such items
                 // are skipped without an error.
-                if ((lMapping.Access != ENMappingAccess.maWrite) && (lMapping.Access != ENMappingAccess.maNone) && (lMapping.DataType != ENMeterDataType.mdUndefined))
+                if ((lMapping.Access != ENMappingAccess.WriteOnly) && (lMapping.Access != ENMappingAccess.ReadByProc) && (lMapping.DataType != ENMeterDataType.None))
                 {
                     int[] lReadBlocks;
                     // For the LT26 AUD block, the read block depends on the meter data size so we need to pass in the protocol version
-                    if ((lMapping.Code == "543") && (lMapping.Method == ENCommsMethod.cm1F) && (lMapping.Offset == 0) && ((lMapping.Size == 1726) || (lMapping.Size == 604) || (lMapping.Size == 914)))
+                    if ((lMapping.Code == "543") && (lMapping.Method == ENCommsMethod.Flag) && (lMapping.Offset == 0) && ((lMapping.Size == 1726) || (lMapping.Size == 604) || (lMapping.Size == 914)))
                     {
                         lReadBlocks = pMeterType.Definition.GetReadBlockStructure(lMapping.Code, lMapping.Method, true);
                     }
@@ -336,7 +335,7 @@ namespace TELLERA.PMU
                         // The block is sized to the sum of its read blocks, so the offset and size
                         // check below is against the whole code's data.
                         int lByteCount = lReadBlocks.Sum();
-                        lData = (lMapping.MappingType == ENMappingType.mmtProcedure) ? EGScheme.Factory.NewFLAGProcedure(lMapping.Code, 1, lMapping.Method, lByteCount, pItem.Priority) :
+                        lData = (lMapping.MappingType == ENMappingType.Procedure) ? EGScheme.Factory.NewFLAGProcedure(lMapping.Code, 1, lMapping.Method, lByteCount, pItem.Priority) :
                             EGScheme.Factory.NewFLAGDataDefinition(lMapping.Code, 1, lMapping.Method, lByteCount, pItem.Priority);
                         pResult.Add(lData);
                     }
@@ -358,11 +357,11 @@ namespace TELLERA.PMU
                             // Find the mapping for the condition
                             IEPMUMapping lConditionMapping = pMeterType.GetDataMapping(lCondition.DataItem.ItemType, lCondition.DataItem.Indices, pMethods);
 
-                            if ((lConditionMapping == null) || (lConditionMapping.DataType == ENMeterDataType.mdUndefined))
+                            if ((lConditionMapping == null) || (lConditionMapping.DataType == ENMeterDataType.None))
                             {
                                 throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.MissingGroupDataItemMappingError, pMeterType.MeterType.ToString(), GetType().Name, lCondition.DataItem.ItemType));
                             }
-                            if ((lConditionMapping.Access != ENMappingAccess.maRead) && (lConditionMapping.Access != ENMappingAccess.maReadWrite))
+                            if ((lConditionMapping.Access != ENMappingAccess.ReadOnly) && (lConditionMapping.Access != ENMappingAccess.ReadWrite))
                             {
                                 throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertWriteOnlyDataItem, pItem.ItemType, pMeterType.MeterType.ToString()));
                             }
@@ -428,73 +427,73 @@ namespace TELLERA.PMU
             // append new types at the end, or existing exports will map to the wrong meter types.
             ENMeterType[] lMT = new ENMeterType[]
             {
-                ENMeterType.mtAccessSmartM53,
-                ENMeterType.mtSmartMtr,
-                ENMeterType.mtENCsAndRs,
-                ENMeterType.mtHda,
-                ENMeterType.mtPowerMtr,
-                ENMeterType.mtWspSa746X1,
-                ENMeterType.mtGas5M53,
-                ENMeterType.mtSmartMX21S81,
-                ENMeterType.mtSmartMX21S83,
-                ENMeterType.mtSmartMX26S81,
-                ENMeterType.mtSmartMX26S83,
-                ENMeterType.mtDlms,
-                ENMeterType.mtGasMirror,
-                ENMeterType.mtDlmsA220D111,
-                ENMeterType.mtDlmsA220D131,
-                ENMeterType.mtDlmsA240D111,
-                ENMeterType.mtHada,
-                ENMeterType.mtA120A,
-                ENMeterType.mtDlmsA240D131,
-                ENMeterType.mtAccessSmartM53SA11S01,
-                ENMeterType.mtAccessSmartM53SA11S02,
-                ENMeterType.mtAccessSmartM53SA21S01,
-                ENMeterType.mtAccessSmartM53SA21S02,
-                ENMeterType.mtAccessSmartR15SA12R101,
-                ENMeterType.mtAccessSmartR15SA12R201,
-                ENMeterType.mtAccessSmartR15SA12R401,
-                ENMeterType.mtAccessSmartR15SA22R201,
-                ENMeterType.mtAccessSmartR15SA22R401,
-                ENMeterType.mtGas5M53SA51S01,
-                ENMeterType.mtGas5M53SA51S02,
-                ENMeterType.mtGas5M53SA61S01,
-                ENMeterType.mtGas5M53SA61S02,
-                ENMeterType.mtDlmsA240D311,
-                ENMeterType.mtDlmsA240D341,
-                ENMeterType.mtAccessPPMM53,
-                ENMeterType.mtAccessPPMM53SA11S01,
-                ENMeterType.mtAccessPPMM53SA11S02,
-                ENMeterType.mtAccessPPMM53SA21S01,
-                ENMeterType.mtAccessPPMM53SA21S02,
-                ENMeterType.mtAccessPPMR15SA12R101,
-                ENMeterType.mtAccessPPMR15SA12R201,
-                ENMeterType.mtAccessPPMR15SA12R401,
-                ENMeterType.mtAccessPPMR15SA22R201,
-                ENMeterType.mtAccessPPMR15SA22R401,
-                ENMeterType.mtSmartM115S81,
-                ENMeterType.mtSmartM115S83,
-                ENMeterType.mtSmartM115S85,
-                ENMeterType.mtDlmsA220D234,
-                ENMeterType.mtDlms55,
-                ENMeterType.mtSmartM130S81,
-                ENMeterType.mtSmartM130S83,
-                ENMeterType.mtSmartM130S85,
-                ENMeterType.mtDlmsA220D224,
-                ENMeterType.mtSM1105S81,
-                ENMeterType.mtSM1105S83,
-                ENMeterType.mtSM1105S85,
-                ENMeterType.mtA2100240,
-                ENMeterType.mtAM110RSmartGas,
-                ENMeterType.mtAM110RSmartGasMirror02,
-                ENMeterType.mtGas5M55S0183,
-                ENMeterType.mtGas5M55S0183Mirror02,
-                ENMeterType.mtSM1105S87,
-                ENMeterType.mtSmartM130S87,
-                ENMeterType.mtSmartM115S87,
-                ENMeterType.mtAM110RSmartGasMirror03,
-                ENMeterType.mtGas5M55S0183Mirror03,
-                ENMeterType.mtDlmsA220D244,
+                ENMeterType.PPMPreCoP5,
+                ENMeterType.PPMCoP5iI,
+                ENMeterType.PPMCoP5iII,
+                ENMeterType.PPMPoint8,
+                ENMeterType.PPMGeneric,
+                ENMeterType.PPMAlphaVision,
+                ENMeterType.VietnamVision,
+                ENMeterType.AlphaPlusPlusCoP2,
+                ENMeterType.Opus5W,
+                ENMeterType.A120,
+                ENMeterType.A140,
+                ENMeterType.AlphaInpModVision,
+                ENMeterType.AlphaInpModVision32Rate,
+                ENMeterType.UnifiedA120,
+                ENMeterType.UnifiedA140,
+                ENMeterType.Vietnam36BillingVision,
+                ENMeterType.AlphaPlusPlus,
+                ENMeterType.AlphaPlusPlus870,
+                ENMeterType.AlphaPlusPlusPlusChina,
+                ENMeterType.Vietnam36HistoricalVision,
+                ENMeterType.VietnamPlusPlusVision,
+                ENMeterType.AlphaPlusPlusPlus,
+                ENMeterType.A1120_01_001,
+                ENMeterType.A1120_01_002,
+                ENMeterType.A1120_01_003,
+                ENMeterType.A1120_01_004,
+                ENMeterType.A1120_01_005,
+                ENMeterType.A1120_01_006,
+                ENMeterType.A1120_01_007,
+                ENMeterType.A1140_01_001,
+                ENMeterType.A1140_01_002,
+                ENMeterType.A1140_01_003,
+                ENMeterType.A1140_01_004,
+                ENMeterType.A1140_01_005,
+                ENMeterType.A1140_01_006,
+                ENMeterType.A1140_01_007,
+                ENMeterType.AlphaPlusPlusPlusVietnam,
+                ENMeterType.AlphaPlusPlusPlusEVVANIX,
+                ENMeterType.AlphaPlusPlusPlus02004,
+                ENMeterType.A100CFlag,
+                ENMeterType.A102CFlag,
+                ENMeterType.A103CFlag,
+                ENMeterType.A1120_A1_001,
+                ENMeterType.A1120_A1_002,
+                ENMeterType.A1120_A1_003,
+                ENMeterType.A1120_A1_004,
+                ENMeterType.A1120_A1_005,
+                ENMeterType.A1120_A1_006,
+                ENMeterType.A1120_A1_007,
+                ENMeterType.A1140_A1_001,
+                ENMeterType.A1140_A1_002,
+                ENMeterType.A1140_A1_003,
+                ENMeterType.A1140_A1_004,
+                ENMeterType.A1140_A1_005,
+                ENMeterType.A1140_A1_006,
+                ENMeterType.A1140_A1_007,
+                ENMeterType.A100CIrDA,
+                ENMeterType.A102CIrDA,
+                ENMeterType.A103CIrDA,
+                ENMeterType.AMISinglePhase,
+                ENMeterType.AMIPolyPhase,
+                ENMeterType.A1120_02_001,
+                ENMeterType.A1120_02_002,
+                ENMeterType.A1120_02_003,
+                ENMeterType.A1120_02_004,
+                ENMeterType.A1120_02_005,
+                ENMeterType.A1120_02_006,
             };
 
             // Each bit position from the compatibility mask indexes lMT, so the order of that
@@ -505,15 +504,15 @@ namespace TELLERA.PMU
                 ENMeterType lType = lMT[lItem];
                 // Legacy mirror schemes are redirected to the replacement type before the family
                 // filter runs, so the filter sees the replacement type.
-                if (lType == ENMeterType.mtGasMirror)
+                if (lType == ENMeterType.AlphaInpModVision32Rate)
                 {
                     // Map this to its replacement type
-                    lType = ENMeterType.mtHada;
+                    lType = ENMeterType.AlphaPlusPlus;
                 }
 
                 // The A120A type is not imported
                 bool lInclude = true;
-                if (lType == ENMeterType.mtA120A)
+                if (lType == ENMeterType.AlphaPlusPlus870)
                 {
                     lInclude = false;
                 }
@@ -521,11 +520,11 @@ namespace TELLERA.PMU
                 // Now check meter family
                 if (pFamily == "PPM")
                 {
-                    lInclude = (lInclude) && ((lType == ENMeterType.mtAccessSmartM53) || (lType == ENMeterType.mtSmartMtr) || (lType == ENMeterType.mtENCsAndRs) || (lType == ENMeterType.mtHda) || (lType == ENMeterType.mtPowerMtr));
+                    lInclude = (lInclude) && ((lType == ENMeterType.PPMPreCoP5) || (lType == ENMeterType.PPMCoP5iI) || (lType == ENMeterType.PPMCoP5iII) || (lType == ENMeterType.PPMPoint8) || (lType == ENMeterType.PPMGeneric));
                 }
                 else if (pFamily == "Vision")
                 {
-                    lInclude = (lInclude) && ((lType != ENMeterType.mtAccessSmartM53) && (lType != ENMeterType.mtSmartMtr) && (lType != ENMeterType.mtENCsAndRs) && (lType != ENMeterType.mtHda) && (lType != ENMeterType.mtPowerMtr)); 
+                    lInclude = (lInclude) && ((lType != ENMeterType.PPMPreCoP5) && (lType != ENMeterType.PPMCoP5iI) && (lType != ENMeterType.PPMCoP5iII) && (lType != ENMeterType.PPMPoint8) && (lType != ENMeterType.PPMGeneric)); 
                 }
 
                 if (lInclude)
@@ -552,71 +551,71 @@ namespace TELLERA.PMU
             switch (pPageType.ToLower())
             {
                 case "pipassword":
-                    return ENPageType.ptPassword;
+                    return ENPageType.Passwords;
                 case "pidatatoread":
-                    return ENPageType.ptDataToReadSetup;
+                    return ENPageType.Read;
                 case "pimeterid":
-                    return ENPageType.ptMeterIDSetup;
+                    return ENPageType.MeterIdentifiers;
                 case "pitariffa1120":
-                    return ENPageType.ptTariffA1120Setup;
+                    return ENPageType.A1120TariffAndDisplay;
                 case "pideferredtariffa1120":
-                    return ENPageType.ptDeferredTariffA1120Setup;
+                    return ENPageType.A1120DeferredTariffAndDisplay;
                 case "pitariff":
-                    return ENPageType.ptTariffSetup;
+                    return ENPageType.TariffAndDisplay;
                 case "pideferredtariff":
-                    return ENPageType.ptDeferredTariffSetup;
+                    return ENPageType.DeferredTariffAndDisplay;
                 case "pideferredsetup":
-                    return ENPageType.ptDeferredSetup;
+                    return ENPageType.DeferredSetup;
                 case "pibilling":
-                    return ENPageType.ptBilling;
+                    return ENPageType.Billing;
                 case "pirelays":
-                    return ENPageType.ptRelaySetup;
+                    return ENPageType.RelaySetup;
                 case "pitime":
-                    return ENPageType.ptTime;
+                    return ENPageType.TimeAndDate;
                 case "pivisioncurrentvalues":
-                    return ENPageType.ptVisionCurrentValues;
+                    return ENPageType.CurrentValues;
                 case "piinstantaneousvis":
-                    return ENPageType.ptInstantaneousValuesVision;
+                    return ENPageType.Instrumentation;
                 case "pivisionhistoricals":
-                    return ENPageType.ptVisionHistoricals;
+                    return ENPageType.HistoricalData;
                 case "pisecuritydiagnostics":
-                    return ENPageType.ptSecurityDiagnosticsSetup;
+                    return ENPageType.Security;
                 case "pierrorreport":
-                    return ENPageType.ptErrorReport;
+                    return ENPageType.AlarmReporting;
                 case "piloadprofiledata":
-                    return ENPageType.ptLoadProfileCapture;
+                    return ENPageType.LoadProfile;
                 case "pipp2005hardware":
                 case "pivisionhardware":
-                    return ENPageType.ptVisionHardware;
+                    return ENPageType.Hardware;
                 case "pimeterconstsa11xx":
                 case "pimeterconsts":
-                    return ENPageType.ptMeterConstants;
+                    return ENPageType.MeterConstants;
                 case "piloadprofileconfiga11xx":
                 case "piloadprofileconfig":
-                    return ENPageType.ptLoadProfileConfig;
+                    return ENPageType.LoadProfileConfig;
                 case "piuioptionspagea11xx":
                 case "pivisionmeteruioptions":
-                    return ENPageType.ptVisionMeterUIOptions;
+                    return ENPageType.MeterUIOptions;
                 case "pihistoricalsecuritydiagnostics":
-                    return ENPageType.ptHistoricalSecurityDiagnosticsSetup;
+                    return ENPageType.HistoricalSecurity;
                 case "pivisionmeteroptions":
-                    return ENPageType.ptMeterOptions;
+                    return ENPageType.MeterOptions;
                 case "picustomerregisters":
-                    return ENPageType.ptCustomerRegisters;
+                    return ENPageType.CustomerRegisters;
                 case "picop2":
-                    return ENPageType.ptCOP2;
+                    return ENPageType.Security;
                 case "piinputmoduleconfig":
-                    return ENPageType.ptInputModuleConfig;
+                    return ENPageType.InputModule;
                 case "pidisplaymenu":
-                    return ENPageType.ptDisplayMenu;
+                    return ENPageType.A1700Display;
                 case "pideferreddisplaymenu":
-                    return ENPageType.ptDeferredDisplayMenu;
+                    return ENPageType.A1700DeferredDisplay;
                 case "piinstprofileconfig":
-                    return ENPageType.ptInstProfileConfig;
+                    return ENPageType.InstrProfConfig;
                 case "piinsteventconfig":
-                    return ENPageType.ptInstEventConfig;
+                    return ENPageType.InstrumentationEvents;
                 case "piinstprofiledata":
-                    return ENPageType.ptInstProfileData;
+                    return ENPageType.InstProfile;
                 // These all get mapped to Undefined, not handled
                 case "pihistoricals":
                 case "piinstantaneous":
@@ -634,9 +633,9 @@ namespace TELLERA.PMU
                 case "pidisplaya120":
                 case "pia120hardware":
                 case "piloadprofilea140data":
-                    return ENPageType.ptUndefined;
+                    return ENPageType.Undefined;
                 default:
-                    return ENPageType.ptUndefined;
+                    return ENPageType.Undefined;
             }
         }
 
@@ -749,7 +748,7 @@ namespace TELLERA.PMU
                             }
                             else
                             {
-                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.sstWriteScheme, lSchemeName, lVersion, lMeterTypes, new DateTime());
+                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.Write, lSchemeName, lVersion, lMeterTypes, new DateTime());
                                 
                                 pCallback(string.Format("Imported Scheme '{0}', ID={1}", lSchemeName, lSchemeID));
                             }
@@ -763,7 +762,7 @@ namespace TELLERA.PMU
                             }
                             else
                             {
-                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.sstReadScheme, lSchemeName, lVersion, lMeterTypes1, new DateTime());
+                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.Read, lSchemeName, lVersion, lMeterTypes1, new DateTime());
                             }
                             break;
                         case "reading":
@@ -775,7 +774,7 @@ namespace TELLERA.PMU
                             }
                             else
                             {
-                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.sstReading, lSchemeName, lVersion, lMeterTypes2, ConvertDelphi1ToDateTime(Double.Parse(lNodeAttributes["created"])));
+                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.Reading, lSchemeName, lVersion, lMeterTypes2, ConvertDelphi1ToDateTime(Double.Parse(lNodeAttributes["created"])));
                             }
                             break;
                     }
@@ -834,7 +833,7 @@ namespace TELLERA.PMU
                                                         if ((page.ID == Int32.Parse(lActualPage["id"])) && (page.PageType == lActualPage["type"]))
                                                         {
                                                             ENPageType lPageType = GetV2PageType(lActualPage["type"]);
-                                                            if (lPageType == ENPageType.ptUndefined)
+                                                            if (lPageType == ENPageType.Undefined)
                                                             {
                                                                 pCallback("         " + string.Format(ELSchemeManager.ImportV2UndefinedPageType, lActualPage["type"]));
                                                             }
@@ -945,12 +944,12 @@ namespace TELLERA.PMU
                     case "schemefolder":
                         pCallback("   " + string.Format(ELSchemeManager.ImportV2SchemeFolder, lNodeAttributes["name"]));
 
-                        pFolderLookup.Add(Int32.Parse(lNodeAttributes["id"]), EDSchemeTreeItem.ImportV2SubFolder(pDB, lParent, lNodeAttributes["name"], ENSchemeTreeItemType.sttiSchemeFolder));
+                        pFolderLookup.Add(Int32.Parse(lNodeAttributes["id"]), EDSchemeTreeItem.ImportV2SubFolder(pDB, lParent, lNodeAttributes["name"], ENSchemeTreeItemType.SchemeFolder));
                         break;
                     case "readingsfolder":
                         pCallback("   " + string.Format(ELSchemeManager.ImportV2ReadingsFolder, lNodeAttributes["name"]));
 
-                        pFolderLookup.Add(Int32.Parse(lNodeAttributes["id"]), EDSchemeTreeItem.ImportV2SubFolder(pDB, lParent, lNodeAttributes["name"], ENSchemeTreeItemType.sttiReadingFolder));
+                        pFolderLookup.Add(Int32.Parse(lNodeAttributes["id"]), EDSchemeTreeItem.ImportV2SubFolder(pDB, lParent, lNodeAttributes["name"], ENSchemeTreeItemType.ReadingFolder));
                         break;
                 }
             }
@@ -978,8 +977,8 @@ namespace TELLERA.PMU
                 }
                 else
                 {       
-                    if ((pDataType == ENMeterDataType.mdArray) || (pDataType == ENMeterDataType.mdBuffer) ||
-                        (pDataType == ENMeterDataType.mdMethod) || (pDataType == ENMeterDataType.mdProcedure))
+                    if ((pDataType == ENMeterDataType.COSEMAttribute) || (pDataType == ENMeterDataType.COSEMBuffer) ||
+                        (pDataType == ENMeterDataType.COSEMMethod) || (pDataType == ENMeterDataType.COSEMProcedure))
                     {
                         // The OBIS code is used for LN meters and the SN reference otherwise
                         if (pMeterType is IEDLMSLNMeterType)
@@ -1007,13 +1006,13 @@ namespace TELLERA.PMU
                         // The bit-field layout is action, then class, then code, then attribute,
                         // at consecutive indices from pDataIndex. UnmapItemValue reads the action,
                         // code and attribute back from +0, +2 and +3.
-                        if (pDataType == ENMeterDataType.mdBitField)
+                        if (pDataType == ENMeterDataType.COSEMScriptAction)
                         {
                             // Here 0x01 is used for an attribute target and 0x02 when the
                             // referenced mapping is a method. UnmapItemValue uses the same pairing
                             // to pick the item type.
                             Byte lAction = 0x01; // Store to inactive and activate
-                            if (lMapping.DataType == ENMeterDataType.mdMethod)
+                            if (lMapping.DataType == ENMeterDataType.COSEMMethod)
                             {
                                 lAction = 0x02; // Execute method
                             }
@@ -1022,18 +1021,18 @@ namespace TELLERA.PMU
                             pData.Populate((UInt16)(pDataIndex + 2), lASCIICode);
                             pData.Populate((UInt16)(pDataIndex + 3), lAttribute);           
                         }
-                        else if (pDataType == ENMeterDataType.mdLongEnum || pDataType == ENMeterDataType.mdReconnectProcedure)
+                        else if (pDataType == ENMeterDataType.COSEMOBISCodeDefinition || pDataType == ENMeterDataType.COSEMProcedureOBISCode)
                         {
                             pData.Populate(pDataIndex, lASCIICode);
                         }
-                        else if (pDataType == ENMeterDataType.mdLongString)
+                        else if (pDataType == ENMeterDataType.COSEMObjectDefinition)
                         {
                             //DLMS Class id
                             pData.Populate(pDataIndex, lDLMSClass);
                             //OBIScode
                             pData.Populate((UInt16)(pDataIndex + 1), lASCIICode);                    
                         }
-                        else if (pDataType == ENMeterDataType.mdLongUnsigned || pDataType == ENMeterDataType.mdOctetString)
+                        else if (pDataType == ENMeterDataType.COSEMAttributeDefinition || pDataType == ENMeterDataType.COSEMMethodDefinition)
                         {
                             //DLMS Class id
                             pData.Populate(pDataIndex, lDLMSClass);
@@ -1042,7 +1041,7 @@ namespace TELLERA.PMU
                             //Attribute
                             pData.Populate((UInt16)(pDataIndex + 2), lAttribute);
                         }
-                        else if (pDataType == ENMeterDataType.mdScalerUnit)
+                        else if (pDataType == ENMeterDataType.COSEMCaptureObjectDefinition)
                         {
                             //DLMS Class id
                             pData.Populate(pDataIndex, lDLMSClass);
@@ -1075,10 +1074,10 @@ namespace TELLERA.PMU
             {
                 switch (pDataType)
                 {
-                    case ENMeterDataType.mdArray:
-                    case ENMeterDataType.mdMethod:                    
-                    case ENMeterDataType.mdBuffer:
-                    case ENMeterDataType.mdProcedure:
+                    case ENMeterDataType.COSEMAttribute:
+                    case ENMeterDataType.COSEMMethod:                    
+                    case ENMeterDataType.COSEMBuffer:
+                    case ENMeterDataType.COSEMProcedure:
                         object lCodeValue = pData.ExtractValue(pDataIndex);
                         if (lCodeValue != null)
                         {
@@ -1127,7 +1126,7 @@ namespace TELLERA.PMU
                             }
                         }
                         return null;
-                    case ENMeterDataType.mdBitField:
+                    case ENMeterDataType.COSEMScriptAction:
                         object lProcedureType = pData.ExtractValue(pDataIndex);
                         object lProcedureCode = pData.ExtractValue(pDataIndex + 2);
                         object lAttributeValue = pData.ExtractValue(pDataIndex + 3);
@@ -1153,7 +1152,7 @@ namespace TELLERA.PMU
                                 {
                                     // The stored action must agree with the mapping kind: 0x02
                                     // matches method mappings and 0x01 matches all others.
-                                    if ((((lProcedure == 0x02) && (lMapping.DataType == ENMeterDataType.mdMethod)) || ((lProcedure == 0x01) && (lMapping.DataType != ENMeterDataType.mdMethod))))
+                                    if ((((lProcedure == 0x02) && (lMapping.DataType == ENMeterDataType.COSEMMethod)) || ((lProcedure == 0x01) && (lMapping.DataType != ENMeterDataType.COSEMMethod))))
                                     {
                                         return lItemType;
                                     }
@@ -1161,27 +1160,27 @@ namespace TELLERA.PMU
                             }
                         }
                         return null;
-                    case ENMeterDataType.mdLongUnsigned:
-                    case ENMeterDataType.mdLongString:
-                    case ENMeterDataType.mdScalerUnit:
-                    case ENMeterDataType.mdLongEnum:
-                    case ENMeterDataType.mdOctetString:
-                    case ENMeterDataType.mdReconnectProcedure:
+                    case ENMeterDataType.COSEMAttributeDefinition:
+                    case ENMeterDataType.COSEMObjectDefinition:
+                    case ENMeterDataType.COSEMCaptureObjectDefinition:
+                    case ENMeterDataType.COSEMOBISCodeDefinition:
+                    case ENMeterDataType.COSEMMethodDefinition:
+                    case ENMeterDataType.COSEMProcedureOBISCode:
                         SByte lAttrib = 0;
                         string lCodeName = "";
                         object lItemVal = null;
                         switch (pDataType)
                         { 
-                            case ENMeterDataType.mdLongEnum:
-                            case ENMeterDataType.mdReconnectProcedure:
+                            case ENMeterDataType.COSEMOBISCodeDefinition:
+                            case ENMeterDataType.COSEMProcedureOBISCode:
                                 lItemVal = pData.ExtractValue(pDataIndex);
                                 break;
-                            case ENMeterDataType.mdLongString:
+                            case ENMeterDataType.COSEMObjectDefinition:
                                 lItemVal = pData.ExtractValue(pDataIndex + 1);
                                 break;
-                            case ENMeterDataType.mdLongUnsigned:
-                            case ENMeterDataType.mdScalerUnit:
-                            case ENMeterDataType.mdOctetString:
+                            case ENMeterDataType.COSEMAttributeDefinition:
+                            case ENMeterDataType.COSEMCaptureObjectDefinition:
+                            case ENMeterDataType.COSEMMethodDefinition:
                                 lItemVal = pData.ExtractValue(pDataIndex + 1);
                                 object lAttribValue = pData.ExtractValue(pDataIndex + 2);
                                 if (lAttribValue != null)
@@ -1232,8 +1231,8 @@ namespace TELLERA.PMU
                                     // Octet-string entries resolve only to method mappings. The
                                     // other types in this group resolve only to non-method
                                     // mappings.
-                                    if ((pDataType == ENMeterDataType.mdOctetString && lMapping.DataType == ENMeterDataType.mdMethod) ||
-                                        ((pDataType != ENMeterDataType.mdOctetString && lMapping.DataType != ENMeterDataType.mdMethod)))
+                                    if ((pDataType == ENMeterDataType.COSEMMethodDefinition && lMapping.DataType == ENMeterDataType.COSEMMethod) ||
+                                        ((pDataType != ENMeterDataType.COSEMMethodDefinition && lMapping.DataType != ENMeterDataType.COSEMMethod)))
                                     {
                                         return lItemType;
                                     }
@@ -1259,7 +1258,7 @@ namespace TELLERA.PMU
         public IECOSEMAssertionList BuildCOSEMAttributesToAssert(IEDLMSMeterType pMeterType, IEMeterDataItemsList pDataItems)
         {
             IECOSEMAssertionList lResult = EGScheme.Factory.NewCOSEMAssertionList();
-            List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod>() { ENCommsMethod.cmLNandSN };
+            List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod>() { ENCommsMethod.DLMS };
             foreach (IEMeterDataItems lMeterDataitems in pDataItems)
             {
                 if (lMeterDataitems.MeterType == pMeterType)
@@ -1271,26 +1270,26 @@ namespace TELLERA.PMU
                         {
                             throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.MissingDataItemMappingError, pMeterType.MeterType, lMeterDataitems.SetType, lAssertItem.ItemType));
                         }
-                        if ((lMapping.Access != ENMappingAccess.maRead) && (lMapping.Access != ENMappingAccess.maReadWrite))
+                        if ((lMapping.Access != ENMappingAccess.ReadOnly) && (lMapping.Access != ENMappingAccess.ReadWrite))
                         {
                             throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertWriteOnlyDataItem, lAssertItem.ItemType, pMeterType.MeterType));
                         }
-                        if (lMapping.DataType == ENMeterDataType.mdMethod)
+                        if (lMapping.DataType == ENMeterDataType.COSEMMethod)
                         {
                             throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertUsingCOSEMMethod, lAssertItem.ItemType, pMeterType.MeterType));
                         }
-                        if (lMapping.DataType == ENMeterDataType.mdBuffer)
+                        if (lMapping.DataType == ENMeterDataType.COSEMBuffer)
                         {
                             throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertUsingCOSEMBuffer, lAssertItem.ItemType, pMeterType.MeterType));
                         }
-                        if ((lMapping.DataType == ENMeterDataType.mdProcedure) || (lMapping.DataType == ENMeterDataType.mdReconnectProcedure))
+                        if ((lMapping.DataType == ENMeterDataType.COSEMProcedure) || (lMapping.DataType == ENMeterDataType.COSEMProcedureOBISCode))
                         {
                             throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertUsingCOSEMProcedure, lAssertItem.ItemType, pMeterType.MeterType));
                         }
-                        if ((lMapping.DataType == ENMeterDataType.mdArray) || (lMapping.DataType == ENMeterDataType.mdBitField)
-                            || (lMapping.DataType == ENMeterDataType.mdLongEnum) || (lMapping.DataType == ENMeterDataType.mdLongString)
-                            || (lMapping.DataType == ENMeterDataType.mdLongUnsigned) || (lMapping.DataType == ENMeterDataType.mdOctetString)
-                            || (lMapping.DataType == ENMeterDataType.mdScalerUnit))
+                        if ((lMapping.DataType == ENMeterDataType.COSEMAttribute) || (lMapping.DataType == ENMeterDataType.COSEMScriptAction)
+                            || (lMapping.DataType == ENMeterDataType.COSEMOBISCodeDefinition) || (lMapping.DataType == ENMeterDataType.COSEMObjectDefinition)
+                            || (lMapping.DataType == ENMeterDataType.COSEMAttributeDefinition) || (lMapping.DataType == ENMeterDataType.COSEMMethodDefinition)
+                            || (lMapping.DataType == ENMeterDataType.COSEMCaptureObjectDefinition))
                         {
                             IECOSEMAssertion lAssertion = EGScheme.Factory.NewCOSEMAssertion(lMapping.Code, lMapping.Attribute, pMeterType.Definition.GetDLMSClass(lMapping.Code), lMapping.SNReference, 
                                 pMeterType.Definition.GetDLMSAttributeModel(EGScheme.ToElement(lMapping)), lMapping.DataIndex, lAssertItem.FailureCode, lAssertItem.FailureMessage);
@@ -1324,7 +1323,7 @@ namespace TELLERA.PMU
         public IECOSEMAttributeToReadList BuildCOSEMAttributesToRead(IEDLMSMeterType pMeterType, IEMeterDataItemsList pDataItems)
         {
             IECOSEMAttributeToReadList lResult = EGScheme.Factory.NewCOSEMAttributeToReadList();
-            List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod>() { ENCommsMethod.cmLNandSN };
+            List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod>() { ENCommsMethod.DLMS };
             foreach (IEMeterDataItems lMeterDataitems in pDataItems)
             {
                 if (lMeterDataitems.MeterType == pMeterType)
@@ -1332,12 +1331,12 @@ namespace TELLERA.PMU
                     foreach (IEPMUItem lDataItem in lMeterDataitems.DataItems)
                     {
                         IEPMUMapping lMapping = pMeterType.GetDataMapping(lDataItem.ItemType, lDataItem.Indices, lCommsMethods);
-                        if ((lMapping != null) && (lMapping.Access != ENMappingAccess.maWrite) && (lMapping.Access != ENMappingAccess.maNone))
+                        if ((lMapping != null) && (lMapping.Access != ENMappingAccess.WriteOnly) && (lMapping.Access != ENMappingAccess.ReadByProc))
                         {
-                            if ((lMapping.DataType == ENMeterDataType.mdArray) || (lMapping.DataType == ENMeterDataType.mdBitField)
-                            || (lMapping.DataType == ENMeterDataType.mdLongEnum) || (lMapping.DataType == ENMeterDataType.mdLongString)
-                            || (lMapping.DataType == ENMeterDataType.mdLongUnsigned) || (lMapping.DataType == ENMeterDataType.mdOctetString)
-                            || (lMapping.DataType == ENMeterDataType.mdScalerUnit) || (lMapping.DataType == ENMeterDataType.mdBuffer))
+                            if ((lMapping.DataType == ENMeterDataType.COSEMAttribute) || (lMapping.DataType == ENMeterDataType.COSEMScriptAction)
+                            || (lMapping.DataType == ENMeterDataType.COSEMOBISCodeDefinition) || (lMapping.DataType == ENMeterDataType.COSEMObjectDefinition)
+                            || (lMapping.DataType == ENMeterDataType.COSEMAttributeDefinition) || (lMapping.DataType == ENMeterDataType.COSEMMethodDefinition)
+                            || (lMapping.DataType == ENMeterDataType.COSEMCaptureObjectDefinition) || (lMapping.DataType == ENMeterDataType.COSEMBuffer))
                             {
                                 IECOSEMSelectiveAccess lSelectiveAccess = null;
                                 if (lDataItem is IEPMUFilteredItem)
@@ -1383,7 +1382,7 @@ namespace TELLERA.PMU
                                         lSelectiveAccess, lDataItem.Priority));
                                 }
                             }
-                            else if ((lMapping.DataType == ENMeterDataType.mdProcedure) || (lMapping.DataType == ENMeterDataType.mdReconnectProcedure))
+                            else if ((lMapping.DataType == ENMeterDataType.COSEMProcedure) || (lMapping.DataType == ENMeterDataType.COSEMProcedureOBISCode))
                             {
                                 // Need to create a procedure item to read the code/attribute and then populate the model with the values
                                 IECOSEMAttributeToRead lAttribute = (from lCheck in lResult where (lCheck.OBISCode == lMapping.Code) && (lCheck.Attribute == lMapping.Attribute) select lCheck).FirstOrDefault();
@@ -1413,7 +1412,7 @@ namespace TELLERA.PMU
                     foreach (IEPMUAssertItem lAssertItem in lMeterDataitems.AssertItems)
                     {
                         IEPMUMapping lMapping = pMeterType.GetDataMapping(lAssertItem.ItemType, lAssertItem.Indices, lCommsMethods);
-                        if ((lMapping != null) && (lMapping.Access != ENMappingAccess.maWrite) && (lMapping.Access != ENMappingAccess.maNone) && (lMapping.DataType == ENMeterDataType.mdArray))
+                        if ((lMapping != null) && (lMapping.Access != ENMappingAccess.WriteOnly) && (lMapping.Access != ENMappingAccess.ReadByProc) && (lMapping.DataType == ENMeterDataType.COSEMAttribute))
                         {
                             if (!lResult.Any(pCheck => (pCheck.OBISCode == lMapping.Code) && (pCheck.Attribute == lMapping.Attribute) && (pCheck.SNReference == lMapping.SNReference)))
                             {
@@ -1433,7 +1432,7 @@ namespace TELLERA.PMU
         public IECOSEMItemList BuildCOSEMAttributesToWrite(IEDLMSMeterType pMeterType, IEMeterDataItemsList pDataItems)
         {
             IECOSEMItemList lResult = EGScheme.Factory.NewCOSEMItemList();
-            List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod>() { ENCommsMethod.cmLNandSN };
+            List<ENCommsMethod> lCommsMethods = new List<ENCommsMethod>() { ENCommsMethod.DLMS };
             foreach (IEMeterDataItems lMeterDataitems in pDataItems)
             {
                 if (lMeterDataitems.MeterType == pMeterType)
@@ -1447,12 +1446,12 @@ namespace TELLERA.PMU
                             {
                                 throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.MissingDataItemMappingError, pMeterType.MeterType, lMeterDataitems.SetType, lDataItem.ItemType));
                             }
-                            else if ((lMapping.Access != ENMappingAccess.maRead) && (lMapping.Access != ENMappingAccess.maNone))
+                            else if ((lMapping.Access != ENMappingAccess.ReadOnly) && (lMapping.Access != ENMappingAccess.ReadByProc))
                             {
-                                if ((lMapping.DataType == ENMeterDataType.mdArray) || (lMapping.DataType == ENMeterDataType.mdBitField)
-                                    || (lMapping.DataType == ENMeterDataType.mdLongEnum) || (lMapping.DataType == ENMeterDataType.mdLongString)
-                                    || (lMapping.DataType == ENMeterDataType.mdLongUnsigned) || (lMapping.DataType == ENMeterDataType.mdOctetString)
-                                    || (lMapping.DataType == ENMeterDataType.mdScalerUnit))
+                                if ((lMapping.DataType == ENMeterDataType.COSEMAttribute) || (lMapping.DataType == ENMeterDataType.COSEMScriptAction)
+                                    || (lMapping.DataType == ENMeterDataType.COSEMOBISCodeDefinition) || (lMapping.DataType == ENMeterDataType.COSEMObjectDefinition)
+                                    || (lMapping.DataType == ENMeterDataType.COSEMAttributeDefinition) || (lMapping.DataType == ENMeterDataType.COSEMMethodDefinition)
+                                    || (lMapping.DataType == ENMeterDataType.COSEMCaptureObjectDefinition))
                                 {
                                     // Check whether there is already an entry match
                                     IECOSEMItem lMatch = null;
@@ -1489,7 +1488,7 @@ namespace TELLERA.PMU
                                         lData.Conditions.Add(BuildCOSEMConditions(pMeterType, (lDataItem as IEPMUConditionalItemBase).Conditions, lMeterDataitems.SetType));
                                     }
                                 }
-                                else if (lMapping.DataType == ENMeterDataType.mdMethod)
+                                else if (lMapping.DataType == ENMeterDataType.COSEMMethod)
                                 {
                                     IECOSEMItem lMatch = null;
                                     if (!(lDataItem is IEPMUConditionalItemBase))
@@ -1519,7 +1518,7 @@ namespace TELLERA.PMU
                                         lMethod.Conditions.Add(BuildCOSEMConditions(pMeterType, (lDataItem as IEPMUConditionalItemBase).Conditions, lMeterDataitems.SetType));
                                     }
                                 }
-                                else if ((lMapping.DataType == ENMeterDataType.mdProcedure) || (lMapping.DataType == ENMeterDataType.mdReconnectProcedure))
+                                else if ((lMapping.DataType == ENMeterDataType.COSEMProcedure) || (lMapping.DataType == ENMeterDataType.COSEMProcedureOBISCode))
                                 {
                                     IECOSEMItem lMatch = null;
                                     if (!(lDataItem is IEPMUConditionalItemBase))
@@ -1577,11 +1576,11 @@ namespace TELLERA.PMU
                             if (!lAssertItem.IsCondition) // Skip these
                             {
                                 IEPMUMapping lMapping = lType.GetDataMapping(lAssertItem.ItemType, lAssertItem.Indices, pMethods);
-                                if ((lMapping == null) || (lMapping.DataType == ENMeterDataType.mdUndefined))
+                                if ((lMapping == null) || (lMapping.DataType == ENMeterDataType.None))
                                 {
                                     throw EGFwk.Factory.NewException(string.Format(ELSchemeManager.MissingDataItemMappingError, lType.MeterType, lMeterDataitems.SetType, lAssertItem.ItemType));
                                 }
-                                if ((lMapping.Access != ENMappingAccess.maRead) && (lMapping.Access != ENMappingAccess.maReadWrite))
+                                if ((lMapping.Access != ENMappingAccess.ReadOnly) && (lMapping.Access != ENMappingAccess.ReadWrite))
                                 {
                                     throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertWriteOnlyDataItem, lAssertItem.ItemType, lType.MeterType));
                                 }
@@ -1792,7 +1791,7 @@ namespace TELLERA.PMU
                         // The byte counts tested here pick the alternative read block layout for
                         // this code and method. They must agree with the sizes used when the
                         // definition was created.
-                        if (((lData as IEFLAGDataDefinition).Code == "543") && ((lData as IEFLAGDataDefinition).Method == ENCommsMethod.cm1F) 
+                        if (((lData as IEFLAGDataDefinition).Code == "543") && ((lData as IEFLAGDataDefinition).Method == ENCommsMethod.Flag) 
                             && (((lData as IEFLAGDataDefinition).ByteCount == 1790) || ((lData as IEFLAGDataDefinition).ByteCount == 604) || ((lData as IEFLAGDataDefinition).ByteCount == 914)))
                         {
                             lReadBlocks = lType.Definition.GetReadBlockStructure((lData as IEFLAGDataDefinition).Code, (lData as IEFLAGDataDefinition).Method, true);
@@ -2059,11 +2058,11 @@ namespace TELLERA.PMU
         {
             lock (this)
             {
-                if ((pTask.FileType == ENScanFileType.stfCHIRPSResult) && (pTask.Tag != ""))
+                if ((pTask.FileType == ENScanFileType.CHIRPSResult) && (pTask.Tag != ""))
                 {
                     FCHIRPSRes.Remove(pTask.Tag);
                 }
-                else if ((pTask.FileType == ENScanFileType.stfMeterResult) && (pTask.Tag != ""))
+                else if ((pTask.FileType == ENScanFileType.DLMSCommsResult) && (pTask.Tag != ""))
                 {
                     FMeterRes.Remove(pTask.Tag);
                 }
@@ -2096,13 +2095,13 @@ namespace TELLERA.PMU
             IESchemeBase scheme = null;
             switch(item.SchemeType)
             {
-                case ENSchemeType.sstReadScheme:
+                case ENSchemeType.Read:
                     scheme = EGScheme.Factory.NewReadScheme(iEDBConnection, item.SchemeID, uiSchemeEditor.EditorParent);
                     break;
-                case ENSchemeType.sstWriteScheme:
+                case ENSchemeType.Write:
                     scheme = EGScheme.Factory.NewWriteScheme(iEDBConnection, item.SchemeID, uiSchemeEditor.EditorParent);
                     break;
-                case ENSchemeType.sstReading:
+                case ENSchemeType.Reading:
                     scheme = EGScheme.Factory.NewReading(iEDBConnection, item.SchemeID, uiSchemeEditor.EditorParent);
                     break;
                 default:
@@ -2137,7 +2136,7 @@ namespace TELLERA.PMU
         /// </summary>
         public ENSaveResult EditScheme(IEDBConnection pDB, IESchemeTreeItem pParent, IESchemeTreeItem pTreeItem)
         {
-            ENSaveResult lResult = ENSaveResult.esrCancelled;
+            ENSaveResult lResult = ENSaveResult.NotSaved;
             using (IUSchemeEditor lEditor = EGScheme.Factory.NewUISchemeEditor(pParent, pTreeItem, false))
             {
                 IESchemeBase lScheme = null;
@@ -2146,19 +2145,19 @@ namespace TELLERA.PMU
                 {
                 	switch(pTreeItem.SchemeType)
 	                {
-	                    case ENSchemeType.sstReadScheme:
+	                    case ENSchemeType.Read:
 	                        lScheme = EGScheme.Factory.NewReadScheme(pDB, pTreeItem.SchemeID, lEditor.EditorParent);
 	                        break;
-	                    case ENSchemeType.sstWriteScheme:
+	                    case ENSchemeType.Write:
 	                        lScheme = EGScheme.Factory.NewWriteScheme(pDB, pTreeItem.SchemeID, lEditor.EditorParent);
 	                        break;
-	                    case ENSchemeType.sstClearBatteryElapsedFlag:
+	                    case ENSchemeType.ClearBatteryElapsedFlag:
 	                        lScheme = EGScheme.Factory.NewClearBatteryElapsedFlagScheme(pDB, pTreeItem.SchemeID, lEditor.EditorParent);
 	                        break;
-                        case ENSchemeType.sstConfigScheme:
+                        case ENSchemeType.Configuration:
                         	lScheme = EGScheme.Factory.NewConfigScheme(pDB, pTreeItem.SchemeID, EGMeterType.Manager.GetDefaultModelCode(pTreeItem.MeterFamilyType), lEditor.EditorParent);
                         	break;
-	                    case ENSchemeType.sstReading:
+	                    case ENSchemeType.Reading:
 	                        lScheme = EGScheme.Factory.NewReading(pDB, pTreeItem.SchemeID, lEditor.EditorParent);
 	                        break;
 	                }
@@ -2177,11 +2176,11 @@ namespace TELLERA.PMU
                     lEditor.ShowDialog();
                     if (lEditor.SchemeSaved)
                     {
-                        lResult = ENSaveResult.esrSaved;
+                        lResult = ENSaveResult.Saved;
                     }
                     if (lEditor.SchemeSavedAs)
                     {
-                        lResult = ENSaveResult.esrSavedAs;
+                        lResult = ENSaveResult.SavedAs;
                     }
                 }
             }
@@ -2340,8 +2339,8 @@ namespace TELLERA.PMU
                     {
                         throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.MissingDataItemMappingError, pMeterType.MeterType, pSetType, lDataItem.ItemType));
                     }
-                    else if ((lMapping.Access != ENMappingAccess.maRead) && (lMapping.Access != ENMappingAccess.maNone)
-                        && (lMapping.DataType != ENMeterDataType.mdUndefined))
+                    else if ((lMapping.Access != ENMappingAccess.ReadOnly) && (lMapping.Access != ENMappingAccess.ReadByProc)
+                        && (lMapping.DataType != ENMeterDataType.None))
                     {
                         int[] lWriteBlocks = pMeterType.Definition.GetWriteBlockStructure(lMapping.Code, lMapping.Method);
 
@@ -2364,7 +2363,7 @@ namespace TELLERA.PMU
                         {
                             // A new data block starts from the meter's default for the code. The
                             // mask then records which bytes the items actually change.
-                            lData = (lMapping.MappingType == ENMappingType.mmtProcedure) ? EGScheme.Factory.NewFLAGProcedure(lMapping.Code, 1, lMapping.Method, lWriteBlocks.Sum(), lDataItem.Priority) :
+                            lData = (lMapping.MappingType == ENMappingType.Procedure) ? EGScheme.Factory.NewFLAGProcedure(lMapping.Code, 1, lMapping.Method, lWriteBlocks.Sum(), lDataItem.Priority) :
                                             EGScheme.Factory.NewFLAGData(lMapping.Code, 1, lMapping.Method, lWriteBlocks.Sum(), pMeterType.Definition.GetDefault(lMapping.Code), lDataItem.Priority);
                             pDataSetList.Add(lData);
                         }
@@ -2394,11 +2393,11 @@ namespace TELLERA.PMU
                                 // Find the mapping for the condition
                                 IEPMUMapping lConditionMapping = pMeterType.GetDataMapping(lCondition.DataItem.ItemType, lCondition.DataItem.Indices, pMethods);
 
-                                if ((lConditionMapping == null) || (lConditionMapping.DataType == ENMeterDataType.mdUndefined))
+                                if ((lConditionMapping == null) || (lConditionMapping.DataType == ENMeterDataType.None))
                                 {
                                     throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.MissingDataItemMappingError, pMeterType.MeterType, pSetType, lCondition.DataItem.ItemType));
                                 }
-                                if ((lConditionMapping.Access != ENMappingAccess.maRead) && (lConditionMapping.Access != ENMappingAccess.maReadWrite))
+                                if ((lConditionMapping.Access != ENMappingAccess.ReadOnly) && (lConditionMapping.Access != ENMappingAccess.ReadWrite))
                                 {
                                     throw EGFwk.Factory.NewException(String.Format(ELSchemeManager.CannotAssertWriteOnlyDataItem, lDataItem.ItemType, pMeterType.MeterType));
                                 }
@@ -2443,13 +2442,13 @@ namespace TELLERA.PMU
         {
             switch (pSource)
             {
-                case ENLEDTrackingSource.lts_WattHrImport:
+                case ENLEDTrackingSource.ImportWh:
                     return ELSchemeManager.SourceRateImportWh;
-                case ENLEDTrackingSource.lts_WattHrExport:
+                case ENLEDTrackingSource.ExportWh:
                     return ELSchemeManager.SourceRateExportWh;
-                case ENLEDTrackingSource.lts_VarHrImport:
+                case ENLEDTrackingSource.Importvarh:
                     return ELSchemeManager.SourceRateImportvarh;
-                case ENLEDTrackingSource.lts_VarHrExport:
+                case ENLEDTrackingSource.Exportvarh:
                     return ELSchemeManager.SourceRateExportvarh;
                 default:
                     return ELSchemeManager.SourceUndefined;
@@ -2514,7 +2513,7 @@ namespace TELLERA.PMU
                                         select lItem).FirstOrDefault();
             if (lResult == null)
             {
-                lResult = EGScheme.Factory.NewSchemeTreeItem(pDB, ENSchemeTreeItemType.sttiReadingFolder, pName);
+                lResult = EGScheme.Factory.NewSchemeTreeItem(pDB, ENSchemeTreeItemType.ReadingFolder, pName);
                 lResult.Parent = lRootReadingFolder;
             }
 
@@ -2525,31 +2524,31 @@ namespace TELLERA.PMU
         {
             switch (pAlarm)
             {
-                case ENRelayMeterAlarm.ra_OptionBoardError:
+                case ENRelayMeterAlarm.OptionBoardError:
                     return ELSchemeManager.AlarmCodeOptionBoardError;
-                case ENRelayMeterAlarm.ra_BatteryFailure:
+                case ENRelayMeterAlarm.BatteryFailure:
                     return ELSchemeManager.AlarmCodeBatteryFailure;
-                case ENRelayMeterAlarm.ra_BatteryElapsed:
+                case ENRelayMeterAlarm.BatteryElapsedWarning:
                     return ELSchemeManager.AlarmCodeBatteryElapsedWarning;
-                case ENRelayMeterAlarm.ra_MeterFault:
+                case ENRelayMeterAlarm.MeterFault:
                     return ELSchemeManager.AlarmCodeMeterFault;
-                case ENRelayMeterAlarm.ra_ReverseRun:
+                case ENRelayMeterAlarm.ReverseRun:
                     return ELSchemeManager.AlarmCodeReverseRun;
-                case ENRelayMeterAlarm.ra_OverCurrent:
+                case ENRelayMeterAlarm.OverCurrent:
                     return ELSchemeManager.AlarmCodeOverCurrent;
-                case ENRelayMeterAlarm.ra_PhaseFault:
+                case ENRelayMeterAlarm.PhaseFailure:
                     return ELSchemeManager.AlarmCodePhaseFailure;
-                case ENRelayMeterAlarm.ra_PartialDemand:
+                case ENRelayMeterAlarm.PartialDemand:
                     return ELSchemeManager.AlarmCodePartialDemand;
-                case ENRelayMeterAlarm.ra_CommsEvent:
+                case ENRelayMeterAlarm.MeterCommsEvent:
                     return ELSchemeManager.AlarmCodeMeterCommsEvent;
-                case ENRelayMeterAlarm.ra_TimeDateChange:
+                case ENRelayMeterAlarm.TimeDateChange:
                     return ELSchemeManager.AlarmCodeTimeDateChange;
-                case ENRelayMeterAlarm.ra_VoltageImbalance:
+                case ENRelayMeterAlarm.VoltageImbalance:
                     return ELSchemeManager.AlarmCodeVoltageImbalance;
-                case ENRelayMeterAlarm.ra_WrongPassword:
+                case ENRelayMeterAlarm.WrongPassword:
                     return ELSchemeManager.AlarmCodeWrongPassword;
-                case ENRelayMeterAlarm.ra_PhasewiseReverse:
+                case ENRelayMeterAlarm.PerPhaseReverseRun:
                     return ELSchemeManager.AlarmCodePerPhaseReverseRun;
                 default:
                     return "";
@@ -2560,31 +2559,31 @@ namespace TELLERA.PMU
         {
             switch (pAlarm)
             {
-                case ENRelayMeterAlarm.ra_OptionBoardError:
+                case ENRelayMeterAlarm.OptionBoardError:
                     return ELSchemeManager.AlarmNameOptionBoardError;
-                case ENRelayMeterAlarm.ra_BatteryFailure:
+                case ENRelayMeterAlarm.BatteryFailure:
                     return ELSchemeManager.AlarmNameBatteryFailure;
-                case ENRelayMeterAlarm.ra_BatteryElapsed:
+                case ENRelayMeterAlarm.BatteryElapsedWarning:
                     return ELSchemeManager.AlarmNameBatteryElapsedWarning;
-                case ENRelayMeterAlarm.ra_MeterFault:
+                case ENRelayMeterAlarm.MeterFault:
                     return ELSchemeManager.AlarmNameMeterFault;
-                case ENRelayMeterAlarm.ra_ReverseRun:
+                case ENRelayMeterAlarm.ReverseRun:
                     return ELSchemeManager.AlarmNameReverseRun;
-                case ENRelayMeterAlarm.ra_OverCurrent:
+                case ENRelayMeterAlarm.OverCurrent:
                     return ELSchemeManager.AlarmNameOverCurrent;
-                case ENRelayMeterAlarm.ra_PhaseFault:
+                case ENRelayMeterAlarm.PhaseFailure:
                     return ELSchemeManager.AlarmNamePhaseFailure;
-                case ENRelayMeterAlarm.ra_PartialDemand:
+                case ENRelayMeterAlarm.PartialDemand:
                     return ELSchemeManager.AlarmNamePartialDemand;
-                case ENRelayMeterAlarm.ra_CommsEvent:
+                case ENRelayMeterAlarm.MeterCommsEvent:
                     return ELSchemeManager.AlarmNameMeterCommsEvent;
-                case ENRelayMeterAlarm.ra_TimeDateChange:
+                case ENRelayMeterAlarm.TimeDateChange:
                     return ELSchemeManager.AlarmNameTimeDateChange;
-                case ENRelayMeterAlarm.ra_VoltageImbalance:
+                case ENRelayMeterAlarm.VoltageImbalance:
                     return ELSchemeManager.AlarmNameVoltageImbalance;
-                case ENRelayMeterAlarm.ra_WrongPassword:
+                case ENRelayMeterAlarm.WrongPassword:
                     return ELSchemeManager.AlarmNameWrongPassword;
-                case ENRelayMeterAlarm.ra_PhasewiseReverse:
+                case ENRelayMeterAlarm.PerPhaseReverseRun:
                     return ELSchemeManager.AlarmNamePerPhaseReverseRun;
                 default:
                     return "";
@@ -2603,65 +2602,65 @@ namespace TELLERA.PMU
         {
             switch (pAlarm)
             {
-                case ENRelayInstMeterAlarm.ria_1_A_UpperLimit:
+                case ENRelayInstMeterAlarm.Event1AUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameAUpper, 1);
-                case ENRelayInstMeterAlarm.ria_1_A_LowerLimit:
+                case ENRelayInstMeterAlarm.Event1ALower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameALower, 1);
-                case ENRelayInstMeterAlarm.ria_1_B_UpperLimit:
+                case ENRelayInstMeterAlarm.Event1BUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBUpper, 1);
-                case ENRelayInstMeterAlarm.ria_1_B_LowerLimit:
+                case ENRelayInstMeterAlarm.Event1BLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBLower, 1);
-                case ENRelayInstMeterAlarm.ria_1_C_UpperLimit:
+                case ENRelayInstMeterAlarm.Event1CUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCUpper, 1);
-                case ENRelayInstMeterAlarm.ria_1_C_LowerLimit:
+                case ENRelayInstMeterAlarm.Event1CLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCLower, 1);
-                case ENRelayInstMeterAlarm.ria_2_A_UpperLimit:
+                case ENRelayInstMeterAlarm.Event2AUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameAUpper, 2);
-                case ENRelayInstMeterAlarm.ria_2_A_LowerLimit:
+                case ENRelayInstMeterAlarm.Event2ALower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameALower, 2);
-                case ENRelayInstMeterAlarm.ria_2_B_UpperLimit:
+                case ENRelayInstMeterAlarm.Event2BUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBUpper, 2);
-                case ENRelayInstMeterAlarm.ria_2_B_LowerLimit:
+                case ENRelayInstMeterAlarm.Event2BLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBLower, 2);
-                case ENRelayInstMeterAlarm.ria_2_C_UpperLimit:
+                case ENRelayInstMeterAlarm.Event2CUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCUpper, 2);
-                case ENRelayInstMeterAlarm.ria_2_C_LowerLimit:
+                case ENRelayInstMeterAlarm.Event2CLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCLower, 2);
-                case ENRelayInstMeterAlarm.ria_3_A_UpperLimit:
+                case ENRelayInstMeterAlarm.Event3AUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameAUpper, 3);
-                case ENRelayInstMeterAlarm.ria_3_A_LowerLimit:
+                case ENRelayInstMeterAlarm.Event3ALower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameALower, 3);
-                case ENRelayInstMeterAlarm.ria_3_B_UpperLimit:
+                case ENRelayInstMeterAlarm.Event3BUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBUpper, 3);
-                case ENRelayInstMeterAlarm.ria_3_B_LowerLimit:
+                case ENRelayInstMeterAlarm.Event3BLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBLower, 3);
-                case ENRelayInstMeterAlarm.ria_3_C_UpperLimit:
+                case ENRelayInstMeterAlarm.Event3CUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCUpper, 3);
-                case ENRelayInstMeterAlarm.ria_3_C_LowerLimit:
+                case ENRelayInstMeterAlarm.Event3CLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCLower, 3);
-                case ENRelayInstMeterAlarm.ria_4_A_UpperLimit:
+                case ENRelayInstMeterAlarm.Event4AUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameAUpper, 4);
-                case ENRelayInstMeterAlarm.ria_4_A_LowerLimit:
+                case ENRelayInstMeterAlarm.Event4ALower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameALower, 4);
-                case ENRelayInstMeterAlarm.ria_4_B_UpperLimit:
+                case ENRelayInstMeterAlarm.Event4BUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBUpper, 4);
-                case ENRelayInstMeterAlarm.ria_4_B_LowerLimit:
+                case ENRelayInstMeterAlarm.Event4BLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBLower, 4);
-                case ENRelayInstMeterAlarm.ria_4_C_UpperLimit:
+                case ENRelayInstMeterAlarm.Event4CUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCUpper, 4);
-                case ENRelayInstMeterAlarm.ria_4_C_LowerLimit:
+                case ENRelayInstMeterAlarm.Event4CLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCLower, 4);
-                case ENRelayInstMeterAlarm.ria_5_A_UpperLimit:
+                case ENRelayInstMeterAlarm.Event5AUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameAUpper, 5);
-                case ENRelayInstMeterAlarm.ria_5_A_LowerLimit:
+                case ENRelayInstMeterAlarm.Event5ALower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameALower, 5);
-                case ENRelayInstMeterAlarm.ria_5_B_UpperLimit:
+                case ENRelayInstMeterAlarm.Event5BUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBUpper, 5);
-                case ENRelayInstMeterAlarm.ria_5_B_LowerLimit:
+                case ENRelayInstMeterAlarm.Event5BLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameBLower, 5);
-                case ENRelayInstMeterAlarm.ria_5_C_UpperLimit:
+                case ENRelayInstMeterAlarm.Event5CUpper:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCUpper, 5);
-                case ENRelayInstMeterAlarm.ria_5_C_LowerLimit:
+                case ENRelayInstMeterAlarm.Event5CLower:
                     return String.Format(ELSchemeManager.InstEventAlarmNameCLower, 5);
                 default:
                     return "";
@@ -2672,29 +2671,29 @@ namespace TELLERA.PMU
         {
             switch (pMode)
             {
-                case ENRelayMode.rm_LeaveDefault:
+                case ENRelayMode.Leave:
                     return ELSchemeManager.RelayModeLeave;
-                case ENRelayMode.rm_NoAlarm:
+                case ENRelayMode.None:
                     return ELSchemeManager.RelayModeNone;
-                case ENRelayMode.rm_BillingRollover:
+                case ENRelayMode.EndOfBillingPeriod:
                     return ELSchemeManager.RelayModeEndOfBillingPeriod;
-                case ENRelayMode.rm_IntervalRollover:
+                case ENRelayMode.EndOfIntegrationPeriod:
                     return ELSchemeManager.RelayModeEndOfIntegrationPeriod;
-                case ENRelayMode.rm_Communications:
+                case ENRelayMode.Retransmit:
                     return ELSchemeManager.RelayModeRetransmit;
-                case ENRelayMode.rm_DemandAlarm:
+                case ENRelayMode.DemandAlarm:
                     return ELSchemeManager.RelayModeDemandAlarm;
-                case ENRelayMode.rm_RateIndicator:
+                case ENRelayMode.RateIndication:
                     return ELSchemeManager.RelayModeRateIndication;
-                case ENRelayMode.rm_MeterAlarm:
+                case ENRelayMode.MeterAlarm:
                     return ELSchemeManager.RelayModeMeterAlarm;
-                case ENRelayMode.rm_PowerOn:
+                case ENRelayMode.PowerOn:
                     return ELSchemeManager.RelayModePowerOn;
-                case ENRelayMode.rm_ModuleInControl:
+                case ENRelayMode.ModuleInControl:
                     return ELSchemeManager.RelayModeModuleInControl;
-                case ENRelayMode.rm_InstantaneousEvent:
+                case ENRelayMode.InstEvent:
                     return ELSchemeManager.RelayModeInstEvent;
-                case ENRelayMode.rm_LEDTracking:
+                case ENRelayMode.LEDTracking:
                     return ELSchemeManager.RelayModeLEDTracking;
                 default:
                     return "";
@@ -2705,105 +2704,105 @@ namespace TELLERA.PMU
         {
             switch (pSource)
             {
-                case ENRelaySource.rs_DemandImportW:
+                case ENRelaySource.ImportWh:
                     return ELSchemeManager.SourceDemandImportW;
-                case ENRelaySource.rs_DemandExportW:
+                case ENRelaySource.ExportWh:
                     return ELSchemeManager.SourceDemandExportW;
-                case ENRelaySource.rs_DemandImportCapvar:
+                case ENRelaySource.ImportCapvarh:
                     return ELSchemeManager.SourceDemandImportCapvar;
-                case ENRelaySource.rs_DemandExportCapvar:
+                case ENRelaySource.ExportCapvarh:
                     return ELSchemeManager.SourceDemandExportCapvar;
-                case ENRelaySource.rs_DemandImportIndvar:
+                case ENRelaySource.ImportIndvarh:
                     return ELSchemeManager.SourceDemandImportIndvar;
-                case ENRelaySource.rs_DemandExportIndvar:
+                case ENRelaySource.ExportIndvarh:
                     return ELSchemeManager.SourceDemandExportIndvar;
-                case ENRelaySource.rs_DemandTotalVA:
+                case ENRelaySource.TotalVA:
                     return ELSchemeManager.SourceDemandTotalVA;
-                case ENRelaySource.rs_Custom1:
+                case ENRelaySource.CustDef1:
                     return String.Format(ELSchemeManager.SourceCustDef, 1);
-                case ENRelaySource.rs_Custom2:
+                case ENRelaySource.CustDef2:
                     return String.Format(ELSchemeManager.SourceCustDef, 2);
-                case ENRelaySource.rs_Custom3:
+                case ENRelaySource.CustDef3:
                     return String.Format(ELSchemeManager.SourceCustDef, 3);
-                case ENRelaySource.rs_Input1:
+                case ENRelaySource.Input1:
                     return String.Format(ELSchemeManager.SourceInput, 1);
-                case ENRelaySource.rs_Input2:
+                case ENRelaySource.Input2:
                     return String.Format(ELSchemeManager.SourceInput, 2);
-                case ENRelaySource.rs_Input3:
+                case ENRelaySource.Input3:
                     return String.Format(ELSchemeManager.SourceInput, 3);
-                case ENRelaySource.rs_Input4:
+                case ENRelaySource.Input4:
                     return String.Format(ELSchemeManager.SourceInput, 4);
-                case ENRelaySource.rs_TOU1:
+                case ENRelaySource.TOU1:
                     return String.Format(ELSchemeManager.SourceTOU, 1);
-                case ENRelaySource.rs_TOU2:
+                case ENRelaySource.TOU2:
                     return String.Format(ELSchemeManager.SourceTOU, 2);
-                case ENRelaySource.rs_TOU3:
+                case ENRelaySource.TOU3:
                     return String.Format(ELSchemeManager.SourceTOU, 3);
-                case ENRelaySource.rs_TOU4:
+                case ENRelaySource.TOU4:
                     return String.Format(ELSchemeManager.SourceTOU, 4);
-                case ENRelaySource.rs_TOU5:
+                case ENRelaySource.TOU5:
                     return String.Format(ELSchemeManager.SourceTOU, 5);
-                case ENRelaySource.rs_TOU6:
+                case ENRelaySource.TOU6:
                     return String.Format(ELSchemeManager.SourceTOU, 6);
-                case ENRelaySource.rs_TOU7:
+                case ENRelaySource.TOU7:
                     return String.Format(ELSchemeManager.SourceTOU, 7);
-                case ENRelaySource.rs_TOU8:
+                case ENRelaySource.TOU8:
                     return String.Format(ELSchemeManager.SourceTOU, 8);
-                case ENRelaySource.rs_TOU9:
+                case ENRelaySource.TOU9:
                     return String.Format(ELSchemeManager.SourceTOU, 9);
-                case ENRelaySource.rs_TOU10:
+                case ENRelaySource.TOU10:
                     return String.Format(ELSchemeManager.SourceTOU, 10);
-                case ENRelaySource.rs_TOU11:
+                case ENRelaySource.TOU11:
                     return String.Format(ELSchemeManager.SourceTOU, 11);
-                case ENRelaySource.rs_TOU12:
+                case ENRelaySource.TOU12:
                     return String.Format(ELSchemeManager.SourceTOU, 12);
-                case ENRelaySource.rs_TOU13:
+                case ENRelaySource.TOU13:
                     return String.Format(ELSchemeManager.SourceTOU, 13);
-                case ENRelaySource.rs_TOU14:
+                case ENRelaySource.TOU14:
                     return String.Format(ELSchemeManager.SourceTOU, 14);
-                case ENRelaySource.rs_TOU15:
+                case ENRelaySource.TOU15:
                     return String.Format(ELSchemeManager.SourceTOU, 15);
-                case ENRelaySource.rs_TOU16:
+                case ENRelaySource.TOU16:
                     return String.Format(ELSchemeManager.SourceTOU, 16);
-                case ENRelaySource.rs_DemandImportVar:
+                case ENRelaySource.Importvarh:
                     return ELSchemeManager.SourceDemandImportvar;
-                case ENRelaySource.rs_DemandExportVar:
+                case ENRelaySource.Exportvarh:
                     return ELSchemeManager.SourceDemandExportvar;
-                case ENRelaySource.rs_TOU17:
+                case ENRelaySource.TOU17:
                     return String.Format(ELSchemeManager.SourceTOU, 17);
-                case ENRelaySource.rs_TOU18:
+                case ENRelaySource.TOU18:
                     return String.Format(ELSchemeManager.SourceTOU, 18);
-                case ENRelaySource.rs_TOU19:
+                case ENRelaySource.TOU19:
                     return String.Format(ELSchemeManager.SourceTOU, 19);
-                case ENRelaySource.rs_TOU20:
+                case ENRelaySource.TOU20:
                     return String.Format(ELSchemeManager.SourceTOU, 20);
-                case ENRelaySource.rs_TOU21:
+                case ENRelaySource.TOU21:
                     return String.Format(ELSchemeManager.SourceTOU, 21);
-                case ENRelaySource.rs_TOU22:
+                case ENRelaySource.TOU22:
                     return String.Format(ELSchemeManager.SourceTOU, 22);
-                case ENRelaySource.rs_TOU23:
+                case ENRelaySource.TOU23:
                     return String.Format(ELSchemeManager.SourceTOU, 23);
-                case ENRelaySource.rs_TOU24:
+                case ENRelaySource.TOU24:
                     return String.Format(ELSchemeManager.SourceTOU, 24);
-                case ENRelaySource.rs_TOU25:
+                case ENRelaySource.TOU25:
                     return String.Format(ELSchemeManager.SourceTOU, 25);
-                case ENRelaySource.rs_TOU26:
+                case ENRelaySource.TOU26:
                     return String.Format(ELSchemeManager.SourceTOU, 26);
-                case ENRelaySource.rs_TOU27:
+                case ENRelaySource.TOU27:
                     return String.Format(ELSchemeManager.SourceTOU, 27);
-                case ENRelaySource.rs_TOU28:
+                case ENRelaySource.TOU28:
                     return String.Format(ELSchemeManager.SourceTOU, 28);
-                case ENRelaySource.rs_TOU29:
+                case ENRelaySource.TOU29:
                     return String.Format(ELSchemeManager.SourceTOU, 29);
-                case ENRelaySource.rs_TOU30:
+                case ENRelaySource.TOU30:
                     return String.Format(ELSchemeManager.SourceTOU, 30);
-                case ENRelaySource.rs_TOU31:
+                case ENRelaySource.TOU31:
                     return String.Format(ELSchemeManager.SourceTOU, 31);
-                case ENRelaySource.rs_TOU32:
+                case ENRelaySource.TOU32:
                     return String.Format(ELSchemeManager.SourceTOU, 32);
-                case ENRelaySource.rs_Phase1DemandVA:
+                case ENRelaySource.VA1:
                     return String.Format(ELSchemeManager.SourceDemandVA, 1);
-                case ENRelaySource.rs_Phase2DemandVA:
+                case ENRelaySource.VA2:
                     return String.Format(ELSchemeManager.SourceDemandVA, 2);
                 default:
                     return "";
@@ -2814,105 +2813,105 @@ namespace TELLERA.PMU
         {
             switch (pSource)
             {
-                case ENRelaySource.rs_DemandImportW:
+                case ENRelaySource.ImportWh:
                     return ELSchemeManager.SourceRateImportWh;
-                case ENRelaySource.rs_DemandExportW:
+                case ENRelaySource.ExportWh:
                     return ELSchemeManager.SourceRateExportWh;
-                case ENRelaySource.rs_DemandImportCapvar:
+                case ENRelaySource.ImportCapvarh:
                     return ELSchemeManager.SourceRateImportCapvarh;
-                case ENRelaySource.rs_DemandExportCapvar:
+                case ENRelaySource.ExportCapvarh:
                     return ELSchemeManager.SourceRateExportCapvarh;
-                case ENRelaySource.rs_DemandImportIndvar:
+                case ENRelaySource.ImportIndvarh:
                     return ELSchemeManager.SourceRateImportIndvarh;
-                case ENRelaySource.rs_DemandExportIndvar:
+                case ENRelaySource.ExportIndvarh:
                     return ELSchemeManager.SourceRateExportIndvarh;
-                case ENRelaySource.rs_DemandTotalVA:
+                case ENRelaySource.TotalVA:
                     return ELSchemeManager.SourceRateTotalVA;
-                case ENRelaySource.rs_Custom1:
+                case ENRelaySource.CustDef1:
                     return String.Format(ELSchemeManager.SourceCustDef, 1);
-                case ENRelaySource.rs_Custom2:
+                case ENRelaySource.CustDef2:
                     return String.Format(ELSchemeManager.SourceCustDef, 2);
-                case ENRelaySource.rs_Custom3:
+                case ENRelaySource.CustDef3:
                     return String.Format(ELSchemeManager.SourceCustDef, 3);
-                case ENRelaySource.rs_Input1:
+                case ENRelaySource.Input1:
                     return String.Format(ELSchemeManager.SourceInput, 1);
-                case ENRelaySource.rs_Input2:
+                case ENRelaySource.Input2:
                     return String.Format(ELSchemeManager.SourceInput, 2);
-                case ENRelaySource.rs_Input3:
+                case ENRelaySource.Input3:
                     return String.Format(ELSchemeManager.SourceInput, 3);
-                case ENRelaySource.rs_Input4:
+                case ENRelaySource.Input4:
                     return String.Format(ELSchemeManager.SourceInput, 4);
-                case ENRelaySource.rs_TOU1:
+                case ENRelaySource.TOU1:
                     return String.Format(ELSchemeManager.SourceTOU, 1);
-                case ENRelaySource.rs_TOU2:
+                case ENRelaySource.TOU2:
                     return String.Format(ELSchemeManager.SourceTOU, 2);
-                case ENRelaySource.rs_TOU3:
+                case ENRelaySource.TOU3:
                     return String.Format(ELSchemeManager.SourceTOU, 3);
-                case ENRelaySource.rs_TOU4:
+                case ENRelaySource.TOU4:
                     return String.Format(ELSchemeManager.SourceTOU, 4);
-                case ENRelaySource.rs_TOU5:
+                case ENRelaySource.TOU5:
                     return String.Format(ELSchemeManager.SourceTOU, 5);
-                case ENRelaySource.rs_TOU6:
+                case ENRelaySource.TOU6:
                     return String.Format(ELSchemeManager.SourceTOU, 6);
-                case ENRelaySource.rs_TOU7:
+                case ENRelaySource.TOU7:
                     return String.Format(ELSchemeManager.SourceTOU, 7);
-                case ENRelaySource.rs_TOU8:
+                case ENRelaySource.TOU8:
                     return String.Format(ELSchemeManager.SourceTOU, 8);
-                case ENRelaySource.rs_TOU9:
+                case ENRelaySource.TOU9:
                     return String.Format(ELSchemeManager.SourceTOU, 9);
-                case ENRelaySource.rs_TOU10:
+                case ENRelaySource.TOU10:
                     return String.Format(ELSchemeManager.SourceTOU, 10);
-                case ENRelaySource.rs_TOU11:
+                case ENRelaySource.TOU11:
                     return String.Format(ELSchemeManager.SourceTOU, 11);
-                case ENRelaySource.rs_TOU12:
+                case ENRelaySource.TOU12:
                     return String.Format(ELSchemeManager.SourceTOU, 12);
-                case ENRelaySource.rs_TOU13:
+                case ENRelaySource.TOU13:
                     return String.Format(ELSchemeManager.SourceTOU, 13);
-                case ENRelaySource.rs_TOU14:
+                case ENRelaySource.TOU14:
                     return String.Format(ELSchemeManager.SourceTOU, 14);
-                case ENRelaySource.rs_TOU15:
+                case ENRelaySource.TOU15:
                     return String.Format(ELSchemeManager.SourceTOU, 15);
-                case ENRelaySource.rs_TOU16:
+                case ENRelaySource.TOU16:
                     return String.Format(ELSchemeManager.SourceTOU, 16);
-                case ENRelaySource.rs_DemandImportVar:
+                case ENRelaySource.Importvarh:
                     return ELSchemeManager.SourceRateImportvarh;
-                case ENRelaySource.rs_DemandExportVar:
+                case ENRelaySource.Exportvarh:
                     return ELSchemeManager.SourceRateExportvarh;
-                case ENRelaySource.rs_TOU17:
+                case ENRelaySource.TOU17:
                     return String.Format(ELSchemeManager.SourceTOU, 17);
-                case ENRelaySource.rs_TOU18:
+                case ENRelaySource.TOU18:
                     return String.Format(ELSchemeManager.SourceTOU, 18);
-                case ENRelaySource.rs_TOU19:
+                case ENRelaySource.TOU19:
                     return String.Format(ELSchemeManager.SourceTOU, 19);
-                case ENRelaySource.rs_TOU20:
+                case ENRelaySource.TOU20:
                     return String.Format(ELSchemeManager.SourceTOU, 20);
-                case ENRelaySource.rs_TOU21:
+                case ENRelaySource.TOU21:
                     return String.Format(ELSchemeManager.SourceTOU, 21);
-                case ENRelaySource.rs_TOU22:
+                case ENRelaySource.TOU22:
                     return String.Format(ELSchemeManager.SourceTOU, 22);
-                case ENRelaySource.rs_TOU23:
+                case ENRelaySource.TOU23:
                     return String.Format(ELSchemeManager.SourceTOU, 23);
-                case ENRelaySource.rs_TOU24:
+                case ENRelaySource.TOU24:
                     return String.Format(ELSchemeManager.SourceTOU, 24);
-                case ENRelaySource.rs_TOU25:
+                case ENRelaySource.TOU25:
                     return String.Format(ELSchemeManager.SourceTOU, 25);
-                case ENRelaySource.rs_TOU26:
+                case ENRelaySource.TOU26:
                     return String.Format(ELSchemeManager.SourceTOU, 26);
-                case ENRelaySource.rs_TOU27:
+                case ENRelaySource.TOU27:
                     return String.Format(ELSchemeManager.SourceTOU, 27);
-                case ENRelaySource.rs_TOU28:
+                case ENRelaySource.TOU28:
                     return String.Format(ELSchemeManager.SourceTOU, 28);
-                case ENRelaySource.rs_TOU29:
+                case ENRelaySource.TOU29:
                     return String.Format(ELSchemeManager.SourceTOU, 29);
-                case ENRelaySource.rs_TOU30:
+                case ENRelaySource.TOU30:
                     return String.Format(ELSchemeManager.SourceTOU, 30);
-                case ENRelaySource.rs_TOU31:
+                case ENRelaySource.TOU31:
                     return String.Format(ELSchemeManager.SourceTOU, 31);
-                case ENRelaySource.rs_TOU32:
+                case ENRelaySource.TOU32:
                     return String.Format(ELSchemeManager.SourceTOU, 32);
-                case ENRelaySource.rs_Phase1DemandVA:
+                case ENRelaySource.VA1:
                     return String.Format(ELSchemeManager.SourceRateVA, 1);
-                case ENRelaySource.rs_Phase2DemandVA:
+                case ENRelaySource.VA2:
                     return String.Format(ELSchemeManager.SourceRateVA, 2);
                 default:
                     return "";
@@ -2931,22 +2930,22 @@ namespace TELLERA.PMU
                          select new {res = result, schemeType = (ENSchemeType)result.GetValue("SchemeType", 0) })
                     where EGMeterType.Manager.MeterFamilies.Any(pFamily => pFamily.SupportsSchemeType(lCheck.schemeType))
                     select EGScheme.Factory.NewSchemeSelection(lCheck.res.GetValue("SchemeID", -1), lCheck.res.GetValue("Name", ""), 
-                        lCheck.schemeType, (ENMeterFamily)(byte)lCheck.res.GetValue("MeterFamily", (int)ENMeterFamily.cmfAll))).ToList();
+                        lCheck.schemeType, (ENMeterFamily)(byte)lCheck.res.GetValue("MeterFamily", (int)ENMeterFamily.Undefined))).ToList();
         }
 
         public string GetSchemeTypeName(ENSchemeType pSchemeType)
         {
             switch (pSchemeType)
             {
-                case ENSchemeType.sstReadScheme:
+                case ENSchemeType.Read:
                     return ELSchemeManager.SchemeTypeRead;
-                case ENSchemeType.sstReading:
+                case ENSchemeType.Reading:
                     return ELSchemeManager.SchemeTypeReading;
-                case ENSchemeType.sstWriteScheme:
+                case ENSchemeType.Write:
                     return ELSchemeManager.SchemeTypeWrite;
-                case ENSchemeType.sstClearBatteryElapsedFlag:
+                case ENSchemeType.ClearBatteryElapsedFlag:
                     return ELSchemeManager.SchemeTypeClearBatteryElapsedFlag;
-                case ENSchemeType.sstConfigScheme:
+                case ENSchemeType.Configuration:
                     return ELSchemeManager.SchemeTypeConfig;
                 default:
                     return ELSchemeManager.SchemeTypeUndefined;
@@ -3010,7 +3009,7 @@ namespace TELLERA.PMU
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.CheckFileExists = true;
             dlg.CheckPathExists = true;
-            dlg.Filter = (EGPMU.Manager.ExportFileFormat == ENExportFileFormat.eff_XML) ? ELSchemeManager.ExportSchemeFilter + " (*.pmuexp)|*.pmuexp" : ELSchemeManager.ExportSchemeFilter + " (*.ssxp)|*.ssxp";
+            dlg.Filter = (EGPMU.Manager.ExportFileFormat == ENExportFileFormat.SQLite) ? ELSchemeManager.ExportSchemeFilter + " (*.pmuexp)|*.pmuexp" : ELSchemeManager.ExportSchemeFilter + " (*.ssxp)|*.ssxp";
             dlg.FilterIndex = 0;
             dlg.Multiselect = false;
             dlg.RestoreDirectory = true;
@@ -3099,17 +3098,17 @@ namespace TELLERA.PMU
                     {
                         if (lInfo.Extension.ToLower() == "." + lMDSType)
                         {
-                            lTasks.Add(EGScheme.Factory.NewScanResultTask(ENScanFileType.stfMeterDataSet, lInfo, ""));
+                            lTasks.Add(EGScheme.Factory.NewScanResultTask(ENScanFileType.MeterDataSet, lInfo, ""));
                         }
                         // This check is not chained to the meter-data-set one, so a data-set file
                         // also gets a FLAG result task.
                         if ((lInfo.Extension.ToLower() == "." + lMeterResultsType) || (lInfo.Extension.ToLower() == "." + lMeterArchiveResultsType))
                         {
-                            lTasks.Add(EGScheme.Factory.NewScanResultTask(ENScanFileType.stfMeterResult, lInfo, ""));
+                            lTasks.Add(EGScheme.Factory.NewScanResultTask(ENScanFileType.DLMSCommsResult, lInfo, ""));
                         }
                         else
                         {
-                            lTasks.Add(EGScheme.Factory.NewScanResultTask(ENScanFileType.stfFLAGResult, lInfo, ""));
+                            lTasks.Add(EGScheme.Factory.NewScanResultTask(ENScanFileType.CommsAppResult, lInfo, ""));
                         }
                     }
                 }
@@ -3148,7 +3147,7 @@ namespace TELLERA.PMU
             if (Directory.Exists(lMeterResultsFolder))
             {
                 lTasks.AddRange(new DirectoryInfo(lMeterResultsFolder).GetFiles("*." + EGFwk.GetAppSetting<string>("MeterResultsFileType", "ssrf")).Select(pFileInfo =>
-                    EGScheme.Factory.NewScanResultTask(ENScanFileType.stfMeterResult, pFileInfo, "")));
+                    EGScheme.Factory.NewScanResultTask(ENScanFileType.DLMSCommsResult, pFileInfo, "")));
             }
             new UIScanProgress().StartScan(lTasks, false);
         }
@@ -3166,12 +3165,12 @@ namespace TELLERA.PMU
             {
                 lTasks.AddRange(from lFileInfo in new DirectoryInfo(FFLAGResultsFolder).GetFiles("*." + EGFwk.GetAppSetting<string>("MiniResultsFileType", "mres"))
                                 where (((lFileInfo.Attributes & FileAttributes.Archive) > 0) && EGFwk.CanGetExclusiveAccess(lFileInfo.FullName))
-                                select EGScheme.Factory.NewScanResultTask(ENScanFileType.stfFLAGResult, lFileInfo, ""));
+                                select EGScheme.Factory.NewScanResultTask(ENScanFileType.CommsAppResult, lFileInfo, ""));
 
                 // FLAG Meter Data Sets
                 lTasks.AddRange(from lFileInfo in new DirectoryInfo(FFLAGResultsFolder).GetFiles("*." + EGFwk.GetAppSetting<string>("MeterDataSetFileType", "mds"))
                                 where (((lFileInfo.Attributes & FileAttributes.Archive) > 0) && EGFwk.CanGetExclusiveAccess(lFileInfo.FullName))
-                                select EGScheme.Factory.NewScanResultTask(ENScanFileType.stfMeterDataSet, lFileInfo, ""));
+                                select EGScheme.Factory.NewScanResultTask(ENScanFileType.MeterDataSet, lFileInfo, ""));
             }
 
             // The pending lists are copied under the lock, because the watcher and result events
@@ -3181,12 +3180,12 @@ namespace TELLERA.PMU
                 // CHIRPS Results
                 lTasks.AddRange(from lChirpsRes in FCHIRPSRes
                                 where EGFwk.CanGetExclusiveAccess(lChirpsRes)
-                                select EGScheme.Factory.NewScanResultTask(ENScanFileType.stfCHIRPSResult, new FileInfo(lChirpsRes), lChirpsRes));
+                                select EGScheme.Factory.NewScanResultTask(ENScanFileType.CHIRPSResult, new FileInfo(lChirpsRes), lChirpsRes));
 
                 // Meter Results
                 lTasks.AddRange(from lMeterRes in FMeterRes
                                 where EGFwk.CanGetExclusiveAccess(lMeterRes)
-                                select EGScheme.Factory.NewScanResultTask(ENScanFileType.stfMeterResult, new FileInfo(lMeterRes), lMeterRes));
+                                select EGScheme.Factory.NewScanResultTask(ENScanFileType.DLMSCommsResult, new FileInfo(lMeterRes), lMeterRes));
             }
             new UIScanProgress().StartScan(lTasks, true);
         }
@@ -3427,7 +3426,7 @@ namespace TELLERA.PMU
                         if (!lItem.IsCondition)
                         {
                             IEPMUMapping lMapping = pMeterType.GetDataMapping(lItem.ItemType, lItem.Indices, pMethod);
-                            if ((lMapping != null) && (lMapping.DataType != ENMeterDataType.mdUndefined))
+                            if ((lMapping != null) && (lMapping.DataType != ENMeterDataType.None))
                             {
                                 if (pMeterType is IEDLMSLNMeterType)
                                 {
@@ -3437,9 +3436,9 @@ namespace TELLERA.PMU
                                     if (pResults.GetResult(lMapping.Code, lMapping.Attribute) != null)
                                     {
                                         // These need the data model to be populated with the result
-                                        if (lMapping.DataType == ENMeterDataType.mdArray || lMapping.DataType == ENMeterDataType.mdLongEnum || lMapping.DataType == ENMeterDataType.mdLongUnsigned
-                                            || lMapping.DataType == ENMeterDataType.mdLongString || lMapping.DataType == ENMeterDataType.mdOctetString
-                                            || lMapping.DataType == ENMeterDataType.mdBitField || lMapping.DataType == ENMeterDataType.mdScalerUnit)
+                                        if (lMapping.DataType == ENMeterDataType.COSEMAttribute || lMapping.DataType == ENMeterDataType.COSEMOBISCodeDefinition || lMapping.DataType == ENMeterDataType.COSEMAttributeDefinition
+                                            || lMapping.DataType == ENMeterDataType.COSEMObjectDefinition || lMapping.DataType == ENMeterDataType.COSEMMethodDefinition
+                                            || lMapping.DataType == ENMeterDataType.COSEMScriptAction || lMapping.DataType == ENMeterDataType.COSEMCaptureObjectDefinition)
                                         {
                                             IEDLMSModelItem lData = pMeterType.Definition.GetDLMSAttributeModel(EGScheme.ToElement(lMapping));
                                             // A missing model is an error in the meter definition,
@@ -3491,7 +3490,7 @@ namespace TELLERA.PMU
                                                 lItem.LoadFromObject(null);
                                             }
                                         }
-                                        else if (lMapping.DataType == ENMeterDataType.mdBuffer)
+                                        else if (lMapping.DataType == ENMeterDataType.COSEMBuffer)
                                         {
                                             IECOSEMDataRead lResult = pResults.GetResult(lMapping.Code, lMapping.Attribute);
                                             if ((lResult != null) && (lResult.Data != null))
@@ -3513,7 +3512,7 @@ namespace TELLERA.PMU
                                                 lItem.LoadFromObject(null);
                                             }
                                         }
-                                        else if (lMapping.DataType == ENMeterDataType.mdProcedure || lMapping.DataType == ENMeterDataType.mdReconnectProcedure)
+                                        else if (lMapping.DataType == ENMeterDataType.COSEMProcedure || lMapping.DataType == ENMeterDataType.COSEMProcedureOBISCode)
                                         {                                           
                                             IEDLMSModelItem lData = (pMeterType as IEDLMSLNMeterType).Definition.GetDLMSProcedureModel(EGScheme.ToElement(lMapping));
                                             if (lData == null)
@@ -3572,9 +3571,9 @@ namespace TELLERA.PMU
                                     if (pResults.GetResult(lMapping.SNReference) != null)
                                     {
                                         // These need the data model to be populated with the result
-                                        if (lMapping.DataType == ENMeterDataType.mdArray || lMapping.DataType == ENMeterDataType.mdLongEnum || lMapping.DataType == ENMeterDataType.mdLongUnsigned 
-                                            || lMapping.DataType == ENMeterDataType.mdLongString || lMapping.DataType == ENMeterDataType.mdOctetString
-                                            || lMapping.DataType == ENMeterDataType.mdBitField || lMapping.DataType == ENMeterDataType.mdScalerUnit)
+                                        if (lMapping.DataType == ENMeterDataType.COSEMAttribute || lMapping.DataType == ENMeterDataType.COSEMOBISCodeDefinition || lMapping.DataType == ENMeterDataType.COSEMAttributeDefinition 
+                                            || lMapping.DataType == ENMeterDataType.COSEMObjectDefinition || lMapping.DataType == ENMeterDataType.COSEMMethodDefinition
+                                            || lMapping.DataType == ENMeterDataType.COSEMScriptAction || lMapping.DataType == ENMeterDataType.COSEMCaptureObjectDefinition)
                                         {
                                             IEDLMSModelItem lData = pMeterType.Definition.GetDLMSAttributeModel(EGScheme.ToElement(lMapping));
                                             if (lData == null)
@@ -3618,7 +3617,7 @@ namespace TELLERA.PMU
                                                 lItem.LoadFromObject(null);
                                             }
                                         }
-                                        else if (lMapping.DataType == ENMeterDataType.mdBuffer)
+                                        else if (lMapping.DataType == ENMeterDataType.COSEMBuffer)
                                         {
                                             IECOSEMDataRead lResult = pResults.GetResult(lMapping.SNReference);
                                             if ((lResult != null) && (lResult.Data != null))
@@ -3637,7 +3636,7 @@ namespace TELLERA.PMU
                                                 lItem.LoadFromObject(null);
                                             }
                                         }
-                                        else if (lMapping.DataType == ENMeterDataType.mdProcedure || lMapping.DataType == ENMeterDataType.mdReconnectProcedure)
+                                        else if (lMapping.DataType == ENMeterDataType.COSEMProcedure || lMapping.DataType == ENMeterDataType.COSEMProcedureOBISCode)
                                         {
                                             IEDLMSModelItem lData = (pMeterType as IEDLMSSNMeterType).Definition.GetDLMSProcedureModel(EGScheme.ToElement(lMapping));
                                             if (lData == null)
@@ -3711,7 +3710,7 @@ namespace TELLERA.PMU
                         if (!lItem.IsCondition) // Skip these
                         {
                             IEPMUMapping lMapping = pMeterType.GetDataMapping(lItem.ItemType, lItem.Indices, pMethod);
-                            if ((lMapping != null) && (lMapping.DataType != ENMeterDataType.mdUndefined))
+                            if ((lMapping != null) && (lMapping.DataType != ENMeterDataType.None))
                             {
                                 if (pMeterType is IEDLMSLNMeterType)
                                 {
@@ -3828,7 +3827,7 @@ namespace TELLERA.PMU
                         if (!lItem.IsCondition) // Skip these
                         {
                             IEPMUMapping lMapping = pMeterType.GetDataMapping(lItem.ItemType, lItem.Indices, pMethod);
-                            if ((lMapping != null) && (lMapping.DataType != ENMeterDataType.mdUndefined) && pResults.HasCode(lMapping.Code))
+                            if ((lMapping != null) && (lMapping.DataType != ENMeterDataType.None) && pResults.HasCode(lMapping.Code))
                             {
                                 // Fetch the result
                                 string lResult = pResults.GetGroupData(pMeterType, lMapping.Code, pMethod, lItem.PaddingChar, lMapping.Offset, lMapping.Size);
@@ -3856,7 +3855,7 @@ namespace TELLERA.PMU
                         if (!lItem.IsCondition) // Skip these
                         {
                             IEPMUMapping lMapping = pMeterType.GetDataMapping(lItem.ItemType, lItem.Indices, pMethod);
-                            if ((lMapping != null) && (lMapping.DataType != ENMeterDataType.mdUndefined))
+                            if ((lMapping != null) && (lMapping.DataType != ENMeterDataType.None))
                             {
                                 // Fetch the result
                                 string lResult = pResults.GetGroupData(pMeterType, lMapping.Code, pMethod, '#', lMapping.Offset, lMapping.Size);
@@ -3875,7 +3874,7 @@ namespace TELLERA.PMU
                                     // A numeric-enum value equal to the meter's display terminator
                                     // is stored as 0xFF, so that it matches the 0xFF "every" value
                                     // used elsewhere.
-                                    if ((lMapping.DataType == ENMeterDataType.mdNumericEnum) && ((byte)lVal == pMeterType.Definition.DisplayTerminator))
+                                    if ((lMapping.DataType == ENMeterDataType.A1120DisplayID) && ((byte)lVal == pMeterType.Definition.DisplayTerminator))
                                     {
                                         lVal = (byte)0xFF;
                                     }
@@ -3932,14 +3931,14 @@ namespace TELLERA.PMU
                     lFrm.ShowDialog();
                     switch (lFrm.ReplaceAction)
                     {
-                        case ENPageReplaceAction.rpa_Copy:
+                        case ENPageReplaceAction.Copy:
                             pPage.CopyFromPage(lFrm.Page);
                             // Force refresh just in case the page doesn't change
                             pPage.UpdateEditor();
                             pPage.Editor.Visible = false;
                             lResult = pPage;
                             break;
-                        case ENPageReplaceAction.rpa_Share:
+                        case ENPageReplaceAction.Share:
                             pPage.Share(lFrm.Page.ID);
                             lResult = pPage;
                             break;
@@ -4014,19 +4013,19 @@ namespace TELLERA.PMU
                 {
                     switch (pScheme.SchemeType)
                     {
-                        case ENSchemeType.sstReadScheme:
+                        case ENSchemeType.Read:
                             lScheme = EGScheme.Factory.NewReadScheme(pDB, pScheme.SchemeID, lEditor.EditorParent);
                             break;
-                        case ENSchemeType.sstWriteScheme:
+                        case ENSchemeType.Write:
                             lScheme = EGScheme.Factory.NewWriteScheme(pDB, pScheme.SchemeID, lEditor.EditorParent);
                             break;
-                        case ENSchemeType.sstClearBatteryElapsedFlag:
+                        case ENSchemeType.ClearBatteryElapsedFlag:
                             lScheme = EGScheme.Factory.NewClearBatteryElapsedFlagScheme(pDB, pScheme.SchemeID, lEditor.EditorParent);
                             break;
-                        case ENSchemeType.sstConfigScheme:
+                        case ENSchemeType.Configuration:
                             lScheme = EGScheme.Factory.NewConfigScheme(pDB, pScheme.SchemeID, "", lEditor.EditorParent);
                             break;
-                        case ENSchemeType.sstReading:
+                        case ENSchemeType.Reading:
                             lScheme = EGScheme.Factory.NewReading(pDB, pScheme.SchemeID, lEditor.EditorParent);
                             break;
                     }
@@ -4083,9 +4082,9 @@ namespace TELLERA.PMU
         public string HelpNamespace { get { return EGPMU.Manager.HelpNamespace; } }
         public List<IEPagePlugIn> PagePlugIns { get { return FPagePlugIns; } }
         public IESchemeTreeItem RootTreeItem { get { return FRootTreeItem; } }
-        public IESchemeTreeItem RootImportFolder { get { return (from lItem in FRootTreeItem.Children where (lItem.ItemType == ENSchemeTreeItemType.sttiImportFolder) select lItem).FirstOrDefault(); } }
-        public IESchemeTreeItem RootReadingFolder { get { return (from lItem in FRootTreeItem.Children where (lItem.ItemType == ENSchemeTreeItemType.sttiReadingFolder) select lItem).FirstOrDefault(); } }
-        public IESchemeTreeItem TrashFolder { get { return (from lItem in FRootTreeItem.Children where (lItem.ItemType == ENSchemeTreeItemType.sttiTrashFolder) select lItem).FirstOrDefault(); } }
+        public IESchemeTreeItem RootImportFolder { get { return (from lItem in FRootTreeItem.Children where (lItem.ItemType == ENSchemeTreeItemType.ImportFolder) select lItem).FirstOrDefault(); } }
+        public IESchemeTreeItem RootReadingFolder { get { return (from lItem in FRootTreeItem.Children where (lItem.ItemType == ENSchemeTreeItemType.ReadingFolder) select lItem).FirstOrDefault(); } }
+        public IESchemeTreeItem TrashFolder { get { return (from lItem in FRootTreeItem.Children where (lItem.ItemType == ENSchemeTreeItemType.TrashCan) select lItem).FirstOrDefault(); } }
         #endregion
     }
 }

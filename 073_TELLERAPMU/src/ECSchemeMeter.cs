@@ -1,6 +1,5 @@
 using System.Data;
 using TELLERA.AppFwk;
-using TELLERA.PMU.CommsFactory;
 
 namespace TELLERA.PMU
 {

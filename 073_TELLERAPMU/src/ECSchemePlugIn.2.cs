@@ -46,64 +46,64 @@ namespace TELLERA.PMU
                         pDB.CreateTable("Scheme",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("Scheme", "SchemeID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("Scheme", "SchemeType", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("Scheme", "Name", ENDBDataType.TEXT, 40, false, false),
-                                EGFwk.Factory.NewDBColumn("Scheme", "AchievementCode", ENDBDataType.TEXT, PAGE_3004_DB_VERSION_REQUIRED, false, false),
-                                EGFwk.Factory.NewDBColumn("Scheme", "ReadingDate", ENDBDataType.DATETIME, false, true),
-                                EGFwk.Factory.NewDBColumn("Scheme", "HasFailedResult", ENDBDataType.TEXT, 1, false, true),
-                                EGFwk.Factory.NewDBColumn("Scheme", "MDSName", ENDBDataType.TEXT, 80, false, false),
-                                EGFwk.Factory.NewDBColumn("Scheme", "MDSOriginator", ENDBDataType.TEXT, 80, false, false),
-                                EGFwk.Factory.NewDBColumn("Scheme", "MeterFamily", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("Scheme", "SchemeID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("Scheme", "SchemeType", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("Scheme", "Name", ENDBDataType.Varchar, 40, false, false),
+                                EGFwk.Factory.NewDBColumn("Scheme", "AchievementCode", ENDBDataType.Varchar, PAGE_3004_DB_VERSION_REQUIRED, false, false),
+                                EGFwk.Factory.NewDBColumn("Scheme", "ReadingDate", ENDBDataType.Date, false, true),
+                                EGFwk.Factory.NewDBColumn("Scheme", "HasFailedResult", ENDBDataType.Varchar, 1, false, true),
+                                EGFwk.Factory.NewDBColumn("Scheme", "MDSName", ENDBDataType.Varchar, 80, false, false),
+                                EGFwk.Factory.NewDBColumn("Scheme", "MDSOriginator", ENDBDataType.Varchar, 80, false, false),
+                                EGFwk.Factory.NewDBColumn("Scheme", "MeterFamily", ENDBDataType.Integer, false, false)
                             });
 
                         pDB.CreateTable("Page",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("Page", "PageID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("Page", "Name", ENDBDataType.TEXT, 40, false, false),
-                                EGFwk.Factory.NewDBColumn("Page", "PageType", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("Page", "PageID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("Page", "Name", ENDBDataType.Varchar, 40, false, false),
+                                EGFwk.Factory.NewDBColumn("Page", "PageType", ENDBDataType.Integer, false, false)
                             });
                         pDB.CreateTable("SchemePage",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SchemePage", "SchemeID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("SchemePage", "PageID", ENDBDataType.INTEGER, true, false)
+                                EGFwk.Factory.NewDBColumn("SchemePage", "SchemeID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("SchemePage", "PageID", ENDBDataType.Integer, true, false)
                             });
                         pDB.CreateTable("SchemeMeter",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SchemeMeter", "SchemeID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("SchemeMeter", "MeterType", ENDBDataType.INTEGER, true, false)
+                                EGFwk.Factory.NewDBColumn("SchemeMeter", "SchemeID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("SchemeMeter", "MeterType", ENDBDataType.Integer, true, false)
                             });
                         pDB.CreateTable("SchemeTreeItem",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "ItemID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "ParentID", ENDBDataType.INTEGER, false, true),
-                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "ItemType", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "ItemName", ENDBDataType.TEXT, 80, false, true),
-                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "SchemeID", ENDBDataType.INTEGER, false, true)
+                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "ItemID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "ParentID", ENDBDataType.Integer, false, true),
+                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "ItemType", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "ItemName", ENDBDataType.Varchar, 80, false, true),
+                                EGFwk.Factory.NewDBColumn("SchemeTreeItem", "SchemeID", ENDBDataType.Integer, false, true)
                             });
                         // The tree rows use fixed IDs 0 to 4. Row 0 is the root and has no
                         // ParentID. The four folders point to it with ParentID 0. Other code that
                         // finds these folders by ID relies on these numbers staying fixed.
-                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ItemType", "ItemName" }, new object[] { 0, (int)ECSchemeTreeItem.TreeItemType.RootItem, "Root" }, true, "CURRENT");
+                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ItemType", "ItemName" }, new object[] { 0, (int)ENSchemeTreeItemType.Root, "Root" }, true, "CURRENT");
                         // Folder names come from ELSchemeManager, so the stored text is whatever
                         // those members hold when the upgrade runs.
-                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ParentID", "ItemType", "ItemName" }, new object[] { 1, 0, (int)ECSchemeTreeItem.TreeItemType.SchemesFolder, ELSchemeManager.TreeFolderSchemes }, true, "CURRENT");
-                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ParentID", "ItemType", "ItemName" }, new object[] { 2, 0, (int)ECSchemeTreeItem.TreeItemType.ReadingsFolder, ELSchemeManager.TreeFolderReadings }, true, "CURRENT");
-                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ParentID", "ItemType", "ItemName" }, new object[] { 3, 0, (int)ECSchemeTreeItem.TreeItemType.ImportsFolder, ELSchemeManager.TreeFolderImports }, true, "CURRENT");
-                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ParentID", "ItemType", "ItemName" }, new object[] { 4, 0, (int)ECSchemeTreeItem.TreeItemType.TrashCanFolder, ELSchemeManager.TreeFolderTrashCan }, true, "CURRENT");
+                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ParentID", "ItemType", "ItemName" }, new object[] { 1, 0, (int)ENSchemeTreeItemType.SchemeFolder, ELSchemeManager.TreeFolderSchemes }, true, "CURRENT");
+                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ParentID", "ItemType", "ItemName" }, new object[] { 2, 0, (int)ENSchemeTreeItemType.ReadingFolder, ELSchemeManager.TreeFolderReadings }, true, "CURRENT");
+                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ParentID", "ItemType", "ItemName" }, new object[] { 3, 0, (int)ENSchemeTreeItemType.ImportFolder, ELSchemeManager.TreeFolderImports }, true, "CURRENT");
+                        pDB.Insert("SchemeTreeItem", new string[] { "ItemID", "ParentID", "ItemType", "ItemName" }, new object[] { 4, 0, (int)ENSchemeTreeItemType.TrashCan, ELSchemeManager.TreeFolderTrashCan }, true, "CURRENT");
 
                         // DefaultTypes is stored as text of up to 500 characters, so any list kept
                         // in it must fit that length.
                         pDB.CreateTable("MeterTypeDefaults",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("MeterTypeDefaults", "DefaultsID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("MeterTypeDefaults", "MeterFamily", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("MeterTypeDefaults", "DefaultTypes", ENDBDataType.TEXT, 500, false, false)
+                                EGFwk.Factory.NewDBColumn("MeterTypeDefaults", "DefaultsID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("MeterTypeDefaults", "MeterFamily", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("MeterTypeDefaults", "DefaultTypes", ENDBDataType.Varchar, 500, false, false)
                             });
 
                         break;
@@ -114,66 +114,66 @@ namespace TELLERA.PMU
                         pDB.CreateTable("ChangeoverDate",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "ChangeoverDateID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "SetNumber", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "ChangeoverDate", ENDBDataType.TEXT, 4, false, false),
-                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "BillingReset", ENDBDataType.TEXT, 1, false, false),
-                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "SeasonNumber", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "ChangeoverDateID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "SetNumber", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "ChangeoverDate", ENDBDataType.Varchar, 4, false, false),
+                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "BillingReset", ENDBDataType.Varchar, 1, false, false),
+                                EGFwk.Factory.NewDBColumn("ChangeoverDate", "SeasonNumber", ENDBDataType.Integer, false, false)
                             });
                         pDB.CreateTable("SwitchingTime",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SwitchingTime", "SwitchingTimeID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTime", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTime", "SetNumber", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTime", "Minutes", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTime", "SeasonNumber", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTime", "Days", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTime", "ActiveRates", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTime", "ActiveMDs", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("SwitchingTime", "SwitchingTimeID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTime", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTime", "SetNumber", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTime", "Minutes", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTime", "SeasonNumber", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTime", "Days", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTime", "ActiveRates", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTime", "ActiveMDs", ENDBDataType.Integer, false, false)
                             });
                         pDB.CreateTable("ExclusionDate",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("ExclusionDate", "ExclusionDateID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("ExclusionDate", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("ExclusionDate", "SetNumber", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("ExclusionDate", "ExclusionDate", ENDBDataType.TEXT, 4, false, false),
-                                EGFwk.Factory.NewDBColumn("ExclusionDate", "DayNumber", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("ExclusionDate", "SeasonNumber", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("ExclusionDate", "ExclusionDateID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("ExclusionDate", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("ExclusionDate", "SetNumber", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("ExclusionDate", "ExclusionDate", ENDBDataType.Varchar, 4, false, false),
+                                EGFwk.Factory.NewDBColumn("ExclusionDate", "DayNumber", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("ExclusionDate", "SeasonNumber", ENDBDataType.Integer, false, false)
                             });
                         pDB.CreateTable("TOUSource",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("TOUSource", "TOUSourceID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("TOUSource", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("TOUSource", "SetNumber", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("TOUSource", "TOUSource", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("TOUSource", "TOUSourceID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("TOUSource", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("TOUSource", "SetNumber", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("TOUSource", "TOUSource", ENDBDataType.Integer, false, false)
                             });
                         pDB.CreateTable("MDSource",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("MDSource", "MDSourceID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("MDSource", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("MDSource", "SetNumber", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("MDSource", "MDSource", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("MDSource", "MDSourceID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("MDSource", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("MDSource", "SetNumber", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("MDSource", "MDSource", ENDBDataType.Integer, false, false)
                             });
                         pDB.CreateTable("SDSource",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SDSource", "SDSourceID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("SDSource", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SDSource", "SetNumber", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SDSource", "SDSource", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("SDSource", "SDSourceID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("SDSource", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SDSource", "SetNumber", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SDSource", "SDSource", ENDBDataType.Integer, false, false)
                             });
                         pDB.CreateTable("CDSource",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("CDSource", "CDSourceID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("CDSource", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("CDSource", "SetNumber", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("CDSource", "CDSource", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("CDSource", "CDSourceID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("CDSource", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("CDSource", "SetNumber", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("CDSource", "CDSource", ENDBDataType.Integer, false, false)
                             });
 
                         break;
@@ -183,34 +183,34 @@ namespace TELLERA.PMU
                         pDB.CreateTable("SeasonDefinition",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "SeasonDefinitionID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "Season", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "Name", ENDBDataType.TEXT, PAGE_3004_DB_VERSION_REQUIRED, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex1", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex2", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex3", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex4", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex5", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex6", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex7", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "SeasonDefinitionID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "Season", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "Name", ENDBDataType.Varchar, PAGE_3004_DB_VERSION_REQUIRED, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex1", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex2", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex3", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex4", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex5", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex6", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex7", ENDBDataType.Integer, false, false)
                             });
                         pDB.CreateTable("DayDefinition",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("DayDefinition", "DayDefinitionID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("DayDefinition", "Name", ENDBDataType.TEXT, PAGE_3004_DB_VERSION_REQUIRED, false, false)
+                                EGFwk.Factory.NewDBColumn("DayDefinition", "DayDefinitionID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("DayDefinition", "Name", ENDBDataType.Varchar, PAGE_3004_DB_VERSION_REQUIRED, false, false)
                             });
                         // The on and off times are stored as minute counts in OnMinutes and
                         // OffMinutes.
                         pDB.CreateTable("SwitchingTimeTemplate",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "SwitchingTimeTemplateID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "DayIndex", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "Rate", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "OnMinutes", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "OffMinutes", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "SwitchingTimeTemplateID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "DayIndex", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "Rate", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "OnMinutes", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTimeTemplate", "OffMinutes", ENDBDataType.Integer, false, false)
                             });
                         break;
                     case 4:
@@ -218,8 +218,8 @@ namespace TELLERA.PMU
                         // placed. This is why MeterFamily must still exist when this step runs.
                         pDB.AddColumns("Scheme", new List<IEDBColumn>() 
                         { 
-                            EGFwk.Factory.NewDBColumn("Scheme", "PMUScriptVersion", ENDBDataType.TEXT, 20, false, false),
-                            EGFwk.Factory.NewDBColumn("Scheme", "PMUReadVersion", ENDBDataType.TEXT, 20, false, false),
+                            EGFwk.Factory.NewDBColumn("Scheme", "PMUScriptVersion", ENDBDataType.Varchar, 20, false, false),
+                            EGFwk.Factory.NewDBColumn("Scheme", "PMUReadVersion", ENDBDataType.Varchar, 20, false, false),
                         }, "MeterFamily");
                         break;
                     case 5:
@@ -230,9 +230,9 @@ namespace TELLERA.PMU
                         pDB.CreateTable("A1700DisplayDefaultText",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("A1700DisplayDefaultText", "DisplayDefaultTextID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("A1700DisplayDefaultText", "DisplayID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("A1700DisplayDefaultText", "DefaultText", ENDBDataType.TEXT, 16, false, false)
+                                EGFwk.Factory.NewDBColumn("A1700DisplayDefaultText", "DisplayDefaultTextID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("A1700DisplayDefaultText", "DisplayID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("A1700DisplayDefaultText", "DefaultText", ENDBDataType.Varchar, 16, false, false)
                             });
 
                         // Each key is converted to ushort and stored as DisplayID. Each enum value
@@ -242,476 +242,476 @@ namespace TELLERA.PMU
                         // Dictionary.Add throws ArgumentException if a key is added twice. That
                         // exception would roll back the whole of step 5. Every key added below
                         // must be distinct, although many captions repeat the same text.
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_CurrentTime, "Current Time");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CurrentTime, "Current Time");
                         // The DefaultText column allows 16 characters. Each caption below must be
                         // at most that long, for example "Passwd Chg Count" is exactly 16.
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_CurrentDate, "Current Date");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ImportWh, "Import");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ExportWh, "Export");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ImportReactive_Lag, "Import Lag");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ImportReactive_Lead, "Import Lead");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ExportReactive_Lag, "Export Lag");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ExportReactive_Lead, "Export Lead");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_TotalVA, "Total");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Cus1VA, "Cust Reg 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Cus2VA, "Cust Reg 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Cus3VA, "Cust Reg 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Input1VA, "Input 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Input2VA, "Input 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Input3VA, "Input 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Input4VA, "Input 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate1Wh, "Rate 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate2Wh, "Rate 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate3Wh, "Rate 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate4Wh, "Rate 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate5Wh, "Rate 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate6Wh, "Rate 6");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate7Wh, "Rate 7");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate8Wh, "Rate 8");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate9Wh, "Rate 9");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate10Wh, "Rate 10");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate11Wh, "Rate 11");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate12Wh, "Rate 12");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate13Wh, "Rate 13");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate14Wh, "Rate 14");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate15Wh, "Rate 15");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate16Wh, "Rate 16");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate17Wh, "Rate 17");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate18Wh, "Rate 18");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate19Wh, "Rate 19");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate20Wh, "Rate 20");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate21Wh, "Rate 21");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate22Wh, "Rate 22");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate23Wh, "Rate 23");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate24Wh, "Rate 24");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate25Wh, "Rate 25");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate26Wh, "Rate 26");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate27Wh, "Rate 27");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate28Wh, "Rate 28");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate29Wh, "Rate 29");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate30Wh, "Rate 30");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate31Wh, "Rate 31");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate32Wh, "Rate 32");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_MD_Imp, "Act. MDs");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate1Va, "Act. Rates");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate17Va, "Act. Rates");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Import_Max, "Import Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Export_Max, "Export Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Max, "Imp Lag Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Max, "Imp Lead Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Max, "Exp Lag Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Max, "Exp Lead Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Max, "Total VA Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Max, "Cust 1 Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus2_Max, "Cust 2 Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus3_Max, "Cust 3 Dem");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Input1_Max, "Input 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Input2_Max, "Input 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Input3_Max, "Input 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Input4_Max, "Input 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Reset_Max, "Reset No.");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Instrument_VT_Ratio, "VT Ratio");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Instrument_VT_Error, "VT Error");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Instrument_CT_Ratio, "CT Ratio");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Instrument_CT_Error, "CT Error");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Instrument_Period_Demand, "Demand Period");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Instrument_Period_SubInterval, "Sub-interval");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Instrument_Exclusion_Date, "Exclusion Date");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Instrument_Weekday_Index, "Weekday Index");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lvl1, "Max Demand 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lvl1_Co, "Co Demand 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl1_Max_Time, "Max Demand 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl2_Max, "MD 1 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl2_Co, "CoD 1 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl2_Max_Time, "MD 1 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl3_Max, "MD 1 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl3_Co, "CoD 1 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl3_Max_Time, "MD 1 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Cum, "Cum MD 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lvl1, "Max Demand 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lvl1_Co, "Co Demand 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl1_Max_Time, "Max Demand 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl2_Max, "MD 2 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl2_Co, "CoD 2 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl2_Max_Time, "MD 2 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl3_Max, "MD 2 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl3_Co, "CoD 2 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl3_Max_Time, "MD 2 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Cum, "Cum MD 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lag_Lvl1, "Max Demand 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lag_Lvl1_Co, "Co Demand 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl1_Max_Time, "Max Demand 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl2_Max, "MD 3 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl2_Co, "CoD 3 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl2_Max_Time, "MD 3 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl3_Max, "MD 3 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl3_Co, "CoD 3 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl3_Max_Time, "MD 3 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lag_Cum, "Cum MD 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lead_Lvl1, "Max Demand 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lead_Lvl1_Co, "Co Demand 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl1_Max_Time, "Max Demand 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl2_Max, "MD 4 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl2_Co, "CoD 4 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl2_Max_Time, "MD 4 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl3_Max, "MD 4 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl3_Co, "CoD 4 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl3_Max_Time, "MD 4 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lead_Cum, "Cum MD 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lag_Lvl1, "Max Demand 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lag_Lvl1_Co, "Co Demand 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl1_Max_Time, "Max Demand 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl2_Max, "MD 5 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl2_Co, "CoD 5 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl2_Max_Time, "MD 5 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl3_Max, "MD 5 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl3_Co, "CoD 5 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl3_Max_Time, "MD 5 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lag_Cum, "Cum MD 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lead_Lvl1, "Max Demand 6");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl1_Max_Time, "Max Demand 6");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl2_Max, "MD 6 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl2_Max_Time, "MD 6 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl3_Max, "MD 6 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl3_Max_Time, "MD 6 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lead_Cum, "Cum MD 6");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Total_VA_Lvl1, "Max Demand 7");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl1_Max_Time, "Max Demand 7");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl2_Max, "MD 7 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl2_Max_Time, "MD 7 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl3_Max, "MD 7 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl3_Max_Time, "MD 7 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Cum_Max, "Cum MD 7");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Cus1_Lvl1, "Max Demand 8");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl1_Max_Time, "Max Demand 8");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl2_Max, "MD 8 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl2_Max_Time, "MD 8 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl3_Max, "MD 8 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl3_Max_Time, "MD 8 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Cum_Max, "Cum MD 8");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_PhaseA, "Phase A");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_PhaseB, "Phase B");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_PhaseC, "Phase C");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Current_PhaseA, "Phase A");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Current_PhaseB, "Phase B");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Current_PhaseC, "Phase C");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_PowerFactorA, "Phase A pf");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_PowerFactorB, "Phase B pf");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_PowerFactorC, "Phase C pf");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_PowerFactorTotal, "System pf");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_PowerQuality_Phase_Rotation, "Phase rotation");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Current_PhaseA, "Phase A");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Current_PhaseB, "Phase B");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Current_PhaseC, "Phase C");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_CurrentTotal, "Overall");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Voltage_PhaseA, "Phase A");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Voltage_PhaseB, "Phase B");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Voltage_PhaseC, "Phase C");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_VoltageTotal, "Overall");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Voltage_Current_PhaseA, "Phase A");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Voltage_Current_PhaseB, "Phase B");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Voltage_Current_PhaseC, "Phase C");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Angle_Voltage_Current_Total, "Overall");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_Harmonic_PhaseA, "Phase A");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_Harmonic_3rd_PhaseA, "Phase A");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_Harmonic_PhaseB, "Phase B");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_Harmonic_3rd_PhaseB, "Phase B");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_Harmonic_PhaseC, "Phase C");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_Harmonic_3rd_PhaseC, "Phase C");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CurrentDate, "Current Date");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeImportWh, "Import");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeExportWh, "Export");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeQ1varh, "Import Lag");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeQ2varh, "Import Lead");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeQ3varh, "Export Lag");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeQ4varh, "Export Lead");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeTotalVAh, "Total");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeCustomerDefined1, "Cust Reg 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeCustomerDefined2, "Cust Reg 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeCustomerDefined3, "Cust Reg 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeExternalInput1, "Input 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeExternalInput2, "Input 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeExternalInput3, "Input 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeExternalInput4, "Input 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU1, "Rate 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU2, "Rate 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU3, "Rate 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU4, "Rate 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU5, "Rate 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU6, "Rate 6");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU7, "Rate 7");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU8, "Rate 8");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU9, "Rate 9");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU10, "Rate 10");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU11, "Rate 11");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU12, "Rate 12");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU13, "Rate 13");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU14, "Rate 14");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU15, "Rate 15");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU16, "Rate 16");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU17, "Rate 17");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU18, "Rate 18");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU19, "Rate 19");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU20, "Rate 20");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU21, "Rate 21");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU22, "Rate 22");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU23, "Rate 23");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU24, "Rate 24");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU25, "Rate 25");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU26, "Rate 26");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU27, "Rate 27");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU28, "Rate 28");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU29, "Rate 29");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU30, "Rate 30");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU31, "Rate 31");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TOU32, "Rate 32");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ActiveMDs, "Act. MDs");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ActiveRates16, "Act. Rates");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ActiveRates32, "Act. Rates");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandImportW, "Import Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandExportW, "Export Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandQ1var, "Imp Lag Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandQ2var, "Imp Lead Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandQ3var, "Exp Lag Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandQ4var, "Exp Lead Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandTotalVA, "Total VA Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandCustomerDefined1, "Cust 1 Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandCustomerDefined2, "Cust 2 Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandCustomerDefined3, "Cust 3 Dem");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandExternalInput1, "Input 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandExternalInput2, "Input 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandExternalInput3, "Input 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RisingDemandExternalInput4, "Input 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.BillingResetCount, "Reset No.");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.VTRatio, "VT Ratio");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.VTError, "VT Error");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CTRatio, "CT Ratio");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CTError, "CT Error");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.IntegrationPeriod, "Demand Period");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.SubIntervalPeriod, "Sub-interval");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ExclusionDateIndicator, "Exclusion Date");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.DayOfWeekIndex, "Weekday Index");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand1Level1, "Max Demand 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand1Level1, "Co Demand 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand1Level1TimeAndDate, "Max Demand 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand1Level2, "MD 1 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand1Level2, "CoD 1 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand1Level2TimeAndDate, "MD 1 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand1Level3, "MD 1 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand1Level3, "CoD 1 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand1Level3TimeAndDate, "MD 1 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeMaxDemand1, "Cum MD 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand2Level1, "Max Demand 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand2Level1, "Co Demand 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand2Level1TimeAndDate, "Max Demand 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand2Level2, "MD 2 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand2Level2, "CoD 2 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand2Level2TimeAndDate, "MD 2 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand2Level3, "MD 2 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand2Level3, "CoD 2 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand2Level3TimeAndDate, "MD 2 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeMaxDemand2, "Cum MD 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand3Level1, "Max Demand 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand3Level1, "Co Demand 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand3Level1TimeAndDate, "Max Demand 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand3Level2, "MD 3 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand3Level2, "CoD 3 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand3Level2TimeAndDate, "MD 3 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand3Level3, "MD 3 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand3Level3, "CoD 3 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand3Level3TimeAndDate, "MD 3 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeMaxDemand3, "Cum MD 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand4Level1, "Max Demand 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand4Level1, "Co Demand 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand4Level1TimeAndDate, "Max Demand 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand4Level2, "MD 4 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand4Level2, "CoD 4 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand4Level2TimeAndDate, "MD 4 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand4Level3, "MD 4 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand4Level3, "CoD 4 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand4Level3TimeAndDate, "MD 4 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeMaxDemand4, "Cum MD 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand5Level1, "Max Demand 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand5Level1, "Co Demand 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand5Level1TimeAndDate, "Max Demand 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand5Level2, "MD 5 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand5Level2, "CoD 5 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand5Level2TimeAndDate, "MD 5 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand5Level3, "MD 5 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CoincidentDemand5Level3, "CoD 5 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand5Level3TimeAndDate, "MD 5 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeMaxDemand5, "Cum MD 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand6Level1, "Max Demand 6");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand6Level1TimeAndDate, "Max Demand 6");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand6Level2, "MD 6 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand6Level2TimeAndDate, "MD 6 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand6Level3, "MD 6 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand6Level3TimeAndDate, "MD 6 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeMaxDemand6, "Cum MD 6");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand7Level1, "Max Demand 7");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand7Level1TimeAndDate, "Max Demand 7");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand7Level2, "MD 7 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand7Level2TimeAndDate, "MD 7 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand7Level3, "MD 7 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand7Level3TimeAndDate, "MD 7 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeMaxDemand7, "Cum MD 7");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand8Level1, "Max Demand 8");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand8Level1TimeAndDate, "Max Demand 8");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand8Level2, "MD 8 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand8Level2TimeAndDate, "MD 8 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand8Level3, "MD 8 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.MaxDemand8Level3TimeAndDate, "MD 8 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativeMaxDemand8, "Cum MD 8");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RMSVoltagePhaseA, "Phase A");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RMSVoltagePhaseB, "Phase B");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RMSVoltagePhaseC, "Phase C");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RMSCurrentPhaseA, "Phase A");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RMSCurrentPhaseB, "Phase B");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RMSCurrentPhaseC, "Phase C");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFactorPhaseA, "Phase A pf");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFactorPhaseB, "Phase B pf");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFactorPhaseC, "Phase C pf");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFactorPhaseSystem, "System pf");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseRotation, "Phase rotation");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ActivePowerPhaseA, "Phase A");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ActivePowerPhaseB, "Phase B");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ActivePowerPhaseC, "Phase C");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ActivePowerPhaseSystem, "Overall");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReactivePowerPhaseA, "Phase A");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReactivePowerPhaseB, "Phase B");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReactivePowerPhaseC, "Phase C");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReactivePowerPhaseSystem, "Overall");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ApparentPowerPhaseA, "Phase A");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ApparentPowerPhaseB, "Phase B");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ApparentPowerPhaseC, "Phase C");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ApparentPowerPhaseSystem, "Overall");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseAngleA, "Phase A");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseAnglePPPA, "Phase A");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseAngleB, "Phase B");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseAnglePPPB, "Phase B");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseAngleC, "Phase C");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseAnglePPPC, "Phase C");
                         // "Mains Frequency" is 15 characters, inside the 16-character limit of
                         // DefaultText.
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_Frequency, "Mains Frequency");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Identity_SchemeID, "Scheme Id");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Identity_Serial_No, "Serial No.");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Identity_Meter_Model_Code, "Meter Model Code");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Identity_System_Configuration, "System Config.");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_PhaseFailures, "Phase Failures");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_CumulativePhaseFail, "Phase Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Last_Phase_Fail, "Last Phase Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Last_Minus1_Phase_Fail, "Last -1 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Last_Minus2_Phase_Fail, "Last -2 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Last_Minus3_Phase_Fail, "Last -3 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Last_Minus4_Phase_Fail, "Last -4 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Last_Phase_A_Fail, "Phase A Failed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Last_Phase_B_Fail, "Phase B Failed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Last_Phase_C_Fail, "Phase C Failed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_CumulativePhaseA, "Phase A Failed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_CumulativePhaseB, "Phase B Failed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_CumulativePhaseC, "Phase C Failed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_PoweredDown, "Powered Down");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_CumulativePowerDown, "Cum Power Down");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_ReverseRun, "Reverse Run");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Overcurrent, "Over Current");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Overcurrent_Last, "Last O/Curr");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Overcurrent_Last_Minus1, "Last -1 O/Curr");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_PowerQuality_Overcurrent_Last_Minus2, "Last -2 O/Curr");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Event1, "Event 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event1, "Last Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event1_Minus1, "Last -1 Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event1_Minus2, "Last -2 Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event1_Minus3, "Last -3 Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event1_Minus4, "Last -4 Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Event2, "Event 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event2, "Last Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event2_Minus1, "Last -1 Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event2_Minus2, "Last -2 Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event2_Minus3, "Last -3 Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event2_Minus4, "Last -4 Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Event3, "Event 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event3, "Last Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event3_Minus1, "Last -1 Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event3_Minus2, "Last -2 Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event3_Minus3, "Last -3 Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event3_Minus4, "Last -4 Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Event4, "Event 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event4, "Last Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event4_Minus1, "Last -1 Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event4_Minus2, "Last -2 Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event4_Minus3, "Last -3 Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event4_Minus4, "Last -4 Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Event5, "Event 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event5, "Last Evt 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event5_Minus1, "Last -1 Evt 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event5_Minus2, "Last -2 Evt 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event5_Minus3, "Last -3 Evt 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Event5_Minus4, "Last -4 Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.SupplyFrequency, "Mains Frequency");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.SchemeName, "Scheme Id");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.SerialNumber, "Serial No.");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ModelCode, "Meter Model Code");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.SystemConfiguration, "System Config.");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureCount, "Phase Failures");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureStateCurrent, "Phase Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureState1, "Last Phase Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureState2, "Last -1 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureState3, "Last -2 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureState4, "Last -3 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureState5, "Last -4 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativePhaseAFailCount, "Phase A Failed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativePhaseBFailCount, "Phase B Failed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativePhaseCFailCount, "Phase C Failed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativePhaseAFailDuration, "Phase A Failed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativePhaseBFailDuration, "Phase B Failed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CumulativePhaseCFailDuration, "Phase C Failed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerDownCount, "Powered Down");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerDownDuration, "Cum Power Down");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReverseRunCount, "Reverse Run");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.OverCurrentCount, "Over Current");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.OverCurrentPhase1, "Last O/Curr");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.OverCurrentPhase2, "Last -1 O/Curr");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.OverCurrentPhase3, "Last -2 O/Curr");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Count, "Event 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Phase1, "Last Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Phase2, "Last -1 Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Phase3, "Last -2 Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Phase4, "Last -3 Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Phase5, "Last -4 Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Count, "Event 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Phase1, "Last Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Phase2, "Last -1 Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Phase3, "Last -2 Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Phase4, "Last -3 Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Phase5, "Last -4 Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Count, "Event 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Phase1, "Last Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Phase2, "Last -1 Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Phase3, "Last -2 Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Phase4, "Last -3 Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Phase5, "Last -4 Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Count, "Event 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Phase1, "Last Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Phase2, "Last -1 Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Phase3, "Last -2 Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Phase4, "Last -3 Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Phase5, "Last -4 Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Count, "Event 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Phase1, "Last Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Phase2, "Last -1 Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Phase3, "Last -2 Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Phase4, "Last -3 Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Phase5, "Last -4 Evt 5");
                         // "Power Fail Count" is exactly 16 characters, the full width of the
                         // column.
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fail_Count, "Power Fail Count");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_TD_Settings_Change_Count, "T&D Chg Count");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Password_Change_Count, "Passwd Chg Count");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Battery_Installed, "Batt. Installed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Battery_Remaining, "Batt. Remaining");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Battery_Elapsed, "Batt. Elapsed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Reset_Method, "Billing Reset By");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Last_Programmed, "Programmed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_CumulativeVICount, "VI Count");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Misc_SetTime, "Set Time/Date");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Input_Module, "Input Module:");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_ExtInputStatus, "Input M Status");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Input_Module_Event, "Input Module");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_ExternalInputStatus, "External Int");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_CT_VT_Status, "CT/VT Change");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastPhaseFail, "Last Phase Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1PhaseFail, "Last -1 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2PhaseFail, "Last -2 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3PhaseFail, "Last -3 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4PhaseFail, "Last -4 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastPoweredDown, "Last Power Down");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1PoweredDown, "Last -1 Pwr Down");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2PoweredDown, "Last -2 Pwr Down");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastReverseRun, "Last Reverse Run");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1ReverseRun, "Last -1 Reverse");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2ReverseRun, "Last -2 Reverse");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3ReverseRun, "Last -3 Reverse");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4ReverseRun, "Last -4 Reverse");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastOverCurrent, "Last Overcurrent");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1OverCurrent, "Last -1 O/Curr");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2OverCurrent, "Last -2 O/Curr");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastEvent1, "Last Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1Event1, "Last -1 Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2Event1, "Last -2 Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3Event1, "Last -3 Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4Event1, "Last -4 Evt 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastEvent2, "Last Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1Event2, "Last -1 Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2Event2, "Last -2 Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3Event2, "Last -3 Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4Event2, "Last -4 Evt 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastEvent3, "Last Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1Event3, "Last -1 Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2Event3, "Last -2 Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3Event3, "Last -3 Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4Event3, "Last -4 Evt 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastEvent4, "Last Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1Event4, "Last -1 Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2Event4, "Last -2 Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3Event4, "Last -3 Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4Event4, "Last -4 Evt 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastEvent5, "Last Evt 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1Event5, "Last -1 Evt 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2Event5, "Last -2 Evt 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3Event5, "Last -3 Evt 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4Event5, "Last -4 Evt 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastPowerFail, "Last Evt Power F");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1PowerFail, "Last -1 Power F");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2PowerFail, "Last -2 Power F");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3PowerFail, "Last -3 Power F");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4PowerFail, "Last -4 Power F");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastTDSettingChange, "Last Evt T&D Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1TDSettingChange, "Last -1 T&D Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2TDSettingChange, "Last -2 T&D Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3TDSettingChange, "Last -3 T&D Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4TDSettingChange, "Last -4 T&D Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastPasswordChange, "Last Evt Pwd Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1PasswordChange, "Last -1 Pwd Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2PasswordChange, "Last -2 Pwd Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3PasswordChange, "Last -3 Pwd Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4PasswordChange, "Last -4 Pwd Chg");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastReset, "Last Reset");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastProgrammed, "Last Programmed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1Programmed, "Last -1 Program");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2Programmed, "Last -2 Program");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3Programmed, "Last -3 Program");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4Programmed, "Last -4 Program");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastVI, "Last VI");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1VI, "Last -1 VI");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2VI, "Last -2 VI");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3VI, "Last -3 VI");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4VI, "Last -4 VI");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ImportWh_Demand, "Import");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ExportWh_Demand, "Export");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ImportReactive_Lag_Demand, "Import Lag");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ImportReactive_Lead_Demand, "Import Lead");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ExportReactive_Lag_Demand, "Export Lag");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_ExportReactive_Lead_Demand, "Export Lead");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_TotalVA_Demand, "Total");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Cus1VA_Demand, "Cust Reg 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Cus2VA_Demand, "Cust Reg 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Cus3VA_Demand, "Cust Reg 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Input1VA_Demand, "Input 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Input2VA_Demand, "Input 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Input3VA_Demand, "Input 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Input4VA_Demand, "Input 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate1Wh_Demand, "Rate 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate2Wh_Demand, "Rate 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate3Wh_Demand, "Rate 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate4Wh_Demand, "Rate 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate5Wh_Demand, "Rate 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate6Wh_Demand, "Rate 6");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate7Wh_Demand, "Rate 7");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate8Wh_Demand, "Rate 8");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate9Wh_Demand, "Rate 9");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate10Wh_Demand, "Rate 10");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate11Wh_Demand, "Rate 11");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate12Wh_Demand, "Rate 12");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate13Wh_Demand, "Rate 13");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate14Wh_Demand, "Rate 14");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate15Wh_Demand, "Rate 15");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate16Wh_Demand, "Rate 16");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate17Wh_Demand, "Rate 17");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate18Wh_Demand, "Rate 18");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate19Wh_Demand, "Rate 19");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate20Wh_Demand, "Rate 20");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate21Wh_Demand, "Rate 21");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate22Wh_Demand, "Rate 22");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate23Wh_Demand, "Rate 23");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate24Wh_Demand, "Rate 24");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate25Wh_Demand, "Rate 25");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate26Wh_Demand, "Rate 26");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate27Wh_Demand, "Rate 27");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate28Wh_Demand, "Rate 28");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate29Wh_Demand, "Rate 29");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate30Wh_Demand, "Rate 30");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate31Wh_Demand, "Rate 31");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Energy_Rate32Wh_Demand, "Rate 32");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Battery_Left, "Battery Left");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Reset_Number, "Reset No.");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Last_Reset, "Last Reset");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Last_Reset_Method, "Last Reset By");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Billing_Start, "Billing Start");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Billing_End, "Billing End");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lvl1_Demand, "Max Demand 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lvl1_Co_Demand, "Co Demand 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl1_Max_Time_Demand, "Max Demand 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl2_Max_Demand, "MD 1 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl2_Co_Demand, "CoD 1 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl2_Max_Time_Demand, "MD 1 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl3_Max_Demand, "MD 1 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl3_Co_Demand, "CoD 1 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lvl3_Max_Time_Demand, "MD 1 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Cum_Demand, "Cum MD 1");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lvl1_Demand, "Max Demand 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lvl1_Co_Demand, "Co Demand 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl1_Max_Time_Demand, "Max Demand 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl2_Max_Demand, "MD 2 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl2_Co_Demand, "CoD 2 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl2_Max_Time_Demand, "MD 2 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl3_Max_Demand, "MD 2 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl3_Co_Demand, "CoD 2 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lvl3_Max_Time_Demand, "MD 2 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Cum_Demand, "Cum MD 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lag_Lvl1_Demand, "Max Demand 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lag_Lvl1_Co_Demand, "Co Demand 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl1_Max_Time_Demand, "Max Demand 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl2_Max_Demand, "MD 3 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl2_Co_Demand, "CoD 3 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl2_Max_Time_Demand, "MD 3 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl3_Max_Demand, "MD 3 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl3_Co_Demand, "CoD 3 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lag_Lvl3_Max_Time_Demand, "MD 3 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lag_Cum_Demand, "Cum MD 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lead_Lvl1_Demand, "Max Demand 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lead_Lvl1_Co_Demand, "Co Demand 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl1_Max_Time_Demand, "Max Demand 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl2_Max_Demand, "MD 4 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl2_Co_Demand, "CoD 4 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl2_Max_Time_Demand, "MD 4 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl3_Max_Demand, "MD 4 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl3_Co_Demand, "CoD 4 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Imp_Lead_Lvl3_Max_Time_Demand, "MD 4 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Imp_Lead_Cum_Demand, "Cum MD 4");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lag_Lvl1_Demand, "Max Demand 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lag_Lvl1_Co_Demand, "Co Demand 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl1_Max_Time_Demand, "Max Demand 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl2_Max_Demand, "MD 5 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl2_Co_Demand, "CoD 5 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl2_Max_Time_Demand, "MD 5 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl3_Max_Demand, "MD 5 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl3_Co_Demand, "CoD 5 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lag_Lvl3_Max_Time_Demand, "MD 5 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lag_Cum_Demand, "Cum MD 5");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lead_Lvl1_Demand, "Max Demand 6");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl1_Max_Time_Demand, "Max Demand 6");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl2_Max_Demand, "MD 6 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl2_Max_Time_Demand, "MD 6 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl3_Max_Demand, "MD 6 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Exp_Lead_Lvl3_Max_Time_Demand, "MD 6 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Exp_Lead_Cum_Demand, "Cum MD 6");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Total_VA_Lvl1_Demand, "Max Demand 7");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl1_Max_Time_Demand, "Max Demand 7");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl2_Max_Demand, "MD 7 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl2_Max_Time_Demand, "MD 7 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl3_Max_Demand, "MD 7 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Lvl3_Max_Time_Demand, "MD 7 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Total_VA_Cum_Demand, "Cum MD 7");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Max_Cus1_Lvl1_Demand, "Max Demand 8");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl1_Max_Time_Demand, "Max Demand 8");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl2_Max_Demand, "MD 8 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl2_Max_Time_Demand, "MD 8 Level 2");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl3_Max_Demand, "MD 8 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Lvl3_Max_Time_Demand, "MD 8 Level 3");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Demand_Cus1_Cum_Demand, "Cum MD 8");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Value_Voltage_PhaseFailed_A, "Phase Failed");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastPhaseFail_Demand, "Last Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1PhaseFail_Demand, "Last -1 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2PhaseFail_Demand, "Last -2 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3PhaseFail_Demand, "Last -3 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4PhaseFail_Demand, "Last -4 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastPhaseFailA_Demand, "Last Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1PhaseFailA_Demand, "Last -1 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2PhaseFailA_Demand, "Last -2 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3PhaseFailA_Demand, "Last -3 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4PhaseFailA_Demand, "Last -4 Ph Fail");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastPoweredDown_Demand, "Powered Down");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastPoweredDown1_Demand, "Last Pwrdown");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1PoweredDown_Demand, "L-1 Pwrdown");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2PoweredDown_Demand, "L-2 Pwrdown");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3PoweredDown_Demand, "L-3 Pwrdown");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4PoweredDown_Demand, "L-4 Pwrdown");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastReverseRun_Demand, "Reverse Run");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastReverseRun1_Demand, "Last Reverse");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1ReverseRun_Demand, "L-1 Reverse");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2ReverseRun_Demand, "L-2 Reverse");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus3ReverseRun_Demand, "L-3 Reverse");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus4ReverseRun_Demand, "L-4 Reverse");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastOverCurrent_Demand, "Over Current");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastOverCurrent1_Demand, "Last O/Curr");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1OverCurrent_Demand, "L -1 O/Curr");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2OverCurrent_Demand, "L -2 O/Curr");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastOverCurrentPhase1_Demand, "O/Curr Phase");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus1OverCurrentPhase1_Demand, "L-1 O/Cur Ph");
-                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.etCaption_Event_Log_Power_Fails_LastMinus2OverCurrentPhase1_Demand, "L-2 O/Cur Ph");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFailCount, "Power Fail Count");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TimeAndDateChangeCount, "T&D Chg Count");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.WrongPasswordCount, "Passwd Chg Count");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.BatteryInstallDate, "Batt. Installed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.RemainingBatterySupportTime, "Batt. Remaining");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ElapsedBatterySupportTime, "Batt. Elapsed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.LastBillingTriggerSource, "Billing Reset By");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ProgrammingCount, "Programmed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.VoltageImbalanceCount, "VI Count");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.EVVANIXSetTimeAndDate, "Set Time/Date");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.InputModuleInstall, "Input Module:");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.InputModuleStatus, "Input M Status");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.InputModulePresent, "Input Module");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ExternalEndOfIntegrationInput, "External Int");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.CTVTInhibit, "CT/VT Change");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureTimestamp1, "Last Phase Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureTimestamp2, "Last -1 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureTimestamp3, "Last -2 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureTimestamp4, "Last -3 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PhaseFailureTimestamp5, "Last -4 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerDownTimestamp1, "Last Power Down");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerDownTimestamp2, "Last -1 Pwr Down");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerDownTimestamp3, "Last -2 Pwr Down");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReverseRunTimestamp1, "Last Reverse Run");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReverseRunTimestamp2, "Last -1 Reverse");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReverseRunTimestamp3, "Last -2 Reverse");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReverseRunTimestamp4, "Last -3 Reverse");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ReverseRunTimestamp5, "Last -4 Reverse");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.OverCurrentTimestamp1, "Last Overcurrent");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.OverCurrentTimestamp2, "Last -1 O/Curr");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.OverCurrentTimestamp3, "Last -2 O/Curr");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Timestamp1, "Last Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Timestamp2, "Last -1 Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Timestamp3, "Last -2 Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Timestamp4, "Last -3 Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event1Timestamp5, "Last -4 Evt 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Timestamp1, "Last Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Timestamp2, "Last -1 Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Timestamp3, "Last -2 Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Timestamp4, "Last -3 Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event2Timestamp5, "Last -4 Evt 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Timestamp1, "Last Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Timestamp2, "Last -1 Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Timestamp3, "Last -2 Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Timestamp4, "Last -3 Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event3Timestamp5, "Last -4 Evt 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Timestamp1, "Last Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Timestamp2, "Last -1 Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Timestamp3, "Last -2 Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Timestamp4, "Last -3 Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event4Timestamp5, "Last -4 Evt 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Timestamp1, "Last Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Timestamp2, "Last -1 Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Timestamp3, "Last -2 Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Timestamp4, "Last -3 Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.Event5Timestamp5, "Last -4 Evt 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFailTimestamp1, "Last Evt Power F");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFailTimestamp2, "Last -1 Power F");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFailTimestamp3, "Last -2 Power F");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFailTimestamp4, "Last -3 Power F");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.PowerFailTimestamp5, "Last -4 Power F");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TimeAndDateChangeTimestamp1, "Last Evt T&D Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TimeAndDateChangeTimestamp2, "Last -1 T&D Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TimeAndDateChangeTimestamp3, "Last -2 T&D Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TimeAndDateChangeTimestamp4, "Last -3 T&D Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.TimeAndDateChangeTimestamp5, "Last -4 T&D Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.WrongPasswordTimestamp1, "Last Evt Pwd Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.WrongPasswordTimestamp2, "Last -1 Pwd Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.WrongPasswordTimestamp3, "Last -2 Pwd Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.WrongPasswordTimestamp4, "Last -3 Pwd Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.WrongPasswordTimestamp5, "Last -4 Pwd Chg");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.BillingResetTimestamp, "Last Reset");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ProgrammingTimestamp1, "Last Programmed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ProgrammingTimestamp2, "Last -1 Program");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ProgrammingTimestamp3, "Last -2 Program");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ProgrammingTimestamp4, "Last -3 Program");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.ProgrammingTimestamp5, "Last -4 Program");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.VoltageImbalanceTimestamp1, "Last VI");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.VoltageImbalanceTimestamp2, "Last -1 VI");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.VoltageImbalanceTimestamp3, "Last -2 VI");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.VoltageImbalanceTimestamp4, "Last -3 VI");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.VoltageImbalanceTimestamp5, "Last -4 VI");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeImportWh, "Import");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeExportWh, "Export");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeQ1varh, "Import Lag");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeQ2varh, "Import Lead");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeQ3varh, "Export Lag");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeQ4varh, "Export Lead");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeTotalVAh, "Total");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeCustomerDefined1, "Cust Reg 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeCustomerDefined2, "Cust Reg 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeCustomerDefined3, "Cust Reg 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeExternalInput1, "Input 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeExternalInput2, "Input 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeExternalInput3, "Input 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeExternalInput4, "Input 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU1, "Rate 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU2, "Rate 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU3, "Rate 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU4, "Rate 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU5, "Rate 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU6, "Rate 6");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU7, "Rate 7");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU8, "Rate 8");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU9, "Rate 9");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU10, "Rate 10");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU11, "Rate 11");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU12, "Rate 12");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU13, "Rate 13");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU14, "Rate 14");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU15, "Rate 15");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU16, "Rate 16");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU17, "Rate 17");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU18, "Rate 18");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU19, "Rate 19");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU20, "Rate 20");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU21, "Rate 21");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU22, "Rate 22");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU23, "Rate 23");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU24, "Rate 24");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU25, "Rate 25");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU26, "Rate 26");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU27, "Rate 27");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU28, "Rate 28");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU29, "Rate 29");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU30, "Rate 30");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU31, "Rate 31");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalTOU32, "Rate 32");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalRemainingBatterySupportTime, "Battery Left");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalBillingResetCount, "Reset No.");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalBillingResetTimeAndDate, "Last Reset");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalBillingTriggerSource, "Last Reset By");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalBillingPeriodStartTimeAndDate, "Billing Start");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalBillingPeriodEndTimeAndDate, "Billing End");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand1Level1, "Max Demand 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand1Level1, "Co Demand 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand1Level1TimeAndDate, "Max Demand 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand1Level2, "MD 1 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand1Level2, "CoD 1 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand1Level2TimeAndDate, "MD 1 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand1Level3, "MD 1 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand1Level3, "CoD 1 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand1Level3TimeAndDate, "MD 1 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeMaxDemand1, "Cum MD 1");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand2Level1, "Max Demand 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand2Level1, "Co Demand 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand2Level1TimeAndDate, "Max Demand 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand2Level2, "MD 2 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand2Level2, "CoD 2 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand2Level2TimeAndDate, "MD 2 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand2Level3, "MD 2 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand2Level3, "CoD 2 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand2Level3TimeAndDate, "MD 2 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeMaxDemand2, "Cum MD 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand3Level1, "Max Demand 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand3Level1, "Co Demand 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand3Level1TimeAndDate, "Max Demand 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand3Level2, "MD 3 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand3Level2, "CoD 3 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand3Level2TimeAndDate, "MD 3 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand3Level3, "MD 3 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand3Level3, "CoD 3 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand3Level3TimeAndDate, "MD 3 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeMaxDemand3, "Cum MD 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand4Level1, "Max Demand 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand4Level1, "Co Demand 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand4Level1TimeAndDate, "Max Demand 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand4Level2, "MD 4 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand4Level2, "CoD 4 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand4Level2TimeAndDate, "MD 4 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand4Level3, "MD 4 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand4Level3, "CoD 4 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand4Level3TimeAndDate, "MD 4 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeMaxDemand4, "Cum MD 4");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand5Level1, "Max Demand 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand5Level1, "Co Demand 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand5Level1TimeAndDate, "Max Demand 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand5Level2, "MD 5 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand5Level2, "CoD 5 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand5Level2TimeAndDate, "MD 5 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand5Level3, "MD 5 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCoincidentDemand5Level3, "CoD 5 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand5Level3TimeAndDate, "MD 5 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeMaxDemand5, "Cum MD 5");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand6Level1, "Max Demand 6");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand6Level1TimeAndDate, "Max Demand 6");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand6Level2, "MD 6 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand6Level2TimeAndDate, "MD 6 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand6Level3, "MD 6 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand6Level3TimeAndDate, "MD 6 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeMaxDemand6, "Cum MD 6");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand7Level1, "Max Demand 7");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand7Level1TimeAndDate, "Max Demand 7");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand7Level2, "MD 7 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand7Level2TimeAndDate, "MD 7 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand7Level3, "MD 7 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand7Level3TimeAndDate, "MD 7 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeMaxDemand7, "Cum MD 7");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand8Level1, "Max Demand 8");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand8Level1TimeAndDate, "Max Demand 8");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand8Level2, "MD 8 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand8Level2TimeAndDate, "MD 8 Level 2");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand8Level3, "MD 8 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalMaxDemand8Level3TimeAndDate, "MD 8 Level 3");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalCumulativeMaxDemand8, "Cum MD 8");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureCount, "Phase Failed");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureState1, "Last Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureState2, "Last -1 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureState3, "Last -2 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureState4, "Last -3 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureState5, "Last -4 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureTimestamp1, "Last Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureTimestamp2, "Last -1 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureTimestamp3, "Last -2 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureTimestamp4, "Last -3 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPhaseFailureTimestamp5, "Last -4 Ph Fail");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPowerDownCount, "Powered Down");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPowerDownTimestamp1, "Last Pwrdown");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPowerDownTimestamp2, "L-1 Pwrdown");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPowerDownTimestamp3, "L-2 Pwrdown");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPowerDownTimestamp4, "L-3 Pwrdown");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalPowerDownTimestamp5, "L-4 Pwrdown");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalReverseRunCount, "Reverse Run");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalReverseRunTimestamp1, "Last Reverse");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalReverseRunTimestamp2, "L-1 Reverse");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalReverseRunTimestamp3, "L-2 Reverse");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalReverseRunTimestamp4, "L-3 Reverse");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalReverseRunTimestamp5, "L-4 Reverse");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalOverCurrentCount, "Over Current");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalOverCurrentTimestamp1, "Last O/Curr");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalOverCurrentTimestamp2, "L -1 O/Curr");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalOverCurrentTimestamp3, "L -2 O/Curr");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalOverCurrentPhase1, "O/Curr Phase");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalOverCurrentPhase2, "L-1 O/Cur Ph");
+                        lDisplayDefaultTextKeyValues.Add(ENA1700DefaultText.HistoricalOverCurrentPhase3, "L-2 O/Cur Ph");
 
                         // DisplayDefaultTextID values are assigned from 1 upward, in the order the
                         // dictionary enumerates its entries. With the entries above, the first row
@@ -731,13 +731,13 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DisplayItemA1700",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "DisplayItemID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "DisplaySequenceID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "ItemType", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "TopLine", ENDBDataType.TEXT, 16, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "BottomLine", ENDBDataType.TEXT, 16, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "HistoricalSet", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "DisplayItemID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "DisplaySequenceID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "ItemType", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "TopLine", ENDBDataType.Varchar, 16, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "BottomLine", ENDBDataType.Varchar, 16, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplayItemA1700", "HistoricalSet", ENDBDataType.Integer, false, false)
                             });
                         #endregion
 
@@ -747,11 +747,11 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DisplaySequenceA1700",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "DisplaySequenceID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "ParentItemID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "SequenceType", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "AutoCycleCount", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "DisplaySequenceID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "ParentItemID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "SequenceType", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplaySequenceA1700", "AutoCycleCount", ENDBDataType.Integer, false, false)
                             });
                         #endregion
 
@@ -759,10 +759,10 @@ namespace TELLERA.PMU
                         pDB.CreateTable("A1700UserMessageText",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("A1700UserMessageText", "UserMessageTextID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("A1700UserMessageText", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("A1700UserMessageText", "MessageType", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("A1700UserMessageText", "Message", ENDBDataType.TEXT, 16, false, false)
+                                EGFwk.Factory.NewDBColumn("A1700UserMessageText", "UserMessageTextID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("A1700UserMessageText", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("A1700UserMessageText", "MessageType", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("A1700UserMessageText", "Message", ENDBDataType.Varchar, 16, false, false)
                             });
                         #endregion
 
@@ -772,7 +772,7 @@ namespace TELLERA.PMU
                         // AddColumns gives a new column that does not allow nulls.
                         pDB.AddColumns("DisplayItemA1700", new List<IEDBColumn>() 
                         { 
-                            EGFwk.Factory.NewDBColumn("DisplayItemA1700", "DisplayOrder", ENDBDataType.INTEGER, false, false),
+                            EGFwk.Factory.NewDBColumn("DisplayItemA1700", "DisplayOrder", ENDBDataType.Integer, false, false),
                         }, "PageID");
                         break;
                     case 7:
@@ -781,22 +781,22 @@ namespace TELLERA.PMU
                         pDB.AlterColumns("Scheme",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("Scheme", "Name", ENDBDataType.TEXT, 50, false, false),
+                                EGFwk.Factory.NewDBColumn("Scheme", "Name", ENDBDataType.Varchar, 50, false, false),
                             });
                         pDB.AlterColumns("Page",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("Page", "Name", ENDBDataType.TEXT, 50, false, false),
+                                EGFwk.Factory.NewDBColumn("Page", "Name", ENDBDataType.Varchar, 50, false, false),
                             });
                         pDB.AlterColumns("SeasonDefinition",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "Name", ENDBDataType.TEXT, 50, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonDefinition", "Name", ENDBDataType.Varchar, 50, false, false),
                             });
                         pDB.AlterColumns("DayDefinition",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("DayDefinition", "Name", ENDBDataType.TEXT, 50, false, false),
+                                EGFwk.Factory.NewDBColumn("DayDefinition", "Name", ENDBDataType.Varchar, 50, false, false),
                             });
                         break;
                     case 8:
@@ -807,11 +807,11 @@ namespace TELLERA.PMU
                         pDB.CreateTable("AMITariff",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("AMITariff", "GroupID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("AMITariff", "PageID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("AMITariff", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                EGFwk.Factory.NewDBColumn("AMITariff", "InOBISMode", ENDBDataType.TEXT, 1, false, false),
-                                EGFwk.Factory.NewDBColumn("AMITariff", "TariffCRC", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("AMITariff", "GroupID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("AMITariff", "PageID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("AMITariff", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                EGFwk.Factory.NewDBColumn("AMITariff", "InOBISMode", ENDBDataType.Varchar, 1, false, false),
+                                EGFwk.Factory.NewDBColumn("AMITariff", "TariffCRC", ENDBDataType.Integer, false, false)
                             });
 
                         // The EnglishText and OBISText columns are 9 characters wide. Values
@@ -820,21 +820,21 @@ namespace TELLERA.PMU
                             pDB.CreateTable("DisplaySequenceItem",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "DisplaySequenceItemID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "IndexNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "Channels", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "DisplayID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "Format", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "IndexText", ENDBDataType.TEXT, 5, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "IndexPoints", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "Units", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "ChevronTOU", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "ChevronCUM", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "ChevronMAX", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "ChevronDEM", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "EnglishText", ENDBDataType.TEXT, 9, false, false),
-                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "OBISText", ENDBDataType.TEXT, 9, false, false)
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "DisplaySequenceItemID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "IndexNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "Channels", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "DisplayID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "Format", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "IndexText", ENDBDataType.Varchar, 5, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "IndexPoints", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "Units", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "ChevronTOU", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "ChevronCUM", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "ChevronMAX", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "ChevronDEM", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "EnglishText", ENDBDataType.Varchar, 9, false, false),
+                                    EGFwk.Factory.NewDBColumn("DisplaySequenceItem", "OBISText", ENDBDataType.Varchar, 9, false, false)
                                 });
 
                         // Seeding happens only inside this block, so default rows are inserted
@@ -845,11 +845,11 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DisplayDefaultText",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "DisplayDefaultTextID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "DisplayID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "Format", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "EnglishText", ENDBDataType.TEXT, 9, false, false),
-                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "OBISText", ENDBDataType.TEXT, 9, false, false)
+                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "DisplayDefaultTextID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "DisplayID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "Format", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "EnglishText", ENDBDataType.Varchar, 9, false, false),
+                                EGFwk.Factory.NewDBColumn("DisplayDefaultText", "OBISText", ENDBDataType.Varchar, 9, false, false)
                             });
 
                         // A display code may appear more than once with different formats. Code
@@ -859,263 +859,263 @@ namespace TELLERA.PMU
                         // Each entry holds a display code, a display format, the English text (up
                         // to 9 characters) and the OBIS text (up to 9 characters). An empty string
                         // means the row has no text of that kind.
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_IMPORT_WH, ENAMIDisplayFormats.amidfReg, "    I", "1.8.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_EXPORT_WH, ENAMIDisplayFormats.amidfReg, "    E", "2.8.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_1, ENAMIDisplayFormats.amidfReg, "   (1", "5.8.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_2, ENAMIDisplayFormats.amidfReg, "   )2", "6.8.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_3, ENAMIDisplayFormats.amidfReg, "   [3", "7.8.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_4, ENAMIDisplayFormats.amidfReg, "   ]4", "8.8.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_HM, ENAMIDisplayFormats.amidfReg, "    1", "D.8.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_IMPORT_TT_WH, ENAMIDisplayFormats.amidfReg, "    I", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_EXPORT_TT_WH, ENAMIDisplayFormats.amidfReg, "    E", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_1, ENAMIDisplayFormats.amidfReg, "    1", "#.8.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_2, ENAMIDisplayFormats.amidfReg, "    2", "#.8.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_3, ENAMIDisplayFormats.amidfReg, "    3", "#.8.3"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_4, ENAMIDisplayFormats.amidfReg, "    4", "#.8.4"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_5, ENAMIDisplayFormats.amidfReg, "    5", "#.8.5"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_6, ENAMIDisplayFormats.amidfReg, "    6", "#.8.6"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_7, ENAMIDisplayFormats.amidfReg, "    7", "#.8.7"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_8, ENAMIDisplayFormats.amidfReg, "    8", "#.8.8"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_HISTORICAL, ENAMIDisplayFormats.amidfProfile, "   ~~", "#.6.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_IMPORT_WH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    I", "1.8.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_EXPORT_WH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    E", "2.8.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_Q1_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "   (1", "5.8.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_Q2_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "   )2", "6.8.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_Q3_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "   [3", "7.8.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_Q4_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "   ]4", "8.8.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_VAH1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    1", "D.8.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_IMPORT_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    I", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_EXPORT_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    E", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_TOU1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    1", "#.8.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_TOU2, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    2", "#.8.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_TOU3, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    3", "#.8.3"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_TOU4, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    4", "#.8.4"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_TOU5, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    5", "#.8.5"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_TOU6, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    6", "#.8.6"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_TOU7, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    7", "#.8.7"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_TOU8, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "    8", "#.8.8"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_MAXIMUM_DEMAND_1_VALUE, ENAMIDisplayFormats.FORMAT_DEMAND, "   ~~", "#.6.1"));
                         // These two entries share a code and OBIS text and differ only in format.
                         // Each becomes its own row.
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_FORMATTED, ENAMIDisplayFormats.amidfFormatted, "   ~~", "#.6.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_FORMATTED, ENAMIDisplayFormats.amidfFormattedNarrow, "   ~~", "#.6.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidDEM_HISTORICAL_MAX, ENAMIDisplayFormats.amidfProfile, "   ~~", "#.2.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_MAXIMUM_DEMAND_1_TIMESTAMP, ENAMIDisplayFormats.FORMAT_MD_DATE, "   ~~", "#.6.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_MAXIMUM_DEMAND_1_TIMESTAMP, ENAMIDisplayFormats.FORMAT_MD_TIME, "   ~~", "#.6.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CUMULATIVE_MAXIMUM_DEMAND_1, ENAMIDisplayFormats.FORMAT_DEMAND, "   ~~", "#.2.1"));
 
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_IMPORT_VARH, ENAMIDisplayFormats.amidfRegReactive, "    I", "1.4.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_EXPORT_VARH, ENAMIDisplayFormats.amidfRegReactive, "    E", "2.4.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_Q1_VARH, ENAMIDisplayFormats.amidfRegReactive, "   (1", "5.4.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_Q2_VARH, ENAMIDisplayFormats.amidfRegReactive, "   )2", "6.4.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_Q3_VARH, ENAMIDisplayFormats.amidfRegReactive, "   [3", "7.4.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_Q4_VARH, ENAMIDisplayFormats.amidfRegReactive, "   ]4", "8.4.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_HM_VAR, ENAMIDisplayFormats.amidfRegReactive, "    1", "D.4.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_IMPORT_TT_VAR, ENAMIDisplayFormats.amidfRegReactive, "    I", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_EXPORT_TT_VAR, ENAMIDisplayFormats.amidfRegReactive, "    E", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidSCR_HEATING_TIME, ENAMIDisplayFormats.amidfHeatingTime, "", "0.9.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_RISING_DEMAND_IMPORT_W, ENAMIDisplayFormats.FORMAT_RISING_DEMAND, "    I", "1.4.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_RISING_DEMAND_EXPORT_W, ENAMIDisplayFormats.FORMAT_RISING_DEMAND, "    E", "2.4.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_RISING_DEMAND_Q1_VAR, ENAMIDisplayFormats.FORMAT_RISING_DEMAND, "   (1", "5.4.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_RISING_DEMAND_Q2_VAR, ENAMIDisplayFormats.FORMAT_RISING_DEMAND, "   )2", "6.4.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_RISING_DEMAND_Q3_VAR, ENAMIDisplayFormats.FORMAT_RISING_DEMAND, "   [3", "7.4.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_RISING_DEMAND_Q4_VAR, ENAMIDisplayFormats.FORMAT_RISING_DEMAND, "   ]4", "8.4.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_RISING_DEMAND_VA1, ENAMIDisplayFormats.FORMAT_RISING_DEMAND, "    1", "D.4.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_RISING_DEMAND_IMPORT_VAR, ENAMIDisplayFormats.FORMAT_RISING_DEMAND, "    I", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_RISING_DEMAND_EXPORT_VAR, ENAMIDisplayFormats.FORMAT_RISING_DEMAND, "    E", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CURRENT_TIME, ENAMIDisplayFormats.FORMAT_CURRENT_DATE, "", "0.9.2"));
                         // This code is repeated with a second format, so both formats get a
                         // default row.
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidSCR_HEATING_TIME, ENAMIDisplayFormats.amidfReactive, "", "0.9.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CURRENT_TIME, ENAMIDisplayFormats.FORMAT_CURRENT_TIME, "", "0.9.1"));
 
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_VOLTAGE_PHA, ENAMIDisplayFormats.amidfRmsVoltage, "1NS  ", "21.7.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_VOLTAGE_PHB, ENAMIDisplayFormats.amidfRmsVoltage, "1NS  ", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_VOLTAGE_PHC, ENAMIDisplayFormats.amidfRmsVoltage, "1NS  ", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_FREQUENCY, ENAMIDisplayFormats.amidfRmsFrequency, "1NS  ", "32.7.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CURRENT_PHA, ENAMIDisplayFormats.amidfRmsCurrent, "1NS  ", "31.7.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CURRENT_TOTAL, ENAMIDisplayFormats.amidfCurrentTotal, "1NS  ", "81.7.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_APPARENT_POWER, ENAMIDisplayFormats.amidfApparentPower, "1NS  ", "14.7.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_APPARENT_POWER_TOTAL, ENAMIDisplayFormats.amidfApparentPowerTotal, "1NS  ", "34.7.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_SO_VOLTAGE_PHASE_ERROR_TIME, ENAMIDisplayFormats.amidfSOVoltagePhaseErrorTime, "1NS  ", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_VOLTAGE_STATUS, ENAMIDisplayFormats.amidfVoltageStatus, "1NS  ", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_SYSTEM_W, ENAMIDisplayFormats.FORMAT_POWERS, "1NS  ", "21.7.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_SYSTEM_VAR, ENAMIDisplayFormats.FORMAT_POWERS, "1NS  ", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_SYSTEM_VA, ENAMIDisplayFormats.FORMAT_POWERS, "1NS  ", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_VRMS, ENAMIDisplayFormats.FORMAT_VOLTS, "1NS  ", "32.7.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_IRMS, ENAMIDisplayFormats.FORMAT_CURRENT, "1NS  ", "31.7.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_PHASE_ANGLE, ENAMIDisplayFormats.FORMAT_PHASE_ANGLE, "1NS  ", "81.7.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_SYSTEM_POWER_FACTOR, ENAMIDisplayFormats.FORMAT_POWER_FACTOR, "1NS  ", "14.7.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_LINE_FREQUENCY, ENAMIDisplayFormats.FORMAT_FREQUENCY, "1NS  ", "34.7.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_BATTERY_VOLTAGE, ENAMIDisplayFormats.FORMAT_BATTERY_VOLTAGE, "1NS  ", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_INSTRUMENTATION_SYSTEM_TEMPERATURE, ENAMIDisplayFormats.FORMAT_SYSTEM_TEMPERATURE, "1NS  ", ""));
 
                         // Entries for tariffs 9 to 16 are usually listed once for the persistent
                         // flash format and once for the flash format. Each of those becomes a
                         // separate row with the same text.
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8, ENAMIDisplayFormats.amidfSummary, "    7", "0.1.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_MDs, ENAMIDisplayFormats.amidfMeterData, "    7", "0.9.7"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_MDs, ENAMIDisplayFormats.amidfMeterDataHigh, "    7", "0.9.6"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_FlashVersion, ENAMIDisplayFormats.amidfSummary, "   14", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_FlashVersion, ENAMIDisplayFormats.amidfPersistentFlash, "   14", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_FlashVersion, ENAMIDisplayFormats.amidfFlash, "   14", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_FIQ, ENAMIDisplayFormats.amidfSummary, "    4", "C.7.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_FIQ, ENAMIDisplayFormats.amidfPersistentFlash, "    4", "C.7.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_FIQ, ENAMIDisplayFormats.amidfFlash, "    4", "C.7.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_SchemeOptions, ENAMIDisplayFormats.amidfSummary, "    5", "C.53.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_SchemeOptions, ENAMIDisplayFormats.amidfPersistentFlash, "    5", "C.53.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_SchemeOptions, ENAMIDisplayFormats.amidfFlash, "    5", "C.53.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_Errors, ENAMIDisplayFormats.amidfSummary, "   19", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Errors, ENAMIDisplayFormats.amidfPersistentFlash, "   19", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Errors, ENAMIDisplayFormats.amidfFlash, "   19", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_MeterSerialNumber, ENAMIDisplayFormats.amidfSummary, "    1", "C.2.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_MeterSerialNumber, ENAMIDisplayFormats.amidfPersistentFlash, "    1", "C.2.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_MeterSerialNumber, ENAMIDisplayFormats.amidfFlash, "    1", "C.2.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_MeterLocation, ENAMIDisplayFormats.amidfSummary, "    8", "C.70.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_MeterLocation, ENAMIDisplayFormats.amidfPersistentFlash, "    8", "C.70.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_MeterLocation, ENAMIDisplayFormats.amidfFlash, "    8", "C.70.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_PIN, ENAMIDisplayFormats.amidfSummary, "    9", "C.71.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_PIN, ENAMIDisplayFormats.amidfPersistentFlash, "    9", "C.71.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_PIN, ENAMIDisplayFormats.amidfFlash, "    9", "C.71.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_Warnings, ENAMIDisplayFormats.amidfSummary, "   20", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Warnings, ENAMIDisplayFormats.amidfPersistentFlash, "   20", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Warnings, ENAMIDisplayFormats.amidfFlash, "   20", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_Events, ENAMIDisplayFormats.amidfSummary, "   23", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Events, ENAMIDisplayFormats.amidfPersistentFlash, "   23", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Events, ENAMIDisplayFormats.amidfFlash, "   23", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_MagAttempts, ENAMIDisplayFormats.amidfSummary, "  40L", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_MagAttempts, ENAMIDisplayFormats.amidfPersistentFlash, "  41L", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_MagAttempts, ENAMIDisplayFormats.amidfFlash, "  41L", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_Battery1, ENAMIDisplayFormats.amidfSummary, "   21", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Battery1, ENAMIDisplayFormats.amidfPersistentFlash, "   21", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Battery1, ENAMIDisplayFormats.amidfFlash, "   21", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_Battery2, ENAMIDisplayFormats.amidfSummary, "   22", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Battery2, ENAMIDisplayFormats.amidfPersistentFlash, "   22", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Battery2, ENAMIDisplayFormats.amidfFlash, "   22", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_ATTRequiredLastDateTime, ENAMIDisplayFormats.amidfSummary, "   12", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_ATTRequiredLastDateTime, ENAMIDisplayFormats.amidfPersistentFlash, "   12", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_ATTRequiredLastDateTime, ENAMIDisplayFormats.amidfFlash, "   12", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_RecentCAO, ENAMIDisplayFormats.amidfScript1, " CRC5", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_CumulativeCAOMainTerminal, ENAMIDisplayFormats.amidfScript2, "", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_CumulativeCAOOptical, ENAMIDisplayFormats.amidfScript3, "", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_RecentDRU, ENAMIDisplayFormats.amidfScript1, " CRC1", "C.80.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_CumulativeDRUOptical, ENAMIDisplayFormats.amidfScript1, " CRC4", "C.80.4"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_SortTariff, ENAMIDisplayFormats.amidfReleaseId, "   11", "C.8.0"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_SortTariff, ENAMIDisplayFormats.amidfReleaseBuildString, "   11", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_Signature, ENAMIDisplayFormats.amidfReleaseBuildString, "   10", "C.6.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_BILLING_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "    7", "0.1.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_BILLING_TIMESTAMP, ENAMIDisplayFormats.FORMAT_BILLING_DATE, "    7", "0.9.7"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_BILLING_TIMESTAMP, ENAMIDisplayFormats.FORMAT_BILLING_TIME, "    7", "0.9.6"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_PASSWORD_CHANGE_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "   14", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_PASSWORD_CHANGE_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "   14", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_PASSWORD_CHANGE_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "   14", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_POWER_FAILURE_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "    4", "C.7.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_POWER_FAILURE_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "    4", "C.7.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_POWER_FAILURE_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "    4", "C.7.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_REVERSE_RUN_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "    5", "C.53.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_REVERSE_RUN_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "    5", "C.53.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_REVERSE_RUN_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "    5", "C.53.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_METER_ERROR_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "   19", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_METER_ERROR_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "   19", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_METER_ERROR_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "   19", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_PROGRAMMING_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "    1", "C.2.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_PROGRAMMING_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "    1", "C.2.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_PROGRAMMING_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "    1", "C.2.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_TAMPER_MAIN_COVER_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "    8", "C.70.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_TAMPER_MAIN_COVER_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "    8", "C.70.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_TAMPER_MAIN_COVER_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "    8", "C.70.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_TAMPER_TERMINAL_COVER_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "    9", "C.71.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_TAMPER_TERMINAL_COVER_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "    9", "C.71.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_TAMPER_TERMINAL_COVER_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "    9", "C.71.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_TAMPER_MAGNETIC_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "   20", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_TAMPER_MAGNETIC_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "   20", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_TAMPER_MAGNETIC_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "   20", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_FIRMWARE_DOWNLOAD_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "   23", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_FIRMWARE_DOWNLOAD_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "   23", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_FIRMWARE_DOWNLOAD_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "   23", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_POWER_FAILURE_OVER_3_MINUTES_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "  40L", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_POWER_FAILURE_OVER_3_MINUTES_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "  41L", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_POWER_FAILURE_OVER_3_MINUTES_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "  41L", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_OPTICAL_COMMS_SESSION_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "   21", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_OPTICAL_COMMS_SESSION_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "   21", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_OPTICAL_COMMS_SESSION_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "   21", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_MODULE_COMMS_SESSION_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "   22", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_MODULE_COMMS_SESSION_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "   22", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_MODULE_COMMS_SESSION_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "   22", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_BATTERY_VOLTAGE_LOW_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "   12", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_BATTERY_VOLTAGE_LOW_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "   12", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_BATTERY_VOLTAGE_LOW_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "   12", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_FIRMWARE_CHECKSUM, ENAMIDisplayFormats.FORMAT_CHECKSUM, " CRC5", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_APPLICATION_FW_VERSION, ENAMIDisplayFormats.FORMAT_FW_VERSION, "", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SERIAL_NUMBER, ENAMIDisplayFormats.FORMAT_ASCII, "", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_ACTIVE_TARIFF_CHECKSUM, ENAMIDisplayFormats.FORMAT_CHECKSUM, " CRC1", "C.80.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DEFERRED_TARIFF_CHECKSUM, ENAMIDisplayFormats.FORMAT_CHECKSUM, " CRC4", "C.80.4"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_TOTAL_IN_SERVICE_TIME, ENAMIDisplayFormats.FORMAT_IN_SERVICE_HOURS, "   11", "C.8.0"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_TOTAL_POWER_DOWN_TIME, ENAMIDisplayFormats.FORMAT_HOURS, "   11", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_ESTIMATED_BATTERY_LIFE, ENAMIDisplayFormats.FORMAT_HOURS, "   10", "C.6.0"));
 
                         // Entries in this block carry an extra trailing OBIS field ending in 1.
                         // The matching block after it ends in 2, and version 11 rewrites some of
                         // these values.
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_IMPORT_WH_CUR, ENAMIDisplayFormats.amidfReg, "H1  I", "1.8.0.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_EXPORT_WH_CUR, ENAMIDisplayFormats.amidfReg, "H1  E", "2.8.0.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_1_CUR, ENAMIDisplayFormats.amidfReg, "H1 (1", "5.8.0.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_2_CUR, ENAMIDisplayFormats.amidfReg, "H1 )2", "6.8.0.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_3_CUR, ENAMIDisplayFormats.amidfReg, "H1 [3", "7.8.0.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_4_CUR, ENAMIDisplayFormats.amidfReg, "H1 ]4", "8.8.0.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_HM_CUR, ENAMIDisplayFormats.amidfReg, "H1  1", "D.8.0.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_IMPORT_TT_WH_CUR, ENAMIDisplayFormats.amidfReg, "H1  I", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_EXPORT_TT_WH_CUR, ENAMIDisplayFormats.amidfReg, "H1  E", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_1_CUR, ENAMIDisplayFormats.amidfReg, "H1  1", "#.8.1.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_2_CUR, ENAMIDisplayFormats.amidfReg, "H1  2", "#.8.2.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_3_CUR, ENAMIDisplayFormats.amidfReg, "H1  3", "#.8.3.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_4_CUR, ENAMIDisplayFormats.amidfReg, "H1  4", "#.8.4.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_5_CUR, ENAMIDisplayFormats.amidfReg, "H1  5", "#.8.5.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_6_CUR, ENAMIDisplayFormats.amidfReg, "H1  6", "#.8.6.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_7_CUR, ENAMIDisplayFormats.amidfReg, "H1  7", "#.8.7.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_8_CUR, ENAMIDisplayFormats.amidfReg, "H1  8", "#.8.8.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_HISTORICAL_CUR, ENAMIDisplayFormats.amidfProfile, "H1 ~~", "#.6.1.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_FORMATTED_CUR, ENAMIDisplayFormats.amidfFormatted, "H1 ~~", "#.6.1.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_FORMATTED_CUR, ENAMIDisplayFormats.amidfFormattedNarrow, "H1 ~~", "#.6.1.1"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidDEM_HISTORICAL_MAX_CUR, ENAMIDisplayFormats.amidfProfile, "H1 ~~", "#.2.1.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_IMPORT_WH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  I", "1.8.0.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_EXPORT_WH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  E", "2.8.0.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_Q1_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1 (1", "5.8.0.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_Q2_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1 )2", "6.8.0.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_Q3_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1 [3", "7.8.0.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_Q4_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1 ]4", "8.8.0.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_VAH1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  1", "D.8.0.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_IMPORT_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  I", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_EXPORT_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  E", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_TOU1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  1", "#.8.1.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_TOU2, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  2", "#.8.2.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_TOU3, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  3", "#.8.3.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_TOU4, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  4", "#.8.4.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_TOU5, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  5", "#.8.5.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_TOU6, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  6", "#.8.6.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_TOU7, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  7", "#.8.7.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_TOU8, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "H1  8", "#.8.8.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_MAXIMUM_DEMAND_1_VALUE, ENAMIDisplayFormats.FORMAT_DEMAND, "H1 ~~", "#.6.1.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_MAXIMUM_DEMAND_1_TIMESTAMP, ENAMIDisplayFormats.FORMAT_MD_DATE, "H1 ~~", "#.6.1.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_MAXIMUM_DEMAND_1_TIMESTAMP, ENAMIDisplayFormats.FORMAT_MD_TIME, "H1 ~~", "#.6.1.1"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HISTORIC_CUMULATIVE_MAXIMUM_DEMAND_1, ENAMIDisplayFormats.FORMAT_DEMAND, "H1 ~~", "#.2.1.1"));
 
                         // As seeded here, the cumulative rows already end in 2. The version 11
                         // update changes only rows that still hold the value ending in 1, so it
                         // leaves these rows as they are.
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_IMPORT_WH_CUM, ENAMIDisplayFormats.amidfReg, "d1  I", "1.8.0.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_EXPORT_WH_CUM, ENAMIDisplayFormats.amidfReg, "d1  E", "2.8.0.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_1_CUM, ENAMIDisplayFormats.amidfReg, "d1 (1", "5.8.0.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_2_CUM, ENAMIDisplayFormats.amidfReg, "d1 )2", "6.8.0.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_3_CUM, ENAMIDisplayFormats.amidfReg, "d1 [3", "7.8.0.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_4_CUM, ENAMIDisplayFormats.amidfReg, "d1 ]4", "8.8.0.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_HM_CUM, ENAMIDisplayFormats.amidfReg, "d1  1", "D.8.0.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_IMPORT_TT_WH_CUM, ENAMIDisplayFormats.amidfReg, "d1  I", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_EXPORT_TT_WH_CUM, ENAMIDisplayFormats.amidfReg, "d1  E", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_1_CUM, ENAMIDisplayFormats.amidfReg, "d1  1", "#.8.1.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_2_CUM, ENAMIDisplayFormats.amidfReg, "d1  2", "#.8.2.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_3_CUM, ENAMIDisplayFormats.amidfReg, "d1  3", "#.8.3.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_4_CUM, ENAMIDisplayFormats.amidfReg, "d1  4", "#.8.4.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_5_CUM, ENAMIDisplayFormats.amidfReg, "d1  5", "#.8.5.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_6_CUM, ENAMIDisplayFormats.amidfReg, "d1  6", "#.8.6.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_7_CUM, ENAMIDisplayFormats.amidfReg, "d1  7", "#.8.7.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_8_CUM, ENAMIDisplayFormats.amidfReg, "d1  8", "#.8.8.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_HISTORICAL_CUM, ENAMIDisplayFormats.amidfProfile, "d1 ~~", "#.6.1.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_FORMATTED_CUM, ENAMIDisplayFormats.amidfFormatted, "d1 ~~", "#.6.1.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_FORMATTED_CUM, ENAMIDisplayFormats.amidfFormattedNarrow, "d1 ~~", "#.6.1.2"));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidDEM_HISTORICAL_MAX_CUM, ENAMIDisplayFormats.amidfProfile, "d1 ~~", "#.2.1.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_IMPORT_WH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  I", "1.8.0.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_EXPORT_WH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  E", "2.8.0.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_Q1_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1 (1", "5.8.0.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_Q2_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1 )2", "6.8.0.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_Q3_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1 [3", "7.8.0.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_Q4_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1 ]4", "8.8.0.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_VAH1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  1", "D.8.0.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_IMPORT_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  I", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_EXPORT_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  E", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  1", "#.8.1.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU2, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  2", "#.8.2.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU3, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  3", "#.8.3.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU4, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  4", "#.8.4.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU5, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  5", "#.8.5.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU6, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  6", "#.8.6.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU7, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  7", "#.8.7.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU8, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "d1  8", "#.8.8.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_MAXIMUM_DEMAND_1_VALUE, ENAMIDisplayFormats.FORMAT_DEMAND, "d1 ~~", "#.6.1.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_MAXIMUM_DEMAND_1_TIMESTAMP, ENAMIDisplayFormats.FORMAT_MD_DATE, "d1 ~~", "#.6.1.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_MAXIMUM_DEMAND_1_TIMESTAMP, ENAMIDisplayFormats.FORMAT_MD_TIME, "d1 ~~", "#.6.1.2"));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_MAXIMUM_DEMAND_1, ENAMIDisplayFormats.FORMAT_DEMAND, "d1 ~~", "#.2.1.2"));
 
                         // These entries use an empty string for both English and OBIS text, so the
                         // row carries only a code and a format.
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_LINE_FREQUENCY, ENAMIDisplayFormats.amidfNone, "", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_BATTERY_INSTALL, ENAMIDisplayFormats.amidfNone, "", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_BATTERY_CONSUMPTION, ENAMIDisplayFormats.amidfNone, "", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_TIMEOUT, ENAMIDisplayFormats.amidfUnspecified, "", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SYSTEM_WARNING, ENAMIDisplayFormats.FORMAT_ERROR, "", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SYSTEM_NON_FATAL_ERROR, ENAMIDisplayFormats.FORMAT_ERROR, "", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SYSTEM_FATAL_ERROR, ENAMIDisplayFormats.FORMAT_ERROR, "", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SEGMENT_TEST, ENAMIDisplayFormats.FORMAT_SEGMENT_TEST, "", ""));
 
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_Check15, ENAMIDisplayFormats.amidfSummary, "   15", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_Check16, ENAMIDisplayFormats.amidfSummary, "   16", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Check15, ENAMIDisplayFormats.amidfPersistentFlash, "   15", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Check15, ENAMIDisplayFormats.amidfFlash, "   15", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Check16, ENAMIDisplayFormats.amidfPersistentFlash, "   16", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_Check16, ENAMIDisplayFormats.amidfFlash, "   16", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_BSISwitchState, ENAMIDisplayFormats.amidfScript3, "", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_DaysSinceACDisconnected, ENAMIDisplayFormats.amidfScript2, "", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_SignalStrength, ENAMIDisplayFormats.amidfStatus, "SiGSt", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_HANStatus, ENAMIDisplayFormats.amidfStatus, "HAnSt", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_VMONITOR_ESB_OVER_VOLTAGE_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "   15", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_VMONITOR_ESB_UNDER_VOLTAGE_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "   16", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_VMONITOR_ESB_OVER_VOLTAGE_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "   15", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_VMONITOR_ESB_OVER_VOLTAGE_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "   15", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_VMONITOR_ESB_UNDER_VOLTAGE_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "   16", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_VMONITOR_ESB_UNDER_VOLTAGE_START_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "   16", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_METER_TYPE, ENAMIDisplayFormats.FORMAT_ASCII, "", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_CE_FW_VERSION, ENAMIDisplayFormats.FORMAT_FW_VERSION, "", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_WAN_SIGNAL_STRENGTH, ENAMIDisplayFormats.FORMAT_SIGNAL_STRENGTH, "SiGSt", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_HAN_SIGNAL_STRENGTH, ENAMIDisplayFormats.FORMAT_SIGNAL_STRENGTH, "HAnSt", ""));
 
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_CoverOpenCount, ENAMIDisplayFormats.amidfSummary, "CO  o", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenCount, ENAMIDisplayFormats.amidfPersistentFlash, "CO  o", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenCount, ENAMIDisplayFormats.amidfFlash, "CO  o", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_CoverOpenReversals, ENAMIDisplayFormats.amidfSummary, "CO  r", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenReversals, ENAMIDisplayFormats.amidfPersistentFlash, "CO  r", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenReversals, ENAMIDisplayFormats.amidfFlash, "CO  r", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_CoverOpenCountL1, ENAMIDisplayFormats.amidfSummary, "CO L1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenCountL1, ENAMIDisplayFormats.amidfPersistentFlash, "CO L1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenCountL1, ENAMIDisplayFormats.amidfFlash, "CO L1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_CoverOpenCountL2, ENAMIDisplayFormats.amidfSummary, "CO L2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenCountL2, ENAMIDisplayFormats.amidfPersistentFlash, "CO L2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenCountL2, ENAMIDisplayFormats.amidfFlash, "CO L2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_CoverOpenCountA, ENAMIDisplayFormats.amidfSummary, "CO  A", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenCountA, ENAMIDisplayFormats.amidfPersistentFlash, "CO  A", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CoverOpenCountA, ENAMIDisplayFormats.amidfFlash, "CO  A", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_TerminalCoverOpenCount, ENAMIDisplayFormats.amidfSummary, "CA  o", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_TerminalCoverOpenCount, ENAMIDisplayFormats.amidfPersistentFlash, "CA  o", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_TerminalCoverOpenCount, ENAMIDisplayFormats.amidfFlash, "CA  o", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_TerminalCoverOpenReversals, ENAMIDisplayFormats.amidfSummary, "CA  r", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_TerminalCoverOpenReversals, ENAMIDisplayFormats.amidfPersistentFlash, "CA  r", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_TerminalCoverOpenReversals, ENAMIDisplayFormats.amidfFlash, "CA  r", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_TerminalCoverOpenCountL1, ENAMIDisplayFormats.amidfSummary, "CA L1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_TerminalCoverOpenCountL1, ENAMIDisplayFormats.amidfPersistentFlash, "CA L1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_TerminalCoverOpenCountL1, ENAMIDisplayFormats.amidfFlash, "CA L1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_TerminalCoverOpenCountL2, ENAMIDisplayFormats.amidfSummary, "CA L2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_TerminalCoverOpenCountL2, ENAMIDisplayFormats.amidfPersistentFlash, "CA L2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_TerminalCoverOpenCountL2, ENAMIDisplayFormats.amidfFlash, "CA L2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_CaseOpenCount, ENAMIDisplayFormats.amidfSummary, "CC  o", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CaseOpenCount, ENAMIDisplayFormats.amidfPersistentFlash, "CC  o", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CaseOpenCount, ENAMIDisplayFormats.amidfFlash, "CC  o", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_CaseOpenReversals, ENAMIDisplayFormats.amidfSummary, "CC  r", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CaseOpenReversals, ENAMIDisplayFormats.amidfPersistentFlash, "CC  r", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CaseOpenReversals, ENAMIDisplayFormats.amidfFlash, "CC  r", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs1TO8_CasePushButton, ENAMIDisplayFormats.amidfSummary, "CC PB", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CasePushButton, ENAMIDisplayFormats.amidfPersistentFlash, "CC PB", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Tariffs9TO16_CasePushButton, ENAMIDisplayFormats.amidfFlash, "CC PB", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_OPT_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CO  o", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_OPT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CO  o", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_OPT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CO  o", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_MOD_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CO  r", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_MOD_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CO  r", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_MOD_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CO  r", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_LOADMON_LOW_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CO L1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_LOADMON_LOW_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CO L1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_LOADMON_LOW_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CO L1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_LOADMON_HIGH_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CO L2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_LOADMON_HIGH_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CO L2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_LOADMON_HIGH_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CO L2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_DISCONNECT_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CO  A", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_DISCONNECT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CO  A", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_OPEN_DISCONNECT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CO  A", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_OPT_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CA  o", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_OPT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CA  o", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_OPT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CA  o", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_MOD_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CA  r", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_MOD_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CA  r", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_MOD_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CA  r", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_LOADMON_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CA L1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_LOADMON_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CA L1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_LOADMON_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CA L1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_DISCONNECT_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CA L2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_DISCONNECT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CA L2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_ARM_DISCONNECT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CA L2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_CLOSE_OPT_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CC  o", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_CLOSE_OPT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CC  o", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_CLOSE_OPT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CC  o", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_CLOSE_MOD_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CC  r", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_CLOSE_MOD_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CC  r", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_CLOSE_MOD_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CC  r", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_CLOSE_BUT_COUNT, ENAMIDisplayFormats.FORMAT_COUNT, "CC PB", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_CLOSE_BUT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_DATE, "CC PB", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_LOG_CONTACTOR_CLOSE_BUT_TIMESTAMP, ENAMIDisplayFormats.FORMAT_LOG_TIME, "CC PB", ""));
 
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_1, ENAMIDisplayFormats.amidfReg, " S1-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_1, ENAMIDisplayFormats.amidfRegSet, " S1-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_1, ENAMIDisplayFormats.amidfProfileSet, " S1-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_2, ENAMIDisplayFormats.amidfReg, " S1-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_2, ENAMIDisplayFormats.amidfRegSet, " S1-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_2, ENAMIDisplayFormats.amidfProfileSet, " S1-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_3, ENAMIDisplayFormats.amidfReg, " S1-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_3, ENAMIDisplayFormats.amidfRegSet, " S1-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_3, ENAMIDisplayFormats.amidfProfileSet, " S1-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_4, ENAMIDisplayFormats.amidfReg, " S1-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_4, ENAMIDisplayFormats.amidfRegSet, " S1-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S1_4, ENAMIDisplayFormats.amidfProfileSet, " S1-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_1, ENAMIDisplayFormats.amidfReg, " S2-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_1, ENAMIDisplayFormats.amidfRegSet, " S2-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_1, ENAMIDisplayFormats.amidfProfileSet, " S2-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_2, ENAMIDisplayFormats.amidfReg, " S2-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_2, ENAMIDisplayFormats.amidfRegSet, " S2-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_2, ENAMIDisplayFormats.amidfProfileSet, " S2-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_3, ENAMIDisplayFormats.amidfReg, " S2-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_3, ENAMIDisplayFormats.amidfRegSet, " S2-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_3, ENAMIDisplayFormats.amidfProfileSet, " S2-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_4, ENAMIDisplayFormats.amidfReg, " S2-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_4, ENAMIDisplayFormats.amidfRegSet, " S2-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S2_4, ENAMIDisplayFormats.amidfProfileSet, " S2-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_1, ENAMIDisplayFormats.amidfReg, " S3-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_1, ENAMIDisplayFormats.amidfRegSet, " S3-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_1, ENAMIDisplayFormats.amidfProfileSet, " S3-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_2, ENAMIDisplayFormats.amidfReg, " S3-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_2, ENAMIDisplayFormats.amidfRegSet, " S3-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_2, ENAMIDisplayFormats.amidfProfileSet, " S3-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_3, ENAMIDisplayFormats.amidfReg, " S3-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_3, ENAMIDisplayFormats.amidfRegSet, " S3-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_3, ENAMIDisplayFormats.amidfProfileSet, " S3-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_4, ENAMIDisplayFormats.amidfReg, " S3-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_4, ENAMIDisplayFormats.amidfRegSet, " S3-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCAP_S3_4, ENAMIDisplayFormats.amidfProfileSet, " S3-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S1_1, ENAMIDisplayFormats.amidfScript3, " S1-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S1_2, ENAMIDisplayFormats.amidfScript3, " S1-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S1_3, ENAMIDisplayFormats.amidfScript3, " S1-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S1_4, ENAMIDisplayFormats.amidfScript3, " S1-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S2_1, ENAMIDisplayFormats.amidfScript3, " S2-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S2_2, ENAMIDisplayFormats.amidfScript3, " S2-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S2_3, ENAMIDisplayFormats.amidfScript3, " S2-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S2_4, ENAMIDisplayFormats.amidfScript3, " S2-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S3_1, ENAMIDisplayFormats.amidfScript3, " S3-1", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S3_2, ENAMIDisplayFormats.amidfScript3, " S3-2", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S3_3, ENAMIDisplayFormats.amidfScript3, " S3-3", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_S3_4, ENAMIDisplayFormats.amidfScript3, " S3-4", ""));
-                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.amidCheck_Scripts, ENAMIDisplayFormats.amidfScript3, "", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S1-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_1, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S1-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_1, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S1-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_2, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S1-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_2, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S1-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_2, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S1-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_3, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S1-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_3, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S1-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_3, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S1-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_4, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S1-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_4, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S1-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_4, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S1-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S2-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_1, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S2-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_1, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S2-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_2, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S2-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_2, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S2-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_2, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S2-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_3, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S2-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_3, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S2-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_3, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S2-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_4, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S2-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_4, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S2-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_4, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S2-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S3-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_1, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S3-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_1, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S3-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_2, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S3-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_2, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S3-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_2, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S3-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_3, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S3-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_3, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S3-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_3, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S3-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_4, ENAMIDisplayFormats.FORMAT_CUMULATIVE, " S3-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_4, ENAMIDisplayFormats.FORMAT_EXT_REG_DATE, " S3-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_4, ENAMIDisplayFormats.FORMAT_EXT_REG_TIME, " S3-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_1_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S1-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_2_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S1-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_3_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S1-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_1_EXTERNAL_REGISTER_4_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S1-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_1_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S2-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_2_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S2-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_3_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S2-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_2_EXTERNAL_REGISTER_4_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S2-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_1_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S3-1", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_2_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S3-2", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_3_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S3-3", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_SET_3_EXTERNAL_REGISTER_4_ID, ENAMIDisplayFormats.FORMAT_ASCII, " S3-4", ""));
+                        lNewDefaultText.Add(new ESAMINewDefaultText(ENAMIDisplayDefaults.DISPLAYID_UI_MESSAGE_1, ENAMIDisplayFormats.FORMAT_ASCII, "", ""));
 
                         // IDs start at 1 and follow list order, so each seed row's ID equals its
                         // position in lNewDefaultText.
@@ -1134,30 +1134,30 @@ namespace TELLERA.PMU
                             pDB.CreateTable("ActivityCalendarContract1",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "CalendarName", ENDBDataType.TEXT, 6, false, false)
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "CalendarName", ENDBDataType.Varchar, 6, false, false)
                                 });
 
                         if (!pDB.TableExists("ActivityCalendarContract2"))
                             pDB.CreateTable("ActivityCalendarContract2",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "CalendarName", ENDBDataType.TEXT, 6, false, false)
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "CalendarName", ENDBDataType.Varchar, 6, false, false)
                                 });
 
                         if (!pDB.TableExists("ActivityCalendarContract3"))
                             pDB.CreateTable("ActivityCalendarContract3",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "CalendarName", ENDBDataType.TEXT, 6, false, false)
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "CalendarName", ENDBDataType.Varchar, 6, false, false)
                                 });
 
                         // SeasonName and WeekName start at 1 character and are widened to 12 at
@@ -1166,31 +1166,31 @@ namespace TELLERA.PMU
                             pDB.CreateTable("SeasonProfiles",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonProfileID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "ContractNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonName", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonStart", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "WeekName", ENDBDataType.TEXT, 1, false, false)
+                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonProfileID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "ContractNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonName", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonStart", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("SeasonProfiles", "WeekName", ENDBDataType.Varchar, 1, false, false)
                                 });
 
                         if (!pDB.TableExists("WeekProfiles"))
                             pDB.CreateTable("WeekProfiles",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "WeekProfileID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "ContractNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "WeekNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "WeekName", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_0", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_1", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_2", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_3", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_4", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_5", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_6", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "WeekProfileID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "ContractNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "WeekNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "WeekName", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_0", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_1", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_2", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_3", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_4", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_5", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("WeekProfiles", "DayOfWeek_6", ENDBDataType.Integer, false, false)
                                 });
 
                         // DayName is added to this table at the end of this step, after DayID.
@@ -1198,11 +1198,11 @@ namespace TELLERA.PMU
                             pDB.CreateTable("DayProfiles",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("DayProfiles", "DayProfileID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("DayProfiles", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DayProfiles", "ContractNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DayProfiles", "DayNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DayProfiles", "DayID", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("DayProfiles", "DayProfileID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("DayProfiles", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DayProfiles", "ContractNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DayProfiles", "DayNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DayProfiles", "DayID", ENDBDataType.Integer, false, false)
                                 });
 
                         // StartTime is stored as text of up to 8 characters.
@@ -1210,40 +1210,40 @@ namespace TELLERA.PMU
                             pDB.CreateTable("SwitchingPoints",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "SwitchingPointID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "ContractNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "DayNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "SwitchingPoint", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "StartTime", ENDBDataType.TEXT, 8, false, false),
-                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "ActiveRate", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "SwitchingPointID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "ContractNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "DayNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "SwitchingPoint", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "StartTime", ENDBDataType.Varchar, 8, false, false),
+                                    EGFwk.Factory.NewDBColumn("SwitchingPoints", "ActiveRate", ENDBDataType.Integer, false, false)
                                 });
 
                         if (!pDB.TableExists("SpecialDaysContract1"))
                             pDB.CreateTable("SpecialDaysContract1",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract1", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract1", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract1", "IsIncluded", ENDBDataType.TEXT, 1, false, false)
+                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract1", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract1", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract1", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                                 });
 
                         if (!pDB.TableExists("SpecialDaysContract2"))
                             pDB.CreateTable("SpecialDaysContract2",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract2", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract2", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract2", "IsIncluded", ENDBDataType.TEXT, 1, false, false)
+                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract2", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract2", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract2", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                                 });
 
                         if (!pDB.TableExists("SpecialDaysContract3"))
                             pDB.CreateTable("SpecialDaysContract3",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract3", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract3", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract3", "IsIncluded", ENDBDataType.TEXT, 1, false, false)
+                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract3", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract3", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDaysContract3", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                                 });
 
                         // The SpecialDayDate length comes from a named constant, not a literal.
@@ -1251,32 +1251,32 @@ namespace TELLERA.PMU
                             pDB.CreateTable("SpecialDays",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDays", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDays", "ContractNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayIndex", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayDate", ENDBDataType.TEXT, PAGE_3004_DB_VERSION_REQUIRED, false, false),
-                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayDayID", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDays", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDays", "ContractNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayIndex", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayDate", ENDBDataType.Varchar, PAGE_3004_DB_VERSION_REQUIRED, false, false),
+                                    EGFwk.Factory.NewDBColumn("SpecialDays", "SpecialDayDayID", ENDBDataType.Integer, false, false)
                                 });
 
                         if (!pDB.TableExists("DemandControlThresholdsContract1"))
                             pDB.CreateTable("DemandControlThresholdsContract1",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("DemandControlThresholdsContract1", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("DemandControlThresholdsContract1", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DemandControlThresholdsContract1", "IsIncluded", ENDBDataType.TEXT, 1, false, false)
+                                    EGFwk.Factory.NewDBColumn("DemandControlThresholdsContract1", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("DemandControlThresholdsContract1", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DemandControlThresholdsContract1", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                                 });
 
                         if (!pDB.TableExists("DemandThresholds"))
                             pDB.CreateTable("DemandThresholds",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("DemandThresholds", "DemandThresholdID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("DemandThresholds", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DemandThresholds", "RateNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("DemandThresholds", "Threshold", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("DemandThresholds", "DemandThresholdID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("DemandThresholds", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DemandThresholds", "RateNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("DemandThresholds", "Threshold", ENDBDataType.Integer, false, false)
                                 });
 
                         // Each contract keeps a current change-over date/time and an old one, both
@@ -1285,36 +1285,36 @@ namespace TELLERA.PMU
                             pDB.CreateTable("ActivatePassiveCalendarTimeContract1",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "ChangeOverEnabled", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "ChangeOverDateTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "ChangeOverDateTimeOld", ENDBDataType.TEXT, 24, false, false)
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract1", "ChangeOverDateTimeOld", ENDBDataType.Varchar, 24, false, false)
                                 });
 
                         if (!pDB.TableExists("ActivatePassiveCalendarTimeContract2"))
                             pDB.CreateTable("ActivatePassiveCalendarTimeContract2",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "ChangeOverEnabled", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "ChangeOverDateTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "ChangeOverDateTimeOld", ENDBDataType.TEXT, 24, false, false)
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract2", "ChangeOverDateTimeOld", ENDBDataType.Varchar, 24, false, false)
                                 });
 
                         if (!pDB.TableExists("ActivatePassiveCalendarTimeContract3"))
                             pDB.CreateTable("ActivatePassiveCalendarTimeContract3",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "ChangeOverEnabled", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "ChangeOverDateTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "ChangeOverDateTimeOld", ENDBDataType.TEXT, 24, false, false)
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivatePassiveCalendarTimeContract3", "ChangeOverDateTimeOld", ENDBDataType.Varchar, 24, false, false)
                                 });
 
                         // This AddColumns call is not guarded by a TableExists or column check
@@ -1322,7 +1322,7 @@ namespace TELLERA.PMU
                         // outcome depends on AddColumns.
                         pDB.AddColumns("DayProfiles", new List<IEDBColumn>() 
                         { 
-                            EGFwk.Factory.NewDBColumn("DayProfiles", "DayName", ENDBDataType.TEXT, 20, false, false),
+                            EGFwk.Factory.NewDBColumn("DayProfiles", "DayName", ENDBDataType.Varchar, 20, false, false),
                         }, "DayID");
                         break;
                     case 9:
@@ -1331,23 +1331,23 @@ namespace TELLERA.PMU
                         pDB.CreateTable("AuditTrail",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "AuditTrailID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "EventName", ENDBDataType.TEXT, 40, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "EventCreated", ENDBDataType.DATETIME, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "EventUserName", ENDBDataType.TEXT, 40, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "EventMachinenName", ENDBDataType.TEXT, 40, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "MeterType", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "SerialNumber", ENDBDataType.TEXT, 40, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptApplicationName", ENDBDataType.TEXT, 80, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptApplicationVersion", ENDBDataType.TEXT, 20, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptApplicationComponent", ENDBDataType.TEXT, 80, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptCreated", ENDBDataType.DATETIME, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptUserName", ENDBDataType.TEXT, 40, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptMachineName", ENDBDataType.TEXT, 40, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "AchievementCode", ENDBDataType.TEXT, PAGE_3004_DB_VERSION_REQUIRED, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "ImportApplicationName", ENDBDataType.TEXT, 80, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "ImportApplicationVersion", ENDBDataType.TEXT, 20, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrail", "ImportMachineName", ENDBDataType.TEXT, 40, false, false)
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "AuditTrailID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "EventName", ENDBDataType.Varchar, 40, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "EventCreated", ENDBDataType.Date, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "EventUserName", ENDBDataType.Varchar, 40, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "EventMachinenName", ENDBDataType.Varchar, 40, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "MeterType", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "SerialNumber", ENDBDataType.Varchar, 40, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptApplicationName", ENDBDataType.Varchar, 80, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptApplicationVersion", ENDBDataType.Varchar, 20, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptApplicationComponent", ENDBDataType.Varchar, 80, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptCreated", ENDBDataType.Date, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptUserName", ENDBDataType.Varchar, 40, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "ScriptMachineName", ENDBDataType.Varchar, 40, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "AchievementCode", ENDBDataType.Varchar, PAGE_3004_DB_VERSION_REQUIRED, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "ImportApplicationName", ENDBDataType.Varchar, 80, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "ImportApplicationVersion", ENDBDataType.Varchar, 20, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrail", "ImportMachineName", ENDBDataType.Varchar, 40, false, false)
                             });
 
                         // AuditTrailScheme links schemes to an AuditTrail row through
@@ -1355,12 +1355,12 @@ namespace TELLERA.PMU
                         pDB.CreateTable("AuditTrailScheme",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "AuditTrailSchemeID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "AuditTrailID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "SchemeID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "SchemeType", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "SchemeName", ENDBDataType.TEXT, 40, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "SchemeVersion", ENDBDataType.INTEGER, false, false)
+                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "AuditTrailSchemeID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "AuditTrailID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "SchemeID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "SchemeType", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "SchemeName", ENDBDataType.Varchar, 40, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailScheme", "SchemeVersion", ENDBDataType.Integer, false, false)
                             });
                         break;
                     case 11:
@@ -1368,25 +1368,25 @@ namespace TELLERA.PMU
                         // value ending in 1 to the value ending in 2. The update runs on both the
                         // default table and the per-page sequence items.
                         List<ESAMIUpdateDefaultText> lNewDefaultUpdateText = new List<ESAMIUpdateDefaultText>();
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_IMPORT_WH_CUM, ENAMIDisplayFormats.amidfReg, "1.8.0.1", "1.8.0.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_EXPORT_WH_CUM, ENAMIDisplayFormats.amidfReg, "2.8.0.1", "2.8.0.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_1_CUM, ENAMIDisplayFormats.amidfReg, "5.8.0.1", "5.8.0.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_2_CUM, ENAMIDisplayFormats.amidfReg, "6.8.0.1", "6.8.0.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_3_CUM, ENAMIDisplayFormats.amidfReg, "7.8.0.1", "7.8.0.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_4_CUM, ENAMIDisplayFormats.amidfReg, "8.8.0.1", "8.8.0.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_CUSTOMER_HM_CUM, ENAMIDisplayFormats.amidfReg, "D.8.0.1", "D.8.0.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_1_CUM, ENAMIDisplayFormats.amidfReg, "#.8.1.1", "#.8.1.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_2_CUM, ENAMIDisplayFormats.amidfReg, "#.8.2.1", "#.8.2.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_3_CUM, ENAMIDisplayFormats.amidfReg, "#.8.3.1", "#.8.3.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_4_CUM, ENAMIDisplayFormats.amidfReg, "#.8.4.1", "#.8.4.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_5_CUM, ENAMIDisplayFormats.amidfReg, "#.8.5.1", "#.8.5.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_6_CUM, ENAMIDisplayFormats.amidfReg, "#.8.6.1", "#.8.6.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_7_CUM, ENAMIDisplayFormats.amidfReg, "#.8.7.1", "#.8.7.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_PHASE_8_CUM, ENAMIDisplayFormats.amidfReg, "#.8.8.1", "#.8.8.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_HISTORICAL_CUM, ENAMIDisplayFormats.amidfProfile, "#.6.1.1", "#.6.1.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_FORMATTED_CUM, ENAMIDisplayFormats.amidfFormatted, "#.6.1.1", "#.6.1.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidCAP_FORMATTED_CUM, ENAMIDisplayFormats.amidfFormattedNarrow, "#.6.1.1", "#.6.1.2"));
-                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.amidDEM_HISTORICAL_MAX_CUM, ENAMIDisplayFormats.amidfProfile, "#.2.1.1", "#.2.1.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_IMPORT_WH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "1.8.0.1", "1.8.0.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_EXPORT_WH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "2.8.0.1", "2.8.0.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_Q1_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "5.8.0.1", "5.8.0.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_Q2_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "6.8.0.1", "6.8.0.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_Q3_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "7.8.0.1", "7.8.0.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_Q4_VARH, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "8.8.0.1", "8.8.0.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_VAH1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "D.8.0.1", "D.8.0.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU1, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "#.8.1.1", "#.8.1.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU2, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "#.8.2.1", "#.8.2.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU3, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "#.8.3.1", "#.8.3.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU4, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "#.8.4.1", "#.8.4.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU5, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "#.8.5.1", "#.8.5.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU6, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "#.8.6.1", "#.8.6.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU7, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "#.8.7.1", "#.8.7.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_TOU8, ENAMIDisplayFormats.FORMAT_CUMULATIVE, "#.8.8.1", "#.8.8.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_MAXIMUM_DEMAND_1_VALUE, ENAMIDisplayFormats.FORMAT_DEMAND, "#.6.1.1", "#.6.1.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_MAXIMUM_DEMAND_1_TIMESTAMP, ENAMIDisplayFormats.FORMAT_MD_DATE, "#.6.1.1", "#.6.1.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_MAXIMUM_DEMAND_1_TIMESTAMP, ENAMIDisplayFormats.FORMAT_MD_TIME, "#.6.1.1", "#.6.1.2"));
+                        lNewDefaultUpdateText.Add(new ESAMIUpdateDefaultText(ENAMIDisplayDefaults.DISPLAYID_DAILY_CUMULATIVE_MAXIMUM_DEMAND_1, ENAMIDisplayFormats.FORMAT_DEMAND, "#.2.1.1", "#.2.1.2"));
 
                         // Each update matches DisplayID, Format and the old OBIS text together.
                         // Rows already holding the new value, or holding any other text, are not
@@ -1409,7 +1409,7 @@ namespace TELLERA.PMU
                         pDB.AlterColumns("SwitchingTime",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SwitchingTime", "ActiveRates", ENDBDataType.REAL, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingTime", "ActiveRates", ENDBDataType.Float, false, false),
                             });
                         break;
                     case 14:
@@ -1420,53 +1420,53 @@ namespace TELLERA.PMU
                         pDB.AlterColumns("ActivityCalendarContract1",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "CalendarName", ENDBDataType.TEXT, 24, false, false),
+                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "CalendarName", ENDBDataType.Varchar, 24, false, false),
                             });
                         pDB.AlterColumns("ActivityCalendarContract2",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "CalendarName", ENDBDataType.TEXT, 24, false, false),
+                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "CalendarName", ENDBDataType.Varchar, 24, false, false),
                             });
                         pDB.AlterColumns("ActivityCalendarContract3",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "CalendarName", ENDBDataType.TEXT, 24, false, false),
+                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "CalendarName", ENDBDataType.Varchar, 24, false, false),
                             });
                         break;
                     case 15:
                         pDB.AlterColumns("ActivityCalendarContract1",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "CalendarName", ENDBDataType.TEXT, 50, false, false),
+                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract1", "CalendarName", ENDBDataType.Varchar, 50, false, false),
                             });
                         pDB.AlterColumns("ActivityCalendarContract2",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "CalendarName", ENDBDataType.TEXT, 50, false, false),
+                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract2", "CalendarName", ENDBDataType.Varchar, 50, false, false),
                             });
                         pDB.AlterColumns("ActivityCalendarContract3",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "CalendarName", ENDBDataType.TEXT, 50, false, false),
+                                EGFwk.Factory.NewDBColumn("ActivityCalendarContract3", "CalendarName", ENDBDataType.Varchar, 50, false, false),
                             });
                         // Both name columns of SeasonProfiles go from 1 character to 12, so each
                         // name can hold more than a single letter.
                         pDB.AlterColumns("SeasonProfiles",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonName", ENDBDataType.TEXT, 12, false, false),
-                                EGFwk.Factory.NewDBColumn("SeasonProfiles", "WeekName", ENDBDataType.TEXT, 12, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonProfiles", "SeasonName", ENDBDataType.Varchar, 12, false, false),
+                                EGFwk.Factory.NewDBColumn("SeasonProfiles", "WeekName", ENDBDataType.Varchar, 12, false, false),
                             });
                         pDB.AlterColumns("WeekProfiles",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("WeekProfiles", "WeekName", ENDBDataType.TEXT, 12, false, false),
+                                EGFwk.Factory.NewDBColumn("WeekProfiles", "WeekName", ENDBDataType.Varchar, 12, false, false),
                             });
                         // ScriptLogicalName is 12 characters, enough for the 12-character logical
                         // names matched at version 23.
                         pDB.AddColumns("SwitchingPoints", new List<IEDBColumn>() 
                         { 
-                            EGFwk.Factory.NewDBColumn("SwitchingPoints", "ScriptLogicalName", ENDBDataType.TEXT, 12, false, false),
+                            EGFwk.Factory.NewDBColumn("SwitchingPoints", "ScriptLogicalName", ENDBDataType.Varchar, 12, false, false),
                         }, "ActiveRate");
                         break;
                     case 16:
@@ -1476,18 +1476,18 @@ namespace TELLERA.PMU
                             pDB.CreateTable("ScriptTable",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("ScriptTable", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptTable", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptTable", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptTable", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptTable", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptTable", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
                                 });
                         if (!pDB.TableExists("Scripts"))
                             pDB.CreateTable("Scripts",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("Scripts", "ScriptID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("Scripts", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("Scripts", "ScriptIndex", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("Scripts", "ScriptIdentifier", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("Scripts", "ScriptID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("Scripts", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("Scripts", "ScriptIndex", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("Scripts", "ScriptIdentifier", ENDBDataType.Integer, false, false)
                                 });
                         // The Parameter column starts at 50 characters and is widened to 1024 at
                         // version 29.
@@ -1495,27 +1495,27 @@ namespace TELLERA.PMU
                             pDB.CreateTable("ScriptActions",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ScriptActionID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ScriptIndex", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ActionIndex", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ServiceID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ClassID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "LogicalName", ENDBDataType.TEXT, 12, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "AttMtdIndex", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "Parameter", ENDBDataType.TEXT, 50, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ParameterType", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ParameterSize", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ScriptActionID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ScriptIndex", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ActionIndex", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ServiceID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ClassID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "LogicalName", ENDBDataType.Varchar, 12, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "AttMtdIndex", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "Parameter", ENDBDataType.Varchar, 50, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ParameterType", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "ParameterSize", ENDBDataType.Integer, false, false)
                                 });
                         if (!pDB.TableExists("EmergencyScript"))
                             pDB.CreateTable("EmergencyScript",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "ScriptLogicalName", ENDBDataType.TEXT, 12, false, false),
-                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "ScriptSelector", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "ScriptLogicalName", ENDBDataType.Varchar, 12, false, false),
+                                    EGFwk.Factory.NewDBColumn("EmergencyScript", "ScriptSelector", ENDBDataType.Integer, false, false)
                                 });
                         break;
                     case 17:
@@ -1523,7 +1523,7 @@ namespace TELLERA.PMU
                         // step therefore depends on step 4 having run.
                         pDB.AddColumns("Scheme", new List<IEDBColumn>() 
                         { 
-                            EGFwk.Factory.NewDBColumn("Scheme", "AuditTrailID", ENDBDataType.INTEGER, false, false),
+                            EGFwk.Factory.NewDBColumn("Scheme", "AuditTrailID", ENDBDataType.Integer, false, false),
                         }, "PMUReadVersion");
                         break;
                     case 18:
@@ -1532,24 +1532,24 @@ namespace TELLERA.PMU
                         pDB.CreateTable("AuditTrailTransaction",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "AuditTrailTransactionID", ENDBDataType.INTEGER, true, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "AuditTrailID", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "TransactionType", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "Description", ENDBDataType.TEXT, 100, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "HasFailed", ENDBDataType.TEXT, 1, false, false),
-                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "FailureReason", ENDBDataType.TEXT, 100, false, false)
+                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "AuditTrailTransactionID", ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "AuditTrailID", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "TransactionType", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "Description", ENDBDataType.Varchar, 100, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "HasFailed", ENDBDataType.Varchar, 1, false, false),
+                                EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "FailureReason", ENDBDataType.Varchar, 100, false, false)
                             });
                         break;
                     case 19:
                         pDB.AddColumns("WeekProfiles", new List<IEDBColumn>() 
                         { 
-                            EGFwk.Factory.NewDBColumn("WeekProfiles", "UserWeekName", ENDBDataType.TEXT, 50, false, false),
+                            EGFwk.Factory.NewDBColumn("WeekProfiles", "UserWeekName", ENDBDataType.Varchar, 50, false, false),
                         }, "WeekName");
                         break;
                     case 20:
                         pDB.AddColumns("AuditTrailTransaction", new List<IEDBColumn>()
                         { 
-                            EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "Timestamp", ENDBDataType.DATETIME, false, false),
+                            EGFwk.Factory.NewDBColumn("AuditTrailTransaction", "Timestamp", ENDBDataType.Date, false, false),
                         }, "FailureReason");
                         break;
                     case 21:
@@ -1558,13 +1558,13 @@ namespace TELLERA.PMU
                             pDB.CreateTable("SelectedChannelsTable",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "SelectedChannelsTableID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "DisplayIndex", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "Idx", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "OBIS", ENDBDataType.TEXT, 50, false, false),
-                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "Class", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "Attribute", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "SelectedChannelsTableID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "DisplayIndex", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "Idx", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "OBIS", ENDBDataType.Varchar, 50, false, false),
+                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "Class", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "Attribute", ENDBDataType.Integer, false, false)
                                 });
                         break;
                     case 22:
@@ -1574,88 +1574,88 @@ namespace TELLERA.PMU
                             pDB.CreateTable("TOUBlockConfiguration",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("TOUBlockConfiguration", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("TOUBlockConfiguration", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TOUBlockConfiguration", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("TOUBlockConfiguration", "TariffOperatingMode", ENDBDataType.TEXT, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("TOUBlockConfiguration", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("TOUBlockConfiguration", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TOUBlockConfiguration", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("TOUBlockConfiguration", "TariffOperatingMode", ENDBDataType.Varchar, 1, false, false),
                                 });
 
                         if (!pDB.TableExists("EnergyBlockTariffConfiguration"))
                             pDB.CreateTable("EnergyBlockTariffConfiguration",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockTariffConfigurationID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "EnergyType", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockStartTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockPeriod", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockPeriodUnit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockThresholdMask", ENDBDataType.REAL, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockTariffConfigurationID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "EnergyType", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockStartTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockPeriod", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockPeriodUnit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockTariffConfiguration", "BlockThresholdMask", ENDBDataType.Float, false, false),
                                 });
 
                         if (!pDB.TableExists("EnergyBlockThresholds"))
                             pDB.CreateTable("EnergyBlockThresholds",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "BlockThresholdID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "EnergyType", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "TOUNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold1", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold2", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold3", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold4", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold5", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold6", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold7", ENDBDataType.REAL, false, false)
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "BlockThresholdID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "EnergyType", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "TOUNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold1", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold2", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold3", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold4", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold5", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold6", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Threshold7", ENDBDataType.Float, false, false)
                                 });
 
                         if (!pDB.TableExists("BlockTariffConfigurationActivationTimeImportWh"))
                             pDB.CreateTable("BlockTariffConfigurationActivationTimeImportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "ChangeOverEnabled", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "ChangeOverDateTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "ChangeOverDateTimeOld", ENDBDataType.TEXT, 24, false, false)
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeImportWh", "ChangeOverDateTimeOld", ENDBDataType.Varchar, 24, false, false)
                                 });
 
                         if (!pDB.TableExists("BlockTariffConfigurationActivationTimeExportWh"))
                             pDB.CreateTable("BlockTariffConfigurationActivationTimeExportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "ChangeOverEnabled", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "ChangeOverDateTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "ChangeOverDateTimeOld", ENDBDataType.TEXT, 24, false, false)
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockTariffConfigurationActivationTimeExportWh", "ChangeOverDateTimeOld", ENDBDataType.Varchar, 24, false, false)
                                 });
 
                         if (!pDB.TableExists("BlockThresholdsActivationTimeImportWh"))
                             pDB.CreateTable("BlockThresholdsActivationTimeImportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "ChangeOverEnabled", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "ChangeOverDateTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "ChangeOverDateTimeOld", ENDBDataType.TEXT, 24, false, false)
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeImportWh", "ChangeOverDateTimeOld", ENDBDataType.Varchar, 24, false, false)
                                 });
 
                         if (!pDB.TableExists("BlockThresholdsActivationTimeExportWh"))
                             pDB.CreateTable("BlockThresholdsActivationTimeExportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "ChangeOverEnabled", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "ChangeOverDateTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "ChangeOverDateTimeOld", ENDBDataType.TEXT, 24, false, false)
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockThresholdsActivationTimeExportWh", "ChangeOverDateTimeOld", ENDBDataType.Varchar, 24, false, false)
                                 });
 
                         break;
@@ -1667,19 +1667,19 @@ namespace TELLERA.PMU
                             // run.
                             pDB.AddColumns("SelectedChannelsTable", new List<IEDBColumn>() 
                             { 
-                                EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "Source", ENDBDataType.INTEGER, false, false),
+                                EGFwk.Factory.NewDBColumn("SelectedChannelsTable", "Source", ENDBDataType.Integer, false, false),
                             }, "Idx");
                             pDB.AddColumns("SwitchingPoints", new List<IEDBColumn>() 
                             { 
-                                EGFwk.Factory.NewDBColumn("SwitchingPoints", "Source", ENDBDataType.INTEGER, false, false),
+                                EGFwk.Factory.NewDBColumn("SwitchingPoints", "Source", ENDBDataType.Integer, false, false),
                             }, "ScriptLogicalName");
                             pDB.AddColumns("EmergencyScript", new List<IEDBColumn>() 
                             { 
-                                EGFwk.Factory.NewDBColumn("EmergencyScript", "Source", ENDBDataType.INTEGER, false, false),
+                                EGFwk.Factory.NewDBColumn("EmergencyScript", "Source", ENDBDataType.Integer, false, false),
                             }, "ScriptSelector");
                             pDB.AddColumns("ScriptActions", new List<IEDBColumn>() 
                             { 
-                                EGFwk.Factory.NewDBColumn("ScriptActions", "Source", ENDBDataType.INTEGER, false, false),
+                                EGFwk.Factory.NewDBColumn("ScriptActions", "Source", ENDBDataType.Integer, false, false),
                             }, "AttMtdIndex");
 
                             // The keys are matched as exact text against the OBIS column. Only
@@ -1737,10 +1737,10 @@ namespace TELLERA.PMU
                             pDB.CreateTable("TariffOperatingMode",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingMode", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingMode", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingMode", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingMode", "TariffOperatingMode", ENDBDataType.TEXT, 6, false, false)
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingMode", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingMode", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingMode", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingMode", "TariffOperatingMode", ENDBDataType.Varchar, 6, false, false)
                                 });
 
                         // Both PriceID and PriceIndex are passed as key columns. How a two-part
@@ -1749,11 +1749,11 @@ namespace TELLERA.PMU
                             pDB.CreateTable("PriceMatrix",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "PriceID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "PriceIndex", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "EnergyType", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "PriceValue", ENDBDataType.REAL, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "PriceID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "PriceIndex", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "EnergyType", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrix", "PriceValue", ENDBDataType.Float, false, false),
                                 });
 
                         break;
@@ -1764,8 +1764,8 @@ namespace TELLERA.PMU
                         {
                             pDB.AddColumns("EnergyBlockThresholds", new List<IEDBColumn>() 
                             { 
-                                EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Scaler", ENDBDataType.INTEGER, false, false),
-                                EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Unit", ENDBDataType.INTEGER, false, false),
+                                EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Scaler", ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn("EnergyBlockThresholds", "Unit", ENDBDataType.Integer, false, false),
                             }, "TOUNumber");
 
                             // Every existing row gets Scaler 0 and Unit 30, because the "1=1"
@@ -1781,68 +1781,68 @@ namespace TELLERA.PMU
                             pDB.CreateTable("PriceInformationImportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "EnergyUnits", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "EnergyScaler", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "EnergyUnits", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWh", "EnergyScaler", ENDBDataType.Integer, false, false),
                                 });
 
                         if (!pDB.TableExists("PriceInformationExportWh"))
                             pDB.CreateTable("PriceInformationExportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "EnergyUnits", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "EnergyScaler", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "EnergyUnits", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWh", "EnergyScaler", ENDBDataType.Integer, false, false),
                                 });
 
                         if (!pDB.TableExists("BlockConfigurationImportWh"))
                             pDB.CreateTable("BlockConfigurationImportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "BlockStartTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "BlockPeriod", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "BlockPeriodUnit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "BlockThresholdMask", ENDBDataType.REAL, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "BlockStartTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "BlockPeriod", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "BlockPeriodUnit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWh", "BlockThresholdMask", ENDBDataType.Float, false, false),
                                 });
 
                         if (!pDB.TableExists("BlockConfigurationExportWh"))
                             pDB.CreateTable("BlockConfigurationExportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "BlockStartTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "BlockPeriod", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "BlockPeriodUnit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "BlockThresholdMask", ENDBDataType.REAL, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "BlockStartTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "BlockPeriod", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "BlockPeriodUnit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationExportWh", "BlockThresholdMask", ENDBDataType.Float, false, false),
                                 });
 
                         if (!pDB.TableExists("TariffOperatingModeImportWh"))
                             pDB.CreateTable("TariffOperatingModeImportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeImportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeImportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeImportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeImportWh", "TariffOperatingMode", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeImportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeImportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeImportWh", "TariffOperatingMode", ENDBDataType.Integer, false, false),
                                 });
 
                         if (!pDB.TableExists("TariffOperatingModeExportWh"))
                             pDB.CreateTable("TariffOperatingModeExportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeExportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeExportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeExportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeExportWh", "TariffOperatingMode", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeExportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeExportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffOperatingModeExportWh", "TariffOperatingMode", ENDBDataType.Integer, false, false),
                                 });
                         break;
                     case 27:
@@ -1850,22 +1850,22 @@ namespace TELLERA.PMU
                             pDB.CreateTable("TariffRateLabelsImportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "ScalerUnit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "ScalerValue", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "ScalerUnit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsImportWh", "ScalerValue", ENDBDataType.Integer, false, false),
                                 });
 
                         if (!pDB.TableExists("TariffRateLabelsExportWh"))
                             pDB.CreateTable("TariffRateLabelsExportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "ScalerUnit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "ScalerValue", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "ScalerUnit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffRateLabelsExportWh", "ScalerValue", ENDBDataType.Integer, false, false),
                                 });
 
                         // RateLabels also uses a two-part key, RateLabelID with RateLabelIndex.
@@ -1873,35 +1873,35 @@ namespace TELLERA.PMU
                             pDB.CreateTable("RateLabels",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("RateLabels", "RateLabelID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("RateLabels", "RateLabelIndex", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("RateLabels", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("RateLabels", "EnergyType", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("RateLabels", "RateLabel", ENDBDataType.TEXT, 12, false, false),
+                                    EGFwk.Factory.NewDBColumn("RateLabels", "RateLabelID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("RateLabels", "RateLabelIndex", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("RateLabels", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("RateLabels", "EnergyType", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("RateLabels", "RateLabel", ENDBDataType.Varchar, 12, false, false),
                                 });
 
                         if (!pDB.TableExists("TariffLabelImportWh"))
                             pDB.CreateTable("TariffLabelImportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "TariffLabel", ENDBDataType.TEXT, 6, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "ScalerUnit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "ScalerValue", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "TariffLabel", ENDBDataType.Varchar, 6, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "ScalerUnit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelImportWh", "ScalerValue", ENDBDataType.Integer, false, false),
                                 });
 
                         if (!pDB.TableExists("TariffLabelExportWh"))
                             pDB.CreateTable("TariffLabelExportWh",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "TariffLabel", ENDBDataType.TEXT, 6, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "ScalerUnit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "ScalerValue", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "TariffLabel", ENDBDataType.Varchar, 6, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "ScalerUnit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("TariffLabelExportWh", "ScalerValue", ENDBDataType.Integer, false, false),
                                 });
 
                         // CaptureObjects has a Source column from the start, so it needs none of
@@ -1910,15 +1910,15 @@ namespace TELLERA.PMU
                             pDB.CreateTable("CaptureObjects",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "CaptureObjectID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "ListType", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "CaptureIndex", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "Idx", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "OBIS", ENDBDataType.TEXT, 50, false, false),
-                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "Class", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "Attribute", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "Source", ENDBDataType.INTEGER, false, false)
+                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "CaptureObjectID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "ListType", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "CaptureIndex", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "Idx", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "OBIS", ENDBDataType.Varchar, 50, false, false),
+                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "Class", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "Attribute", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("CaptureObjects", "Source", ENDBDataType.Integer, false, false)
                                 });
                         break;
                     case 28:
@@ -1929,24 +1929,24 @@ namespace TELLERA.PMU
                             pDB.CreateTable("StandingCharge",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("StandingCharge", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("StandingCharge", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("StandingCharge", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("StandingCharge", "Value", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("StandingCharge", "ScalerUnit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("StandingCharge", "ScalerValue", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("StandingCharge", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("StandingCharge", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("StandingCharge", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("StandingCharge", "Value", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("StandingCharge", "ScalerUnit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("StandingCharge", "ScalerValue", ENDBDataType.Integer, false, false),
                                 });
 
                         if (!pDB.TableExists("Currency"))
                             pDB.CreateTable("Currency",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("Currency", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("Currency", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("Currency", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("Currency", "Value", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("Currency", "ScalerUnit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("Currency", "ScalerValue", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("Currency", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("Currency", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("Currency", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("Currency", "Value", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("Currency", "ScalerUnit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("Currency", "ScalerValue", ENDBDataType.Integer, false, false),
                                 });
 
                         break;
@@ -1957,7 +1957,7 @@ namespace TELLERA.PMU
                             pDB.AlterColumns("ScriptActions",
                                 new List<IEDBColumn>()                               
                                 {
-                                    EGFwk.Factory.NewDBColumn("ScriptActions", "Parameter", ENDBDataType.TEXT, 1024, false, false),
+                                    EGFwk.Factory.NewDBColumn("ScriptActions", "Parameter", ENDBDataType.Varchar, 1024, false, false),
                                 });
                         break;
                     case 30:
@@ -2061,12 +2061,12 @@ namespace TELLERA.PMU
                         pDB.AlterColumns("Scheme",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("Scheme", "Name", ENDBDataType.TEXT, 100, false, false),
+                                EGFwk.Factory.NewDBColumn("Scheme", "Name", ENDBDataType.Varchar, 100, false, false),
                             });
                         pDB.AlterColumns("Page",
                             new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("Page", "Name", ENDBDataType.TEXT, 100, false, false),
+                                EGFwk.Factory.NewDBColumn("Page", "Name", ENDBDataType.Varchar, 100, false, false),
                             });
                         break;
                     case 33:
@@ -2076,22 +2076,22 @@ namespace TELLERA.PMU
                             pDB.CreateTable("PriceInformationImportWhSSWG",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "EnergyUnits", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "EnergyScaler", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "EnergyUnits", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationImportWhSSWG", "EnergyScaler", ENDBDataType.Integer, false, false),
                                 });
 
                         if (!pDB.TableExists("PriceInformationExportWhSSWG"))
                             pDB.CreateTable("PriceInformationExportWhSSWG",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "EnergyUnits", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "EnergyScaler", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "EnergyUnits", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceInformationExportWhSSWG", "EnergyScaler", ENDBDataType.Integer, false, false),
                                 });
                         break;
                     case 34:
@@ -2101,10 +2101,10 @@ namespace TELLERA.PMU
                             pDB.CreateTable("ActivityCalendarContract1SSWG02",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1SSWG02", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1SSWG02", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1SSWG02", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1SSWG02", "CalendarName", ENDBDataType.TEXT, 50, false, false)
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1SSWG02", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1SSWG02", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1SSWG02", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("ActivityCalendarContract1SSWG02", "CalendarName", ENDBDataType.Varchar, 50, false, false)
                                 });
                         break;
                     case 35:
@@ -2112,12 +2112,12 @@ namespace TELLERA.PMU
                             pDB.CreateTable("BlockConfigurationImportWhSSWG",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "GroupID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "BlockStartTime", ENDBDataType.TEXT, 24, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "BlockPeriod", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "BlockPeriodUnit", ENDBDataType.INTEGER, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "GroupID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "BlockStartTime", ENDBDataType.Varchar, 24, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "BlockPeriod", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("BlockConfigurationImportWhSSWG", "BlockPeriodUnit", ENDBDataType.Integer, false, false),
                                 });
 
                         // The thresholds here are numbered 0 to 3. The step 22 table has
@@ -2126,16 +2126,16 @@ namespace TELLERA.PMU
                             pDB.CreateTable("EnergyBlockThresholdsSSWG",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "BlockThresholdID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "EnergyType", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "TOUNumber", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Scaler", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Unit", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Threshold0", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Threshold1", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Threshold2", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Threshold3", ENDBDataType.REAL, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "BlockThresholdID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "EnergyType", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "TOUNumber", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Scaler", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Unit", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Threshold0", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Threshold1", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Threshold2", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("EnergyBlockThresholdsSSWG", "Threshold3", ENDBDataType.Float, false, false),
                                 });
                         break;
                     case 36:
@@ -2145,12 +2145,12 @@ namespace TELLERA.PMU
                             pDB.CreateTable("PriceMatrixSSWG",
                                 new List<IEDBColumn>()
                                 {
-                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PriceID", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PriceIndex", ENDBDataType.INTEGER, true, false),
-                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PageID", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "EnergyType", ENDBDataType.INTEGER, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PriceValue", ENDBDataType.REAL, false, false),
-                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PriceOBIS", ENDBDataType.TEXT, 50, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PriceID", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PriceIndex", ENDBDataType.Integer, true, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PageID", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "EnergyType", ENDBDataType.Integer, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PriceValue", ENDBDataType.Float, false, false),
+                                    EGFwk.Factory.NewDBColumn("PriceMatrixSSWG", "PriceOBIS", ENDBDataType.Varchar, 50, false, false),
                                 });
                         break;
                 }

@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using TELLERA.AppFwk;
-using TELLERA.Attributes;
-using TELLERA.CommsCommon;
-using TELLERA.PMU.Plugin;
-using TELLERA.PMU.Utility;
 
 namespace TELLERA.PMU
 {
@@ -99,17 +95,17 @@ namespace TELLERA.PMU
                         // how CreateTable handles an existing table.
                         pDB.CreateTable("DailyLoadProfile",
                             new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "GroupID", ENDBDataType.edtInt, true/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "PageID", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "IsIncluded", ENDBDataType.edtString, 1, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value1", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value2", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value3", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value4", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value5", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value6", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value7", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value8", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "GroupID", ENDBDataType.Integer, true/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "PageID", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "IsIncluded", ENDBDataType.Varchar, 1, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value1", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value2", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value3", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value4", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value5", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value6", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value7", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value8", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
                             });
 
                         // Channel columns start as integers and are changed to doubles at version
@@ -117,16 +113,16 @@ namespace TELLERA.PMU
                         // values.
                         pDB.CreateTable("DailyLoadProfilePeriod",
                             new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "PeriodID", ENDBDataType.edtInt, true/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "PageID", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "PeriodStart", ENDBDataType.edtString, 24, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Status", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel1", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel2", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel3", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel4", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel5", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel6", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "PeriodID", ENDBDataType.Integer, true/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "PageID", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "PeriodStart", ENDBDataType.Varchar, 24, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Status", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel1", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel2", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel3", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel4", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel5", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel6", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
                             });
                         break;
 
@@ -138,7 +134,7 @@ namespace TELLERA.PMU
                         // AddColumns fills them when the column is added.
                         pDB.AddColumns("DailyLoadProfile",
                             new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "CapturePeriod", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "CapturePeriod", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
                             }, "IsIncluded");
                         break;
 
@@ -148,12 +144,12 @@ namespace TELLERA.PMU
                         // columns added in step 5 are doubles.
                         pDB.AlterColumns("DailyLoadProfilePeriod",
                             new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel1", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel2", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel3", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel4", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel5", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel6", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel1", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel2", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel3", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel4", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel5", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel6", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
                             });
                         break;
 
@@ -162,8 +158,8 @@ namespace TELLERA.PMU
                         // count from 6 to 8. Step 5 then extends it to 12.
                         pDB.AddColumns("DailyLoadProfilePeriod",
                             new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel7", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel8", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel7", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel8", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
                             }
                             , "Channel6");
                         break;
@@ -174,20 +170,20 @@ namespace TELLERA.PMU
                         // committed together or neither is.
                         pDB.AddColumns("DailyLoadProfilePeriod",
                             new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel9", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel10", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel11", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel12", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel9", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel10", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel11", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfilePeriod", "Channel12", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
                             }
                             , "Channel8");
                         // The anchor column is Value8. Value9 to Value12 are doubles, even though
                         // Value1 to Value8 in this table remain integers.
                         pDB.AddColumns("DailyLoadProfile",
                             new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value9", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value10", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value11", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value12", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value9", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value10", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value11", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfile", "Value12", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
                             }
                             , "Value8");
                         break;
@@ -203,18 +199,18 @@ namespace TELLERA.PMU
                             // eight values.
                             pDB.CreateTable("DailyLoadProfileSSWG2",
                             new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "GroupID", ENDBDataType.edtInt, true/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "PageID", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "IsIncluded", ENDBDataType.edtString, 1, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "CapturePeriod", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value1", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value2", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value3", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value4", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value5", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value6", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value7", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value8", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "GroupID", ENDBDataType.Integer, true/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "PageID", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "IsIncluded", ENDBDataType.Varchar, 1, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "CapturePeriod", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value1", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value2", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value3", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value4", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value5", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value6", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value7", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("DailyLoadProfileSSWG2", "Value8", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
                             });
                         }
                         // The check for this table is separate from the one above, so either table
@@ -223,14 +219,14 @@ namespace TELLERA.PMU
                         {
                             pDB.CreateTable("SelectedChannelsSSWGLP2Table",
                             new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "SelectedChannelsSSWGLP2TableID", ENDBDataType.edtInt, true/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "PageID", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "DisplayIndex", ENDBDataType.edtDouble, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "Idx", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "OBIS", ENDBDataType.edtString, 12, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "Source", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "Class", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
-                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "Attribute", ENDBDataType.edtInt, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "SelectedChannelsSSWGLP2TableID", ENDBDataType.Integer, true/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "PageID", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "DisplayIndex", ENDBDataType.Double, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "Idx", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "OBIS", ENDBDataType.Varchar, 12, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "Source", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "Class", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
+                                EGFwk.Factory.NewDBColumn("SelectedChannelsSSWGLP2Table", "Attribute", ENDBDataType.Integer, false/*AutoIncrement*/, false/*Nullable*/),
                             });
                         }
                         break;

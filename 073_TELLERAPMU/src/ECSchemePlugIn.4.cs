@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Plugin;
-using TELLERA.AppFwk.NodeConfig;
 
-using TELLERA.CommsFwk;
 
 using TELLERA.PMU;
 
@@ -55,28 +52,28 @@ namespace TELLERA.PMU
                         pDB.CreateTable("PeakDayProfileN1Setup",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN1Setup", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN1Setup", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN1Setup", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN1Setup", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("PeakDayProfileN1Setup", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
-                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN1Setup", "PeakDayIdentifier", ENDBDataType.Int, false, false) 
+                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN1Setup", "PeakDayIdentifier", ENDBDataType.Integer, false, false) 
                                         }
                                         );
                         pDB.CreateTable("PeakDayProfileN2Setup",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN2Setup", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN2Setup", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN2Setup", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN2Setup", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("PeakDayProfileN2Setup", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
-                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN2Setup", "PeakDayIdentifier", ENDBDataType.Int, false, false) 
+                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN2Setup", "PeakDayIdentifier", ENDBDataType.Integer, false, false) 
                                         }
                                         );
                         pDB.CreateTable("PeakDayProfileN3Setup",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN3Setup", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN3Setup", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN3Setup", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN3Setup", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("PeakDayProfileN3Setup", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
-                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN3Setup", "PeakDayIdentifier", ENDBDataType.Int, false, false) 
+                                            EGFwk.Factory.NewDBColumn("PeakDayProfileN3Setup", "PeakDayIdentifier", ENDBDataType.Integer, false, false) 
                                         }
                                         );
                         break;
@@ -89,8 +86,8 @@ namespace TELLERA.PMU
                         pDB.CreateTable("PriceInformationActivationTimeImportWh",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeImportWh", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeImportWh", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeImportWh", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeImportWh", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeImportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeImportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -100,8 +97,8 @@ namespace TELLERA.PMU
                         pDB.CreateTable("PriceInformationActivationTimeExportWh",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeExportWh", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeExportWh", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeExportWh", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeExportWh", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeExportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("PriceInformationActivationTimeExportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -121,15 +118,15 @@ namespace TELLERA.PMU
                             pDB.CreateTable("CaptureObjects",
                                             new List<IEDBColumn>()
                                             { 
-                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "CaptureObjectID", ENDBDataType.Int, true, false), 
-                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "PageID", ENDBDataType.Int, false, false), 
-                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "ListType", ENDBDataType.Int, false, false), 
-                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "CaptureIndex", ENDBDataType.Int, false, false), 
-                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "Idx", ENDBDataType.Int, false, false), 
+                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "CaptureObjectID", ENDBDataType.Integer, true, false), 
+                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "PageID", ENDBDataType.Integer, false, false), 
+                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "ListType", ENDBDataType.Integer, false, false), 
+                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "CaptureIndex", ENDBDataType.Integer, false, false), 
+                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "Idx", ENDBDataType.Integer, false, false), 
                                                 EGFwk.Factory.NewDBColumn("CaptureObjects", "OBIS", ENDBDataType.Varchar, 50, false, false), 
-                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "Class", ENDBDataType.Int, false, false), 
-                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "Attribute", ENDBDataType.Int, false, false), 
-                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "Source", ENDBDataType.Int, false, false) 
+                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "Class", ENDBDataType.Integer, false, false), 
+                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "Attribute", ENDBDataType.Integer, false, false), 
+                                                EGFwk.Factory.NewDBColumn("CaptureObjects", "Source", ENDBDataType.Integer, false, false) 
                                             });
                         }
                         // Daily and monthly storage each come in a TOU and a Block variant. All
@@ -137,29 +134,29 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingStorageTOU",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("DailyBillingStorageTOU", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("DailyBillingStorageTOU", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("DailyBillingStorageTOU", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("DailyBillingStorageTOU", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("DailyBillingStorageTOU", "IsIncluded", ENDBDataType.Varchar, 1, false, false) 
                                         });
                         pDB.CreateTable("DailyBillingStorageBlock",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("DailyBillingStorageBlock", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("DailyBillingStorageBlock", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("DailyBillingStorageBlock", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("DailyBillingStorageBlock", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("DailyBillingStorageBlock", "IsIncluded", ENDBDataType.Varchar, 1, false, false) 
                                         });
                         pDB.CreateTable("MonthlyBillingStorageTOU",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("MonthlyBillingStorageTOU", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("MonthlyBillingStorageTOU", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("MonthlyBillingStorageTOU", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("MonthlyBillingStorageTOU", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("MonthlyBillingStorageTOU", "IsIncluded", ENDBDataType.Varchar, 1, false, false) 
                                         });
                         pDB.CreateTable("MonthlyBillingStorageBlock",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("MonthlyBillingStorageBlock", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("MonthlyBillingStorageBlock", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("MonthlyBillingStorageBlock", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("MonthlyBillingStorageBlock", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("MonthlyBillingStorageBlock", "IsIncluded", ENDBDataType.Varchar, 1, false, false) 
                                         });
                         // Same existence check as above. This table and the next keep the GroupID,
@@ -169,10 +166,10 @@ namespace TELLERA.PMU
                             pDB.CreateTable("ScrollModeCycleTable",
                                             new List<IEDBColumn>()
                                             { 
-                                                EGFwk.Factory.NewDBColumn("ScrollModeCycleTable", "GroupID", ENDBDataType.Int, true, false), 
-                                                EGFwk.Factory.NewDBColumn("ScrollModeCycleTable", "PageID", ENDBDataType.Int, false, false), 
+                                                EGFwk.Factory.NewDBColumn("ScrollModeCycleTable", "GroupID", ENDBDataType.Integer, true, false), 
+                                                EGFwk.Factory.NewDBColumn("ScrollModeCycleTable", "PageID", ENDBDataType.Integer, false, false), 
                                                 EGFwk.Factory.NewDBColumn("ScrollModeCycleTable", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
-                                                EGFwk.Factory.NewDBColumn("ScrollModeCycleTable", "ScrollModeCycle", ENDBDataType.Int, false, false) 
+                                                EGFwk.Factory.NewDBColumn("ScrollModeCycleTable", "ScrollModeCycle", ENDBDataType.Integer, false, false) 
                                             });
                         }
                         if (!pDB.TableExists("DisplayOptionsPage"))
@@ -180,8 +177,8 @@ namespace TELLERA.PMU
                             pDB.CreateTable("DisplayOptionsPage",
                                             new List<IEDBColumn>()
                                             { 
-                                                EGFwk.Factory.NewDBColumn("DisplayOptionsPage", "GroupID", ENDBDataType.Int, true, false), 
-                                                EGFwk.Factory.NewDBColumn("DisplayOptionsPage", "PageID", ENDBDataType.Int, false, false), 
+                                                EGFwk.Factory.NewDBColumn("DisplayOptionsPage", "GroupID", ENDBDataType.Integer, true, false), 
+                                                EGFwk.Factory.NewDBColumn("DisplayOptionsPage", "PageID", ENDBDataType.Integer, false, false), 
                                                 EGFwk.Factory.NewDBColumn("DisplayOptionsPage", "IsIncluded", ENDBDataType.Varchar, 1, false, false) 
                                             });
                         }
@@ -195,8 +192,8 @@ namespace TELLERA.PMU
                             pDB.CreateTable("TariffOperatingModeActivationTimeImportWh",
                                             new List<IEDBColumn>()
                                             { 
-                                                EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeImportWh", "GroupID", ENDBDataType.Int, true, false), 
-                                                EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeImportWh", "PageID", ENDBDataType.Int, false, false), 
+                                                EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeImportWh", "GroupID", ENDBDataType.Integer, true, false), 
+                                                EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeImportWh", "PageID", ENDBDataType.Integer, false, false), 
                                                 EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                                 EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeImportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                                 EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeImportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -208,8 +205,8 @@ namespace TELLERA.PMU
                             pDB.CreateTable("TariffOperatingModeActivationTimeExportWh",
                                             new List<IEDBColumn>()
                                             { 
-                                                EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeExportWh", "GroupID", ENDBDataType.Int, true, false), 
-                                                EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeExportWh", "PageID", ENDBDataType.Int, false, false), 
+                                                EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeExportWh", "GroupID", ENDBDataType.Integer, true, false), 
+                                                EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeExportWh", "PageID", ENDBDataType.Integer, false, false), 
                                                 EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                                 EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeExportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                                 EGFwk.Factory.NewDBColumn("TariffOperatingModeActivationTimeExportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -223,8 +220,8 @@ namespace TELLERA.PMU
                         pDB.CreateTable("TariffLabelActivationTimeImportWh",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeImportWh", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeImportWh", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeImportWh", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeImportWh", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeImportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeImportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -233,8 +230,8 @@ namespace TELLERA.PMU
                         pDB.CreateTable("TariffLabelActivationTimeExportWh",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeExportWh", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeExportWh", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeExportWh", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeExportWh", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeExportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffLabelActivationTimeExportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -243,8 +240,8 @@ namespace TELLERA.PMU
                         pDB.CreateTable("TariffRateLabelsActivationTimeImportWh",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeImportWh", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeImportWh", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeImportWh", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeImportWh", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeImportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeImportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeImportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -253,8 +250,8 @@ namespace TELLERA.PMU
                         pDB.CreateTable("TariffRateLabelsActivationTimeExportWh",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeExportWh", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeExportWh", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeExportWh", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeExportWh", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeExportWh", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeExportWh", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("TariffRateLabelsActivationTimeExportWh", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -267,8 +264,8 @@ namespace TELLERA.PMU
                        pDB.CreateTable("StandingChargeActivationTime",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("StandingChargeActivationTime", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("StandingChargeActivationTime", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("StandingChargeActivationTime", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("StandingChargeActivationTime", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("StandingChargeActivationTime", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("StandingChargeActivationTime", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("StandingChargeActivationTime", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -277,8 +274,8 @@ namespace TELLERA.PMU
                        pDB.CreateTable("CurrencyActivationTime",
                                         new List<IEDBColumn>()
                                         { 
-                                            EGFwk.Factory.NewDBColumn("CurrencyActivationTime", "GroupID", ENDBDataType.Int, true, false), 
-                                            EGFwk.Factory.NewDBColumn("CurrencyActivationTime", "PageID", ENDBDataType.Int, false, false), 
+                                            EGFwk.Factory.NewDBColumn("CurrencyActivationTime", "GroupID", ENDBDataType.Integer, true, false), 
+                                            EGFwk.Factory.NewDBColumn("CurrencyActivationTime", "PageID", ENDBDataType.Integer, false, false), 
                                             EGFwk.Factory.NewDBColumn("CurrencyActivationTime", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("CurrencyActivationTime", "ChangeOverEnabled", ENDBDataType.Varchar, 1, false, false), 
                                             EGFwk.Factory.NewDBColumn("CurrencyActivationTime", "ChangeOverDateTime", ENDBDataType.Varchar, 24, false, false), 
@@ -293,10 +290,10 @@ namespace TELLERA.PMU
                            pDB.CreateTable("BacklightTimeoutTable",
                                            new List<IEDBColumn>()
                                            { 
-                                               EGFwk.Factory.NewDBColumn("BacklightTimeoutTable", "GroupID", ENDBDataType.Int, true, false), 
-                                               EGFwk.Factory.NewDBColumn("BacklightTimeoutTable", "PageID", ENDBDataType.Int, false, false), 
+                                               EGFwk.Factory.NewDBColumn("BacklightTimeoutTable", "GroupID", ENDBDataType.Integer, true, false), 
+                                               EGFwk.Factory.NewDBColumn("BacklightTimeoutTable", "PageID", ENDBDataType.Integer, false, false), 
                                                EGFwk.Factory.NewDBColumn("BacklightTimeoutTable", "IsIncluded", ENDBDataType.Varchar, 1, false, false), 
-                                               EGFwk.Factory.NewDBColumn("BacklightTimeoutTable", "BacklightTimeout", ENDBDataType.Int, false, false) 
+                                               EGFwk.Factory.NewDBColumn("BacklightTimeoutTable", "BacklightTimeout", ENDBDataType.Integer, false, false) 
                                            });
                        }
 
@@ -310,9 +307,9 @@ namespace TELLERA.PMU
                            pDB.CreateTable("SelectedRestrictionItemTable",
                                            new List<IEDBColumn>()
                                            { 
-                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemTable", "SelectedRestrictionItemPrepayTableID", ENDBDataType.Int, true, false), 
-                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemTable", "PageID", ENDBDataType.Int, false, false), 
-                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemTable", "Idx", ENDBDataType.Int, false, false), 
+                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemTable", "SelectedRestrictionItemPrepayTableID", ENDBDataType.Integer, true, false), 
+                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemTable", "PageID", ENDBDataType.Integer, false, false), 
+                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemTable", "Idx", ENDBDataType.Integer, false, false), 
                                                EGFwk.Factory.NewDBColumn("SelectedRestrictionItemTable", "ItemId", ENDBDataType.Long, false, false)
                                            });
                        }
@@ -322,9 +319,9 @@ namespace TELLERA.PMU
                            pDB.CreateTable("SelectedRestrictionItemPrepayTable",
                                            new List<IEDBColumn>()
                                            { 
-                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemPrepayTable", "SelectedRestrictionItemTableID", ENDBDataType.Int, true, false), 
-                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemPrepayTable", "PageID", ENDBDataType.Int, false, false), 
-                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemPrepayTable", "Idx", ENDBDataType.Int, false, false), 
+                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemPrepayTable", "SelectedRestrictionItemTableID", ENDBDataType.Integer, true, false), 
+                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemPrepayTable", "PageID", ENDBDataType.Integer, false, false), 
+                                               EGFwk.Factory.NewDBColumn("SelectedRestrictionItemPrepayTable", "Idx", ENDBDataType.Integer, false, false), 
                                                EGFwk.Factory.NewDBColumn("SelectedRestrictionItemPrepayTable", "ItemId", ENDBDataType.Long, false, false)
                                            });
                        }
@@ -334,8 +331,8 @@ namespace TELLERA.PMU
                            pDB.CreateTable("RestrictionOnDisplayTable",
                                            new List<IEDBColumn>()
                                            { 
-                                               EGFwk.Factory.NewDBColumn("RestrictionOnDisplayTable", "GroupID", ENDBDataType.Int, true, false), 
-                                               EGFwk.Factory.NewDBColumn("RestrictionOnDisplayTable", "PageID", ENDBDataType.Int, false, false), 
+                                               EGFwk.Factory.NewDBColumn("RestrictionOnDisplayTable", "GroupID", ENDBDataType.Integer, true, false), 
+                                               EGFwk.Factory.NewDBColumn("RestrictionOnDisplayTable", "PageID", ENDBDataType.Integer, false, false), 
                                                EGFwk.Factory.NewDBColumn("RestrictionOnDisplayTable", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                                            });
                        }
@@ -348,13 +345,13 @@ namespace TELLERA.PMU
                            pDB.CreateTable("SelectedDisplayItemTable",
                                            new List<IEDBColumn>()
                                            { 
-                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "SelectedDisplayItemTableID", ENDBDataType.Int, true, false), 
-                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "PageID", ENDBDataType.Int, false, false), 
-                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "DisplayIndex", ENDBDataType.Int, false, false), 
-                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "Idx", ENDBDataType.Int, false, false),
+                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "SelectedDisplayItemTableID", ENDBDataType.Integer, true, false), 
+                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "PageID", ENDBDataType.Integer, false, false), 
+                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "DisplayIndex", ENDBDataType.Integer, false, false), 
+                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "Idx", ENDBDataType.Integer, false, false),
                                                EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "OBIS", ENDBDataType.Varchar, 50, false, false),
-                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "Class", ENDBDataType.Int, false, false),
-                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "Attribute", ENDBDataType.Int, false, false)
+                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "Class", ENDBDataType.Integer, false, false),
+                                               EGFwk.Factory.NewDBColumn("SelectedDisplayItemTable", "Attribute", ENDBDataType.Integer, false, false)
                                            });
                        }
                        break;

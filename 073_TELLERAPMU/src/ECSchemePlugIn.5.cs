@@ -38,7 +38,7 @@ namespace TELLERA.PMU
                                 EGFwk.Factory.NewDBColumn("DailyBillingPeriodAS300UK", "PageID", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingPeriodAS300UK", "DataSet", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingPeriodAS300UK", "PeriodType", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("DailyBillingPeriodAS300UK", "Period", ENDBDataType.String, 24, false, false)                                
+                                EGFwk.Factory.NewDBColumn("DailyBillingPeriodAS300UK", "Period", ENDBDataType.Varchar, 24, false, false)                                
                             });
                         pDB.CreateTable("DailyBillingEnergyRegisterAS300UK",
                             new List<IEDBColumn>
@@ -70,7 +70,7 @@ namespace TELLERA.PMU
                                 EGFwk.Factory.NewDBColumn("DailyBillingMaximumDemandAS300UK", "QuantityIndex", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingMaximumDemandAS300UK", "RateIndex", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingMaximumDemandAS300UK", "DemandValue", ENDBDataType.Double, false, false),
-                                EGFwk.Factory.NewDBColumn("DailyBillingMaximumDemandAS300UK", "DemandTimeStampValue", ENDBDataType.String, 24, false, false)
+                                EGFwk.Factory.NewDBColumn("DailyBillingMaximumDemandAS300UK", "DemandTimeStampValue", ENDBDataType.Varchar, 24, false, false)
                             });
                         break;
                     case 2:
@@ -79,7 +79,7 @@ namespace TELLERA.PMU
                             {
                                 EGFwk.Factory.NewDBColumn("DailyBillingRalmevel", "GroupID", ENDBDataType.Byte, true, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingRalmevel", "PageID", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("DailyBillingRalmevel", "IsIncluded", ENDBDataType.String, 1, false, false)
+                                EGFwk.Factory.NewDBColumn("DailyBillingRalmevel", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                             });
                         pDB.CreateTable("DailyBillingTotalRegisterRalmevel",
                             new List<IEDBColumn>
@@ -114,7 +114,7 @@ namespace TELLERA.PMU
                                 EGFwk.Factory.NewDBColumn("DailyBillingPeriodRalmevel", "DailyBillingPeriodID", ENDBDataType.Byte, true, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingPeriodRalmevel", "PageID", ENDBDataType.Byte, true, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingPeriodRalmevel", "DataSet", ENDBDataType.Byte, true, false),
-                                EGFwk.Factory.NewDBColumn("DailyBillingPeriodRalmevel", "Period", ENDBDataType.String, 24, true, false)
+                                EGFwk.Factory.NewDBColumn("DailyBillingPeriodRalmevel", "Period", ENDBDataType.Varchar, 24, true, false)
                             });
                         break;
                     case 3:
@@ -123,7 +123,7 @@ namespace TELLERA.PMU
                             {
                                 EGFwk.Factory.NewDBColumn("DailyBillingAS300SSWG", "GroupID", ENDBDataType.Byte, true, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingAS300SSWG", "PageID", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("DailyBillingAS300SSWG", "IsIncluded", ENDBDataType.String, 1, false, false)
+                                EGFwk.Factory.NewDBColumn("DailyBillingAS300SSWG", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                             });
                         break;
                     case 4:
@@ -134,7 +134,7 @@ namespace TELLERA.PMU
                                 EGFwk.Factory.NewDBColumn("DBTOUCaptureObjectItemTable", "PageID", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DBTOUCaptureObjectItemTable", "CaptureIndex", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DBTOUCaptureObjectItemTable", "Idx", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("DBTOUCaptureObjectItemTable", "OBIS", ENDBDataType.String, 50, false, false),
+                                EGFwk.Factory.NewDBColumn("DBTOUCaptureObjectItemTable", "OBIS", ENDBDataType.Varchar, 50, false, false),
                                 EGFwk.Factory.NewDBColumn("DBTOUCaptureObjectItemTable", "Class", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DBTOUCaptureObjectItemTable", "Attribute", ENDBDataType.Byte, false, false)
                             });
@@ -145,7 +145,7 @@ namespace TELLERA.PMU
                                 EGFwk.Factory.NewDBColumn("DBBlocksCaptureObjectItemTable", "PageID", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DBBlocksCaptureObjectItemTable", "CaptureIndex", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DBBlocksCaptureObjectItemTable", "Idx", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("DBBlocksCaptureObjectItemTable", "OBIS", ENDBDataType.String, 50, false, false),
+                                EGFwk.Factory.NewDBColumn("DBBlocksCaptureObjectItemTable", "OBIS", ENDBDataType.Varchar, 50, false, false),
                                 EGFwk.Factory.NewDBColumn("DBBlocksCaptureObjectItemTable", "Class", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("DBBlocksCaptureObjectItemTable", "Attribute", ENDBDataType.Byte, false, false)
                             });
@@ -154,14 +154,14 @@ namespace TELLERA.PMU
                             {
                                 EGFwk.Factory.NewDBColumn("DailyBillingTOUAS300SSWG", "GroupID", ENDBDataType.Byte, true, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingTOUAS300SSWG", "PageID", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("DailyBillingTOUAS300SSWG", "IsIncluded", ENDBDataType.String, 1, false, false)
+                                EGFwk.Factory.NewDBColumn("DailyBillingTOUAS300SSWG", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                             });
                         pDB.CreateTable("DailyBillingBlocksAS300SSWG",
                             new List<IEDBColumn>
                             {
                                 EGFwk.Factory.NewDBColumn("DailyBillingBlocksAS300SSWG", "GroupID", ENDBDataType.Byte, true, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingBlocksAS300SSWG", "PageID", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("DailyBillingBlocksAS300SSWG", "IsIncluded", ENDBDataType.String, 1, false, false)
+                                EGFwk.Factory.NewDBColumn("DailyBillingBlocksAS300SSWG", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                             });
                         break;
                     case 5:
@@ -192,7 +192,7 @@ namespace TELLERA.PMU
                             {
                                 EGFwk.Factory.NewDBColumn("DailyBillingAS300SSWG02", "GroupID", ENDBDataType.Byte, true, false),
                                 EGFwk.Factory.NewDBColumn("DailyBillingAS300SSWG02", "PageID", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("DailyBillingAS300SSWG02", "IsIncluded", ENDBDataType.String, 1, false, false)
+                                EGFwk.Factory.NewDBColumn("DailyBillingAS300SSWG02", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                             });
                         break;    
                 }                
@@ -242,7 +242,7 @@ namespace TELLERA.PMU
                             {
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfile", "GroupID", ENDBDataType.Byte, true, false),
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfile", "PageID", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("HourlyLoadProfile", "IsIncluded", ENDBDataType.String, 1, false, false),
+                                EGFwk.Factory.NewDBColumn("HourlyLoadProfile", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfile", "Value1", ENDBDataType.Double, false, false),
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfile", "Value2", ENDBDataType.Double, false, false),
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfile", "Value3", ENDBDataType.Double, false, false),
@@ -257,7 +257,7 @@ namespace TELLERA.PMU
                             {
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfilePeriod", "PeriodID", ENDBDataType.Byte, true, false),
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfilePeriod", "PageID", ENDBDataType.Byte, false, false),
-                                EGFwk.Factory.NewDBColumn("HourlyLoadProfilePeriod", "PeriodStart", ENDBDataType.String, 24, false, false),
+                                EGFwk.Factory.NewDBColumn("HourlyLoadProfilePeriod", "PeriodStart", ENDBDataType.Varchar, 24, false, false),
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfilePeriod", "Status", ENDBDataType.Byte, false, false),
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfilePeriod", "Channel1", ENDBDataType.Double, false, false),
                                 EGFwk.Factory.NewDBColumn("HourlyLoadProfilePeriod", "Channel2", ENDBDataType.Double, false, false),
@@ -381,21 +381,21 @@ namespace TELLERA.PMU
             var wPageTypes = EGScheme.Manager.PagePlugIns.Select(pItem => pItem.PageType).ToList();
             // At most one of the four page groups gets a schema number. The first group in this
             // chain with an installed plug-in wins, and the rest stay at -1.
-            if (wPageTypes.Contains(ENPageType.DailyBilling) || wPageTypes.Contains(ENPageType.DailyBillingRalmevel) || wPageTypes.Contains(ENPageType.DailyBillingAS300UK) || wPageTypes.Contains(ENPageType.DailyBillingAS300SSWG))
+            if (wPageTypes.Contains(ENPageType.DailyBillings) || wPageTypes.Contains(ENPageType.DailyBillingRalmevel) || wPageTypes.Contains(ENPageType.DailyBillingAS300UK) || wPageTypes.Contains(ENPageType.DailyBillingFinancialAS300P))
             {
-                FPage3002SchemaNumber = GetPageSchemaNumber(ENPageType.DailyBilling, pDB);
+                FPage3002SchemaNumber = GetPageSchemaNumber(ENPageType.DailyBillings, pDB);
             }
-            else if (wPageTypes.Contains(ENPageType.DailyBillingTOU) || wPageTypes.Contains(ENPageType.DailyBillingTOUAS300SSWG))
+            else if (wPageTypes.Contains(ENPageType.EnergyConsumption) || wPageTypes.Contains(ENPageType.HistoricalConsumptionSSWG))
             {
-                FPage3004SchemaNumber = GetPageSchemaNumber(ENPageType.DailyBillingTOU, pDB);
+                FPage3004SchemaNumber = GetPageSchemaNumber(ENPageType.EnergyConsumption, pDB);
             }
-            else if (wPageTypes.Contains(ENPageType.DailyBillingBlocks) || wPageTypes.Contains(ENPageType.DailyBillingBlocksAS300SSWG))
+            else if (wPageTypes.Contains(ENPageType.BlockThresholds) || wPageTypes.Contains(ENPageType.BlockThresholdsSSWG))
             {
-                FPage4008SchemaNumber = GetPageSchemaNumber(ENPageType.DailyBillingBlocks, pDB);
+                FPage4008SchemaNumber = GetPageSchemaNumber(ENPageType.BlockThresholds, pDB);
             }
-            else if (wPageTypes.Contains(ENPageType.DailyLoadProfile) || wPageTypes.Contains(ENPageType.DailyLoadProfileAS300SSWG))
+            else if (wPageTypes.Contains(ENPageType.DailyLoadProfile3) || wPageTypes.Contains(ENPageType.LoadProfile1SSWG))
             {
-                FPage7003SchemaNumber = GetPageSchemaNumber(ENPageType.DailyLoadProfile, pDB);
+                FPage7003SchemaNumber = GetPageSchemaNumber(ENPageType.DailyLoadProfile3, pDB);
             }
             // Per-page checks run only when the main schema is current. Otherwise true is already
             // the answer, and the page downgrade check is not reached.
@@ -497,7 +497,7 @@ namespace TELLERA.PMU
             AddSecurityItem(ENSecurityGroup.SchemeManager, ENSecurityItem.MoveSchemeToTrashCan, ELSchemeManager.MoveSchemeToTrashCanSecurityItemName, "E", "NEE");
             AddSecurityItem(ENSecurityGroup.SchemeManager, ENSecurityItem.MoveReadingToTrashCan, ELSchemeManager.MoveReadingToTrashCanSecurityItemName, "E", "NEE");
             AddSecurityItem(ENSecurityGroup.SchemeManager, ENSecurityItem.CreateAndMoveSchemes, ELSchemeManager.CreateAndMoveSchemesSecurityItemName, "E", "NEE");
-            AddSecurityItem(ENSecurityGroup.SchemeManager, ENSecurityItem.SendToMeter, ELSchemeManager.SendToMeterToolButton, "E", "NEE");
+            AddSecurityItem(ENSecurityGroup.SchemeManager, ENSecurityItem.SendSchemeToMeter, ELSchemeManager.SendToMeterToolButton, "E", "NEE");
             AddSecurityItem(ENSecurityGroup.SchemeManager, ENSecurityItem.ExportScheme, ELSchemeManager.ExportSchemeSecurityItemName, "E", "NEE");
             AddSecurityItem(ENSecurityGroup.SchemeManager, ENSecurityItem.ImportScheme, ELSchemeManager.ImportSchemeSecurityItemName, "E", "NEE");
             // Unlike the other items, this one passes "EEE" as its last argument.

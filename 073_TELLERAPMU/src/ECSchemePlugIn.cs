@@ -1,6 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.PMUCommon;
-using TELLERA.PMUPlugIn;
 
 namespace TELLERA.PMU
 {
@@ -23,6 +21,7 @@ namespace TELLERA.PMU
 
     #region Page schema versions
 
+    private int FSchemaVersion;
     private int[] FPageSchemaNumbers;
     private int FPage3002SchemaNumber;
     private int FPage3004SchemaNumber;
@@ -30,6 +29,20 @@ namespace TELLERA.PMU
     private int FPage7003SchemaNumber;
 
     #endregion
+
+    /// <summary>
+    /// Pages whose tables are upgraded by the page-group upgrades (3002, 3004, 4008, 7003) rather
+    /// than by their own plug-in.
+    /// </summary>
+    private readonly ENPageType[] FIgnorePages = new ENPageType[]
+    {
+      ENPageType.DailyBillings, ENPageType.DailyBillingRalmevel, ENPageType.DailyBillingAS300UK, ENPageType.DailyBillingFinancialAS300P,
+      ENPageType.EnergyConsumption, ENPageType.HistoricalConsumptionSSWG,
+      ENPageType.BlockThresholds, ENPageType.BlockThresholdsSSWG,
+      ENPageType.DailyLoadProfile3, ENPageType.LoadProfile1SSWG
+    };
+
+    private readonly System.Collections.Generic.Dictionary<string, object> FParameters = new System.Collections.Generic.Dictionary<string, object>();
 
     #endregion
 
@@ -85,6 +98,121 @@ namespace TELLERA.PMU
           throw new System.Exception(string.Format(ELSchemeManager.PageTableRegistrationError, pagePlugIn.Name, pagePlugIn.PageType.ToString(), ex.Message), ex);
         }
     }
+
+    #region IEPMUPlugIn members
+
+    public void ImportFromV2(IEDBConnection pDB, System.Xml.XmlDocument pDocument, EPReportProgress pCallback, string pImportLocation)
+    {
+      EGScheme.Manager.ImportFromV2(pDB, pDocument, pCallback, pImportLocation);
+    }
+
+    public bool InitialiseFromMeter(IEMeter pMeter)
+    {
+      return true;
+    }
+
+    public bool IsCompatible(ENMeterType pMeterType)
+    {
+      return true;
+    }
+
+    public void Start()
+    {
+    }
+
+    /// <summary>
+    /// The manager window is built on first use and dropped when it closes.
+    /// </summary>
+    public IUForm Editor
+    {
+      get
+      {
+        if (FSchemeManagerUI == null)
+        {
+          FSchemeManagerUI = EGScheme.Factory.NewUISchemeManager();
+          FSchemeManagerUI.SchemeOpened += FSchemeManagerUI_SchemeOpened;
+          FSchemeManagerUI.SchemeClosed += FSchemeManagerUI_SchemeClosed;
+          FSchemeManagerUI.Closed += FSchemeManagerUI_Closed;
+        }
+        return FSchemeManagerUI;
+      }
+    }
+
+    public uint FrameworkVersion
+    {
+      get { return 52; }
+    }
+
+    public ENPlugInType PlugInType
+    {
+      get { return ENPlugInType.SchemeManager; }
+    }
+
+    public ENPlugInType[] Prerequisites
+    {
+      get { return new ENPlugInType[0]; }
+    }
+
+    public string Name
+    {
+      get { return ELSchemeManager.PlugInName; }
+    }
+
+    public System.Collections.Generic.Dictionary<string, object> Parameters
+    {
+      get { return FParameters; }
+    }
+
+    public ENPMUPlugInStartupMode StartUpMode
+    {
+      get { return ENPMUPlugInStartupMode.AutomaticHide; }
+    }
+
+    public System.Windows.Forms.Keys ShortcutKeys
+    {
+      get { return System.Windows.Forms.Keys.None; }
+    }
+
+    public bool Enabled
+    {
+      get { return true; }
+    }
+
+    #endregion
+
+    #region IESchemePlugIn security items
+
+    public void AddSecurityItem(ENSecurityGroup pGroup, ENSecurityItem pItem, string pItemName)
+    {
+      FSecurityManager.AddItem(pGroup, pItem, pItemName);
+    }
+
+    public void AddSecurityItem(ENSecurityGroup pGroup, ENSecurityItem pItem, string pItemName, string pAccessLevels, string pDefaultLevels)
+    {
+      FSecurityManager.AddItem(pGroup, pItem, pItemName, pAccessLevels, pDefaultLevels);
+    }
+
+    /// <summary>
+    /// The item is only added while one of pMeterFamilies is installed.
+    /// </summary>
+    public void AddSecurityItem(ENSecurityGroup pGroup, ENSecurityItem pItem, string pItemName, ENMeterFamily[] pMeterFamilies)
+    {
+      if (IsAnyFamilyInstalled(pMeterFamilies))
+        FSecurityManager.AddItem(pGroup, pItem, pItemName);
+    }
+
+    public void AddSecurityItem(ENSecurityGroup pGroup, ENSecurityItem pItem, string pItemName, string pAccessLevels, string pDefaultLevels, ENMeterFamily[] pMeterFamilies)
+    {
+      if (IsAnyFamilyInstalled(pMeterFamilies))
+        FSecurityManager.AddItem(pGroup, pItem, pItemName, pAccessLevels, pDefaultLevels);
+    }
+
+    private bool IsAnyFamilyInstalled(ENMeterFamily[] pMeterFamilies)
+    {
+      return System.Linq.Enumerable.Any(EGMeterType.Manager.MeterFamilies, pFamily => System.Array.IndexOf(pMeterFamilies, pFamily.FamilyType) >= 0);
+    }
+
+    #endregion
 
     #endregion
 
@@ -186,8 +314,8 @@ namespace TELLERA.PMU
           // it false; the table and its first row are created in the same transaction, so a failed
           // insert rolls back the new table too.
           pDB.CreateTable(PAGE_SCHEMA_TABLE_NAME,
-                          new System.Collections.Generic.List<IEDBColumn> {EGFwk.Factory.NewDBColumn(PAGE_SCHEMA_TABLE_NAME, PAGE_SCHEMA_PAGE_TYPE_COLUMN, ENDBDataType.TInteger, true, false),
-                                                                                        EGFwk.Factory.NewDBColumn(PAGE_SCHEMA_TABLE_NAME, SCHEMA_VERSION_COLUMN, ENDBDataType.TInteger, false, false)});
+                          new System.Collections.Generic.List<IEDBColumn> {EGFwk.Factory.NewDBColumn(PAGE_SCHEMA_TABLE_NAME, PAGE_SCHEMA_PAGE_TYPE_COLUMN, ENDBDataType.Integer, true, false),
+                                                                                        EGFwk.Factory.NewDBColumn(PAGE_SCHEMA_TABLE_NAME, SCHEMA_VERSION_COLUMN, ENDBDataType.Integer, false, false)});
           pDB.Insert(PAGE_SCHEMA_TABLE_NAME, new string[] { PAGE_SCHEMA_PAGE_TYPE_COLUMN, SCHEMA_VERSION_COLUMN },
                                              new object[] { (int)pType, 0 }, true, "CURRENT");
           result = 0;

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.PMU.Properties;
-using TELLERA.PMU.PlugInCommon;
 using System.IO;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -56,15 +53,15 @@ namespace TELLERA.PMU
                     // message.
                     switch (lForm.CommsSettings.Connection.CommsServer)
                     {
-                        case ENCommsServer.MPLServer:
+                        case ENCommsServer.CommsApp:
                             IECodeGenerator lGMPL = EGScheme.Factory.NewMPLGenerator();
                             // The file name is the scripts folder, the scheme name and an
                             // extension from the MPLFileType setting, "mmpl" when unset; a scheme
                             // named "Tariff" gives "<scripts>\Tariff.mmpl".
-                            if (lGMPL.GenerateScript(EGComms.Manager.GetScriptsFolder() + @"\" + Name + "." + EGFwk.GetAppSetting<string>("MPLFileType", "mmpl"), this, true, lForm.CommsSettings))
+                            if (lGMPL.GenerateScript(EGComms.Manager.GetScriptsFolder() + @"\" + Name + "." + EGFwk.GetAppSetting<string>("MPLFileType", "mmpl"), this, true, lForm.CommsSettings, 0))
                                 EGComms.Manager.InvokeCommsServer();
                             break;
-                        case ENCommsServer.DLMSServer:
+                        case ENCommsServer.DLMSComms:
                             IECodeGenerator lGDLMSServer = EGScheme.Factory.NewMeterScriptGenerator();
                             // The counter is read once so the same value goes to the generator and
                             // to the server call; reading the property twice could give two
@@ -93,11 +90,11 @@ namespace TELLERA.PMU
                                 }
                             }
                             break;
-                        case ENCommsServer.DeviceScripts:
+                        case ENCommsServer.CHIRPS:
                             IECodeGenerator lGChirps = EGScheme.Factory.NewChirpsGenerator();
                             // The server or Chirps tool is started only when generation reports
                             // success; a false result ends the action without a message.
-                            if (lGChirps.GenerateScript(Name, this, true, lForm.CommsSettings))
+                            if (lGChirps.GenerateScript(Name, this, true, lForm.CommsSettings, 0))
                                 EGChirps.Manager.InvokeChirps(false, true);
                             break;
                     }
@@ -118,7 +115,7 @@ namespace TELLERA.PMU
             if (lDialog.ShowDialog() == DialogResult.OK)
             {
                 IECodeGenerator lGenerator = EGScheme.Factory.NewMeterScriptGenerator();
-                lGenerator.GenerateScript(lDialog.FileName, this);
+                lGenerator.GenerateScript(lDialog.FileName, this, false, null, 0);
             }
         }
 
@@ -141,17 +138,17 @@ namespace TELLERA.PMU
                             lDialog.Filter = string.Format("{0} (*.cmd)|*.cmd", ELSchemeManager.GenerateCommandFileFilter);
                             lDialog.Title = ELSchemeManager.GenerateCommandFileDialogueTitle;
                             break;
-                        case ENCommsServer.MeterScripts:
+                        case ENCommsServer.DLMSComms:
                             lDialog.Filter = string.Format("{0} (*.py)|*.py", ELSchemeManager.GeneratePythonScriptFilter);
                             lDialog.Title = ELSchemeManager.GeneratePythonScriptDialogueTitle;
                             break;
-                        case ENCommsServer.MPLServer:
+                        case ENCommsServer.CommsApp:
                             lDialog.Filter = string.Format("{0} (*.mmpl)|*.mmpl", ELSchemeManager.GenerateMPLFilter);
                             lDialog.Title = ELSchemeManager.GenerateMPLDialogueTitle;
                             break;
-                        case ENCommsServer.DeviceScripts:
+                        case ENCommsServer.CHIRPS:
                             IECodeGenerator lGChirps = EGScheme.Factory.NewChirpsGenerator();
-                            lGChirps.GenerateScript(this.Name, this, false, lForm.CommsSettings);
+                            lGChirps.GenerateScript(this.Name, this, false, lForm.CommsSettings, 0);
                             return;
                         default:
                             return;
@@ -166,15 +163,15 @@ namespace TELLERA.PMU
                         {
                             case ENCommsServer.CommandFile:
                                 lGenerator = EGScheme.Factory.NewCommandFileGenerator();
-                                lGenerator.GenerateScript(lDialog.FileName, this, false, lForm.CommsSettings);
+                                lGenerator.GenerateScript(lDialog.FileName, this, false, lForm.CommsSettings, 0);
                                 break;
-                            case ENCommsServer.MeterScripts:
+                            case ENCommsServer.DLMSComms:
                                 lGenerator = EGScheme.Factory.NewMeterScriptGenerator();
-                                lGenerator.GenerateScript(lDialog.FileName, this, false, lForm.CommsSettings);
+                                lGenerator.GenerateScript(lDialog.FileName, this, false, lForm.CommsSettings, 0);
                                 break;
-                            case ENCommsServer.MPLServer:
+                            case ENCommsServer.CommsApp:
                                 lGenerator = EGScheme.Factory.NewMPLGenerator();
-                                lGenerator.GenerateScript(lDialog.FileName, this, false, lForm.CommsSettings);
+                                lGenerator.GenerateScript(lDialog.FileName, this, false, lForm.CommsSettings, 0);
                                 break;
                         }
                     }
@@ -193,7 +190,7 @@ namespace TELLERA.PMU
             if (lDialog.ShowDialog() == DialogResult.OK)
             {
                 IECodeGenerator lGenerator = EGScheme.Factory.NewQuickCommandGenerator();
-                lGenerator.GenerateScript(lDialog.FileName, this);
+                lGenerator.GenerateScript(lDialog.FileName, this, false, null, 0);
             }
         }
 
@@ -208,7 +205,7 @@ namespace TELLERA.PMU
             if (lDialog.ShowDialog() == DialogResult.OK)
             {
                 IECodeGenerator lGenerator = EGScheme.Factory.NewDLMSXMLGenerator();
-                lGenerator.GenerateScript(lDialog.FileName, this);
+                lGenerator.GenerateScript(lDialog.FileName, this, false, null, 0);
             }
         }
 
@@ -240,7 +237,7 @@ namespace TELLERA.PMU
             List<string> lComments = new List<string>();
             foreach (IESchemePage lSchemePage in this.Pages)
             {
-                if ((lSchemePage.Page.PageMode == ENPageMode.Write) || (lSchemePage.Page.PageMode == ENPageMode.Manual) || (lSchemePage.Page.PageMode == ENPageMode.Filter))
+                if ((lSchemePage.Page.PageMode == ENPageMode.WriteOnly) || (lSchemePage.Page.PageMode == ENPageMode.ReadWrite) || (lSchemePage.Page.PageMode == ENPageMode.ReadWrite))
                     lComments.AddRange(lSchemePage.Page.GetComments());
             }
             return lComments;
@@ -257,7 +254,7 @@ namespace TELLERA.PMU
             IEMeterDataItemsList lIList = EGScheme.Factory.NewMeterDataItemsList(false);
             foreach (IESchemePage lSchemePage in this.Pages)
             {
-                if ((lSchemePage.Page.PageMode == ENPageMode.Write) || (lSchemePage.Page.PageMode == ENPageMode.Manual) || (lSchemePage.Page.PageMode == ENPageMode.Filter))
+                if ((lSchemePage.Page.PageMode == ENPageMode.WriteOnly) || (lSchemePage.Page.PageMode == ENPageMode.ReadWrite) || (lSchemePage.Page.PageMode == ENPageMode.ReadWrite))
                     lIList.Add(lSchemePage.Page.GetDataItemsToWrite(pMeterTypes));
             }
             return lIList;
@@ -276,7 +273,7 @@ namespace TELLERA.PMU
         {
             // Register is an allowed page mode in the editor, yet its pages are left out of data
             // items and comments.
-            get { return new ENPageMode[] { ENPageMode.Write, ENPageMode.Manual, ENPageMode.Register, ENPageMode.Filter }; }
+            get { return new ENPageMode[] { ENPageMode.WriteOnly, ENPageMode.ReadWrite, ENPageMode.ReadOnly, ENPageMode.ReadWrite }; }
         }
 
         #endregion

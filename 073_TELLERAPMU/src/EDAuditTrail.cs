@@ -47,24 +47,24 @@ namespace TELLERA.PMU
 	/// The first column is the integer AuditTrailID; the other columns are created in the order
 	/// listed here.
 	/// </summary>
-	internal EDAuditTrail() : base(TABLE_NAME, true, 2, ENDBTableState.Active, new IEDBColumn[] {
+	internal EDAuditTrail() : base(TABLE_NAME, true, 2, ENDBTableState.Created, new IEDBColumn[] {
 		EGFwk.Factory.NewDBColumn(TABLE_NAME, AUDIT_TRAIL_ID, ENDBDataType.Integer, true, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_NAME, ENDBDataType.String, EVENT_NAME_LENGTH, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_CREATED, ENDBDataType.DateTime, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_USER_NAME, ENDBDataType.String, USER_NAME_LENGTH, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_MACHINE_NAME, ENDBDataType.String, MACHINE_NAME_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_NAME, ENDBDataType.Varchar, EVENT_NAME_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_CREATED, ENDBDataType.Date, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_USER_NAME, ENDBDataType.Varchar, USER_NAME_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_MACHINE_NAME, ENDBDataType.Varchar, MACHINE_NAME_LENGTH, false, false)
 		, EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TYPE, ENDBDataType.Integer, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SERIAL_NUMBER, ENDBDataType.String, SERIAL_NUMBER_LENGTH, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_APPLICATION_NAME, ENDBDataType.String, APPLICATION_NAME_LENGTH, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_APPLICATION_VERSION, ENDBDataType.String, APPLICATION_VERSION_LENGTH, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_APPLICATION_COMPONENT, ENDBDataType.String, APPLICATION_COMPONENT_LENGTH, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_CREATED, ENDBDataType.DateTime, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_USER_NAME, ENDBDataType.String, USER_NAME_LENGTH, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_MACHINE_NAME, ENDBDataType.String, MACHINE_NAME_LENGTH, false, false)
-        , EGFwk.Factory.NewDBColumn(TABLE_NAME, ACHIEVEMENT_CODE, ENDBDataType.String, ACHIEVEMENT_CODE_LENGTH, false, false)
-        , EGFwk.Factory.NewDBColumn(TABLE_NAME, IMPORT_APPLICATION_NAME, ENDBDataType.String, APPLICATION_NAME_LENGTH, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, IMPORT_APPLICATION_VERSION, ENDBDataType.String, APPLICATION_VERSION_LENGTH, false, false)
-		, EGFwk.Factory.NewDBColumn(TABLE_NAME, IMPORT_MACHINE_NAME, ENDBDataType.String, MACHINE_NAME_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SERIAL_NUMBER, ENDBDataType.Varchar, SERIAL_NUMBER_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_APPLICATION_NAME, ENDBDataType.Varchar, APPLICATION_NAME_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_APPLICATION_VERSION, ENDBDataType.Varchar, APPLICATION_VERSION_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_APPLICATION_COMPONENT, ENDBDataType.Varchar, APPLICATION_COMPONENT_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_CREATED, ENDBDataType.Date, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_USER_NAME, ENDBDataType.Varchar, USER_NAME_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_MACHINE_NAME, ENDBDataType.Varchar, MACHINE_NAME_LENGTH, false, false)
+        , EGFwk.Factory.NewDBColumn(TABLE_NAME, ACHIEVEMENT_CODE, ENDBDataType.Varchar, ACHIEVEMENT_CODE_LENGTH, false, false)
+        , EGFwk.Factory.NewDBColumn(TABLE_NAME, IMPORT_APPLICATION_NAME, ENDBDataType.Varchar, APPLICATION_NAME_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, IMPORT_APPLICATION_VERSION, ENDBDataType.Varchar, APPLICATION_VERSION_LENGTH, false, false)
+		, EGFwk.Factory.NewDBColumn(TABLE_NAME, IMPORT_MACHINE_NAME, ENDBDataType.Varchar, MACHINE_NAME_LENGTH, false, false)
 		}) {
 		}
 
@@ -95,7 +95,7 @@ namespace TELLERA.PMU
 		protected override void UpgradeTo(IEDBConnection pDB, int pVersion) {
 			if (pVersion == 2) {
 				pDB.AlterColumns(TABLE_NAME, new IEDBColumn[] {
-					EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_NAME, ENDBDataType.String, EVENT_NAME_LENGTH, false, false)
+					EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_NAME, ENDBDataType.Varchar, EVENT_NAME_LENGTH, false, false)
 				});
 			}
 		}

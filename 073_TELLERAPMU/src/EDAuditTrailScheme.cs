@@ -16,9 +16,9 @@ namespace TELLERA.PMU
         public const string SCHEME_VERSION = "SchemeVersion";
         public const string TABLE_NAME = "AuditTrailScheme";
 
-        public EDAuditTrailScheme() : base(TABLE_NAME, true, 2, ENDBTableState.tsOK, new IEDBColumn[] { 
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailSchemeID", ENDBDataType.dtInteger, true, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailID", ENDBDataType.dtInteger, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeID", ENDBDataType.dtInteger, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeType", ENDBDataType.dtInteger, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.dtVarChar, 100, false, false), 
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeVersion", ENDBDataType.dtInteger, false, false)
+        public EDAuditTrailScheme() : base(TABLE_NAME, true, 2, ENDBTableState.Created, new IEDBColumn[] { 
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailSchemeID", ENDBDataType.Integer, true, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailID", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeID", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeType", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.Varchar, 100, false, false), 
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeVersion", ENDBDataType.Integer, false, false)
          })
         {
         }
@@ -37,7 +37,7 @@ namespace TELLERA.PMU
             IEDBTable table = pDB.Manager["AuditTrailScheme"];
             IEDBTable table2 = pDB.Manager["Scheme"];
             IEDBMapping mapping = EGFwk.Factory.NewDBMapping(table2, "b", new IEDBColumn[] { table2["SchemeID"], table2["RecordVersion"] }, null);
-            return EGFwk.Factory.NewDBMapping(table, "s", table.Columns, new IEDBJoin[] { EGFwk.Factory.NewDBJoin(mapping, new string[] { "SchemeID", "SchemeVersion" }, new string[] { "SchemeID", "RecordVersion" }, ENDBJoinType.jtLeftOuter) });
+            return EGFwk.Factory.NewDBMapping(table, "s", table.Columns, new IEDBJoin[] { EGFwk.Factory.NewDBJoin(mapping, new string[] { "SchemeID", "SchemeVersion" }, new string[] { "SchemeID", "RecordVersion" }, ENDBJoinType.Left) });
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace TELLERA.PMU
             switch (pVersion)
             {
                 case 2:
-                    pDB.AlterColumns(TABLE_NAME, new IEDBColumn[] { EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.dtVarChar, 100, false, false) });
+                    pDB.AlterColumns(TABLE_NAME, new IEDBColumn[] { EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.Varchar, 100, false, false) });
                     break;
             }
         }

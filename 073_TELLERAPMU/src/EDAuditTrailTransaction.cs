@@ -21,7 +21,7 @@ namespace TELLERA.PMU
         /// The VarChar columns are 100 characters wide, so longer text must be cut before it is
         /// stored.
         /// </summary>
-        public EDAuditTrailTransaction() : base(TABLE_NAME, true, 1, ENDBTableState.tsOK, new IEDBColumn[] { EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailTransactionID", ENDBDataType.dtInteger, true, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailID", ENDBDataType.dtInteger, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "TransactionType", ENDBDataType.dtInteger, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "Description", ENDBDataType.dtVarChar, 100, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "HasFailed", ENDBDataType.dtBoolean, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "FailureReason", ENDBDataType.dtVarChar, 100, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "Timestamp", ENDBDataType.dtDateTime, false, false) })
+        public EDAuditTrailTransaction() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] { EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailTransactionID", ENDBDataType.Integer, true, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailID", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "TransactionType", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "Description", ENDBDataType.Varchar, 100, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "HasFailed", ENDBDataType.Boolean, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "FailureReason", ENDBDataType.Varchar, 100, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "Timestamp", ENDBDataType.Date, false, false) })
         {
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.Base;
 
 namespace TELLERA.PMU
 {
@@ -34,20 +33,20 @@ namespace TELLERA.PMU
       : base(TABLE_NAME,
               true,
               1,
-              ENDBTableState.Current,
+              ENDBTableState.Created,
               new IEDBColumn[]
             {
               EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_ID, ENDBDataType.Integer, true, false),
               EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_TYPE, ENDBDataType.Integer, false,false),
-              EGFwk.Factory.NewDBColumn(TABLE_NAME, NAME,  ENDBDataType.Text, 100, false, false),
-              EGFwk.Factory.NewDBColumn(TABLE_NAME, ACHIEVEMENT_CODE,  ENDBDataType.Text, 10, false, false),
-              EGFwk.Factory.NewDBColumn(TABLE_NAME, READING_DATE, ENDBDataType.DateTime, false, true),
+              EGFwk.Factory.NewDBColumn(TABLE_NAME, NAME,  ENDBDataType.Varchar, 100, false, false),
+              EGFwk.Factory.NewDBColumn(TABLE_NAME, ACHIEVEMENT_CODE,  ENDBDataType.Varchar, 10, false, false),
+              EGFwk.Factory.NewDBColumn(TABLE_NAME, READING_DATE, ENDBDataType.Date, false, true),
               EGFwk.Factory.NewDBColumn(TABLE_NAME, HAS_FAILED_RESULT, ENDBDataType.Boolean, false, false),
-              EGFwk.Factory.NewDBColumn(TABLE_NAME, MDS_NAME, ENDBDataType.Text, 80, false, false),
-              EGFwk.Factory.NewDBColumn(TABLE_NAME, MDS_ORIGINATOR, ENDBDataType.Text, 80, false, false),
+              EGFwk.Factory.NewDBColumn(TABLE_NAME, MDS_NAME, ENDBDataType.Varchar, 80, false, false),
+              EGFwk.Factory.NewDBColumn(TABLE_NAME, MDS_ORIGINATOR, ENDBDataType.Varchar, 80, false, false),
               EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_FAMILY, ENDBDataType.Integer, false, false),
-              EGFwk.Factory.NewDBColumn(TABLE_NAME, PMU_SCRIPT_VERSION, ENDBDataType.Text, 20, false, false),
-              EGFwk.Factory.NewDBColumn(TABLE_NAME, PMU_READ_VERSION, ENDBDataType.Text, 20, false, false),
+              EGFwk.Factory.NewDBColumn(TABLE_NAME, PMU_SCRIPT_VERSION, ENDBDataType.Varchar, 20, false, false),
+              EGFwk.Factory.NewDBColumn(TABLE_NAME, PMU_READ_VERSION, ENDBDataType.Varchar, 20, false, false),
               EGFwk.Factory.NewDBColumn(TABLE_NAME, AUDIT_TRAIL_ID, ENDBDataType.Integer, false, false)
             })
     { }
@@ -85,7 +84,7 @@ WHERE i.SchemeID = " + pSchemeID;
       //
       // Check scheme sequences
       //
-      if (pDB.TableExists(EDSchemeSequenceItem.TABLE_NAME))
+      if (pDB.TableExists("SchemeSequenceItem"))
       {
         String sql = BuildCheckReferencesSQL(pDB, pSchemeID);
 
@@ -175,11 +174,11 @@ WHERE i.SchemeID = " + pSchemeID;
       //
       // Insert the scheme tree item
       //
-      ENSchemeTreeItemType schemeTreeItemType = ENSchemeTreeItemType.V2MeterScheme;
+      ENSchemeTreeItemType schemeTreeItemType = ENSchemeTreeItemType.Scheme;
 
       // Every type other than Applicative is filed as a V2 meter scheme in the tree.
-      if(pType == ENSchemeType.Applicative)
-        schemeTreeItemType = ENSchemeTreeItemType.V2ApplicativeScheme;
+      if(pType == ENSchemeType.Configuration)
+        schemeTreeItemType = ENSchemeTreeItemType.Scheme;
  
       EDSchemeTreeItem.ImportV2Scheme(pDB,
                                       pParentID,
@@ -236,7 +235,7 @@ WHERE i.SchemeID = " + pSchemeID;
       //
       // Check scheme sequences
       //
-      if (pDB.TableExists(EDSchemeSequenceItem.TABLE_NAME))
+      if (pDB.TableExists("SchemeSequenceItem"))
       {
         sql = BuildCheckReferencesSQL(pDB, pRecord.GetValue<int>(SCHEME_ID, -1));
       }

@@ -18,10 +18,10 @@ namespace TELLERA.PMU
         TABLE_NAME,
         false,
         1,
-        ENDBTableState.None,
+        ENDBTableState.Created,
         new IEDBColumn[]{
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_ID, ENDBDataType.Int, true, false),
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TYPE, ENDBDataType.Int, true, false)
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_ID, ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TYPE, ENDBDataType.Integer, true, false)
                        }
       )
     { }

@@ -17,10 +17,10 @@ namespace TELLERA.PMU
         TABLE_NAME,
         false,
         2,
-        ENDBTableState.None,
+        ENDBTableState.Created,
         new IEDBColumn[]{
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_ID, ENDBDataType.Int, true, false),
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, true, false)
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_ID, ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, true, false)
                        }
       )
     {

@@ -20,7 +20,7 @@ namespace TELLERA.PMU
             FMeterType = pMeterType;
             FDataItems = pDataItems;
             FAssertItems = pAssertItems;
-            FSetType = ENPMUSetType.Unknown;
+            FSetType = ENPMUSetType.Undefined;
         }   // ESMeterDataItems.ctor()
 
         public ESMeterDataItems(IEMeterType pMeterType, IEPMUItemList pDataItems, IEPMUAssertItemList pAssertItems, ENPMUSetType pSetType)

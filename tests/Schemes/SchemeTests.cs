@@ -1,0 +1,189 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TELLERA.AppFwk;
+using TELLERA.PMU;
+using Xunit;
+
+namespace TELLERA.Tests.Schemes
+{
+  /// <summary>
+  /// Scheme jobs through the scheme manager, with the meter types set up in-process.
+  /// </summary>
+  public class SchemeTests : IDisposable
+  {
+    private readonly string FFolder = Path.Combine(Path.GetTempPath(), "pmu-scheme-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly IEDBConnection FDB;
+
+    public SchemeTests()
+    {
+      Directory.CreateDirectory(FFolder);
+      FDB = ESchemeTestSetUp.Open(FFolder);
+    }
+
+    public void Dispose()
+    {
+      foreach (Form lForm in Application.OpenForms.Cast<Form>().ToList())
+        lForm.Dispose();
+      EGFwk.Reset();
+      Directory.Delete(FFolder, true);
+    }
+
+    private static IESchemeTreeItem SchemeFolder
+    {
+      get { return EGScheme.Manager.RootTreeItem.Children.Single(pItem => pItem.ItemType == ENSchemeTreeItemType.SchemeFolder); }
+    }
+
+    [Fact]
+    public void NewDatabaseHasTheFixedFoldersAndNoSchemes()
+    {
+      Assert.Equal(new[] { ENSchemeTreeItemType.SchemeFolder, ENSchemeTreeItemType.ReadingFolder, ENSchemeTreeItemType.ImportFolder, ENSchemeTreeItemType.TrashCan },
+        EGScheme.Manager.RootTreeItem.Children.Select(pItem => pItem.ItemType).OrderBy(pType => pType).ToArray());
+      Assert.False(EGScheme.Manager.RootTreeItem.Children.Any(pItem => pItem.HasChildren));
+    }
+
+    [Fact]
+    public void SchemeIsSavedAndReadBackWithItsPages()
+    {
+      IESchemeTreeItem lItem = ESchemeTestSetUp.NewWriteScheme(FDB, SchemeFolder, "Settings A", "1234");
+
+      EGScheme.Manager.InitialiseTreeItems(FDB);
+      IESchemeTreeItem lRead = EGScheme.Manager.GetTreeItemForScheme(lItem.SchemeID);
+      Assert.Equal("Settings A", lRead.Name);
+      Assert.Equal(ENSchemeType.Write, lRead.SchemeType);
+      Assert.Equal(ENSchemeTreeItemType.SchemeFolder, lRead.Parent.ItemType);
+
+      IEWriteScheme lScheme = ESchemeTestSetUp.LoadWriteScheme(FDB, lRead);
+      Assert.Equal("Settings A", lScheme.Name);
+      Assert.Equal("1234", ESchemeTestSetUp.TestPage(lScheme).Group.Value.Value);
+    }
+
+    [Fact]
+    public void CopyAndRenameKeepThePages()
+    {
+      IESchemeTreeItem lItem = ESchemeTestSetUp.NewWriteScheme(FDB, SchemeFolder, "Original", "42");
+      IEWriteScheme lScheme = ESchemeTestSetUp.LoadWriteScheme(FDB, lItem);
+      IESchemeTreeItem lCopy;
+      using (new EDialogAnswers("Copy of original"))
+        lCopy = lScheme.SaveAs(SchemeFolder);
+
+      Assert.NotNull(lCopy);
+      Assert.NotEqual(lItem.SchemeID, lCopy.SchemeID);
+      Assert.True(lItem.DoRename("Renamed"));
+
+      EGScheme.Manager.InitialiseTreeItems(FDB);
+      Assert.Equal(new[] { "Copy of original", "Renamed" }, SchemeFolder.Children.Select(pChild => pChild.Name).OrderBy(pName => pName));
+      Assert.Equal("42", ESchemeTestSetUp.TestPage(ESchemeTestSetUp.LoadWriteScheme(FDB, EGScheme.Manager.GetTreeItemForScheme(lCopy.SchemeID))).Group.Value.Value);
+      IEWriteScheme lRenamed = ESchemeTestSetUp.LoadWriteScheme(FDB, EGScheme.Manager.GetTreeItemForScheme(lItem.SchemeID));
+      Assert.Equal("Renamed", lRenamed.Name);
+      Assert.Equal("42", ESchemeTestSetUp.TestPage(lRenamed).Group.Value.Value);
+    }
+
+    [Fact]
+    public void DeleteMovesToTrashAndEmptyingTheTrashDeletesTheScheme()
+    {
+      IESchemeTreeItem lItem = ESchemeTestSetUp.NewWriteScheme(FDB, SchemeFolder, "Old", "7");
+      IESchemeTreeManager lTree = EGScheme.Factory.NewSchemeTreeManager();
+      lTree.Initialise();
+
+      lTree.MoveToTrash(lItem);
+      EGScheme.Manager.InitialiseTreeItems(FDB);
+      Assert.Empty(SchemeFolder.Children);
+      Assert.Equal(lItem.SchemeID, EGScheme.Manager.TrashFolder.Children.Single().SchemeID);
+
+      lTree.Initialise();
+      lTree.EmptyTrashCan();
+      EGScheme.Manager.InitialiseTreeItems(FDB);
+      Assert.Empty(EGScheme.Manager.TrashFolder.Children);
+      Assert.Empty(FDB.GetDataSet("SELECT SchemeID FROM Scheme"));
+    }
+
+    [Fact]
+    public void ExportFileImportedGivesTheSameScheme()
+    {
+      IESchemeTreeItem lItem = ESchemeTestSetUp.NewWriteScheme(FDB, SchemeFolder, "Exported", "5678");
+      string lFile = Path.Combine(FFolder, "Exported.ssxp");
+      using (EDialogAnswers lAnswers = new EDialogAnswers(pFileName: lFile))
+      {
+        ESchemeTestSetUp.LoadWriteScheme(FDB, lItem).Export();
+        Assert.True(File.Exists(lFile));
+        EGScheme.Manager.Import();
+        Assert.Empty(lAnswers.Errors);
+      }
+
+      EGScheme.Manager.InitialiseTreeItems(FDB);
+      IESchemeTreeItem lImported = EGScheme.Manager.RootImportFolder.Children.Single();
+      Assert.StartsWith("Exported", lImported.Name);
+      Assert.NotEqual(lItem.SchemeID, lImported.SchemeID);
+      Assert.Equal("5678", ESchemeTestSetUp.TestPage(ESchemeTestSetUp.LoadWriteScheme(FDB, lImported)).Group.Value.Value);
+    }
+
+    [Fact]
+    public void ReportOfASchemeHoldsItsPagesValues()
+    {
+      IESchemeTreeItem lItem = ESchemeTestSetUp.NewWriteScheme(FDB, SchemeFolder, "Reported", "9876");
+      string lFile = Path.Combine(FFolder, "Reported.html");
+      using (EDialogAnswers lAnswers = new EDialogAnswers(pFileName: lFile))
+      {
+        ESchemeTestSetUp.LoadWriteScheme(FDB, lItem).SendTo(ENOutputFormat.HTML);
+        Assert.Empty(lAnswers.Errors);
+      }
+
+      string lHTML = File.ReadAllText(lFile);
+      Assert.Contains("Reported", lHTML);
+      Assert.Contains("Test value", lHTML);
+      Assert.Contains("9876", lHTML);
+
+      lFile = Path.Combine(FFolder, "Reported.csv");
+      using (EDialogAnswers lAnswers = new EDialogAnswers(pFileName: lFile))
+      {
+        ESchemeTestSetUp.LoadWriteScheme(FDB, lItem).SendTo(ENOutputFormat.CSV);
+        Assert.Empty(lAnswers.Errors);
+      }
+      Assert.Contains("9876", File.ReadAllText(lFile));
+    }
+
+    /// <summary>
+    /// The printed report is drawn onto a page the way the printer's page event draws it (the
+    /// machine has no printer, which Mono's print preview also needs).
+    /// </summary>
+    [Fact]
+    public void PrintPreviewOfASchemeReportHasItsPage()
+    {
+      IESchemeTreeItem lItem = ESchemeTestSetUp.NewWriteScheme(FDB, SchemeFolder, "Printed", "555");
+      IEReport lReport = EGScheme.Factory.NewReport();
+      ESchemeTestSetUp.TestPage(ESchemeTestSetUp.LoadWriteScheme(FDB, lItem)).PopulateReport(lReport);
+      System.Drawing.Printing.PrintDocument lDocument = (System.Drawing.Printing.PrintDocument)EGScheme.Factory.NewReportDocument(lReport);
+      System.Reflection.MethodInfo lPrintPage = lDocument.GetType().GetMethod("DoPrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+      using (System.Drawing.Bitmap lPage = new System.Drawing.Bitmap(850, 1100))
+      using (System.Drawing.Graphics lGraphics = System.Drawing.Graphics.FromImage(lPage))
+        lPrintPage.Invoke(lDocument, new object[] { lDocument, new System.Drawing.Printing.PrintPageEventArgs(lGraphics, new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null) });
+      IEReportDocument lPrinted = (IEReportDocument)lDocument;
+      Assert.Equal(1, lPrinted.PageNumber);
+      Assert.Contains(lPrinted.Lines, pLine => pLine.Cells.Any(pCell => pCell.Text == "555"));
+    }
+
+    /// <summary>
+    /// The scripts that need no connection settings are written to the chosen files.
+    /// </summary>
+    [Fact]
+    public void ScriptsOfAReadSchemeAreWrittenToFiles()
+    {
+      IEReadScheme lScheme = EGScheme.Factory.NewReadScheme(FDB, EGMeterType.Manager.GetDefaults(FDB, ECTestMeterTypeManager.FAMILY), ECTestMeterTypeManager.FAMILY, null);
+      lScheme.SetName("Read values", true);
+      ESchemeTestSetUp.TestPage(lScheme).IsIncluded = true;
+      lScheme.Save(SchemeFolder, null);
+      foreach (ENOutputFormat lFormat in new[] { ENOutputFormat.QuickCommand, ENOutputFormat.XML, ENOutputFormat.ManufacturingScript })
+      {
+        string lFile = Path.Combine(FFolder, lFormat + ".script");
+        using (EDialogAnswers lAnswers = new EDialogAnswers(pFileName: lFile))
+        {
+          lScheme.SendTo(lFormat);
+          Assert.Empty(lAnswers.Errors);
+        }
+        Assert.True(File.Exists(lFile), lFormat.ToString());
+      }
+    }
+  }
+}
