@@ -100,7 +100,7 @@ namespace TELLERA.PMU
             {
             IEMeter LMeter = EGMeter.Factory.NewMeter(DB, LScheme.MeterID);
             // Unknown is the starting type, so the first item always opens a new group.
-            ENSchemeType LType = ENSchemeType.Unknown;
+            ENSchemeType LType = ENSchemeType.Undefined;
             List<IESchemeBase> LSchemes = new List<IESchemeBase>();
             foreach (IESchemeSequenceItem LItem in LScheme.Items)
               {
@@ -154,7 +154,7 @@ namespace TELLERA.PMU
               {
               switch (LServer)
                 {
-                case ENCommsServer.MeterLink:
+                case ENCommsServer.CommsApp:
                   IECodeGenerator LGenerator = EGScheme.Factory.NewMPLGenerator();
                   // The script is written to the comms scripts folder as the list name plus the
                   // configured extension, "mmpl" by default. The server is invoked only if
@@ -168,7 +168,7 @@ namespace TELLERA.PMU
                     EGComms.Manager.InvokeCommsServer();
                     }
                   break;
-                case ENCommsServer.OpenMDLC:
+                case ENCommsServer.DLMSComms:
                   LGenerator = EGScheme.Factory.NewMeterScriptGenerator();
                   // The counter is read once, so the generated script and the server invocation
                   // use the same value.
@@ -200,15 +200,15 @@ namespace TELLERA.PMU
                       }
                     }
                   break;
-                case ENCommsServer.Chirps:
+                case ENCommsServer.CHIRPS:
                   // These record whether any meter uses modem mode and whether any uses serial
                   // mode, so that the matching Chirps variants are started.
                   bool LHasChirps = false;
                   bool LHasChirpsR1 = false;
                   foreach (IEScriptMeter LMeter in LExecuteLists[LServer])
                     {
-                    LHasChirps |= LMeter.ChirpsMode == ENChirpsMode.Modem;
-                    LHasChirpsR1 |= LMeter.ChirpsMode == ENChirpsMode.Serial;
+                    LHasChirps |= LMeter.ChirpsMode == ENChirpsMode.Automatic;
+                    LHasChirpsR1 |= LMeter.ChirpsMode == ENChirpsMode.Manual;
                     }
                   LGenerator = EGScheme.Factory.NewChirpsGenerator();
                   // For Chirps, the list name is passed as the output target rather than a file
@@ -256,7 +256,7 @@ namespace TELLERA.PMU
           foreach (IESchemeSequence LScheme in SchemeSequences)
             {
             IEMeter LMeter = EGMeter.Factory.NewMeter(DB, LScheme.MeterID);
-            ENSchemeType LType = ENSchemeType.Unknown;
+            ENSchemeType LType = ENSchemeType.Undefined;
             List<IESchemeBase> LSchemes = new List<IESchemeBase>();
             foreach (IESchemeSequenceItem LItem in LScheme.Items)
               {
@@ -343,7 +343,7 @@ namespace TELLERA.PMU
           foreach (IESchemeSequence LScheme in SchemeSequences)
             {
             IEMeter LMeter = EGMeter.Factory.NewMeter(DB, LScheme.MeterID);
-            ENSchemeType LType = ENSchemeType.Unknown;
+            ENSchemeType LType = ENSchemeType.Undefined;
             List<IESchemeBase> LSchemes = new List<IESchemeBase>();
             foreach (IESchemeSequenceItem LItem in LScheme.Items)
               {
@@ -429,7 +429,7 @@ namespace TELLERA.PMU
           foreach (IESchemeSequence LScheme in SchemeSequences)
             {
             IEMeter LMeter = EGMeter.Factory.NewMeter(DB, LScheme.MeterID);
-            ENSchemeType LType = ENSchemeType.Unknown;
+            ENSchemeType LType = ENSchemeType.Undefined;
             List<IESchemeBase> LSchemes = new List<IESchemeBase>();
             foreach (IESchemeSequenceItem LItem in LScheme.Items)
               {
@@ -475,7 +475,7 @@ namespace TELLERA.PMU
               {
               switch (LServer)
                 {
-                case ENCommsServer.MeterLink:
+                case ENCommsServer.CommsApp:
                   using (SaveFileDialog LDialog = new SaveFileDialog())
                     {
                     LDialog.RestoreDirectory = true;
@@ -492,7 +492,7 @@ namespace TELLERA.PMU
                       }
                     }
                   break;
-                case ENCommsServer.OpenMDLC:
+                case ENCommsServer.DLMSComms:
                   using (SaveFileDialog LDialog = new SaveFileDialog())
                     {
                     LDialog.RestoreDirectory = true;
@@ -509,7 +509,7 @@ namespace TELLERA.PMU
                       }
                     }
                   break;
-                case ENCommsServer.Chirps:
+                case ENCommsServer.CHIRPS:
                   EGScheme.Factory.NewChirpsGenerator().GenerateScript(Name,
                                                                         Name,
                                                                         LExecuteLists[LServer],
@@ -656,10 +656,10 @@ namespace TELLERA.PMU
       {
       List<ENOutputFormat> LFormats = new List<ENOutputFormat>(new[]
                                                                   {
-                                                                  ENOutputFormat.Execute,
-                                                                  ENOutputFormat.PlayCommands,
-                                                                  ENOutputFormat.DLMSXML,
-                                                                  ENOutputFormat.PlainText
+                                                                  ENOutputFormat.Meter,
+                                                                  ENOutputFormat.QuickCommand,
+                                                                  ENOutputFormat.XML,
+                                                                  ENOutputFormat.Script
                                                                   });
       foreach (IESchemeSequence LSequence in SchemeSequences)
         {
@@ -760,16 +760,16 @@ namespace TELLERA.PMU
       Validate();
       switch (pFormat)
         {
-        case ENOutputFormat.Execute:
+        case ENOutputFormat.Meter:
           Execute();
           break;
-        case ENOutputFormat.PlainText:
+        case ENOutputFormat.Script:
           GenerateScript();
           break;
-        case ENOutputFormat.PlayCommands:
+        case ENOutputFormat.QuickCommand:
           GenerateQuickCommand();
           break;
-        case ENOutputFormat.DLMSXML:
+        case ENOutputFormat.XML:
           GenerateDLMSXML();
           break;
         default:

@@ -4,18 +4,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using TELLERA.Common;
-using TELLERA.Protocol.DLMS;
 
 using TELLERA.AppFwk;
-using TELLERA.DataAccess.InstrumentationCal;
 
-using TELLERA.AppCommands;
-using TELLERA.IO.Comms;
-using TELLERA.IO.Comms.Readers;
-using TELLERA.IO.Comms.Writers;
 
-using TELLERA.PMU.Plugins;
 
 namespace TELLERA.PMU
 {
@@ -87,7 +79,7 @@ namespace TELLERA.PMU
 							FItemNode.SelectedImageIndex = EGMeterList.METER_MANAGER_ICON_SCHEME_WRITE_IDX;
 						}
 						break;
-					case ENSchemeType.Config:
+					case ENSchemeType.Configuration:
 						if (FHasException)
 						{
 							FItemNode.ImageIndex = EGMeterList.METER_MANAGER_ICON_SCHEME_CONFIG_CONFLICT_IDX;
@@ -208,7 +200,7 @@ namespace TELLERA.PMU
 				{
 					EGFwk.Factory.NewDBJoin(lSchemeItemMap, new String[]{EDSchemeSequenceItem.SCHEME_ID},
 						new String[]{EDSchemeSequenceItem.SCHEME_SCHEME_ID},
-						ENDBJoinType.LEFT)
+						ENDBJoinType.Left)
 				});
 		}
 
@@ -221,17 +213,17 @@ namespace TELLERA.PMU
 
 				switch (FSchemeType)
 				{
-					case ENSchemeType.Config:
-						lScheme = EGScheme.Factory.NewConfigScheme(DB, FSchemeID, "");
+					case ENSchemeType.Configuration:
+						lScheme = EGScheme.Factory.NewConfigScheme(DB, FSchemeID, "", null);
 						break;
 					case ENSchemeType.Write:
-						lScheme = EGScheme.Factory.NewWriteScheme(DB, FSchemeID);
+						lScheme = EGScheme.Factory.NewWriteScheme(DB, FSchemeID, null);
 						break;
 					case ENSchemeType.Read:
-						lScheme = EGScheme.Factory.NewReadScheme(DB, FSchemeID);
+						lScheme = EGScheme.Factory.NewReadScheme(DB, FSchemeID, null);
 						break;
 					case ENSchemeType.ClearBatteryElapsedFlag:
-						lScheme = EGScheme.Factory.NewClearBatteryElapsedFlagScheme(DB, FSchemeID);
+						lScheme = EGScheme.Factory.NewClearBatteryElapsedFlagScheme(DB, FSchemeID, null);
 						break;
 				}
 				return lScheme;

@@ -20,17 +20,17 @@ namespace TELLERA.PMU
     : base(TABLE_NAME,
             true,
             1,
-            ENDBTableState.Configuration,
+            ENDBTableState.Created,
             new[]
               {
               EGFwk.Factory.NewDBColumn(TABLE_NAME,
                                         METER_LIST_ID,
-                                        ENDBDataType.Long,
+                                        ENDBDataType.Integer,
                                         true,
                                         false),
               EGFwk.Factory.NewDBColumn(TABLE_NAME,
                                         NAME,
-                                        ENDBDataType.Text,
+                                        ENDBDataType.Varchar,
                                         40,
                                         false,
                                         false)

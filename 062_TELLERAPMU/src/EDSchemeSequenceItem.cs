@@ -1,8 +1,6 @@
 using System;
 
 using TELLERA.AppFwk;
-using TELLERA.Common;
-using TELLERA.DataAccess.InstrumentationCal;
 
 namespace TELLERA.PMU
 {
@@ -27,12 +25,12 @@ namespace TELLERA.PMU
 
 		//=========================================================================
 		public EDSchemeSequenceItem() :
-			base(TABLE_NAME, true, 1, ENDBTableState.UpToDate,
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_SEQUENCE_ITEM_ID, ENDBDataType.Int, true, false),
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_SEQUENCE_ID, ENDBDataType.Int, false, false),
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_LIST_ID, ENDBDataType.Int, false, false),
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, SEQUENCE_NUMBER, ENDBDataType.Int, false, false),
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_ID, ENDBDataType.Int, false, false)
+			base(TABLE_NAME, true, 1, ENDBTableState.Created,
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_SEQUENCE_ITEM_ID, ENDBDataType.Integer, true, false),
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_SEQUENCE_ID, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_LIST_ID, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, SEQUENCE_NUMBER, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, SCHEME_ID, ENDBDataType.Integer, false, false)
 				)
 		{ }
 

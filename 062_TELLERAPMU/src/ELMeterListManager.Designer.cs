@@ -69,7 +69,8 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Conflicts:.
+        ///   Looks up a localized string similar to Conflicts:
+        ///{0}.
         /// </summary>
         internal static string ConflictsList {
             get {
@@ -159,7 +160,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to DLMS XML Script Files (*.dlmsXML)|*.dlmsXML.
+        ///   Looks up a localized string similar to DLMS XML Script Files.
         /// </summary>
         internal static string GenerateDLMSXMLFilter {
             get {
@@ -177,7 +178,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to MPL Script Files (*.mpl)|*.mpl.
+        ///   Looks up a localized string similar to MPL Script Files.
         /// </summary>
         internal static string GenerateMPLFilter {
             get {
@@ -195,7 +196,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Python Script Files (*.py)|*.py.
+        ///   Looks up a localized string similar to Python Script Files.
         /// </summary>
         internal static string GeneratePythonScriptFilter {
             get {
@@ -213,7 +214,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Quick Command Text Files (*.ifq)|*.ifq.
+        ///   Looks up a localized string similar to Quick Command Text Files.
         /// </summary>
         internal static string GenerateQuickCommandFilter {
             get {
@@ -312,7 +313,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to &lt;New Meter List&gt;.
+        ///   Looks up a localized string similar to New Meter List.
         /// </summary>
         internal static string NewMeterListName {
             get {
@@ -449,7 +450,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The %0 scheme is not compatible with the %1 meter..
+        ///   Looks up a localized string similar to The {0} scheme is not compatible with the {1} meter..
         /// </summary>
         internal static string SchemeNotCompatibleWithMeter {
             get {
@@ -458,7 +459,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The %0 scheme is not supported by the %1 meter type..
+        ///   Looks up a localized string similar to The {0} scheme is not supported by the {1} meter type..
         /// </summary>
         internal static string SchemeTypeNotSupported {
             get {
@@ -485,7 +486,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Send Scripts To.
+        ///   Looks up a localized string similar to {0}.
         /// </summary>
         internal static string SendToOutputMenuItem {
             get {
@@ -494,7 +495,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sending %1 scripts is unsupported..
+        ///   Looks up a localized string similar to Sending {0} scripts is unsupported..
         /// </summary>
         internal static string SendToUnsupported {
             get {
@@ -530,11 +531,29 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Version %d.
+        ///   Looks up a localized string similar to {0} Version {1}.
         /// </summary>
         internal static string VersionedMeterListName {
             get {
                 return ResourceManager.GetString("VersionedMeterListName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Maintain Meter Lists.
+        /// </summary>
+        internal static string MaintainMeterListSecurityItemName {
+            get {
+                return ResourceManager.GetString("MaintainMeterListSecurityItemName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Execute Meter Lists.
+        /// </summary>
+        internal static string ExecuteMeterListSecurityItemName {
+            get {
+                return ResourceManager.GetString("ExecuteMeterListSecurityItemName", resourceCulture);
             }
         }
     }

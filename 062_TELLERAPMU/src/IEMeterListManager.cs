@@ -1,5 +1,3 @@
-using TELLERA.Base;
-using TELLERA.Common;
 
 namespace TELLERA.PMU {
     /// <summary>

@@ -44,7 +44,7 @@ namespace TELLERA.PMU
                             result = true;
                             break;
                         }
-                    case ENSaveChanges.Yes:
+                    case ENSaveChanges.Save:
                         {
                             SaveMeterList();
                             break;
@@ -236,11 +236,11 @@ namespace TELLERA.PMU
         /// </summary>
         protected void SetTreeMenuState()
         {
-            tsmiTreeNewMeterList.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups); 
+            tsmiTreeNewMeterList.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList); 
             // Opening a list needs either view rights on setups or execute rights on schemes.
-            tsmiTreeOpenMeterList.Enabled = EGPMUSecurity.CanView(ENSecurityItem.PMUMeterIOSetups) || EGPMUSecurity.CanExecute(ENSecurityItem.PMUMeterIOSchemes);
-            tsmiTreeSave.Enabled = ((FMeterList != null) && EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups));
-            tsmiTreeSaveAs.Enabled = ((FMeterList != null) && EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups));
+            tsmiTreeOpenMeterList.Enabled = EGPMUSecurity.CanView(ENSecurityItem.MaintainMeterList) || EGPMUSecurity.CanExecute(ENSecurityItem.ExecuteMeterList);
+            tsmiTreeSave.Enabled = ((FMeterList != null) && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList));
+            tsmiTreeSaveAs.Enabled = ((FMeterList != null) && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList));
             if (trvMeterList.SelectedNode == null)
             {
                 tssSep5.Visible = false; 
@@ -255,7 +255,7 @@ namespace TELLERA.PMU
                 tsmiTreeOpen.Visible = false; 
                 tsmiTreeOpen.Enabled = false;
                 tsmiTreeRemove.Visible = true; 
-                tsmiTreeRemove.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups);
+                tsmiTreeRemove.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList);
                 // The Remove item is relabelled as a delete when the list root is selected and
                 // relabelled back for other nodes.
                 tsmiTreeRemove.Text = ELMeterListManager.DeleteMeterListMenuItem;
@@ -266,7 +266,7 @@ namespace TELLERA.PMU
                 tsmiTreeOpen.Visible = true; 
                 tsmiTreeOpen.Enabled = true;
                 tsmiTreeRemove.Visible = true; 
-                tsmiTreeRemove.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups);
+                tsmiTreeRemove.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList);
                 tsmiTreeRemove.Text = ELMeterListManager.RemoveItemMenuItem;
             }
 
@@ -288,17 +288,17 @@ namespace TELLERA.PMU
             }
             tssSep4.Visible = (FMeterList != null) & lAnyFormat;
             tsmiTreeSendTo.Visible = (FMeterList != null) & lAnyFormat;
-            tsmiTreeSendTo.Enabled = ((FMeterList != null) && EGPMUSecurity.CanExecute(ENSecurityItem.PMUMeterIOSchemes)) & lAnyFormat;
+            tsmiTreeSendTo.Enabled = ((FMeterList != null) && EGPMUSecurity.CanExecute(ENSecurityItem.ExecuteMeterList)) & lAnyFormat;
             tsmiTreeClose.Enabled = FMeterList != null;
             tsmiTreeConflicts.Enabled = FMeterList != null;
         }
         
         protected void SetMainMenuState()
         {
-            tsmiFileNew.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups);
-            tsmiFileOpenMeterList.Enabled = EGPMUSecurity.CanView(ENSecurityItem.PMUMeterIOSetups) || EGPMUSecurity.CanExecute(ENSecurityItem.PMUMeterIOSchemes);
-            tsmiFileSave.Enabled = ((FMeterList != null) && EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups));
-            tsmiFileSaveAs.Enabled = ((FMeterList != null) && EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups));
+            tsmiFileNew.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList);
+            tsmiFileOpenMeterList.Enabled = EGPMUSecurity.CanView(ENSecurityItem.MaintainMeterList) || EGPMUSecurity.CanExecute(ENSecurityItem.ExecuteMeterList);
+            tsmiFileSave.Enabled = ((FMeterList != null) && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList));
+            tsmiFileSaveAs.Enabled = ((FMeterList != null) && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList));
 
             var lAnyFormat = false;
             if (FMeterList != null)
@@ -313,7 +313,7 @@ namespace TELLERA.PMU
                 }
             }
             tsmiFileSendTo.Visible = (FMeterList != null) & lAnyFormat;
-            tsmiFileSendTo.Enabled = ((FMeterList != null) && EGPMUSecurity.CanExecute(ENSecurityItem.PMUMeterIOSchemes)) & lAnyFormat;
+            tsmiFileSendTo.Enabled = ((FMeterList != null) && EGPMUSecurity.CanExecute(ENSecurityItem.ExecuteMeterList)) & lAnyFormat;
             tssSep6.Visible = (FMeterList != null) & lAnyFormat;
             tsmiFileClose.Enabled = FMeterList != null;
             tsmiFileConflicts.Enabled = FMeterList != null;
@@ -337,14 +337,14 @@ namespace TELLERA.PMU
                 tsmiFileRemove.Visible = false;
                 tsmiFileRemove.Enabled = false;
                 tsmiFileDelete.Visible = true;
-                tsmiFileDelete.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups);
+                tsmiFileDelete.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList);
             }
             else if (trvMeterList.SelectedNode.Tag is IESchemeSequence || trvMeterList.SelectedNode.Tag is IESchemeSequenceItem)
             {
                 tsmiFileOpen.Visible = true;
                 tsmiFileOpen.Enabled = true;
                 tsmiFileRemove.Visible = true;
-                tsmiFileRemove.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups);
+                tsmiFileRemove.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList);
                 tsmiFileDelete.Visible = false;
                 tsmiFileDelete.Enabled = false;
             }
@@ -528,7 +528,7 @@ namespace TELLERA.PMU
             try
             {
                 // Without amend rights on setups, every drag is refused.
-                if (!EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups))
+                if (!EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList))
                 {
                     e.Effect = DragDropEffects.None;
                 }
@@ -552,7 +552,7 @@ namespace TELLERA.PMU
                     TreeNode lDropNode = trvMeterList.GetNodeAt(trvMeterList.PointToClient(new System.Drawing.Point(e.X, e.Y)));
                     IESchemeTreeManager lTree = e.Data.GetData("TELLERA.PMU.ECSchemeTreeManager", true) as IESchemeTreeManager;
                     bool lEffect = (lTree.DraggedItems.Count > 0);
-                    if (lTree.DraggedItems.Any(pItem => pItem.ItemType != ENSchemeTreeItemType.IOScheme))
+                    if (lTree.DraggedItems.Any(pItem => pItem.ItemType != ENSchemeTreeItemType.Scheme))
                     {
                         lEffect = false;
                     }
@@ -587,7 +587,7 @@ namespace TELLERA.PMU
         {
             try
             {
-                if (!EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups))
+                if (!EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList))
                 {
                     e.Effect = DragDropEffects.None;
                 }
@@ -605,7 +605,7 @@ namespace TELLERA.PMU
                 {
                     IESchemeTreeManager lTree = e.Data.GetData("TELLERA.PMU.ECSchemeTreeManager", true) as IESchemeTreeManager;
                     bool lEffect = (lTree.DraggedItems.Count > 0);
-                    if (lTree.DraggedItems.Any(pItem => pItem.ItemType != ENSchemeTreeItemType.IOScheme))
+                    if (lTree.DraggedItems.Any(pItem => pItem.ItemType != ENSchemeTreeItemType.Scheme))
                     {
                         lEffect = false;
                     }
@@ -649,7 +649,7 @@ namespace TELLERA.PMU
             try
             {
                 // Rights are checked again here as well as in DragEnter and DragOver.
-                if (!EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups))
+                if (!EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList))
                 {
                     return;
                 }
@@ -752,7 +752,7 @@ namespace TELLERA.PMU
                 TreeNode lNode = (TreeNode)e.Item;
                 // Only sequence items can be dragged within the tree, and only with amend rights
                 // on setups.
-                if (lNode != null && lNode.Tag is IESchemeSequenceItem && EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterIOSetups))
+                if (lNode != null && lNode.Tag is IESchemeSequenceItem && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeterList))
                 {
                     IESchemeSequenceItem lSchemeItem = (IESchemeSequenceItem)lNode.Tag;
                     FDragNode = lNode;

@@ -29,7 +29,7 @@ namespace TELLERA.PMU
 		#region Class Variables
 
 		private String FName = "";
-		private ENMeterType FMeterType = ENMeterType.Unknown;
+		private ENMeterType FMeterType = ENMeterType.Undefined;
 		private String FLevel1Password = "";
 		private String FLevel2Password = "";
 		private String FLevel3Password = "";
@@ -49,7 +49,7 @@ namespace TELLERA.PMU
         private Boolean FNameChanged = false;
         private Boolean FTypeChanged = false;
         private Boolean FConnectionTypeChanged = false;
-        private ENChirpsMode FChirpsMode = ENChirpsMode.Off;
+        private ENChirpsMode FChirpsMode = ENChirpsMode.Manual;
         private readonly IEMeterSecurityList FSecurity;
         private Boolean FIsFLAG;
 
@@ -165,7 +165,7 @@ namespace TELLERA.PMU
             Connections.GetAll(true);
             // The first stored connection is the default. A new Direct connection is made only
             // when the connection table is empty.
-            FConnection = Connections.Count > 0 ? Connections[0] : EGConnection.Factory.NewConnection(pDB, ENConnectionType.Direct);
+            FConnection = Connections.Count > 0 ? Connections[0] : EGConnection.Factory.NewConnection(pDB, ENConnectionType.Optical);
             //
             SetLoadProfileCapacity();
             // FMeterType is still Unknown here. If the manager returns no DLMS type for it, every
@@ -304,12 +304,12 @@ namespace TELLERA.PMU
                 //
                 switch (Mapping.GetValue<Int32>(pRecord, "Baud", 0))
                 {
-                    case 1200 : (FConnection as IEEuridis2DLMSConnection).BaudRate = Euridis2BaudrateType.EURIDIS_2_SPEED_1200; break;
-                    case 2400 : (FConnection as IEEuridis2DLMSConnection).BaudRate = Euridis2BaudrateType.EURIDIS_2_SPEED_2400; break;
-                    case 4800 : (FConnection as IEEuridis2DLMSConnection).BaudRate = Euridis2BaudrateType.EURIDIS_2_SPEED_4800; break;
+                    case 1200 : (FConnection as IEEuridis2DLMSConnection).BaudRate = Euridis2BaudrateType.NEGOTIATE_1200; break;
+                    case 2400 : (FConnection as IEEuridis2DLMSConnection).BaudRate = Euridis2BaudrateType.NEGOTIATE_2400; break;
+                    case 4800 : (FConnection as IEEuridis2DLMSConnection).BaudRate = Euridis2BaudrateType.NEGOTIATE_4800; break;
                     // Any stored baud other than 1200, 2400 or 4800 falls back to 9600. This
                     // includes 0, the default when the column is empty.
-                    default : (FConnection as IEEuridis2DLMSConnection).BaudRate = Euridis2BaudrateType.EURIDIS_2_SPEED_9600; break;
+                    default : (FConnection as IEEuridis2DLMSConnection).BaudRate = Euridis2BaudrateType.NEGOTIATE_9600; break;
                 }
             }
             //
@@ -602,7 +602,7 @@ namespace TELLERA.PMU
 			// The meter is validated even when nothing is exported.
 			Validate();
 			//
-            if (pFormat == ENOutputFormat.EnergySoftExport)
+            if (pFormat == ENOutputFormat.ExportFile)
             {
                 // A meter with unsaved changes is skipped without a message. Export runs on a
                 // fresh copy loaded by ID, so this instance keeps its own ID, name and database.

@@ -1,4 +1,3 @@
-using TELLERA.PMU.AppFwk;
 
 namespace TELLERA.PMU
 {

@@ -51,7 +51,7 @@ namespace TELLERA.PMU
                 {
                     pParent.Children.Add(item);
                     item.Parent = pParent;
-                    if (item.ItemType != ENMeterTreeItemType.Device)
+                    if (item.ItemType != ENMeterTreeItemType.Meter)
                     {
                         AddTreeItemChildren(item, pAllItems);
                     }
@@ -70,12 +70,12 @@ namespace TELLERA.PMU
             // The array index is the V2 meter type number, so entry order is the mapping.
             // Inserting or reordering entries shifts every later type. The numeric casts hold
             // positions for values without named members.
-            ENMeterType[] MeterTypeMap = { ENMeterType.IDIS65A, ENMeterType.IDIS65B, ENMeterType.GE_I210, ENMeterType.NZ21, ENMeterType.NZRM, ENMeterType.Silham, ENMeterType.ELS, ENMeterType.PQE, ENMeterType.GE_I210_PDM, ENMeterType.BG,
-				                          ENMeterType.VIR410, ENMeterType.VUO1C, ENMeterType.ALPHA, ENMeterType.SL7000, ENMeterType.DummyEPQ, ENMeterType.AEG, ENMeterType.NEW_SL3000, ENMeterType.UCS_L3, ENMeterType.UCS_3E2W, ENMeterType.MIDAFEN,
-				                          ENMeterType.ION7650, ENMeterType.ION7550, ENMeterType.ION7600, ENMeterType.ION7700, ENMeterType.ION7500, ENMeterType.ION8600, ENMeterType.Landis_Gyr, ENMeterType.K600, ENMeterType.NEW_EM1, ENMeterType.PPASS_C,
-				                          ENMeterType.PPASS_A, ENMeterType.SAGE_1252, ENMeterType.IDIS_I2D, ENMeterType.ION8500, ENMeterType.ION8300, ENMeterType.SCE1C, ENMeterType.SCE1B, ENMeterType.SCE3A, ENMeterType.DummyPP1D, ENMeterType.DummyPPL,
-				                          ENMeterType.SL3000_LM, ENMeterType.SL3000_CFIC, ENMeterType.SEModem, ENMeterType.IDISPrepaymentCit, ENMeterType.ION7300, ENMeterType.ION8650, ENMeterType.IDISPrepaymentLand, ENMeterType.DL210, ENMeterType.NZRM2, ENMeterType.NZRMA,
-				                          ENMeterType.DSMR4SMR5, ENMeterType.NZ21G, ENMeterType.ZIV_3ELA_SM, ENMeterType.ZIV_3ELA_RM, ENMeterType.ZxC11, ENMeterType.EH, ENMeterType.ERS, ENMeterType.ELS_HU, ENMeterType.ECO410,
+            ENMeterType[] MeterTypeMap = { ENMeterType.PPMPreCoP5, ENMeterType.PPMCoP5iI, ENMeterType.PPMCoP5iII, ENMeterType.PPMPoint8, ENMeterType.PPMGeneric, ENMeterType.PPMAlphaVision, ENMeterType.VietnamVision, ENMeterType.AlphaPlusPlusCoP2, ENMeterType.Opus5W, ENMeterType.A120,
+				                          ENMeterType.A140, ENMeterType.AlphaInpModVision, ENMeterType.AlphaInpModVision32Rate, ENMeterType.UnifiedA120, ENMeterType.UnifiedA140, ENMeterType.Vietnam36BillingVision, ENMeterType.AlphaPlusPlus, ENMeterType.AlphaPlusPlus870, ENMeterType.AlphaPlusPlusPlusChina, ENMeterType.Vietnam36HistoricalVision,
+				                          ENMeterType.VietnamPlusPlusVision, ENMeterType.AlphaPlusPlusPlus, ENMeterType.A1120_01_001, ENMeterType.A1120_01_002, ENMeterType.A1120_01_003, ENMeterType.A1120_01_004, ENMeterType.A1120_01_005, ENMeterType.A1120_01_006, ENMeterType.A1120_01_007, ENMeterType.A1140_01_001,
+				                          ENMeterType.A1140_01_002, ENMeterType.A1140_01_003, ENMeterType.A1140_01_004, ENMeterType.A1140_01_005, ENMeterType.A1140_01_006, ENMeterType.A1140_01_007, ENMeterType.AlphaPlusPlusPlusVietnam, ENMeterType.AlphaPlusPlusPlusEVVANIX, ENMeterType.AlphaPlusPlusPlus02004, ENMeterType.A100CFlag,
+				                          ENMeterType.A102CFlag, ENMeterType.A103CFlag, ENMeterType.A1120_A1_001, ENMeterType.A1120_A1_002, ENMeterType.A1120_A1_003, ENMeterType.A1120_A1_004, ENMeterType.A1120_A1_005, ENMeterType.A1120_A1_006, ENMeterType.A1120_A1_007, ENMeterType.A1140_A1_001,
+				                          ENMeterType.A1140_A1_002, ENMeterType.A1140_A1_003, ENMeterType.A1140_A1_004, ENMeterType.A1140_A1_005, ENMeterType.A1140_A1_006, ENMeterType.A1140_A1_007, ENMeterType.A100CIrDA, ENMeterType.A102CIrDA, ENMeterType.A103CIrDA,
 				                          (ENMeterType)67, (ENMeterType)68, (ENMeterType)69, (ENMeterType)70, (ENMeterType)71, (ENMeterType)72, (ENMeterType)73, (ENMeterType)74};
 
             // An out-of-range type gives null, which the caller reports as an unsupported meter
@@ -183,19 +183,15 @@ namespace TELLERA.PMU
                             }
                             if (Connection is IESerialConnection)
                             {
-                                // The baud codes are V2 indices, not rates. Any unknown code falls
-                                // back to 1200.
+                                // The baud codes are V2 indices, not rates. Any unknown code, and the
+                                // rates above 19200 that ENBaudRate does not hold, fall back to 1200.
                                 switch (int.Parse(CAttributes["mff_baud"]))
                                 {
-                                    case 0: (Connection as IESerialConnection).Baud = ENBaudRate.PMU_1200Baud; break;
-                                    case 1: (Connection as IESerialConnection).Baud = ENBaudRate.PMU_300Baud; break;
-                                    case 2: (Connection as IESerialConnection).Baud = ENBaudRate.PMU_9600Baud; break;
-                                    case 3: (Connection as IESerialConnection).Baud = ENBaudRate.PMU_19200Baud; break;
-                                    case 4: (Connection as IESerialConnection).Baud = ENBaudRate.PMU_38400Baud; break;
-                                    case 5: (Connection as IESerialConnection).Baud = ENBaudRate.PMU_56000Baud; break;
-                                    case 6: (Connection as IESerialConnection).Baud = ENBaudRate.PMU_57600Baud; break;
-                                    case 7: (Connection as IESerialConnection).Baud = ENBaudRate.PMU_115200Baud; break;
-                                    default: (Connection as IESerialConnection).Baud = ENBaudRate.PMU_1200Baud; break;
+                                    case 0: (Connection as IESerialConnection).Baud = ENBaudRate.Baud1200; break;
+                                    case 1: (Connection as IESerialConnection).Baud = ENBaudRate.Baud300; break;
+                                    case 2: (Connection as IESerialConnection).Baud = ENBaudRate.Baud9600; break;
+                                    case 3: (Connection as IESerialConnection).Baud = ENBaudRate.Baud19200; break;
+                                    default: (Connection as IESerialConnection).Baud = ENBaudRate.Baud1200; break;
                                 }
                             }
                             if (Connection is IEModemConnection)
@@ -218,32 +214,32 @@ namespace TELLERA.PMU
                             continue;
                         }
 
-                        ENIOModule IOModule = ENIOModule.EGV3_ONBOARD;
+                        ENIOModule IOModule = ENIOModule.None;
                         switch (CAttributes["iomodule"])
                         {
-                            case "1": IOModule = ENIOModule.EGV3_ADXL345; break;
-                            case "2": IOModule = ENIOModule.EGV3_LIS331; break;
+                            case "1": IOModule = ENIOModule.Inputs; break;
+                            case "2": IOModule = ENIOModule.Relays; break;
                         }
 
-                        ENCommsModule CommsModule = ENCommsModule.EGV2_ONBOARD;              
+                        ENCommsModule CommsModule = ENCommsModule.None;              
                         switch (CAttributes["comsmodule"])
                         {
-                            case "1": CommsModule = ENCommsModule.EGV2_EPIC; break;
-                            case "2": CommsModule = ENCommsModule.EGV2_SHY; break;
-                            case "3": CommsModule = ENCommsModule.EGV3_ONBOARD; break;
+                            case "1": CommsModule = ENCommsModule.RS232; break;
+                            case "2": CommsModule = ENCommsModule.InternalModem; break;
+                            case "3": CommsModule = ENCommsModule.RS485; break;
                         }
 
-                        ENChirpsMode ChirpsMode = ENChirpsMode.CSMedium ; 
+                        ENChirpsMode ChirpsMode = ENChirpsMode.Manual ; 
                         switch (CAttributes["chirpsmode"])
                         {
-                            case "0": ChirpsMode = ENChirpsMode.CSMedium; break;
-                            case "1": ChirpsMode = ENChirpsMode.CSStrict; break;
+                            case "0": ChirpsMode = ENChirpsMode.Manual; break;
+                            case "1": ChirpsMode = ENChirpsMode.Automatic; break;
                         }
 
                         ushort LoadProfileCapacity = 0;
                         if (CAttributes["can_loadp"].ToLower() == "true")
                         {
-                            LoadProfileCapacity = MeterType.GetLoadProfilingCapacity(CAttributes["curr_con"].ToLower() == "true", CommsModule != ENCommsModule.EGV2_ONBOARD, IOModule != ENIOModule.EGV3_ONBOARD);
+                            LoadProfileCapacity = MeterType.GetLoadProfilingCapacity(CAttributes["curr_con"].ToLower() == "true", CommsModule != ENCommsModule.None, IOModule != ENIOModule.None);
                         }
                         string Comment = "";
                         // Only the text of the last child node is kept as the comment.
@@ -381,7 +377,7 @@ namespace TELLERA.PMU
         }
         public ENSaveResult EditMeter(IEDBConnection pDB, IEMeterTreeItem pParent, IEMeterTreeItem pTreeItem)
         {
-            ENSaveResult Result = ENSaveResult.SaveDeclined;
+            ENSaveResult Result = ENSaveResult.NotSaved;
             // The editor is disposed whether or not the meter is supported.
             using (IUMeterEditor MeterEditor = EGMeter.Factory.NewUIMeterEditor(pParent, pTreeItem))
             {
@@ -397,7 +393,7 @@ namespace TELLERA.PMU
                     // When both flags are set, SaveAs wins over Saved.
                     if (MeterEditor.MeterSavedAs)
                     {
-                        Result = ENSaveResult.SaveAs;
+                        Result = ENSaveResult.SavedAs;
                     }
                 }
                 else
@@ -624,7 +620,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return FRootTreeItem.Children.FirstOrDefault(pItem => pItem.ItemType == ENMeterTreeItemType.TrashFolder);
+                return FRootTreeItem.Children.FirstOrDefault(pItem => pItem.ItemType == ENMeterTreeItemType.TrashCan);
             }
         }
 

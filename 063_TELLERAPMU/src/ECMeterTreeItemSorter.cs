@@ -1,4 +1,3 @@
-using TELLERA.Base;
 using System;
 
 namespace TELLERA.PMU

@@ -61,7 +61,7 @@ namespace TELLERA.PMU
             {
               FTrashRoot = result;
             }
-            else if (pItem.ItemType == ENMeterTreeItemType.ImportedFileFolder && pParent == null)
+            else if (pItem.ItemType == ENMeterTreeItemType.ImportFolder && pParent == null)
             {
               FImportRoot = result;
             }
@@ -114,7 +114,7 @@ namespace TELLERA.PMU
               pNode.SelectedImageIndex = 1;
             }
             break;
-          case ENMeterTreeItemType.ImportedFileFolder:
+          case ENMeterTreeItemType.ImportFolder:
             pNode.ImageIndex = 2;
             pNode.SelectedImageIndex = 3;
             break;
@@ -152,7 +152,7 @@ namespace TELLERA.PMU
       bool result = ((FDraggedItems.Count > 0) && (pNode != null));
 
       // Anything placed under the bin counts as a delete, so it needs the delete-meter right.
-      if (result && IsInTrashCan(pNode) && !EGPMUSecurity.CanExecute(ENSecurityItem.DeleteMeter))
+      if (result && IsInTrashCan(pNode) && !EGPMUSecurity.CanExecute(ENSecurityItem.MoveMeterToTrashCan))
       {
         result = false;
       }
@@ -199,7 +199,7 @@ namespace TELLERA.PMU
               (pItem.ItemType != ENMeterTreeItemType.MeterFolder)));
             break;
           // Imported-file folders never accept drops.
-          case ENMeterTreeItemType.ImportedFileFolder:
+          case ENMeterTreeItemType.ImportFolder:
             result = false;
             break;
         }
@@ -216,7 +216,7 @@ namespace TELLERA.PMU
     {
       bool result = ((FCutItems.Count > 0) && (pNode != null));
 
-      if (result && IsInTrashCan(pNode) && !EGPMUSecurity.CanExecute(ENSecurityItem.DeleteMeter))
+      if (result && IsInTrashCan(pNode) && !EGPMUSecurity.CanExecute(ENSecurityItem.MoveMeterToTrashCan))
       {
         result = false;
       }
@@ -258,7 +258,7 @@ namespace TELLERA.PMU
             result = !FCutItems.Any(pItem => ((pItem.ItemType != ENMeterTreeItemType.Meter) &&
               (pItem.ItemType != ENMeterTreeItemType.MeterFolder)));
             break;
-          case ENMeterTreeItemType.ImportedFileFolder:
+          case ENMeterTreeItemType.ImportFolder:
             result = false;
             break;
         }
@@ -327,7 +327,8 @@ namespace TELLERA.PMU
     {
       bool result = pTreeItem.DoRename(pNewName);
 
-      // On a failed rename the node text is put back to the name the item still holds.
+      // DoRename returns true when it refuses the name. After a rename the item's tree node, e.g.
+      // of a folder renamed in the list, shows the new name.
       if (!result && FLookup.ContainsKey(pTreeItem))
       {
         FLookup[pTreeItem].Text = pTreeItem.Name;
@@ -571,7 +572,7 @@ namespace TELLERA.PMU
 
       switch (lMeterItem.ItemType)
       {
-        case ENMeterTreeItemType.ImportedFileFolder:
+        case ENMeterTreeItemType.ImportFolder:
           pItem.ImageIndex = 2;
           break;
         case ENMeterTreeItemType.Meter:

@@ -4,9 +4,7 @@ using System.Data;
 using System.Linq;
 
 using TELLERA.AppFwk;
-using TELLERA.PMU.AppFwk;
 
-using TELLERA.PMU.Utilities;
 
 namespace TELLERA.PMU
 {
@@ -78,87 +76,87 @@ namespace TELLERA.PMU
 
         public EDMeter()
             : base(
-            TABLE_NAME, true, 1, ENDBTableState.NORMAL,
+            TABLE_NAME, true, 1, ENDBTableState.Created,
             EGFwk.Factory.NewDBColumn(
-                    TABLE_NAME, METER_ID, ENDBDataType.INT, true, false),
+                    TABLE_NAME, METER_ID, ENDBDataType.Integer, true, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    NAME, ENDBDataType.STRING, 40, false, false),
+                    NAME, ENDBDataType.Varchar, 40, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    METER_TYPE, ENDBDataType.INT, false, false),
+                    METER_TYPE, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    CONNECTION_ID, ENDBDataType.INT, false, false),
+                    CONNECTION_ID, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    CONNECTION_TYPE, ENDBDataType.INT, false, false),
+                    CONNECTION_TYPE, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    CONNECTION_NAME, ENDBDataType.STRING, 40, false, false),
+                    CONNECTION_NAME, ENDBDataType.Varchar, 40, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    USE_DSM, ENDBDataType.BOOLEAN, false, false),
+                    USE_DSM, ENDBDataType.Boolean, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    BITS, ENDBDataType.INT, false, false),
+                    BITS, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    PARITY, ENDBDataType.INT, false, false),
+                    PARITY, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    COM_PORT, ENDBDataType.INT, false, false),
+                    COM_PORT, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    BAUD, ENDBDataType.INT, false, false),
+                    BAUD, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    OUTSTATION, ENDBDataType.STRING, 32, false, false),
+                    OUTSTATION, ENDBDataType.Varchar, 32, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    TELEPHONE, ENDBDataType.STRING, 32, false, false),
+                    TELEPHONE, ENDBDataType.Varchar, 32, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    HOST, ENDBDataType.STRING, 32, false, false),
+                    HOST, ENDBDataType.Varchar, 32, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    PORT, ENDBDataType.INT, false, false),
+                    PORT, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, 
-                    MODEM_INIT_STRING, ENDBDataType.STRING, 32, false, false),
+                    MODEM_INIT_STRING, ENDBDataType.Varchar, 32, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    TIME_OUT, ENDBDataType.INT, false, false),
+                    TIME_OUT, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    LOCAL_ADDRESS, ENDBDataType.STRING, 32, false, true),
+                    LOCAL_ADDRESS, ENDBDataType.Varchar, 32, false, true),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    LOCAL_PORT, ENDBDataType.INT, false, true),
+                    LOCAL_PORT, ENDBDataType.Integer, false, true),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    RESPONSE_TIME_OUT, ENDBDataType.INT, false, true),
+                    RESPONSE_TIME_OUT, ENDBDataType.Integer, false, true),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    MAX_INFORMATION_FIELD_TRANSMIT, ENDBDataType.UINT, false, true),
+                    MAX_INFORMATION_FIELD_TRANSMIT, ENDBDataType.UInt, false, true),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    MAX_INFORMATION_FIELD_RECEIVE, ENDBDataType.UINT, false, true),
+                    MAX_INFORMATION_FIELD_RECEIVE, ENDBDataType.UInt, false, true),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    PHYSICAL_DEVICE_LENGTH, ENDBDataType.INT, false, true),
+                    PHYSICAL_DEVICE_LENGTH, ENDBDataType.Integer, false, true),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    CLIENT_SYSTEM_TITLE, ENDBDataType.STRING, 8, false, true),
+                    CLIENT_SYSTEM_TITLE, ENDBDataType.Varchar, 8, false, true),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    LEVEL1_PASSWORD, ENDBDataType.STRING, 8, false, false),
+                    LEVEL1_PASSWORD, ENDBDataType.Varchar, 8, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    LEVEL2_PASSWORD, ENDBDataType.STRING, 8, false, false),
+                    LEVEL2_PASSWORD, ENDBDataType.Varchar, 8, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    LEVEL3_PASSWORD, ENDBDataType.STRING, 8, false, false),
+                    LEVEL3_PASSWORD, ENDBDataType.Varchar, 8, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    METER_USE_DSM, ENDBDataType.BOOLEAN, false, false),
+                    METER_USE_DSM, ENDBDataType.Boolean, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    IS_DIRECT_CONNECTION, ENDBDataType.BOOLEAN, false, false),
+                    IS_DIRECT_CONNECTION, ENDBDataType.Boolean, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    NUMBER_OF_ELEMENTS, ENDBDataType.INT, false, false),
+                    NUMBER_OF_ELEMENTS, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    NUMBER_OF_RELAYS, ENDBDataType.INT, false, false),
+                    NUMBER_OF_RELAYS, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    HAS_LOAD_PROFILE, ENDBDataType.BOOLEAN, false, false),
+                    HAS_LOAD_PROFILE, ENDBDataType.Boolean, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    LOAD_PROFILE_CAPACITY, ENDBDataType.INT, false, false),
+                    LOAD_PROFILE_CAPACITY, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    COMMS_MODULE_FITTED, ENDBDataType.INT, false, false),
+                    COMMS_MODULE_FITTED, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    IO_MODULE_FITTED, ENDBDataType.INT, false, false),
+                    IO_MODULE_FITTED, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    SERIAL_NUMBER, ENDBDataType.STRING, 16, false, false),
+                    SERIAL_NUMBER, ENDBDataType.Varchar, 16, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    SITE_IDENTIFIER, ENDBDataType.STRING, 15, false, false),
+                    SITE_IDENTIFIER, ENDBDataType.Varchar, 15, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    DESCRIPTION, ENDBDataType.STRING, 2048, false, false),
+                    DESCRIPTION, ENDBDataType.Varchar, 2048, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    CHIRPS_MODE, ENDBDataType.INT, false, false),
+                    CHIRPS_MODE, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME,
-                    SCHEME_ID, ENDBDataType.STRING, 8, false, false))
+                    SCHEME_ID, ENDBDataType.Varchar, 8, false, false))
         {
         }
 
@@ -365,8 +363,8 @@ namespace TELLERA.PMU
             // These defaults are stored for every field that the connection kind does not supply.
             // A network connection, for example, keeps COM port 0 and an empty telephone number.
             int vBits = 0;
-            ENParity vParity = ENParity.NONE;
-            ENBaudRate vBaud = ENBaudRate.BAUD_110;
+            ENParity vParity = ENParity.None;
+            ENBaudRate vBaud = ENBaudRate.Baud300;
             string vOutstation = "";
             string vTelephone = "";
             string vHost = "";

@@ -8,8 +8,6 @@ using System.Linq;
 using System.IO;
 using System.Reflection;
 using TELLERA.AppFwk;
-using TELLERA.CommonTypes;
-using TELLERA.CommsCommon;
 using TELLERA.PMU;
 
 namespace TELLERA.PMU
@@ -100,7 +98,7 @@ namespace TELLERA.PMU
                     Width = 230
                 };
                 lvMeter.Columns.Add(lColumn);
-                if (lItem.ItemType == ENMeterTreeItemType.eFolder || lItem.IsImportFolder || lItem.IsTrashCan)
+                if (lItem.ItemType == ENMeterTreeItemType.MeterFolder || lItem.IsImportFolder || lItem.IsTrashCan)
                 {
                     lColumn = new ColumnHeader
                     {
@@ -152,8 +150,8 @@ namespace TELLERA.PMU
             IEMeterTreeItem lMeter = (IEMeterTreeItem)lItem.Tag;
             switch (lMeter.ItemType)
             {
-                case ENMeterTreeItemType.eFolder:
-                case ENMeterTreeItemType.eTrashFolder:
+                case ENMeterTreeItemType.MeterFolder:
+                case ENMeterTreeItemType.TrashCan:
                     //open the folder..
                     foreach (TreeNode lNode in FListViewNode.Nodes)
                     {
@@ -167,16 +165,16 @@ namespace TELLERA.PMU
                         }
                     }
                     break;
-                case ENMeterTreeItemType.eMeter:
+                case ENMeterTreeItemType.Meter:
                     //edit the meter..
                     ENSaveResult lResult = EGMeter.Manager.EditMeter(EGDatabase.MainDB, lMeter.Parent, lMeter);
                     // After a delete the whole list is rebuilt. After a save only this row's type
                     // column is rewritten. Any other result leaves the list as it was.
-                    if (lResult == ENSaveResult.eDeleted)
+                    if (lResult == ENSaveResult.Deleted)
                     {
                         DisplayNodeDetails(CurrentNode);
                     }
-                    else if (lResult == ENSaveResult.eSaved)
+                    else if (lResult == ENSaveResult.Saved)
                     {
                         //update the item name in the list box..
                         IEMeterType lMeterType = EGMeterType.Manager.GetMeterType(lMeter.MeterType);
@@ -207,11 +205,11 @@ namespace TELLERA.PMU
             // The plug-in is looked up by type, not taken from the menu item. The installation and
             // verification entries therefore start the same plug-in and differ only in the check
             // file.
-            IEPMUPlugIn lPlugIn = EGPMU.Manager.GetPlugIn(ENPlugInType.eInstallationCheck);
+            IEPMUPlugIn lPlugIn = EGPMU.Manager.GetPlugIn(ENPlugInType.InstallCheckPlugIn);
             if (lPlugIn != null && lvMeter.SelectedItems.Count == 1)
             {
                 IEMeterTreeItem lItem = (IEMeterTreeItem)lvMeter.SelectedItems[0].Tag;
-                if (lItem.ItemType == ENMeterTreeItemType.eMeter)
+                if (lItem.ItemType == ENMeterTreeItemType.Meter)
                 {
                     IEMeter lMeter = EGMeter.Factory.NewMeter(EGDatabase.MainDB, lItem.MeterID);
                     // InitialiseFromMeter is called only for a supported meter. A false result
@@ -244,13 +242,13 @@ namespace TELLERA.PMU
             {
                 // Only plug-ins that start from the meter manager and are installed get menu
                 // entries.
-                if (lPlugIn.StartUpMode != ENPMUPlugInStartupMode.eFromMeterManager ||
+                if (lPlugIn.StartUpMode != ENPMUPlugInStartupMode.OnDemand ||
                     !EGPMU.Manager.IsPlugInInstalled(lPlugIn.PlugInType))
                 {
                     continue;
                 }
 
-                if (lPlugIn.PlugInType == ENPlugInType.eInstallationCheck)
+                if (lPlugIn.PlugInType == ENPlugInType.InstallCheckPlugIn)
                 {
                     //the installation check tool has separate installation and verification entries..
                     lMenuItem = new ToolStripMenuItem
@@ -426,21 +424,21 @@ namespace TELLERA.PMU
             }
             FListSendToSeparator.Visible = false;
 
-            bool lCanView = EGPMUSecurity.CanView(ENSecurityItem.ePMUMeterManager);
-            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager);
-            bool lCanDelete = EGPMUSecurity.CanExecute(ENSecurityItem.ePMUMeterDelete);
+            bool lCanView = EGPMUSecurity.CanView(ENSecurityItem.MaintainMeters);
+            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters);
+            bool lCanDelete = EGPMUSecurity.CanExecute(ENSecurityItem.MoveMeterToTrashCan);
             bool lInTrashCan = FTreeManager.IsInTrashCan(FListViewNode);
             // Also true when nothing is selected. A folder can be opened without view rights, but
             // a meter in the selection needs them.
             bool lNoMetersSelected = lvMeter.SelectedItems.Cast<ListViewItem>()
-                .All(pItem => ((IEMeterTreeItem)pItem.Tag).ItemType != ENMeterTreeItemType.eMeter);
+                .All(pItem => ((IEMeterTreeItem)pItem.Tag).ItemType != ENMeterTreeItemType.Meter);
 
             if (FListViewNode != null)
             {
                 int lSelectedCount = lvMeter.SelectedItems.Count;
                 switch ((FListViewNode.Tag as IEMeterTreeItem).ItemType)
                 {
-                    case ENMeterTreeItemType.eFolder:
+                    case ENMeterTreeItemType.MeterFolder:
                         cmsListView.Enabled = true;
                         tsmiOpen.Enabled = lSelectedCount == 1 && (lNoMetersSelected || lCanView);
                         tsmiNew.Visible = !lInTrashCan;
@@ -456,7 +454,7 @@ namespace TELLERA.PMU
                         tsmiCut.Enabled = lSelectedCount > 0 && lCanAmend;
                         tsmiRename.Enabled = lSelectedCount == 1 && lCanAmend;
                         break;
-                    case ENMeterTreeItemType.eImportFolder:
+                    case ENMeterTreeItemType.ImportFolder:
                         cmsListView.Enabled = true;
                         tsmiOpen.Enabled = lSelectedCount == 1 && (lNoMetersSelected || lCanView);
                         // The import folder offers no New entries, and Delete needs amend rights
@@ -466,7 +464,7 @@ namespace TELLERA.PMU
                         tsmiCut.Enabled = lSelectedCount > 0 && lCanAmend;
                         tsmiRename.Enabled = lSelectedCount == 1 && lCanAmend;
                         break;
-                    case ENMeterTreeItemType.eTrashFolder:
+                    case ENMeterTreeItemType.TrashCan:
                         cmsListView.Enabled = true;
                         tsmiOpen.Enabled = lSelectedCount == 1 && (lNoMetersSelected || lCanView);
                         tsmiDelete.Enabled = lSelectedCount > 0 && (lCanAmend && lCanDelete || lInTrashCan);
@@ -490,8 +488,8 @@ namespace TELLERA.PMU
                         bool lShow = lFormats.Contains(lFormat);
                         // The programming-file format needs its own permission as well as support
                         // from the meter type.
-                        if (lShow && lFormat == ENOutputFormat.eProgrammingFile &&
-                            !EGPMUSecurity.CanExecute(ENSecurityItem.ePMUMeterSendToProgrammingFile))
+                        if (lShow && lFormat == ENOutputFormat.ExportFile &&
+                            !EGPMUSecurity.CanExecute(ENSecurityItem.ExportMeter))
                         {
                             lShow = false;
                         }
@@ -501,10 +499,10 @@ namespace TELLERA.PMU
                     }
 
                     //only show the plug-ins compatible with the selected meter..
-                    ENMeterType lMeterType = ENMeterType.eUnknown;
+                    ENMeterType lMeterType = ENMeterType.Undefined;
                     // For a folder eUnknown is passed, so only plug-ins compatible with eUnknown
                     // are listed.
-                    if (lSelected.ItemType == ENMeterTreeItemType.eMeter)
+                    if (lSelected.ItemType == ENMeterTreeItemType.Meter)
                     {
                         lMeterType = lSelected.MeterType;
                     }
@@ -548,20 +546,20 @@ namespace TELLERA.PMU
                 return;
             }
 
-            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager);
-            bool lCanDelete = EGPMUSecurity.CanExecute(ENSecurityItem.ePMUMeterDelete);
+            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters);
+            bool lCanDelete = EGPMUSecurity.CanExecute(ENSecurityItem.MoveMeterToTrashCan);
             IEMeterTreeItem lItem = CurrentItem;
             bool lInTrashCan = FTreeManager.IsInTrashCan(CurrentNode);
-            bool lIsFolder = lItem.ItemType == ENMeterTreeItemType.eFolder;
+            bool lIsFolder = lItem.ItemType == ENMeterTreeItemType.MeterFolder;
             // Every node's item must have a parent. Top-level folders have an eRoot parent and
             // cannot be deleted, renamed or cut.
-            bool lIsNotRoot = lItem.Parent.ItemType != ENMeterTreeItemType.eRoot;
+            bool lIsNotRoot = lItem.Parent.ItemType != ENMeterTreeItemType.Root;
 
             tsmiTreeNewFolder.Enabled = lIsFolder && lCanAmend && !lInTrashCan;
             tsmiTreeNewMeter.Enabled = lIsFolder && lCanAmend && !lInTrashCan;
             tsmiTreeNew.Enabled = lIsFolder && !lInTrashCan;
             tsmiTreeImport.Enabled = (lIsFolder || lItem.IsImportFolder) &&
-                                     EGPMUSecurity.CanExecute(ENSecurityItem.ePMUMeterImport) && !lInTrashCan;
+                                     EGPMUSecurity.CanExecute(ENSecurityItem.ImportMeter) && !lInTrashCan;
             // Same rule as the list: inside the trash can Delete needs no rights.
             tsmiTreeDelete.Enabled = lIsNotRoot && (lCanAmend && lCanDelete || lInTrashCan);
             tsmiTreeRename.Enabled = lIsNotRoot && lCanAmend;
@@ -577,18 +575,18 @@ namespace TELLERA.PMU
         //sets the state of the main (merged) menu..
         protected void SetMainMenuState()
         {
-            bool lContactorInstalled = EGPMU.Manager.IsPlugInInstalled(ENPlugInType.eContactorControl);
-            bool lRemoteContactorInstalled = EGPMU.Manager.IsPlugInInstalled(ENPlugInType.eRemoteContactorControl);
+            bool lContactorInstalled = EGPMU.Manager.IsPlugInInstalled(ENPlugInType.PMUContactorControlPlugIn);
+            bool lRemoteContactorInstalled = EGPMU.Manager.IsPlugInInstalled(ENPlugInType.SSContactorControlPlugIn);
             bool lShowAdminOptions = false;
 
             // Shown when either contactor plug-in is installed and the user may set the password.
             // The admin separator follows the same test.
             tsmiContactorPassword.Visible = (lContactorInstalled || lRemoteContactorInstalled) &&
-                                            EGPMUSecurity.CanExecute(ENSecurityItem.ePMUContactorPassword);
+                                            EGPMUSecurity.CanExecute(ENSecurityItem.ChangeContactorClosurePassword);
             tsmiContactorPassword.Enabled = lContactorInstalled || lRemoteContactorInstalled &&
-                                            EGPMUSecurity.CanExecute(ENSecurityItem.ePMUContactorPassword);
+                                            EGPMUSecurity.CanExecute(ENSecurityItem.ChangeContactorClosurePassword);
             lShowAdminOptions |= (lContactorInstalled || lRemoteContactorInstalled) &&
-                                 EGPMUSecurity.CanExecute(ENSecurityItem.ePMUContactorPassword);
+                                 EGPMUSecurity.CanExecute(ENSecurityItem.ChangeContactorClosurePassword);
             tssSepAdminOptions.Visible = lShowAdminOptions;
 
             // Plug-in entries are hidden on every call. They are shown again below only for one
@@ -627,8 +625,8 @@ namespace TELLERA.PMU
                 return;
             }
 
-            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager);
-            bool lCanDelete = EGPMUSecurity.CanExecute(ENSecurityItem.ePMUMeterDelete);
+            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters);
+            bool lCanDelete = EGPMUSecurity.CanExecute(ENSecurityItem.MoveMeterToTrashCan);
             //these decide whether the list view (meter) or tree view (folder) versions of the items are shown..
             bool lListCut = false;
             bool lListDelete = false;
@@ -644,8 +642,8 @@ namespace TELLERA.PMU
                 int lSelectedCount = lvMeter.SelectedItems.Count;
                 switch ((FListViewNode.Tag as IEMeterTreeItem).ItemType)
                 {
-                    case ENMeterTreeItemType.eFolder:
-                    case ENMeterTreeItemType.eTrashFolder:
+                    case ENMeterTreeItemType.MeterFolder:
+                    case ENMeterTreeItemType.TrashCan:
                         lListCut = lSelectedCount > 0;
                         // In a normal folder or the trash can, the list variant of Delete needs
                         // delete rights. Without them the Folder variant is shown even when list
@@ -653,7 +651,7 @@ namespace TELLERA.PMU
                         lListDelete = lSelectedCount > 0 && lCanDelete;
                         lListRename = lSelectedCount == 1;
                         break;
-                    case ENMeterTreeItemType.eImportFolder:
+                    case ENMeterTreeItemType.ImportFolder:
                         lListCut = lSelectedCount > 0;
                         // In the import folder the list variant of Delete needs no delete rights,
                         // only amend rights, which are checked below.
@@ -673,8 +671,8 @@ namespace TELLERA.PMU
                     {
                         ENOutputFormat lFormat = (ENOutputFormat)lMenuItem.Tag;
                         bool lShow = lFormats.Contains(lFormat);
-                        if (lShow && lFormat == ENOutputFormat.eProgrammingFile &&
-                            !EGPMUSecurity.CanExecute(ENSecurityItem.ePMUMeterSendToProgrammingFile))
+                        if (lShow && lFormat == ENOutputFormat.ExportFile &&
+                            !EGPMUSecurity.CanExecute(ENSecurityItem.ExportMeter))
                         {
                             lShow = false;
                         }
@@ -684,8 +682,8 @@ namespace TELLERA.PMU
                     }
 
                     //only show the plug-ins compatible with the selected meter..
-                    ENMeterType lMeterType = ENMeterType.eUnknown;
-                    if (lSelected.ItemType == ENMeterTreeItemType.eMeter)
+                    ENMeterType lMeterType = ENMeterType.Undefined;
+                    if (lSelected.ItemType == ENMeterTreeItemType.Meter)
                     {
                         lMeterType = lSelected.MeterType;
                     }
@@ -719,14 +717,14 @@ namespace TELLERA.PMU
 
             IEMeterTreeItem lItem = CurrentItem;
             bool lInTrashCan = FTreeManager.IsInTrashCan(CurrentNode);
-            bool lIsFolder = lItem.ItemType == ENMeterTreeItemType.eFolder;
-            bool lIsNotRoot = lItem.Parent.ItemType != ENMeterTreeItemType.eRoot;
+            bool lIsFolder = lItem.ItemType == ENMeterTreeItemType.MeterFolder;
+            bool lIsNotRoot = lItem.Parent.ItemType != ENMeterTreeItemType.Root;
 
             tsmiFileNewFolder.Enabled = lIsFolder && lCanAmend && !lInTrashCan;
             tsmiFileNewMeter.Enabled = lIsFolder && lCanAmend && !lInTrashCan;
             tsmiFileNew.Enabled = lIsFolder && !lInTrashCan;
             tsmiFileImport.Enabled = (lIsFolder || lItem.IsImportFolder) &&
-                                     EGPMUSecurity.CanExecute(ENSecurityItem.ePMUMeterImport) && !lInTrashCan;
+                                     EGPMUSecurity.CanExecute(ENSecurityItem.ImportMeter) && !lInTrashCan;
             tsmiFileFolderDelete.Enabled = lIsNotRoot && lCanAmend && !lListDelete;
             tsmiFileFolderDelete.Visible = !lListDelete;
             tsmiFileFolderCut.Enabled = lIsNotRoot && lCanAmend && !lListCut;
@@ -876,10 +874,10 @@ namespace TELLERA.PMU
                     if (lvMeter.SelectedItems.Count > 1 &&
                         EGFwk.Confirmed(string.Format(ELMeterManager.MultipleDeleteConfirm, lvMeter.SelectedItems.Count)) ||
                         (lvMeter.SelectedItems.Count == 1 &&
-                         ((IEMeterTreeItem)lvMeter.SelectedItems[0].Tag).ItemType == ENMeterTreeItemType.eMeter &&
+                         ((IEMeterTreeItem)lvMeter.SelectedItems[0].Tag).ItemType == ENMeterTreeItemType.Meter &&
                          EGFwk.Confirmed(string.Format(ELMeterManager.DeleteMeterConfirm, lvMeter.SelectedItems[0].Text))) ||
                         (lvMeter.SelectedItems.Count == 1 &&
-                         ((IEMeterTreeItem)lvMeter.SelectedItems[0].Tag).ItemType == ENMeterTreeItemType.eFolder &&
+                         ((IEMeterTreeItem)lvMeter.SelectedItems[0].Tag).ItemType == ENMeterTreeItemType.MeterFolder &&
                          EGFwk.Confirmed(string.Format(ELMeterManager.DeleteFolderConfirm, lvMeter.SelectedItems[0].Text))))
                     {
                         EGFwk.ShowWait();
@@ -907,10 +905,10 @@ namespace TELLERA.PMU
                     if (lvMeter.SelectedItems.Count > 1 &&
                         EGFwk.Confirmed(string.Format(ELMeterManager.MultipleTrashConfirm, lvMeter.SelectedItems.Count)) ||
                         (lvMeter.SelectedItems.Count == 1 &&
-                         ((IEMeterTreeItem)lvMeter.SelectedItems[0].Tag).ItemType == ENMeterTreeItemType.eMeter &&
+                         ((IEMeterTreeItem)lvMeter.SelectedItems[0].Tag).ItemType == ENMeterTreeItemType.Meter &&
                          EGFwk.Confirmed(string.Format(ELMeterManager.TrashMeterConfirm, lvMeter.SelectedItems[0].Text))) ||
                         (lvMeter.SelectedItems.Count == 1 &&
-                         ((IEMeterTreeItem)lvMeter.SelectedItems[0].Tag).ItemType == ENMeterTreeItemType.eFolder &&
+                         ((IEMeterTreeItem)lvMeter.SelectedItems[0].Tag).ItemType == ENMeterTreeItemType.MeterFolder &&
                          EGFwk.Confirmed(string.Format(ELMeterManager.TrashFolderConfirm, lvMeter.SelectedItems[0].Text))))
                     {
                         EGFwk.ShowWait();
@@ -976,9 +974,9 @@ namespace TELLERA.PMU
                 if (FTreeManager.IsInTrashCan(CurrentNode))
                 {
                     //warn that the folder and all meters under it will be permanently deleted..
-                    if ((CurrentItem.ItemType == ENMeterTreeItemType.eMeter &&
+                    if ((CurrentItem.ItemType == ENMeterTreeItemType.Meter &&
                          EGFwk.Confirmed(string.Format(ELMeterManager.DeleteMeterConfirm, CurrentItem.Name))) ||
-                        (CurrentItem.ItemType == ENMeterTreeItemType.eFolder &&
+                        (CurrentItem.ItemType == ENMeterTreeItemType.MeterFolder &&
                          EGFwk.Confirmed(string.Format(ELMeterManager.DeleteFolderConfirm, CurrentItem.Name))))
                     {
                         EGFwk.ShowWait();
@@ -999,9 +997,9 @@ namespace TELLERA.PMU
                 }
                 else
                 {
-                    if ((CurrentItem.ItemType == ENMeterTreeItemType.eMeter &&
+                    if ((CurrentItem.ItemType == ENMeterTreeItemType.Meter &&
                          EGFwk.Confirmed(string.Format(ELMeterManager.TrashMeterConfirm, CurrentItem.Name))) ||
-                        (CurrentItem.ItemType == ENMeterTreeItemType.eFolder &&
+                        (CurrentItem.ItemType == ENMeterTreeItemType.MeterFolder &&
                          EGFwk.Confirmed(string.Format(ELMeterManager.TrashFolderConfirm, CurrentItem.Name))))
                     {
                         EGFwk.ShowWait();
@@ -1261,7 +1259,7 @@ namespace TELLERA.PMU
                 e.Effect = DragDropEffects.None;
                 
                 if (e.Data.GetDataPresent("TELLERA.PMU.ECMeterTreeManager", true)
-                    && EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager))
+                    && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters))
                 {
                     //where are we..?
                     System.Drawing.Point lScreenPoint = trvMeter.PointToClient(new System.Drawing.Point(e.X, e.Y));
@@ -1295,7 +1293,7 @@ namespace TELLERA.PMU
                 // The list has no hit test. Drops always go into the displayed folder, which must
                 // accept them.
                 if (e.Data.GetDataPresent("TELLERA.PMU.ECMeterTreeManager", true) 
-                    && EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager)
+                    && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters)
                     && FTreeManager.CanDropIntoNode(FListViewNode))
                 {
                     //we can drop here..; 
@@ -1315,7 +1313,7 @@ namespace TELLERA.PMU
                 // Only the data format and amend rights are checked here. The per-node test
                 // happens in DragOver.
                 if (e.Data.GetDataPresent("TELLERA.PMU.ECMeterTreeManager", true)
-                    && EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager))
+                    && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters))
                 {
                     e.Effect = DragDropEffects.Move;
                 }
@@ -1336,7 +1334,7 @@ namespace TELLERA.PMU
             {
                 // Same entry test as the tree. The target folder is checked in DragOver.
                 if (e.Data.GetDataPresent("TELLERA.PMU.ECMeterTreeManager", true) 
-                    && EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager))
+                    && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters))
                 {
                     e.Effect = DragDropEffects.Move;
                 }
@@ -1359,7 +1357,7 @@ namespace TELLERA.PMU
                 // selection.
                 TreeNode lNode = trvMeter.GetNodeAt(trvMeter.PointToClient(new System.Drawing.Point(e.X, e.Y)));
                 //always true, but just to be safe..
-                if (lNode != null && EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager) && 
+                if (lNode != null && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters) && 
                     FTreeManager.DropInto((IEMeterTreeItem) lNode.Tag))
                 {
                     DisplayNodeDetails(CurrentNode);
@@ -1398,11 +1396,11 @@ namespace TELLERA.PMU
             try
             {
                 TreeNode lNode = (TreeNode)e.Item;
-                if (lNode != null && EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager))
+                if (lNode != null && EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters))
                 {
                     IEMeterTreeItem lItem = (IEMeterTreeItem)lNode.Tag;
                     //don't allow the dragging of the root folders..
-                    if (lItem.Parent.ItemType != ENMeterTreeItemType.eRoot)
+                    if (lItem.Parent.ItemType != ENMeterTreeItemType.Root)
                     {
                         // Clears the previous drag set so only this node is moved.
                         FTreeManager.ClearDraggedItems();
@@ -1428,7 +1426,7 @@ namespace TELLERA.PMU
                 // Cleared even when no drag starts, so an old set never reaches a later drop.
                 FTreeManager.ClearDraggedItems();
                 if (lvMeter.SelectedItems.Count > 0 &&
-                    EGPMUSecurity.CanAmend(ENSecurityItem.ePMUMeterManager))
+                    EGPMUSecurity.CanAmend(ENSecurityItem.MaintainMeters))
                 {
                     foreach (ListViewItem lItem in lvMeter.SelectedItems)
                     {
@@ -1552,7 +1550,7 @@ namespace TELLERA.PMU
                     IEMeterTreeItem lCurrent = (IEMeterTreeItem)lNode.Tag;
                     // Top-level folders have an eRoot parent and cannot be renamed. Cancelling
                     // here stops the edit box from opening.
-                    e.CancelEdit = lCurrent.Parent.ItemType == ENMeterTreeItemType.eRoot;
+                    e.CancelEdit = lCurrent.Parent.ItemType == ENMeterTreeItemType.Root;
                 }
             }
             catch (Exception lException)
@@ -1603,7 +1601,7 @@ namespace TELLERA.PMU
             {
                 // F2 works only on a non-root node, and only when amend rights turned label
                 // editing on.
-                if (e.KeyCode == Keys.F2 && CurrentNode != null && CurrentItem != null && CurrentItem.Parent.ItemType != ENMeterTreeItemType.eRoot &&
+                if (e.KeyCode == Keys.F2 && CurrentNode != null && CurrentItem != null && CurrentItem.Parent.ItemType != ENMeterTreeItemType.Root &&
                     trvMeter.LabelEdit)
                 {
                     CurrentNode.BeginEdit();
@@ -1675,7 +1673,7 @@ namespace TELLERA.PMU
             {
                 IEMeterTreeItem lItem = (IEMeterTreeItem)lvMeter.SelectedItems[0].Tag;
                 // Only a meter starts a plug-in. Folders and multiple selections are ignored.
-                if (lItem.ItemType == ENMeterTreeItemType.eMeter)
+                if (lItem.ItemType == ENMeterTreeItemType.Meter)
                 {
                     IEMeter lMeter = EGMeter.Factory.NewMeter(EGDatabase.MainDB, lItem.MeterID);
                     // InitialiseFromMeter is called only for a supported meter. A false result
