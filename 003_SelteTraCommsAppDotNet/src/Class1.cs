@@ -25,10 +25,18 @@ namespace SelteTra.CommsAppDotNet
 				// "commsapp". The comparison is case sensitive, so a process reported as
 				// "CommsApp" does not match. If several instances are running, the first match
 				// ends the scan.
-				if (proc.ProcessName=="commsapp")
+				// Under Mono the name is read from the live process, so one that ends during the
+				// scan has none and is passed over.
+				try
 				{
-					isRunning=true;
-					break;
+					if (proc.ProcessName=="commsapp")
+					{
+						isRunning=true;
+						break;
+					}
+				}
+				catch (InvalidOperationException)
+				{
 				}
 			}
 			return isRunning;

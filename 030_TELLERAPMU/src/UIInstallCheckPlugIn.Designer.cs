@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using uCommsAppDotNet;
 using TELLERA.PMU;
 using System.Xml.Schema;
 using TELLERA.AppFwk;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
-using uCommsAppDotNet;
 using TELLERA.PMU;
 using System.Xml.Schema;
 using System.Diagnostics;

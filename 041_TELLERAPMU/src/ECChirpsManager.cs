@@ -31,8 +31,19 @@ namespace TELLERA.PMU
 		public string GetResultsFolderShortName()
 		{
 			StringBuilder shortName = new StringBuilder(300);
+			int lLength;
+			try
+			{
+				lLength = GetShortPathName(GetResultsFolder(), shortName, 300);
+			}
+			catch (TypeLoadException)
+			{
+				// No kernel32 (Mono off Windows): no 8.3 names, so the folder keeps its long name,
+				// as GetShortPathName gives it on a Windows volume without them.
+				lLength = shortName.Append(GetResultsFolder()).Length;
+			}
 			// A return of 0 means failure; the Win32 error code becomes the exception message.
-			if (GetShortPathName(GetResultsFolder(), shortName, 300) == 0)
+			if (lLength == 0)
 			{
 				throw EGFwk.Factory.NewException((Marshal.GetLastWin32Error()).ToString());
 			}

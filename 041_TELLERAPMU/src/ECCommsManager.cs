@@ -485,7 +485,17 @@ namespace TELLERA.PMU
             string lRootDir = new DirectoryInfo(lLocation).Root.Name;
             if (lDrive < 0 || lDrive > 26 || new DriveInfo(lRootDir).DriveType != DriveType.Network)
             {
-                if ((EGFwk.FindWindow("OwlWindow", "Meter Communications Server") == 0) && (EGFwk.FindWindow("TAppUserIntf", "Meter Communications Server") == 0))
+                bool lNotRunning;
+                try
+                {
+                    lNotRunning = (EGFwk.FindWindow("OwlWindow", "Meter Communications Server") == 0) && (EGFwk.FindWindow("TAppUserIntf", "Meter Communications Server") == 0);
+                }
+                catch (TypeLoadException)
+                {
+                    // No user32 (Mono off Windows): no window is found.
+                    lNotRunning = true;
+                }
+                if (lNotRunning)
                 {
                     EGFwk.Execute("CommsApp.exe", lLocation, "+d", ProcessWindowStyle.Minimized, false);
                     // Gives the new process a short start before callers talk to it; it does not

@@ -88,8 +88,8 @@ namespace TELLERA.PMU
             // Each row found carries a ready-made reason text naming the connection and the meter
             // that uses it; the quotes and concatenation operators splice the column values into
             // the quoted message text in the SQL itself.
-            return "SELECT DISTINCT " + pDB.ToSQL(string.Format(ELConnection.ConnectionReferencedByMeter, "' " + pDB.Manager.ConcatenationOperator + " c.ConnectionName " + pDB.Manager.ConcatenationOperator + " '", "' " + pDB.Manager.ConcatenationOperator + " m.Name " + pDB.Manager.ConcatenationOperator + " '"))
-                    + " as reason "
+            return "SELECT DISTINCT '" + string.Format(ELConnection.ConnectionReferencedByMeter, "' " + pDB.Manager.ConcatenationOperator + " c.ConnectionName " + pDB.Manager.ConcatenationOperator + " '", "' " + pDB.Manager.ConcatenationOperator + " m.Name " + pDB.Manager.ConcatenationOperator + " '")
+                    + "' as reason "
                     + " FROM Meter m"
                     + " JOIN Connection c"
                     + "   ON c.ConnectionID = m.ConnectionID"

@@ -14,9 +14,12 @@ namespace TELLERA.PMU
 	internal class UICommsSettings : UIForm, IUCommsSettings
 	{
 		private readonly Dictionary<ENConnectionType, IList<ENCommsMethod>> FOptions;
+		private readonly IESchemeBase FScheme;
 		private System.ComponentModel.IContainer components;
 		private Label lblConnection;
 		private ComboBox cbConnection;
+		private Label lblAssociation;
+		private ComboBox cbAssociation;
 		private Label lblPassword;
 		private TextBox txtPassword;
 		private Label lblGlobalKey;
@@ -29,6 +32,7 @@ namespace TELLERA.PMU
 		public UICommsSettings(Dictionary<ENConnectionType, IList<ENCommsMethod>> pOptions, IESchemeBase pScheme)
 		{
 			FOptions = pOptions;
+			FScheme = pScheme;
 			InitializeComponent();
 			foreach (IEConnection lConnection in EGConnection.Factory.NewConnectionList(EGDatabase.MainDB).Where(pItem => pOptions.ContainsKey(pItem.ConnectionType)))
 			{
@@ -54,6 +58,8 @@ namespace TELLERA.PMU
 			this.components = new System.ComponentModel.Container();
 			this.lblConnection = new Label();
 			this.cbConnection = new ComboBox();
+			this.lblAssociation = new Label();
+			this.cbAssociation = new ComboBox();
 			this.lblPassword = new Label();
 			this.txtPassword = new TextBox();
 			this.lblGlobalKey = new Label();
@@ -71,34 +77,43 @@ namespace TELLERA.PMU
 			this.cbConnection.Location = new System.Drawing.Point(120, 12);
 			this.cbConnection.Size = new System.Drawing.Size(250, 21);
 			this.cbConnection.TabIndex = 0;
+			this.cbConnection.SelectedIndexChanged += new EventHandler(this.cbConnection_SelectedIndexChanged);
+			this.lblAssociation.AutoSize = true;
+			this.lblAssociation.Location = new System.Drawing.Point(12, 42);
+			this.lblAssociation.Text = "Association";
+			this.cbAssociation.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cbAssociation.DisplayMember = "Display";
+			this.cbAssociation.Location = new System.Drawing.Point(120, 39);
+			this.cbAssociation.Size = new System.Drawing.Size(250, 21);
+			this.cbAssociation.TabIndex = 1;
 			this.lblPassword.AutoSize = true;
-			this.lblPassword.Location = new System.Drawing.Point(12, 42);
+			this.lblPassword.Location = new System.Drawing.Point(12, 68);
 			this.lblPassword.Text = "Password";
-			this.txtPassword.Location = new System.Drawing.Point(120, 39);
+			this.txtPassword.Location = new System.Drawing.Point(120, 65);
 			this.txtPassword.Size = new System.Drawing.Size(250, 20);
-			this.txtPassword.TabIndex = 1;
+			this.txtPassword.TabIndex = 2;
 			this.lblGlobalKey.AutoSize = true;
-			this.lblGlobalKey.Location = new System.Drawing.Point(12, 68);
+			this.lblGlobalKey.Location = new System.Drawing.Point(12, 94);
 			this.lblGlobalKey.Text = "Global key";
-			this.txtGlobalKey.Location = new System.Drawing.Point(120, 65);
+			this.txtGlobalKey.Location = new System.Drawing.Point(120, 91);
 			this.txtGlobalKey.Size = new System.Drawing.Size(250, 20);
-			this.txtGlobalKey.TabIndex = 2;
+			this.txtGlobalKey.TabIndex = 3;
 			this.lblAuthKey.AutoSize = true;
-			this.lblAuthKey.Location = new System.Drawing.Point(12, 94);
+			this.lblAuthKey.Location = new System.Drawing.Point(12, 120);
 			this.lblAuthKey.Text = "Authentication key";
-			this.txtAuthKey.Location = new System.Drawing.Point(120, 91);
+			this.txtAuthKey.Location = new System.Drawing.Point(120, 117);
 			this.txtAuthKey.Size = new System.Drawing.Size(250, 20);
-			this.txtAuthKey.TabIndex = 3;
+			this.txtAuthKey.TabIndex = 4;
 			this.chkUseDedicatedKey.AutoSize = true;
-			this.chkUseDedicatedKey.Location = new System.Drawing.Point(120, 117);
+			this.chkUseDedicatedKey.Location = new System.Drawing.Point(120, 143);
 			this.chkUseDedicatedKey.Text = "Use dedicated key";
-			this.chkUseDedicatedKey.TabIndex = 4;
+			this.chkUseDedicatedKey.TabIndex = 5;
 			this.ftrCommsSettings.Dock = DockStyle.Bottom;
 			this.ftrCommsSettings.HasOK = true;
 			this.ftrCommsSettings.OKText = "&OK";
 			this.ftrCommsSettings.CancelText = "&Cancel";
 			this.ftrCommsSettings.OnOKClick += new EHOKClick(this.ftrCommsSettings_OnOKClick);
-			this.ClientSize = new System.Drawing.Size(384, 180);
+			this.ClientSize = new System.Drawing.Size(384, 206);
 			this.Controls.Add(this.chkUseDedicatedKey);
 			this.Controls.Add(this.txtAuthKey);
 			this.Controls.Add(this.lblAuthKey);
@@ -106,6 +121,8 @@ namespace TELLERA.PMU
 			this.Controls.Add(this.lblGlobalKey);
 			this.Controls.Add(this.txtPassword);
 			this.Controls.Add(this.lblPassword);
+			this.Controls.Add(this.cbAssociation);
+			this.Controls.Add(this.lblAssociation);
 			this.Controls.Add(this.cbConnection);
 			this.Controls.Add(this.lblConnection);
 			this.Controls.Add(this.ftrCommsSettings);
@@ -122,6 +139,30 @@ namespace TELLERA.PMU
 			get { return (cbConnection.SelectedItem as IESelection<IEConnection>)?.Value; }
 		}
 
+		/// <summary>
+		/// A DLMS connection offers the associations of its type that reach every item of the
+		/// scheme; other connections have none.
+		/// </summary>
+		private void cbConnection_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			IEConnection lConnection = SelectedConnection;
+			cbAssociation.Items.Clear();
+			if (lConnection != null && lConnection.CommsServer == ENCommsServer.DLMSComms && FScheme != null)
+			{
+				IEDLMSAssociationList lAssociations = EGMeterType.Manager.GetApplicableDLMSAssociations(FScheme.GetDataItems(FScheme.GetMeterTypes()),
+					FOptions[lConnection.ConnectionType], lConnection.ConnectionType);
+				foreach (IEDLMSAssociation lAssociation in lAssociations ?? Enumerable.Empty<IEDLMSAssociation>())
+				{
+					cbAssociation.Items.Add(EGFwk.Factory.NewSelection(lAssociation.Name, lAssociation));
+				}
+			}
+			if (cbAssociation.Items.Count > 0)
+			{
+				cbAssociation.SelectedIndex = 0;
+			}
+			lblAssociation.Enabled = cbAssociation.Enabled = cbAssociation.Items.Count > 0;
+		}
+
 		private void ftrCommsSettings_OnOKClick(object sender, ECOKClickEventArgs e)
 		{
 			e.CancelClose = SelectedConnection == null;
@@ -132,7 +173,7 @@ namespace TELLERA.PMU
 			get
 			{
 				IEConnection lConnection = SelectedConnection;
-				return new ESCommsSettings(lConnection, null, txtPassword.Text, txtGlobalKey.Text, txtAuthKey.Text,
+				return new ESCommsSettings(lConnection, (cbAssociation.SelectedItem as IESelection<IEDLMSAssociation>)?.Value, txtPassword.Text, txtGlobalKey.Text, txtAuthKey.Text,
 					(lConnection == null) ? new List<ENCommsMethod>() : FOptions[lConnection.ConnectionType], chkUseDedicatedKey.Checked);
 			}
 		}

@@ -19,7 +19,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.SetInstantaneousMeasurement;
+            return ENPMUSetType.A103CInstrumentation;
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace TELLERA.PMU
         {
             // Users without view rights get only the access-denied text, so no measured values go
             // into their report.
-            if (EGPMUSecurity.CanView(ENSecurityItem.ItemInstantaneousMeasurements))
+            if (EGPMUSecurity.CanView(ENSecurityItem.InstantaneousParameters))
             {
                 IEReportSettingsTable oSettings = EGScheme.Factory.NewReportSettingsTable("", "");
                 pReport.AddSubItem(oSettings);

@@ -18,7 +18,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.SetInstantaneousMeasurement;
+            return ENPMUSetType.A103CInstrumentation;
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace TELLERA.PMU
         {
             // Without view rights only the access-denied text is added, so no measured values go
             // into the report.
-            if (EGPMUSecurity.CanView(ENSecurityItem.ItemInstantaneousMeasurements))
+            if (EGPMUSecurity.CanView(ENSecurityItem.InstantaneousParameters))
             {
                 IEReportSettingsTable oSettings = EGScheme.Factory.NewReportSettingsTable("", "");
                 pReport.AddSubItem(oSettings);

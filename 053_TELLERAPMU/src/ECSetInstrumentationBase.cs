@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Brinenex.Tellera.Reporting;
 
 namespace TELLERA.PMU
 {
@@ -374,7 +373,7 @@ namespace TELLERA.PMU
         public override void PopulateReport(IEReportSection pReport)
         {
             // EGPMUSecurity.CanView returns true when we have permission to view the PMU Instrumentation data item
-            if (EGPMUSecurity.CanView(EGPMUSecurity.PMU_Instrumentation_DataItem))
+            if (EGPMUSecurity.CanView(ENSecurityItem.InstantaneousParameters))
                 ReportFromSummary(pReport);
             else
                 pReport.AddSubItem(EGScheme.Factory.NewReportText(ELInstrumentation.AccessDenied));

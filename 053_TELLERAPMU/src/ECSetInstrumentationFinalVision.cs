@@ -211,7 +211,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.SIP7SS52;
+            return ENPMUSetType.InstrumentationFinalVision;
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace TELLERA.PMU
         {
             // This is the only difference in type from the base class; request codes and slot
             // mapping are inherited unchanged.
-            return ENPMUSetType.SIP7SS52SIL;
+            return ENPMUSetType.InstrumentationVision;
         }
 
         #endregion

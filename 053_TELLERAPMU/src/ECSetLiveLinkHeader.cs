@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.EN_PM_GENERIC_METER_DETAIL_DISPLAY_CFG_DATA;
+            return ENPMUSetType.LiveLinkHeader;
         }
 
         // Populates The Generic Items to be displayed on the Live Link PMU Header Page

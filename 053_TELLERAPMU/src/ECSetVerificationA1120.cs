@@ -50,7 +50,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.setGroupVerificationA1120;
+            return ENPMUSetType.VerificationA1120;
         }
 
         protected override void InitialiseDataItems()

@@ -471,7 +471,7 @@ namespace TELLERA.PMU
         /// <returns></returns>
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.Verification;
+            return ENPMUSetType.VerificationAMISP;
         }
 
         /// <summary>

@@ -202,11 +202,11 @@ namespace TELLERA.PMU
 
             pSection.AddSubItem(table);
 
-            table.AddColumn(ELInstrumentation.TitleColumnHeader, ENReportTextJustification.ENReportTextJustificationLeft);
-            table.AddColumn(ELInstrumentation.PhaseAColumnHeader, ENReportTextJustification.ENReportTextJustificationRight);
-            table.AddColumn(ELInstrumentation.PhaseBColumnHeader, ENReportTextJustification.ENReportTextJustificationRight);
-            table.AddColumn(ELInstrumentation.PhaseCColumnHeader, ENReportTextJustification.ENReportTextJustificationRight);
-            table.AddColumn(ELInstrumentation.SystemColumnHeader, ENReportTextJustification.ENReportTextJustificationRight);
+            table.AddColumn(ELInstrumentation.TitleColumnHeader, ENReportTextJustification.Left);
+            table.AddColumn(ELInstrumentation.PhaseAColumnHeader, ENReportTextJustification.Right);
+            table.AddColumn(ELInstrumentation.PhaseBColumnHeader, ENReportTextJustification.Right);
+            table.AddColumn(ELInstrumentation.PhaseCColumnHeader, ENReportTextJustification.Right);
+            table.AddColumn(ELInstrumentation.SystemColumnHeader, ENReportTextJustification.Right);
 
             foreach (ESVerification v in Summary)
             {
@@ -469,7 +469,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.PMUInstrumentation))
+            if (EGPMUSecurity.CanView(ENSecurityItem.InstantaneousParameters))
             {
                 ReportFromSummary(pReport);
             }

@@ -140,7 +140,7 @@ namespace TELLERA.PMU
             return ELInstrumentation.NotApplicable;
         }
 
-        protected override ENPMUSetType GetSetType() => ENPMUSetType.SystemLogs;
+        protected override ENPMUSetType GetSetType() => ENPMUSetType.VerificationFinalVision;
 
         protected override void InitialiseDataItems()
         {

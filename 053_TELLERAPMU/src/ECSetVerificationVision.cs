@@ -20,7 +20,7 @@ namespace TELLERA.PMU
         {
             // Selects which set definition is requested for this verification, in place of the one
             // the base class would use.
-            return ENPMUSetType.EN_PM_PHASE_D_CT_1_D_VT_1_DATA_WITH_24_32_BIT_ENERGY;
+            return ENPMUSetType.VerificationVision;
         }
 
         protected override double PhaseAnglePhaseAValue

@@ -2,9 +2,6 @@
 
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Application;
-using TELLERA.PMUPlugInCommon;
-using TELLERA.PMUPlugInCommon.Client;
 #endregion
 
 #region Namespace.
@@ -45,10 +42,10 @@ namespace TELLERA.PMU
         /// identity column as key in the value table.
         /// </summary>
         public EDGroupA10XCInstrumentation()
-            : base(TABLE_NAME, 1, ENDBTableState.tsUndefined, new List<IEDBColumn>
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new List<IEDBColumn>
                                        {
-                                           EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTANTANEOUS_CURRENT, ENDBDataType.dtInt, false, false),
-                                           EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTANTANEOUS_VOLTAGE, ENDBDataType.dtInt, false, false)
+                                           EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTANTANEOUS_CURRENT, ENDBDataType.Integer, false, false),
+                                           EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTANTANEOUS_VOLTAGE, ENDBDataType.Integer, false, false)
                                        })
         {
         }

@@ -40,15 +40,15 @@ namespace TELLERA.PMU
         /// </summary>
         public EDVisionInstrumentationValue()
             : base(
-                TABLE_NAME, true, 1, ENDBTableState.tsUndefined, 
+                TABLE_NAME, true, 1, ENDBTableState.Created, 
                 new IEDBColumn[]
                     {
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, VISION_INSTRUMENTATION_VALUE_ID, ENDBDataType.dtInt, true, false),
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.dtInt, false, false),
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.dtInt, false, false),
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_VALUE, ENDBDataType.dtInt, false, false),
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_SIGN, ENDBDataType.dtBoolean, false, false),
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_SCALING, ENDBDataType.dtInt, false, false),
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, VISION_INSTRUMENTATION_VALUE_ID, ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_VALUE, ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_SIGN, ENDBDataType.Boolean, false, false),
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_SCALING, ENDBDataType.Integer, false, false),
                     }) {}
         #endregion
 

@@ -19,8 +19,8 @@ namespace TELLERA.PMULiveLink
 		public event EventHandler OnEditorClosed;
 
 		private IUForm FPMULiveLinkPlugInUI;
-		private readonly Dictionary<string, object> FParameters;
-		private readonly ENMeterFamily[] FCompatibleFamilies;
+		private readonly Dictionary<string, object> FParameters = new Dictionary<string, object>();
+		private readonly ENMeterFamily[] FCompatibleFamilies = { ENMeterFamily.Alpha };
 
 		/// <summary>
 		/// Raises OnEditorClosed, then drops the form so the next Editor access builds a fresh one
@@ -51,8 +51,13 @@ namespace TELLERA.PMULiveLink
 		{
 		}
 
+		/// <summary>
+		/// The pages' tables are registered once, by the live link plug-in.
+		/// </summary>
 		public void RegisterDBTables()
 		{
+			if ( !( this is ECPMUVerificationPlugIn ) )
+				new ECInstrumentationPagePlugIn().RegisterDBTables();
 		}
 
 		public void SetupSecurityItems( IEPMUSecurityManager pManager )
@@ -62,7 +67,7 @@ namespace TELLERA.PMULiveLink
 			if ( FCompatibleFamilies.Any( pFamilyType => EGMeterType.Manager.MeterFamilies.Any( pFamily => pFamily.FamilyType == pFamilyType ) ) )
 			{
 				pManager.AddGroup( ENSecurityGroup.LiveLink, ELPMULiveLinkPlugIn.PlugInName );
-				pManager.AddItem( ENSecurityGroup.LiveLink, ENSecurityItem.LiveLink, ELPMULiveLinkPlugIn.StartLiveLinkSecurityItem, "E", "NEE" );
+				pManager.AddItem( ENSecurityGroup.LiveLink, ENSecurityItem.StartLiveLink, ELPMULiveLinkPlugIn.StartLiveLinkSecurityItem, "E", "NEE" );
 			}
 		}
 
@@ -95,7 +100,7 @@ namespace TELLERA.PMULiveLink
 				// 7 bits and even parity.
 				Parameters.Add( "baud", "5" );
 				Parameters.Add( "bits", "7" );
-				Parameters.Add( "parity", EGConnection.Manager.ParityToCommsAppCode( ENParity.EVEN ) );
+				Parameters.Add( "parity", EGConnection.Manager.ParityToCommsAppCode( ENParity.Even ) );
 			}
 			if ( pMeter.Connection is IECOMPortConnection )
 				Parameters.Add( "port", "COM" + ( pMeter.Connection as IECOMPortConnection ).COMPort.ToString() );
@@ -147,12 +152,12 @@ namespace TELLERA.PMULiveLink
 		/// <summary>
 		/// Checked at runtime so one class serves both the live link and verification plug-ins.
 		/// </summary>
-		public ENPlugInType PlugInType => this is ECPMUVerificationPlugIn ? ENPlugInType.VERIFICATION : ENPlugInType.LIVE_LINK;
+		public ENPlugInType PlugInType => this is ECPMUVerificationPlugIn ? ENPlugInType.PMUVerificationPlugIn : ENPlugInType.PMULiveLinkPlugIn;
 		public string Name => this is ECPMUVerificationPlugIn ? ELPMULiveLinkPlugIn.VerificationPlugInName : ELPMULiveLinkPlugIn.PlugInName;
 		public Dictionary<string, object> Parameters => FParameters;
-		public ENPMUPlugInStartupMode StartUpMode => ENPMUPlugInStartupMode.MANUAL;
-		public ENPlugInType[] Prerequisites => new[] { ENPlugInType.INSTRUMENTATION, default( ENPlugInType ) };
-		public bool Enabled => EGPMUSecurity.CanExecute( ENSecurityItem.LiveLink );
+		public ENPMUPlugInStartupMode StartUpMode => ENPMUPlugInStartupMode.OnDemand;
+		public ENPlugInType[] Prerequisites => new[] { ENPlugInType.MeterManager, default( ENPlugInType ) };
+		public bool Enabled => EGPMUSecurity.CanExecute( ENSecurityItem.StartLiveLink );
 		public Keys ShortcutKeys => this is ECPMUVerificationPlugIn ? Keys.Control | Keys.Shift | Keys.V : Keys.Control | Keys.Shift | Keys.L;
 	}
 }

@@ -25,7 +25,7 @@ namespace TELLERA.PMULiveLink
 		private bool FVisionRead;
 		private bool FStopPolling;
 		private string FSignOn = "";
-		private ENFailureReason FReason = ENFailureReason.NONE;
+		private ENFailureReason FReason = ENFailureReason.NotFailed;
 		private UIPMULiveLinkPlugIn FForm;
 
 		internal ECPMULiveLinkPlugInManager( IEDBConnection pDB )
@@ -49,13 +49,13 @@ namespace TELLERA.PMULiveLink
 		/// </summary>
 		public IEPMUEditor InitialiseLiveLink()
 		{
-			FReason = ENFailureReason.NONE;
+			FReason = ENFailureReason.NotFailed;
 			Dictionary<ENMeterFamily, ENPMUGroupType[]> lGroups = FPage.CompatibleGroups;
-			List<ENPMUGroupType> lList = lGroups.ContainsKey( ENMeterFamily.EMETER ) ? lGroups[ ENMeterFamily.EMETER ].ToList() : new List<ENPMUGroupType>();
+			List<ENPMUGroupType> lList = lGroups.ContainsKey( ENMeterFamily.Alpha ) ? lGroups[ ENMeterFamily.Alpha ].ToList() : new List<ENPMUGroupType>();
 			FPage.Groups.Clear();
 			FPage.InitGroups( lList );
-			FPage.InitEditor( ENMeterFamily.EMETER, FForm.EditorParent );
-			EGMeterType.Manager.RegisterCompatibleMeterTypes( FPage, ENSchemeType.EMETER_VERIFICATION, ENMeterFamily.EMETER );
+			FPage.InitEditor( ENMeterFamily.Alpha, FForm.EditorParent );
+			EGMeterType.Manager.RegisterCompatibleMeterTypes( FPage, ENSchemeType.LiveLink, ENMeterFamily.Alpha );
 			foreach ( IEPMUGroup lGroup in FPage.Groups )
 				foreach ( IEPMUSet lSet in lGroup.Sets )
 					lSet.Init();
@@ -104,21 +104,21 @@ namespace TELLERA.PMULiveLink
 				{
 					// The setter also rebuilds the compatibility data and FBlocks, the list of
 					// blocks to read.
-					LiveLinkMeterType = EGMeterType.Manager.GetMeterType( ENSchemeType.EMETER_VERIFICATION, FSignOn.Substring( 2, 3 ), FSignOn.Substring( 5, 3 ), FSignOn.Substring( 8, 2 ) );
+					LiveLinkMeterType = EGMeterType.Manager.GetMeterType( ENSchemeType.LiveLink, FSignOn.Substring( 2, 3 ), FSignOn.Substring( 5, 3 ), FSignOn.Substring( 8, 2 ) );
 					if ( LiveLinkMeterType == null )
 					{
-						FPage.SetLiveLinkFailed( ENFailureReason.UNRECOGNISED_METER_TYPE );
+						FPage.SetLiveLinkFailed( ENFailureReason.UnsupportedMeter );
 						FMeterManager.Close();
 					}
 					else
 					{
-						FPage.SetLiveLinkFailed( ENFailureReason.NONE );
+						FPage.SetLiveLinkFailed( ENFailureReason.NotFailed );
 						FForm.StartPolling();
 					}
 				}
 				else
 				{
-					FPage.SetLiveLinkFailed( ENFailureReason.SIGN_ON_NOT_DETECTED );
+					FPage.SetLiveLinkFailed( ENFailureReason.FailedToConnect );
 					FMeterManager.Close();
 				}
 			}
@@ -131,15 +131,15 @@ namespace TELLERA.PMULiveLink
 		/// </summary>
 		public void PollMeter()
 		{
-			if ( FReason == ENFailureReason.NONE )
+			if ( FReason == ENFailureReason.NotFailed )
 			{
 				if ( FSignOn.Length < 10 )
-					FReason = ENFailureReason.SIGN_ON_NOT_DETECTED;
+					FReason = ENFailureReason.FailedToConnect;
 				else if ( LiveLinkMeterType == null || FBlocks == null || FBlocks.Count == 0 )
-					FReason = ENFailureReason.UNRECOGNISED_METER_TYPE;
+					FReason = ENFailureReason.UnsupportedMeter;
 				else if ( !FIsLoggedOn )
-					FReason = ENFailureReason.CANNOT_LOGON;
-				if ( FReason == ENFailureReason.NONE )
+					FReason = ENFailureReason.LostConnection;
+				if ( FReason == ENFailureReason.NotFailed )
 				{
 					if ( !FPage.QueueChanging )
 						FPage.UpdateEditor();
@@ -178,7 +178,7 @@ namespace TELLERA.PMULiveLink
 				FPage.Groups.DetermineCompatibility( FMeterTypes );
 				FPage.SetForLiveLink();
 				// Data is always read over the optical method.
-				FBlocks = EGScheme.Manager.BuildFLAGDataToRead( FMeterTypes.FLAG, FPage.GetDataItemsToRead( FMeterTypes ), new List<ENCommsMethod> { ENCommsMethod.OPTICAL } );
+				FBlocks = EGScheme.Manager.BuildFLAGDataToRead( FMeterTypes.FLAG, FPage.GetDataItemsToRead( FMeterTypes ), new List<ENCommsMethod> { ENCommsMethod.Flag } );
 			}
 		}
 
@@ -230,9 +230,9 @@ namespace TELLERA.PMULiveLink
 								break;
 							}
 						// 84 characters of data are kept, starting at character 8.
-						FResults.AddBlock( "606", FTargetPacket, ENCommsMethod.OPTICAL, e.result.Substring( 8, 84 ) );
+						FResults.AddBlock( "606", FTargetPacket, ENCommsMethod.Flag, e.result.Substring( 8, 84 ) );
 						if ( FMeterTypes.FLAG.Count > 0 && !FStopPolling )
-							EGScheme.Manager.PopulateDataItemsWithFLAGResults( FPage.Groups.GetDataItemsToLoad( LiveLinkMeterType.AsList ), FResults, ENCommsMethod.OPTICAL, LiveLinkMeterType );
+							EGScheme.Manager.PopulateDataItemsWithFLAGResults( FPage.Groups.GetDataItemsToLoad( LiveLinkMeterType.AsList ), FResults, ENCommsMethod.Flag, LiveLinkMeterType );
 						// Clearing this ends the handshake; later replies are stored as plain
 						// blocks.
 						FVisionRead = false;
@@ -251,7 +251,7 @@ namespace TELLERA.PMULiveLink
 						}
 					}
 					// Drops the first 8 characters and the last 2 of the reply.
-					FResults.AddBlock( e.result.Substring( 1, 3 ), int.Parse( e.result.Substring( 4, 3 ), System.Globalization.NumberStyles.HexNumber ), ENCommsMethod.OPTICAL, e.result.Substring( 8, e.result.Length - 10 ) );
+					FResults.AddBlock( e.result.Substring( 1, 3 ), int.Parse( e.result.Substring( 4, 3 ), System.Globalization.NumberStyles.HexNumber ), ENCommsMethod.Flag, e.result.Substring( 8, e.result.Length - 10 ) );
 				}
 		}
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using TELLERA.PMU;
-using TELLERA.CommsFMWRK;
 
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;

@@ -70,7 +70,7 @@ namespace TELLERA.PMULiveLink
 			NewPage();
 
 			// Initialise the fonts.
-			TableHeaderFont = new XFont(FontFamily, TextSize, XFontStyle.Bold);
+			TableHeaderFont = new XFont(FontFamily, TextSize, XFontStyleEx.Bold);
 			TableDataFont = new XFont(FontFamily, TextSize);
 		}
 

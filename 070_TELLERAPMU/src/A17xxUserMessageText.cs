@@ -1,7 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
 
-using TELLERA.Schemes;
-using TELLERA.DataBase;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -106,7 +105,7 @@ namespace TELLERA.PMU
         /// </summary>
         public void GetForPage(int pPageID)
         {
-            IEDBResult fromDB = Mapping.GetDataWithFilter(DB, new string[] { EDA1700UserMessageText.PAGE_ID }, new object[] { pPageID });
+            List<IEDBResult> fromDB = Mapping.GetDataWithFilter(DB, new string[] { EDA1700UserMessageText.PAGE_ID }, new object[] { pPageID });
             LoadData(fromDB, false);
         }
 

@@ -1,7 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.Common;
-using TELLERA.Utility;
 
 namespace TELLERA.PMU
 {
@@ -87,7 +85,7 @@ namespace TELLERA.PMU
             FDisplayIDItem = EGScheme.Factory.NewDataItem<byte>(0, DEF_DISPLAY_ID);
             // FIndex is already set by the chained constructor, so it matches the value derived
             // from pDisplayID.
-            FDisplayDefinitionItem = EGScheme.Factory.NewDataItem<IEDisplayDefinitionA1120>(EGScheme.Type2.COMB_DISPLAY_DEFINITION_A1120, FIndex, EGMeterType.Factory.NewDisplayDefinitionA1120());
+            FDisplayDefinitionItem = EGScheme.Factory.NewDataItem<IEDisplayDefinitionA1120>(ENPMUItemType.NullItem, FIndex, EGMeterType.Factory.NewDisplayDefinitionA1120());
 
             // Properties are set in a fixed order: OBISText first, then the definition fields,
             // then EnglishText. The DisplayID is never set, so the setter's lookups that derive

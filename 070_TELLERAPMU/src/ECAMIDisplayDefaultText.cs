@@ -1,9 +1,6 @@
 using System;
 
-using TELLERA.Schemes;
-using TELLERA.DataBase;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Factory;
 
 namespace TELLERA.PMU
 {

@@ -1,9 +1,6 @@
 using System.Linq;
 
-using TELLERA.Schemes;
-using TELLERA.DataBase;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Factory;
 
 namespace TELLERA.PMU
 {

@@ -52,7 +52,7 @@ namespace TELLERA.PMU
                 // A new dictionary is built on every read, so a caller changing it affects no
                 // other caller.
                 Dictionary<ENMeterFamily, ENPMUGroupType[]> dictionary = new Dictionary<ENMeterFamily, ENPMUGroupType[]>();
-                dictionary.Add(ENMeterFamily.tAMI, new ENPMUGroupType[] { ENPMUGroupType.AMITariff });
+                dictionary.Add(ENMeterFamily.AMI, new ENPMUGroupType[] { ENPMUGroupType.AMITariff });
                 return dictionary;
             }
         }

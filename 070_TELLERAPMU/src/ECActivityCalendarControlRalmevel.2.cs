@@ -7,9 +7,6 @@ using System.Drawing;
 using System.IO;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsAppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.LibCosemClientDotNET;
 
 namespace TELLERA.PMU
 {

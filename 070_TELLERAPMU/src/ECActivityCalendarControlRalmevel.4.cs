@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsApp;
 using System.Collections.Generic;
 
 namespace TELLERA.PMU

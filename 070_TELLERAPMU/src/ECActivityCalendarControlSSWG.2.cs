@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using TELLERA.AppFwk;
-using TELLERA.ComponentModel;
 
-using TELLERA.PMU.PMUIEC62056DataContainer;
 
-using TELLERA.PMU.PMUIEC62056DataContainer.DLMS;
 
 namespace TELLERA.PMU
 {

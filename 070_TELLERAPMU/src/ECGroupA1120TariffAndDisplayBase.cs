@@ -218,7 +218,7 @@ namespace TELLERA.PMU
         {
             // Asserts that the per-phase registers flag is true. The failure message is
             // PerPhaseRegistersNotEnabled.
-            FPerPhaseRegistersItem = EGScheme.Factory.NewAssertDataItem<bool>((ENPMUItemType)ECGroupE650Item.DBIt_PerPhaseRegisters, true, ELTariff.PerPhaseRegistersNotEnabled);
+            FPerPhaseRegistersItem = EGScheme.Factory.NewAssertDataItem<bool>(ENPMUItemType.A1200_Daily_Options_Phase, true, ELTariff.PerPhaseRegistersNotEnabled);
             AssertItems.Add(FPerPhaseRegistersItem);
         }
 
@@ -259,7 +259,7 @@ namespace TELLERA.PMU
             for (byte vChannel = 0;vChannel<MAX_CHANNELS;vChannel++)
                 FDisplaySequenceItemLists[vChannel].Save();
             // Default texts are saved only in data-provider transfer mode.
-            if (Page.Scheme.TransferMode == ENPMUSchemeTransferMode.ptmDataProvider)
+            if (Page.Scheme.TransferMode == ENTransferMode.Normal)
                 EGTariff.Manager.SaveA1120DefaultText();
         }
 
@@ -281,7 +281,7 @@ namespace TELLERA.PMU
                 FDisplaySequenceItemLists[vChannel].SetState(pState);
             // The default texts state is passed on only in data-provider mode. Page.Scheme is
             // checked for null here, whereas DoSubSave reads it directly.
-            if ((Page.Scheme != null) && (Page.Scheme.TransferMode == ENPMUSchemeTransferMode.ptmDataProvider))
+            if ((Page.Scheme != null) && (Page.Scheme.TransferMode == ENTransferMode.Normal))
                 EGTariff.Manager.SetA1120DefaultTextsState(EGFwk.Factory.NewState(false, pState.IsDirty, pState.IsDeleted, pState.RemoveDeletionsFromList, pState.IsPostSave));
         }
 

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 
 using TELLERA.AppFwk;
-using TELLERA.CommunicationsFwk;
 
 namespace TELLERA.PMU
 {
@@ -179,7 +178,7 @@ namespace TELLERA.PMU
             FUtility.Save(false);
 
             // The shared default texts are saved only in scheme-manager transfer mode.
-            if (Page.Scheme.TransferMode == ENSchemeTransferMode.SchemeManager)
+            if (Page.Scheme.TransferMode == ENTransferMode.Normal)
             {
                 EGTariff.Manager.SaveA1700DefaultText();
             }
@@ -193,7 +192,7 @@ namespace TELLERA.PMU
             FUtility.SetState(pState);
             // Page.Scheme is checked for null here, unlike in DoSubSave, so the state can be set
             // on a page that has no scheme.
-            if ((Page.Scheme != null) && (Page.Scheme.TransferMode == ENSchemeTransferMode.SchemeManager))
+            if ((Page.Scheme != null) && (Page.Scheme.TransferMode == ENTransferMode.Normal))
             {
                 // A new state is passed with its first flag false. The other flags are copied from
                 // pState.

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsAppDotNet;
 using libCosemClientDotNet;
 
 namespace TELLERA.PMU

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 using libCosemClientDotNet;
 
 namespace TELLERA.PMU

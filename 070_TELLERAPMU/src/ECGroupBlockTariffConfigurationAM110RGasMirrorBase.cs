@@ -1,7 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.Storage;
 
 namespace TELLERA.PMU
 {

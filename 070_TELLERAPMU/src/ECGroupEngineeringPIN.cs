@@ -48,7 +48,7 @@ namespace TELLERA.PMU
       {
         DateTime LDateTime = (DateTime)DateTime.Now;
 
-        IEDLMSDateTime LDLMSDateTime = CommsCommon.EGCommsCommon.NewDLMSDateTime();
+        IEDLMSDateTime LDLMSDateTime = EGCommsCommon.NewDLMSDateTime();
         LDLMSDateTime.Date.DayOfMonth = (Byte)LDateTime.Day;
         LDLMSDateTime.Date.Month = (Byte)LDateTime.Month;
         LDLMSDateTime.Date.Year = (UInt16)LDateTime.Year;
@@ -93,7 +93,7 @@ namespace TELLERA.PMU
       FPassivePINTimeout.Load(Mapping.GetValue<UInt16>(pRecord, EDGroupEngineeringPIN.PASSIVE_PIN_TIMEOUT, DEF_PIN_TIMEOUT));
       // A fresh date-time is built on each read; the handler must be attached again, or edits to
       // the loaded value would not be saved.
-      IEDLMSDateTime LDateTime = CommsCommon.EGCommsCommon.NewDLMSDateTime();
+      IEDLMSDateTime LDateTime = EGCommsCommon.NewDLMSDateTime();
       // The date-time is stored as its DLMS text form, with today at midnight as the fallback.
       LDateTime.DLMSData = Mapping.GetValue<string>(pRecord, EDGroupEngineeringPIN.ACTIVATION_TIME, DefaultDateTime.DLMSData);
       LDateTime.OnChanged +=  new EventHandler(ActivationTime_OnChanged); 

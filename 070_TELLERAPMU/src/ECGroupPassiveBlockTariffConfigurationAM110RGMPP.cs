@@ -1,6 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.Storage;
 
 namespace TELLERA.PMU
 {

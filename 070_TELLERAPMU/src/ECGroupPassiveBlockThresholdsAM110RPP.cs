@@ -1,7 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.PowerQuality;
-using TELLERA.Storage;
 
 namespace TELLERA.PMU
 {

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.PowerQuality;
-using TELLERA.Storage;
 
 using EnumCollection = System.Collections.Generic.IEnumerable<System.Enum>;
 

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.CommsAppDotNet;
-using TELLERA.CommsCommon;
-using TELLERA.PMU.Reading;
-using TELLERA.PMU.XML;
 
 namespace TELLERA.PMU
 {
@@ -148,7 +144,7 @@ namespace TELLERA.PMU
 			// (1-based) and day index.
 			foreach (IEExclusionDate lExclusionDate in FExclusionDates)
 			{
-				if (lExclusionDate.Kind == ENExclusionKind.NamedDayOnSpecificDate)
+				if (lExclusionDate.Kind == ENExclusionType.DayType)
 				{
 					lExclusionDate.DayDefinition = FSeasonDefinitions[lExclusionDate.Season - 1][lExclusionDate.DayItem.Value];
 				}
@@ -157,7 +153,7 @@ namespace TELLERA.PMU
 			// Iterates backwards so removing an item does not skip the next one.
 			for (Int32 i = FExclusionDates.Count - 1; i >= 0; i--)
 			{
-				if (FExclusionDates[i].Kind == ENExclusionKind.NamedDayOnSpecificDate)
+				if (FExclusionDates[i].Kind == ENExclusionType.DayType)
 				{
 					// An exclusion date pointing at no day or at the no-rates day has nothing to
 					// apply, so it is dropped.
@@ -454,7 +450,7 @@ namespace TELLERA.PMU
 				// Iterates backwards because unmatched entries are removed in place.
 				for (Int32 i = ExclusionDates.Count - 1; i >= 0; i--)
 				{
-					if (ExclusionDates[i].Kind == ENExclusionKind.NamedDayOnSpecificDate)
+					if (ExclusionDates[i].Kind == ENExclusionType.DayType)
 					{
 						Boolean lFound = false;
 						foreach (IESeasonDefinition lSeasonDefinition in SeasonDefinitions)

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Resources;
 
 namespace TELLERA.PMU
 {

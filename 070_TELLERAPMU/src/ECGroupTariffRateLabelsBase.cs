@@ -1,9 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.CommsAppDotNet;
-using TELLERA.CommsCommon;
-using TELLERA.PMU.Reading;
-using TELLERA.PMU.XML;
 
 namespace TELLERA.PMU
 {

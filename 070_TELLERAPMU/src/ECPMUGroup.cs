@@ -141,7 +141,8 @@ namespace TELLERA.PMU
 
       public void DetermineBestSet(IEMeterTypeList pMeterTypes)
       {
-         FBestSet = Sets.GetCompatibleSet(pMeterTypes, Page.Scheme != null ? Page.Scheme.SchemeType : ENSchemeType.Undefined);
+         // A page outside any scheme is a LiveLink page.
+         FBestSet = Sets.GetCompatibleSet(pMeterTypes, Page.Scheme != null ? Page.Scheme.SchemeType : ENSchemeType.LiveLink);
 
          // In a configuration scheme inclusion follows compatibility directly: a group becomes
          // included whenever a compatible set is found.

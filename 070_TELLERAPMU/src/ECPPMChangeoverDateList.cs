@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsAppDotNet;
 
 namespace TELLERA.PMU
 {

@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsApp;
 
 #endregion Using directives
 
@@ -54,8 +53,8 @@ namespace TELLERA.PMU
 		/// </summary>
 		protected override void ReadDataRecord(IEDBResult pRecord)
 		{
-			ID = Mapping.GetValue<int>(pRecord, EDPPMExclusionAction.EXCLUSION_ACTION_ID);
-			FIndex = Mapping.GetValue<int>(pRecord, EDPPMExclusionAction.SET_NUMBER);
+			ID = Mapping.GetValue<int>(pRecord, EDPPMExclusionAction.EXCLUSION_ACTION_ID, default(int));
+			FIndex = Mapping.GetValue<int>(pRecord, EDPPMExclusionAction.SET_NUMBER, default(int));
 
 			FNewDayItem.Load(Mapping.GetValue<byte>(pRecord, EDPPMExclusionAction.NEW_DAY_NUMBER, DEF_NEW_DAY));
 			FNewSeasonItem.Load(Mapping.GetValue<byte>(pRecord, EDPPMExclusionAction.NEW_SEASON_NUMBER, DEF_NEW_SEASON));
@@ -137,7 +136,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		protected override IEPPMExclusionAction GetItemToLoad(IEDBResult pDataRow)
 		{
-			return this.FirstOrDefault(pAction => pAction.Index == Mapping.GetValue<int>(pDataRow, EDPPMExclusionAction.SET_NUMBER));
+			return this.FirstOrDefault(pAction => pAction.Index == Mapping.GetValue<int>(pDataRow, EDPPMExclusionAction.SET_NUMBER, default(int)));
 		}
 
 		public void GetForPage(int pPageID)

@@ -59,8 +59,8 @@ namespace TELLERA.PMU
 
 		protected override void ReadDataRecord(IEDBResult pRecord)
 		{
-			ID = Mapping.GetValue<int>(pRecord, EDPPMExclusionDate.EXCLUSION_DATE_ID);
-			FIndex = Mapping.GetValue<int>(pRecord, EDPPMExclusionDate.SET_NUMBER);
+			ID = Mapping.GetValue<int>(pRecord, EDPPMExclusionDate.EXCLUSION_DATE_ID, default(int));
+			FIndex = Mapping.GetValue<int>(pRecord, EDPPMExclusionDate.SET_NUMBER, default(int));
 
 			// Stored values are loaded raw, so the database holds the BCD form, not the plain day
 			// or month.
@@ -226,7 +226,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		protected override IEPPMExclusionDate GetItemToLoad(IEDBResult pDataRow)
 		{
-			return this.FirstOrDefault(pDate => pDate.Index == Mapping.GetValue<int>(pDataRow, EDPPMExclusionDate.SET_NUMBER));
+			return this.FirstOrDefault(pDate => pDate.Index == Mapping.GetValue<int>(pDataRow, EDPPMExclusionDate.SET_NUMBER, default(int)));
 		}
 
 		public void GetForPage(int pPageID)

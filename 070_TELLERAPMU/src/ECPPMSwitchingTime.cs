@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsApp;
 
 #endregion Using directives
 
@@ -62,8 +61,8 @@ namespace TELLERA.PMU
 
 		protected override void ReadDataRecord(IEDBResult pRecord)
 		{
-			ID = Mapping.GetValue<int>(pRecord, "SwitchingTimeID");
-			FIndex = Mapping.GetValue<int>(pRecord, "SetNumber");
+			ID = Mapping.GetValue<int>(pRecord, "SwitchingTimeID", default(int));
+			FIndex = Mapping.GetValue<int>(pRecord, "SetNumber", default(int));
 			// Time is stored as total minutes and split on load: 605 gives hour 10, minute 5.
 			FSeason = Mapping.GetValue<byte>(pRecord, "SeasonNumber", DEF_SEASON_NUMBER);
 
@@ -291,7 +290,7 @@ namespace TELLERA.PMU
 
 		protected override IEPPMSwitchingTime GetItemToLoad(IEDBResult pDataRow)
 		{
-			return this.FirstOrDefault(pSwitchingTime => pSwitchingTime.Index == Mapping.GetValue<int>(pDataRow, "SetNumber"));
+			return this.FirstOrDefault(pSwitchingTime => pSwitchingTime.Index == Mapping.GetValue<int>(pDataRow, "SetNumber", default(int)));
 		}
 
 		/// <summary>

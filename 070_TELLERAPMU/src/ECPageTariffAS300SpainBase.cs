@@ -2,9 +2,6 @@ using System.Windows.Forms;
 
 using TELLERA.AppFwk;
 
-using TELLERA.PMU.Devices;
-using TELLERA.AppFwk.EBA600ExchangeUtil;
-using TELLERA.AppFwk.DataTransfer;
 
 namespace TELLERA.PMU
 {

@@ -1,7 +1,5 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsAppDotNet;
 
-using TELLERA.CommsAppDotNet.APDUWrapper;
 
 namespace TELLERA.PMU
 {

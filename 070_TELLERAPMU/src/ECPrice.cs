@@ -44,9 +44,9 @@ namespace TELLERA.PMU
 
 		protected override void ReadDataRecord(IEDBResult pRecord)
 		{
-			ID = Mapping.GetValue<Int32>(pRecord, EDPrice.PRICE_ID);
-			FIndex = Mapping.GetValue<Int32>(pRecord, EDPrice.PRICE_INDEX);
-			FEnergyType = Mapping.GetValue<Int32>(pRecord, EDPrice.ENERGY_TYPE);
+			ID = Mapping.GetValue<Int32>(pRecord, EDPrice.PRICE_ID, default(Int32));
+			FIndex = Mapping.GetValue<Int32>(pRecord, EDPrice.PRICE_INDEX, default(Int32));
+			FEnergyType = Mapping.GetValue<Int32>(pRecord, EDPrice.ENERGY_TYPE, default(Int32));
 
 			FPriceValue.Load(Mapping.GetValue<UInt32>(pRecord, EDPrice.PRICE_VALUE, DEF_VALUE));
 		}
@@ -104,7 +104,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		protected override IEPrice GetItemToLoad(IEDBResult pDataRow)
 		{
-			return this.FirstOrDefault(pItem => pItem.Index == Mapping.GetValue<int>(pDataRow, EDPrice.PRICE_INDEX));
+			return this.FirstOrDefault(pItem => pItem.Index == Mapping.GetValue<int>(pDataRow, EDPrice.PRICE_INDEX, default(int)));
 		}
 
 		public void GetForPage(Int32 pPageID, Int32 pEnergyType)

@@ -43,7 +43,7 @@ namespace TELLERA.PMU
         /// <summary>
         /// The DLMS Data type of the parameter
         /// </summary>
-        private ENDLMSDataType FParameterType = ENDLMSDataType.Undefined;
+        private ENDLMSDataType FParameterType = ENDLMSDataType.NullData;
 
         /// <summary>
         /// The size of the parameter
@@ -121,7 +121,7 @@ namespace TELLERA.PMU
                 string SingleParameter = Mapping.GetValue<string>(pRecord, EDScriptAction.PARAMETER, DEF_PARAMETER);
                 // The type and size are kept in fields so they stay available after loading, even
                 // though the model item carries its own.
-                FParameterType = (ENDLMSDataType)Mapping.GetValue<byte >(pRecord, EDScriptAction.PARAMETER_TYPE, (byte )ENDLMSDataType.Undefined);
+                FParameterType = (ENDLMSDataType)Mapping.GetValue<byte >(pRecord, EDScriptAction.PARAMETER_TYPE, (byte )ENDLMSDataType.NullData);
                 FParameterSize = Mapping.GetValue<int >(pRecord, EDScriptAction.PARAMETER_SIZE, 0);
 
                 // From database data

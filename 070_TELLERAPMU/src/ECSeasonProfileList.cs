@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using TELLERA.AppFwk;
 using libCosemClientDotNet;
-using CommsAppDotNet;
-using CommsCommonBase;
-using CommsCommon;
 
 namespace TELLERA.PMU
 {

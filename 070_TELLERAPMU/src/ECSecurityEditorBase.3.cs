@@ -4,16 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Common;
-using TELLERA.Common.GUI;
-using TELLERA.Common.Interfaces;
-using TELLERA.DLMS;
-using TELLERA.Fw.Common;
-using TELLERA.Fw.Common.PMU;
-using TELLERA.Fw.Common.PMU.Interfaces;
-using TELLERA.Fw.Common.PMU.Struct;
-using TELLERA.Fw.GUIGrouping;
-using TELLERA.PMU.Common;
 
 #endregion
 

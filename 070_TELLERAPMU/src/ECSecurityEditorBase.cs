@@ -2,7 +2,6 @@ namespace TELLERA.PMU
 {
   using System.Windows.Forms;
 
-  using CommsDNA;
   
   public partial class ECSecurityEditorBase : ECPMUEditor
   {
@@ -10,6 +9,114 @@ namespace TELLERA.PMU
     /// Component designer variable.
     /// </summary>
     private System.ComponentModel.IContainer components;
+    private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+    private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+
+    public ECSecurityEditorBase(IEPage pPage, Control pParent)
+      : base(pPage, pParent)
+    {
+      InitializeComponent();
+    }
+
+    /// <summary>
+    /// The tab captions come from the localised resources, replacing the designer text.
+    /// </summary>
+    private void ECSecurityEditor_Load(object sender, System.EventArgs e)
+    {
+      tbpAMIComms.Text = ELSecurityCommon.AMICommsTabLabel;
+      tbpAMIConnectivity.Text = ELSecurityCommon.AMIConnectivityTabLabel;
+      tbpAMIContactorLoadMonitor.Text = ELSecurityCommon.AMIContactorLoadMonitorLabel;
+      tbpAMIContactorMisc.Text = ELSecurityCommon.AMIContactorMiscLabel;
+      tbpAMIContactorModule.Text = ELSecurityCommon.AMIContactorModuleLabel;
+      tbpAMIContactorOptical.Text = ELSecurityCommon.AMIContactorOpticalLabel;
+      tbpAMICurrentStatus.Text = ELSecurityCommon.AMICurrentStatusTabLabel;
+      tbpAMILoadMonitor.Text = ELSecurityCommon.AMILoadMonitorLabel;
+      tbpAMIMiscellaneous.Text = ELSecurityCommon.AMIMiscellaneousTabLabel;
+      tbpAMIPower.Text = ELSecurityCommon.AMIPowerTabLabel;
+      tbpAMIProgramming.Text = ELSecurityCommon.AMIProgrammingTabLabel;
+      tbpAMIReverseRun.Text = ELSecurityCommon.AMIReverseRunTabLabel;
+      tbpAMISystemErrors.Text = ELSecurityCommon.AMISystemErrorsTabLabel;
+      tbpAMITamper.Text = ELSecurityCommon.AMITamperTabLabel;
+      tbpCurrentStatusA1140.Text = ELSecurityCommon.CurrentStatusTabLabel;
+      tbpCurrentStatusA1700.Text = ELSecurityCommon.CurrentStatusTabLabel;
+      tbpCurrentInstStatusA1700.Text = ELSecurityCommon.CurrentInstStatusTabLabel;
+      tbpHistoricalStatusA1700.Text = ELSecurityCommon.HistoricalStatusTabLabel;
+      tbpHistoricalInstStatusA1700.Text = ELSecurityCommon.HistoricalInstStatusTabLabel;
+      tbpInstEventA1700.Text = ELSecurityCommon.InstEventXTabLabel;
+      tbpMiscellaneousA1140.Text = ELSecurityCommon.MiscellaneousTabLabel;
+      tbpMiscellaneousA1700.Text = ELSecurityCommon.MiscellaneousTabLabel;
+      tbpOtherA1140.Text = ELSecurityCommon.OtherTabLabel;
+      tbpOtherA1700.Text = ELSecurityCommon.OtherTabLabel;
+      tbpPhasePowerA1140.Text = ELSecurityCommon.PhasePowerTabLabel;
+      tbpPhasePowerA1700.Text = ELSecurityCommon.PhasePowerTabLabel;
+      tbpProgrammingA1140.Text = ELSecurityCommon.ProgrammingTabLabel;
+      tbpProgrammingA1700.Text = ELSecurityCommon.ProgrammingTabLabel;
+      tbpReverseRunA1140.Text = ELSecurityCommon.ReverseRunTabLabel;
+      tbpReverseRunA1700.Text = ELSecurityCommon.ReverseRunA1700TabLabel;
+      tbpSystemErrorsA1140.Text = ELSecurityCommon.SystemErrorsTabLabel;
+      tbpTamperA1140.Text = ELSecurityCommon.TamperTabLabel;
+      tbpTimeDateA1700.Text = ELSecurityCommon.TimeDateTabLabel;
+    }
+
+    /// <summary>
+    /// The invalid password and battery life warning logs exist only on A1140-03 meters.
+    /// </summary>
+    protected void SetA114003State(bool pIsA114003)
+    {
+      dgvInvalidPasswordAttemptA1140.Visible = pIsA114003;
+      pnlInvalidPasswordAttemptA1140Header.Visible = pIsA114003;
+      dgvInternalBatteryLifeWarningA1140.Visible = pIsA114003;
+      pnlInternalBatteryLifeWarningA1140Header.Visible = pIsA114003;
+    }
+
+    /// <summary>
+    /// A1700 PPP meters log power fail, reverse run, transient reset, ASIC and voltage imbalance
+    /// events with start and end times, shown in the PPP grids in place of the plain ones.
+    /// </summary>
+    protected void SetHistoricalSecurityA1700State(bool pIsPPP)
+    {
+      foreach (Control lControl in new Control[] { dgvPowerFailA1700PPP, pnlPowerFailA1700HeaderPPP, dgvReverseRunA1700PPP, pnlReverseRunA1700PPP,
+        dgvTransientResetA1700PPP, pnlTransientResetA1700PPP, dgvASICA1700PPP, pnlASICA1700PPP, dgvVoltImbA1700PPP, pnlVoltImbA1700PPP })
+        lControl.Visible = pIsPPP;
+      foreach (Control lControl in new Control[] { dgvPowerFailA1700, pnlPowerFailA1700, dgvReverseRunA1700, pnlReverseRunA1700,
+        dgvTransientResetA1700, pnlTransientResetA1700, dgvASICA1700, pnlASICA1700, dgvVoltImbA1700, pnlVoltImbA1700 })
+        lControl.Visible = !pIsPPP;
+    }
+
+    /// <summary>
+    /// The current security of A1700 PPP meters shows the same PPP logs as their historical sets.
+    /// </summary>
+    protected void SetSecurityA1700PPP(bool pIsPPP)
+    {
+      SetHistoricalSecurityA1700State(pIsPPP);
+    }
+
+    /// <summary>
+    /// The option board battery fail log is kept by PPP meters other than the China variant.
+    /// </summary>
+    protected void SetSecurityA1700OptBoard(bool pHasOptBoardLog)
+    {
+      dgvOptionBoardBatteryFailA1700.Visible = pHasOptBoardLog;
+      pnlOptionBoardBatteryFailA1700.Visible = pHasOptBoardLog;
+    }
+
+    /// <summary>
+    /// CoP2 meters differ only in the input module status rows, which the editor adds itself.
+    /// </summary>
+    protected void SetSecurityA1700CoP2(bool pIsCoP2)
+    {
+    }
+
+    /// <summary>
+    /// EVVANIX meters keep their own programming log (with a count) in place of the A1700 one.
+    /// </summary>
+    protected void SetSecurityA1700EVVANIXState(bool pIsEVVANIX)
+    {
+      dgvProgrammingEVVANIX.Visible = pIsEVVANIX;
+      pnlProgrammingEVVANIXHeader.Visible = pIsEVVANIX;
+      dgvProgrammingA1700.Visible = !pIsEVVANIX;
+      pnlProgrammingA1700Header.Visible = !pIsEVVANIX;
+    }
     /// <summary>
     /// DataGridView column dgcCol1.
     /// </summary>

@@ -1,6 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.LibCosemClientDotNet;
 
 namespace TELLERA.PMU
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
 using System.Linq;
-using TELLERA.CommsCommon;
-using TELLERA.LibCosemClientDotNet;
 
 namespace TELLERA.PMU
 {

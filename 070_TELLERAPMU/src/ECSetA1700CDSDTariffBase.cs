@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.CommsApp;
 
 namespace TELLERA.PMU
 {
@@ -102,7 +101,7 @@ namespace TELLERA.PMU
 				// The meter allows two sliding demand sources only when its feature mask includes
 				// eELT3SDV1. Otherwise it allows one.
 				return EGMeterType.Manager.GetFlagsFromMask<ENSupportedSDs>(GetFeatureMask(ENMaskedFeature.SupportedSDs)).Contains
-						   (ENSupportedSDs.eELT3SDV1)
+						   (ENSupportedSDs.SD2)
 						   ? MAX_SD_SOURCES
 						   : 1;
 			}

@@ -1,7 +1,7 @@
 namespace TELLERA.PMU {
     using System.Collections.Generic;
     using System.Linq;
-    using AppFwk;
+    using TELLERA.AppFwk;
 
     /// <summary>
     /// Display configuration for the A1700 meter. It lists the display items that can be chosen in
@@ -1648,7 +1648,7 @@ namespace TELLERA.PMU {
                     // A linked item is followed by the non-deleted items of its linked sequence,
                     // indented with a dash. Only one level is expanded, so links inside the linked
                     // sequence are not followed.
-                    if (aDefaultItem.ItemType == ENA1700DisplayType.Linked) {
+                    if (aDefaultItem.ItemType == ENA1700DisplayItem.ExitMenu) {
                         foreach (IEA1700DisplayItem aItem in aDefaultItem.LinkedSequence.Items.NonDeletedItems) {
                             IEReportRow bRow = aConsumerTable.AddRow();
                             bRow[0].Value = "-       " + aItem.DisplayName;
@@ -1677,7 +1677,7 @@ namespace TELLERA.PMU {
                     aRow[1].Value = aDefaultItem.TopLine;
                     aRow[2].Value = aDefaultItem.BottomLine;
 
-                    if (aDefaultItem.ItemType == ENA1700DisplayType.Linked) {
+                    if (aDefaultItem.ItemType == ENA1700DisplayItem.ExitMenu) {
                         foreach (IEA1700DisplayItem aItem in aDefaultItem.LinkedSequence.Items.NonDeletedItems) {
                             IEReportRow bRow = aUtilityTable.AddRow();
                             bRow[0].Value = "-       " + aItem.DisplayName;
@@ -1774,12 +1774,12 @@ namespace TELLERA.PMU {
         public byte MaximumHistoricalSets {
             get {
                 List<ENSupportedHistoricalSets> lSets = EGMeterType.Manager.GetFlagsFromMask<ENSupportedHistoricalSets>(GetFeatureMask(ENMaskedFeature.SupportedHistoricalSets));
-                if (lSets.Contains(ENSupportedHistoricalSets.ThirtySix)) return 36;
-                if (lSets.Contains(ENSupportedHistoricalSets.TwentyFour)) return 24;
-                if (lSets.Contains(ENSupportedHistoricalSets.Eighteen)) return 18;
-                if (lSets.Contains(ENSupportedHistoricalSets.Fifteen)) return 15;
-                if (lSets.Contains(ENSupportedHistoricalSets.Twelve)) return 12;
-                if (lSets.Contains(ENSupportedHistoricalSets.Three)) return 3;
+                if (lSets.Contains(ENSupportedHistoricalSets.Sets36)) return 36;
+                if (lSets.Contains(ENSupportedHistoricalSets.Sets24)) return 24;
+                if (lSets.Contains(ENSupportedHistoricalSets.Sets18)) return 18;
+                if (lSets.Contains(ENSupportedHistoricalSets.Sets15)) return 15;
+                if (lSets.Contains(ENSupportedHistoricalSets.Sets12)) return 12;
+                if (lSets.Contains(ENSupportedHistoricalSets.Sets3)) return 3;
                 return 0;
             }
         }

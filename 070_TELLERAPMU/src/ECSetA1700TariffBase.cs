@@ -155,7 +155,7 @@ namespace TELLERA.PMU
                         if (myMeterTypes.Count > 0)
                         { 
                             // Create writer
-                            List<ENCommsMethod> myMethods = new List<ENCommsMethod>() { ENCommsMethod.FLAG };
+                            List<ENCommsMethod> myMethods = new List<ENCommsMethod>() { ENCommsMethod.Flag };
                             ECTariffCalculator myCalculator = new ECTariffCalculator(ENTariffCalculatorMethod.Normal);
 
                             // Generate a dataset
@@ -173,7 +173,7 @@ namespace TELLERA.PMU
 
                             // The bytes of the CRC are reversed before storing; on a little-endian
                             // machine 0x1234 is stored as 0x3412.
-                            Group.TariffCRCItem.Value = BitConverter.ToUInt16(BitConverter.GetBytes(myCalculator.CRC).Reverse().ToArray(), 0);
+                            Group.TariffCRCItem.Value = BitConverter.ToUInt16(Enumerable.Reverse(BitConverter.GetBytes(myCalculator.CRC)).ToArray(), 0);
                         }
                     }
                 }
@@ -267,11 +267,11 @@ namespace TELLERA.PMU
                 // The largest supported size wins: large gives 32 sources, medium 16, small 8, and
                 // one if no size flag is set.
                 List<ENSupportedTOUs> mySupportedTOUs = EGMeterType.Manager.GetFlagsFromMask<ENSupportedTOUs>( GetFeatureMask( ENMaskedFeature.SupportedTOUs));
-                if( mySupportedTOUs.Contains(ENSupportedTOUs.InternationalLarge))
+                if( mySupportedTOUs.Contains(ENSupportedTOUs.Rate32))
                     return MAX_TOU_SOURCES;
-                if( mySupportedTOUs.Contains(ENSupportedTOUs.InternationalMedium))
+                if( mySupportedTOUs.Contains(ENSupportedTOUs.Rate16))
                     return 16;
-                if( mySupportedTOUs.Contains(ENSupportedTOUs.InternationalSmall))
+                if( mySupportedTOUs.Contains(ENSupportedTOUs.Rate8))
                     return 8;
                 return 1;
             }
@@ -284,11 +284,11 @@ namespace TELLERA.PMU
                 // The largest supported size wins: large gives 8 sources, medium 4, small 2, and
                 // one if no size flag is set.
                 List<ENSupportedMDs> mySupportedMDs = EGMeterType.Manager.GetFlagsFromMask<ENSupportedMDs>( GetFeatureMask( ENMaskedFeature.SupportedMDs));
-                if( mySupportedMDs.Contains(ENSupportedMDs.Large))
+                if( mySupportedMDs.Contains(ENSupportedMDs.MD8))
                     return MAX_MD_SOURCES;
-                if( mySupportedMDs.Contains(ENSupportedMDs.Medium))
+                if( mySupportedMDs.Contains(ENSupportedMDs.MD4))
                     return 4;
-                if( mySupportedMDs.Contains(ENSupportedMDs.Small))
+                if( mySupportedMDs.Contains(ENSupportedMDs.MD2))
                     return 2;
                 return 1;
             }

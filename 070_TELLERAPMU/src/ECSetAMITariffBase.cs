@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.CryptoAppFwk;
-using TELLERA.Schema.Hydra.ComProfile;
 
 namespace TELLERA.PMU
 {
@@ -130,7 +128,7 @@ namespace TELLERA.PMU
                 Group.Page.Scheme != null)
             {
                 var meterTypes = Group.Page.Scheme.GetMeterTypes();
-                List<ENCommsMethod> methods = new List<ENCommsMethod> { ENCommsMethod.HDLC };
+                List<ENCommsMethod> methods = new List<ENCommsMethod> { ENCommsMethod.DLMS };
                 // Only HDLC is passed and only the first FLAG meter type is used, so the checksum
                 // covers the data as written for that one method and type.
                 ECTariffCalculator CRCcalc = new ECTariffCalculator(ENTariffCalculatorMethod.Fletcher);

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.CryptoAppFwk;
-using TELLERA.Schema.Hydra;
-using TELLERA.Schema.Hydra.ComProfile;
 
 namespace TELLERA.PMU
 {

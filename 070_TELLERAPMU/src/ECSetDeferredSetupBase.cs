@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.CryptoAppFwk;
-using TELLERA.Schema.Hydra;
 
 namespace TELLERA.PMU
 {

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.Schema.Hydra;
 
 namespace TELLERA.PMU
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 using System.Xml.Serialization;
 
 namespace TELLERA.PMU

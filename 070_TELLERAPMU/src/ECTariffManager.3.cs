@@ -760,7 +760,7 @@ namespace TELLERA.PMU
                                 lOrigDispItems[lDispIndex].TopLine, lOrigDispItems[lDispIndex].BottomLine, lOrigDispItems[lDispIndex].HistSet);
                         }
 
-                        lSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, -1, (int)ENSequenceTreatment.SetIfNotResponding, 0);
+                        lSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, -1, (byte)ENA1700DisplaySequenceType.Consumer, 0);
 
                         for (int lDispIndex = 0; lDispIndex < lOrigCondItems.Count; lDispIndex++)
                         {
@@ -769,9 +769,9 @@ namespace TELLERA.PMU
 
                             // Only a multiple-selection item gets a child sequence, so sub-items
                             // under any other parent are gathered but never written.
-                            if (lOrigCondItems[lDispIndex].Dispcode == ENA1700DisplayItemDefaults.SelectForMultipleSelection)
+                            if (lOrigCondItems[lDispIndex].Dispcode == ENA1700DisplayItem.ExitMenu)
                             {
-                                int lChildSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, lParentID, (int)ENSequenceTreatment.MultiSelect, 0);
+                                int lChildSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, lParentID, (byte)ENA1700DisplaySequenceType.UserMenu, 0);
 
                                 for (int lSubDispIndex = 0; lSubDispIndex < lOrigCondItems[lDispIndex].SubItems.Count; lSubDispIndex++)
                                 {
@@ -784,16 +784,16 @@ namespace TELLERA.PMU
                         // Utility items go in a multi-activate sequence, while conditional items
                         // go in a set-if-not-responding sequence; both use the same child
                         // handling.
-                        lSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, -1, (int)ENSequenceTreatment.MultiActivate, 0);
+                        lSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, -1, (byte)ENA1700DisplaySequenceType.Utility, 0);
 
                         for (int lDispIndex = 0; lDispIndex < lOrigUtilItems.Count; lDispIndex++)
                         {
                             int lParentID = EDA1700DisplayItem.ImportFromV2(pDB, lSeqID, lResult, lDispIndex, (ushort)lOrigUtilItems[lDispIndex].Dispcode,
                                 lOrigUtilItems[lDispIndex].TopLine, lOrigUtilItems[lDispIndex].BottomLine, lOrigUtilItems[lDispIndex].HistSet);
 
-                            if (lOrigUtilItems[lDispIndex].Dispcode == ENA1700DisplayItemDefaults.SelectForMultipleSelection)
+                            if (lOrigUtilItems[lDispIndex].Dispcode == ENA1700DisplayItem.ExitMenu)
                             {
-                                int lChildSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, lParentID, (int)ENSequenceTreatment.MultiSelect, 0);
+                                int lChildSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, lParentID, (byte)ENA1700DisplaySequenceType.UserMenu, 0);
 
                                 for (int lSubDispIndex = 0; lSubDispIndex < lOrigUtilItems[lDispIndex].SubItems.Count; lSubDispIndex++)
                                 {

@@ -8,10 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 
 using TELLERA.AppFwk;
-using TELLERA.Comms;
-using TELLERA.PMU.CosemObjects;
-using TELLERA.PMU.Devices;
-using TELLERA.VersionInfo;
 
 namespace TELLERA.PMU
 {

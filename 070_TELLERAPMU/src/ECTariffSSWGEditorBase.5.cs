@@ -7,8 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.PMUPlugIn;
 
 namespace TELLERA.PMU {
 public partial class ECTariffSSWGEditorBase: ECPMUEditor {

@@ -7,10 +7,6 @@ namespace TELLERA.PMU
     using System.Diagnostics;
 
     using TELLERA.AppFwk;
-    using TELLERA.AppFwk.Report;
-    using TELLERA.CommsApp;
-    using TELLERA.CommsAppClasses;
-    using TELLERA.CommsAppClasses.ObjectPropertyListEditor;
 
     public partial class ECTariffSSWGEditorBase : ECPMUEditor
     {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.PMU.PlugIn.Common;
 
 namespace TELLERA.PMU
 {
@@ -37,10 +36,10 @@ namespace TELLERA.PMU
                 // others pass false.
                 pDB.CreateTable("TariffInformationSSWG",
                    new List<IEDBColumn>()
-                            { EGFwk.Factory.NewDBColumn("TariffInformationSSWG", "GroupID", ENDBDataType.Int, true, false),
-                              EGFwk.Factory.NewDBColumn("TariffInformationSSWG", "PageID", ENDBDataType.Int, false, false),
-                              EGFwk.Factory.NewDBColumn("TariffInformationSSWG", "IsIncluded", ENDBDataType.Bool, 1, false, false),
-                              EGFwk.Factory.NewDBColumn("TariffInformationSSWG", "PaymentMode", ENDBDataType.Int, false, false)
+                            { EGFwk.Factory.NewDBColumn("TariffInformationSSWG", "GroupID", ENDBDataType.Integer, true, false),
+                              EGFwk.Factory.NewDBColumn("TariffInformationSSWG", "PageID", ENDBDataType.Integer, false, false),
+                              EGFwk.Factory.NewDBColumn("TariffInformationSSWG", "IsIncluded", ENDBDataType.Boolean, 1, false, false),
+                              EGFwk.Factory.NewDBColumn("TariffInformationSSWG", "PaymentMode", ENDBDataType.Integer, false, false)
                             }
                    );
             }

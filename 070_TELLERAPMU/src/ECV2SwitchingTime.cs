@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsApp;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -34,20 +32,20 @@ namespace TELLERA.PMU
 		/// The column list must stay in step with the names in ImportFromV2's insert, since both
 		/// refer to the same constants.
 		/// </summary>
-		public EDA1120DisplaySequenceItem() : base(EDA1120DisplaySequenceItem.TABLE_NAME, true, 1, ENDBTableState.ETS_NotInstalled, new IEDBColumn[] 
+		public EDA1120DisplaySequenceItem() : base(EDA1120DisplaySequenceItem.TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] 
 			{
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.DISPLAY_SEQUENCE_ITEM_ID, ENDBDataType.EDT_Integer, true, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.PAGE_ID, ENDBDataType.EDT_Integer, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.INDEX_NUMBER, ENDBDataType.EDT_Integer, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.CHANNEL, ENDBDataType.EDT_Integer, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.DISPLAY_ID, ENDBDataType.EDT_Integer, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.PHASE_OR_MD_MASK, ENDBDataType.EDT_Integer, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.UNITS, ENDBDataType.EDT_Integer, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.ICON, ENDBDataType.EDT_Integer, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.FORMAT, ENDBDataType.EDT_Integer, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.CHEVRON, ENDBDataType.EDT_Integer, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.ENGLISH_TEXT, ENDBDataType.EDT_String, 5, false, false),
-				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.OBIS_TEXT, ENDBDataType.EDT_String, 9, false, false)
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.DISPLAY_SEQUENCE_ITEM_ID, ENDBDataType.Integer, true, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.PAGE_ID, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.INDEX_NUMBER, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.CHANNEL, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.DISPLAY_ID, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.PHASE_OR_MD_MASK, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.UNITS, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.ICON, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.FORMAT, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.CHEVRON, ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.ENGLISH_TEXT, ENDBDataType.Varchar, 5, false, false),
+				EGFwk.Factory.NewDBColumn(EDA1120DisplaySequenceItem.TABLE_NAME, EDA1120DisplaySequenceItem.OBIS_TEXT, ENDBDataType.Varchar, 9, false, false)
 			})
 		{
 		}

@@ -33,11 +33,11 @@ namespace TELLERA.PMU
         /// created with the CANT_BE_DELETED state.
         /// </summary>
         public EDA1700DisplayDefaultText()
-            : base(TABLE_NAME, true, 1, TELLERA.AppFwk.ENDBTableState.CANT_BE_DELETED,
+            : base(TABLE_NAME, true, 1, TELLERA.AppFwk.ENDBTableState.Created,
                    new TELLERA.AppFwk.IEDBColumn[]{
-                       TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_DEFAULT_TEXT_ID, TELLERA.AppFwk.ENDBDataType.INTEGER, true, false),
-                       TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_ID, TELLERA.AppFwk.ENDBDataType.INTEGER, false, false),
-                       TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DEFAULT_TEXT, TELLERA.AppFwk.ENDBDataType.TEXT, 16, false, false),
+                       TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_DEFAULT_TEXT_ID, TELLERA.AppFwk.ENDBDataType.Integer, true, false),
+                       TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_ID, TELLERA.AppFwk.ENDBDataType.Integer, false, false),
+                       TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DEFAULT_TEXT, TELLERA.AppFwk.ENDBDataType.Varchar, 16, false, false),
                    }) 
         {
         }
@@ -75,8 +75,8 @@ namespace TELLERA.PMU
             // the enum values. Reordering, adding or removing entries therefore shifts the
             // DisplayDefaultTextID of every later row in a newly created table.
             foreach (KeyValuePair<ENA1700DefaultText, string> i in new Dictionary<ENA1700DefaultText,string>(){
-                {ENA1700DefaultText.CURRENT_TIME, "Current Time"},
-                {ENA1700DefaultText.CURRENT_DATE, "Current Date"},
+                {ENA1700DefaultText.CurrentTime, "Current Time"},
+                {ENA1700DefaultText.CurrentDate, "Current Date"},
                 {ENA1700DefaultText.THIS_INTERVAL_IMPORT, "Import"},
                 {ENA1700DefaultText.THIS_INTERVAL_EXPORT, "Export"},
                 {ENA1700DefaultText.THIS_INTERVAL_IMPORT_LAG, "Import Lag"},
@@ -230,7 +230,7 @@ namespace TELLERA.PMU
 	            {ENA1700DefaultText.POWER_FACTOR_B, "Phase B pf"},
 	            {ENA1700DefaultText.POWER_FACTOR_C, "Phase C pf"},
 	            {ENA1700DefaultText.POWER_FACTOR_SYSTEM, "System pf"},
-                {ENA1700DefaultText.PHASE_ROTATION,    "Phase rotation"},
+                {ENA1700DefaultText.PhaseRotation,    "Phase rotation"},
 	            {ENA1700DefaultText.VOLTAGE_HARMONIC_A, "Phase A"},
 	            {ENA1700DefaultText.VOLTAGE_HARMONIC_B, "Phase B"},
 	            {ENA1700DefaultText.VOLTAGE_HARMONIC_C, "Phase C"},
@@ -251,10 +251,10 @@ namespace TELLERA.PMU
 	            {ENA1700DefaultText.CURRENT_HARMONIC_DISTORTION_C, "Phase C"},
 	            {ENA1700DefaultText.MAINS_FREQUENCY, "Mains Frequency"},
 	            {ENA1700DefaultText.SCHEME_IDENTIFIER, "Scheme Id"},
-	            {ENA1700DefaultText.SERIAL_NUMBER, "Serial No."},
+	            {ENA1700DefaultText.SerialNumber, "Serial No."},
 	            {ENA1700DefaultText.METER_MODEL_CODE, "Meter Model Code"},
-	            {ENA1700DefaultText.SYSTEM_CONFIGURATION, "System Config."},
-                {ENA1700DefaultText.PHASE_FAILURE_COUNT, "Phase Failures"},
+	            {ENA1700DefaultText.SystemConfiguration, "System Config."},
+                {ENA1700DefaultText.PhaseFailureCount, "Phase Failures"},
 	            {ENA1700DefaultText.PHASE_FAILURE, "Phase Fail"},
 	            {ENA1700DefaultText.LAST_PHASE_FAILURE, "Last Phase Fail"},
 	            {ENA1700DefaultText.LAST1_PHASE_FAILURE, "Last -1 Ph Fail"},
@@ -268,7 +268,7 @@ namespace TELLERA.PMU
 	            {ENA1700DefaultText.LAST_PHASE_B_FAILED, "Phase B Failed"},
 	            {ENA1700DefaultText.LAST_PHASE_C_FAILED, "Phase C Failed"},
 	            {ENA1700DefaultText.POWER_DOWN, "Powered Down"},
-	            {ENA1700DefaultText.POWER_DOWN_COUNT, "Cum Power Down"},
+	            {ENA1700DefaultText.PowerDownCount, "Cum Power Down"},
 	            {ENA1700DefaultText.REVERSE_RUN, "Reverse Run"},
 	            {ENA1700DefaultText.OVER_CURRENT, "Over Current"},
 	            {ENA1700DefaultText.LAST_OVER_CURRENT,  "Last O/Curr"},
@@ -304,7 +304,7 @@ namespace TELLERA.PMU
 	            {ENA1700DefaultText.LAST2_EVENT5, "Last -2 Evt 5"},
 	            {ENA1700DefaultText.LAST3_EVENT5, "Last -3 Evt 5"},
 	            {ENA1700DefaultText.LAST4_EVENT5, "Last -4 Evt 5"},
-	            {ENA1700DefaultText.POWER_FAIL_COUNT, "Power Fail Count"},
+	            {ENA1700DefaultText.PowerFailCount, "Power Fail Count"},
 	            {ENA1700DefaultText.TIMEDATE_CHANGE_COUNT, "T&D Chg Count"},
 	            {ENA1700DefaultText.PASSWORD_CHANGE_COUNT, "Passwd Chg Count"},
 	            {ENA1700DefaultText.BATTERY_LAST_REPLACEMENT_DATE,  "Batt. Installed"},

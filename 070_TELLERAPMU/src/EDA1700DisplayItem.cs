@@ -26,17 +26,17 @@ namespace TELLERA.PMU
 			TABLE_NAME,
 			true,
 			1,
-			ENDBTableState.Ready,
+			ENDBTableState.Created,
 			new IEDBColumn[]
 				{
-				TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, DISPLAY_ITEM_ID, ENDBDataType.Int, true, false ),
-                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, DISPLAY_SEQUENCE_ID, ENDBDataType.Int, false, false ),
-                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false ),
-                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, DISPLAY_ORDER, ENDBDataType.Int, false, false ),
-				TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, ITEM_TYPE, ENDBDataType.Int, false, false ),
-				TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, TOP_LINE, ENDBDataType.String, 16, false, false ),
-				TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, BOTTOM_LINE, ENDBDataType.String, 16, false, false ),
-                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, HISTORICAL_SET, ENDBDataType.Int, false, false ),
+				TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, DISPLAY_ITEM_ID, ENDBDataType.Integer, true, false ),
+                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, DISPLAY_SEQUENCE_ID, ENDBDataType.Integer, false, false ),
+                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false ),
+                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, DISPLAY_ORDER, ENDBDataType.Integer, false, false ),
+				TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, ITEM_TYPE, ENDBDataType.Integer, false, false ),
+				TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, TOP_LINE, ENDBDataType.Varchar, 16, false, false ),
+				TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, BOTTOM_LINE, ENDBDataType.Varchar, 16, false, false ),
+                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn( TABLE_NAME, HISTORICAL_SET, ENDBDataType.Integer, false, false ),
 				}
 			)
 			{

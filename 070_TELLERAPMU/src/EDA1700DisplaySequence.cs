@@ -27,13 +27,13 @@ namespace TELLERA.PMU
         #region Constructors
 
         public EDA1700DisplaySequence()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Normal,
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
                    new IEDBColumn[] {
-                       EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_SEQUENCE_ID, ENDBDataType.Int, true, false),
-                       EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false),
-                       EGFwk.Factory.NewDBColumn(TABLE_NAME, PARENT_ITEM_ID, ENDBDataType.Int, false, false),
-                       EGFwk.Factory.NewDBColumn(TABLE_NAME, SEQUENCE_TYPE, ENDBDataType.Int, false, false),
-                       EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_CYCLE_COUNT, ENDBDataType.Int, false, false)
+                       EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_SEQUENCE_ID, ENDBDataType.Integer, true, false),
+                       EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                       EGFwk.Factory.NewDBColumn(TABLE_NAME, PARENT_ITEM_ID, ENDBDataType.Integer, false, false),
+                       EGFwk.Factory.NewDBColumn(TABLE_NAME, SEQUENCE_TYPE, ENDBDataType.Integer, false, false),
+                       EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_CYCLE_COUNT, ENDBDataType.Integer, false, false)
                    }) { }
 
         #endregion

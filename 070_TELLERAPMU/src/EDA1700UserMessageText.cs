@@ -1,10 +1,6 @@
 using System;
 
-using TELLERA.DataBase;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Factory;
-using TELLERA.Schemes;
-using TELLERA.PMU.Factory;
 
 namespace TELLERA.PMU
 {
@@ -41,11 +37,11 @@ namespace TELLERA.PMU
         /// Constructor for the message table.
         /// </summary>
         public EDA1700UserMessageText()
-            : base(TABLE_NAME, true, 1, ENDBTableState.opUnchanged,
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, USER_MESSAGE_TEXT_ID, ENDBDataType.dbInt32, true, false),
-                     EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.dbInt32, false, false),
-                     EGFwk.Factory.NewDBColumn(TABLE_NAME, MESSAGE_TYPE, ENDBDataType.dbInt32, false, false),
-                     EGFwk.Factory.NewDBColumn(TABLE_NAME, MESSAGE, ENDBDataType.dbStringFixLength, 16, false, false))
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, USER_MESSAGE_TEXT_ID, ENDBDataType.Integer, true, false),
+                     EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                     EGFwk.Factory.NewDBColumn(TABLE_NAME, MESSAGE_TYPE, ENDBDataType.Integer, false, false),
+                     EGFwk.Factory.NewDBColumn(TABLE_NAME, MESSAGE, ENDBDataType.Varchar, 16, false, false))
         {
         }
         /// <inheritdoc />

@@ -48,7 +48,7 @@ namespace TELLERA.PMU
         /// Class constructor
         /// </summary>
         public EDAMIDisplayDefaultText()
-            : base(TABLE_NAME, true, 2, ENDBTableState.eNDBDefaultTable,
+            : base(TABLE_NAME, true, 2, ENDBTableState.Created,
                     new IEDBColumn[]{
                             EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_DEFAULT_TEXT_ID, ENDBDataType.eNDBInteger, true, false), 
                             EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_ID, ENDBDataType.eNDBInteger, false, false), 

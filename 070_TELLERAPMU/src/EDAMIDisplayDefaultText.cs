@@ -1,7 +1,4 @@
-using TELLERA.DataBase;
 using TELLERA.AppFwk;
-using TELLERA.Schemes;
-using TELLERA.PMU.Factory;
 
 namespace TELLERA.PMU
 {
@@ -48,12 +45,12 @@ namespace TELLERA.PMU
         /// Constructor for the message table.
         /// </summary>
         public EDAMIDisplayDefaultText()
-            : base(TABLE_NAME, true, 1, ENDBTableState.opUnchanged,
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_DEFAULT_ID, ENDBDataType.dbInt32, true, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_ID, ENDBDataType.dbInt32, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, FORMAT, ENDBDataType.dbInt32, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, ENGLISH_TEXT, ENDBDataType.dbStringFixLength, 16, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, OBIS_TEXT, ENDBDataType.dbStringFixLength, 16, false, false))
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_DEFAULT_ID, ENDBDataType.Integer, true, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_ID, ENDBDataType.Integer, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, FORMAT, ENDBDataType.Integer, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, ENGLISH_TEXT, ENDBDataType.Varchar, 16, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, OBIS_TEXT, ENDBDataType.Varchar, 16, false, false))
         {
         }
 

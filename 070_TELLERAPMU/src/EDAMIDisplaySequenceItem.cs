@@ -35,24 +35,24 @@ namespace TELLERA.PMU
         /// is created with the key flag set.
         /// </summary>
         public EDAMIDisplaySequenceItem()
-            : base(EDAMIDisplaySequenceItem.TABLE_NAME, true, 1, ENDBTableState.ENDBTableState_Newest,
+            : base(EDAMIDisplaySequenceItem.TABLE_NAME, true, 1, ENDBTableState.Created,
             new IEDBColumn[]
             { 
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.DISPLAY_SEQUENCE_ITEM_ID, ENDBDataType.ENDBDataType_Int, true, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.PAGE_ID, ENDBDataType.ENDBDataType_Int, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.INDEX_NUMBER, ENDBDataType.ENDBDataType_Int, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHANNELS, ENDBDataType.ENDBDataType_Int, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.DISPLAY_ID, ENDBDataType.ENDBDataType_Int, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.FORMAT, ENDBDataType.ENDBDataType_Int, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.INDEX_TEXT, ENDBDataType.ENDBDataType_NVarChar, 5, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.INDEX_POINTS, ENDBDataType.ENDBDataType_Int, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.UNITS, ENDBDataType.ENDBDataType_Int, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHEVRON_TOU, ENDBDataType.ENDBDataType_Bool, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHEVRON_CUM, ENDBDataType.ENDBDataType_Bool, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHEVRON_MAX, ENDBDataType.ENDBDataType_Bool, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHEVRON_DEM, ENDBDataType.ENDBDataType_Bool, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.ENGLISH_TEXT, ENDBDataType.ENDBDataType_NVarChar, 9, false, false),
-                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.OBIS_TEXT, ENDBDataType.ENDBDataType_NVarChar, 9, false, false)
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.DISPLAY_SEQUENCE_ITEM_ID, ENDBDataType.Integer, true, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.PAGE_ID, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.INDEX_NUMBER, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHANNELS, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.DISPLAY_ID, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.FORMAT, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.INDEX_TEXT, ENDBDataType.Varchar, 5, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.INDEX_POINTS, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.UNITS, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHEVRON_TOU, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHEVRON_CUM, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHEVRON_MAX, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.CHEVRON_DEM, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.ENGLISH_TEXT, ENDBDataType.Varchar, 9, false, false),
+                EGFwk.Factory.NewDBColumn(EDAMIDisplaySequenceItem.TABLE_NAME, EDAMIDisplaySequenceItem.OBIS_TEXT, ENDBDataType.Varchar, 9, false, false)
             })
         {
         }

@@ -39,12 +39,12 @@ namespace TELLERA.PMU
     /// <see cref="ECDBTable.ECDBTable"/>
     /// </summary>
     public EDCDSource()
-      : base(TABLE_NAME, true, 1, ENDBTableState.tsNone, new[]
+      : base(TABLE_NAME, true, 1, ENDBTableState.Created, new[]
       { 
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, CD_SOURCE_ID, ENDBDataType.dtInteger, true, false),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.dtInteger, false, false),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.dtInteger, false, false),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, CD_SOURCE, ENDBDataType.dtInteger, false, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, CD_SOURCE_ID, ENDBDataType.Integer, true, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.Integer, false, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, CD_SOURCE, ENDBDataType.Integer, false, false),
       }) { }
     #endregion Construction
 

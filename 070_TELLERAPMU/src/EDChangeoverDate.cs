@@ -46,14 +46,14 @@ namespace TELLERA.PMU
     /// <see cref="ECDBTable.ECDBTable"/>
     /// </summary>
     public EDChangeoverDate()
-      : base(TABLE_NAME, true, 1, ENDBTableState.tsNone, new[]
+      : base(TABLE_NAME, true, 1, ENDBTableState.Created, new[]
       { 
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANGEOVER_DATE_ID, ENDBDataType.dtInteger, true, false),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.dtInteger, false, false),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.dtInteger, false, false),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANGEOVER_DATE, ENDBDataType.dtString, 4, false, false),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_RESET, ENDBDataType.dtBoolean, false, false),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NUMBER, ENDBDataType.dtInteger, false, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANGEOVER_DATE_ID, ENDBDataType.Integer, true, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.Integer, false, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANGEOVER_DATE, ENDBDataType.Varchar, 4, false, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_RESET, ENDBDataType.Boolean, false, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NUMBER, ENDBDataType.Integer, false, false),
       }) { }
     #endregion Construction
 

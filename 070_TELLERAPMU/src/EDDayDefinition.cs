@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
         #region Constructors
         public EDDayDefinition()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Original,
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
                    EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_DEFINITION_ID, ENDBDataType.Integer, true),
                    EGFwk.Factory.NewDBColumn(TABLE_NAME, NAME, ENDBDataType.Varchar, 50))
         {

@@ -24,13 +24,13 @@ namespace TELLERA.PMU
         /// Constructor
         /// </summary>
         public EDDayProfile()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Original,
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_PROFILE_ID, ENDBDataType.Int, true, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_NUMBER, ENDBDataType.Int, false, false), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_ID, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_NAME, ENDBDataType.String, 20, false, false)
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_PROFILE_ID, ENDBDataType.Integer, true, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_NUMBER, ENDBDataType.Integer, false, false), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_ID, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_NAME, ENDBDataType.Varchar, 20, false, false)
                 
             )
         {

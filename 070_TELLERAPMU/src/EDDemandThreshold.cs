@@ -20,11 +20,11 @@ namespace TELLERA.PMU
         /// Constructor
         /// </summary>
         public EDDemandThreshold()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Original,
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_THRESHOLD_ID, ENDBDataType.Int, true, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_NUMBER, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD, ENDBDataType.Int, false, false)
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_THRESHOLD_ID, ENDBDataType.Integer, true, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_NUMBER, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD, ENDBDataType.Integer, false, false)
             )
         {
         }

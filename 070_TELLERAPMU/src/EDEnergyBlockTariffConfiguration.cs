@@ -17,13 +17,13 @@ namespace TELLERA.PMU
         public const string BLOCK_THRESHOLD_MASK = "BlockThresholdMask";
 
         public EDEnergyBlockTariffConfiguration() : base(TABLE_NAME, true, 1, 0, 
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_TARIFF_CONFIGURATION_ID, ENDBDataType.INTEGER, true, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.INTEGER, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.INTEGER, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_START_TIME, ENDBDataType.STRING, 24, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_PERIOD, ENDBDataType.INTEGER, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_PERIOD_UNIT, ENDBDataType.INTEGER, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_THRESHOLD_MASK, ENDBDataType.LONG, false, false)
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_TARIFF_CONFIGURATION_ID, ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_START_TIME, ENDBDataType.Varchar, 24, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_PERIOD, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_PERIOD_UNIT, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_THRESHOLD_MASK, ENDBDataType.Long, false, false)
         )
         { }
 

@@ -18,12 +18,12 @@ namespace TELLERA.PMU
 
     public EDExclusionDate()
       : base(TABLE_NAME, true, 1, 0,
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, EXCLUSION_DATE_ID, ENDBDataType.Int, true, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.Int, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, EXCLUSION_DATE, ENDBDataType.Chars, 4, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_NUMBER, ENDBDataType.Int, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NUMBER, ENDBDataType.Int, false, false)
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, EXCLUSION_DATE_ID, ENDBDataType.Integer, true, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.Integer, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, EXCLUSION_DATE, ENDBDataType.Varchar, 4, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_NUMBER, ENDBDataType.Integer, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NUMBER, ENDBDataType.Integer, false, false)
     )
     {
     }

@@ -24,12 +24,12 @@ namespace TELLERA.PMU
 		/// each stored value may hold.
 		/// </summary>
 		protected EDGroupA1120TariffAndDisplayBase(string pTableName, int pSchemaVersion, ENDBTableState pState) :
-			base(pTableName, pSchemaVersion, pState,
-				EGFwk.Factory.NewDBColumn(pTableName, IN_OBIS_MODE						    , ENDBDataType.BOOLEAN),   
-				EGFwk.Factory.NewDBColumn(pTableName, CUSTOMER_DEFINED_REGISTER_1_SOURCE    , ENDBDataType.INT16),   
-				EGFwk.Factory.NewDBColumn(pTableName, CUSTOMER_DEFINED_REGISTER_2_SOURCE    , ENDBDataType.INT16),   
-				EGFwk.Factory.NewDBColumn(pTableName, FORMAT_CMD_LIKE_DEMAND                , ENDBDataType.BOOLEAN),   
-				EGFwk.Factory.NewDBColumn(pTableName, TARIFF_CRC						    , ENDBDataType.INT16))   
+			base(pTableName, pSchemaVersion, pState, new[] {
+				EGFwk.Factory.NewDBColumn(pTableName, IN_OBIS_MODE						    , ENDBDataType.Boolean),   
+				EGFwk.Factory.NewDBColumn(pTableName, CUSTOMER_DEFINED_REGISTER_1_SOURCE    , ENDBDataType.Short),   
+				EGFwk.Factory.NewDBColumn(pTableName, CUSTOMER_DEFINED_REGISTER_2_SOURCE    , ENDBDataType.Short),   
+				EGFwk.Factory.NewDBColumn(pTableName, FORMAT_CMD_LIKE_DEMAND                , ENDBDataType.Boolean),   
+				EGFwk.Factory.NewDBColumn(pTableName, TARIFF_CRC						    , ENDBDataType.Short) })   
         {
 		}
 

@@ -1,7 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.CommsAppDotNet;
-using TELLERA.CommsCommon;
 using libCosemClientDotNet;
 
 namespace TELLERA.PMU
@@ -32,9 +30,9 @@ namespace TELLERA.PMU
                 // Add columns
                 EGFwk.Factory.NewDBColumn(pTableName, FORMAT_CMD_LIKE_DEMAND, ENDBDataType.Boolean, false, false),
                 EGFwk.Factory.NewDBColumn(pTableName, USE_FIXED_ERROR_MESSAGE, ENDBDataType.Boolean, false, false),
-                EGFwk.Factory.NewDBColumn(pTableName, ERROR_MESSAGE_TOP_LINE, ENDBDataType.LongVarChar, 16, false, false),
-                EGFwk.Factory.NewDBColumn(pTableName, ERROR_MESSAGE_BOTTOM_LINE, ENDBDataType.LongVarChar, 16, false, false),
-                EGFwk.Factory.NewDBColumn(pTableName, DISPLAY_CRC, ENDBDataType.Numeric, false, false),
+                EGFwk.Factory.NewDBColumn(pTableName, ERROR_MESSAGE_TOP_LINE, ENDBDataType.Varchar, 16, false, false),
+                EGFwk.Factory.NewDBColumn(pTableName, ERROR_MESSAGE_BOTTOM_LINE, ENDBDataType.Varchar, 16, false, false),
+                EGFwk.Factory.NewDBColumn(pTableName, DISPLAY_CRC, ENDBDataType.Float, false, false),
             })
         {
         }

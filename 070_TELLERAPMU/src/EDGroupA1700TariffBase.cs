@@ -21,7 +21,7 @@ namespace TELLERA.PMU
             : base(pTableName, pSchemaVersion, pState, new IEDBColumn[]
             {
                 // Add columns
-                EGFwk.Factory.NewDBColumn(pTableName, TARIFF_CRC, ENDBDataType.Numeric, false, false),
+                EGFwk.Factory.NewDBColumn(pTableName, TARIFF_CRC, ENDBDataType.Float, false, false),
                 EGFwk.Factory.NewDBColumn(pTableName, RESET_SLIDING_DEMAND, ENDBDataType.Boolean, false, false),
             })
         {

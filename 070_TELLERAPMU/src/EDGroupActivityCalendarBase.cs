@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 using libCosemClientDotNet;
 
 namespace TELLERA.PMU
@@ -20,7 +19,7 @@ namespace TELLERA.PMU
             : base(pTableName, pSchemaVersion, pState, new IEDBColumn[]
             {
                 // Add columns
-                EGFwk.Factory.NewDBColumn(pTableName, CALENDAR_NAME, ENDBDataType.LongVarChar, 50, false, false),
+                EGFwk.Factory.NewDBColumn(pTableName, CALENDAR_NAME, ENDBDataType.Varchar, 50, false, false),
             })
         {
         }

@@ -27,8 +27,8 @@ namespace TELLERA.PMU
         /// <summary>
         /// Initialises a new instance of the Tariff Activity calendar SSWG default data specification class.
         /// </summary>
-        public EDGroupActivityCalendarSSWG() : base(TABLE_NAME, 1, ENDBTableState.eDBSchemaCritical, 
-                                                    EGFwk.Factory.NewDBColumn(TABLE_NAME, CALENDAR_NAME, ENDBDataType.eDBString, 50, false, false)
+        public EDGroupActivityCalendarSSWG() : base(TABLE_NAME, 1, ENDBTableState.Created, 
+                                                    EGFwk.Factory.NewDBColumn(TABLE_NAME, CALENDAR_NAME, ENDBDataType.Varchar, 50, false, false)
                                                     ){}
         #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.Storage;
 
 namespace TELLERA.PMU
 {
@@ -29,15 +28,15 @@ namespace TELLERA.PMU
             : base(
                 TABLE_NAME,
                 2,
-                ENDBTableState.Normal,
+                ENDBTableState.Created,
                 new IEDBColumn[]
                     {
                         EGFwk.Factory.NewDBColumn(
-                            TABLE_NAME, START_TIME, ENDBDataType.VarChar, 24, false, false),
+                            TABLE_NAME, START_TIME, ENDBDataType.Varchar, 24, false, false),
                         EGFwk.Factory.NewDBColumn(
-                            TABLE_NAME, PERIOD, ENDBDataType.BigInt, false, false),
+                            TABLE_NAME, PERIOD, ENDBDataType.Long, false, false),
                         EGFwk.Factory.NewDBColumn(
-                            TABLE_NAME, PERIOD_UNIT, ENDBDataType.BigInt, false, false),
+                            TABLE_NAME, PERIOD_UNIT, ENDBDataType.Long, false, false),
                         EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_THRESHOLD_MASK, ENDBDataType.Double, false, false)
                     }) { }
 

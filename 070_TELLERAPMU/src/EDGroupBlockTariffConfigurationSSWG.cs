@@ -17,10 +17,10 @@ namespace TELLERA.PMU
 
         public EDGroupBlockTariffConfigurationSSWG()
             :base(TABLE_NAME,1,
-                ENDBTableState.Static,
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, START_TIME, ENDBDataType.String, 24),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PERIOD, ENDBDataType.Int32),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PERIOD_UNIT, ENDBDataType.Int32))
+                ENDBTableState.Created,
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, START_TIME, ENDBDataType.Varchar, 24),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PERIOD, ENDBDataType.Integer),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PERIOD_UNIT, ENDBDataType.Integer))
         {
         }
     }

@@ -28,16 +28,16 @@ namespace TELLERA.PMU
 
         protected EDGroupPPMTariffAndSourceBase(string pTableName, int pSchemaVersion, ENDBTableState pState) :
             base(pTableName, pSchemaVersion, pState, new IEDBColumn[] {
-            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_IMPORT_KWH, ENDBDataType.dtByte, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_EXPORT_KWH, ENDBDataType.dtByte, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_IMPORT_KVAR, ENDBDataType.dtByte, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_EXPORT_KVARH, ENDBDataType.dtByte, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_TOTAL_KVAH, ENDBDataType.dtByte, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_IMPORT_KWH, ENDBDataType.dtByte, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_EXPORT_KWH, ENDBDataType.dtByte, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_IMPORT_KVAR, ENDBDataType.dtByte, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_EXPORT_KVARH, ENDBDataType.dtByte, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_TOTAL_KVAH, ENDBDataType.dtByte, false, false) })
+            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_IMPORT_KWH, ENDBDataType.Byte, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_EXPORT_KWH, ENDBDataType.Byte, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_IMPORT_KVAR, ENDBDataType.Byte, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_EXPORT_KVARH, ENDBDataType.Byte, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, RATE_REGISTER_ALLOCATION_FROM_TOTAL_KVAH, ENDBDataType.Byte, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_IMPORT_KWH, ENDBDataType.Byte, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_EXPORT_KWH, ENDBDataType.Byte, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_IMPORT_KVAR, ENDBDataType.Byte, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_EXPORT_KVARH, ENDBDataType.Byte, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, MAX_DEMAND_ALLOCATION_FROM_TOTAL_KVAH, ENDBDataType.Byte, false, false) })
         {
         }
     }

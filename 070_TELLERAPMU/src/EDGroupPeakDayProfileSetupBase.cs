@@ -14,7 +14,7 @@ namespace TELLERA.PMU {
     /// <param name="pSchemaVersion">The schema version.</param>
     /// <param name="pState">The initial table state.</param>
     protected EDGroupPeakDayProfileSetupBase(string pTableName, int pSchemaVersion, ENDBTableState pState) : base(pTableName, pSchemaVersion, pState, new IEDBColumn[] {
-                EGFwk.Factory.NewDBColumn(pTableName, PEAK_DAY_IDENTIFIER, ENDBDataType.UINT16, false, false)
+                EGFwk.Factory.NewDBColumn(pTableName, PEAK_DAY_IDENTIFIER, ENDBDataType.UShort, false, false)
               }) { }
 
     #endregion

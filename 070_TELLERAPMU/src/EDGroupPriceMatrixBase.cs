@@ -17,8 +17,8 @@ namespace TELLERA.PMU
 
         protected EDGroupPriceMatrixBase(string pTableName, int pSchemaVersion, ENDBTableState pState) :
             base(pTableName, pSchemaVersion, pState, new IEDBColumn[] {
-                 EGFwk.Factory.NewDBColumn(pTableName, ENERGY_UNITS, ENDBDataType.dtByte, false, false),
-                 EGFwk.Factory.NewDBColumn(pTableName, ENERGY_SCALER, ENDBDataType.dtByte, false, false) })
+                 EGFwk.Factory.NewDBColumn(pTableName, ENERGY_UNITS, ENDBDataType.Byte, false, false),
+                 EGFwk.Factory.NewDBColumn(pTableName, ENERGY_SCALER, ENDBDataType.Byte, false, false) })
         {
         }
     }

@@ -3,7 +3,6 @@ namespace TELLERA.PMU
 	using System;
 	using System.Collections.Generic;
 	using TELLERA.AppFwk;
-	using TELLERA.PMU.XML;
 
 	/// <summary>data access for the tariff header table</summary>
 	public abstract class EDGroupTariffAndSourceBase : EDGroupTariffBase

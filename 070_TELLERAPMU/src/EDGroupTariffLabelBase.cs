@@ -1,7 +1,6 @@
 namespace TELLERA.PMU
 {
 	using TELLERA.AppFwk;
-	using TELLERA.PMU.XML;
 
 	/// <summary>data access for the tariff label table</summary>
 	public abstract class EDGroupTariffLabelBase : EDGroupBase
@@ -20,8 +19,8 @@ namespace TELLERA.PMU
 		/// <param name="pState">state of the table</param>
 		protected EDGroupTariffLabelBase(string pTableName, int pSchemaVersion, ENDBTableState pState) : base(pTableName, pSchemaVersion, pState, new[]
 		{
-			EGFwk.Factory.NewDBColumn(pTableName, EDGroupTariffLabelBase.TARIFF_LABEL, ENDBDataType.Char, 6, false, false),
-			EGFwk.Factory.NewDBColumn(pTableName, EDGroupTariffLabelBase.SCALER_UNIT,  ENDBDataType.SmallInt, false, false),
+			EGFwk.Factory.NewDBColumn(pTableName, EDGroupTariffLabelBase.TARIFF_LABEL, ENDBDataType.Varchar, 6, false, false),
+			EGFwk.Factory.NewDBColumn(pTableName, EDGroupTariffLabelBase.SCALER_UNIT,  ENDBDataType.Short, false, false),
 			EGFwk.Factory.NewDBColumn(pTableName, EDGroupTariffLabelBase.SCALER_VALUE, ENDBDataType.Integer, false, false)
 		})
 		{

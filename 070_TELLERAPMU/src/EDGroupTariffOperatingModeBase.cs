@@ -1,7 +1,6 @@
 namespace TELLERA.PMU
 {
 	using TELLERA.AppFwk;
-	using TELLERA.PMU.XML;
 
 	/// <summary>data access for the tariff operating mode table</summary>
 	public abstract class EDGroupTariffOperatingModeBase : EDGroupBase
@@ -17,7 +16,7 @@ namespace TELLERA.PMU
 		/// <param name="pState">state of the table</param>
 		protected EDGroupTariffOperatingModeBase(string pTableName, int pSchemaVersion, ENDBTableState pState) : base(pTableName, pSchemaVersion, pState, new[]
 		{
-			EGFwk.Factory.NewDBColumn(pTableName, EDGroupTariffOperatingModeBase.TARIFF_OPERATING_MODE, ENDBDataType.SmallInt, false, false),
+			EGFwk.Factory.NewDBColumn(pTableName, EDGroupTariffOperatingModeBase.TARIFF_OPERATING_MODE, ENDBDataType.Short, false, false),
 		})
 		{
 		}

@@ -23,8 +23,8 @@ namespace TELLERA.PMU {
     /// <summary>
     /// The column is declared as UINT16 while the group reads and writes a byte.
     /// </summary>
-    internal EDGroupTariffPaymentMode()  : base(TABLE_NAME, 1, ENDBTableState.Undefined, new IEDBColumn[] {
-          EGFwk.Factory.NewDBColumn(TABLE_NAME, PAYMENT_MODE, ENDBDataType.UINT16, false, false)      
+    internal EDGroupTariffPaymentMode()  : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+          EGFwk.Factory.NewDBColumn(TABLE_NAME, PAYMENT_MODE, ENDBDataType.UShort, false, false)      
         })   { }
 
   }

@@ -13,7 +13,7 @@ namespace TELLERA.PMU
         /// ScalerValue column ahead of any it adds.
         /// </summary>
         protected EDGroupTariffRateLabelsBase(string pTableName, int pSchemaVersion, ENDBTableState pState)
-            : base(pTableName, pSchemaVersion, pState, new IEDBColumn[] { EGFwk.Factory.NewDBColumn(pTableName, SCALER_UNIT, ENDBDataType.Int, false, false),
+            : base(pTableName, pSchemaVersion, pState, new IEDBColumn[] { EGFwk.Factory.NewDBColumn(pTableName, SCALER_UNIT, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(pTableName, SCALER_VALUE, ENDBDataType.Double, false, false)})
         {
         }

@@ -19,7 +19,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupActivityCalendarContract1SSWG02()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -37,7 +37,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupActivityCalendarContract3()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -60,7 +60,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupBacklightTimeout()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old, new IEDBColumn[1]
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created, new IEDBColumn[1]
                 { EGFwk.Factory.NewDBColumn(TABLE_NAME, BACKLIGHT_TIMEOUT, ENDBDataType.Integer)})
         {
         }
@@ -82,7 +82,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupBlockConfigurationExportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -100,7 +100,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupBlockConfigurationImportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -121,7 +121,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupBlockConfigurationImportWhSSWG()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -143,7 +143,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupCurrency()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -165,7 +165,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupDeferredSetupC1()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -186,7 +186,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupDeferredSetupC2()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -204,7 +204,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupActivityCalendarContract1()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -222,7 +222,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupActivityCalendarContract2()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -242,7 +242,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupPeakDayProfileN1Setup()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -270,7 +270,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupPeakDayProfileN2Setup()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -297,7 +297,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupPeakDayProfileN3Setup()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -325,7 +325,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupPriceInformationExportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -346,7 +346,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupPriceInformationExportWhSSWG()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -364,7 +364,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupPriceInformationImportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -382,7 +382,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupPriceInformationImportWhSSWG()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -405,7 +405,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupScrollModeCycle()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old, new IEDBColumn[1]
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created, new IEDBColumn[1]
                 { EGFwk.Factory.NewDBColumn(TABLE_NAME, SCROLL_MODE_CYCLE, ENDBDataType.Integer)})
         {
         }
@@ -427,7 +427,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupSpecialDaysContract1()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old, null)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created, null)
         {
         }
         #endregion
@@ -445,7 +445,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupSpecialDaysContract2()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old, null)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created, null)
         {
         }
         #endregion
@@ -463,7 +463,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupSpecialDaysContract3()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old, null)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created, null)
         {
         }
         #endregion
@@ -484,7 +484,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupStandingCharge()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -505,7 +505,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupTariffLabelExportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -523,7 +523,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupTariffLabelImportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -544,7 +544,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupTariffOperatingModeExportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -562,7 +562,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupTariffOperatingModeImportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -583,7 +583,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupTariffRateLabelsExportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion
@@ -601,7 +601,7 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDGroupTariffRateLabelsImportWh()
-            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Old)
+            : base(TABLE_NAME, EM_STRUCT_VER, ENDBTableState.Created)
         {
         }
         #endregion

@@ -16,11 +16,11 @@ namespace TELLERA.PMU
         /// holds a byte.
         /// </summary>
         public EDMDSource()
-            : base(TABLE_NAME, true, 1, ENDBTableState.New,
-                new IEDBColumn[] { EGFwk.Factory.NewDBColumn(EDMDSource.TABLE_NAME, EDMDSource.MD_SOURCE_ID, ENDBDataType.Int, true, false),
-            EGFwk.Factory.NewDBColumn(EDMDSource.TABLE_NAME, EDMDSource.PAGE_ID, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(EDMDSource.TABLE_NAME, EDMDSource.SET_NUMBER, ENDBDataType.Int, false, false),
-             EGFwk.Factory.NewDBColumn(EDMDSource.TABLE_NAME, EDMDSource.MD_SOURCE, ENDBDataType.Int, false, false)})
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
+                new IEDBColumn[] { EGFwk.Factory.NewDBColumn(EDMDSource.TABLE_NAME, EDMDSource.MD_SOURCE_ID, ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn(EDMDSource.TABLE_NAME, EDMDSource.PAGE_ID, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(EDMDSource.TABLE_NAME, EDMDSource.SET_NUMBER, ENDBDataType.Integer, false, false),
+             EGFwk.Factory.NewDBColumn(EDMDSource.TABLE_NAME, EDMDSource.MD_SOURCE, ENDBDataType.Integer, false, false)})
         {
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsAppDotNet;
 
 namespace TELLERA.PMU
 {
@@ -24,13 +23,13 @@ namespace TELLERA.PMU
         public const String SEASON_NUMBER = "SeasonNumber";
 
         public EDPPMChangeoverDate() : base(
-            "PPMChangeoverDate", true, 1, ENDBTableState.Existing, new IEDBColumn[]{ 
-                EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "ChangeoverDateID", ENDBDataType.Int, true, false), 
-			    EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "PageID", ENDBDataType.Int, false, false), 
-			    EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "SetNumber", ENDBDataType.Int, false, false), 
-			    EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "ChangeoverDay", ENDBDataType.Int, false, false),
-			    EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "ChangeoverMonth", ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "SeasonNumber", ENDBDataType.Int, false, false), 
+            "PPMChangeoverDate", true, 1, ENDBTableState.Created, new IEDBColumn[]{ 
+                EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "ChangeoverDateID", ENDBDataType.Integer, true, false), 
+			    EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "PageID", ENDBDataType.Integer, false, false), 
+			    EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "SetNumber", ENDBDataType.Integer, false, false), 
+			    EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "ChangeoverDay", ENDBDataType.Integer, false, false),
+			    EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "ChangeoverMonth", ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn("PPMChangeoverDate", "SeasonNumber", ENDBDataType.Integer, false, false), 
 		    })
 		{
 		}

@@ -28,11 +28,11 @@ namespace TELLERA.PMU
 		/// The first column is the only one flagged differently, and it is the ID column the
 		/// records read as their key.
 		/// </summary>
-		public EDPPMExclusionAction() : base(EDPPMExclusionAction.TABLE_NAME, true, 1, ENDBTableState.None,
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.EXCLUSION_ACTION_ID, ENDBDataType.Int, true, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.PAGE_ID, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.SET_NUMBER, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.NEW_DAY_NUMBER, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.NEW_SEASON_NUMBER, ENDBDataType.Int, false, false)) { }
+		public EDPPMExclusionAction() : base(EDPPMExclusionAction.TABLE_NAME, true, 1, ENDBTableState.Created,
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.EXCLUSION_ACTION_ID, ENDBDataType.Integer, true, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.PAGE_ID, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.SET_NUMBER, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.NEW_DAY_NUMBER, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionAction.TABLE_NAME, EDPPMExclusionAction.NEW_SEASON_NUMBER, ENDBDataType.Integer, false, false)) { }
 	}
 }

@@ -27,14 +27,14 @@ namespace TELLERA.PMU
 		public const String IS_VARIABLE = "IsVariable";
 		#endregion Constants
 
-		public EDPPMExclusionDate() : base(EDPPMExclusionDate.TABLE_NAME, true, 1, ENDBTableState.None,
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.EXCLUSION_DATE_ID, ENDBDataType.Int, true, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.PAGE_ID, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.SET_NUMBER, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.DAY_NUMBER, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.ACTION_INDEX, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.MONTH_NUMBER, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.YEAR_NUMBER, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.IS_VARIABLE, ENDBDataType.Bool, false, false)) { }
+		public EDPPMExclusionDate() : base(EDPPMExclusionDate.TABLE_NAME, true, 1, ENDBTableState.Created,
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.EXCLUSION_DATE_ID, ENDBDataType.Integer, true, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.PAGE_ID, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.SET_NUMBER, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.DAY_NUMBER, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.ACTION_INDEX, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.MONTH_NUMBER, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.YEAR_NUMBER, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPPMExclusionDate.TABLE_NAME, EDPPMExclusionDate.IS_VARIABLE, ENDBDataType.Boolean, false, false)) { }
 	}
 }

@@ -24,12 +24,12 @@ namespace TELLERA.PMU
 
 		#endregion Constants
 
-		public EDPrice() : base(EDPrice.TABLE_NAME, true, 1, ENDBTableState.None,
-			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.PRICE_ID, ENDBDataType.Int, true, false),
-			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.PRICE_INDEX, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.PAGE_ID, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.ENERGY_TYPE, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.PRICE_VALUE, ENDBDataType.Int, false, false))
+		public EDPrice() : base(EDPrice.TABLE_NAME, true, 1, ENDBTableState.Created,
+			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.PRICE_ID, ENDBDataType.Integer, true, false),
+			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.PRICE_INDEX, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.PAGE_ID, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.ENERGY_TYPE, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(EDPrice.TABLE_NAME, EDPrice.PRICE_VALUE, ENDBDataType.Integer, false, false))
 		{
 		}
 

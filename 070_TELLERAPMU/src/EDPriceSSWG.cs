@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Resources;
 
 namespace TELLERA.PMU
 {
@@ -18,13 +17,13 @@ namespace TELLERA.PMU
         public const String PRICE_VALUE = "PriceValue";
         public const String PRICE_OBIS = "PriceOBIS";
 
-        public EDPriceSSWG() : base(TABLE_NAME, true, 1,ENDBTableState.Static, 
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PRICE_ID, ENDBDataType.Int32,true),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PRICE_INDEX, ENDBDataType.Int32),                        
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int32),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.Int32),
+        public EDPriceSSWG() : base(TABLE_NAME, true, 1,ENDBTableState.Created, 
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PRICE_ID, ENDBDataType.Integer,true),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PRICE_INDEX, ENDBDataType.Integer),                        
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.Integer),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, PRICE_VALUE, ENDBDataType.Double),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PRICE_OBIS, ENDBDataType.String,50)
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PRICE_OBIS, ENDBDataType.Varchar,50)
             )
         {
         }

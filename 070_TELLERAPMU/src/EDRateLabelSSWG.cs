@@ -12,13 +12,13 @@ namespace TELLERA.PMU
 		public const string ENERGY_TYPE = "EnergyType";
 		public const string RATE_LABEL = "RateLabel";
 
-		public EDRateLabelSSWG() : base(TABLE_NAME, true, 1, ENDBTableState.Persisted, new IEDBColumn[]
+		public EDRateLabelSSWG() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]
 		{
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL_ID, ENDBDataType.Int, true, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL_INDEX, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.Int, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL, ENDBDataType.Char, 12, false, false)
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL_ID, ENDBDataType.Integer, true, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL_INDEX, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL, ENDBDataType.Varchar, 12, false, false)
 		})
 		{
 		}

@@ -22,13 +22,13 @@ namespace TELLERA.PMU
         public const string RATE_LABEL = "RateLabel";
 
         public EDRateLabels()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Undefined, new IEDBColumn[] 
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] 
             { 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL_ID,        ENDBDataType.Int, true, false), 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL_INDEX,     ENDBDataType.Int, false, false), 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID,              ENDBDataType.Int), 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE,          ENDBDataType.Int), 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL,           ENDBDataType.String, 12, false, false) 
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL_ID,        ENDBDataType.Integer, true, false), 
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL_INDEX,     ENDBDataType.Integer, false, false), 
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID,              ENDBDataType.Integer), 
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE,          ENDBDataType.Integer), 
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_LABEL,           ENDBDataType.Varchar, 12, false, false) 
             })
         {
         }

@@ -15,11 +15,11 @@ namespace TELLERA.PMU
         public const string SD_SOURCE = "SDSource";
 
         public EDSDSource() : 
-			base("SDSource", true, 1, ENDBTableState.ENCreated,
-			   EGFwk.Factory.NewDBColumn("SDSource", "SDSourceID", ENDBDataType.ENInt, true, false),
-			   EGFwk.Factory.NewDBColumn("SDSource", "PageID", ENDBDataType.ENInt, false, false),
-			   EGFwk.Factory.NewDBColumn("SDSource", "SetNumber", ENDBDataType.ENInt, false, false),
-			   EGFwk.Factory.NewDBColumn("SDSource", "SDSource", ENDBDataType.ENInt, false, false)
+			base("SDSource", true, 1, ENDBTableState.Created,
+			   EGFwk.Factory.NewDBColumn("SDSource", "SDSourceID", ENDBDataType.Integer, true, false),
+			   EGFwk.Factory.NewDBColumn("SDSource", "PageID", ENDBDataType.Integer, false, false),
+			   EGFwk.Factory.NewDBColumn("SDSource", "SetNumber", ENDBDataType.Integer, false, false),
+			   EGFwk.Factory.NewDBColumn("SDSource", "SDSource", ENDBDataType.Integer, false, false)
                )
 		{
 		}

@@ -20,12 +20,12 @@ namespace TELLERA.PMU
         public const string SCRIPT_IDENTIFIER = "ScriptIdentifier";
      
         public EDScript()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Undefined, new IEDBColumn[] 
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] 
             { 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_ID,         ENDBDataType.Int, true, false), 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID,           ENDBDataType.Int), 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_INDEX,      ENDBDataType.Int),
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_IDENTIFIER, ENDBDataType.Int)
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_ID,         ENDBDataType.Integer, true, false), 
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID,           ENDBDataType.Integer), 
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_INDEX,      ENDBDataType.Integer),
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_IDENTIFIER, ENDBDataType.Integer)
             })
         {
         }

@@ -28,20 +28,20 @@ namespace TELLERA.PMU
         public const string PARAMETER_SIZE = "ParameterSize";
 
         public EDScriptAction()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Undefined, new IEDBColumn[] 
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] 
             { 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_ACTION_ID,     ENDBDataType.Int, true, false), 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID,              ENDBDataType.Int), 
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_INDEX,         ENDBDataType.Int),
-			    EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTION_INDEX,         ENDBDataType.Int), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SERVICE_ID,           ENDBDataType.Int), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CLASS_ID,             ENDBDataType.Int), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, LOGICAL_NAME,         ENDBDataType.String,  12), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, ATT_MTD_INDEX,        ENDBDataType.Int), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SOURCE,               ENDBDataType.Int), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PARAMETER,            ENDBDataType.String,  1024), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PARAMETER_TYPE,       ENDBDataType.Int), 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PARAMETER_SIZE,       ENDBDataType.Int)
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_ACTION_ID,     ENDBDataType.Integer, true, false), 
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID,              ENDBDataType.Integer), 
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_INDEX,         ENDBDataType.Integer),
+			    EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTION_INDEX,         ENDBDataType.Integer), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SERVICE_ID,           ENDBDataType.Integer), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CLASS_ID,             ENDBDataType.Integer), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, LOGICAL_NAME,         ENDBDataType.Varchar,  12), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, ATT_MTD_INDEX,        ENDBDataType.Integer), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SOURCE,               ENDBDataType.Integer), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PARAMETER,            ENDBDataType.Varchar,  1024), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PARAMETER_TYPE,       ENDBDataType.Integer), 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PARAMETER_SIZE,       ENDBDataType.Integer)
             })
         {
         }

@@ -48,14 +48,14 @@ namespace TELLERA.PMU
             : base(TABLE_NAME,
                    true,
                    2,
-                   ENDBTableState.UseIDAndIndices,
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_PROFILE_ID, ENDBDataType.INTEGER, true, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.INTEGER, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.INTEGER, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NUMBER, ENDBDataType.INTEGER, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NAME, ENDBDataType.STRING, 16, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_START, ENDBDataType.STRING, 24, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_NAME, ENDBDataType.STRING, 16, false, false)
+                   ENDBTableState.Created,
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_PROFILE_ID, ENDBDataType.Integer, true, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.Integer, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NUMBER, ENDBDataType.Integer, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NAME, ENDBDataType.Varchar, 16, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_START, ENDBDataType.Varchar, 24, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_NAME, ENDBDataType.Varchar, 16, false, false)
                 )
         { }
 
@@ -78,14 +78,14 @@ namespace TELLERA.PMU
                             EGFwk.Factory.NewDBColumn(
                                 TABLE_NAME,
                                 SEASON_NAME,
-                                ENDBDataType.STRING,
+                                ENDBDataType.Varchar,
                                 16,
                                 false,
                                 false),
                             EGFwk.Factory.NewDBColumn(
                                 TABLE_NAME,
                                 WEEK_NAME,
-                                ENDBDataType.STRING,
+                                ENDBDataType.Varchar,
                                 16,
                                 false,
                                 false)

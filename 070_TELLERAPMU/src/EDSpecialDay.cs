@@ -38,14 +38,14 @@ namespace TELLERA.PMU
         /// Instantiate a new EDSpecialDay
         /// </summary>
         public EDSpecialDay()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Exists, new IEDBColumn[]{
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_ID, ENDBDataType.Int, true, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_NUMBER, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_INDEX, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_DATE, ENDBDataType.NChar, 10, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_DAY_ID, ENDBDataType.Int, false, false)})
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]{
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_ID, ENDBDataType.Integer, true, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_NUMBER, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_INDEX, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_DATE, ENDBDataType.Varchar, 10, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SPECIAL_DAY_DAY_ID, ENDBDataType.Integer, false, false)})
         {
         }
 

@@ -15,12 +15,12 @@ namespace TELLERA.PMU
         public const string THRESHOLD = "Threshold";
         
         public EDTOUBlockThresholdSSWG()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Normal, new[] {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_THRESHOLD_ID, ENDBDataType.Int,true,false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int,false,false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_INDEX, ENDBDataType.Int,false,false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_INDEX, ENDBDataType.Int,false,false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD, ENDBDataType.Real,false,false)})
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new[] {
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_THRESHOLD_ID, ENDBDataType.Integer,true,false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer,false,false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_INDEX, ENDBDataType.Integer,false,false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_INDEX, ENDBDataType.Integer,false,false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD, ENDBDataType.Float,false,false)})
         {
         }
 

@@ -69,20 +69,20 @@ namespace TELLERA.PMU
         /// INTEGER. Only the ID column is flagged as key.
         /// </summary>
         public EDTOUBlockThresholds() : 
-            base(TABLE_NAME, true, 1, ENDBTableState.New,
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_THRESHOLD_ID, ENDBDataType.INTEGER, true, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.INTEGER, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.INTEGER, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_NUMBER, ENDBDataType.INTEGER, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SCALER, ENDBDataType.INTEGER, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, UNIT, ENDBDataType.INTEGER, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_1, ENDBDataType.FLOAT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_2, ENDBDataType.FLOAT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_3, ENDBDataType.FLOAT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_4, ENDBDataType.FLOAT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_5, ENDBDataType.FLOAT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_6, ENDBDataType.FLOAT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_7, ENDBDataType.FLOAT, false, false)
+            base(TABLE_NAME, true, 1, ENDBTableState.Created,
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_THRESHOLD_ID, ENDBDataType.Integer, true, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_NUMBER, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SCALER, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, UNIT, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_1, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_2, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_3, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_4, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_5, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_6, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_7, ENDBDataType.Float, false, false)
             )
         { }
 

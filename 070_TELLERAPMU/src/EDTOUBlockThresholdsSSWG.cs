@@ -29,17 +29,17 @@ namespace TELLERA.PMU
         /// Основной конструктор
         /// </summary>
         public EDTOUBlockThresholdsSSWG()
-            : base(TABLE_NAME, true, EM_STRUCT_VER, ENDBTableState.Old, new IEDBColumn[] {
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_THRESHOLD_ID, ENDBDataType.Int, true, false),
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int),
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.Int),
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_NUMBER, ENDBDataType.Int),
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, SCALER, ENDBDataType.Int),
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, UNIT, ENDBDataType.Int),
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_0, ENDBDataType.Real),
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_1, ENDBDataType.Real),
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_2, ENDBDataType.Real),
-                            EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_3, ENDBDataType.Real)})
+            : base(TABLE_NAME, true, EM_STRUCT_VER, ENDBTableState.Created, new IEDBColumn[] {
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, BLOCK_THRESHOLD_ID, ENDBDataType.Integer, true, false),
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer),
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.Integer),
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_NUMBER, ENDBDataType.Integer),
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, SCALER, ENDBDataType.Integer),
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, UNIT, ENDBDataType.Integer),
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_0, ENDBDataType.Float),
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_1, ENDBDataType.Float),
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_2, ENDBDataType.Float),
+                            EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_3, ENDBDataType.Float)})
         {
         }
         #endregion

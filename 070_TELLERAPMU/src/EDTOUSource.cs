@@ -38,11 +38,11 @@ namespace TELLERA.PMU
         /// Only TOUSourceID is flagged as the key; page and set number are plain integer columns.
         /// </summary>
         public EDTOUSource()
-            : base(TABLE_NAME, true, 1, ENDBTableState.New,
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_SOURCE_ID, ENDBDataType.INTEGER, true, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.INTEGER, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.INTEGER, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_SOURCE, ENDBDataType.INTEGER, false, false)
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_SOURCE_ID, ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_SOURCE, ENDBDataType.Integer, false, false)
             )
         { }
 

@@ -29,21 +29,21 @@ namespace TELLERA.PMU
         /// The version passed to the base is 2, so a database built at version 1 goes through
         /// UpgradeTo with pVersion 2.
         /// </summary>
-        public EDWeekProfile() : base(TABLE_NAME, true, 2, ENDBTableState.Normal, new IEDBColumn[]
+        public EDWeekProfile() : base(TABLE_NAME, true, 2, ENDBTableState.Created, new IEDBColumn[]
         {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_PROFILE_ID, ENDBDataType.Int, true, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_NUMBER, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_NAME, ENDBDataType.NVarChar, 16, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, USER_WEEK_NAME, ENDBDataType.NVarChar, 50, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_0, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_1, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_2, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_3, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_4, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_5, ENDBDataType.Int, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_6, ENDBDataType.Int, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_PROFILE_ID, ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_NUMBER, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_NAME, ENDBDataType.Varchar, 16, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, USER_WEEK_NAME, ENDBDataType.Varchar, 50, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_0, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_1, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_2, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_3, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_4, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_5, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_OF_WEEK_6, ENDBDataType.Integer, false, false),
         })
         {
         }
@@ -60,7 +60,7 @@ namespace TELLERA.PMU
                 // constructor, so upgraded and new databases end up with one column shape.
                 pDB.AlterColumns(TABLE_NAME, new List<IEDBColumn>() 
                 { 
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_NAME, ENDBDataType.NVarChar, 16, false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, WEEK_NAME, ENDBDataType.Varchar, 16, false, false),
                 });
                 // The base upgrade runs after the column change, and only for version 2.
                 base.UpgradeTo(pDB, pVersion);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -20,10 +19,10 @@ namespace TELLERA.PMU
       #region Constructors
 
       public EDGroupAMITariff() :
-         base(TABLE_NAME, 1, ENDBTableState.ID, new IEDBColumn[]
+         base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
          {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, IN_OBIS_MODE, ENDBDataType.Bool, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, TARIFF_CRC, ENDBDataType.UInt32, false, false)
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, IN_OBIS_MODE, ENDBDataType.Boolean, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, TARIFF_CRC, ENDBDataType.UInt, false, false)
          })
       { }
 
@@ -196,7 +195,7 @@ namespace TELLERA.PMU
 
          // Default texts are saved only in standard transfer mode. DoSubState applies the same
          // condition.
-         if (Page.Scheme.TransferMode == ENScheme.Transfer_Standard)
+         if (Page.Scheme.TransferMode == ENTransferMode.Normal)
             FDisplayDefaultTexts.Save();
       }
 
@@ -205,7 +204,7 @@ namespace TELLERA.PMU
          base.DoSubState(pState);
 
          if (Page.Scheme != null &&
-             Page.Scheme.TransferMode == ENScheme.Transfer_Standard)
+             Page.Scheme.TransferMode == ENTransferMode.Normal)
             FDisplayDefaultTexts.SetState(EGFwk.Factory.NewState(false,
                                                                  pState.IsDirty,
                                                                  pState.IsDeleted,

@@ -39,35 +39,29 @@ namespace TELLERA.PMU
         {
             return new List<IEDBTable>
             {
-#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
                 new EDA1120DisplayDefaultText(),
                 new EDA1120DisplaySequenceItem(),
-
                 new EDA1700DisplayDefaultText(),
                 new EDA1700DisplayItem(),
                 new EDA1700DisplaySequence(),
                 new EDA1700UserMessageText(),
-
                 new EDAMIDisplayDefaultText(),
                 new EDAMIDisplaySequenceItem(),
-
                 new EDCDSource(),
                 new EDChangeoverDate(),
                 new EDDayDefinition(),
                 new EDDayProfile(),
-                new EDDemandThreshold(),
-                new EDEnergyBlockTariffConfiguration(),
                 new EDExclusionDate(),
                 new EDGroupAMITariff(),
                 new EDMDSource(),
+#if SCHEME_PAGE_TABLES // the DLMS/SSWG tariff tables, whose classes stay out of the build (see README)
+                new EDDemandThreshold(),
+                new EDEnergyBlockTariffConfiguration(),
 #endif
                 new EDPage(),
-#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
                 new EDPPMChangeoverDate(),
                 new EDPPMExclusionAction(),
                 new EDPPMExclusionDate(),
-                new EDPrice(),
-                new EDRateLabels(),
                 new EDScript(),
                 new EDScriptAction(),
                 new EDSDSource(),
@@ -77,12 +71,15 @@ namespace TELLERA.PMU
                 new EDSwitchingPoint(),
                 new EDSwitchingTime(),
                 new EDSwitchingTimeTemplate(),
-                new EDTOUBlockThresholds(),
                 new EDTOUSource(),
                 new EDWeekProfile(),
+#if SCHEME_PAGE_TABLES // the DLMS/SSWG tariff tables, whose classes stay out of the build (see README)
+                new EDPrice(),
+                new EDRateLabels(),
+                new EDTOUBlockThresholds(),
 #endif
                 new EDSelectedChannel(),
-#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
+#if SCHEME_PAGE_TABLES // the DLMS/SSWG tariff tables, whose classes stay out of the build (see README)
                 new EDLoadProfilePeriod12Channel(),
                 new EDGroupLoadProfile12Channels(),
                 new EDGroupDeferredSetupC1(),
@@ -98,7 +95,7 @@ namespace TELLERA.PMU
 #endif
                 new EDLoadProfilePeriod8Channel(),
                 new EDGroupLoadProfile8Channels(),
-#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
+#if SCHEME_PAGE_TABLES // the DLMS/SSWG tariff tables, whose classes stay out of the build (see README)
                 new EDGroupActivityCalendarContract1SSWG02(),
                 new EDGroupBlockConfigurationExportWh(),
                 new EDGroupBlockConfigurationImportWh(),
@@ -145,7 +142,7 @@ namespace TELLERA.PMU
                 new EDGroupAutoConfiguration(),
                 new EDGroupEngineeringPIN(),
                 new EDGroupConsumerPIN(),
-#if SCHEME_PAGE_TABLES // later: scheme pages (tariffs/displays): their table classes are not built yet
+#if SCHEME_PAGE_TABLES // the DLMS/SSWG tariff tables, whose classes stay out of the build (see README)
                 new EDGroupTariffPaymentMode(),
 #endif
             };

@@ -5,7 +5,7 @@ namespace TELLERA.PMU
     /// comes from ELTariff, so all wording, including units, wiring labels and fallback text, is
     /// changed there rather than here.
     /// </summary>
-    public static class EGTariff
+    public static partial class EGTariff
     {
         /// <summary>
         /// Returns the display text for pType. Every value listed below has its own ELTariff text;

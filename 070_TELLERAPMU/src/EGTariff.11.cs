@@ -3,7 +3,7 @@ namespace TELLERA.PMU
     /// <summary>
     /// Contains tariff information of an ENA1120 plug-in
     /// </summary>
-    public static class EGTariff
+    public static partial class EGTariff
     {
         /// <summary>
         /// Get the name of a tariff display.

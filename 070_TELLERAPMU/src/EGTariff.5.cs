@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace TELLERA.PMU
 {
-    public static class EGTariff
+    public static partial class EGTariff
     {
         #region Top-Level Menus
 

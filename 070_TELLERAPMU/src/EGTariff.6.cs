@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Xml.Serialization;
-using Microsoft.Win32;
-using libCosemDotNet;
-using libCommon;
-using Common;
 
 
 namespace TELLERA.PMU

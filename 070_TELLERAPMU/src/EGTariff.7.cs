@@ -7,7 +7,7 @@ namespace TELLERA.PMU
     /// A value with no case of its own, such as one cast from a raw number read off a meter, falls
     /// to the default branch and shows as reserved instead of throwing.
     /// </summary>
-    public static class EGTariff
+    public static partial class EGTariff
     {
         /// <summary>
         /// Names a time-of-use energy source (Wh, varh, VAh). The returned strings are shared with

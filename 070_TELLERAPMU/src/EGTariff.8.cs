@@ -1,4 +1,3 @@
-using TELLERA.Utils;
 
 namespace TELLERA.PMU
 {
@@ -6,7 +5,7 @@ namespace TELLERA.PMU
 	/// This class holds extension methods that turn ENA1700DefaultText values into localized
 	/// display text taken from the ELTariff resources.
 	/// </summary>
-	public static class EGTariff
+	public static partial class EGTariff
 	{
 		#region Public Methods
 

@@ -6,7 +6,7 @@ namespace TELLERA.PMU
     /// <summary>
     /// Extension class to include extra functionality for the ENA1700DisplayItem type.
     /// </summary>
-    public static class EGTariff
+    public static partial class EGTariff
     {
         /// <summary>
         /// Method to return the name of an ENA1700DisplayItem type.

@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using TELLERA.AppFwk;
-using TELLERA.Events;
-using TELLERA.Comms;
-using TELLERA.PMU.EDMI.Comms;
-using TELLERA.PMU.Midafen.Comms;
-using TELLERA.PMU.Landis.Comms;
 
 namespace TELLERA.PMU
 {
-    public static class EGTariff
+    public static partial class EGTariff
     {
         /// <summary>
         /// The channel codes are the same for each meter family: 0 automatic or default, 1 manual
@@ -162,10 +157,6 @@ namespace TELLERA.PMU
                 case ENA1700Source.SlidingDemand2: return string.Format(ELTariff.SourceSlidingDemand, 2);
                 case ENA1700Source.PowerFactor: return ELTariff.PowerFactor;
                 case ENA1700Source.NoSource: return ELTariff.SourceNotUsed;
-                case ENA1700Source.ReservedSource14:
-                case ENA1700Source.ReservedSource18:
-                case ENA1700Source.ReservedSource19:
-                case ENA1700Source.ReservedSource20:
                 default:
                     return ELTariff.SourceReserved;
             }
@@ -196,10 +187,6 @@ namespace TELLERA.PMU
                 case ENA1700Source.SlidingDemand2: return string.Format(ELTariff.SourceSlidingDemand, 2);
                 case ENA1700Source.PowerFactor: return ELTariff.PowerFactor;
                 case ENA1700Source.NoSource: return ELTariff.SourceNotUsed;
-                case ENA1700Source.ReservedSource14:
-                case ENA1700Source.ReservedSource18:
-                case ENA1700Source.ReservedSource19:
-                case ENA1700Source.ReservedSource20:
                 default:
                     return ELTariff.SourceReserved;
             }

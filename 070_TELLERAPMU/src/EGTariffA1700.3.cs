@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TELLERA.EG.CosemClient;
 
 namespace TELLERA.PMU
 {

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 using libCosemClientDotNet;
 
 namespace TELLERA.PMU

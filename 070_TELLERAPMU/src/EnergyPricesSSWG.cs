@@ -131,13 +131,13 @@ namespace TELLERA.PMU
         internal const String PRICE = "Price";
 
         internal EDEnergyPriceSSWG() :
-            base(TABLE_NAME, true, 1, ENDBTableState.VIRTUAL,
+            base(TABLE_NAME, true, 1, ENDBTableState.Created,
             new IEDBColumn[] {
-                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE_ID, ENDBDataType.INTEGER, true, false),
-                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE_INDEX, ENDBDataType.INTEGER, false, false),
-                EGFwk.Factory.NewDBColumn (TABLE_NAME, PAGE_ID, ENDBDataType.INTEGER, false, false),
-                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE_TYPE, ENDBDataType.BYTE, false, false),
-                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE, ENDBDataType.REAL, false, false)
+                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE_ID, ENDBDataType.Integer, true, false),
+                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE_INDEX, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn (TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE_TYPE, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE, ENDBDataType.Float, false, false)
             })
         {
         }
@@ -273,11 +273,11 @@ namespace TELLERA.PMU
         internal const String ENERGY_SCALER = "EnergyScaler";
 
         public EDGroupEnergyPricesSSWG()
-            : base(TABLE_NAME, 1, ENDBTableState.VIRTUAL,
+            : base(TABLE_NAME, 1, ENDBTableState.Created,
             new IEDBColumn[] {
-                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE_TYPE, ENDBDataType.BYTE, false, false),
-                EGFwk.Factory.NewDBColumn (TABLE_NAME, ENERGY_UNITS, ENDBDataType.INTEGER, false, false),
-                EGFwk.Factory.NewDBColumn (TABLE_NAME, ENERGY_SCALER, ENDBDataType.REAL, false, false),
+                EGFwk.Factory.NewDBColumn (TABLE_NAME, PRICE_TYPE, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn (TABLE_NAME, ENERGY_UNITS, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn (TABLE_NAME, ENERGY_SCALER, ENDBDataType.Float, false, false),
             })
         {
         }

@@ -1,7 +1,6 @@
 using System;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -240,8 +239,8 @@ namespace TELLERA.PMU
 
         protected EDGroupBlockConfigurationSSWGBase(string pTableName, int pSchemaVersion, ENDBTableState pState)
             : base(pTableName, pSchemaVersion, pState,
-            EGFwk.Factory.NewDBColumn(pTableName, BLOCK_START_TIME, ENDBDataType.DLMS, 24, false, false),//DateTime, non-optional
-            EGFwk.Factory.NewDBColumn(pTableName, BLOCK_PERIOD, ENDBDataType.UINT, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, BLOCK_PERIOD_UNIT, ENDBDataType.UINT, false, false)) { }
+            EGFwk.Factory.NewDBColumn(pTableName, BLOCK_START_TIME, ENDBDataType.Varchar, 24, false, false),//DateTime, non-optional
+            EGFwk.Factory.NewDBColumn(pTableName, BLOCK_PERIOD, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, BLOCK_PERIOD_UNIT, ENDBDataType.UInt, false, false)) { }
     }
 }

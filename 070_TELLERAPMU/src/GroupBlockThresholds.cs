@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -96,7 +95,7 @@ namespace TELLERA.PMU
     {
         internal const string TABLE_NAME = "BlockThresholdsSSWG";
 
-        internal EDGroupBlockThresholdsSSWG() : base(EDGroupBlockThresholdsSSWG.TABLE_NAME, 1, ENDBTableState.MASTER, null) { }
+        internal EDGroupBlockThresholdsSSWG() : base(EDGroupBlockThresholdsSSWG.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
 }

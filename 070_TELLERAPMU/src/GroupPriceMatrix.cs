@@ -1,7 +1,6 @@
 using System;
 
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -182,7 +181,7 @@ namespace TELLERA.PMU
 
         protected EDGroupPriceMatrixSSWGBase(string pTableName, int pSchemaVersion, ENDBTableState pState)
             : base(pTableName, pSchemaVersion, pState,
-            EGFwk.Factory.NewDBColumn(pTableName, ENERGY_UNITS, ENDBDataType.UINT, false, false),
-            EGFwk.Factory.NewDBColumn(pTableName, ENERGY_SCALER, ENDBDataType.LONG64, false, false)) { }
+            EGFwk.Factory.NewDBColumn(pTableName, ENERGY_UNITS, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(pTableName, ENERGY_SCALER, ENDBDataType.Long, false, false)) { }
     }
 }

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.Schemes;
 
 namespace TELLERA.PMU
 {

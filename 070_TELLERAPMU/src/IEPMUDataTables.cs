@@ -20,17 +20,17 @@ namespace TELLERA.PMU
         public const string DAY_INDEX_7 = "DayIndex7";
 
         public EDSeasonDefinition() : base(TABLE_NAME, true, 1, ENDBTableState.Created, 
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "SeasonDefinitionID", ENDBDataType.ENInt, true, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "PageID", ENDBDataType.ENInt, false, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "Season", ENDBDataType.ENInt, false, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "Name", ENDBDataType.ENString, 50, false, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex1", ENDBDataType.ENInt, false, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex2", ENDBDataType.ENInt, false, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex3", ENDBDataType.ENInt, false, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex4", ENDBDataType.ENInt, false, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex5", ENDBDataType.ENInt, false, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex6", ENDBDataType.ENInt, false, false),
-            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex7", ENDBDataType.ENInt, false, false)
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "SeasonDefinitionID", ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "PageID", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "Season", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "Name", ENDBDataType.Varchar, 50, false, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex1", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex2", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex3", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex4", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex5", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex6", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("SeasonDefinition", "DayIndex7", ENDBDataType.Integer, false, false)
             )
         {
         }

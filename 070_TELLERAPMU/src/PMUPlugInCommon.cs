@@ -1052,7 +1052,7 @@ namespace TELLERA.PMU
     internal const String ENERGY_TYPE = "EnergyType";
 
     public EDGroupRateLabelsSSWG()
-      : base(TABLE_NAME, 1, ENDBTableState.dbtblNone, EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.dbdtInt, false, false))
+      : base(TABLE_NAME, 1, ENDBTableState.Created, EGFwk.Factory.NewDBColumn(TABLE_NAME, ENERGY_TYPE, ENDBDataType.dbdtInt, false, false))
     {
     }
   }

@@ -224,16 +224,16 @@ namespace TELLERA.PMU
 		/// <summary>
 		/// This constructor creates a new instance of the EDSwitchingPoint class.
 		/// </summary>
-		public EDSwitchingPoint() : base(TABLE_NAME, true, 1, ENDBTableState.InProgress, new IEDBColumn[] { 
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, SWITCHING_POINT_ID, ENDBDataType.UInteger, true, false),                    // Database table ID.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.UInteger, false, false),                              // Page id.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.UInteger, false, false),                      // Contract number.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_NUMBER, ENDBDataType.UInteger, false, false),							  // The number of the given day (1..14).
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, SWITCHING_POINT, ENDBDataType.UInteger, false, false),					  // Switching point number.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, START_TIME, ENDBDataType.VarChar, 8, false, false),						  // Start time.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_RATE, ENDBDataType.UInteger, false, false),						  // The active rate in the switching point (starting from this switching time).
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_LOGICAL_NAME, ENDBDataType.VarChar, 12, false, false),				  // Script logical name.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, SOURCE, ENDBDataType.UInteger, false, false),								  // Switching point source.
+		public EDSwitchingPoint() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] { 
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, SWITCHING_POINT_ID, ENDBDataType.Integer, true, false),                    // Database table ID.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.UInt, false, false),                              // Page id.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, CONTRACT_NUMBER, ENDBDataType.UInt, false, false),                      // Contract number.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_NUMBER, ENDBDataType.UInt, false, false),							  // The number of the given day (1..14).
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, SWITCHING_POINT, ENDBDataType.UInt, false, false),					  // Switching point number.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, START_TIME, ENDBDataType.Varchar, 8, false, false),						  // Start time.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_RATE, ENDBDataType.UInt, false, false),						  // The active rate in the switching point (starting from this switching time).
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, SCRIPT_LOGICAL_NAME, ENDBDataType.Varchar, 12, false, false),				  // Script logical name.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, SOURCE, ENDBDataType.UInt, false, false),								  // Switching point source.
 		}) { }
 		#endregion
 

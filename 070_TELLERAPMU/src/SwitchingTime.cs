@@ -584,15 +584,15 @@ namespace TELLERA.PMU
 		/// <summary>
 		/// This constructor creates a new instance of the EDSwitchingTime class.
 		/// </summary>
-		public EDSwitchingTime() : base(TABLE_NAME, true, 1, ENDBTableState.InProgress, new IEDBColumn[] { 
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, SWITCHING_TIME_ID, ENDBDataType.UInteger, true, false),                                       // Database table ID.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.UInteger, false, false),                                                 // The page number.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.UInteger, false, false),												// The number of the switching time (1..50).
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, MINUTES, ENDBDataType.UInteger, false, false),										            // The minutes from the beginning of the day.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NUMBER, ENDBDataType.UInteger, false, false),                                           // The season in which the switching time will be active.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, DAYS, ENDBDataType.UInteger, false, false),                                                    // The days in which the switching time will be active.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_RATES, ENDBDataType.BigInteger, false, false),                                          // The active rates in the switching time.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_MDS, ENDBDataType.UInteger, false, false),                                              // The active MDs in the switching time (set of 0..7).
+		public EDSwitchingTime() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] { 
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, SWITCHING_TIME_ID, ENDBDataType.Integer, true, false),                                       // Database table ID.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.UInt, false, false),                                                 // The page number.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.UInt, false, false),												// The number of the switching time (1..50).
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, MINUTES, ENDBDataType.UInt, false, false),										            // The minutes from the beginning of the day.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, SEASON_NUMBER, ENDBDataType.UInt, false, false),                                           // The season in which the switching time will be active.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, DAYS, ENDBDataType.UInt, false, false),                                                    // The days in which the switching time will be active.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_RATES, ENDBDataType.Long, false, false),                                          // The active rates in the switching time.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_MDS, ENDBDataType.UInt, false, false),                                              // The active MDs in the switching time (set of 0..7).
 		}) { }
 		#endregion
 
@@ -1115,12 +1115,12 @@ namespace TELLERA.PMU
 		/// <summary>
 		/// This constructor creates a new instance of the EDSwitchingTimeTemplate class.
 		/// </summary>
-		public EDSwitchingTimeTemplate() : base(TABLE_NAME, true, 1, ENDBTableState.InProgress, new IEDBColumn[] {
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, SWITCHING_TIME_TEMPLATE_ID, ENDBDataType.UInteger, true, false),			// Switching time ID.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_INDEX, ENDBDataType.UInteger, false, false),							// Day index of the switching time.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE, ENDBDataType.UInteger, false, false),								// Switching time rate.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, ON_MINUTES, ENDBDataType.UInteger, false, false),							// Switching time on minutes.
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, OFF_MINUTES, ENDBDataType.UInteger, false, false)
+		public EDSwitchingTimeTemplate() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] {
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, SWITCHING_TIME_TEMPLATE_ID, ENDBDataType.Integer, true, false),			// Switching time ID.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, DAY_INDEX, ENDBDataType.UInt, false, false),							// Day index of the switching time.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE, ENDBDataType.UInt, false, false),								// Switching time rate.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, ON_MINUTES, ENDBDataType.UInt, false, false),							// Switching time on minutes.
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, OFF_MINUTES, ENDBDataType.UInt, false, false)
 		}) { }
 		#endregion
 

@@ -1,10 +1,5 @@
 #region namespace imports
 
-using TELLERA.MeterDatabase.DataMapping;
-using TELLERA.UI.Controls;
-using TELLERA.Communication;
-using TELLERA.PluginManager;
-using TELLERA.Services;
 #endregion
 
 namespace TELLERA.PMU

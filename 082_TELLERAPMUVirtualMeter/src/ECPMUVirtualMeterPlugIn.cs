@@ -85,7 +85,7 @@ namespace TELLERA.PMUVirtualMeter
         {
             get
             {
-                return ENPlugInType.EPT_VIRTUAL_METER_CONTROL;
+                return ENPlugInType.PMUVirtualMeterPlugIn;
             }
         }
 
@@ -117,7 +117,7 @@ namespace TELLERA.PMUVirtualMeter
         {
             get
             {
-                return ENPMUPlugInStartupMode.SUM_BACKGROUND;
+                return ENPMUPlugInStartupMode.OnDemand;
             }
         }
 
@@ -125,7 +125,7 @@ namespace TELLERA.PMUVirtualMeter
         {
             get
             {
-                return new ENPlugInType[] { ENPlugInType.EPT_METER_COMMS, default(ENPlugInType) };
+                return new ENPlugInType[] { ENPlugInType.MeterManager, default(ENPlugInType) };
             }
         }
 
@@ -165,7 +165,7 @@ namespace TELLERA.PMUVirtualMeter
                 // bits and even parity.
                 Parameters.Add(PARAM_BAUD, "5");
                 Parameters.Add(PARAM_BITS, "7");
-                Parameters.Add(PARAM_PARITY, EGConnection.Manager.ParityToCommsAppCode(ENParity.EP_EVEN));
+                Parameters.Add(PARAM_PARITY, EGConnection.Manager.ParityToCommsAppCode(ENParity.Even));
             }
 
             if (pMeter.Connection is IECOMPortConnection)
@@ -204,7 +204,7 @@ namespace TELLERA.PMUVirtualMeter
             IEMeterFamily lFamily = EGMeterType.Manager.GetFamilyForMeterType(EGMeterType.Manager.GetMeterType(pMeterType));
             // True only for the S4 matrix family. An unknown type whose family is null gives
             // false.
-            return (lFamily != null && lFamily.FamilyType == ENMeterFamily.EMF_S4_MATRIX);
+            return (lFamily != null && lFamily.FamilyType == ENMeterFamily.Alpha);
         }
 
         public bool Enabled

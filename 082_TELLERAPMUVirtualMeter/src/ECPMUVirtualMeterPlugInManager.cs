@@ -253,27 +253,27 @@ namespace TELLERA.PMUVirtualMeter
             // at least 10 characters.
             if (FSignOn.Length >= 10)
             {
-                VirtualMeterMeterType = EGMeterType.Manager.GetMeterType(ENSchemeType.MTE_S4_MATRIX,
+                VirtualMeterMeterType = EGMeterType.Manager.GetMeterType(ENSchemeType.VirtualMeter,
                   FSignOn.Substring(2, 3), FSignOn.Substring(5, 3), FSignOn.Substring(8, 2));
 
                 // Only the listed types are supported. A sign-on that maps to no type is rejected
                 // as well, and the connection is closed.
-                if (VirtualMeterMeterType == null || (VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_EMU104 &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S23RFRADIO &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S23RFRADIO_HIGHMEM &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S23_CTOPTN &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S23_PLC &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S24 &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S26 &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S27 &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S28_PLC &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S43 &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S43_ITRON &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S43KENT &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S4E &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S4E_ZIGBEE &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S4E_ITRON &&
-                    VirtualMeterMeterType.MeterType != ENMeterType.EMT_MTE_S79A))
+                if (VirtualMeterMeterType == null || (VirtualMeterMeterType.MeterType != ENMeterType.AlphaInpModVision &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.AlphaInpModVisionRestricted &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.AlphaPlusPlus &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.AlphaPlusPlusCoP2 &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.AlphaPlusPlusPlus &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.AlphaPlusPlusPlus02004 &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.AlphaPlusPlusPlusChina &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.AlphaPlusPlusPlusEVVANIX &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.AlphaPlusPlusPlusVietnam &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.PPMAlphaVision &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.PPMAlphaVisionCTVTBug &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.Vietnam36BillingVision &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.Vietnam36HistoricalVision &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.VietnamPlusPlusVision &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.VietnamVision &&
+                    VirtualMeterMeterType.MeterType != ENMeterType.VietnamVisionCTVTBug))
                 {
                     Form.SetVirtualMeterFailed(ENFailureReason.UnsupportedMeter);
                     FMeterManager.Close();

@@ -14,7 +14,7 @@ namespace CommsAppStandIn
     /// FLAG address ("CCCBBB": 3-character code and block number in 3 hex digits) holding hex data.
     /// Every access reads the file again and every write saves it, so all users share one meter.
     /// </summary>
-    internal sealed class SimMeter
+    internal sealed partial class SimMeter
     {
         private static readonly object FLock = new object();
         private readonly string FFileName;
@@ -61,7 +61,7 @@ namespace CommsAppStandIn
         /// </summary>
         public string ReadPacket(string pAddress, int pBytes)
         {
-            string lData = Get(pAddress.ToUpperInvariant()) ?? "";
+            string lData = Computed(pAddress.ToUpperInvariant()) ?? Get(pAddress.ToUpperInvariant()) ?? "";
             if (lData.StartsWith("ERR"))
             {
                 return lData;
@@ -94,7 +94,7 @@ namespace CommsAppStandIn
                 }
                 lData = lServed.ToString();
             }
-            Update(pLines => SetLine(pLines, pAddress.ToUpperInvariant(), lData));
+            Update(pLines => { SetLine(pLines, pAddress.ToUpperInvariant(), lData); Serve(pLines, pAddress.ToUpperInvariant(), pData.ToUpperInvariant()); });
         }
 
         /// <summary>
@@ -194,6 +194,23 @@ namespace CommsAppStandIn
                 "551001=0002",
                 "550001=" + new string('1', 128),
                 "550002=" + new string('2', 128),
+                "; Instrumentation served through the request queue (605001 -> 606001), per phase A,B,C: RMS",
+                "; voltage (V), RMS current (A), angle of the current behind the voltage (degrees); line",
+                "; frequency (Hz), CT and VT ratios (scaled values), phase rotation (1 RYB, 2 RBY, 3 RB, 4 BR, 5 RY, 6 YR).",
+                "Instrumentation.Voltage=230.10,231.40,229.80",
+                "Instrumentation.Current=5.000,4.200,3.600",
+                "Instrumentation.Angle=25.0,30.0,18.0",
+                "Instrumentation.Frequency=50.00",
+                "Instrumentation.CTRatio=10",
+                "Instrumentation.VTRatio=1",
+                "Instrumentation.Rotation=1",
+                "; Display (read at 983001, buttons written to 984001): section 0 default, 32 consumer, 64 utility,",
+                "; and the item shown in it.",
+                "Display.Section=0",
+                "Display.Item=0",
+                "; Contactor (status at 985001, commands written to 986001): Closed, Open or Armed; fitted 1 or 0.",
+                "Contactor.State=Closed",
+                "Contactor.Fitted=1",
             };
         }
     }

@@ -310,7 +310,7 @@ namespace TELLERA.PMUContactorControl
             // txtSerialNumber
             // 
             this.txtSerialNumber.AllowBlank = true;
-            this.txtSerialNumber.DataType = TELLERA.AppFwk.ENTTBDataType.EString;
+            this.txtSerialNumber.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtSerialNumber.DecimalPlaces = 2;
             this.txtSerialNumber.ErrorIndicator = null;
             this.txtSerialNumber.Location = new System.Drawing.Point(144, 28);
@@ -337,7 +337,7 @@ namespace TELLERA.PMUContactorControl
             // txtContactorState
             // 
             this.txtContactorState.AllowBlank = true;
-            this.txtContactorState.DataType = TELLERA.AppFwk.ENTTBDataType.EString;
+            this.txtContactorState.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtContactorState.DecimalPlaces = 2;
             this.txtContactorState.ErrorIndicator = null;
             this.txtContactorState.Location = new System.Drawing.Point(144, 84);

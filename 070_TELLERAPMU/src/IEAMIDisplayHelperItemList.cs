@@ -1,0 +1,8 @@
+using TELLERA.AppFwk;
+
+namespace TELLERA.PMU
+{
+    public interface IEAMIDisplayHelperItemList : IEList<IEAMIDisplayHelperItem>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using TELLERA.AppFwk;
+
+namespace TELLERA.PMU
+{
+    public interface IEEnergyBlockTariffConfigurationList : IEPersistedList<IEEnergyBlockTariffConfiguration>
+    {
+    }
+}
