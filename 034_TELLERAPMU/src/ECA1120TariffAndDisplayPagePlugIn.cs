@@ -25,7 +25,7 @@ namespace TELLERA.PMU
 		/// Each call builds a new page on the given connection and passes this factory along with
 		/// it.
 		/// </summary>
-		public TELLERA.AppFwk.IEPage GetPage(TELLERA.AppFwk.IEDBConnection pDB)
+		public IEPage GetPage(IEDBConnection pDB)
         {
             return new ECA1120TariffAndDisplayPage(pDB, this);
         }
@@ -47,6 +47,13 @@ namespace TELLERA.PMU
         public void RegisterDBTables()
         {
             EGDatabase.RegisterDBTable(new EDGroupA1120TariffAndDisplay());
+        }
+
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.Tariff, ELA1120TariffAndDisplay.TariffSecurity);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.Tariff, ENSecurityItem.Tariff, ELA1120TariffAndDisplay.TariffSecurity, "FV", "NFF",
+                new ENMeterFamily[] { ENMeterFamily.A112040 });
         }
 
         public int RequiredOldStyleSchemaVersion
@@ -79,9 +86,9 @@ namespace TELLERA.PMU
 				// one-character IsIncluded flag.
 				pDB.CreateTable("A1120TariffAndDisplay", new List<IEDBColumn>() 
 				{
-                    { EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "GroupID",			ENDBDataType.LONG,	true,false) },
-                    { EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "PageID",			ENDBDataType.LONG,	false,false) },
-                    { EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "IsIncluded",		ENDBDataType.STRING,	1,false,false) }
+                    { EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "GroupID",			ENDBDataType.Long,	true,false) },
+                    { EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "PageID",			ENDBDataType.Long,	false,false) },
+                    { EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "IsIncluded",		ENDBDataType.Varchar,	1,false,false) }
 					
 				});
 			
@@ -95,11 +102,11 @@ namespace TELLERA.PMU
 				pDB.AddColumns("A1120TariffAndDisplay", 
 					new List<IEDBColumn>()
 					{
-						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "InOBISMode",						ENDBDataType.STRING,	1,false,false) },
-						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "CustomerDefinedRegister1Source", ENDBDataType.LONG,	false,false) }, 
-						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "CustomerDefinedRegister2Source",	ENDBDataType.LONG,	false,false) }, 
-						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "FormatCMDLikeDemand",				ENDBDataType.STRING,	1,false,false) }, 
-						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "TariffCRC",						ENDBDataType.LONG,	false,false) } 
+						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "InOBISMode",						ENDBDataType.Varchar,	1,false,false) },
+						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "CustomerDefinedRegister1Source", ENDBDataType.Long,	false,false) }, 
+						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "CustomerDefinedRegister2Source",	ENDBDataType.Long,	false,false) }, 
+						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "FormatCMDLikeDemand",				ENDBDataType.Varchar,	1,false,false) }, 
+						{ EGFwk.Factory.NewDBColumn("A1120TariffAndDisplay", "TariffCRC",						ENDBDataType.Long,	false,false) } 
 					}, "IsIncluded");
 
 				// EnglishText allows 5 characters and OBISText 9, the same widths as in the
@@ -107,18 +114,18 @@ namespace TELLERA.PMU
 				// cut.
 				pDB.CreateTable("A1120DisplaySequenceItem", new List<IEDBColumn>() 
 				{
-                    { EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "DisplaySequenceItemID",	ENDBDataType.LONG,	true,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "PageID",					ENDBDataType.LONG,	false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "IndexNumber",				ENDBDataType.LONG,	false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Channel",					ENDBDataType.LONG,	false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "DisplayID",				ENDBDataType.LONG,	false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "PhaseOrMDMask",			ENDBDataType.LONG,	false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Units",					ENDBDataType.LONG,	false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Icon",						ENDBDataType.LONG,	false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Format",					ENDBDataType.LONG,	false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Chevron",					ENDBDataType.LONG,	false,false) }, 
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "EnglishText",				ENDBDataType.STRING,	5,false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "OBISText",					ENDBDataType.STRING,	9,false,false) } 
+                    { EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "DisplaySequenceItemID",	ENDBDataType.Long,	true,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "PageID",					ENDBDataType.Long,	false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "IndexNumber",				ENDBDataType.Long,	false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Channel",					ENDBDataType.Long,	false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "DisplayID",				ENDBDataType.Long,	false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "PhaseOrMDMask",			ENDBDataType.Long,	false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Units",					ENDBDataType.Long,	false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Icon",						ENDBDataType.Long,	false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Format",					ENDBDataType.Long,	false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "Chevron",					ENDBDataType.Long,	false,false) }, 
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "EnglishText",				ENDBDataType.Varchar,	5,false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplaySequenceItem", "OBISText",					ENDBDataType.Varchar,	9,false,false) } 
 					
 				});
             
@@ -126,10 +133,10 @@ namespace TELLERA.PMU
 				// steps below match on.
 				pDB.CreateTable("A1120DisplayDefaultText", new List<IEDBColumn>() 
 				{
-                    { EGFwk.Factory.NewDBColumn("A1120DisplayDefaultText", "DisplayDefaultTextID",	ENDBDataType.LONG,	true,false) },
-                    { EGFwk.Factory.NewDBColumn("A1120DisplayDefaultText", "DisplayID",				ENDBDataType.LONG,	false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplayDefaultText", "EnglishText",			ENDBDataType.STRING,5,false,false) },
-					{ EGFwk.Factory.NewDBColumn("A1120DisplayDefaultText", "OBISText",				ENDBDataType.STRING,9,false,false) } 
+                    { EGFwk.Factory.NewDBColumn("A1120DisplayDefaultText", "DisplayDefaultTextID",	ENDBDataType.Long,	true,false) },
+                    { EGFwk.Factory.NewDBColumn("A1120DisplayDefaultText", "DisplayID",				ENDBDataType.Long,	false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplayDefaultText", "EnglishText",			ENDBDataType.Varchar,5,false,false) },
+					{ EGFwk.Factory.NewDBColumn("A1120DisplayDefaultText", "OBISText",				ENDBDataType.Varchar,9,false,false) } 
 					
 				});
 
@@ -144,166 +151,166 @@ namespace TELLERA.PMU
 				// DisplayID is passed as ushort, so the values must stay in 0..65535. English
 				// texts are padded to exactly 5 characters to fill the column. For example, "
 				// 1" is four spaces and a digit.
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)1,		"     ", " . . . . " }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)2,		"     ", "1.8.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)3,		"     ", "2.8.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)4,		"   (1", "5.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)5,		"   )2", "6.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)6,		"   [3", "7.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)7,		"   ]4", "8.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)8,		"    1", "D.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)9,		"    2", "E.8.0"}, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)1,		"     ", " . . . . " }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)2,		"     ", "1.8.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)3,		"     ", "2.8.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)4,		"   (1", "5.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)5,		"   )2", "6.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)6,		"   [3", "7.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)7,		"   ]4", "8.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)8,		"    1", "D.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)9,		"    2", "E.8.0"}, true, "CURRENT");
 				// DisplayIDs skip some numbers here, for example 10 to 15. Version 5 fills some of
 				// those gaps later.
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)16,		"  CD1", "#.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)17,		"  CD2", "#.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)18,		"     ", "1.4.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)19,		"     ", "2.4.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)20,		"   (1", "5.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)21,		"   )2", "6.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)22,		"   [3", "7.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)23,		"   ]4", "8.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)24,		"    1", "D.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)25,		"    2", "E.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)32,		"  CD1", "#.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)33,		"  CD2", "#.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)34,		"    1", "#.2.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)35,		"    1", "#.6.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)36,		"    1", "#.6.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)37,		"    1", "#.6.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)38,		"    2", "#.2.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)39,		"    2", "#.6.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)40,		"    2", "#.6.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)41,		"    2", "#.6.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)42,		"    3", "#.2.3"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)43,		"    3", "#.6.3"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)44,		"    3", "#.6.3"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)45,		"    3", "#.6.3"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)46,		"    4", "#.2.4"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)47,		"    4", "#.6.4"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)48,		"    4", "#.6.4"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)49,		"    4", "#.6.4"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)50,		"    1", "#.8.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)51,		"    2", "#.8.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)52,		"    3", "#.8.3"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)53,		"    4", "#.8.4"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)54,		"    5", "#.8.5"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)55,		"    6", "#.8.6"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)56,		"    7", "#.8.7"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)57,		"    8", "#.8.8"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)66,		"    5", "C.53.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)67,		"    5", "C.53.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)68,		"    5", "C.53.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)69,		"    3", "C.54.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)70,		"    3", "C.54.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)71,		"    3", "C.54.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)72,		"    4", "C.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)73,		"    4", "C.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)74,		"    4", "C.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)75,		"    1", "C.2.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)76,		"    1", "C.2.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)77,		"    1", "C.2.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)78,		"    2", "C.72.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)79,		"    2", "C.72.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)80,		"    2", "C.72.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)81,		"    8", "C.70.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)82,		"    8", "C.70.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)83,		"    8", "C.70.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)84,		"    9", "C.71.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)85,		"    9", "C.71.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)86,		"    9", "C.71.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)87,		"    7", "0.1.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)88,		"    7", "0.9.6" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)89,		"    7", "0.9.7" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)90,		"   11", "C.8.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)91,		"   10", "C.6.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)92,		"     ", "0.9.1" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)93,		"     ", "0.9.2" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)94,		"   CT", "0.4.2" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)96,		" CRC1", "C.80.1" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)99,		" CRC4", "C.80.4" }, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)16,		"  CD1", "#.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)17,		"  CD2", "#.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)18,		"     ", "1.4.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)19,		"     ", "2.4.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)20,		"   (1", "5.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)21,		"   )2", "6.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)22,		"   [3", "7.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)23,		"   ]4", "8.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)24,		"    1", "D.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)25,		"    2", "E.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)32,		"  CD1", "#.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)33,		"  CD2", "#.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)34,		"    1", "#.2.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)35,		"    1", "#.6.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)36,		"    1", "#.6.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)37,		"    1", "#.6.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)38,		"    2", "#.2.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)39,		"    2", "#.6.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)40,		"    2", "#.6.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)41,		"    2", "#.6.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)42,		"    3", "#.2.3"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)43,		"    3", "#.6.3"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)44,		"    3", "#.6.3"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)45,		"    3", "#.6.3"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)46,		"    4", "#.2.4"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)47,		"    4", "#.6.4"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)48,		"    4", "#.6.4"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)49,		"    4", "#.6.4"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)50,		"    1", "#.8.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)51,		"    2", "#.8.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)52,		"    3", "#.8.3"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)53,		"    4", "#.8.4"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)54,		"    5", "#.8.5"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)55,		"    6", "#.8.6"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)56,		"    7", "#.8.7"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)57,		"    8", "#.8.8"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)66,		"    5", "C.53.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)67,		"    5", "C.53.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)68,		"    5", "C.53.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)69,		"    3", "C.54.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)70,		"    3", "C.54.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)71,		"    3", "C.54.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)72,		"    4", "C.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)73,		"    4", "C.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)74,		"    4", "C.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)75,		"    1", "C.2.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)76,		"    1", "C.2.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)77,		"    1", "C.2.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)78,		"    2", "C.72.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)79,		"    2", "C.72.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)80,		"    2", "C.72.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)81,		"    8", "C.70.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)82,		"    8", "C.70.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)83,		"    8", "C.70.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)84,		"    9", "C.71.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)85,		"    9", "C.71.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)86,		"    9", "C.71.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)87,		"    7", "0.1.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)88,		"    7", "0.9.6" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)89,		"    7", "0.9.7" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)90,		"   11", "C.8.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)91,		"   10", "C.6.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)92,		"     ", "0.9.1" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)93,		"     ", "0.9.2" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)94,		"   CT", "0.4.2" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)96,		" CRC1", "C.80.1" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)99,		" CRC4", "C.80.4" }, true, "CURRENT");
 				// EnglishText must be 5 characters or fewer. The longest OBIS text in this list,
 				// for example "C.53.0.1", is 8 characters, which fits the limit of 9.
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)102,	"H1   ", "1.8.0.1" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)103,	"H1   ", "2.8.0.1" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)104,	"H1 (1", "5.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)105,	"H1 )2", "6.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)106,	"H1 [3", "7.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)107,	"H1 ]4", "8.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)108,	"H1  1", "D.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)109,	"H1  2", "E.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)116,	"H1CD1", "#.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)117,	"H1CD2", "#.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)118,	"H1  1", "#.8.1.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)119,	"H1  2", "#.8.2.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)120,	"H1  3", "#.8.3.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)121,	"H1  4", "#.8.4.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)122,	"H1  5", "#.8.5.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)123,	"H1  6", "#.8.6.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)124,	"H1  7", "#.8.7.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)125,	"H1  8", "#.8.8.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)134,	"H1  5", "C.53.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)135,	"H1  3", "C.54.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)136,	"H1  4", "C.7.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)137,	"H1  1", "C.2.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)138,	"H1  2", "C.72.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)139,	"H1  8", "C.70.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)140,	"H1  9", "C.71.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)141,	"H1  7", "0.1.0.1" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)142,	"H1 11", "C.8.0.1" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)143,	"H1 10", "C.6.0.1" }, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)102,	"H1   ", "1.8.0.1" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)103,	"H1   ", "2.8.0.1" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)104,	"H1 (1", "5.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)105,	"H1 )2", "6.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)106,	"H1 [3", "7.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)107,	"H1 ]4", "8.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)108,	"H1  1", "D.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)109,	"H1  2", "E.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)116,	"H1CD1", "#.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)117,	"H1CD2", "#.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)118,	"H1  1", "#.8.1.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)119,	"H1  2", "#.8.2.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)120,	"H1  3", "#.8.3.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)121,	"H1  4", "#.8.4.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)122,	"H1  5", "#.8.5.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)123,	"H1  6", "#.8.6.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)124,	"H1  7", "#.8.7.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)125,	"H1  8", "#.8.8.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)134,	"H1  5", "C.53.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)135,	"H1  3", "C.54.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)136,	"H1  4", "C.7.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)137,	"H1  1", "C.2.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)138,	"H1  2", "C.72.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)139,	"H1  8", "C.70.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)140,	"H1  9", "C.71.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)141,	"H1  7", "0.1.0.1" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)142,	"H1 11", "C.8.0.1" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)143,	"H1 10", "C.6.0.1" }, true, "CURRENT");
 				// Several DisplayIDs share the same EnglishText. Rows are told apart only by
 				// DisplayID and OBISText.
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)144,	"1NS  ", "32.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)145,	"1NS  ", "52.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)146,	"1NS  ", "72.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)147,	"1NS  ", "31.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)148,	"1NS  ", "51.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)149,	"1NS  ", "71.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)150,	"1NS  ", "21.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)151,	"1NS  ", "41.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)152,	"1NS  ", "61.7.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)153,	"1NS  ", "1.7.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)154,	"1NS  ", "81.7.4"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)155,	"1NS  ", "81.7.15"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)156,	"1NS  ", "81.7.26" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)157,	"1NS  ", "C.90.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)158,	"1NS  ", "33.7.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)159,	"1NS  ", "53.7.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)160,	"1NS  ", "73.7.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)161,	"1NS  ", "13.7.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)162,	"1NS  ", "14.7.0" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)163,	" GSMm", " GSMm" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)164,	"H1  1", "#.2.1.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)165,	"H1  1", "#.6.1.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)166,	"H1  1", "#.6.1.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)167,	"H1  1", "#.6.1.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)168,	"H1  2", "#.2.2.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)169,	"H1  2", "#.6.2.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)170,	"H1  2", "#.6.2.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)171,	"H1  2", "#.6.2.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)172,	"H1  3", "#.2.3.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)173,	"H1  3", "#.6.3.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)174,	"H1  3", "#.6.3.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)175,	"H1  3", "#.6.3.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)176,	"H1  4", "#.2.4.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)177,	"H1  4", "#.6.4.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)178,	"H1  4", "#.6.4.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)179,	"H1  4", "#.6.4.1"}, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)144,	"1NS  ", "32.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)145,	"1NS  ", "52.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)146,	"1NS  ", "72.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)147,	"1NS  ", "31.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)148,	"1NS  ", "51.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)149,	"1NS  ", "71.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)150,	"1NS  ", "21.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)151,	"1NS  ", "41.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)152,	"1NS  ", "61.7.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)153,	"1NS  ", "1.7.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)154,	"1NS  ", "81.7.4"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)155,	"1NS  ", "81.7.15"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)156,	"1NS  ", "81.7.26" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)157,	"1NS  ", "C.90.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)158,	"1NS  ", "33.7.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)159,	"1NS  ", "53.7.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)160,	"1NS  ", "73.7.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)161,	"1NS  ", "13.7.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)162,	"1NS  ", "14.7.0" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)163,	" GSMm", " GSMm" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)164,	"H1  1", "#.2.1.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)165,	"H1  1", "#.6.1.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)166,	"H1  1", "#.6.1.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)167,	"H1  1", "#.6.1.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)168,	"H1  2", "#.2.2.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)169,	"H1  2", "#.6.2.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)170,	"H1  2", "#.6.2.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)171,	"H1  2", "#.6.2.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)172,	"H1  3", "#.2.3.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)173,	"H1  3", "#.6.3.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)174,	"H1  3", "#.6.3.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)175,	"H1  3", "#.6.3.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)176,	"H1  4", "#.2.4.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)177,	"H1  4", "#.6.4.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)178,	"H1  4", "#.6.4.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)179,	"H1  4", "#.6.4.1"}, true, "CURRENT");
 				// These rows have an empty OBISText. Code reading OBISText for these DisplayIDs
 				// has no register code to use.
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)180,	"S1-1 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)181,	"S1-2 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)182,	"S1-3 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)183,	"S1-4 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)184,	"S2-1 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)185,	"S2-2 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)186,	"S2-3 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)187,	"S2-4 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)188,	"S3-1 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)189,	"S3-2 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)190,	"S3-3 ", "" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)191,	"S3-4 ", "" }, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)180,	"S1-1 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)181,	"S1-2 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)182,	"S1-3 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)183,	"S1-4 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)184,	"S2-1 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)185,	"S2-2 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)186,	"S2-3 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)187,	"S2-4 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)188,	"S3-1 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)189,	"S3-2 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)190,	"S3-3 ", "" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_id++, (ushort)191,	"S3-4 ", "" }, true, "CURRENT");
 				// This step inserts 88 rows: DisplayIDs 1 to 191, with gaps. The next id left in
 				// the table is 89.
 				break; 
@@ -314,14 +321,14 @@ namespace TELLERA.PMU
 				// starts at 89.
 				int display_default_test_ids = pDB.GetNextID("A1120DisplayDefaultText", "DisplayDefaultTextID");
 
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)204,		"   24", ""}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)205,		"   24", ""}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)206,		"   24", ""}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)207,		"   25", ""}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)208,		"   25", ""}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)209,		"   25", ""}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)210,		"H1 24",  ""}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)211,		"H1 25",  ""}, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)204,		"   24", ""}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)205,		"   24", ""}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)206,		"   24", ""}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)207,		"   25", ""}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)208,		"   25", ""}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)209,		"   25", ""}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)210,		"H1 24",  ""}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids++, (ushort)211,		"H1 25",  ""}, true, "CURRENT");
 				break;
 			// Version 4 adds the D1 displays, DisplayIDs 192 to 253. They mirror the H1 set but
 			// with ".2" as the last OBIS group, where H1 uses ".1".
@@ -330,44 +337,44 @@ namespace TELLERA.PMU
 				// on.
 				int display_default_test_ids2 = pDB.GetNextID("A1120DisplayDefaultText", "DisplayDefaultTextID");
 
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)192,	"D1   ", "1.8.0.2" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)193,	"D1   ", "2.8.0.2" }, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)194,	"D1 (1", "5.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)195,	"D1 )2", "6.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)196,	"D1 [3", "7.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)197,	"D1 ]4", "8.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)198,	"D1  1", "D.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)199,	"D1  2", "E.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)220,	"D1CD1", "#.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)221,	"D1CD2", "#.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)222,	"D1  1", "#.8.1.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)223,	"D1  2", "#.8.2.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)224,	"D1  3", "#.8.3.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)225,	"D1  4", "#.8.4.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)226,	"D1  5", "#.8.5.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)227,	"D1  6", "#.8.6.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)228,	"D1  7", "#.8.7.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)229,	"D1  8", "#.8.8.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)238,	"D1  1", "#.2.1.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)239,	"D1  1", "#.6.1.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)240,	"D1  1", "#.6.1.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)241,	"D1  1", "#.6.1.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)242,	"D1  2", "#.2.2.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)243,	"D1  2", "#.6.2.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)244,	"D1  2", "#.6.2.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)245,	"D1  2", "#.6.2.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)246,	"D1  3", "#.2.3.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)247,	"D1  3", "#.6.3.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)248,	"D1  3", "#.6.3.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)249,	"D1  3", "#.6.3.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)250,	"D1  4", "#.2.4.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)251,	"D1  4", "#.6.4.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)252,	"D1  4", "#.6.4.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)253,	"D1  4", "#.6.4.2"}, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)192,	"D1   ", "1.8.0.2" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)193,	"D1   ", "2.8.0.2" }, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)194,	"D1 (1", "5.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)195,	"D1 )2", "6.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)196,	"D1 [3", "7.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)197,	"D1 ]4", "8.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)198,	"D1  1", "D.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)199,	"D1  2", "E.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)220,	"D1CD1", "#.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)221,	"D1CD2", "#.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)222,	"D1  1", "#.8.1.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)223,	"D1  2", "#.8.2.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)224,	"D1  3", "#.8.3.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)225,	"D1  4", "#.8.4.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)226,	"D1  5", "#.8.5.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)227,	"D1  6", "#.8.6.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)228,	"D1  7", "#.8.7.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)229,	"D1  8", "#.8.8.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)238,	"D1  1", "#.2.1.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)239,	"D1  1", "#.6.1.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)240,	"D1  1", "#.6.1.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)241,	"D1  1", "#.6.1.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)242,	"D1  2", "#.2.2.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)243,	"D1  2", "#.6.2.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)244,	"D1  2", "#.6.2.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)245,	"D1  2", "#.6.2.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)246,	"D1  3", "#.2.3.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)247,	"D1  3", "#.6.3.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)248,	"D1  3", "#.6.3.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)249,	"D1  3", "#.6.3.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)250,	"D1  4", "#.2.4.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)251,	"D1  4", "#.6.4.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)252,	"D1  4", "#.6.4.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)253,	"D1  4", "#.6.4.2"}, true, "CURRENT");
 				// DisplayID 200 is stored with both texts empty.
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)200,	"", ""}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)212,	"SIGST", ""}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)213,	"HAnST", ""}, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)200,	"", ""}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)212,	"SIGST", ""}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids2++, (ushort)213,	"HAnST", ""}, true, "CURRENT");
 				// Each step ends in its own break, so a later step is never run by mistake
 				// together with this one.
 				break;
@@ -378,30 +385,30 @@ namespace TELLERA.PMU
 				// the earlier steps.
 				int display_default_test_ids3 = pDB.GetNextID("A1120DisplayDefaultText", "DisplayDefaultTextID");
 
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)10,		"    A", "21.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)11,		"    B", "41.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)12,		"    C", "61.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)13,		"    A", "22.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)14,		"    B", "42.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)15,		"    C", "62.8.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)26,		"    A", "21.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)27,		"    B", "41.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)28,		"    C", "61.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)29,		"    A", "22.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)30,		"    B", "42.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)31,		"    C", "62.4.0"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)110,	"H1  A", "21.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)111,	"H1  B", "41.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)112,	"H1  C", "61.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)113,	"H1  A", "22.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)114,	"H1  B", "42.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)115,	"H1  C", "62.8.0.1"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)214,	"D1  A", "21.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)215,	"D1  B", "41.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)216,	"D1  C", "61.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)217,	"D1  A", "22.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)218,	"D1  B", "42.8.0.2"}, true, ENVersionType.CURRENT);
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)219,	"D1  C", "62.8.0.2"}, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)10,		"    A", "21.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)11,		"    B", "41.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)12,		"    C", "61.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)13,		"    A", "22.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)14,		"    B", "42.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)15,		"    C", "62.8.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)26,		"    A", "21.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)27,		"    B", "41.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)28,		"    C", "61.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)29,		"    A", "22.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)30,		"    B", "42.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)31,		"    C", "62.4.0"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)110,	"H1  A", "21.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)111,	"H1  B", "41.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)112,	"H1  C", "61.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)113,	"H1  A", "22.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)114,	"H1  B", "42.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)115,	"H1  C", "62.8.0.1"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)214,	"D1  A", "21.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)215,	"D1  B", "41.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)216,	"D1  C", "61.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)217,	"D1  A", "22.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)218,	"D1  B", "42.8.0.2"}, true, "CURRENT");
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids3++, (ushort)219,	"D1  C", "62.8.0.2"}, true, "CURRENT");
 
 
 				// Only the OBISText column is changed. The array holds column names and must stay
@@ -519,7 +526,7 @@ namespace TELLERA.PMU
 				// As in the other append steps, the next free id is looked up so it follows every
 				// row already in the table.
 				int display_default_test_ids4 = pDB.GetNextID("A1120DisplayDefaultText", "DisplayDefaultTextID");
-				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids4++, (ushort)254,	"     ", "16.8.0"}, true, ENVersionType.CURRENT);
+				pDB.Insert(kTable, columnsDisplayDefaultText, new object[]{display_default_test_ids4++, (ushort)254,	"     ", "16.8.0"}, true, "CURRENT");
 				break;
 
 			// Versions 0 and above 6 have no step defined here, so the database is left as it is.

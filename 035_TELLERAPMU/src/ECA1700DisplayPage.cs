@@ -96,7 +96,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENPageCategory Category
         {
-            get { return ENPageCategory.Display; }
+            get { return ENPageCategory.SchemePage; }
         }
 
         /// <summary>
@@ -112,7 +112,15 @@ namespace TELLERA.PMU
         /// </summary>
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.Call; }
+            get { return ENPageMode.ReadWrite; }
+        }
+
+        /// <summary>
+        /// A1700 meters (the Alpha family) show the page with its one display group.
+        /// </summary>
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get { return new Dictionary<ENMeterFamily, ENPMUGroupType[]> { { ENMeterFamily.Alpha, new[] { ENPMUGroupType.A1700Display } } }; }
         }
 
         /// <summary>

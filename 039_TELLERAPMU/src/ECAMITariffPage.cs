@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 
 
-using TELLERA.Global;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -61,7 +60,7 @@ namespace TELLERA.PMU
 
             // The rebuild happens only when the source page uses the IDIS_4P_3E_REVENUEMETER
             // scheme, and only if this page created the group.
-            if ((pPage.SchemeType == ENSchemeType.IDIS_4P_3E_REVENUEMETER) && (FAMITariff != null))
+            if ((pPage.SchemeType == ENSchemeType.Reading) && (FAMITariff != null))
             {
                 FAMITariff.InitAfterCopyReading();
             }

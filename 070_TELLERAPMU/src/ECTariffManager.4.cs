@@ -43,13 +43,22 @@ namespace TELLERA.PMU
 
         #region Day definitions
 
+        /// <summary>
+        /// The database the shared lists are loaded from when no page has loaded them yet: the
+        /// program's main database, which the start (or a test) may set after this manager exists.
+        /// </summary>
+        private IEDBConnection DB
+        {
+            get { return EGDatabase.MainDB ?? FDB; }
+        }
+
         private IEDayDefinitionList DayDefinitions
         {
             get
             {
                 if (FDayDefinitions == null)
                 {
-                    ResetDayDefinitions(FDB);
+                    ResetDayDefinitions(DB);
                 }
                 return FDayDefinitions;
             }
@@ -249,7 +258,7 @@ namespace TELLERA.PMU
             {
                 if (FA1120DisplayDefaultTexts == null)
                 {
-                    ResetA1120DefaultTexts(FDB);
+                    ResetA1120DefaultTexts(DB);
                 }
                 return FA1120DisplayDefaultTexts;
             }
@@ -261,7 +270,7 @@ namespace TELLERA.PMU
             {
                 if (FA1700DisplayDefaultTexts == null)
                 {
-                    ResetA1700DefaultTexts(FDB);
+                    ResetA1700DefaultTexts(DB);
                 }
                 return FA1700DisplayDefaultTexts;
             }

@@ -17,7 +17,7 @@ namespace TELLERA.PMU
     #endregion
 
     public EDExclusionDate()
-      : base(TABLE_NAME, true, 1, 0,
+      : base(TABLE_NAME, true, 1, ENDBTableState.Created,
       EGFwk.Factory.NewDBColumn(TABLE_NAME, EXCLUSION_DATE_ID, ENDBDataType.Integer, true, false),
       EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
       EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.Integer, false, false),

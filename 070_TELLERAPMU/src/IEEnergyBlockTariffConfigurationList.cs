@@ -1,8 +1,0 @@
-using TELLERA.AppFwk;
-
-namespace TELLERA.PMU
-{
-    public interface IEEnergyBlockTariffConfigurationList : IEPersistedList<IEEnergyBlockTariffConfiguration>
-    {
-    }
-}
