@@ -264,7 +264,7 @@ namespace TELLERA.Tests.PlugIns
       }
       finally
       {
-        AppDomain.Unload(lDomain);
+        // Not unloaded: under Mono 6.8, unloading a domain that ran the program made the runner crash now and then in later tests.
         try { Directory.Delete(lFolder, true); } catch (IOException) { }
       }
     }
