@@ -231,6 +231,8 @@ namespace TELLERA.AppFwk
             // filtered again. An empty result leaves the grid unbound, which makes CurrentRow null
             // and disables the row actions.
             dgvResults.DataSource = null;
+            // Mono's grid keeps the list's old row position, past the end after a delete.
+            dgvResults.BindingContext = new BindingContext();
 
             if (FResults != null && FResults.Count > 0)
             {

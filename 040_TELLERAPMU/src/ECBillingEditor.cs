@@ -64,7 +64,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		public override void ApplyMode()
 		{
-			bool lA10XCBillingResetPeriodAmend = EGPMUSecurity.CanAmend(ENSecurityItem.A103C_BILLING_RESET_PERIOD);
+			bool lA10XCBillingResetPeriodAmend = EGPMUSecurity.CanAmend(ENSecurityItem.A103CBillingReset);
 			
 			this.SetState(this.cgbA10XCBillingResetPeriod, this.IsReadOnly);
 			this.cgbA10XCBillingResetPeriod.CheckEnabled = lA10XCBillingResetPeriodAmend;
@@ -80,7 +80,7 @@ namespace TELLERA.PMU
 			              !this.cgbA10XCBillingResetPeriod.Checked);
 			
 			// The timer has no separate security item and is governed by the reset period's right.
-			bool lA10XCBillingResetPeriodTimerAmend = EGPMUSecurity.CanAmend(ENSecurityItem.A103C_BILLING_RESET_PERIOD); // Same as for period
+			bool lA10XCBillingResetPeriodTimerAmend = EGPMUSecurity.CanAmend(ENSecurityItem.A103CBillingReset); // Same as for period
 			
 			this.SetState(this.cgbA10XCBillingResetPeriodTimer, this.IsReadOnly);
 			this.cgbA10XCBillingResetPeriodTimer.CheckEnabled = lA10XCBillingResetPeriodTimerAmend;
@@ -92,7 +92,7 @@ namespace TELLERA.PMU
 			              !this.cgbA10XCBillingResetPeriodTimer.Checked ||
 			              !lA10XCBillingResetPeriodTimerAmend);
 			
-			bool lCommsBillingResetAmend = EGPMUSecurity.CanAmend(ENSecurityItem.COMMS_BILLING_RESET);
+			bool lCommsBillingResetAmend = EGPMUSecurity.CanAmend(ENSecurityItem.BillingResetDuringComms);
 			
 			this.SetState(this.cgbCommsBillingReset, this.IsReadOnly);
 			this.cgbCommsBillingReset.CheckEnabled = lCommsBillingResetAmend;
@@ -100,7 +100,7 @@ namespace TELLERA.PMU
 			              this.IsReadOnly ||
 			              !this.cgbCommsBillingReset.Checked);
 			
-			bool lBillingDatesAmend = EGPMUSecurity.CanAmend(ENSecurityItem.BILLING_DATES);
+			bool lBillingDatesAmend = EGPMUSecurity.CanAmend(ENSecurityItem.BillingDates);
 			
 			this.SetState(this.cgbBillingDates, this.IsReadOnly);
 			this.cgbBillingDates.CheckEnabled = lBillingDatesAmend;
@@ -131,7 +131,7 @@ namespace TELLERA.PMU
 			this.SetState(this.btnDefaultBillingDates,
 			              this.IsReadOnly || !this.cgbBillingDates.Checked || !lBillingDatesAmend);
 			
-			bool lDailyBillingAmend = EGPMUSecurity.CanAmend(ENSecurityItem.A103M_DAILY_BILLING);
+			bool lDailyBillingAmend = EGPMUSecurity.CanAmend(ENSecurityItem.DailyBillingConfiguration);
 			
 			this.SetState(this.cgbDailyBilling, this.IsReadOnly);
 			this.cgbDailyBilling.CheckEnabled = lDailyBillingAmend;
@@ -158,7 +158,7 @@ namespace TELLERA.PMU
 			{
 				// The section is shown only if the user may view it. Whether it may be changed is
 				// decided separately in ApplyMode.
-				this.pnlA10XCBillingResetPeriod.Visible = EGPMUSecurity.CanView(ENSecurityItem.A103C_BILLING_RESET_PERIOD);
+				this.pnlA10XCBillingResetPeriod.Visible = EGPMUSecurity.CanView(ENSecurityItem.A103CBillingReset);
 				
 				this.cgbA10XCBillingResetPeriod.Checked = pGroup.IsIncluded;
 				this.FA103CBillingResetPeriod = pGroup.BestSet as ECSetA103CBillingResetPeriod;
@@ -179,7 +179,7 @@ namespace TELLERA.PMU
 			if (pGroup != null &&
 			    pGroup.BestSet is ECSetA103CBillingResetPeriodTimer)
 			{
-				this.pnlA10XCBillingResetPeriodTimer.Visible = EGPMUSecurity.CanView(ENSecurityItem.A103C_BILLING_RESET_PERIOD);
+				this.pnlA10XCBillingResetPeriodTimer.Visible = EGPMUSecurity.CanView(ENSecurityItem.A103CBillingReset);
 				
 				this.cgbA10XCBillingResetPeriodTimer.Checked = pGroup.IsIncluded;
 				this.FA103CBillingResetPeriodTimer = pGroup.BestSet as ECSetA103CBillingResetPeriodTimer;
@@ -198,7 +198,7 @@ namespace TELLERA.PMU
 			if (pGroup != null &&
 			    pGroup.BestSet is ECSetCommsBillingReset)
 			{
-				this.pnlCommsBillingReset.Visible = EGPMUSecurity.CanView(ENSecurityItem.COMMS_BILLING_RESET);
+				this.pnlCommsBillingReset.Visible = EGPMUSecurity.CanView(ENSecurityItem.BillingResetDuringComms);
 				
 				this.cgbCommsBillingReset.Checked = pGroup.IsIncluded;
 				this.FCommsBillingReset = pGroup.BestSet as ECSetCommsBillingReset;
@@ -214,7 +214,7 @@ namespace TELLERA.PMU
 			if (pGroup != null &&
 			    pGroup.BestSet is ECSetBillingDates)
 			{
-				this.pnlBillingDates.Visible = EGPMUSecurity.CanView(ENSecurityItem.BILLING_DATES);
+				this.pnlBillingDates.Visible = EGPMUSecurity.CanView(ENSecurityItem.BillingDates);
 				
 				this.cgbBillingDates.Checked = pGroup.IsIncluded;
 				this.FBillingDates = pGroup.BestSet as ECSetBillingDates;
@@ -301,7 +301,7 @@ namespace TELLERA.PMU
 			if (pGroup != null &&
 			    pGroup.BestSet is ECSetDailyBilling)
 			{
-				this.pnlDailyBilling.Visible = EGPMUSecurity.CanView(ENSecurityItem.A103M_DAILY_BILLING);
+				this.pnlDailyBilling.Visible = EGPMUSecurity.CanView(ENSecurityItem.DailyBillingConfiguration);
 				
 				this.cgbDailyBilling.Checked = pGroup.IsIncluded;
 				this.FDailyBilling = pGroup.BestSet as ECSetDailyBilling;
@@ -746,7 +746,7 @@ namespace TELLERA.PMU
 			// 
 			this.cgbA10XCBillingResetPeriod.Checked = false;
 			this.cgbA10XCBillingResetPeriod.CheckEnabled = true;
-			this.cgbA10XCBillingResetPeriod.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Upper;
+			this.cgbA10XCBillingResetPeriod.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
 			this.cgbA10XCBillingResetPeriod.Text = "Billing Reset Period";
 			this.cgbA10XCBillingResetPeriod.CheckVisible = true;
 			this.cgbA10XCBillingResetPeriod.Controls.Add(this.lblBillingResetPeriod);
@@ -806,7 +806,7 @@ namespace TELLERA.PMU
 			// 
 			this.cgbA10XCBillingResetPeriodTimer.Checked = false;
 			this.cgbA10XCBillingResetPeriodTimer.CheckEnabled = true;
-			this.cgbA10XCBillingResetPeriodTimer.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Upper;
+			this.cgbA10XCBillingResetPeriodTimer.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
 			this.cgbA10XCBillingResetPeriodTimer.Text = "Billing Reset Period Remaining Seconds";
 			this.cgbA10XCBillingResetPeriodTimer.CheckVisible = true;
 			this.cgbA10XCBillingResetPeriodTimer.Controls.Add(this.lblBillingResetPeriodTimer);
@@ -832,7 +832,7 @@ namespace TELLERA.PMU
 			// txtBillingResetPeriodTimer
 			// 
 			this.txtBillingResetPeriodTimer.AllowBlank = true;
-			this.txtBillingResetPeriodTimer.DataType = TELLERA.AppFwk.ENTTBDataType.Number;
+			this.txtBillingResetPeriodTimer.DataType = TELLERA.AppFwk.ENTTBDataType.UnsignedInteger;
 			this.txtBillingResetPeriodTimer.DecimalPlaces = 2;
 			this.txtBillingResetPeriodTimer.ErrorIndicator = null;
 			this.txtBillingResetPeriodTimer.Location = new System.Drawing.Point(114, 21);
@@ -860,7 +860,7 @@ namespace TELLERA.PMU
 			// 
 			this.cgbCommsBillingReset.Checked = false;
 			this.cgbCommsBillingReset.CheckEnabled = true;
-			this.cgbCommsBillingReset.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Upper;
+			this.cgbCommsBillingReset.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
 			this.cgbCommsBillingReset.Text = "Billing Reset During Communication";
 			this.cgbCommsBillingReset.CheckVisible = true;
 			this.cgbCommsBillingReset.Controls.Add(this.lblCommsBillingReset);
@@ -899,7 +899,7 @@ namespace TELLERA.PMU
 			this.cgbBillingDates.AutoSize = true;
 			this.cgbBillingDates.Checked = false;
 			this.cgbBillingDates.CheckEnabled = true;
-			this.cgbBillingDates.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Upper;
+			this.cgbBillingDates.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
 			this.cgbBillingDates.Text = "Automatic End of Billing Dates";
 			this.cgbBillingDates.CheckVisible = true;
 			this.cgbBillingDates.Controls.Add(this.pnlBillingDateList);
@@ -1038,7 +1038,7 @@ namespace TELLERA.PMU
 			// 
 			this.cgbDailyBilling.Checked = false;
 			this.cgbDailyBilling.CheckEnabled = true;
-			this.cgbDailyBilling.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Upper;
+			this.cgbDailyBilling.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
 			this.cgbDailyBilling.Text = "Daily Billing";
 			this.cgbDailyBilling.CheckVisible = true;
 			this.cgbDailyBilling.Controls.Add(this.ckDailyBillingEnabled);

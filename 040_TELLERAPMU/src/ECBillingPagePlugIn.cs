@@ -8,9 +8,20 @@ namespace TELLERA.PMU
   {
     #region IEPagePlugIn Members
     public string Name { get { return ELBilling.PageName; } }
-    public ENPageType PageType { get { return ENPageType.PAGE_BILLING; } }
+    public ENPageType PageType { get { return ENPageType.Billing; } }
     public int RequiredOldStyleSchemaVersion { get { return DB_VERSION_REQUIRED; } }
     public IEPage GetPage(IEDBConnection pDB) { return new ECBillingPage(pDB, this); }
+
+    public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+    {
+      pPlugIn.AddSecurityGroup(ENSecurityGroup.Billing, ELBilling.PageName);
+      pPlugIn.AddSecurityItem(ENSecurityGroup.Billing, ENSecurityItem.BillingDates, ELBilling.BillingResetSecurityItem, "FV", "NFF");
+      pPlugIn.AddSecurityItem(ENSecurityGroup.Billing, ENSecurityItem.BillingResetDuringComms, ELBilling.CommsBillingResetSection, "FV", "NFF");
+      pPlugIn.AddSecurityItem(ENSecurityGroup.Billing, ENSecurityItem.A103CBillingReset, ELBilling.BillingResetPeriodSection, "FV", "NFF",
+        new ENMeterFamily[] { ENMeterFamily.A10XCFlag, ENMeterFamily.A10XCIrDA });
+      pPlugIn.AddSecurityItem(ENSecurityGroup.Billing, ENSecurityItem.DailyBillingConfiguration, ELBilling.DailyBillingSection, "FV", "NFF");
+    }
+
     /// <summary>
     /// Every table class this page reads or writes is registered here so the database layer knows
     /// its layout.
@@ -36,23 +47,23 @@ namespace TELLERA.PMU
         case 1:
           pDB.CreateTable("A10XCBillingResetPeriod", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriod", "GroupID", ENDBDataType.TYPE_INT, true),
-            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriod", "PageID", ENDBDataType.TYPE_INT),
-            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriod", "IsIncluded", ENDBDataType.TYPE_VARCHAR, 1),
-            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriod", "BillingResetPeriod", ENDBDataType.TYPE_INT)
+            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriod", "GroupID", ENDBDataType.Integer, true),
+            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriod", "PageID", ENDBDataType.Integer),
+            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriod", "IsIncluded", ENDBDataType.Varchar, 1),
+            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriod", "BillingResetPeriod", ENDBDataType.Integer)
           });
           pDB.CreateTable("A10XCBillingResetPeriodTimer", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriodTimer", "GroupID", ENDBDataType.TYPE_INT, true),
-            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriodTimer", "PageID", ENDBDataType.TYPE_INT),
-            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriodTimer", "IsIncluded", ENDBDataType.TYPE_VARCHAR, 1),
-            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriodTimer", "BillingResetPeriodRemainingSeconds", ENDBDataType.TYPE_INT)
+            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriodTimer", "GroupID", ENDBDataType.Integer, true),
+            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriodTimer", "PageID", ENDBDataType.Integer),
+            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriodTimer", "IsIncluded", ENDBDataType.Varchar, 1),
+            EGFwk.Factory.NewDBColumn("A10XCBillingResetPeriodTimer", "BillingResetPeriodRemainingSeconds", ENDBDataType.Integer)
           });
           pDB.CreateTable("A10XCManualBillingReset", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("A10XCManualBillingReset", "GroupID", ENDBDataType.TYPE_INT, true),
-            EGFwk.Factory.NewDBColumn("A10XCManualBillingReset", "PageID", ENDBDataType.TYPE_INT),
-            EGFwk.Factory.NewDBColumn("A10XCManualBillingReset", "IsIncluded", ENDBDataType.TYPE_VARCHAR, 1)
+            EGFwk.Factory.NewDBColumn("A10XCManualBillingReset", "GroupID", ENDBDataType.Integer, true),
+            EGFwk.Factory.NewDBColumn("A10XCManualBillingReset", "PageID", ENDBDataType.Integer),
+            EGFwk.Factory.NewDBColumn("A10XCManualBillingReset", "IsIncluded", ENDBDataType.Varchar, 1)
           });
           break;
         // Version 2 renames the manual reset table before creating the billing-date tables, so it
@@ -62,20 +73,20 @@ namespace TELLERA.PMU
             pDB.RenameTable("A10XCManualBillingReset", "ManualBillingReset");
             pDB.CreateTable("BillingDates", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("BillingDates", "GroupID", ENDBDataType.TYPE_INT, true),
-            EGFwk.Factory.NewDBColumn("BillingDates", "PageID", ENDBDataType.TYPE_INT),
-            EGFwk.Factory.NewDBColumn("BillingDates", "IsIncluded", ENDBDataType.TYPE_VARCHAR, 1),
-            EGFwk.Factory.NewDBColumn("BillingDates", "AutoReset", ENDBDataType.TYPE_VARCHAR, 1),
-            EGFwk.Factory.NewDBColumn("BillingDates", "AutoResetMDs", ENDBDataType.TYPE_VARCHAR, 1)
+            EGFwk.Factory.NewDBColumn("BillingDates", "GroupID", ENDBDataType.Integer, true),
+            EGFwk.Factory.NewDBColumn("BillingDates", "PageID", ENDBDataType.Integer),
+            EGFwk.Factory.NewDBColumn("BillingDates", "IsIncluded", ENDBDataType.Varchar, 1),
+            EGFwk.Factory.NewDBColumn("BillingDates", "AutoReset", ENDBDataType.Varchar, 1),
+            EGFwk.Factory.NewDBColumn("BillingDates", "AutoResetMDs", ENDBDataType.Varchar, 1)
           });
             // BillingDate holds one row per date slot, with a four-character date text and an
             // IndexNumber giving the slot position within the page.
             pDB.CreateTable("BillingDate", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("BillingDate", "BillingDateID", ENDBDataType.TYPE_INT, true),
-            EGFwk.Factory.NewDBColumn("BillingDate", "PageID", ENDBDataType.TYPE_INT),
-            EGFwk.Factory.NewDBColumn("BillingDate", "IndexNumber", ENDBDataType.TYPE_INT),
-            EGFwk.Factory.NewDBColumn("BillingDate", "BillingDate", ENDBDataType.TYPE_VARCHAR, 4)
+            EGFwk.Factory.NewDBColumn("BillingDate", "BillingDateID", ENDBDataType.Integer, true),
+            EGFwk.Factory.NewDBColumn("BillingDate", "PageID", ENDBDataType.Integer),
+            EGFwk.Factory.NewDBColumn("BillingDate", "IndexNumber", ENDBDataType.Integer),
+            EGFwk.Factory.NewDBColumn("BillingDate", "BillingDate", ENDBDataType.Varchar, 4)
           });
             break;
           }
@@ -84,11 +95,11 @@ namespace TELLERA.PMU
         case 3:
           pDB.CreateTable("DailyBilling", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("DailyBilling", "GroupID", ENDBDataType.TYPE_INT, true),
-            EGFwk.Factory.NewDBColumn("DailyBilling", "PageID", ENDBDataType.TYPE_INT),
-            EGFwk.Factory.NewDBColumn("DailyBilling", "IsIncluded", ENDBDataType.TYPE_VARCHAR, 1),
-            EGFwk.Factory.NewDBColumn("DailyBilling", "DailyBillingEnabled", ENDBDataType.TYPE_VARCHAR, 1),
-            EGFwk.Factory.NewDBColumn("DailyBilling", "DailyBillingResetMDs", ENDBDataType.TYPE_VARCHAR, 1)
+            EGFwk.Factory.NewDBColumn("DailyBilling", "GroupID", ENDBDataType.Integer, true),
+            EGFwk.Factory.NewDBColumn("DailyBilling", "PageID", ENDBDataType.Integer),
+            EGFwk.Factory.NewDBColumn("DailyBilling", "IsIncluded", ENDBDataType.Varchar, 1),
+            EGFwk.Factory.NewDBColumn("DailyBilling", "DailyBillingEnabled", ENDBDataType.Varchar, 1),
+            EGFwk.Factory.NewDBColumn("DailyBilling", "DailyBillingResetMDs", ENDBDataType.Varchar, 1)
           });
           break;
       }

@@ -60,8 +60,8 @@ namespace TELLERA.PMU {
     /// One integer column holds the byte period.
     /// </summary>
     public EDGroupA10XCBillingResetPeriod() :
-      base(TABLE_NAME, 1, ENDBTableState.dbtsCurrent, new IEDBColumn[] {
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_RESET_PERIOD, ENDBDataType.dbdtInteger),
+      base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_RESET_PERIOD, ENDBDataType.Integer),
       }) { }
   }
 
@@ -120,8 +120,8 @@ namespace TELLERA.PMU {
     /// One integer column holds the uint remaining seconds.
     /// </summary>
     public EDGroupA10XCBillingResetPeriodTimer() :
-      base(TABLE_NAME, 1, ENDBTableState.dbtsCurrent, new IEDBColumn[] {
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_RESET_PERIOD_REMAINING_SECONDS, ENDBDataType.dbdtInteger),
+      base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_RESET_PERIOD_REMAINING_SECONDS, ENDBDataType.Integer),
       }) { }
   }
 }

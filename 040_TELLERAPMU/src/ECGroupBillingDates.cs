@@ -259,9 +259,9 @@ namespace TELLERA.PMU {
     internal const string AUTO_RESET_MDS = "AutoResetMDs";
 
     public EDGroupBillingDates() :
-      base(TABLE_NAME, 1, ENDBTableState.dbtsCurrent, new IEDBColumn[] {
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_RESET, ENDBDataType.dbdtBoolean),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_RESET_MDS, ENDBDataType.dbdtBoolean)
+      base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_RESET, ENDBDataType.Boolean),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_RESET_MDS, ENDBDataType.Boolean)
       }) { }
 
     public static void ImportFromV2(IEDBConnection pDB, int pPageID, bool pIsIncluded,

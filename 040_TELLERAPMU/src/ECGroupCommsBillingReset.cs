@@ -47,7 +47,7 @@ namespace TELLERA.PMU {
     /// never persisted.
     /// </summary>
     public EDGroupCommsBillingReset() :
-      base(TABLE_NAME, 1, ENDBTableState.dbtsCurrent, null) { }
+      base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
     public static void ImportFromV2(IEDBConnection pDB, int pPageID, bool pIsIncluded) {
       // Only the common fields are written, matching the column-less table.

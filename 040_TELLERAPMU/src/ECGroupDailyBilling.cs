@@ -6,7 +6,7 @@ namespace TELLERA.PMU
   {
     public ECSetDailyBilling(ECGroupDailyBilling pGroup): base(pGroup) { }
     #region ECPMUSet<ECGroupDailyBilling> Members
-    protected override ENPMUSetType GetSetType() { return ENPMUSetType.SET_BILLING_DAILY; }
+    protected override ENPMUSetType GetSetType() { return ENPMUSetType.DailyBilling; }
     /// <summary>
     /// The reserved byte is part of the set's data items but is never loaded from or saved to the
     /// database by the group.
@@ -26,7 +26,7 @@ namespace TELLERA.PMU
     {
       IEReportSection lSection = EGScheme.Factory.NewReportSection(ELBilling.DailyBillingSection);
       pReport.AddSubItem(lSection);
-      if (EGPMUSecurity.CanView(ENSecurityItem.SEC_BILLING_DAILY))
+      if (EGPMUSecurity.CanView(ENSecurityItem.DailyBillingConfiguration))
       {
         IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
         lSection.AddSubItem(lTable);

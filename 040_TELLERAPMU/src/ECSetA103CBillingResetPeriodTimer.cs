@@ -7,7 +7,7 @@ namespace TELLERA.PMU {
     }
 
     protected override ENPMUSetType GetSetType() {
-      return ENPMUSetType.stA103CBillingResetPeriodTimer;
+      return ENPMUSetType.A103CBillingResetPeriodTimer;
     }
 
     protected override void InitialiseAssertItems() {
@@ -26,7 +26,7 @@ namespace TELLERA.PMU {
 
       pReport.AddSubItem(LocRoot);
 
-      if (EGPMUSecurity.CanView(ENSecurityItem.siBilling)) {
+      if (EGPMUSecurity.CanView(ENSecurityItem.A103CBillingReset)) {
         IEReportSettingsTable LocRows = EGScheme.Factory.NewReportSettingsTable("", "");
 
         LocRoot.AddSubItem(LocRows);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.Scheme;
 
 namespace TELLERA.PMU
 {
@@ -21,7 +20,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.BillingDates;
+            return ENPMUSetType.AutomaticBillingDates;
         }
 
         /// <summary>
@@ -116,7 +115,7 @@ namespace TELLERA.PMU
 
         public void SetBillingDateDate(int pIndex, byte pDay, byte pMonth)
         {
-            IE16BitActionDate actionDate = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.Annual);
+            IE16BitActionDate actionDate = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.EveryYear);
             actionDate.Month = pMonth;
             actionDate.Day = pDay;
             this.SetBillingDate(pIndex, actionDate);
@@ -124,7 +123,7 @@ namespace TELLERA.PMU
 
         public void SetBillingDateDay(int pIndex, byte pDay)
         {
-            IE16BitActionDate actionDate = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.Annual);
+            IE16BitActionDate actionDate = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.EveryYear);
             actionDate.Month = this.GetBillingDate(pIndex).Month;
             actionDate.Day = pDay;
             this.SetBillingDate(pIndex, actionDate);
@@ -136,7 +135,7 @@ namespace TELLERA.PMU
         /// </summary>
         public void SetBillingDateMonth(int pIndex, byte pMonth)
         {
-            IE16BitActionDate actionDate = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.Annual);
+            IE16BitActionDate actionDate = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.EveryYear);
             actionDate.Month = pMonth;
             byte day = this.GetBillingDate(pIndex).Day;
             if (day > this.GetMaximumDayInMonth(pMonth)) day = this.GetMaximumDayInMonth(pMonth);
@@ -152,12 +151,12 @@ namespace TELLERA.PMU
         {
             get 
             {
-                List<ENSupportedBillingDates> supportedBillings = EGMeterType.Manager.GetFlagsFromMask<ENSupportedBillingDates>(base.GetFeatureMask(ENMaskedFeature.BillingDates));
-                if (supportedBillings.Contains(ENSupportedBillingDates.Extended36))
+                List<ENSupportedBillingDates> supportedBillings = EGMeterType.Manager.GetFlagsFromMask<ENSupportedBillingDates>(base.GetFeatureMask(ENMaskedFeature.SupportedBillingDates));
+                if (supportedBillings.Contains(ENSupportedBillingDates.Dates36))
                     return 36;
-                if (supportedBillings.Contains(ENSupportedBillingDates.Extended24))
+                if (supportedBillings.Contains(ENSupportedBillingDates.Dates24))
                     return 24;
-                if (supportedBillings.Contains(ENSupportedBillingDates.Extended12MD))
+                if (supportedBillings.Contains(ENSupportedBillingDates.Dates13))
                     return 13;
                 return 1;
             }

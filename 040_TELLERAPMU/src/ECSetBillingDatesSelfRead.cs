@@ -10,8 +10,8 @@ namespace TELLERA.PMU
   {
     public ECSetBillingDatesSelfRead(ECGroupBillingDates pGroup): base(pGroup) { }
     #region ECPMUSet Members
-    protected override ENPMUSetType GetSetType() { return ENPMUSetType.SET_BILLING_DATES; }
-    protected override ENPMUSetType GetParentType() { return ENPMUSetType.GROUP_BILLING_DATES; }
+    protected override ENPMUSetType GetSetType() { return ENPMUSetType.AutomaticBillingDatesSelfRead; }
+    protected override ENPMUSetType GetParentType() { return ENPMUSetType.AutomaticBillingDates; }
     protected override void InitialiseDataItems()
     {
       base.InitialiseDataItems();

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.Scheme;
 
 namespace TELLERA.PMU
 {
@@ -33,7 +32,7 @@ namespace TELLERA.PMU
             pReport.AddSubItem(commsBillingResetSection);
             // Without view rights only an access-denied line is written, so the section heading
             // still appears.
-            if (EGPMUSecurity.CanView(ENSecurityItem.CommsBillingReset))
+            if (EGPMUSecurity.CanView(ENSecurityItem.BillingResetDuringComms))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 commsBillingResetSection.AddSubItem(table);

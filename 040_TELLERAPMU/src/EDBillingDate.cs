@@ -5,12 +5,12 @@ namespace TELLERA.PMU
 {
   internal class EDBillingDate: ECDBTable
   {
-    public EDBillingDate(): base(TABLE_NAME, true, 1, ENDBTableState.DATA, new IEDBColumn[]
+    public EDBillingDate(): base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]
     {
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_DATE_ID, ENDBDataType.TYPE_INT, true),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.TYPE_INT),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.TYPE_INT),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_DATE, ENDBDataType.TYPE_VARCHAR, 4)
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_DATE_ID, ENDBDataType.Integer, true),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_DATE, ENDBDataType.Varchar, 4)
     }) { }
 
     /// <summary>

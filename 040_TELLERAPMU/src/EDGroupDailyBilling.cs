@@ -8,10 +8,10 @@ namespace TELLERA.PMU
     /// <summary>
     /// The table layout version passed here is 1; the two flags default to false.
     /// </summary>
-    public EDGroupDailyBilling(): base(TABLE_NAME, 1, ENDBTableState.DATA, new List<IEDBColumn>
+    public EDGroupDailyBilling(): base(TABLE_NAME, 1, ENDBTableState.Created, new List<IEDBColumn>
     {
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_ENABLED, ENDBDataType.TYPE_BOOL, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_RESET_MDS, ENDBDataType.TYPE_BOOL, false)
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_ENABLED, ENDBDataType.Boolean, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_RESET_MDS, ENDBDataType.Boolean, false)
     }) { }
     internal const string TABLE_NAME = "DailyBilling";
     internal const string DAILY_BILLING_ENABLED = "DailyBillingEnabled";

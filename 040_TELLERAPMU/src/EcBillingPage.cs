@@ -80,7 +80,7 @@ namespace TELLERA.PMU
                             byte day = (byte)(Int32.Parse(billingData["billingdat"]) / 100);
                             // Each imported date repeats monthly, so only its month and day are
                             // set.
-                            IE16BitActionDate ActionDate = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.adriMonthly);
+                            IE16BitActionDate ActionDate = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.EveryYear);
                             ActionDate.Month = month;
                             ActionDate.Day = day;
                             EDBillingDate.ImportFromV2(this.DB, RetVal, counter, ActionDate);
@@ -107,7 +107,7 @@ namespace TELLERA.PMU
                 FCommsBillingReset = new ECGroupCommsBillingReset(this.DB, this);
                 this.Groups.Add(FCommsBillingReset);
             }
-            if (pGroupTypes.Contains(ENPMUGroupType.BillingDates))
+            if (pGroupTypes.Contains(ENPMUGroupType.AutomaticBillingDates))
             {
                 FBillingDates = new ECGroupBillingDates(this.DB, this);
                 this.Groups.Add(FBillingDates);
@@ -129,7 +129,25 @@ namespace TELLERA.PMU
 
         public override TELLERA.PMU.ENPageCategory Category
         {
-            get { return ENPageCategory.pgcCustomerMeasure; }
+            get { return ENPageCategory.SchemePage; }
+        }
+
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                ENPMUGroupType[] lA10XC = { ENPMUGroupType.A10XCBillingResetPeriod, ENPMUGroupType.A10XCBillingResetPeriodTimer, ENPMUGroupType.CommsBillingReset };
+                ENPMUGroupType[] lBillingDates = { ENPMUGroupType.AutomaticBillingDates, ENPMUGroupType.CommsBillingReset, ENPMUGroupType.DailyBilling };
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A10XCFlag, lA10XC },
+                    { ENMeterFamily.A10XCIrDA, lA10XC },
+                    { ENMeterFamily.A112040, lBillingDates },
+                    { ENMeterFamily.A1160, lBillingDates },
+                    { ENMeterFamily.Alpha, lBillingDates },
+                    { ENMeterFamily.AMI, lBillingDates }
+                };
+            }
         }
 
         public override int ListPosition
@@ -139,7 +157,7 @@ namespace TELLERA.PMU
 
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.pgmSetting; }
+            get { return ENPageMode.ReadWrite; }
         }
 
         public override uint SchemeManagerVersion

@@ -91,7 +91,7 @@ namespace TELLERA.PMU
 		protected override void DoValidate()
 		{
 			if (this.Name == "")
-				EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingNameError, "ConnectionName", this);
+				throw EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingNameError, "ConnectionName", this);
 		}
 
 		protected override void ReadDataRecord(IEDBResult pRecord)

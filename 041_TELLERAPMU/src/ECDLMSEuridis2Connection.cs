@@ -41,11 +41,11 @@ namespace TELLERA.PMU
       // The empty check comes first, so an empty address reports the missing-address error rather
       // than the length error.
       if (SecondaryStationAddress == "")
-        EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingSecondaryStationAddressError, "SecondaryStationAddress", this);
+        throw EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingSecondaryStationAddressError, "SecondaryStationAddress", this);
       // GetDictionary reads six two-character slices, so any length other than 12 would leave the
       // slices out of range.
       if (SecondaryStationAddress.Length != 12)
-        EGFwk.Factory.NewValidationException(ELConnection.SecondaryStationAddressInvalid, "SecondaryStationAddress", this);
+        throw EGFwk.Factory.NewValidationException(ELConnection.SecondaryStationAddressInvalid, "SecondaryStationAddress", this);
     }
     protected override void ReadDataRecord(IEDBResult pRecord)
     {

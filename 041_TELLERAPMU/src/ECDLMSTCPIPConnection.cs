@@ -41,9 +41,9 @@ namespace TELLERA.PMU
       base.DoValidate();
 
       if (ServerAddress == "")
-        EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingServerAddressError, "ServerAddress", this);
+        throw EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingServerAddressError, "ServerAddress", this);
       if (LocalAddress == "")
-        EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingLocalAddressError, "LocalAddress", this);
+        throw EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingLocalAddressError, "LocalAddress", this);
     }
     protected override void ReadDataRecord(IEDBResult pRecord)
     {

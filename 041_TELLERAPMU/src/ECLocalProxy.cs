@@ -36,7 +36,7 @@ namespace TELLERA.PMU
             if (Host == "")
             {
                 // The validation exception is created but not thrown here.
-                EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingHostError, "ConnectionHost", this);
+                throw EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingHostError, "ConnectionHost", this);
             }
         }
 

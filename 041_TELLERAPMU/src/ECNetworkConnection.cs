@@ -26,7 +26,7 @@ namespace TELLERA.PMU
             // Only empty is rejected here; since the setter pads to three characters, an empty
             // assignment is stored as "000" and does not reach this check.
             if (Outstation == "")
-                EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
+                throw EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
         }
 
         protected override void ReadDataRecord(IEDBResult pRecord)

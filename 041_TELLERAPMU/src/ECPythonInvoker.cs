@@ -269,17 +269,15 @@ namespace TELLERA.PMU
                 FStdErrThread.Start();
                 FPipeThread = new Thread(ReadPipe);
                 FPipeThread.Start();
-                // A positive exit code from the script marks the run as failed, while still
-                // finishing through DoFinish.
-                if (lScript2.ExecuteProgram() > 0)
-                {
-                    FHasFailed = true;
-                }
+                int lExitCode = lScript2.ExecuteProgram();
                 // The pause gives the reader threads time to pick up the last output before IsDone
                 // turns true and their loops end.
                 Thread.Sleep(200);
                 ConWriter.Flush();
                 ConOut.Flush();
+                // A positive exit code from the script marks the run as failed, while still
+                // finishing through DoFinish.
+                FHasFailed = lExitCode > 0;
                 FHasCompleted = true;
                 CommsForm.DoFinish();
             }

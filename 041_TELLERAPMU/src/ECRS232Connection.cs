@@ -54,7 +54,7 @@ namespace TELLERA.PMU
             // value has at least three characters.
             if (Outstation == "")
             {
-                EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
+                throw EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
             }
         }
 

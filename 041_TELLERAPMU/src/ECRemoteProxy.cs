@@ -27,7 +27,7 @@ namespace TELLERA.PMU
             {
                 // The returned validation exception is not thrown here, so the caller's validation
                 // framework is relied on to collect it.
-                EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
+                throw EGFwk.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
             }
         }
 

@@ -160,7 +160,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to COSEM time out units.
+        ///   Looks up a localized string similar to seconds.
         /// </summary>
         internal static string COSEMTimeOutUnitsLabel {
             get {
@@ -268,7 +268,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to DLMSRS485.
+        ///   Looks up a localized string similar to DLMS RS485.
         /// </summary>
         internal static string ConnectionTypeDescriptionDLMSRS485 {
             get {
@@ -277,7 +277,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to DLMSTCPIP.
+        ///   Looks up a localized string similar to DLMS TCP/IP.
         /// </summary>
         internal static string ConnectionTypeDescriptionDLMSTCPIP {
             get {
@@ -547,7 +547,7 @@ namespace TELLERA.PMU {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Response time out units.
+        ///   Looks up a localized string similar to seconds.
         /// </summary>
         internal static string ResponseTimeOutUnitsLabel {
             get {

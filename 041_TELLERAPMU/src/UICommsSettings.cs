@@ -34,10 +34,7 @@ namespace TELLERA.PMU
 			FOptions = pOptions;
 			FScheme = pScheme;
 			InitializeComponent();
-			foreach (IEConnection lConnection in EGConnection.Factory.NewConnectionList(EGDatabase.MainDB).Where(pItem => pOptions.ContainsKey(pItem.ConnectionType)))
-			{
-				cbConnection.Items.Add(EGFwk.Factory.NewSelection(lConnection.Name, lConnection));
-			}
+			cbConnection.Items.AddRange(EGConnection.Manager.GetConnectionSelections(EGDatabase.MainDB, pOptions).ToArray());
 			if (cbConnection.Items.Count > 0)
 			{
 				cbConnection.SelectedIndex = 0;

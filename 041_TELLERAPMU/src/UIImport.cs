@@ -66,8 +66,6 @@ namespace TELLERA.PMU
 			this.txtProgress.TabIndex = 2;
 			this.ftrImport.Dock = DockStyle.Bottom;
 			this.ftrImport.HasOK = true;
-			this.ftrImport.OKText = "&Import";
-			this.ftrImport.CancelText = "&Close";
 			this.ftrImport.OnOKClick += new EHOKClick(this.ftrImport_OnOKClick);
 			this.ftrImport.OnCancelClick += new EHCancelClick(this.ftrImport_OnCancelClick);
 			this.ofdImport.Filter = "XML files (*.xml)|*.xml|All files (*.*)|*.*";
@@ -77,6 +75,9 @@ namespace TELLERA.PMU
 			this.Controls.Add(this.txtFileName);
 			this.Controls.Add(this.lblFileName);
 			this.Controls.Add(this.ftrImport);
+			// The footer takes its standard captions when it is placed on the form, so these follow.
+			this.ftrImport.OKText = "&Import";
+			this.ftrImport.CancelText = "&Close";
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "Import Version 2 Data";
 			this.ResumeLayout(false);

@@ -305,26 +305,42 @@ namespace TELLERA.PMU
             Item.Name = txtName.Text;
         }
 
+        /// <summary>
+        /// Mono validates every control when the form closes, those of hidden panels too, so the
+        /// handlers of type-specific boxes write only to an item of that type.
+        /// </summary>
         private void nudCOMPort_Validated(object sender, EventArgs e)
         {
-            (this.Item as IECOMPortConnection).COMPort = 
-                                      System.Convert.ToInt32( nudCOMPort.Value );
+            if (this.Item is IECOMPortConnection)
+            {
+                (this.Item as IECOMPortConnection).COMPort = 
+                                          System.Convert.ToInt32( nudCOMPort.Value );
+            }
         }
 
         private void txtHost_Validated(object sender, EventArgs e)
         {
-            (this.Item as IETCPIPConnection).Host = txtHost.Text;
+            if (this.Item is IETCPIPConnection)
+            {
+                (this.Item as IETCPIPConnection).Host = txtHost.Text;
+            }
         }
 
         private void txtPort_Validated(object sender, EventArgs e)
         {
-            (this.Item as IETCPIPConnection).Port = txtPort.Get<ushort>();
+            if (this.Item is IETCPIPConnection)
+            {
+                (this.Item as IETCPIPConnection).Port = txtPort.Get<ushort>();
+            }
         }
 
         private void nudBits_Validated(object sender, EventArgs e)
         {
-            (this.Item as IESerialConnection).Bits = 
-                                      System.Convert.ToInt32( nudBits.Value );
+            if (this.Item is IESerialConnection)
+            {
+                (this.Item as IESerialConnection).Bits = 
+                                          System.Convert.ToInt32( nudBits.Value );
+            }
         }
 
         /// <summary>
@@ -355,6 +371,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void txtOutstation_Validated ( object sender, EventArgs e )
         {
+            if (!(this.Item is IEMultiDropConnection)) return;
             ( this.Item as IEMultiDropConnection ).Outstation
                  = txtOutstation.Text;
             txtOutstation.Text
@@ -363,12 +380,18 @@ namespace TELLERA.PMU
 
         private void txtTelephone_Validated(object sender, EventArgs e)
         {
-            (this.Item as IEModemConnection).Telephone = txtTelephone.Text;
+            if (this.Item is IEModemConnection)
+            {
+                (this.Item as IEModemConnection).Telephone = txtTelephone.Text;
+            }
         }
 
         private void txtInitString_Validated(object sender, EventArgs e)
         {
-            (this.Item as IEModemConnection).InitString = txtInitString.Text;
+            if (this.Item is IEModemConnection)
+            {
+                (this.Item as IEModemConnection).InitString = txtInitString.Text;
+            }
         }
 
         private void ckUseDSM_Validated(object sender, EventArgs e)
@@ -382,7 +405,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void txtOutstation_Validating(object sender, CancelEventArgs e)
         {
-            if (!(this.Item as IEMultiDropConnection).IsValidOutstation(txtOutstation.Text))
+            if ((this.Item is IEMultiDropConnection) && !(this.Item as IEMultiDropConnection).IsValidOutstation(txtOutstation.Text))
             {
                 e.Cancel = true;
                 EGFwk.ShowError(String.Format(
@@ -425,7 +448,7 @@ namespace TELLERA.PMU
 
         private void txtServerAddress_Validated(object sender, EventArgs e)
         {
-            if ((this.Item) != null)
+            if (this.Item is IETCPIPDLMSConnection)
             {
                 (this.Item as IETCPIPDLMSConnection).ServerAddress = txtServerAddress.Text;
             }
@@ -433,7 +456,7 @@ namespace TELLERA.PMU
 
         private void txtServerPort_Validated(object sender, EventArgs e)
         {
-            if ((this.Item) != null)
+            if (this.Item is IETCPIPDLMSConnection)
             {
                 (this.Item as IETCPIPDLMSConnection).ServerPort = txtServerPort.Get<UInt16>();
             }
@@ -441,7 +464,7 @@ namespace TELLERA.PMU
 
         private void txtLocalAddress_Validated(object sender, EventArgs e)
         {
-            if ((this.Item) != null)
+            if (this.Item is IETCPIPDLMSConnection)
             {
                 (this.Item as IETCPIPDLMSConnection).LocalAddress = txtLocalAddress.Text;
             }
@@ -449,7 +472,7 @@ namespace TELLERA.PMU
 
         private void txtLocalPort_Validated(object sender, EventArgs e)
         {
-            if ((this.Item) != null)
+            if (this.Item is IETCPIPDLMSConnection)
             {
                 (this.Item as IETCPIPDLMSConnection).LocalPort = txtLocalPort.Get<UInt16>();
             }
@@ -466,7 +489,7 @@ namespace TELLERA.PMU
 
         private void txtSecondaryStationAddress_Validated(object sender, EventArgs e)
         {
-            if ((this.Item) != null)
+            if (this.Item is IEEuridis2DLMSConnection)
             {
                 (this.Item as IEEuridis2DLMSConnection).SecondaryStationAddress = txtSecondaryStationAddress.Text;
             }
@@ -492,8 +515,8 @@ namespace TELLERA.PMU
         /// </summary>
         private void txtSecondaryStationAddress_Validating(object sender, CancelEventArgs e)
         {
-            if (txtSecondaryStationAddress.Text.Length != 12 ||
-                txtSecondaryStationAddress.Text.Any(pChar => !Uri.IsHexDigit(pChar))
+            if ((this.Item is IEEuridis2DLMSConnection) && (txtSecondaryStationAddress.Text.Length != 12 ||
+                txtSecondaryStationAddress.Text.Any(pChar => !Uri.IsHexDigit(pChar)))
                 )
             {
                 EGFwk.ShowError(ELConnection.SecondaryStationAddressInvalid);
@@ -557,7 +580,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void txtClientSystemTitle_Validated(object sender, EventArgs e)
         {
-            if ((this.Item) != null)
+            if (this.Item is IEClientSystemTitleConnection)
             {
                 (this.Item as IEClientSystemTitleConnection).ClientSystemTitle = txtClientSystemTitle.Text;
             }

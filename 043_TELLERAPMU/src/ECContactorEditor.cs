@@ -75,7 +75,7 @@ namespace TELLERA.PMU
             // Update the read-only permissions of the controls...
             SetState(cgbLoadLimitingAMI, IsReadOnly);
 
-            vAmendLoadLimiting = EGPMUSecurity.CanAmend(ENSecurityItem.LoadLimitingAMI);
+            vAmendLoadLimiting = EGPMUSecurity.CanAmend(ENSecurityItem.LoadLimiting);
             // Without amend rights the group tick cannot be changed, but its current state still
             // drives the other controls.
             cgbLoadLimitingAMI.CheckEnabled = vAmendLoadLimiting;
@@ -112,7 +112,7 @@ namespace TELLERA.PMU
 
             // Auto-disconnect has no enable flag of its own. Its controls depend only on read-only
             // mode, the group tick and the amend right.
-            vAmendAutoDisconnect = EGPMUSecurity.CanAmend(ENSecurityItem.AutoDisconnect);
+            vAmendAutoDisconnect = EGPMUSecurity.CanAmend(ENSecurityItem.ContactorAutoDisconnect);
             SetState(cgbAutoDisconnect, IsReadOnly);
             cgbAutoDisconnect.CheckEnabled = vAmendAutoDisconnect;
 
@@ -142,7 +142,7 @@ namespace TELLERA.PMU
                 FLoadLimitingAMI = pGroup.BestSet as ECSetLoadLimitingAMI;
                 // The reference is kept even when the user may not view the section; only the
                 // panel's visibility follows the view right.
-                pnlLoadLimitingAMI.Visible = EGPMUSecurity.CanView(ENSecurityItem.LoadLimitingAMI);
+                pnlLoadLimitingAMI.Visible = EGPMUSecurity.CanView(ENSecurityItem.LoadLimiting);
 
                 // Setup the group...
                 cgbLoadLimitingAMI.Checked = pGroup.IsIncluded;
@@ -221,7 +221,7 @@ namespace TELLERA.PMU
                 // Update the AMI block reference and make the block visible...
                 FAutoDisconnectAMI = pGroup.BestSet as ECSetAutoDisconnectAMI;
                 // Visibility follows the view right, independent of whether a set exists.
-                pnlAutoDisconnect.Visible = EGPMUSecurity.CanView(ENSecurityItem.AutoDisconnect);
+                pnlAutoDisconnect.Visible = EGPMUSecurity.CanView(ENSecurityItem.ContactorAutoDisconnect);
 
                 // Setup the group...
                 cgbAutoDisconnect.Checked = pGroup.IsIncluded;

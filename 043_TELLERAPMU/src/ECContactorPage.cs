@@ -38,7 +38,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void InitGroups(List<ENPMUGroupType> pGroupTypes)
         {
-            if (pGroupTypes.Contains(ENPMUGroupType.Contactor))
+            if (pGroupTypes.Contains(ENPMUGroupType.LoadLimiting))
             {
                 FLoadLimiting = new ECGroupLoadLimiting(DB, this);
                 Groups.Add(FLoadLimiting);
@@ -55,9 +55,20 @@ namespace TELLERA.PMU
             Editor = new ECContactorEditor(this, pParent);
         }
 
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.AMI, new[] { ENPMUGroupType.LoadLimiting, ENPMUGroupType.ContactorAutoDisconnect } }
+                };
+            }
+        }
+
         public override ENPageCategory Category 
         { 
-            get { return ENPageCategory.Contactor; } 
+            get { return ENPageCategory.SchemePage; } 
         }
 
         public override int ListPosition 
@@ -67,7 +78,7 @@ namespace TELLERA.PMU
 
         public override ENPageMode PageMode 
         { 
-            get { return ENPageMode.View; } 
+            get { return ENPageMode.ReadWrite; } 
         }
 
         public override uint SchemeManagerVersion 

@@ -26,6 +26,13 @@ namespace TELLERA.PMU
         /// </summary>
         private const int DB_VERSION_REQUIRED = 2;
 
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.Contactor, ELContactor.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.Contactor, ENSecurityItem.LoadLimiting, ELContactor.LoadLimitingSection, "FV", "NFF", new ENMeterFamily[] { ENMeterFamily.AMI });
+            pPlugIn.AddSecurityItem(ENSecurityGroup.Contactor, ENSecurityItem.ContactorAutoDisconnect, ELContactor.AutoDisconnectSecurityItem, "FV", "NFF", new ENMeterFamily[] { ENMeterFamily.AMI });
+        }
+
         public void RegisterDBTables()
         {
             EGDatabase.RegisterDBTable(new EDGroupAutoDisconnect());
@@ -47,15 +54,15 @@ namespace TELLERA.PMU
                     // which version 2 replaces.
                     pDB.CreateTable("LoadLimiting", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "GroupID", ENDBDataType.Int, true, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "PageID", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "IsIncluded", ENDBDataType.Char, 1, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LoadLimitingEnabled", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LowerLevelTripThreshold", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LowerLevelTripDuration", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "HigherLevelTripThreshold", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "HigherLevelTripDuration", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LockOutTime", ENDBDataType.Int, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "GroupID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "PageID", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LoadLimitingEnabled", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LowerLevelTripThreshold", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LowerLevelTripDuration", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "HigherLevelTripThreshold", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "HigherLevelTripDuration", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LockOutTime", ENDBDataType.Integer, false, false),
                     });
                     break;
                 }
@@ -68,22 +75,22 @@ namespace TELLERA.PMU
                     // order that EDGroupLoadLimiting declares.
                     pDB.AddColumns("LoadLimiting", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LowerContactorOpen", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LowerAutoArmPeriod", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "HigherContactorOpen", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("LoadLimiting", "HigherAutoArmPeriod", ENDBDataType.Int, false, false)
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LowerContactorOpen", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "LowerAutoArmPeriod", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "HigherContactorOpen", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("LoadLimiting", "HigherAutoArmPeriod", ENDBDataType.Integer, false, false)
                     }, "HigherLevelTripDuration");
 
                     // The auto-disconnect table first appears at version 2. Its column names must
                     // stay identical to the constants in EDGroupAutoDisconnect.
                     pDB.CreateTable("ContactorAutoDisconnect", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "GroupID", ENDBDataType.Int, true, false),
-                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "PageID", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "IsIncluded", ENDBDataType.Char, 1, false, false),
-                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "Threshold", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "Duration", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "AutoArmPeriod", ENDBDataType.Int, false, false)
+                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "GroupID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "PageID", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "Threshold", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "Duration", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("ContactorAutoDisconnect", "AutoArmPeriod", ENDBDataType.Integer, false, false)
                     });
                     break;
                 }

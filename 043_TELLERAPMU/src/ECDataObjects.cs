@@ -106,14 +106,14 @@ namespace TELLERA.PMU
         internal const string AUTO_ARM_PERIOD = "AutoArmPeriod";
 
         public EDGroupAutoDisconnect()
-            : base(TABLE_NAME, 1, ENDBTableState.AlwaysExists, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
             {
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, DURATION,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_ARM_PERIOD,
-                    ENDBDataType.Int, false, false)
+                    ENDBDataType.Integer, false, false)
             })
         {
         }
@@ -358,26 +358,26 @@ namespace TELLERA.PMU
         internal const string LOCK_OUT_TIME = "LockOutTime";
 
         public EDGroupLoadLimiting()
-            : base(TABLE_NAME, 1, ENDBTableState.AlwaysExists, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
             {
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_LIMITING_ENABLED,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, LOWER_LEVEL_TRIP_THRESHOLD,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, LOWER_LEVEL_TRIP_DURATION,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, LOWER_CONTACTOR_OPEN,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, LOWER_AUTO_ARM_PERIOD,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, HIGHER_LEVEL_TRIP_THRESHOLD,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, HIGHER_LEVEL_TRIP_DURATION,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, HIGHER_CONTACTOR_OPEN,
-                    ENDBDataType.Int, false, false),
+                    ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, HIGHER_AUTO_ARM_PERIOD,
-                    ENDBDataType.Int, false, false)
+                    ENDBDataType.Integer, false, false)
             })
         {
         }

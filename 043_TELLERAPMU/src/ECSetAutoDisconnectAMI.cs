@@ -18,7 +18,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.AMIAutoDisconnectSet;
+            return ENPMUSetType.ContactorAutoDisconnectAMI;
         }
 
         protected override void InitialiseDataItems()
@@ -35,7 +35,7 @@ namespace TELLERA.PMU
             IEReportSection contactorRptSection = EGScheme.Factory.NewReportSection(ELContactor.AutoDisconnectSection);
             pReport.AddSubItem(contactorRptSection);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.AccessPageMeterContactor))
+            if (EGPMUSecurity.CanView(ENSecurityItem.ContactorAutoDisconnect))
             {
                 IEReportSettingsTable contactorTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 contactorRptSection.AddSubItem(contactorTable);

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.PMU.Scheme;
 
 namespace TELLERA.PMU
 {
@@ -22,7 +21,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.StartLoadLimitingSet;
+            return ENPMUSetType.LoadLimitingAMI;
         }
 
         protected override void InitialiseDataItems()
@@ -45,7 +44,7 @@ namespace TELLERA.PMU
 
             // Without view rights the section is still added to the report but holds only an
             // access-denied notice.
-            if (EGPMUSecurity.CanView(ENSecurityItem.LoadLimitingSettings))
+            if (EGPMUSecurity.CanView(ENSecurityItem.LoadLimiting))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lSection.AddSubItem(lTable);

@@ -21,6 +21,12 @@ namespace TELLERA.PMU
 			return new ECCurrentValuesPage(pDB, this);
 		}
 
+		public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+		{
+			pPlugIn.AddSecurityGroup(ENSecurityGroup.CurrentValues, ELCurrentValues.PageName);
+			pPlugIn.AddSecurityItem(ENSecurityGroup.CurrentValues, ENSecurityItem.CurrentValues, ELCurrentValues.PageName, "FV", "NFF");
+		}
+
 		/// <summary>
 		/// Registers the current table definitions, which already use DBInt64 for RegisterValue, so
 		/// they match what the old-style steps end up with after step 5.
@@ -59,27 +65,27 @@ namespace TELLERA.PMU
 						"A10XCCurrentValues",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "GroupID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "IsIncluded", ENDBDataType.DBString, 1),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Import", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Reg2Value", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Reg3Value", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Import", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Reg2Value", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Reg3Value", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Reg2Sources", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Reg3Sources", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "AntiCreepHours", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Hours", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Hours", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "PowerUpHours", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Register1MDValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Register2MDValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Register3MDValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Register1MDValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Register2MDValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Register3MDValue", ENDBDataType.DBInt),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "GroupID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "IsIncluded", ENDBDataType.Varchar, 1),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Import", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Reg2Value", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Reg3Value", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Import", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Reg2Value", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Reg3Value", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Reg2Sources", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Reg3Sources", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "AntiCreepHours", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Hours", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Hours", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "PowerUpHours", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Register1MDValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Register2MDValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate1Register3MDValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Register1MDValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Register2MDValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("A10XCCurrentValues", "Rate2Register3MDValue", ENDBDataType.Integer),
 						}
 					);
 				}
@@ -93,9 +99,9 @@ namespace TELLERA.PMU
 						"CurrentValuesA1140",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("CurrentValuesA1140", "GroupID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("CurrentValuesA1140", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CurrentValuesA1140", "IsIncluded", ENDBDataType.DBString, 1),
+							EGFwk.Factory.NewDBColumn("CurrentValuesA1140", "GroupID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("CurrentValuesA1140", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CurrentValuesA1140", "IsIncluded", ENDBDataType.Varchar, 1),
 						}
 					);
 					// The group tables all share the GroupID, PageID and IsIncluded layout.
@@ -103,30 +109,30 @@ namespace TELLERA.PMU
 						"CurrentValuesAMI",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("CurrentValuesAMI", "GroupID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("CurrentValuesAMI", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CurrentValuesAMI", "IsIncluded", ENDBDataType.DBString, 1),
+							EGFwk.Factory.NewDBColumn("CurrentValuesAMI", "GroupID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("CurrentValuesAMI", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CurrentValuesAMI", "IsIncluded", ENDBDataType.Varchar, 1),
 						}
 					);
 					pDB.CreateTable(
 						"CumulativeRegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("CumulativeRegister", "CumulativeRegisterID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("CumulativeRegister", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CumulativeRegister", "IndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CumulativeRegister", "RegisterValue", ENDBDataType.DBInt),
+							EGFwk.Factory.NewDBColumn("CumulativeRegister", "CumulativeRegisterID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("CumulativeRegister", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CumulativeRegister", "IndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CumulativeRegister", "RegisterValue", ENDBDataType.Integer),
 						}
 					);
 					pDB.CreateTable(
 						"TOURegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("TOURegister", "TOURegisterID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("TOURegister", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("TOURegister", "IndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("TOURegister", "RegisterValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("TOURegister", "RegisterSource", ENDBDataType.DBInt),
+							EGFwk.Factory.NewDBColumn("TOURegister", "TOURegisterID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("TOURegister", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("TOURegister", "IndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("TOURegister", "RegisterValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("TOURegister", "RegisterSource", ENDBDataType.Integer),
 						}
 					);
 					// MDRegister is addressed by set and record index and carries a timestamp;
@@ -135,24 +141,24 @@ namespace TELLERA.PMU
 						"MDRegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("MDRegister", "MDRegisterID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("MDRegister", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("MDRegister", "SetIndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("MDRegister", "RecordIndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("MDRegister", "RegisterValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("MDRegister", "RegisterSource", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("MDRegister", "RegisterTimestamp", ENDBDataType.DBDateTime),
+							EGFwk.Factory.NewDBColumn("MDRegister", "MDRegisterID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("MDRegister", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("MDRegister", "SetIndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("MDRegister", "RecordIndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("MDRegister", "RegisterValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("MDRegister", "RegisterSource", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("MDRegister", "RegisterTimestamp", ENDBDataType.Date),
 						}
 					);
 					pDB.CreateTable(
 						"CMDRegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("CMDRegister", "CMDRegisterID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("CMDRegister", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CMDRegister", "IndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CMDRegister", "RegisterValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CMDRegister", "RegisterSource", ENDBDataType.DBInt),
+							EGFwk.Factory.NewDBColumn("CMDRegister", "CMDRegisterID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("CMDRegister", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CMDRegister", "IndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CMDRegister", "RegisterValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CMDRegister", "RegisterSource", ENDBDataType.Integer),
 						}
 					);
 				}
@@ -165,31 +171,31 @@ namespace TELLERA.PMU
 						"CurrentValuesA1700",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("CurrentValuesA1700", "GroupID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("CurrentValuesA1700", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CurrentValuesA1700", "IsIncluded", ENDBDataType.DBString, 1),
+							EGFwk.Factory.NewDBColumn("CurrentValuesA1700", "GroupID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("CurrentValuesA1700", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CurrentValuesA1700", "IsIncluded", ENDBDataType.Varchar, 1),
 						}
 					);
 					pDB.CreateTable(
 						"MURegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("MURegister", "MURegisterID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("MURegister", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("MURegister", "IndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("MURegister", "RegisterValue", ENDBDataType.DBInt),
+							EGFwk.Factory.NewDBColumn("MURegister", "MURegisterID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("MURegister", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("MURegister", "IndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("MURegister", "RegisterValue", ENDBDataType.Integer),
 						}
 					);
 					pDB.CreateTable(
 						"CDRegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("CDRegister", "CDRegisterID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("CDRegister", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CDRegister", "SetIndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CDRegister", "RecordIndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CDRegister", "RegisterValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("CDRegister", "RegisterSource", ENDBDataType.DBInt),
+							EGFwk.Factory.NewDBColumn("CDRegister", "CDRegisterID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("CDRegister", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CDRegister", "SetIndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CDRegister", "RecordIndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CDRegister", "RegisterValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("CDRegister", "RegisterSource", ENDBDataType.Integer),
 						}
 					);
 				}
@@ -203,25 +209,25 @@ namespace TELLERA.PMU
 						"ExternalRegisterA1120",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "ExternalRegisterID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "SetNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "IndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "RegisterValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "Description", ENDBDataType.DBString, 16),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "ExternalRegisterID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "SetNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "IndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "RegisterValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "Description", ENDBDataType.Varchar, 16),
 						}
 					);
 					pDB.CreateTable(
 						"ExternalRegisterAS230",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "ExternalRegisterID", ENDBDataType.DBInt, true),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "PageID", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "SetNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "IndexNumber", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "RegisterValue", ENDBDataType.DBInt),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "Description", ENDBDataType.DBString, 16),
-							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "Timestamp", ENDBDataType.DBDateTime),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "ExternalRegisterID", ENDBDataType.Integer, true),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "PageID", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "SetNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "IndexNumber", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "RegisterValue", ENDBDataType.Integer),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "Description", ENDBDataType.Varchar, 16),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "Timestamp", ENDBDataType.Date),
 						}
 					);
 				}
@@ -235,56 +241,56 @@ namespace TELLERA.PMU
 						"CumulativeRegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("CumulativeRegister", "RegisterValue", ENDBDataType.DBInt64),
+							EGFwk.Factory.NewDBColumn("CumulativeRegister", "RegisterValue", ENDBDataType.Long),
 						}
 					);
 					pDB.AlterColumns(
 						"TOURegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("TOURegister", "RegisterValue", ENDBDataType.DBInt64),
+							EGFwk.Factory.NewDBColumn("TOURegister", "RegisterValue", ENDBDataType.Long),
 						}
 					);
 					pDB.AlterColumns(
 						"MDRegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("MDRegister", "RegisterValue", ENDBDataType.DBInt64),
+							EGFwk.Factory.NewDBColumn("MDRegister", "RegisterValue", ENDBDataType.Long),
 						}
 					);
 					pDB.AlterColumns(
 						"CMDRegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("CMDRegister", "RegisterValue", ENDBDataType.DBInt64),
+							EGFwk.Factory.NewDBColumn("CMDRegister", "RegisterValue", ENDBDataType.Long),
 						}
 					);
 					pDB.AlterColumns(
 						"MURegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("MURegister", "RegisterValue", ENDBDataType.DBInt64),
+							EGFwk.Factory.NewDBColumn("MURegister", "RegisterValue", ENDBDataType.Long),
 						}
 					);
 					pDB.AlterColumns(
 						"CDRegister",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("CDRegister", "RegisterValue", ENDBDataType.DBInt64),
+							EGFwk.Factory.NewDBColumn("CDRegister", "RegisterValue", ENDBDataType.Long),
 						}
 					);
 					pDB.AlterColumns(
 						"ExternalRegisterA1120",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "RegisterValue", ENDBDataType.DBInt64),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterA1120", "RegisterValue", ENDBDataType.Long),
 						}
 					);
 					pDB.AlterColumns(
 						"ExternalRegisterAS230",
 						new List<IEDBColumn>()
 						{
-							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "RegisterValue", ENDBDataType.DBInt64),
+							EGFwk.Factory.NewDBColumn("ExternalRegisterAS230", "RegisterValue", ENDBDataType.Long),
 						}
 					);
 				}

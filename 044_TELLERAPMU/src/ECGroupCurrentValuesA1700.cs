@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.PlugInCommon;
 
 #pragma warning disable 1591
 

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.PlugInCommon;
 
 #pragma warning disable 1591
 

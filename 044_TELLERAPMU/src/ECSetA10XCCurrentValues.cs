@@ -143,7 +143,7 @@ namespace TELLERA.PMU
     /// </summary>
     public override void PopulateReport( IEReportSection pReport )
     {
-      if( EGPMUSecurity.CanView( ENSecurityItem.PMUCurrentValues ) )
+      if( EGPMUSecurity.CanView( ENSecurityItem.CurrentValues ) )
       {
         IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable( "", "" );
         pReport.AddSubItem( lTable );

@@ -14,13 +14,13 @@ namespace TELLERA.PMU
     /// <remarks/>
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.A114002;
+      return ENPMUSetType.CurrentValuesA114002;
     }
 
     /// <remarks/>
     protected override ENPMUSetType GetParentType()
     {
-      return ENPMUSetType.A1140;
+      return ENPMUSetType.CurrentValuesA1140;
     }
 
     /// <remarks/>
@@ -63,7 +63,7 @@ namespace TELLERA.PMU
       base.PopulateReport(pReport);
 
       // Without view rights this set adds nothing, and the base set decides what else appears.
-      if (EGPMUSecurity.CanView(ENSecurityItem.PMUCurrentValues))
+      if (EGPMUSecurity.CanView(ENSecurityItem.CurrentValues))
       {
         IEReportSection Section = EGScheme.Factory.NewReportSection(ELCurrentValues.ExternalRegistersSection);
         pReport.AddSubItem(Section);
@@ -71,7 +71,7 @@ namespace TELLERA.PMU
         IEReportTable Register = EGScheme.Factory.NewReportTable(false, false);
         Section.AddSubItem(Register);
         Register.AddColumn(ELCurrentValues.IndexColumnHeader);
-        Register.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.RIGHT);
+        Register.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.Right);
         Register.AddColumn(ELCurrentValues.SourceColumnHeader);
 
         // One block of rows per set, with a blank row between blocks. For 2 sets of 4 registers

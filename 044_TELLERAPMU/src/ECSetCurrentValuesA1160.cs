@@ -13,13 +13,13 @@ namespace TELLERA.PMU
     /// <remarks/>
     protected override ENPMUSetType GetParentType()
     {
-      return ENPMUSetType.A1140;
+      return ENPMUSetType.CurrentValuesA1140;
     }
 
     /// <remarks/>
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.A1160;
+      return ENPMUSetType.CurrentValuesA1160;
     }
 
     /// <summary>

@@ -18,7 +18,7 @@ namespace TELLERA.PMU
     /// <remarks/>
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.A170030;
+      return ENPMUSetType.CurrentValuesA1700;
     }
 
     /// <remarks/>
@@ -152,7 +152,7 @@ namespace TELLERA.PMU
     public override void PopulateReport(IEReportSection pReport)
     {
       // Without view rights the report gets a single access-denied line and no tables.
-      if (EGPMUSecurity.CanView(ENSecurityItem.PMUCurrentValues))
+      if (EGPMUSecurity.CanView(ENSecurityItem.CurrentValues))
       {
         #region Registers (Cumulative and Normals)
 
@@ -165,7 +165,7 @@ namespace TELLERA.PMU
 
         IEReportTable CumulativeTable = EGScheme.Factory.NewReportTable(false, false);
         CumulativeSection.AddSubItem(CumulativeTable);
-        CumulativeTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.RIGHT);
+        CumulativeTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.Right);
         CumulativeTable.AddColumn(ELCurrentValues.SourceColumnHeader);
 
         for (byte RegisterIndex = 0; RegisterIndex < Group.MaximumCumulativeRegisters; RegisterIndex++)
@@ -184,7 +184,7 @@ namespace TELLERA.PMU
         IEReportTable RatesTable = EGScheme.Factory.NewReportTable(false, false);
         RatesSection.AddSubItem(RatesTable);
         RatesTable.AddColumn(ELCurrentValues.IndexColumnHeader);
-        RatesTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.RIGHT);
+        RatesTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.Right);
         RatesTable.AddColumn(ELCurrentValues.SourceColumnHeader);
 
         // The number of rate rows comes from the meter's feature mask, not from the list size, so
@@ -211,7 +211,7 @@ namespace TELLERA.PMU
         IEReportTable MaxTable = EGScheme.Factory.NewReportTable(false, false);
         MaxSubSection.AddSubItem(MaxTable);
         MaxTable.AddColumn(ELCurrentValues.IndexColumnHeader);
-        MaxTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.RIGHT);
+        MaxTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.Right);
         MaxTable.AddColumn(ELCurrentValues.SourceColumnHeader);
         MaxTable.AddColumn(ELCurrentValues.TimestampColumnHeader);
 
@@ -237,7 +237,7 @@ namespace TELLERA.PMU
         IEReportTable CumulativeMDTable = EGScheme.Factory.NewReportTable(false, false);
         CumulativeMDSection.AddSubItem(CumulativeMDTable);
         CumulativeMDTable.AddColumn(ELCurrentValues.IndexColumnHeader);
-        CumulativeMDTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.RIGHT);
+        CumulativeMDTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.Right);
         CumulativeMDTable.AddColumn(ELCurrentValues.SourceColumnHeader);
 
         // One CMD per MD set, so the CMD count also comes from the MD feature mask.
@@ -262,7 +262,7 @@ namespace TELLERA.PMU
 
         IEReportTable MUTable = EGScheme.Factory.NewReportTable(false, false);
         MUSubSection.AddSubItem(MUTable);
-        MUTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.RIGHT);
+        MUTable.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.Right);
         MUTable.AddColumn(ELCurrentValues.SourceColumnHeader);
 
         for (byte RegisterIndex = 0; RegisterIndex < Group.MaximumMultiUtilityRegisters; RegisterIndex++)
@@ -363,16 +363,16 @@ namespace TELLERA.PMU
       {
         // The largest supported rate count wins when several flags are set; no TOU flag gives 0
         // rows.
-        var TOUs = EGMeterType.Manager.GetFlagsFromMask<ENSupportedTOUs>(GetFeatureMask(ENMaskedFeature.TIME_OF_USE));
-        if (TOUs.Contains(ENSupportedTOUs.TOU32))
+        var TOUs = EGMeterType.Manager.GetFlagsFromMask<ENSupportedTOUs>(GetFeatureMask(ENMaskedFeature.SupportedTOUs));
+        if (TOUs.Contains(ENSupportedTOUs.Rate32))
         {
           return 32;
         }
-        else if (TOUs.Contains(ENSupportedTOUs.TOU16))
+        else if (TOUs.Contains(ENSupportedTOUs.Rate16))
         {
           return 16;
         }
-        else if (TOUs.Contains(ENSupportedTOUs.TOU8))
+        else if (TOUs.Contains(ENSupportedTOUs.Rate8))
         {
           return 8;
         }
@@ -389,20 +389,20 @@ namespace TELLERA.PMU
       get
       {
         // The largest supported MD count wins; with no MD flag there are no MD or CMD rows.
-        var MDs = EGMeterType.Manager.GetFlagsFromMask<ENSupportedMDs>(GetFeatureMask(ENMaskedFeature.MAX_DEMAND));
-        if (MDs.Contains(ENSupportedMDs.MDx8))
+        var MDs = EGMeterType.Manager.GetFlagsFromMask<ENSupportedMDs>(GetFeatureMask(ENMaskedFeature.SupportedMDs));
+        if (MDs.Contains(ENSupportedMDs.MD8))
         {
           return 8;
         }
-        else if (MDs.Contains(ENSupportedMDs.MDx4))
+        else if (MDs.Contains(ENSupportedMDs.MD4))
         {
           return 4;
         }
-        else if (MDs.Contains(ENSupportedMDs.MDx2))
+        else if (MDs.Contains(ENSupportedMDs.MD2))
         {
           return 2;
         }
-        else if (MDs.Contains(ENSupportedMDs.MDx1))
+        else if (MDs.Contains(ENSupportedMDs.MD1))
         {
           return 1;
         }

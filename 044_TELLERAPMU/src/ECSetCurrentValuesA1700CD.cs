@@ -21,7 +21,7 @@ namespace TELLERA.PMU
     /// <remarks/>
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.A170031;
+      return ENPMUSetType.CurrentValuesA1700CD;
     }
 
     /// <remarks/>
@@ -70,7 +70,7 @@ namespace TELLERA.PMU
 
       // Without view rights no CD section is added; the base set already adds the access-denied
       // text.
-      if (EGPMUSecurity.CanView(ENSecurityItem.PMUCurrentValues))
+      if (EGPMUSecurity.CanView(ENSecurityItem.CurrentValues))
       {
 
         // the section on current values
@@ -84,7 +84,7 @@ namespace TELLERA.PMU
         IEReportTable Register = EGScheme.Factory.NewReportTable(false, false);
         CDSubSection.AddSubItem(Register);
         Register.AddColumn(ELCurrentValues.IndexColumnHeader);
-        Register.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.RIGHT);
+        Register.AddColumn(ELCurrentValues.ValueColumnHeader, ENReportTextJustification.Right);
         Register.AddColumn(ELCurrentValues.SourceColumnHeader);
 
         // One block of rows per set, with a blank row between blocks.

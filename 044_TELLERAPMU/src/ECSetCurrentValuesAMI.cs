@@ -180,7 +180,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if(EGPMUSecurity.CanView(ENSecurityItem.PMUCurrentValues))
+            if(EGPMUSecurity.CanView(ENSecurityItem.CurrentValues))
             {
                 IEReportSection cumulativeRegistersSection = EGScheme.Factory.NewReportSection(ELCurrentValues.CumulativeRegistersSection);
                 pReport.AddSubItem(cumulativeRegistersSection);

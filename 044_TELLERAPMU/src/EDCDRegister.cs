@@ -26,13 +26,13 @@ namespace TELLERA.PMU
     #endregion
 
     /// <remarks/>
-    public EDCDRegister() : base(EDCDRegister.TABLE_NAME, true, 1, (ENDBTableState)0, new[] {
-      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.CD_REGISTER_ID, (ENDBDataType)6, true, false) , 
-      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.PAGE_ID        , (ENDBDataType)6, false, false),
-      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.SET_INDEX_NUMBER          , (ENDBDataType)6, false, false), 
-      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.RECORD_INDEX_NUMBER       , (ENDBDataType)6, false, false), 
-      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.REGISTER_VALUE            , (ENDBDataType)8, false, false), 
-      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.REGISTER_SOURCE           , (ENDBDataType)6, false, false), 
+    public EDCDRegister() : base(EDCDRegister.TABLE_NAME, true, 1, ENDBTableState.Created, new[] {
+      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.CD_REGISTER_ID, ENDBDataType.Integer, true, false) , 
+      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.PAGE_ID        , ENDBDataType.Integer, false, false),
+      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.SET_INDEX_NUMBER          , ENDBDataType.Integer, false, false), 
+      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.RECORD_INDEX_NUMBER       , ENDBDataType.Integer, false, false), 
+      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.REGISTER_VALUE            , ENDBDataType.Long, false, false), 
+      EGFwk.Factory.NewDBColumn(EDCDRegister.TABLE_NAME, EDCDRegister.REGISTER_SOURCE           , ENDBDataType.Integer, false, false), 
       })
     {
     }

@@ -21,13 +21,13 @@ namespace TELLERA.PMU
         /// Register values are stored as Int64 thousandths and sources as Int. The ID column is the
         /// key column.
         /// </summary>
-        public EDCMDRegister() : base(TABLE_NAME, true, 1, ENDBTableState.Current, new IEDBColumn[]
+        public EDCMDRegister() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]
                                       {
-                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, CMD_REGISTER_ID, ENDBDataType.Int, true, false),
-                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int, false, false),
-                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Int, false, false),
-                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.Int64, false, false),
-                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_SOURCE, ENDBDataType.Int, false, false)
+                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, CMD_REGISTER_ID, ENDBDataType.Integer, true, false),
+                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, false, false),
+                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.Long, false, false),
+                                          EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_SOURCE, ENDBDataType.Integer, false, false)
                                       })
         {
         }

@@ -14,7 +14,7 @@ namespace TELLERA.PMU
         /// Column order must match the insert in ImportFromV2.
         /// </summary>
         public EDCumulativeRegister()
-            : base(TABLE_NAME, true, 1, ENDBTableState.eNone, new IEDBColumn[] { 
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] { 
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_REGISTER_ID, ENDBDataType.Integer, true, false), 
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false), 
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, false, false), 

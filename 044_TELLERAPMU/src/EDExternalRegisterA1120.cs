@@ -17,13 +17,13 @@ namespace TELLERA.PMU
 		internal const string DESCRIPTION = "Description";
 	
 		public EDExternalRegisterA1120()
-			: base(TABLE_NAME, true, 1, ENDBTableState.Active, 
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_REGISTER_ID, ENDBDataType.DBInt, true), 
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.DBInt), 
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.DBInt), 
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.DBInt), 
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.DBInt64), 
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, DESCRIPTION, ENDBDataType.DBString, 16))
+			: base(TABLE_NAME, true, 1, ENDBTableState.Created, 
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_REGISTER_ID, ENDBDataType.Integer, true), 
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer), 
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, SET_NUMBER, ENDBDataType.Integer), 
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer), 
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.Long), 
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, DESCRIPTION, ENDBDataType.Varchar, 16))
 		{}
 
 

@@ -27,14 +27,14 @@ namespace TELLERA.PMU
     internal const string TIMESTAMP                   = "Timestamp";
     #endregion
     /// <remarks/>
-    public EDExternalRegisterAS230() : base(EDExternalRegisterAS230.TABLE_NAME, true, 1, (ENDBTableState)0, new[] {
-        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.EXTERNAL_REGISTER_ID, (ENDBDataType)6, true, false),
-        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.PAGE_ID           , (ENDBDataType)6, false, false),
-        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.SET_NUMBER        , (ENDBDataType)6, false, false),
-        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.INDEX_NUMBER      , (ENDBDataType)6, false, false),
-        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.REGISTER_VALUE    , (ENDBDataType)8, false, false),
-        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.DESCRIPTION       ,(ENDBDataType)12, 16, false, false),
-        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.TIMESTAMP         , (ENDBDataType)11, false, false),
+    public EDExternalRegisterAS230() : base(EDExternalRegisterAS230.TABLE_NAME, true, 1, ENDBTableState.Created, new[] {
+        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.EXTERNAL_REGISTER_ID, ENDBDataType.Integer, true, false),
+        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.PAGE_ID           , ENDBDataType.Integer, false, false),
+        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.SET_NUMBER        , ENDBDataType.Integer, false, false),
+        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.INDEX_NUMBER      , ENDBDataType.Integer, false, false),
+        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.REGISTER_VALUE    , ENDBDataType.Long, false, false),
+        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.DESCRIPTION       ,ENDBDataType.Varchar, 16, false, false),
+        EGFwk.Factory.NewDBColumn(EDExternalRegisterAS230.TABLE_NAME, EDExternalRegisterAS230.TIMESTAMP         , ENDBDataType.Date, false, false),
       })
     {
     }

@@ -44,44 +44,44 @@ namespace TELLERA.PMU
         base(
       TABLE_NAME,
       1,
-      ENDBTableState.dbTableActive,
+      ENDBTableState.Created,
       new IEDBColumn[] {
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE1_IMPORT, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE1_IMPORT, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE1_REG2_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE1_REG2_VALUE, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE1_REG3_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE1_REG3_VALUE, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE2_IMPORT, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE2_IMPORT, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE2_REG2_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE2_REG2_VALUE, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE2_REG3_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE2_REG3_VALUE, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, REG2_SOURCES, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, REG2_SOURCES, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, REG3_SOURCES, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, REG3_SOURCES, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, ANTI_CREEP_HOURS, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, ANTI_CREEP_HOURS, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE1_HOURS, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE1_HOURS, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE2_HOURS, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE2_HOURS, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, POWER_UP_HOURS, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, POWER_UP_HOURS, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE1_REGISTER1_MD_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE1_REGISTER1_MD_VALUE, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE1_REGISTER2_MD_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE1_REGISTER2_MD_VALUE, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE1_REGISTER3_MD_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE1_REGISTER3_MD_VALUE, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE2_REGISTER1_MD_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE2_REGISTER1_MD_VALUE, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE2_REGISTER2_MD_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false ),
+          TABLE_NAME, RATE2_REGISTER2_MD_VALUE, ENDBDataType.Long, false, false ),
         EGFwk.Factory.NewDBColumn(
-          TABLE_NAME, RATE2_REGISTER3_MD_VALUE, ENDBDataType.dbDataTypeNumeric8, false, false )
+          TABLE_NAME, RATE2_REGISTER3_MD_VALUE, ENDBDataType.Long, false, false )
       }
     )
     {

@@ -16,7 +16,7 @@ namespace TELLERA.PMU
 
     #region Internal constructors
 
-    public EDGroupCurrentValuesA1140() : base( TABLE_NAME, 1, ENDBTableState.dbTableActive, null )
+    public EDGroupCurrentValuesA1140() : base( TABLE_NAME, 1, ENDBTableState.Created, null )
     {
 
     }

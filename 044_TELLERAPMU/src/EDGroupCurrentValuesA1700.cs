@@ -12,7 +12,7 @@ namespace TELLERA.PMU
 
         // constructors
         public EDGroupCurrentValuesA1700()
-            : base(TABLE_NAME, 1, ENDBTableState.AllEntries, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         { }
 
         public static void ImportFromV2(IEDBConnection pDB, int pPageID, bool pIsIncluded)

@@ -12,7 +12,7 @@ namespace TELLERA.PMU
 
         // constructors
         public EDGroupCurrentValuesAMI()
-            : base(TABLE_NAME, 1, ENDBTableState.AllEntries, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         { }
     }
     #endregion EDGroupCurrentValuesAMI

@@ -24,40 +24,40 @@ namespace TELLERA.PMU
         /// source as Int, and read time.
         /// </summary>
         public EDMDRegister()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Current, new[]
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new[]
                                                                                        {
                                                                                            EGFwk.Factory.NewDBColumn(
                                                                                                TABLE_NAME,
                                                                                                MD_REGISTER_ID,
-                                                                                               ENDBDataType.Int, true, false),
+                                                                                               ENDBDataType.Integer, true, false),
                                                                                            EGFwk.Factory.NewDBColumn(
                                                                                                TABLE_NAME, PAGE_ID,
-                                                                                               ENDBDataType.Int, false,
+                                                                                               ENDBDataType.Integer, false,
                                                                                                false),
                                                                                            EGFwk.Factory.NewDBColumn(
                                                                                                TABLE_NAME,
                                                                                                SET_INDEX_NUMBER,
-                                                                                               ENDBDataType.Int, false,
+                                                                                               ENDBDataType.Integer, false,
                                                                                                false),
                                                                                            EGFwk.Factory.NewDBColumn(
                                                                                                TABLE_NAME,
                                                                                                RECORD_INDEX_NUMBER,
-                                                                                               ENDBDataType.Int, false,
+                                                                                               ENDBDataType.Integer, false,
                                                                                                false),
                                                                                            EGFwk.Factory.NewDBColumn(
                                                                                                TABLE_NAME,
                                                                                                REGISTER_VALUE,
-                                                                                               ENDBDataType.Int64, false,
+                                                                                               ENDBDataType.Long, false,
                                                                                                false),
                                                                                            EGFwk.Factory.NewDBColumn(
                                                                                                TABLE_NAME,
                                                                                                REGISTER_SOURCE,
-                                                                                               ENDBDataType.Int, false,
+                                                                                               ENDBDataType.Integer, false,
                                                                                                false),
                                                                                            EGFwk.Factory.NewDBColumn(
                                                                                                TABLE_NAME,
                                                                                                REGISTER_TIMESTAMP,
-                                                                                               ENDBDataType.DateTime,
+                                                                                               ENDBDataType.Date,
                                                                                                false, false)
                                                                                        })
         {

@@ -16,12 +16,12 @@ namespace TELLERA.PMU
 
         // constructors
         public EDMultiUtilityRegister()
-            : base(TABLE_NAME, true, 1, ENDBTableState.AllEntries, new IEDBColumn[]
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]
                 { 
                     EGFwk.Factory.NewDBColumn(TABLE_NAME, MU_REGISTER_ID, ENDBDataType.Integer, true, false),
                     EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
                     EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.BigInt, false, false)
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.Long, false, false)
                 })
         { } 
 

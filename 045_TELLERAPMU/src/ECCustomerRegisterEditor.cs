@@ -227,6 +227,33 @@ namespace TELLERA.PMU
         /// </summary>
         protected override void DoPostPopulation()
         {
+            // The scheme editor fills its page editors before its window is shown, and a panel
+            // that is not on screen reads as not Visible, so the diagram is placed once the
+            // editor is on screen.
+            if (Visible)
+                ShowQuadrant();
+            else
+                FShowQuadrantWhenShown = true;
+        }
+
+        /// <summary>
+        /// Set while the quadrant diagram still has to be shown or hidden once the editor is on
+        /// screen.
+        /// </summary>
+        private bool FShowQuadrantWhenShown;
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && FShowQuadrantWhenShown)
+            {
+                FShowQuadrantWhenShown = false;
+                ShowQuadrant();
+            }
+        }
+
+        private void ShowQuadrant()
+        {
             // The quadrant diagram is shown only while at least one register panel is visible, so
             // with no register or no view right the editor is empty.
             pnlQuadrantContainer.Visible =
@@ -252,7 +279,7 @@ namespace TELLERA.PMU
             {//Yes - show it
                 // A matching set is loaded even when the user may not view it; the panel just
                 // stays hidden.
-                pnlCustomerRegister1.Visible = EGPMUSecurity.CanView(ENSecurityItem.RMMemberPropertyPC);
+                pnlCustomerRegister1.Visible = EGPMUSecurity.CanView(ENSecurityItem.CustomerRegisters);
                 cgbCustomerRegister1.Checked = pGroup.IsIncluded;
                 FCustomerRegister1Sources2 = pGroup.BestSet as ECSetCustomerRegister1Sources2;
                 //Set the selectable values
@@ -303,7 +330,7 @@ namespace TELLERA.PMU
             FCustomerRegister2Sources5 = null;
             if (pGroup != null && pGroup.BestSet is ECSetCustomerRegister2Sources2)
             {//Yes - show it
-                pnlCustomerRegister2.Visible = EGPMUSecurity.CanView(ENSecurityItem.RMMemberPropertyPC);
+                pnlCustomerRegister2.Visible = EGPMUSecurity.CanView(ENSecurityItem.CustomerRegisters);
                 cgbCustomerRegister2.Checked = pGroup.IsIncluded;
                 FCustomerRegister2Sources2 = pGroup.BestSet as ECSetCustomerRegister2Sources2;
                 //Set the selectable values
@@ -350,7 +377,7 @@ namespace TELLERA.PMU
             FCustomerRegister3Sources5 = null;
             if (pGroup != null && pGroup.BestSet is ECSetCustomerRegister3Sources2)
             {//Yes - show it
-                pnlCustomerRegister3.Visible = EGPMUSecurity.CanView(ENSecurityItem.RMMemberPropertyPC);
+                pnlCustomerRegister3.Visible = EGPMUSecurity.CanView(ENSecurityItem.CustomerRegisters);
                 cgbCustomerRegister3.Checked = pGroup.IsIncluded;
                 // The two-source title is set first so a later five-source check can replace it,
                 // and a register that drops back to two sources gets the plain title again.
@@ -399,7 +426,7 @@ namespace TELLERA.PMU
         public override void ApplyMode()
         {
             // Amend right is read once and combined with the page mode for every control below.
-            Boolean lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.RMMemberPropertyPC);
+            Boolean lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.CustomerRegisters);
             //Set the create group buttons
             SetState(cgbCustomerRegister1,  IsReadOnly);
             // The include check box is disabled both in read-only mode and without amend right,
@@ -414,17 +441,17 @@ namespace TELLERA.PMU
             // sources are filled left to right. For example with sources 1 to 3 chosen and source
             // 4 None, source 5 stays disabled.
             SetState(cbCD1Source3, IsReadOnly || !cgbCustomerRegister1.Checked || !lCanAmend || FCustomerRegister1Sources5 == null || 
-                FCustomerRegister1Sources5.CD1Source2 == ENCustomerRegisterSource.None);
+                FCustomerRegister1Sources5.CD1Source2 == ENCustomerRegisterSource.NoSource);
             // Label and combo box visibility follow only whether a five-source set exists, not the
             // chosen values, so a disabled box can still be seen.
             cbCD1Source3.Visible = FCustomerRegister1Sources5 != null;
             lblCD1Source4.Visible = FCustomerRegister1Sources5 != null;
             SetState(cbCD1Source4, IsReadOnly || !cgbCustomerRegister1.Checked || !lCanAmend || FCustomerRegister1Sources5 == null || 
-                FCustomerRegister1Sources5.CD1Source3 == ENCustomerRegisterSource.None);
+                FCustomerRegister1Sources5.CD1Source3 == ENCustomerRegisterSource.NoSource);
             cbCD1Source4.Visible = FCustomerRegister1Sources5 != null;
             lblCD1Source5.Visible = FCustomerRegister1Sources5 != null;
             SetState(cbCD1Source5, IsReadOnly || !cgbCustomerRegister1.Checked || !lCanAmend || FCustomerRegister1Sources5 == null ||
-                    FCustomerRegister1Sources5.CD1Source4 == ENCustomerRegisterSource.None);
+                    FCustomerRegister1Sources5.CD1Source4 == ENCustomerRegisterSource.NoSource);
             cbCD1Source5.Visible = FCustomerRegister1Sources5 != null;
 
             //Set the create group buttons
@@ -437,15 +464,15 @@ namespace TELLERA.PMU
             // Same left-to-right chain as register 1: each later source needs the one before it to
             // be other than None.
             SetState(cbCD2Source3, IsReadOnly || !cgbCustomerRegister2.Checked || !lCanAmend || FCustomerRegister2Sources5 == null ||
-                FCustomerRegister2Sources5.CD2Source2 == ENCustomerRegisterSource.None);
+                FCustomerRegister2Sources5.CD2Source2 == ENCustomerRegisterSource.NoSource);
             cbCD2Source3.Visible = FCustomerRegister2Sources5 != null;
             lblCD2Source4.Visible = FCustomerRegister2Sources5 != null;
             SetState(cbCD2Source4, IsReadOnly || !cgbCustomerRegister2.Checked || !lCanAmend || FCustomerRegister2Sources5 == null ||
-                FCustomerRegister2Sources5.CD2Source3 == ENCustomerRegisterSource.None);
+                FCustomerRegister2Sources5.CD2Source3 == ENCustomerRegisterSource.NoSource);
             cbCD2Source4.Visible = FCustomerRegister2Sources5 != null;
             lblCD2Source5.Visible = FCustomerRegister2Sources5 != null;
             SetState(cbCD2Source5, IsReadOnly || !cgbCustomerRegister2.Checked || !lCanAmend || FCustomerRegister2Sources5 == null ||
-                    FCustomerRegister2Sources5.CD2Source4 == ENCustomerRegisterSource.None);
+                    FCustomerRegister2Sources5.CD2Source4 == ENCustomerRegisterSource.NoSource);
             cbCD2Source5.Visible = FCustomerRegister2Sources5 != null;
             //Set the create group buttons
             SetState(cgbCustomerRegister3, IsReadOnly);
@@ -456,15 +483,15 @@ namespace TELLERA.PMU
             lblCD3Source3.Visible = FCustomerRegister3Sources5 != null;
             // Same left-to-right chain as register 1 for register 3.
             SetState(cbCD3Source3, IsReadOnly || !cgbCustomerRegister3.Checked || !lCanAmend || FCustomerRegister3Sources5 == null ||
-                FCustomerRegister3Sources5.CD3Source2 == ENCustomerRegisterSource.None);
+                FCustomerRegister3Sources5.CD3Source2 == ENCustomerRegisterSource.NoSource);
             cbCD3Source3.Visible = FCustomerRegister3Sources5 != null;
             lblCD3Source4.Visible = FCustomerRegister3Sources5 != null;
             SetState(cbCD3Source4, IsReadOnly || !cgbCustomerRegister3.Checked || !lCanAmend || FCustomerRegister3Sources5 == null ||
-                FCustomerRegister3Sources5.CD3Source3 == ENCustomerRegisterSource.None);
+                FCustomerRegister3Sources5.CD3Source3 == ENCustomerRegisterSource.NoSource);
             cbCD3Source4.Visible = FCustomerRegister3Sources5 != null;
             lblCD3Source5.Visible = FCustomerRegister3Sources5 != null;
             SetState(cbCD3Source5, IsReadOnly || !cgbCustomerRegister3.Checked || !lCanAmend || FCustomerRegister3Sources5 == null ||
-                    FCustomerRegister3Sources5.CD3Source4 == ENCustomerRegisterSource.None);
+                    FCustomerRegister3Sources5.CD3Source4 == ENCustomerRegisterSource.NoSource);
             cbCD3Source5.Visible = FCustomerRegister3Sources5 != null;
         }
         #endregion Overrides

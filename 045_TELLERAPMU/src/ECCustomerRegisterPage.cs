@@ -125,14 +125,25 @@ namespace TELLERA.PMU
 			get { return 41000; }
 		}
 
+		public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+		{
+		    get
+		    {
+		        return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+		        {
+    		        { ENMeterFamily.Alpha, new[] { ENPMUGroupType.CustomerRegister1, ENPMUGroupType.CustomerRegister2, ENPMUGroupType.CustomerRegister3 } }
+		        };
+		    }
+		}
+
 		public override ENPageCategory Category
 		{
-			get { return ENPageCategory.System; }
+			get { return ENPageCategory.SchemePage; }
 		}
 
 		public override ENPageMode PageMode
 		{
-			get { return ENPageMode.PMU; }
+			get { return ENPageMode.ReadWrite; }
 		}
 	}
 

@@ -132,7 +132,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisters))
+                return EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSources))
                     .Select(pSource => EGFwk.Factory.NewSelection(GetCustomerResourceAsString(pSource), pSource)).ToList();
             }
         }
@@ -145,7 +145,7 @@ namespace TELLERA.PMU
             get
             {
                 List<IESelection<ENCustomerRegisterSource>> lList = new List<IESelection<ENCustomerRegisterSource>>()
-                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.None), ENCustomerRegisterSource.None)
+                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource), ENCustomerRegisterSource.NoSource)
                                                                                  };
                 
                 lList.AddRange(FAvailableFeatures
@@ -162,7 +162,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.TCustomerRegisterSources2;
+            return ENPMUSetType.CustomerRegister1Sources2;
         }
 
         protected override void InitialiseDataItems()
@@ -175,7 +175,7 @@ namespace TELLERA.PMU
 
             // Sets the first feature list while data items are initialised, so the selection lists
             // have a list before slot 1 is ever read.
-            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisters));
+            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSources));
         }
 
         /// <summary>
@@ -185,14 +185,14 @@ namespace TELLERA.PMU
         {
             switch (pSource)
             {
-                case ENCustomerRegisterSource.None: return ELCustomerRegisters.NoSource;
-                case ENCustomerRegisterSource.Q1Energy: return ELCustomerRegisters.Q1varh;
-                case ENCustomerRegisterSource.Q2Energy: return ELCustomerRegisters.Q2varh;
-                case ENCustomerRegisterSource.Q3Energy: return ELCustomerRegisters.Q3varh;
-                case ENCustomerRegisterSource.Q4Energy: return ELCustomerRegisters.Q4varh;
-                case ENCustomerRegisterSource.APParentEnergy: return ELCustomerRegisters.VAh;
-                case ENCustomerRegisterSource.ActiveEnergyImport: return ELCustomerRegisters.ImportWh;
-                case ENCustomerRegisterSource.ActiveEnergyExport: return ELCustomerRegisters.ExportWh;
+                case ENCustomerRegisterSource.NoSource: return ELCustomerRegisters.NoSource;
+                case ENCustomerRegisterSource.Q1varh: return ELCustomerRegisters.Q1varh;
+                case ENCustomerRegisterSource.Q2varh: return ELCustomerRegisters.Q2varh;
+                case ENCustomerRegisterSource.Q3varh: return ELCustomerRegisters.Q3varh;
+                case ENCustomerRegisterSource.Q4varh: return ELCustomerRegisters.Q4varh;
+                case ENCustomerRegisterSource.VAh: return ELCustomerRegisters.VAh;
+                case ENCustomerRegisterSource.ImportWh: return ELCustomerRegisters.ImportWh;
+                case ENCustomerRegisterSource.ExportWh: return ELCustomerRegisters.ExportWh;
                 case ENCustomerRegisterSource.Input1: return ELCustomerRegisters.Input1; 
                 case ENCustomerRegisterSource.Input2: return ELCustomerRegisters.Input2;
                 case ENCustomerRegisterSource.Input3: return ELCustomerRegisters.Input3;
@@ -207,44 +207,44 @@ namespace TELLERA.PMU
         /// </summary>
         protected void UpdateSources()
         {
-            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisters));
+            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSources));
 
             switch (( ENCustomerRegisterSource)Group.CD1Source1.Value)
             {
                 // With import or export active energy in slot 1, none of the four reactive
                 // quadrant sources are offered.
-                case ENCustomerRegisterSource.ActiveEnergyImport:
-                case ENCustomerRegisterSource.ActiveEnergyExport:
+                case ENCustomerRegisterSource.ImportWh:
+                case ENCustomerRegisterSource.ExportWh:
                     {
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q1Energy);
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q2Energy);
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q3Energy);
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q4Energy);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q1varh);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q2varh);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q3varh);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q4varh);
                         break;
                     }
 
                 // With a reactive quadrant in slot 1, import and export active energy are not
                 // offered.
-                case ENCustomerRegisterSource.Q1Energy:
-                case ENCustomerRegisterSource.Q2Energy:
-                case ENCustomerRegisterSource.Q3Energy:
-                case ENCustomerRegisterSource.Q4Energy:
+                case ENCustomerRegisterSource.Q1varh:
+                case ENCustomerRegisterSource.Q2varh:
+                case ENCustomerRegisterSource.Q3varh:
+                case ENCustomerRegisterSource.Q4varh:
                     {
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.ActiveEnergyImport);
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.ActiveEnergyExport);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.ImportWh);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.ExportWh);
                         break;
                     }
 
                 // With apparent energy in slot 1, all active and reactive sources are removed,
                 // leaving only the other sources the mask allows.
-                case ENCustomerRegisterSource.APParentEnergy:
+                case ENCustomerRegisterSource.VAh:
                     {
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q1Energy);
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q2Energy);
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q3Energy);
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q4Energy);
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.ActiveEnergyImport);
-                        FAvailableFeatures.Remove(ENCustomerRegisterSource.ActiveEnergyExport);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q1varh);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q2varh);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q3varh);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.Q4varh);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.ImportWh);
+                        FAvailableFeatures.Remove(ENCustomerRegisterSource.ExportWh);
                         break;
                     }
             }
@@ -263,7 +263,7 @@ namespace TELLERA.PMU
             pReport.AddSubItem( lSection );
 
             // Without meter view rights the section shows only the access denied text.
-            if( EGPMUSecurity.CanView( ENSecurityItem.Meter ) )
+            if( EGPMUSecurity.CanView( ENSecurityItem.CustomerRegisters ) )
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("","");
 

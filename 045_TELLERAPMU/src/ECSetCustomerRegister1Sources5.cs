@@ -23,7 +23,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.TCustomerRegister1Sources5;
+            return ENPMUSetType.CustomerRegister1Sources5;
         }
 
         #endregion
@@ -34,7 +34,7 @@ namespace TELLERA.PMU
             IEReportSection lSection = EGScheme.Factory.NewReportSection(ELCustomerRegisters.CustomerRegister1Title);
             pReport.AddSubItem(lSection );
 
-            if( EGPMUSecurity.CanView( ENSecurityItem.Meter ) )
+            if( EGPMUSecurity.CanView( ENSecurityItem.CustomerRegisters ) )
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("","");
 
@@ -124,7 +124,7 @@ namespace TELLERA.PMU
 
                 System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>> lList = new System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>>()
                                                                                  {
-                                                                                    EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.None), ENCustomerRegisterSource.None)
+                                                                                    EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource), ENCustomerRegisterSource.NoSource)
                                                                                  };
 
                 lList.AddRange(FAvailableFeatures
@@ -143,7 +143,7 @@ namespace TELLERA.PMU
             get
             {
                 System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>> lList = new System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>>()
-                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.None),ENCustomerRegisterSource.None)
+                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource),ENCustomerRegisterSource.NoSource)
                                                                                  };
 
                 lList.AddRange(FAvailableFeatures
@@ -164,7 +164,7 @@ namespace TELLERA.PMU
             get
             {
                 System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>> lList = new System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>>()
-                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.None),ENCustomerRegisterSource.None)
+                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource),ENCustomerRegisterSource.NoSource)
                                                                                  };
 
                 lList.AddRange(FAvailableFeatures

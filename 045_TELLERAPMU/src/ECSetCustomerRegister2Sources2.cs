@@ -19,7 +19,7 @@ namespace TELLERA.PMU
         internal ECSetCustomerRegister2Sources2(ECGroupCustomerRegister2 pGroup)
             : base(pGroup) { }
 
-        protected override ENPMUSetType GetSetType() { return ENPMUSetType.CustomerRegisters2_2Sources; }
+        protected override ENPMUSetType GetSetType() { return ENPMUSetType.CustomerRegister2Sources2; }
 
         protected override void InitialiseAssertItems() { }
 
@@ -32,7 +32,7 @@ namespace TELLERA.PMU
             DataItems.Add(Group.CD2Source5);
             // Seeded with the unfiltered list so the slot 2 choices exist before slot 1 has been
             // read.
-            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSource));
+            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSources));
         }
 
         protected string GetCustomerResourceAsString(ENCustomerRegisterSource pSource)
@@ -73,7 +73,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected void UpdateSources()
         {
-            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSource));
+            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSources));
             switch ((ENCustomerRegisterSource)Group.CD2Source1.Value)
             {
                 case ENCustomerRegisterSource.ImportWh:
@@ -106,7 +106,7 @@ namespace TELLERA.PMU
         {
             IEReportSection lSection = EGScheme.Factory.NewReportSection(ELCustomerRegisters.CustomerRegister2Title);
             pReport.AddSubItem(lSection);
-            if (EGPMUSecurity.CanView(ENSecurityItem.PMUCustomerRegisters))
+            if (EGPMUSecurity.CanView(ENSecurityItem.CustomerRegisters))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lSection.AddSubItem(lTable);
@@ -190,7 +190,7 @@ namespace TELLERA.PMU
         internal System.Collections.Generic.List<TELLERA.AppFwk.IESelection<ENCustomerRegisterSource>> Source1Selections
         {
             // Slot 1 lists every source in the meter's feature mask and has no NoSource choice.
-            get { return EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSource)).Select(pSource => AppFwk.EGFwk.Factory.NewSelection(GetCustomerResourceAsString(pSource), pSource)).ToList(); }
+            get { return EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSources)).Select(pSource => AppFwk.EGFwk.Factory.NewSelection(GetCustomerResourceAsString(pSource), pSource)).ToList(); }
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.TCustomerRegister2Sources5;
+            return ENPMUSetType.CustomerRegister2Sources5;
         }
 
         #endregion
@@ -45,7 +45,7 @@ namespace TELLERA.PMU
 
             // Without meter view rights the section title still appears but holds only the access
             // denied text.
-            if( EGPMUSecurity.CanView( ENSecurityItem.Meter ) )
+            if( EGPMUSecurity.CanView( ENSecurityItem.CustomerRegisters ) )
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("","");
 
@@ -140,7 +140,7 @@ namespace TELLERA.PMU
                 // feature is taken.
                 System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>> lList = new System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>>()
                                                                                  {
-                                                                                    EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.None), ENCustomerRegisterSource.None)
+                                                                                    EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource), ENCustomerRegisterSource.NoSource)
                                                                                  };
 
                 lList.AddRange(FAvailableFeatures
@@ -159,7 +159,7 @@ namespace TELLERA.PMU
             get
             {
                 System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>> lList = new System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>>()
-                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.None),ENCustomerRegisterSource.None)
+                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource),ENCustomerRegisterSource.NoSource)
                                                                                  };
 
                 lList.AddRange(FAvailableFeatures
@@ -181,7 +181,7 @@ namespace TELLERA.PMU
             get
             {
                 System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>> lList = new System.Collections.Generic.List<IESelection<ENCustomerRegisterSource>>()
-                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.None),ENCustomerRegisterSource.None)
+                                                                                 { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource),ENCustomerRegisterSource.NoSource)
                                                                                  };
 
                 lList.AddRange(FAvailableFeatures

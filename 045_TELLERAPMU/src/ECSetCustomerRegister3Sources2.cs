@@ -25,7 +25,7 @@ namespace TELLERA.PMU
         internal ECSetCustomerRegister3Sources2(ECGroupCustomerRegister3 pGroup)
             : base(pGroup) { }
 
-        protected override ENPMUSetType GetSetType() { return ENPMUSetType.CustomerRegisters3_2Sources; }
+        protected override ENPMUSetType GetSetType() { return ENPMUSetType.CustomerRegister3Sources2; }
 
         protected override void InitialiseAssertItems() { }
 
@@ -38,7 +38,7 @@ namespace TELLERA.PMU
             DataItems.Add(Group.CD3Source5);
             // Seeded with the unfiltered feature list so Source2Selections has a list to filter
             // before slot 1 has ever been read or set.
-            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSource));
+            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSources));
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace TELLERA.PMU
         {
             // A fresh list is fetched on every call, so removals made for an earlier slot 1 value
             // never carry over.
-            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSource));
+            FAvailableFeatures = EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSources));
             switch ((ENCustomerRegisterSource)Group.CD3Source1.Value)
             {
                 case ENCustomerRegisterSource.ImportWh:
@@ -120,7 +120,7 @@ namespace TELLERA.PMU
         {
             IEReportSection lSection = EGScheme.Factory.NewReportSection(ELCustomerRegisters.CustomerRegister3Title);
             pReport.AddSubItem(lSection);
-            if (EGPMUSecurity.CanView(ENSecurityItem.PMUCustomerRegisters))
+            if (EGPMUSecurity.CanView(ENSecurityItem.CustomerRegisters))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lSection.AddSubItem(lTable);
@@ -210,7 +210,7 @@ namespace TELLERA.PMU
         {
             // Slot 1 is offered the meter's full feature list. No NoSource entry is added and
             // nothing is filtered out.
-            get { return EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSource)).Select(pSource => AppFwk.EGFwk.Factory.NewSelection(GetCustomerResourceAsString(pSource), pSource)).ToList(); }
+            get { return EGMeterType.Manager.GetFlagsFromMask<ENCustomerRegisterSource>(GetFeatureMask(ENMaskedFeature.CustomerRegisterSources)).Select(pSource => AppFwk.EGFwk.Factory.NewSelection(GetCustomerResourceAsString(pSource), pSource)).ToList(); }
         }
 
         /// <summary>

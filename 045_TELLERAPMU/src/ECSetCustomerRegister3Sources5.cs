@@ -11,13 +11,13 @@ namespace TELLERA.PMU
         internal ECSetCustomerRegister3Sources5(ECGroupCustomerRegister3 pGroup)
             : base(pGroup) { }
 
-        protected override ENPMUSetType GetSetType() { return ENPMUSetType.CustomerRegisters3_5Sources; }
+        protected override ENPMUSetType GetSetType() { return ENPMUSetType.CustomerRegister3Sources5; }
 
         public override void PopulateReport(IEReportSection pReport)
         {
             IEReportSection lSection = EGScheme.Factory.NewReportSection(ELCustomerRegisters.CustomerRegister3Title);
             pReport.AddSubItem(lSection);
-            if (EGPMUSecurity.CanView(ENSecurityItem.PMUCustomerRegisters))
+            if (EGPMUSecurity.CanView(ENSecurityItem.CustomerRegisters))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lSection.AddSubItem(lTable);

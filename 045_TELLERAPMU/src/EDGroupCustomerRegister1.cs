@@ -15,7 +15,7 @@ namespace TELLERA.PMU
         /// Every column is declared as a byte, matching the byte items held by the group.
         /// </summary>
         internal EDGroupCustomerRegister1()
-            : base(TABLE_NAME, 1, ENDBTableState.Current,
+            : base(TABLE_NAME, 1, ENDBTableState.Created,
                     EGFwk.Factory.NewDBColumn(TABLE_NAME, CD1_SOURCE1, ENDBDataType.Byte, false, false),
                     EGFwk.Factory.NewDBColumn(TABLE_NAME, CD1_SOURCE2, ENDBDataType.Byte, false, false),
                     EGFwk.Factory.NewDBColumn(TABLE_NAME, CD1_SOURCE3, ENDBDataType.Byte, false, false), 

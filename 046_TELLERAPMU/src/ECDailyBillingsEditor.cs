@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using TELLERA.PlugInCommon;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -182,7 +181,7 @@ namespace TELLERA.PMU
 			// plug-ins have populated their data.
 			pnlDailyBillings.Visible =
 				((FDailyBillingsA1120 != null) || (FDailyBillingsAMI != null)) &&
-				EGPMUSecurity.CanView(ENSecurityItem.DailyBillings);
+				EGPMUSecurity.CanView(ENSecurityItem.DailyBillingData);
 		}
 
 		/// <summary>

@@ -28,6 +28,12 @@ namespace TELLERA.PMU
             return new ECDailyBillingsPage(pDB, this);
         }
 
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.DailyBillings, ELDailyBillings.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.DailyBillings, ENSecurityItem.DailyBillingData, ELDailyBillings.PageName, "FV", "NFF");
+        }
+
         /// <summary>
         /// Every table the page reads or writes is registered here, so a new table class has to be
         /// added to this list as well.
@@ -66,9 +72,9 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingsAMI",
                                         new List<IEDBColumn>
                                             {
-                                                EGFwk.Factory.NewDBColumn("DailyBillingsAMI", "GroupID", ENDBDataType.Int, true, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingsAMI", "PageID", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingsAMI", "IsIncluded", ENDBDataType.Bit, 1, false, false)
+                                                EGFwk.Factory.NewDBColumn("DailyBillingsAMI", "GroupID", ENDBDataType.Integer, true, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingsAMI", "PageID", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingsAMI", "IsIncluded", ENDBDataType.Boolean, 1, false, false)
                                             }
                         );
 
@@ -76,11 +82,11 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingCumulativeRegister",
                                         new List<IEDBColumn>
                                             {
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "CumulativeRegisterID", ENDBDataType.Int, true, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "PageID", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "DailyBillingSetNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "RegisterNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "RegisterValue", ENDBDataType.BigInt, false, false)
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "CumulativeRegisterID", ENDBDataType.Integer, true, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "PageID", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "DailyBillingSetNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "RegisterNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "RegisterValue", ENDBDataType.Long, false, false)
                                             }
                         );
 
@@ -88,11 +94,11 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingTOURegisterAMI",
                                         new List<IEDBColumn>
                                             {
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "TOURegisterID", ENDBDataType.Int, true, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "PageID", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "DailyBillingSetNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "IndexNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "RegisterValue", ENDBDataType.BigInt, false, false)
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "TOURegisterID", ENDBDataType.Integer, true, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "PageID", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "DailyBillingSetNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "IndexNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "RegisterValue", ENDBDataType.Long, false, false)
                                             }
                         );
 
@@ -100,14 +106,14 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingMDRegister",
                                         new List<IEDBColumn>
                                             {
-                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "MDRegisterID", ENDBDataType.Int, true, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "PageID", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "DailyBillingSetNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "MDSetNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RecordIndexNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RegisterValue", ENDBDataType.BigInt, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RegisterSource", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RegisterTimestamp", ENDBDataType.DateTime, false, false)
+                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "MDRegisterID", ENDBDataType.Integer, true, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "PageID", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "DailyBillingSetNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "MDSetNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RecordIndexNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RegisterValue", ENDBDataType.Long, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RegisterSource", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RegisterTimestamp", ENDBDataType.Date, false, false)
                                             }
                         );
 
@@ -115,12 +121,12 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingCMDRegister",
                                         new List<IEDBColumn>
                                             {
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "CMDRegisterID", ENDBDataType.Int, true, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "PageID", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "DailyBillingSetNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "IndexNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "RegisterValue", ENDBDataType.BigInt, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "RegisterSource", ENDBDataType.Int, false, false)
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "CMDRegisterID", ENDBDataType.Integer, true, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "PageID", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "DailyBillingSetNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "IndexNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "RegisterValue", ENDBDataType.Long, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "RegisterSource", ENDBDataType.Integer, false, false)
                                             }
                         );
 
@@ -128,10 +134,10 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingBillingDataAMI",
                                         new List<IEDBColumn>
                                             {
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataAMI", "DailyBillingBillingDataID", ENDBDataType.Int, true, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataAMI", "PageID", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataAMI", "DailyBillingSetNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataAMI", "BillingTimestamp", ENDBDataType.DateTime, false, false)
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataAMI", "DailyBillingBillingDataID", ENDBDataType.Integer, true, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataAMI", "PageID", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataAMI", "DailyBillingSetNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataAMI", "BillingTimestamp", ENDBDataType.Date, false, false)
                                             }
                         );
                         // Each case ends here; without the break the compiler rejects the switch,
@@ -146,9 +152,9 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingsA1120",
                                         new List<IEDBColumn>
                                             {
-                                                EGFwk.Factory.NewDBColumn("DailyBillingsA1120", "GroupID", ENDBDataType.Int, true, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingsA1120", "PageID", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingsA1120", "IsIncluded", ENDBDataType.Bit, 1, false, false)
+                                                EGFwk.Factory.NewDBColumn("DailyBillingsA1120", "GroupID", ENDBDataType.Integer, true, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingsA1120", "PageID", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingsA1120", "IsIncluded", ENDBDataType.Boolean, 1, false, false)
                                             }
                         );
 
@@ -156,12 +162,12 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingTOURegisterA1140",
                                         new List<IEDBColumn>
                                             {
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "TOURegisterID", ENDBDataType.Int, true, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "PageID", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "DailyBillingSetNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "IndexNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "RegisterValue", ENDBDataType.BigInt, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "TOUSource", ENDBDataType.Int, false, false)
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "TOURegisterID", ENDBDataType.Integer, true, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "PageID", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "DailyBillingSetNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "IndexNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "RegisterValue", ENDBDataType.Long, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "TOUSource", ENDBDataType.Integer, false, false)
                                             }
                         );
 
@@ -169,18 +175,18 @@ namespace TELLERA.PMU
                         pDB.CreateTable("DailyBillingBillingDataA1140",
                                         new List<IEDBColumn>
                                             {
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "DailyBillingBillingDataID", ENDBDataType.Int, true, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "PageID", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "DailyBillingSetNumber", ENDBDataType.Int, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsBillingDate", ENDBDataType.Bit, 1, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsSeasonChange", ENDBDataType.Bit, 1, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsTariffChangeover", ENDBDataType.Bit, 1, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsViaSerialPort", ENDBDataType.Bit, 1, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsViaOpticalPort", ENDBDataType.Bit, 1, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsBillingButton", ENDBDataType.Bit, 1, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsCTRatioChange", ENDBDataType.Bit, 1, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsPowerUp", ENDBDataType.Bit, 1, false, false),
-                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "BillingTimestamp", ENDBDataType.DateTime, false, false)
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "DailyBillingBillingDataID", ENDBDataType.Integer, true, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "PageID", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "DailyBillingSetNumber", ENDBDataType.Integer, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsBillingDate", ENDBDataType.Boolean, 1, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsSeasonChange", ENDBDataType.Boolean, 1, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsTariffChangeover", ENDBDataType.Boolean, 1, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsViaSerialPort", ENDBDataType.Boolean, 1, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsViaOpticalPort", ENDBDataType.Boolean, 1, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsBillingButton", ENDBDataType.Boolean, 1, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsCTRatioChange", ENDBDataType.Boolean, 1, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "IsPowerUp", ENDBDataType.Boolean, 1, false, false),
+                                                EGFwk.Factory.NewDBColumn("DailyBillingBillingDataA1140", "BillingTimestamp", ENDBDataType.Date, false, false)
                                             }
                         );
                         // Version 2 never touches the version 1 tables, so both steps must run to
@@ -196,7 +202,7 @@ namespace TELLERA.PMU
                         pDB.AlterColumns("DailyBillingCumulativeRegister",
                                          new List<IEDBColumn>
                                              {
-                                                 EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "RegisterValue", ENDBDataType.BigInt, false, false)
+                                                 EGFwk.Factory.NewDBColumn("DailyBillingCumulativeRegister", "RegisterValue", ENDBDataType.Long, false, false)
                                              }
                         );
 
@@ -205,7 +211,7 @@ namespace TELLERA.PMU
                         pDB.AlterColumns("DailyBillingTOURegisterAMI",
                                          new List<IEDBColumn>
                                              {
-                                                 EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "RegisterValue", ENDBDataType.BigInt, false, false)
+                                                 EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterAMI", "RegisterValue", ENDBDataType.Long, false, false)
                                              }
                         );
 
@@ -214,7 +220,7 @@ namespace TELLERA.PMU
                         pDB.AlterColumns("DailyBillingMDRegister",
                                          new List<IEDBColumn>
                                              {
-                                                 EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RegisterValue", ENDBDataType.BigInt, false, false)
+                                                 EGFwk.Factory.NewDBColumn("DailyBillingMDRegister", "RegisterValue", ENDBDataType.Long, false, false)
                                              }
                         );
 
@@ -223,7 +229,7 @@ namespace TELLERA.PMU
                         pDB.AlterColumns("DailyBillingCMDRegister",
                                          new List<IEDBColumn>
                                              {
-                                                 EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "RegisterValue", ENDBDataType.BigInt, false, false)
+                                                 EGFwk.Factory.NewDBColumn("DailyBillingCMDRegister", "RegisterValue", ENDBDataType.Long, false, false)
                                              }
                         );
 
@@ -232,7 +238,7 @@ namespace TELLERA.PMU
                         pDB.AlterColumns("DailyBillingTOURegisterA1140",
                                          new List<IEDBColumn>
                                              {
-                                                 EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "RegisterValue", ENDBDataType.BigInt, false, false)
+                                                 EGFwk.Factory.NewDBColumn("DailyBillingTOURegisterA1140", "RegisterValue", ENDBDataType.Long, false, false)
                                              }
                         );
                         // After the last step the schema matches DB_VERSION_REQUIRED.

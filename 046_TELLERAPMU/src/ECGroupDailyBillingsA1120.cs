@@ -207,7 +207,7 @@ namespace TELLERA.PMU
             switch (lMode)
             {
                 // All reads sets 1 to 14.
-                case ENHistoricalRead.All:
+                case ENHistoricalRead.AllData:
                     {
                         // start of range
                         var lStart = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.PMUItemTypeCode10331, 0);
@@ -223,7 +223,7 @@ namespace TELLERA.PMU
 
                 // Missing reads sets 1 to HistoricalDailySets, and nothing when that count is zero
                 // or below.
-                case ENHistoricalRead.Missing:
+                case ENHistoricalRead.NumberOfSets:
                     {
                         if ((Page as IEHistoricalPage).HistoricalDailySets > 0)
                         {

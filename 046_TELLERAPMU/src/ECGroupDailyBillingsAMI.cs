@@ -167,7 +167,7 @@ namespace TELLERA.PMU
 
             switch (((IEHistoricalPage) Page).HistoricalRead)
             {
-                case ENHistoricalRead.All:
+                case ENHistoricalRead.AllData:
                     #region  All historical billings
                     // Both items carry index 0; the read option marks the request as daily and the
                     // second item carries the count of sets.
@@ -183,7 +183,7 @@ namespace TELLERA.PMU
                     // This is indicating that the utility attempts a full historical read  - 2ndry utility updates regardless
                     break;
                     #endregion
-                case ENHistoricalRead.Specific:
+                case ENHistoricalRead.NumberOfSets:
                     #region Specific Number of Billing Registers
 
                     // This is specifically to account for the setting when the utility performs an 'Extended DLMS billing read'.

@@ -42,7 +42,7 @@ namespace TELLERA.PMU
 		
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.PMUSetTypeDailyBillingsA1120;
+			return ENPMUSetType.DailyBillingsA1120;
 		}
 
 		/// <summary>
@@ -233,7 +233,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		public override void PopulateReport(IEReportSection pReport)
 		{
-			if (EGPMUSecurity.CanView(ENSecurityItem.COMTRADEData))
+			if (EGPMUSecurity.CanView(ENSecurityItem.DailyBillingData))
 			{
 				byte numberOfSets = this.Group.NumberDailyBillingSetsRead;
 
@@ -252,7 +252,7 @@ namespace TELLERA.PMU
 
 						IEReportTable cumulativeTotalsTable = EGScheme.Factory.NewReportTable(false, false);
 						cumulativeTotals.AddSubItem(cumulativeTotalsTable);
-						cumulativeTotalsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.RIGHT_JUSTIFIED);
+						cumulativeTotalsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.Right);
 						cumulativeTotalsTable.AddColumn(ELDailyBillings.SourceColumnHeader);
 
 						for (byte registerIndex = 0; registerIndex < this.Group.MaximumCumulativeRegisters; registerIndex++)
@@ -271,7 +271,7 @@ namespace TELLERA.PMU
 						IEReportTable ratesTable = EGScheme.Factory.NewReportTable(false, false);
 						rates.AddSubItem(ratesTable);
 						ratesTable.AddColumn(ELDailyBillings.IndexColumnHeader);
-						ratesTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.RIGHT_JUSTIFIED);
+						ratesTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.Right);
 						ratesTable.AddColumn(ELDailyBillings.SourceColumnHeader);
 
 						// Rows depend on each rate register's source being enabled, so rate
@@ -293,7 +293,7 @@ namespace TELLERA.PMU
 						IEReportTable maximumDemandsTable = EGScheme.Factory.NewReportTable(false, false);
 						maximumDemands.AddSubItem(maximumDemandsTable);
 						maximumDemandsTable.AddColumn(ELDailyBillings.IndexColumnHeader);
-						maximumDemandsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.RIGHT_JUSTIFIED);
+						maximumDemandsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.Right);
 						maximumDemandsTable.AddColumn(ELDailyBillings.SourceColumnHeader);
 						maximumDemandsTable.AddColumn(ELDailyBillings.TimestampColumnHeader);
 
@@ -323,7 +323,7 @@ namespace TELLERA.PMU
 						IEReportTable cumulativeMaximumDemandsTable = EGScheme.Factory.NewReportTable(false, false);
 						cumulativeMaximumDemands.AddSubItem(cumulativeMaximumDemandsTable);
 						cumulativeMaximumDemandsTable.AddColumn(ELDailyBillings.IndexColumnHeader);
-						cumulativeMaximumDemandsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.RIGHT_JUSTIFIED);
+						cumulativeMaximumDemandsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.Right);
 						cumulativeMaximumDemandsTable.AddColumn(ELDailyBillings.SourceColumnHeader);
 
 						for (byte registerIndex = 0; registerIndex < this.Group.MaximumCMDRegisters; registerIndex++)

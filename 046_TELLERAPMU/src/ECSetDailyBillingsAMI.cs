@@ -25,7 +25,7 @@ namespace TELLERA.PMU
 		
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.PMUSetTypeDailyBillingsAMI;
+			return ENPMUSetType.DailyBillingsAMI;
 		}
 
 		/// <summary>
@@ -144,7 +144,7 @@ namespace TELLERA.PMU
 
 					IEReportTable cumulativeTotalsTable = EGScheme.Factory.NewReportTable(false, false);
 					cumulativeTotals.AddSubItem(cumulativeTotalsTable);
-					cumulativeTotalsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.RIGHT_JUSTIFIED);
+					cumulativeTotalsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.Right);
 					cumulativeTotalsTable.AddColumn(ELDailyBillings.SourceColumnHeader);
 
 					for (byte registerIndex = 0; registerIndex < this.Group.MaximumCumulativeRegisters; registerIndex++)
@@ -163,7 +163,7 @@ namespace TELLERA.PMU
 					IEReportTable ratesTable = EGScheme.Factory.NewReportTable(false, false);
 					rates.AddSubItem(ratesTable);
 					ratesTable.AddColumn(ELDailyBillings.IndexColumnHeader);
-					ratesTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.RIGHT_JUSTIFIED);
+					ratesTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.Right);
 
 					// Every rate register up to the display limit is listed, since AMI rate
 					// registers carry no source to filter on.
@@ -180,7 +180,7 @@ namespace TELLERA.PMU
 					IEReportTable maximumDemandsTable = EGScheme.Factory.NewReportTable(false, false);
 					maximumDemands.AddSubItem(maximumDemandsTable);
 					maximumDemandsTable.AddColumn(ELDailyBillings.IndexColumnHeader);
-					maximumDemandsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.RIGHT_JUSTIFIED);
+					maximumDemandsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.Right);
 					maximumDemandsTable.AddColumn(ELDailyBillings.SourceColumnHeader);
 					maximumDemandsTable.AddColumn(ELDailyBillings.TimestampColumnHeader);
 
@@ -208,7 +208,7 @@ namespace TELLERA.PMU
 					IEReportTable cumulativeMaximumDemandsTable = EGScheme.Factory.NewReportTable(false, false);
 					cumulativeMaximumDemands.AddSubItem(cumulativeMaximumDemandsTable);
 					cumulativeMaximumDemandsTable.AddColumn(ELDailyBillings.IndexColumnHeader);
-					cumulativeMaximumDemandsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.RIGHT_JUSTIFIED);
+					cumulativeMaximumDemandsTable.AddColumn(ELDailyBillings.ValueColumnHeader, ENReportTextJustification.Right);
 					cumulativeMaximumDemandsTable.AddColumn(ELDailyBillings.SourceColumnHeader);
 
 					for (byte registerIndex = 0; registerIndex < this.Group.MaximumCMDRegisters; registerIndex++)

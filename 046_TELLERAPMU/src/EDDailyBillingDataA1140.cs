@@ -29,19 +29,19 @@ namespace TELLERA.PMU {
         /// number, the eight trigger flags and the billing timestamp.
         /// </summary>
         public EDDailyBillingDataA1140()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Dirty,
-               FwkF.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_BILLING_DATA_ID, ENDBDataType.INTEGER, true, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.INTEGER, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_SET_NUMBER, ENDBDataType.INTEGER, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_BILLING_DATE, ENDBDataType.BOOLEAN, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_SEASON_CHANGE, ENDBDataType.BOOLEAN, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_TARIFF_CHANGEOVER, ENDBDataType.BOOLEAN, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_VIA_SERIAL_PORT, ENDBDataType.BOOLEAN, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_VIA_OPTICAL_PORT, ENDBDataType.BOOLEAN, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_BILLING_BUTTON, ENDBDataType.BOOLEAN, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_CT_RATIO_CHANGE, ENDBDataType.BOOLEAN, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_POWER_UP, ENDBDataType.BOOLEAN, false, false),
-               FwkF.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.TIMESTAMP, false, false)) {
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
+               FwkF.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_BILLING_DATA_ID, ENDBDataType.Integer, true, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_SET_NUMBER, ENDBDataType.Integer, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_BILLING_DATE, ENDBDataType.Boolean, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_SEASON_CHANGE, ENDBDataType.Boolean, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_TARIFF_CHANGEOVER, ENDBDataType.Boolean, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_VIA_SERIAL_PORT, ENDBDataType.Boolean, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_VIA_OPTICAL_PORT, ENDBDataType.Boolean, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_BILLING_BUTTON, ENDBDataType.Boolean, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_CT_RATIO_CHANGE, ENDBDataType.Boolean, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, IS_POWER_UP, ENDBDataType.Boolean, false, false),
+               FwkF.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.Date, false, false)) {
         }
         #endregion Constructors
         #region Protected and Private Methods

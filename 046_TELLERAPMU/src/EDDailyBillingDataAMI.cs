@@ -14,11 +14,11 @@ namespace TELLERA.PMU
         internal const string BILLING_TIMESTAMP = "BillingTimestamp";
 
         public EDDailyBillingDataAMI()
-            : base(TABLE_NAME, true, SCHEMA_REV, ENDBTableState.dbtsUsed, 
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_BILLING_DATA_ID, ENDBDataType.ddtInteger, true),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.ddtInteger),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_SET_NUMBER, ENDBDataType.ddtInteger),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.ddtTimestamp)
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, 
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_BILLING_DATA_ID, ENDBDataType.Integer, true),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAILY_BILLING_SET_NUMBER, ENDBDataType.Integer),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.Date)
                 )
         { }
 

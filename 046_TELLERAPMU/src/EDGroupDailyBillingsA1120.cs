@@ -17,7 +17,7 @@ namespace TELLERA.PMU
         #region Construction
 
         public EDGroupDailyBillingsA1120()
-            : base(TABLE_NAME, 1, ENDBTableState.Default, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         {
         }
 

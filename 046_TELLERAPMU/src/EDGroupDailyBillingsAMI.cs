@@ -10,7 +10,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "DailyBillingsAMI";
 
         public EDGroupDailyBillingsAMI() :
-            base(TABLE_NAME, SCHEMA_REV, ENDBTableState.dbtsUsed, null)
+            base(TABLE_NAME, 1, ENDBTableState.Created, null)
         { }
     }
 }

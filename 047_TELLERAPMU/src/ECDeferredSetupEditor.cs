@@ -45,7 +45,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void ApplyMode()
         {
-            bool vCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.DeferredSetup);
+            bool vCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.DeferredTariffChangeOverDate);
             SetState(cgbDeferredSetup, IsReadOnly);
             // The inclusion check box can be toggled only when the page is editable and the user
             // may amend.
@@ -74,7 +74,7 @@ namespace TELLERA.PMU
             if (pGroup != null && pGroup.BestSet is ECSetDeferredSetup)
             {
                 //Only want to show the config page if the user can view it.
-                pnlDeferredSetup.Visible = EGPMUSecurity.CanView(ENSecurityItem.DeferredSetup);
+                pnlDeferredSetup.Visible = EGPMUSecurity.CanView(ENSecurityItem.DeferredTariffChangeOverDate);
                 cgbDeferredSetup.Checked = pGroup.IsIncluded;
 
                 FDeferredSetup = pGroup.BestSet as ECSetDeferredSetup;

@@ -59,7 +59,7 @@ namespace TELLERA.PMU
                     DateTime vChangeOver = ConvertDelphi1ToDateTime(double.Parse(vAttributes["date"]));
                     // A one-off action date. Only year through minute are copied, so seconds are
                     // dropped.
-                    IE32BitActionDate vActionDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.Once);
+                    IE32BitActionDate vActionDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.Absolute);
                     vActionDate.Year = (UInt16)vChangeOver.Year;
                     vActionDate.Month = (Byte)vChangeOver.Month;
                     vActionDate.Day = (Byte)vChangeOver.Day;
@@ -91,9 +91,23 @@ namespace TELLERA.PMU
 Editor = new ECDeferredSetupEditor(this, pParent);
         }
 
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                ENPMUGroupType[] lGroups = { ENPMUGroupType.DeferredSetup };
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A112040, lGroups },
+                    { ENMeterFamily.A1160, lGroups },
+                    { ENMeterFamily.AMI, lGroups }
+                };
+            }
+        }
+
         public override ENPageCategory Category
         {
-            get { return ENPageCategory.Setup; }
+            get { return ENPageCategory.SchemePage; }
         }
 
         public override Int32 ListPosition
@@ -103,7 +117,7 @@ Editor = new ECDeferredSetupEditor(this, pParent);
 
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.Billing; }
+            get { return ENPageMode.ReadWrite; }
         }
 
         /// <summary>

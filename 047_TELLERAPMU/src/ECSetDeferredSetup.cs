@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.SetDeferredSetup;
+            return ENPMUSetType.DeferredSetup;
         }
 
         protected override void InitialiseAssertItems()
@@ -31,7 +31,7 @@ namespace TELLERA.PMU
 		
 		public override void PopulateReport(IEReportSection pReport)
 		{
-            if (EGPMUSecurity.CanView(ENSecurityItem.DeferredSetup))
+            if (EGPMUSecurity.CanView(ENSecurityItem.DeferredTariffChangeOverDate))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 pReport.AddSubItem(lTable);

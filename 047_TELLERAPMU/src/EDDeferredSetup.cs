@@ -29,6 +29,12 @@ namespace TELLERA.PMU
             return new ECDeferredSetupPage(pDB, this);
         }
 
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.DeferredTariff, ELDeferredSetup.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.DeferredTariff, ENSecurityItem.DeferredTariffChangeOverDate, ELDeferredSetup.DeferredSetupSection, "FV", "NFF");
+        }
+
         /// <summary>
         /// Registers the <see cref="IEDBTable"/> used by this plugin with the multi-tier
         /// databasing approach.
@@ -52,10 +58,10 @@ namespace TELLERA.PMU
             {
                 pDB.CreateTable("DeferredSetup",
                     new List<IEDBColumn>() { 
-                        EGFwk.Factory.NewDBColumn("DeferredSetup", "GroupID", ENDBDataType.Int, true, false),
-                        EGFwk.Factory.NewDBColumn("DeferredSetup", "PageID", ENDBDataType.Int, false, false),
-                        EGFwk.Factory.NewDBColumn("DeferredSetup", "IsIncluded", ENDBDataType.Binary, 1, false, false),
-                        EGFwk.Factory.NewDBColumn("DeferredSetup", "ChangeOverDateTime", ENDBDataType.Binary, 8, false, false),
+                        EGFwk.Factory.NewDBColumn("DeferredSetup", "GroupID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("DeferredSetup", "PageID", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("DeferredSetup", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("DeferredSetup", "ChangeOverDateTime", ENDBDataType.Varchar, 8, false, false),
                     }
                 );
             }
@@ -188,7 +194,7 @@ namespace TELLERA.PMU
 
             // The value is built from the current time, so two calls made in different minutes
             // return different meter data.
-            IE32BitActionDate oDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.NoRepeats);
+            IE32BitActionDate oDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.Absolute);
 
             // The casts truncate, but the calendar ranges of DateTime fit in UInt16 and byte.
             // Seconds are not carried over.
@@ -275,9 +281,9 @@ namespace TELLERA.PMU
         #region Constructors
 
         public EDGroupDeferredSetup()
-            : base(TABLE_NAME, 1, ENDBTableState.None, 
+            : base(TABLE_NAME, 1, ENDBTableState.Created, 
             new IEDBColumn[]{
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANGE_OVER_DATE_TIME, ENDBDataType.Binary, 8, false, false)
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANGE_OVER_DATE_TIME, ENDBDataType.Varchar, 8, false, false)
             })
         {
         }
@@ -289,7 +295,7 @@ namespace TELLERA.PMU
         protected override void CreateIndices(IEDBConnection pDB)
         {
             // Index on page ID only; groups are looked up per page.
-            pDB.CreateIndex(TABLE_NAME, new string[] { COL_PAGE_ID });
+            pDB.CreateIndex(TABLE_NAME, new string[] { PAGE_ID });
         }
 
         #endregion
@@ -301,11 +307,11 @@ namespace TELLERA.PMU
         {
             // The new group ID is the next free ID in this table, so each imported row gets its
             // own group.
-            int aGroupID = pDB.GetNextID(TABLE_NAME, COL_GROUP_ID);
+            int aGroupID = pDB.GetNextID(TABLE_NAME, GROUP_ID);
 
             pDB.Insert(TABLE_NAME,
-                new string[] { COL_GROUP_ID, COL_PAGE_ID,
-                    COL_IS_INCLUDED, CHANGE_OVER_DATE_TIME },
+                new string[] { GROUP_ID, PAGE_ID,
+                    IS_INCLUDED, CHANGE_OVER_DATE_TIME },
                 new object[] { aGroupID, pPageID,
                     pIsIncluded, pChangeOverDate.AsMeterData },
                 true, "CURRENT");

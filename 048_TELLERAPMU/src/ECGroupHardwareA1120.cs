@@ -152,9 +152,9 @@ namespace TELLERA.PMU
             FInServiceTime.Load(Mapping.GetValue<UInt32>(pRecord, EDGroupHardwareA1120.IN_SERVICE_TIME, DEF_IN_SERVICE_TIME));
             FPowerDownTime.Load(Mapping.GetValue<UInt32>(pRecord, EDGroupHardwareA1120.POWER_DOWN_TIME, DEF_POWER_DOWN_TIME));
             FTimeSinceLastPowerUp.Load(Mapping.GetValue<UInt32>(pRecord, EDGroupHardwareA1120.TIME_SINCE_LAST_POWER_UP, DEF_TIME_SINCE_LAST_POWER_UP));
-            FBattery1Capacity.Load(Mapping.GetValue<UInt32>(pRecord, EDGroupHardwareA1120.BATTERY_1_CAPACITY, DEF_BATTERY_1_CAPACITY));
-            FBattery1TimeRemaining.Load(Mapping.GetValue<UInt32>(pRecord, EDGroupHardwareA1120.BATTERY_1_TIME_REMAINING, DEF_BATTERY_1_TIME_REMAINING));
-            FBattery1PowerDownTime.Load(Mapping.GetValue<UInt32>(pRecord, EDGroupHardwareA1120.BATTERY_1_POWER_DOWN_TIME, DEF_BATTERY_1_POWER_DOWN_TIME));
+            FBattery1Capacity.Load(Mapping.GetValue<UInt32>(pRecord, EDGroupHardwareA1120.BATTERY1_CAPACITY, DEF_BATTERY_1_CAPACITY));
+            FBattery1TimeRemaining.Load(Mapping.GetValue<UInt32>(pRecord, EDGroupHardwareA1120.BATTERY1_TIME_REMAINING, DEF_BATTERY_1_TIME_REMAINING));
+            FBattery1PowerDownTime.Load(Mapping.GetValue<UInt32>(pRecord, EDGroupHardwareA1120.BATTERY1_POWER_DOWN_TIME, DEF_BATTERY_1_POWER_DOWN_TIME));
             FFirmwareBuild.Load(Mapping.GetValue<string>(pRecord, EDGroupHardwareA1120.FIRMWARE_BUILD, DEF_FIRMWARE_BUILD));
             FLPChannelConfig.Load(Mapping.GetValue<UInt16>(pRecord, EDGroupHardwareA1120.LP_CHANNEL_CONFIG, DEF_LP_CHANNEL_CONFIG));
             FDemandPeriod.Load(Mapping.GetValue<byte>(pRecord, EDGroupHardwareA1120.DEMAND_PERIOD, DEF_DEMAND_PERIOD));
@@ -180,9 +180,9 @@ namespace TELLERA.PMU
             Mapping.SetValue(pRecord, EDGroupHardwareA1120.IN_SERVICE_TIME, FInServiceTime.Value);
             Mapping.SetValue(pRecord, EDGroupHardwareA1120.POWER_DOWN_TIME, FPowerDownTime.Value);
             Mapping.SetValue(pRecord, EDGroupHardwareA1120.TIME_SINCE_LAST_POWER_UP, FTimeSinceLastPowerUp.Value);
-            Mapping.SetValue(pRecord, EDGroupHardwareA1120.BATTERY_1_CAPACITY, FBattery1Capacity.Value);
-            Mapping.SetValue(pRecord, EDGroupHardwareA1120.BATTERY_1_TIME_REMAINING, FBattery1TimeRemaining.Value);
-            Mapping.SetValue(pRecord, EDGroupHardwareA1120.BATTERY_1_POWER_DOWN_TIME, FBattery1PowerDownTime.Value);
+            Mapping.SetValue(pRecord, EDGroupHardwareA1120.BATTERY1_CAPACITY, FBattery1Capacity.Value);
+            Mapping.SetValue(pRecord, EDGroupHardwareA1120.BATTERY1_TIME_REMAINING, FBattery1TimeRemaining.Value);
+            Mapping.SetValue(pRecord, EDGroupHardwareA1120.BATTERY1_POWER_DOWN_TIME, FBattery1PowerDownTime.Value);
             Mapping.SetValue(pRecord, EDGroupHardwareA1120.FIRMWARE_BUILD, FFirmwareBuild.Value);
             Mapping.SetValue(pRecord, EDGroupHardwareA1120.LP_CHANNEL_CONFIG, FLPChannelConfig.Value);
             Mapping.SetValue(pRecord, EDGroupHardwareA1120.DEMAND_PERIOD, FDemandPeriod.Value);

@@ -253,26 +253,26 @@ namespace TELLERA.PMU
             : base(
             TABLE_NAME,
             1,
-            ENDBTableState.GROUP,
+            ENDBTableState.Created,
             new IEDBColumn[]
                 {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SIGN_ON, ENDBDataType.ASCII, 10, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, MODEL_CODE, ENDBDataType.ASCII, 16, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PCB_ID, ENDBDataType.ASCII, 16, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, TIME_SINCE_LAST_POWER_UP, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, IN_SERVICE_TIME, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_DOWN_TIME, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY_LIFE_REMAINING, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, FIRMWARE_BUILD, ENDBDataType.ASCII, 12, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CE_VERSION, ENDBDataType.ASCII, 12, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, WAN_SIGNAL_STRENGTH, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, HAN_SIGNAL_STRENGTH, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_NUMBER_OF_DAYS, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PROFILE_NUMBER_OF_DAYS, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SYSTEM_RATING, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, UN, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, IB, ENDBDataType.UINT, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, IMAX, ENDBDataType.UINT, false, false)
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SIGN_ON, ENDBDataType.Varchar, 10, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, MODEL_CODE, ENDBDataType.Varchar, 16, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PCB_ID, ENDBDataType.Varchar, 16, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, TIME_SINCE_LAST_POWER_UP, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, IN_SERVICE_TIME, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_DOWN_TIME, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY_LIFE_REMAINING, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, FIRMWARE_BUILD, ENDBDataType.Varchar, 12, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CE_VERSION, ENDBDataType.Varchar, 12, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, WAN_SIGNAL_STRENGTH, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, HAN_SIGNAL_STRENGTH, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_NUMBER_OF_DAYS, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PROFILE_NUMBER_OF_DAYS, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SYSTEM_RATING, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, UN, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, IB, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, IMAX, ENDBDataType.UInt, false, false)
                 })
         {
         }

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 
 using TELLERA.AppFwk;
-using TELLERA.PlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -65,7 +64,7 @@ namespace TELLERA.PMU
                         FHardwareAMISP != null ||
                         FHardwareA1700 != null
                         )
-                        && EGPMUSecurity.CanView(ENSecurityItem.HardwarePage);
+                        && EGPMUSecurity.CanView(ENSecurityItem.Hardware);
         }
         #endregion Editor Paradigm
 

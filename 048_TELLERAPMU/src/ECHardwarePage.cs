@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using TELLERA.AppFwk;
-using TELLERA.PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -309,12 +308,12 @@ namespace TELLERA.PMU
                 FA10XCHardwareGroup = new ECGroupA10XCHardware(DB, this);
                 Groups.Add(FA10XCHardwareGroup);
             }
-            if (pGroupTypes.Contains(ENPMUGroupType.HardwareA1120))
+            if (pGroupTypes.Contains(ENPMUGroupType.A1120Hardware))
             {
                 FHardwareA1120Group = new ECGroupHardwareA1120(DB, this);
                 Groups.Add(FHardwareA1120Group);
             }
-            if (pGroupTypes.Contains(ENPMUGroupType.HardwareAMI))
+            if (pGroupTypes.Contains(ENPMUGroupType.AMIHardware))
             {
                 FHardwareAMIGroup = new ECGroupHardwareAMI(DB, this);
                 Groups.Add(FHardwareAMIGroup);
@@ -329,6 +328,22 @@ namespace TELLERA.PMU
         public override void InitEditor(ENMeterFamily pFamily, Control pParent)
         {
             Editor = new ECHardwareEditor(this, pParent);
+        }
+
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A10XCFlag, new[] { ENPMUGroupType.A10XCHardware } },
+                    { ENMeterFamily.A10XCIrDA, new[] { ENPMUGroupType.A10XCHardware } },
+                    { ENMeterFamily.A112040, new[] { ENPMUGroupType.A1120Hardware } },
+                    { ENMeterFamily.A1160, new[] { ENPMUGroupType.A1120Hardware } },
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.HardwareA1700 } },
+                    { ENMeterFamily.AMI, new[] { ENPMUGroupType.AMIHardware } }
+                };
+            }
         }
 
         public override uint SchemeManagerVersion
@@ -351,7 +366,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return ENPageCategory.MeterConfiguration;
+                return ENPageCategory.SchemePage;
             }
         }
 
@@ -359,7 +374,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return ENPageMode.Both;
+                return ENPageMode.ReadWrite;
             }
         }
     }

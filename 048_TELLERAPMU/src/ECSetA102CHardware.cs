@@ -16,12 +16,12 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetParentType()
         {
-            return ( ENPMUSetType.kA10XC ) ;
+            return ( ENPMUSetType.A10XCHardware ) ;
         }
 
         protected override ENPMUSetType GetSetType()
         {
-            return ( ENPMUSetType.kA102C ) ;
+            return ( ENPMUSetType.A102CHardware ) ;
         }
     } ;
 }

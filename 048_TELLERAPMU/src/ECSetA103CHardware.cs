@@ -25,12 +25,12 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetParentType()
         {
-            return ( ENPMUSetType.kA102C ) ;
+            return ( ENPMUSetType.A102CHardware ) ;
         }
 
         protected override ENPMUSetType GetSetType()
         {
-            return ( ENPMUSetType.kA103C ) ;
+            return ( ENPMUSetType.A103CHardware ) ;
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ( ENPMUSetType.kA10XC ) ;
+            return ( ENPMUSetType.A10XCHardware ) ;
         }
 
         protected override void InitialiseAssertItems()
@@ -70,7 +70,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView( ENSecurityItem.kFirmware))
+            if (EGPMUSecurity.CanView( ENSecurityItem.Hardware))
             {
 	            IEReportSettingsTable pTable = EGScheme.Factory.NewReportSettingsTable( "", "" ) ;
 

@@ -24,7 +24,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ( ENPMUSetType.kHardwareA1120 ) ;
+            return ( ENPMUSetType.HardwareA1120 ) ;
         }
 
         protected override void InitialiseDataItems()
@@ -45,7 +45,7 @@ namespace TELLERA.PMU
 
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.kFirmware))
+            if (EGPMUSecurity.CanView(ENSecurityItem.Hardware))
             {
                 IEReportSettingsTable pTable = EGScheme.Factory.NewReportSettingsTable("", "");
 

@@ -31,11 +31,11 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.HARDWARE_A1120_04;
+            return ENPMUSetType.HardwareA112004;
         }
         protected override ENPMUSetType GetParentType()
         {
-            return ENPMUSetType.HARDWARE_A1120;
+            return ENPMUSetType.HardwareA1120;
         }
 
         /// <summary>

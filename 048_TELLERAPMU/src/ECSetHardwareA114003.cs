@@ -33,7 +33,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.HARDWARE_A1140_03;
+            return ENPMUSetType.HardwareA114003;
         }
 
         protected override void InitialiseDataItems()

@@ -32,14 +32,14 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.HARDWARE_A1140_04;
+            return ENPMUSetType.HardwareA114004;
         }
         /// <summary>
         /// The parent type is the 03 set, matching the class it inherits from.
         /// </summary>
         protected override ENPMUSetType GetParentType()
         {
-            return ENPMUSetType.HARDWARE_A1140_03;
+            return ENPMUSetType.HardwareA114003;
         }
 
         protected override void InitialiseDataItems()

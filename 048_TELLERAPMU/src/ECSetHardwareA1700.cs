@@ -45,7 +45,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.PST_HARDWARE_A1700_BASE;
+            return ENPMUSetType.HardwareA1700;
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.SI_BASIC_METER_HARDWARE))
+            if (EGPMUSecurity.CanView(ENSecurityItem.Hardware))
             {
                 IEReportSettingsTable settingsTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 pReport.AddSubItem(settingsTable);

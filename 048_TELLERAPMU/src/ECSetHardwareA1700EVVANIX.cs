@@ -29,7 +29,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.PST_HARDWARE_A1700_EVVANIX;
+            return ENPMUSetType.HardwareA1700EVVANIX;
         }
 
         protected override void InitialiseDataItems()

@@ -40,7 +40,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.PST_HARDWARE_A1700_PPP;
+            return ENPMUSetType.HardwareA1700PPP;
         }
 
         protected override void InitialiseDataItems()

@@ -35,7 +35,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.HARDWARE_AMISP;
+            return ENPMUSetType.HardwareAMISP;
         }
 
         protected override void InitialiseDataItems()
@@ -70,7 +70,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.HARDWARE_STATUS))
+            if (EGPMUSecurity.CanView(ENSecurityItem.Hardware))
             {
                 var aTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 pReport.AddSubItem((IEReportWritable)aTable);

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using TELLERA.AppFwk;
-using TELLERA.PlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -64,36 +63,36 @@ namespace TELLERA.PMU
             : base(
             TABLE_NAME, 
             1,
-            ENDBTableState.Active,
+            ENDBTableState.Created,
             new IEDBColumn[] {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, A10XC_NUMBER_OF_RATES, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, EXPORT_METER, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, HARDWARE_115V, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_METER, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REFERENCE_FREQUENCY, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, FLAG_PORT_BAUD_RATE, ENDBDataType.Text, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, FAST_TURN_ROUND_ENABLE, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_ACTIVE_Q1_Q4, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_ACTIVE_Q2_Q3, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_REACTIVE_Q1, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_REACTIVE_Q2, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_REACTIVE_Q3, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_REACTIVE_Q4, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_SUBTRACT_REACTIVE_Q2, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_SUBTRACT_REACTIVE_Q4, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_ACTIVE_Q1_Q4, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_ACTIVE_Q2_Q3, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_REACTIVE_Q1, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_REACTIVE_Q2, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_REACTIVE_Q3, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_REACTIVE_Q4, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_SUBTRACT_REACTIVE_Q2, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_SUBTRACT_REACTIVE_Q4, ENDBDataType.Numeric, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PACKET709001, ENDBDataType.String, 70, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, MODEL_CODE, ENDBDataType.String, 16, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, FIRMWARE_BUILD, ENDBDataType.String, 9, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, IRDA_PORT_BAUD_RATE, ENDBDataType.Text, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DISABLE_IRDA_PORT, ENDBDataType.Numeric, false, false)
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, A10XC_NUMBER_OF_RATES, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, EXPORT_METER, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, HARDWARE_115V, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_METER, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REFERENCE_FREQUENCY, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, FLAG_PORT_BAUD_RATE, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, FAST_TURN_ROUND_ENABLE, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_ACTIVE_Q1_Q4, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_ACTIVE_Q2_Q3, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_REACTIVE_Q1, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_REACTIVE_Q2, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_REACTIVE_Q3, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_ADD_REACTIVE_Q4, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_SUBTRACT_REACTIVE_Q2, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER2_SUBTRACT_REACTIVE_Q4, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_ACTIVE_Q1_Q4, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_ACTIVE_Q2_Q3, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_REACTIVE_Q1, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_REACTIVE_Q2, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_REACTIVE_Q3, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_ADD_REACTIVE_Q4, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_SUBTRACT_REACTIVE_Q2, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER3_SUBTRACT_REACTIVE_Q4, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PACKET709001, ENDBDataType.Varchar, 70, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, MODEL_CODE, ENDBDataType.Varchar, 16, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, FIRMWARE_BUILD, ENDBDataType.Varchar, 9, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, IRDA_PORT_BAUD_RATE, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DISABLE_IRDA_PORT, ENDBDataType.Boolean, false, false)
             })
         { }
         #endregion

@@ -50,28 +50,28 @@ namespace TELLERA.PMU
 		/// </summary>
 		public EDGroupHardwareA1120() : base(TABLE_NAME,
 												1,
-												ENDBTableState.NSTATE_CURRENT,
+												ENDBTableState.Created,
 												new IEDBColumn[]{
-												EGFwk.Factory.NewDBColumn(TABLE_NAME, SIGN_ON, ENDBDataType.NDT_STRING, 10, false, false),
-												EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_EQUATION, ENDBDataType.NDT_DWORD, false, false),
-												EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_OPTIONS_FLAGS, ENDBDataType.NDT_DWORD, false, false),
-                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, MODEL_CODE, ENDBDataType.NDT_STRING, 16, false, false),
-                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, PCB_ID, ENDBDataType.NDT_STRING, 16, false, false),
-												EGFwk.Factory.NewDBColumn(TABLE_NAME, IN_SERVICE_TIME, ENDBDataType.NDT_DWORD, false, false),
-                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_DOWN_TIME, ENDBDataType.NDT_DWORD, false, false),
-                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, TIME_SINCE_LAST_POWER_UP, ENDBDataType.NDT_DWORD, false, false),
-                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY1_CAPACITY, ENDBDataType.NDT_DWORD, false, false),
-                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY1_TIME_REMAINING, ENDBDataType.NDT_DWORD, false, false),
-                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY1_POWER_DOWN_TIME, ENDBDataType.NDT_DWORD, false, false),
-                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, FIRMWARE_BUILD, ENDBDataType.NDT_STRING, 12, false, false),
-                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, LP_CHANNEL_CONFIG, ENDBDataType.NDT_DWORD, false, false),
-												EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_PERIOD, ENDBDataType.NDT_DWORD, false, false),
+												EGFwk.Factory.NewDBColumn(TABLE_NAME, SIGN_ON, ENDBDataType.Varchar, 10, false, false),
+												EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_EQUATION, ENDBDataType.UInt, false, false),
+												EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_OPTIONS_FLAGS, ENDBDataType.UInt, false, false),
+                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, MODEL_CODE, ENDBDataType.Varchar, 16, false, false),
+                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, PCB_ID, ENDBDataType.Varchar, 16, false, false),
+												EGFwk.Factory.NewDBColumn(TABLE_NAME, IN_SERVICE_TIME, ENDBDataType.UInt, false, false),
+                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_DOWN_TIME, ENDBDataType.UInt, false, false),
+                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, TIME_SINCE_LAST_POWER_UP, ENDBDataType.UInt, false, false),
+                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY1_CAPACITY, ENDBDataType.UInt, false, false),
+                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY1_TIME_REMAINING, ENDBDataType.UInt, false, false),
+                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY1_POWER_DOWN_TIME, ENDBDataType.UInt, false, false),
+                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, FIRMWARE_BUILD, ENDBDataType.Varchar, 12, false, false),
+                                                EGFwk.Factory.NewDBColumn(TABLE_NAME, LP_CHANNEL_CONFIG, ENDBDataType.UInt, false, false),
+												EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_PERIOD, ENDBDataType.UInt, false, false),
 												//Added in ECSS
-												EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_NUMBER_OF_DAYS, ENDBDataType.NDT_DWORD, false, false),
-												EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PROFILE_NUMBER_OF_DAYS, ENDBDataType.NDT_DWORD, false, false),
+												EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_NUMBER_OF_DAYS, ENDBDataType.UInt, false, false),
+												EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PROFILE_NUMBER_OF_DAYS, ENDBDataType.UInt, false, false),
 												//Addd in ECSS 1.0.36
-												EGFwk.Factory.NewDBColumn(TABLE_NAME, WAN_SIGNAL_STRENGTH, ENDBDataType.NDT_DWORD, false, false),
-												EGFwk.Factory.NewDBColumn(TABLE_NAME, HAN_SIGNAL_STRENGTH, ENDBDataType.NDT_DWORD, false, false)
+												EGFwk.Factory.NewDBColumn(TABLE_NAME, WAN_SIGNAL_STRENGTH, ENDBDataType.UInt, false, false),
+												EGFwk.Factory.NewDBColumn(TABLE_NAME, HAN_SIGNAL_STRENGTH, ENDBDataType.UInt, false, false)
                                                               })
 		{
 		}
@@ -169,7 +169,7 @@ namespace TELLERA.PMU
 		protected override ENPMUSetType GetSetType()
 		{
 			// This A1140 set reports the A10_A14 hardware set type.
-			return ENPMUSetType.NMS_A10_A14_HARDWARE;
+			return ENPMUSetType.HardwareA1140;
 		}
 
 		/// <summary>

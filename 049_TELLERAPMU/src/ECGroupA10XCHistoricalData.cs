@@ -1,7 +1,6 @@
 using System.Data;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
-using PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {

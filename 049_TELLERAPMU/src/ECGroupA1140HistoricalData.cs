@@ -1,7 +1,6 @@
 using System;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
-using PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -183,7 +182,7 @@ namespace TELLERA.PMU
             {
                 // Starts at set index 1 and asks for as many sets as the best set reports. If the
                 // best set is of another type, that count is 0.
-                case ENHistoricalRead.HistoricalIntervalAllSets:
+                case ENHistoricalRead.AllData:
                     //read all of the registers: start at index 1 and read the maximum number of sets
                     IEPMUItem<byte> aIndex = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalSetIndex, 0);
                     aIndex.Value = 0x01;
@@ -194,7 +193,7 @@ namespace TELLERA.PMU
                     result.Add(aNrSets);
                     break;
 
-                case ENHistoricalRead.HistoricalBillingDataAllSets:
+                case ENHistoricalRead.NumberOfSets:
                     //Write index 1 (so start at the beginning of the buffer)
                     //Write X sets to read (where X is the sets from HistoricalBillingSets prop)
                     if ((Page as IEHistoricalPage).HistoricalBillingSets > 0)

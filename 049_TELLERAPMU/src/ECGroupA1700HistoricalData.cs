@@ -1,8 +1,6 @@
 using System;
 
 using TELLERA.AppFwk;
-using TELLERA.ResourceLibrary;
-using TELLERA.ResourceLibrary.Common;
 
 namespace TELLERA.PMU
 {
@@ -243,7 +241,7 @@ namespace TELLERA.PMU
             // holds the number of sets to read.
             switch ((Page as IEHistoricalPage).HistoricalRead)
             {
-                case ENHistoricalRead.SingleSet:
+                case ENHistoricalRead.AllData:
                     IEPMUItem<Byte> readSet = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.T10463, 0);
                     readSet.Value = 1;
                     Result.Add(readSet);
@@ -253,7 +251,7 @@ namespace TELLERA.PMU
                     Result.Add(maxToRead);
                     break;
 
-                case ENHistoricalRead.BillingSets:
+                case ENHistoricalRead.NumberOfSets:
                     // With zero billing sets requested, no limit items are added and the returned
                     // list is empty.
                     if ((Page as IEHistoricalPage).HistoricalBillingSets > 0)

@@ -148,7 +148,7 @@ namespace TELLERA.PMU
 
             switch (read)
             {
-                case ENHistoricalRead.HistoricalClock:
+                case ENHistoricalRead.AllData:
                     IEPMUItem<byte> setCount = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ItemHistoricalCountSetsRead, (byte)0);
                     setCount.Value = 0x01; //1 (historical) set
                     lRead.Add(setCount);
@@ -159,7 +159,7 @@ namespace TELLERA.PMU
                     lRead.Add(src);
                     break;
 
-                case ENHistoricalRead.Billing:
+                case ENHistoricalRead.NumberOfSets:
                     // With zero billing sets nothing is requested, since the source value below
                     // would be 0.
                     if ((Page as IEHistoricalPage).HistoricalBillingSets > 0)

@@ -35,41 +35,41 @@ namespace TELLERA.PMU
             // Each flag item is keyed by the historical set index, so every set has its own
             // independent copy of all eight flags and the timestamp.
             FIsBillingDateItem = EGScheme.Factory.NewDataItem<Boolean>(
-              ENBillingDataA1140Item.IS_BILLING_DATE_A,
+              ENPMUItemType.IS_BILLING_DATE,
               pHistSetIndex,
               DEF_BILLING_FLAG);
             FIsSeasonChangeItem = EGScheme.Factory.NewDataItem<Boolean>(
-              ENBillingDataA1140Item.IS_SEASON_CHANGE_A,
+              ENPMUItemType.IS_SEASON_CHANGE,
               pHistSetIndex,
               DEF_BILLING_FLAG);
             FIsTariffChangeoverItem = EGScheme.Factory.NewDataItem<Boolean>(
-              ENBillingDataA1140Item.IS_TARIFF_CHANGEOVER_A,
+              ENPMUItemType.IS_TARIFF_CHANGEOVER,
               pHistSetIndex,
               DEF_BILLING_FLAG);
             FIsViaSerialPortItem = EGScheme.Factory.NewDataItem<Boolean>(
-              ENBillingDataA1140Item.IS_VIA_SERIAL_PORT_A,
+              ENPMUItemType.IS_VIA_SERIAL_PORT,
               pHistSetIndex,
               DEF_BILLING_FLAG);
             FIsViaOpticalPortItem = EGScheme.Factory.NewDataItem<Boolean>(
-              ENBillingDataA1140Item.IS_VIA_OPTICAL_PORT_A,
+              ENPMUItemType.IS_VIA_OPTICAL_PORT,
               pHistSetIndex,
               DEF_BILLING_FLAG);
             FIsBillingButtonItem = EGScheme.Factory.NewDataItem<Boolean>(
-              ENBillingDataA1140Item.IS_BILLING_BUTTON_A,
+              ENPMUItemType.IS_BILLING_BUTTON,
               pHistSetIndex,
               DEF_BILLING_FLAG);
             FIsCTRatioChangeItem = EGScheme.Factory.NewDataItem<Boolean>(
-              ENBillingDataA1140Item.IS_CT_RATIO_CHANGE_A,
+              ENPMUItemType.IS_CTRATIO_CHANGE,
               pHistSetIndex,
               DEF_BILLING_FLAG);
             FIsPowerUpItem = EGScheme.Factory.NewDataItem<Boolean>(
-              ENBillingDataA1140Item.IS_POWER_UP_A,
+              ENPMUItemType.IS_POWER_UP,
               pHistSetIndex,
               DEF_BILLING_FLAG);
             // The timestamp starts at the scheme-wide default rather than DateTime.MinValue, so an
             // unread set shows that default.
             FBillingTimestampItem = EGScheme.Factory.NewDataItem<DateTime>(
-              ENBillingDataA1140Item.BILLING_TIMESTAMP,
+              ENPMUItemType.BILLING_TIMESTAMP,
               pHistSetIndex,
               EGScheme.DefaultTimestamp);
 
@@ -333,7 +333,7 @@ namespace TELLERA.PMU
         internal const String BILLING_TIMESTAMP = "BillingTimestamp";
 
         public EDHistoricalBillingDataA1140()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Readonly,
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
               EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_BILLING_DATA_ID, ENDBDataType.Integer, true, false),
               EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
               EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Integer, false, false),
@@ -345,7 +345,7 @@ namespace TELLERA.PMU
               EGFwk.Factory.NewDBColumn(TABLE_NAME, IS_BILLING_BUTTON, ENDBDataType.Boolean, false, false),
               EGFwk.Factory.NewDBColumn(TABLE_NAME, IS_CT_RATIO_CHANGE, ENDBDataType.Boolean, false, false),
               EGFwk.Factory.NewDBColumn(TABLE_NAME, IS_POWER_UP, ENDBDataType.Boolean, false, false),
-              EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.DateTime, false, false))
+              EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.Date, false, false))
         {
         }
 

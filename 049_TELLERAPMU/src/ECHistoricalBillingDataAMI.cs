@@ -1,7 +1,6 @@
 using System;
 
 using TELLERA.AppFwk;
-using TELLERA.ResourceLibrary;
 
 namespace TELLERA.PMU
 {

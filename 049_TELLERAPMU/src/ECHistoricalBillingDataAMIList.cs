@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.ResourceLibrary;
 
 namespace TELLERA.PMU
 {

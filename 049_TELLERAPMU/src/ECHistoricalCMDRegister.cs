@@ -33,11 +33,11 @@ namespace TELLERA.PMU
 
       // Unlike the other historical records, these items pad with 'F' in every set, including set
       // 0.
-      FRegisterItem = EGScheme.Factory.NewDataItem<ulong>(ENCMDRegisterItem.REGISTER,
+      FRegisterItem = EGScheme.Factory.NewDataItem<ulong>(ENPMUItemType.DIR_CMDRegister,
         pHistSetIndex, pIndex, DEF_REGISTER);
       (FRegisterItem as IEPMUItem).PaddingChar = 'F';
 
-      FSourceItem = EGScheme.Factory.NewDataItem<byte>(ENCMDRegisterItem.REGISTER_SOURCE,
+      FSourceItem = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.DIR_CMDRegisterSource,
         pHistSetIndex, pIndex, DEF_SOURCE);
       (FSourceItem as IEPMUItem).PaddingChar = 'F';
     }
@@ -163,7 +163,7 @@ namespace TELLERA.PMU
     internal const String REGISTER_SOURCE = "RegisterSource";
 
     public EDHistoricalCMDRegister()
-      : base(TABLE_NAME, true, 1, ENDBTableState.Readonly,
+      : base(TABLE_NAME, true, 1, ENDBTableState.Created,
       EGFwk.Factory.NewDBColumn(TABLE_NAME, CMD_REGISTER_ID, ENDBDataType.Integer, true, false),
       EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
       EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Integer, false, false),

@@ -32,7 +32,7 @@ namespace TELLERA.PMU
         /// </summary>
         public void GetForPage(int pPageID)
         {
-            IEDBResult data = Mapping.GetDataWithFilter(DB,
+            var data = Mapping.GetDataWithFilter(DB,
                 new String[] { EDHistoricalCumulativeRegister.PAGE_ID },
                 new Object[] { pPageID }
                 );

@@ -1,4 +1,5 @@
 using System;
+using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
 {

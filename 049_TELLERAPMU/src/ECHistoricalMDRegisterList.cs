@@ -1,4 +1,5 @@
 using System.Linq;
+using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
 {

@@ -29,7 +29,7 @@ namespace TELLERA.PMU
             // The item is keyed by set and register index so each instance maps to one distinct
             // register of one historical set.
             FRegisterItem = EGScheme.Factory.NewDataItem<UInt64>(
-                ENTouRegisterAMI.THIS,
+                ENPMUItemType.TOURegister,
                 pSetIndex,
                 pRegisterIndex,
                 DEF_REGISTER);
@@ -152,7 +152,7 @@ namespace TELLERA.PMU
         internal const String REGISTER_VALUE = "RegisterValue";
 
         public EDHistoricalTOURegisterAMI()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Readonly,
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
             EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_REGISTER_ID, ENDBDataType.Integer, true, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Integer, false, false),

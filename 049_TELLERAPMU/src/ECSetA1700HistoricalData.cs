@@ -37,7 +37,7 @@ namespace TELLERA.PMU
     /// <returns></returns>
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.HistoricalData;
+      return ENPMUSetType.HistoricalDataA1700;
     }
 
     /// <summary>
@@ -310,7 +310,7 @@ namespace TELLERA.PMU
     public override void PopulateReport(IEReportSection pReport)
     {
       // Check we have single historical data view permission
-      if (EGPMUSecurity.CanView(ENSecurityItem.SingleHistoricalView))
+      if (EGPMUSecurity.CanView(ENSecurityItem.HistoricalData))
       {
         // Work out how many historical sets we've got
         byte lSetsRead = Group.NumberHistoricalSetsRead;
@@ -630,12 +630,12 @@ namespace TELLERA.PMU
         // Resolves the TOU rate count from the meter type's feature mask, taking the largest
         // supported flag: 32, then 16, then 8. With none of these flags it returns 0, so the rates
         // table in the report gets its columns but no rows.
-        List<ENSupportedTOUs> lFlags = EGMeterType.Manager.GetFlagsFromMask<ENSupportedTOUs>(GetFeatureMask(ENMaskedFeature.MaximumSupportedTOURate));
-        if (lFlags.Contains(ENSupportedTOUs.RATE_32))
+        List<ENSupportedTOUs> lFlags = EGMeterType.Manager.GetFlagsFromMask<ENSupportedTOUs>(GetFeatureMask(ENMaskedFeature.SupportedTOUs));
+        if (lFlags.Contains(ENSupportedTOUs.Rate32))
           return 32;
-        else if (lFlags.Contains(ENSupportedTOUs.RATE_16))
+        else if (lFlags.Contains(ENSupportedTOUs.Rate16))
           return 16;
-        else if (lFlags.Contains(ENSupportedTOUs.RATE_8))
+        else if (lFlags.Contains(ENSupportedTOUs.Rate8))
           return 8;
 
         return 0;
@@ -652,14 +652,14 @@ namespace TELLERA.PMU
         // Resolves the MD set count from the feature mask in the order 8, 4, 2, 1, so the largest
         // supported flag wins. With no flag it returns 0 and both the maximum demand and
         // cumulative maximum demand tables have no rows.
-        List<ENSupportedMDs> lFlags = EGMeterType.Manager.GetFlagsFromMask<ENSupportedMDs>(GetFeatureMask(ENMaskedFeature.MaximumSupportedMDSets));
-        if (lFlags.Contains(ENSupportedMDs.SETS_8))
+        List<ENSupportedMDs> lFlags = EGMeterType.Manager.GetFlagsFromMask<ENSupportedMDs>(GetFeatureMask(ENMaskedFeature.SupportedMDs));
+        if (lFlags.Contains(ENSupportedMDs.MD8))
           return 8;
-        else if (lFlags.Contains(ENSupportedMDs.SETS_4))
+        else if (lFlags.Contains(ENSupportedMDs.MD4))
           return 4;
-        else if (lFlags.Contains(ENSupportedMDs.SETS_2))
+        else if (lFlags.Contains(ENSupportedMDs.MD2))
           return 2;
-        else if (lFlags.Contains(ENSupportedMDs.SETS_1))
+        else if (lFlags.Contains(ENSupportedMDs.MD1))
           return 1;
 
         return 0;

@@ -21,7 +21,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.A1700HistoricalDataCD;
+            return ENPMUSetType.HistoricalDataA1700CD;
         }
 
         protected override void InitialiseDataItems()
@@ -90,7 +90,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport( IEReportSection pReport )
         {
-            if ( EGPMUSecurity.CanView ( ENSecurityItem.PMUHistoricalDataPage ) )
+            if ( EGPMUSecurity.CanView ( ENSecurityItem.HistoricalData ) )
             {
                 Byte lNumberHistSetsRead = Group.NumberHistoricalSetsRead;
                 // Only sets already read from the meter are reported, not the maximum the meter
@@ -113,7 +113,7 @@ namespace TELLERA.PMU
                         IEReportTable lCumulativeTable = EGScheme.Factory.NewReportTable( false , false );
                         lCumulativeSection.AddSubItem( lCumulativeTable );
 
-                        lCumulativeTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.RIGHT );						
+                        lCumulativeTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.Right );						
                         lCumulativeTable.AddColumn( ELHistoricalData.SourceColumnHeader );
 
                         for ( Byte lCumIndex = 0 ; lCumIndex < Group.MaximumCumulativeRegisters ; lCumIndex++ )
@@ -139,7 +139,7 @@ namespace TELLERA.PMU
                         lRatesSection.AddSubItem( lRatesTable );
 
                         lRatesTable.AddColumn( ELHistoricalData.IndexColumnHeader );
-                        lRatesTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.RIGHT );
+                        lRatesTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.Right );
                         lRatesTable.AddColumn( ELHistoricalData.SourceColumnHeader );
 
                         for ( Byte lTOUIndex = 0 ; lTOUIndex < MaximumTOURegistersToShow ; lTOUIndex++ )
@@ -170,7 +170,7 @@ namespace TELLERA.PMU
                         lMDSection.AddSubItem( lMDTable );
 
                         lMDTable.AddColumn( ELHistoricalData.IndexColumnHeader );
-                        lMDTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.RIGHT );
+                        lMDTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.Right );
                         lMDTable.AddColumn( ELHistoricalData.SourceColumnHeader );
                         lMDTable.AddColumn( ELHistoricalData.TimestampColumnHeader );
 
@@ -211,7 +211,7 @@ namespace TELLERA.PMU
                         lCMDSection.AddSubItem( lCMDTable );
 
                         lCMDTable.AddColumn( ELHistoricalData.IndexColumnHeader );
-                        lCMDTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.RIGHT );
+                        lCMDTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.Right );
                         lCMDTable.AddColumn( ELHistoricalData.SourceColumnHeader );
 
                         for ( Byte lCMDSetIndex = 0 ; lCMDSetIndex < MaximumMDSets ; lCMDSetIndex++ )
@@ -236,7 +236,7 @@ namespace TELLERA.PMU
                         IEReportTable lMUTable = EGScheme.Factory.NewReportTable( false , false );
                         lMUSection.AddSubItem( lMUTable );
 
-                        lMUTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.RIGHT );						
+                        lMUTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.Right );						
                         lMUTable.AddColumn( ELHistoricalData.SourceColumnHeader );
 
                         for ( Byte lMUIndex = 0 ; lMUIndex < Group.MaximumMultiUtilityRegisters ; lMUIndex++ )
@@ -263,7 +263,7 @@ namespace TELLERA.PMU
                         lCDSection.AddSubItem( lCDTable );
 
                         lCDTable.AddColumn( ELHistoricalData.IndexColumnHeader );
-                        lCDTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.RIGHT );
+                        lCDTable.AddColumn( ELHistoricalData.ValueColumnHeader , ENReportTextJustification.Right );
                         lCDTable.AddColumn( ELHistoricalData.SourceColumnHeader );
 
                         for ( Byte lCDSetIndex = 0 ; lCDSetIndex < Group.MaximumCDSets ; lCDSetIndex++ )

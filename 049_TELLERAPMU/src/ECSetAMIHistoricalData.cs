@@ -10,7 +10,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.HistoricalCompleteLogRecords;
+            return ENPMUSetType.AMIHistoricalData;
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace TELLERA.PMU
         {
             // Without HASAccess, only an access-denied text is added and no register data goes
             // into the report.
-            if (EGPMUSecurity.CanView(ENSecurityItem.HASAccess))
+            if (EGPMUSecurity.CanView(ENSecurityItem.HistoricalData))
             {
                 byte _NumberOfHistoricalSets = Group.NumberHistoricalSetsRead;
 

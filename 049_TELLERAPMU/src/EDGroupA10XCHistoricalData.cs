@@ -48,22 +48,22 @@ namespace TELLERA.PMU
         /// Initializes a new instance of the <see cref="EDGroupA10XCHistoricalData"/> class.
         /// </summary>
         public EDGroupA10XCHistoricalData()
-            : base(TABLE_NAME, 1, ENDBTableState.E_UNMODIFIED, new List<IEDBColumn>()
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new List<IEDBColumn>()
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER1_HISTORICAL_MD1, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER1_HISTORICAL_MD2, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER2_HISTORICAL_MD1, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER2_HISTORICAL_MD2, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER3_HISTORICAL_MD1, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER3_HISTORICAL_MD2, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER1_HISTORICAL_MD1, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER1_HISTORICAL_MD2, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER2_HISTORICAL_MD1, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER2_HISTORICAL_MD2, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER3_HISTORICAL_MD1, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER3_HISTORICAL_MD2, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REG2_SOURCES, ENDBDataType.E_DOUBLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REG3_SOURCES, ENDBDataType.E_DOUBLE, false, false)
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER1_HISTORICAL_MD1, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER1_HISTORICAL_MD2, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER2_HISTORICAL_MD1, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER2_HISTORICAL_MD2, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER3_HISTORICAL_MD1, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE1_REGISTER3_HISTORICAL_MD2, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER1_HISTORICAL_MD1, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER1_HISTORICAL_MD2, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER2_HISTORICAL_MD1, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER2_HISTORICAL_MD2, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER3_HISTORICAL_MD1, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE2_REGISTER3_HISTORICAL_MD2, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REG2_SOURCES, ENDBDataType.Double, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REG3_SOURCES, ENDBDataType.Double, false, false)
             })
         {
         }

@@ -12,7 +12,7 @@ namespace TELLERA.PMU
 		internal const string TABLE_NAME = "A1140HistoricalData";
 
         public EDGroupA1140HistoricalData()
-            : base(TABLE_NAME, 1, ENDBTableState.Current, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         {
         }
 

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.ResourceLibrary;
 
 namespace TELLERA.PMU
 {
@@ -12,7 +11,7 @@ namespace TELLERA.PMU
 
 		// Create the group table
 		public EDGroupA1700HistoricalData()
-			: base(TABLE_NAME, 1, ENDBTableState.None)
+			: base(TABLE_NAME, 1, ENDBTableState.Created)
 		{
 		}
 

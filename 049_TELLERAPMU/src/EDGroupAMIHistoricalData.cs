@@ -9,6 +9,6 @@ namespace TELLERA.PMU
         /// </summary>
         internal const string TABLE_NAME = "AMIHistoricalData";
 
-        public EDGroupAMIHistoricalData() : base(TABLE_NAME, 1, ENDBTableState.EDBTableStateCurrent, null) { }
+        public EDGroupAMIHistoricalData() : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 }

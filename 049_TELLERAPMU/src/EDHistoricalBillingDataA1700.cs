@@ -38,14 +38,14 @@ namespace TELLERA.PMU
 		/// the rest, and the set number is what rows are matched on.
 		/// </summary>
 		public EDHistoricalBillingDataA1700()
-			: base(TABLE_NAME, true, 1, default(ENDBTableState),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_BILLING_DATA_ID, ENDBDataType.Int32, true),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int32),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Int32),
+			: base(TABLE_NAME, true, 1, ENDBTableState.Created,
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_BILLING_DATA_ID, ENDBDataType.Integer, true),
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer),
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Integer),
 				   
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_COUNT, ENDBDataType.Int32),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_PERIOD_START, ENDBDataType.Text),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_PERIOD_END, ENDBDataType.Text),
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_COUNT, ENDBDataType.Integer),
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_PERIOD_START, ENDBDataType.Date),
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_PERIOD_END, ENDBDataType.Date),
 				   EGFwk.Factory.NewDBColumn(TABLE_NAME, IS_BILLING_DATE, ENDBDataType.Boolean),
 				   EGFwk.Factory.NewDBColumn(TABLE_NAME, IS_SEASON_CHANGE, ENDBDataType.Boolean),
 				   EGFwk.Factory.NewDBColumn(TABLE_NAME, IS_TARIFF_CHANGEOVER, ENDBDataType.Boolean),
@@ -54,7 +54,7 @@ namespace TELLERA.PMU
 				   EGFwk.Factory.NewDBColumn(TABLE_NAME, IS_BILLING_BUTTON, ENDBDataType.Boolean),
 				   EGFwk.Factory.NewDBColumn(TABLE_NAME, IS_EXTERNAL_INPUT, ENDBDataType.Boolean),
 				   EGFwk.Factory.NewDBColumn(TABLE_NAME, IS_POWER_UP, ENDBDataType.Boolean),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.Text))
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.Date))
 		{ }
 
 		#endregion

@@ -16,11 +16,11 @@ namespace TELLERA.PMU
 		internal const string BILLING_TIMESTAMP = "BillingTimestamp";
 
 		public EDHistoricalBillingDataAMI()
-			: base(TABLE_NAME, true, 1, ENDBTableState.None,
-					EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_BILLING_DATA_ID, ENDBDataType.Int32, true),
-					EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int32, false),
-					EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Int32, false),
-					EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.DateTime, false)
+			: base(TABLE_NAME, true, 1, ENDBTableState.Created,
+					EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_BILLING_DATA_ID, ENDBDataType.Integer, true),
+					EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false),
+					EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Integer, false),
+					EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_TIMESTAMP, ENDBDataType.Date, false)
 					)
 		{
 		}

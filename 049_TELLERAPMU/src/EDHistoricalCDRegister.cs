@@ -32,7 +32,7 @@ namespace TELLERA.PMU
                 TABLE_NAME,
                 true,
                 1,
-                ENDBTableState.None,
+                ENDBTableState.Created,
                 new IEDBColumn[]
                 {
                     EGFwk.Factory.NewDBColumn(TABLE_NAME, CD_REGISTER_ID, ENDBDataType.Integer, true, false),

@@ -17,13 +17,13 @@ namespace TELLERA.PMU
         internal const String REGISTER_NUMBER = "RegisterNumber";
         internal const String REGISTER_VALUE = "RegisterValue";
 
-        public EDHistoricalCumulativeRegister() : base(TABLE_NAME, true, 1, ENDBTableState.EDBTableStateCurrent, new IEDBColumn[]
+        public EDHistoricalCumulativeRegister() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]
         {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_REGISTER_ID, ENDBDataType.EDBDataTypeInt, true, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.EDBDataTypeInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.EDBDataTypeInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_NUMBER, ENDBDataType.EDBDataTypeInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.EDBDataTypeULongLong, false, false)
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_REGISTER_ID, ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_NUMBER, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.ULong, false, false)
         }) { }
         
         /// <summary>

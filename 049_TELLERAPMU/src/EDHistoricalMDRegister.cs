@@ -1,4 +1,5 @@
 using System;
+using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
 {
@@ -31,15 +32,15 @@ namespace TELLERA.PMU
                 TABLE_NAME.ToString(),
                 true,
                 1,
-                ENDBTableState.Current,
-                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), MD_REGISTER_ID.ToString(), ENDBDataType.Int, true),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), PAGE_ID.ToString(), ENDBDataType.Int),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), HISTORICAL_SET_NUMBER.ToString(), ENDBDataType.Int),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), MD_SET_NUMBER.ToString(), ENDBDataType.Int),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), RECORD_INDEX_NUMBER.ToString(), ENDBDataType.Int),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), REGISTER_VALUE.ToString(), ENDBDataType.Ulong),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), REGISTER_SOURCE.ToString(), ENDBDataType.Int),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), REGISTER_TIMESTAMP.ToString(), ENDBDataType.DateTime)
+                ENDBTableState.Created,
+                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), MD_REGISTER_ID.ToString(), ENDBDataType.Integer, true),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), PAGE_ID.ToString(), ENDBDataType.Integer),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), HISTORICAL_SET_NUMBER.ToString(), ENDBDataType.Integer),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), MD_SET_NUMBER.ToString(), ENDBDataType.Integer),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), RECORD_INDEX_NUMBER.ToString(), ENDBDataType.Integer),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), REGISTER_VALUE.ToString(), ENDBDataType.ULong),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), REGISTER_SOURCE.ToString(), ENDBDataType.Integer),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME.ToString(), REGISTER_TIMESTAMP.ToString(), ENDBDataType.Date)
                 )
         { }
 

@@ -29,12 +29,12 @@ namespace TELLERA.PMU
 		/// UInt64.
 		/// </summary>
 		public EDHistoricalMultiUtilityRegister()
-			: base(TABLE_NAME, true, 1, default(ENDBTableState),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, MULTI_UTILITY_REGISTER_ID, ENDBDataType.Int32, true),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int32),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Int32),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_NUMBER, ENDBDataType.Int32),
-				   EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.Int64))
+			: base(TABLE_NAME, true, 1, ENDBTableState.Created,
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, MULTI_UTILITY_REGISTER_ID, ENDBDataType.Integer, true),
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer),
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Integer),
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_NUMBER, ENDBDataType.Integer),
+				   EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.Long))
 		{ }
 
 		#endregion

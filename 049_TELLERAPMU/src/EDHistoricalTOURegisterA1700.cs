@@ -20,13 +20,13 @@ namespace TELLERA.PMU
 
         public EDHistoricalTOURegisterA1700()
 
-            : base(TABLE_NAME, true, 1, ENDBTableState.None,
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_REGISTER_ID, ENDBDataType.Int32, true),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int32, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Int32, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Int32, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.Int64, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_SOURCE, ENDBDataType.Int32, false)
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_REGISTER_ID, ENDBDataType.Integer, true),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Integer, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_VALUE, ENDBDataType.Long, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, TOU_SOURCE, ENDBDataType.Integer, false)
                     )
         {
         }

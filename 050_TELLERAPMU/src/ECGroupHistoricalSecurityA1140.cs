@@ -457,7 +457,7 @@ namespace TELLERA.PMU
             {
                 switch (((IEHistoricalPage)Page).HistoricalRead)
                 {
-                    case ENHistoricalRead.LatestSets:
+                    case ENHistoricalRead.AllData:
                         // The pointer on the meter is one-based, so 1 is the first set. The sets
                         // held locally are indexed from 0.
                         IEPMUItem<byte> ptr = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.A1140HistPointerSet, 0);
@@ -470,7 +470,7 @@ namespace TELLERA.PMU
                         count.Value = MaximumHistoricalSets;
                         rslt.Add(count);
                         break;
-                    case ENHistoricalRead.BillingSets:
+                    case ENHistoricalRead.NumberOfSets:
                         // Zero or a negative number of billing sets adds no items at all, not even
                         // the pointer.
                         if (((IEHistoricalPage)Page).HistoricalBillingSets > 0)

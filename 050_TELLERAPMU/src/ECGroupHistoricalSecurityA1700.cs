@@ -212,7 +212,7 @@ namespace TELLERA.PMU
             {
                 switch (((IEHistoricalPage)Page).HistoricalRead)
                 {
-                    case ENHistoricalRead.Enable:
+                    case ENHistoricalRead.AllData:
                         IEPMUItem<byte> lReadEnabled = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalReadEnabled, (byte)0);
                         lReadEnabled.Value = 1;
                         lItems.Add(lReadEnabled);
@@ -223,7 +223,7 @@ namespace TELLERA.PMU
                         lItems.Add(lHistoricalSetsToRead);
                         break;
 
-                    case ENHistoricalRead.EnableBilling:
+                    case ENHistoricalRead.NumberOfSets:
                         // A billing read with zero billing sets adds nothing, so the meter is then
                         // sent no historical read request.
                         if (((IEHistoricalPage)Page).HistoricalBillingSets > 0)

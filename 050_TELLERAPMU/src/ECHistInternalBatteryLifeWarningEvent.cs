@@ -1,5 +1,3 @@
-using TELLERA;
-using TELLERA.Utilities;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
 

@@ -1,7 +1,5 @@
 using System;
 
-using TELLERA;
-using TELLERA.Utilities;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
 

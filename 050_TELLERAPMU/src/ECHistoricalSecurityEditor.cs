@@ -540,7 +540,7 @@ namespace TELLERA.PMU
                 FSecurityA1140 = pGroup.BestSet as ECSetHistoricalSecurityA1140;
                 // The panel becomes visible only when the group holds an A1140 set and the user
                 // may view security. Otherwise it stays hidden from the default state set above.
-                this.pnlSecurityA1140.Visible = EGPMUSecurity.CanView(ENSecurityItem.Security);
+                this.pnlSecurityA1140.Visible = EGPMUSecurity.CanView(ENSecurityItem.HistoricalEvents);
                 // The 03 set is reached only after the A1140 type check, so FSecurityA114003 and
                 // FSecurityA1140 then refer to the same object.
                 if (pGroup.BestSet is ECSetHistoricalSecurityA114003)
@@ -604,7 +604,7 @@ namespace TELLERA.PMU
                 FSecurityA1700 = pGroup.BestSet as ECSetHistoricalSecurityA1700;
                 // The panel becomes visible only for an A1700 set and a user allowed to view
                 // security.
-                this.pnlSecurityA1700.Visible = EGPMUSecurity.CanView(ENSecurityItem.Security);
+                this.pnlSecurityA1700.Visible = EGPMUSecurity.CanView(ENSecurityItem.HistoricalEvents);
                 if (pGroup.BestSet is ECSetHistoricalSecurityA1700PPP)
                 {
                     // A PPP set is also an A1700 set, because this branch is only reached after

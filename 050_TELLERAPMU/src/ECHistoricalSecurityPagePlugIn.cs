@@ -31,18 +31,18 @@ namespace TELLERA.PMU
 			// tables are.
 			return new List<IEDBColumn>()
 			{
-				EGFwk.Factory.NewDBColumn(pTableName, "LogEventID",				ENDBDataType.Int32,		true, false),
-				EGFwk.Factory.NewDBColumn(pTableName, "PageID",					ENDBDataType.Int32,		false,	false),
-				EGFwk.Factory.NewDBColumn(pTableName, "HistoricalSetNumber",	ENDBDataType.Int32,		false,	false),
-				EGFwk.Factory.NewDBColumn(pTableName, "IndexNumber",			ENDBDataType.Int32,		false,	false),
-				EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestamp",		ENDBDataType.DateTime,	false,	false)
+				EGFwk.Factory.NewDBColumn(pTableName, "LogEventID",				ENDBDataType.Integer,		true, false),
+				EGFwk.Factory.NewDBColumn(pTableName, "PageID",					ENDBDataType.Integer,		false,	false),
+				EGFwk.Factory.NewDBColumn(pTableName, "HistoricalSetNumber",	ENDBDataType.Integer,		false,	false),
+				EGFwk.Factory.NewDBColumn(pTableName, "IndexNumber",			ENDBDataType.Integer,		false,	false),
+				EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestamp",		ENDBDataType.Date,	false,	false)
 			};
 		}
 
 		private List<IEDBColumn> GetLogEventSourceColumns(string pTableName)
 		{
 			List<IEDBColumn> lIDBColumnList = GetLogEventColumns(pTableName);
-			lIDBColumnList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventSource", ENDBDataType.Int32, false, false));
+			lIDBColumnList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventSource", ENDBDataType.Integer, false, false));
 			return lIDBColumnList;
 		}
 
@@ -53,7 +53,7 @@ namespace TELLERA.PMU
 		private List<IEDBColumn> GetLogEventSourceUserColumns(string pTableName)
 		{
 			List<IEDBColumn> lIDBColumnList = GetLogEventSourceColumns(pTableName);
-			lIDBColumnList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventUser", ENDBDataType.VarChar, 12, false, false));
+			lIDBColumnList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventUser", ENDBDataType.Varchar, 12, false, false));
 			return lIDBColumnList;
 		}
 
@@ -64,7 +64,7 @@ namespace TELLERA.PMU
 		private List<IEDBColumn> GetLogEventSourceTimestampEndColumns(string pTableName)
 		{
 			List<IEDBColumn> lIDBColumnList = GetLogEventSourceColumns(pTableName);
-			lIDBColumnList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestampEnd", ENDBDataType.DateTime, false, false));
+			lIDBColumnList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestampEnd", ENDBDataType.Date, false, false));
 			return lIDBColumnList;
 		}
 
@@ -75,7 +75,7 @@ namespace TELLERA.PMU
 		private List<IEDBColumn> GetLogEventTimestampEndColumns(string pTableName)
 		{
 			List<IEDBColumn> lIDBColumnList = GetLogEventColumns(pTableName);
-			lIDBColumnList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestampEnd", ENDBDataType.DateTime, false, false));
+			lIDBColumnList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestampEnd", ENDBDataType.Date, false, false));
 			return lIDBColumnList;
 		}
 
@@ -119,6 +119,12 @@ namespace TELLERA.PMU
 			return new ECHistoricalSecurityPage(pDB, this);
 		}
 
+		public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+		{
+			pPlugIn.AddSecurityGroup(ENSecurityGroup.HistoricalEvents, ELHistoricalSecurity.PageName);
+			pPlugIn.AddSecurityItem(ENSecurityGroup.HistoricalEvents, ENSecurityItem.HistoricalEvents, ELHistoricalSecurity.PageName, "FV", "NFF");
+		}
+
 		#region Version Control
 		/// <summary>
 		/// Applies exactly one schema step: the change that takes a database to version
@@ -135,34 +141,34 @@ namespace TELLERA.PMU
 				case 1:		//Original
 					pDB.CreateTable("HistoricalSecurityA1140", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1140", "GroupID",	ENDBDataType.Int32,			true,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1140", "PageID",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1140", "IsIncluded",	ENDBDataType.VarChar, 1,	false,	false)
+						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1140", "GroupID",	ENDBDataType.Integer,			true,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1140", "PageID",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1140", "IsIncluded",	ENDBDataType.Varchar, 1,	false,	false)
 					});
 					pDB.CreateTable("HistoricalEventSetA1140", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "HistoricalEventSetID",			ENDBDataType.Int32,			true,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "PageID",							ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "HistoricalSetNumber",			ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "ProgrammingEventCount",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "TerminalCoverEventCount",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "MainCoverEventCount",			ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "PhaseFailureEventCount",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "ReverseRunEventCount",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "PowerFailEventCount",			ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "TransientResetEventCount",	ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "InternalBatteryFailureEventCount",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "ExternalBatteryFailureEventCount",	ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "BillingEventCount",			ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "CTRatioProgrammingEventCount",ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "MeterErrorEventCount",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "Battery1Capacity",			ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "Battery1TimeRemaining",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "Battery1PowerDownTime",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "InServiceTime",				ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "PowerDownTime",				ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "ExternalBatteryInstallTime",	ENDBDataType.DateTime,		false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "TimeSinceLastPowerUp",		ENDBDataType.Int32,			false,	false)
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "HistoricalEventSetID",			ENDBDataType.Integer,			true,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "PageID",							ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "HistoricalSetNumber",			ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "ProgrammingEventCount",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "TerminalCoverEventCount",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "MainCoverEventCount",			ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "PhaseFailureEventCount",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "ReverseRunEventCount",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "PowerFailEventCount",			ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "TransientResetEventCount",	ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "InternalBatteryFailureEventCount",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "ExternalBatteryFailureEventCount",	ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "BillingEventCount",			ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "CTRatioProgrammingEventCount",ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "MeterErrorEventCount",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "Battery1Capacity",			ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "Battery1TimeRemaining",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "Battery1PowerDownTime",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "InServiceTime",				ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "PowerDownTime",				ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "ExternalBatteryInstallTime",	ENDBDataType.Date,		false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "TimeSinceLastPowerUp",		ENDBDataType.Integer,			false,	false)
 					});
 					// The column set differs by event type: programming and CT ratio events carry
 					// a source and a user, phase failure and billing carry a source only, and the
@@ -185,8 +191,8 @@ namespace TELLERA.PMU
 					// step must run after step 1.
 					pDB.AddColumns("HistoricalEventSetA1140", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "InternalBatteryLifeWarningEventCount",	ENDBDataType.Int32, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "InvalidPasswordAttemptEventCount",		ENDBDataType.Int32, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "InternalBatteryLifeWarningEventCount",	ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1140", "InvalidPasswordAttemptEventCount",		ENDBDataType.Integer, false, false)
 					}, "TimeSinceLastPowerUp");
 					// Adds the event tables for the two count columns added above.
 					pDB.CreateTable("HistInternalBatteryLifeWarningEvent",	GetLogEventColumns("HistInternalBatteryLifeWarningEvent"));
@@ -197,38 +203,38 @@ namespace TELLERA.PMU
 					// HistoricalEventSetA1700 and HistoricalEventSetA1700PPP.
 					pDB.CreateTable("HistoricalSecurityA1700", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1700", "GroupID",	ENDBDataType.Int32,			 true,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1700", "PageID",		ENDBDataType.Int32,			false,	false),
-						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1700", "IsIncluded",	ENDBDataType.VarChar, 1,	false,	false)
+						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1700", "GroupID",	ENDBDataType.Integer,			 true,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1700", "PageID",		ENDBDataType.Integer,			false,	false),
+						EGFwk.Factory.NewDBColumn("HistoricalSecurityA1700", "IsIncluded",	ENDBDataType.Varchar, 1,	false,	false)
 					});
 					pDB.CreateTable("HistoricalEventSetA1700", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "HistoricalEventSetID",		ENDBDataType.Int32,		 true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "PageID",						ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "HistoricalSetNumber",		ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "PhaseFailureEventCount",		ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "ReverseRunEventCount",		ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "PowerFailEventCount",			ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "OverCurrentEventCount",		ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "Battery1TimeRemaining",		ENDBDataType.Int32,		false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "HistoricalEventSetID",		ENDBDataType.Integer,		 true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "PageID",						ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "HistoricalSetNumber",		ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "PhaseFailureEventCount",		ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "ReverseRunEventCount",		ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "PowerFailEventCount",			ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "OverCurrentEventCount",		ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700", "Battery1TimeRemaining",		ENDBDataType.Integer,		false, false)
 					});
 					// The PPP variant stores phase A, B and C failure counts and times separately
 					// rather than a single PhaseFailureEventCount.
 					pDB.CreateTable("HistoricalEventSetA1700PPP", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "HistoricalEventSetID",				ENDBDataType.Int32,		 true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PageID",									ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "HistoricalSetNumber",				ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseAEventCount",		ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseBEventCount",		ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseCEventCount",		ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseATime",			ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseBTime",			ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseCTime",			ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "ReverseRunEventCount",				ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "ReverseRunTime",					ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PowerFailEventCount",				ENDBDataType.Int32,		false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "Battery1TimeRemaining",			ENDBDataType.Int32,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "HistoricalEventSetID",				ENDBDataType.Integer,		 true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PageID",									ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "HistoricalSetNumber",				ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseAEventCount",		ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseBEventCount",		ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseCEventCount",		ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseATime",			ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseBTime",			ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PhaseFailurePhaseCTime",			ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "ReverseRunEventCount",				ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "ReverseRunTime",					ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "PowerFailEventCount",				ENDBDataType.Integer,		false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalEventSetA1700PPP", "Battery1TimeRemaining",			ENDBDataType.Integer,		false, false),
 					});
 
 					// These PPP event tables add LogEventTimestampEnd, so each row covers a span

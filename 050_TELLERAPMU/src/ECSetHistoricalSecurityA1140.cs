@@ -54,7 +54,7 @@ namespace TELLERA.PMU
 		protected override ENPMUSetType GetSetType()
 		{
 			// This identifies the set as historical security data to the base ECPMUSet.
-			return ENPMUSetType.HistoricalSecurity;
+			return ENPMUSetType.HistoricalSecurityA1140;
 		}
 
 		/// <summary>
@@ -389,7 +389,7 @@ namespace TELLERA.PMU
 		{
 			// Without view rights, only the access-denied text is added. With view rights but no
 			// sets read, nothing at all is added to the report.
-			if (EGPMUSecurity.CanView(ENSecurityItem.HistoricalSecurity))
+			if (EGPMUSecurity.CanView(ENSecurityItem.HistoricalEvents))
 			{
 				// The report covers only the sets actually read from the meter, not
 				// MaximumHistoricalSets.
@@ -837,27 +837,27 @@ namespace TELLERA.PMU
 				// The checks run from largest to smallest, so the highest flag present wins. A
 				// mask that carries both Hist12Sets and Hist36Sets yields 36.
 				HistSetsSupported = EGMeterType.Manager.GetFlagsFromMask<ENSupportedHistoricalSets>(GetFeatureMask(ENMaskedFeature.SupportedHistoricalSets));
-				if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Hist36Sets))
+				if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Sets36))
 				{
 					MaximumHistSets = 36;
 				}
-				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Hist24Sets))
+				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Sets24))
 				{
 					MaximumHistSets = 24;
 				}
-				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Hist18Sets))
+				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Sets18))
 				{
 					MaximumHistSets = 18;
 				}
-				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Hist15Sets))
+				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Sets15))
 				{
 					MaximumHistSets = 15;
 				}
-				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Hist12Sets))
+				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Sets12))
 				{
 					MaximumHistSets = 12;
 				}
-				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Hist3Sets))
+				else if (HistSetsSupported.Contains(ENSupportedHistoricalSets.Sets3))
 				{
 					MaximumHistSets = 3;
 				}

@@ -1,7 +1,5 @@
 using System;
 
-using TELLERA;
-using TELLERA.Utilities;
 using TELLERA.AppFwk;
 
 
@@ -101,7 +99,7 @@ namespace TELLERA.PMU
 		//---------------------------
 		protected override ENPMUSetType GetSetType () 
 		{
-			return ENPMUSetType.eSET_PMUTOGGLEZONEMEAS;
+			return ENPMUSetType.HistoricalSecurityA114003;
 		}
 
 		//---------------------------
@@ -109,7 +107,7 @@ namespace TELLERA.PMU
 		//---------------------------
 		protected override ENPMUSetType GetParentType () 
 		{
-			return ENPMUSetType.eSET_PMUFOLLOWERPAGE_HISTORICALSECURITY_A1140;
+			return ENPMUSetType.HistoricalSecurityA1140;
 		}
 
 

@@ -42,7 +42,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.E_COUPLE_HIST_A1700_SET;
+            return ENPMUSetType.HistoricalSecurityA1700;
         }
 
         protected override void InitialiseDataItems()
@@ -130,7 +130,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		public override void PopulateReport (IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.E_HISTORICAL_SECURITY))
+            if (EGPMUSecurity.CanView(ENSecurityItem.HistoricalEvents))
             {
                 // NumberHistoricalSetsRead is 0 before a read, so no sections are added.
                 byte tmpSets = Group.NumberHistoricalSetsRead;
@@ -281,13 +281,13 @@ namespace TELLERA.PMU
             {
                 // The checks run from largest to smallest, so if several flags are set the largest
                 // count is returned.
-                List<ENSupportedHistoricalSets> tmpList = EGMeterType.Manager.GetFlagsFromMask<ENSupportedHistoricalSets>(GetFeatureMask(ENMaskedFeature.A1700_HISTORICAL_SETS));
-                if (tmpList.Contains(ENSupportedHistoricalSets.E_SET_SCHEME_36)) { return 36; }
-                else if (tmpList.Contains(ENSupportedHistoricalSets.E_SET_SCHEME_24)) { return 24; }
-                else if (tmpList.Contains(ENSupportedHistoricalSets.E_SET_SCHEME_18)) { return 18; }
-                else if (tmpList.Contains(ENSupportedHistoricalSets.E_SET_SCHEME_15)) { return 15; }
-                else if (tmpList.Contains(ENSupportedHistoricalSets.E_SET_SCHEME_12)) { return 12; }
-                else if (tmpList.Contains(ENSupportedHistoricalSets.E_SET_SCHEME_3)) { return 3; }
+                List<ENSupportedHistoricalSets> tmpList = EGMeterType.Manager.GetFlagsFromMask<ENSupportedHistoricalSets>(GetFeatureMask(ENMaskedFeature.SupportedHistoricalSets));
+                if (tmpList.Contains(ENSupportedHistoricalSets.Sets36)) { return 36; }
+                else if (tmpList.Contains(ENSupportedHistoricalSets.Sets24)) { return 24; }
+                else if (tmpList.Contains(ENSupportedHistoricalSets.Sets18)) { return 18; }
+                else if (tmpList.Contains(ENSupportedHistoricalSets.Sets15)) { return 15; }
+                else if (tmpList.Contains(ENSupportedHistoricalSets.Sets12)) { return 12; }
+                else if (tmpList.Contains(ENSupportedHistoricalSets.Sets3)) { return 3; }
 
                 return 0;
             }

@@ -26,7 +26,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.E_COUPLE_HIST_PPP_SET;
+            return ENPMUSetType.HistoricalSecurityA1700PPP;
         }
 
         
@@ -157,7 +157,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport (IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.E_HISTORICAL_SECURITY))
+            if (EGPMUSecurity.CanView(ENSecurityItem.HistoricalEvents))
             {
                 // This is the count of sets actually read, not MaximumHistoricalSets, so nothing
                 // is reported before a read.

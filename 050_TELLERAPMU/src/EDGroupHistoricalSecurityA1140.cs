@@ -11,7 +11,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "HistoricalSecurityA1140";
 
         public EDGroupHistoricalSecurityA1140()
-            : base(TABLE_NAME, 1, ENDBTableState.Startup, null) { }
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Adds one group row for a page imported from the older version, taking the next free

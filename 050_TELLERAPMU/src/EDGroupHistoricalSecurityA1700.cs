@@ -12,7 +12,7 @@ namespace TELLERA.PMU
         #endregion
         #region Constructors
         public EDGroupHistoricalSecurityA1700()
-            : base(TABLE_NAME, 1, ENDBTableState.WhollyUserData, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         { }
         #endregion
         #region Public methods

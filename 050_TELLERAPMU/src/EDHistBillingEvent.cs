@@ -11,7 +11,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "HistBillingEvent";
 
         public EDHistBillingEvent()
-            : base(TABLE_NAME, 1, ENDBTableState.Startup, null) { }
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports one billing event from the older version, keeping the raw source bit mask

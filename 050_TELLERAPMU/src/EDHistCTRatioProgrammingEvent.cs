@@ -12,7 +12,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "HistCTRatioProgrammingEvent";
 
         public EDHistCTRatioProgrammingEvent()
-            : base(TABLE_NAME, 1, ENDBTableState.Startup, null) { }
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports one CT ratio programming event from the older version, including the user name

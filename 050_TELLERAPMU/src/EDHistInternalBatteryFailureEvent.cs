@@ -11,7 +11,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "HistInternalBatteryFailureEvent";
 
         public EDHistInternalBatteryFailureEvent()
-            : base(TABLE_NAME, 1, ENDBTableState.Startup, null) { }
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports one internal battery failure event from the older version.

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 
-using TELLERA;
-using TELLERA.Utilities;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
 
@@ -28,7 +26,7 @@ namespace TELLERA.PMU
 		public EDHistInvalidPasswordAttemptEvent() : base(
 			TABLE_NAME,
 			1,
-			ENDBTableState.eNORMAL,
+			ENDBTableState.Created,
 			null)
 		{
 		}

@@ -36,11 +36,11 @@ namespace TELLERA.PMU
             if (pColumns != null)
                 wRes.AddRange(pColumns);
 
-            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_ID, ENDBDataType.Int, true, false));
-            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, PAGE_ID, ENDBDataType.Int, false, false));
-            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, HISTORICAL_SET_NUMBER, ENDBDataType.Int, false, false));
-            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, INDEX_NUMBER, ENDBDataType.Int, false, false));
-            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_TIMESTAMP, ENDBDataType.DateTime, false, false));
+            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_ID, ENDBDataType.Integer, true, false));
+            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, PAGE_ID, ENDBDataType.Integer, false, false));
+            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, HISTORICAL_SET_NUMBER, ENDBDataType.Integer, false, false));
+            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, INDEX_NUMBER, ENDBDataType.Integer, false, false));
+            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_TIMESTAMP, ENDBDataType.Date, false, false));
             return wRes.ToArray();
         }
 

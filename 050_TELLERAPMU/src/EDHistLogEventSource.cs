@@ -27,7 +27,7 @@ namespace TELLERA.PMU
             if (pColumns != null)
                 wRes.AddRange(pColumns);
 
-            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_SOURCE, ENDBDataType.Int, false, false));
+            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_SOURCE, ENDBDataType.Integer, false, false));
             return wRes.ToArray();
         }
         #endregion Construction

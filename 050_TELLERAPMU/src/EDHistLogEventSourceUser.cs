@@ -24,7 +24,7 @@ namespace TELLERA.PMU
 
             // The user column holds at most 12 characters, so longer imported names must fit this
             // width.
-            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_USER, ENDBDataType.NVarChar, 12, false, false));
+            wRes.Add(EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_USER, ENDBDataType.Varchar, 12, false, false));
             return wRes.ToArray();
         }
 

@@ -33,7 +33,7 @@ namespace TELLERA.PMU
 			}
 			// The column has the timestamp type, which matches the DateTime value written by the
 			// event class.
-			list.Add( EGFwk.Factory.NewDBColumn( pTableName, LOG_EVENT_TIMESTAMP_END, ENDBDataType.eTIMESTAMP, false, false ) );
+			list.Add( EGFwk.Factory.NewDBColumn( pTableName, LOG_EVENT_TIMESTAMP_END, ENDBDataType.Date, false, false ) );
 			return list.ToArray();
 		}
 

@@ -34,7 +34,7 @@ namespace TELLERA.PMU
 			}
 			// The source column is an integer and, like the other added columns, is created with
 			// two false flags; a byte source value is stored in it unchanged.
-			list.Add( EGFwk.Factory.NewDBColumn( pTableName, LOG_EVENT_SOURCE, ENDBDataType.eINTEGER, false, false ) );
+			list.Add( EGFwk.Factory.NewDBColumn( pTableName, LOG_EVENT_SOURCE, ENDBDataType.Integer, false, false ) );
 			return list.ToArray();
 		}
 

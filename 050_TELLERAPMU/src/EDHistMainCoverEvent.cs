@@ -11,7 +11,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "HistMainCoverEvent";
 
         public EDHistMainCoverEvent()
-            : base(TABLE_NAME, 1, ENDBTableState.Startup, null) { }
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports one main cover event from the older version.

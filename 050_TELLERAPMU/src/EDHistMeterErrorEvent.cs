@@ -11,7 +11,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "HistMeterErrorEvent";
 
         public EDHistMeterErrorEvent()
-            : base(TABLE_NAME, 1, ENDBTableState.Startup, null) { }
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports one meter error event from the older version.

@@ -19,7 +19,7 @@ namespace TELLERA.PMU
         #region Constructor
 
         public EDHistOverCurrentEvent()
-            : base("HistOverCurrentEvent", 1, ENDBTableState.E_UNDEFINED, null)
+            : base("HistOverCurrentEvent", 1, ENDBTableState.Created, null)
         {
         }
 

@@ -15,7 +15,7 @@ namespace TELLERA.PMU
         /// Constructor of the EDHistPhaseFailurePPPEvent class instances.
         /// </summary>
         public EDHistPhaseFailurePPPEvent()
-            : base(TABLE_NAME) { }
+            : base(TABLE_NAME, 1, AppFwk.ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports data from V2 DB. Uses fixed parms for each field.

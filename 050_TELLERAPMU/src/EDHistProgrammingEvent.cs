@@ -21,7 +21,7 @@ namespace TELLERA.PMU
       /// <c>EDHistProgrammingEvent</c> constructor.
       /// </summary>
       public EDHistProgrammingEvent()
-         : base(TABLE_NAME, 1, ENDBTableState.Final)
+         : base(TABLE_NAME, 1, ENDBTableState.Created, null)
       {
       }
       #endregion Constructors

@@ -13,7 +13,7 @@ namespace TELLERA.PMU
         /// Constructor of the EDHistReverseRunPPPEvent class instances.
         /// </summary>
         public EDHistReverseRunPPPEvent()
-            : base(TABLE_NAME) { }
+            : base(TABLE_NAME, 1, AppFwk.ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports data from V2 DB. Uses fixed parms for each field.

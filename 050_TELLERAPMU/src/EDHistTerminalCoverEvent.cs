@@ -21,7 +21,7 @@ namespace TELLERA.PMU
       /// <c>EDHistTerminalCoverEvent</c> constructor.
       /// </summary>
       public EDHistTerminalCoverEvent()
-         : base(TABLE_NAME, 1, ENDBTableState.Final)
+         : base(TABLE_NAME, 1, ENDBTableState.Created, null)
       {
       }
       #endregion Constructors

@@ -21,7 +21,7 @@ namespace TELLERA.PMU
       /// <c>EDHistTransientResetEvent</c> constructor.
       /// </summary>
       public EDHistTransientResetEvent()
-         : base(TABLE_NAME, 1, ENDBTableState.Final)
+         : base(TABLE_NAME, 1, ENDBTableState.Created, null)
       {
       }
       #endregion Constructors

@@ -57,7 +57,7 @@ namespace TELLERA.PMU
         /// stored as Integer and the uint times as Long, so a full 32-bit value still fits.
         /// </summary>
         public EDHistoricalEventSetA1140()
-            : base(TABLE_NAME, true, 1, ENDBTableState.None,
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
             new IEDBColumn[]
             {
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_EVENT_SET_ID, ENDBDataType.Integer, true, false),
@@ -82,7 +82,7 @@ namespace TELLERA.PMU
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY1_POWER_DOWN_TIME, ENDBDataType.Long, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, IN_SERVICE_TIME, ENDBDataType.Long, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_DOWN_TIME, ENDBDataType.Long, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_INSTALL_TIME, ENDBDataType.DateTime, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_INSTALL_TIME, ENDBDataType.Date, false, false),
 
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, TIME_SINCE_LAST_POWER_UP, ENDBDataType.Long, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, INTERNAL_BATTERY_LIFE_WARNING_EVENT_COUNT, ENDBDataType.Integer, false, false),

@@ -28,14 +28,14 @@ namespace TELLERA.PMU
         /// owns many rows told apart by set number.
         /// </summary>
         public EDHistoricalEventSetA1700()
-            : base(TABLE_NAME, true, 1, ENDBTableState.WhollyUserData, new IEDBColumn[] {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_EVENT_SET_ID, ENDBDataType.Identifier, true, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Identifier, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Identifier, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_FAILURE_EVENT_COUNT, ENDBDataType.Identifier, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN_EVENT_COUNT, ENDBDataType.Identifier, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_FAIL_EVENT_COUNT, ENDBDataType.Identifier, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, OVER_CURRENT_EVENT_COUNT, ENDBDataType.Identifier, false, false),
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] {
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_EVENT_SET_ID, ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_SET_NUMBER, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_FAILURE_EVENT_COUNT, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN_EVENT_COUNT, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_FAIL_EVENT_COUNT, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, OVER_CURRENT_EVENT_COUNT, ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY1_TIME_REMAINING, ENDBDataType.Float, false, false)
             })
         { }

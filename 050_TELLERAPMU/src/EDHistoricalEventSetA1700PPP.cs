@@ -27,7 +27,7 @@ namespace TELLERA.PMU
         /// a signed 32-bit integer, so Long is needed to hold every uint value.
         /// </summary>
         public EDHistoricalEventSetA1700PPP()
-            : base(TABLE_NAME, true, 1, AppFwk.ENDBTableState.Accessible,
+            : base(TABLE_NAME, true, 1, AppFwk.ENDBTableState.Created,
                    new AppFwk.IEDBColumn[]
 					{
 						AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORICAL_EVENT_SET_ID, AppFwk.ENDBDataType.Integer, true),

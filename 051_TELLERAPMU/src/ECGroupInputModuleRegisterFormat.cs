@@ -143,17 +143,17 @@ namespace TELLERA.PMU
 
 
         internal EDGroupInputModuleRegisterFormat()
-            : base(EDGroupInputModuleRegisterFormat.TABLE_NAME, 1, ENDBTableState.tsCurrent, new IEDBColumn[]
+            : base(EDGroupInputModuleRegisterFormat.TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_INDEX, ENDBDataType.ddt_Integer, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_FIRST, ENDBDataType.ddt_Integer, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_LENGTH, ENDBDataType.ddt_Integer, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_DECIMAL_PLACES, ENDBDataType.ddt_Integer, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_UNUSED, ENDBDataType.ddt_Integer, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_FIRST, ENDBDataType.ddt_Integer, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_LENGTH, ENDBDataType.ddt_Integer, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_DECIMAL_PLACES, ENDBDataType.ddt_Integer, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_UNUSED, ENDBDataType.ddt_Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REGISTER_INDEX, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_FIRST, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_LENGTH, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_DECIMAL_PLACES, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CUMULATIVE_UNUSED, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_FIRST, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_LENGTH, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_DECIMAL_PLACES, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_UNUSED, ENDBDataType.Integer, false, false),
             })
         { }
 

@@ -50,9 +50,9 @@ namespace TELLERA.PMU
         internal const string EXTERNAL_END_OF_INTEGRATION_INPUT_MODE = "ExternalEndOfIntegrationInputMode";
 
         internal EDGroupInputModuleSynchronisation() 
-            : base(EDGroupInputModuleSynchronisation.TABLE_NAME, 1, ENDBTableState.tsCurrent, new IEDBColumn[] 
+            : base(EDGroupInputModuleSynchronisation.TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] 
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_END_OF_INTEGRATION_INPUT_MODE, ENDBDataType.ddt_Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_END_OF_INTEGRATION_INPUT_MODE, ENDBDataType.Integer, false, false),
             })
         { }
 

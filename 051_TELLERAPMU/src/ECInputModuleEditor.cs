@@ -125,7 +125,7 @@ namespace TELLERA.PMU
                 cbFunction.SelectedValue = FCurrentInput.Mode;
 
                 // Editing requires amend rights. Viewing alone only makes the panels visible.
-                bool lAuthorised = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMMI);
+                bool lAuthorised = EGPMUSecurity.CanAmend(ENSecurityItem.InputModuleConfiguration);
 
                 if (FCurrentInput.Mode == ENInputMode.Pulse)
                 {
@@ -211,7 +211,7 @@ namespace TELLERA.PMU
 
                 RefreshRegisterCategory();
 
-                bool lAuthorised = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMMI);
+                bool lAuthorised = EGPMUSecurity.CanAmend(ENSecurityItem.InputModuleConfiguration);
 
                 // Register format fields are locked unless the register-format header is included
                 // and the input is in Pulse mode. Editable controls also need amend rights, while
@@ -348,7 +348,7 @@ namespace TELLERA.PMU
             {
                 FConfigurationHeader = pGroup.BestSet as ECSetConfigurationHeader;
 
-                pnlConfigurationHeader.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMMI);
+                pnlConfigurationHeader.Visible = EGPMUSecurity.CanView(ENSecurityItem.InputModuleConfiguration);
                 cgbConfigurationHeader.Checked = pGroup.IsIncluded;
 
                 // Bound combos show the "Display" member and store the "Value" member of each
@@ -393,7 +393,7 @@ namespace TELLERA.PMU
             {
                 FInputModuleInstall = pGroup.BestSet as ECSetInputModuleInstall;
 
-                pnlInputModuleInstall.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMMI);
+                pnlInputModuleInstall.Visible = EGPMUSecurity.CanView(ENSecurityItem.InputModuleConfiguration);
                 cgbInputModuleInstall.Checked = pGroup.IsIncluded;
             }
         }
@@ -460,7 +460,7 @@ namespace TELLERA.PMU
             {
                 FInputModuleSynchronisation = pGroup.BestSet as ECSetInputModuleSynchronisation;
 
-                pnlInputModuleSynchronisation.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMMI);
+                pnlInputModuleSynchronisation.Visible = EGPMUSecurity.CanView(ENSecurityItem.InputModuleConfiguration);
                 cgbInputModuleSynchronisation.Checked = pGroup.IsIncluded;
                 ckExternalEndOfIntegrationInputMode.Checked = FInputModuleSynchronisation.ExternalEndOfIntegrationInputMode;
             }
@@ -493,7 +493,7 @@ namespace TELLERA.PMU
             {
                 FRegisterFormatHeader = pGroup.BestSet as ECSetRegisterFormatHeader;
 
-                pnlRegisterFormatHeader.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMMI);
+                pnlRegisterFormatHeader.Visible = EGPMUSecurity.CanView(ENSecurityItem.InputModuleConfiguration);
                 cgbRegisterFormatHeader.Checked = pGroup.IsIncluded;
 
                 cbRegisterFormatSelectedInput.Items.Clear();
@@ -508,7 +508,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void ApplyMode()
         {
-            bool lAuthorised = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMMI);
+            bool lAuthorised = EGPMUSecurity.CanAmend(ENSecurityItem.InputModuleConfiguration);
 
             SetState(cgbConfigurationHeader, IsReadOnly);
             cgbConfigurationHeader.CheckEnabled = lAuthorised;
@@ -1283,7 +1283,7 @@ namespace TELLERA.PMU
             // txtInitialOffset
             // 
             txtInitialOffset.AllowBlank = true;
-            txtInitialOffset.DataType = ENTTBDataType.Double;
+            txtInitialOffset.DataType = ENTTBDataType.Float;
             txtInitialOffset.DecimalPlaces = 3;
             txtInitialOffset.ErrorIndicator = null;
             txtInitialOffset.Location = new Point(125, 18);
@@ -1325,7 +1325,7 @@ namespace TELLERA.PMU
             // txtScalingFactor
             // 
             txtScalingFactor.AllowBlank = true;
-            txtScalingFactor.DataType = ENTTBDataType.Double;
+            txtScalingFactor.DataType = ENTTBDataType.Float;
             txtScalingFactor.DecimalPlaces = 3;
             txtScalingFactor.ErrorIndicator = null;
             txtScalingFactor.Location = new Point(347, 196);
@@ -1343,7 +1343,7 @@ namespace TELLERA.PMU
             // txtUnits
             // 
             txtUnits.AllowBlank = true;
-            txtUnits.DataType = ENTTBDataType.String;
+            txtUnits.DataType = ENTTBDataType.Text;
             txtUnits.DecimalPlaces = 2;
             txtUnits.ErrorIndicator = null;
             txtUnits.Location = new Point(490, 85);
@@ -1671,7 +1671,7 @@ namespace TELLERA.PMU
             // 
             txtDisplayedAsCumReg.AllowBlank = true;
             txtDisplayedAsCumReg.BackColor = Color.Black;
-            txtDisplayedAsCumReg.DataType = ENTTBDataType.String;
+            txtDisplayedAsCumReg.DataType = ENTTBDataType.Text;
             txtDisplayedAsCumReg.DecimalPlaces = 2;
             txtDisplayedAsCumReg.ErrorIndicator = null;
             txtDisplayedAsCumReg.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1733,7 +1733,7 @@ namespace TELLERA.PMU
             // txtExampleCumReg
             // 
             txtExampleCumReg.AllowBlank = true;
-            txtExampleCumReg.DataType = ENTTBDataType.String;
+            txtExampleCumReg.DataType = ENTTBDataType.Text;
             txtExampleCumReg.DecimalPlaces = 2;
             txtExampleCumReg.ErrorIndicator = null;
             txtExampleCumReg.Location = new Point(154, 128);
@@ -1783,7 +1783,7 @@ namespace TELLERA.PMU
             // 
             txtDisplayedAsDemReg.AllowBlank = true;
             txtDisplayedAsDemReg.BackColor = Color.Black;
-            txtDisplayedAsDemReg.DataType = ENTTBDataType.String;
+            txtDisplayedAsDemReg.DataType = ENTTBDataType.Text;
             txtDisplayedAsDemReg.DecimalPlaces = 2;
             txtDisplayedAsDemReg.ErrorIndicator = null;
             txtDisplayedAsDemReg.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1814,7 +1814,7 @@ namespace TELLERA.PMU
             // txtExampleDemReg
             // 
             txtExampleDemReg.AllowBlank = true;
-            txtExampleDemReg.DataType = ENTTBDataType.String;
+            txtExampleDemReg.DataType = ENTTBDataType.Text;
             txtExampleDemReg.DecimalPlaces = 2;
             txtExampleDemReg.ErrorIndicator = null;
             txtExampleDemReg.Location = new Point(155, 128);

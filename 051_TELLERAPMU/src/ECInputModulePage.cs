@@ -165,12 +165,12 @@ namespace TELLERA.PMU
 
 		public override void InitGroups(List<ENPMUGroupType> pGroupTypes)
 		{
-			if (pGroupTypes.Contains(ENPMUGroupType.PMUConfigurationHeader))
+			if (pGroupTypes.Contains(ENPMUGroupType.InputModuleConfigurationHeader))
 			{
 				FConfigurationHeader = new ECGroupConfigurationHeader(DB, this);
 				Groups.Add(FConfigurationHeader);
 			}
-			if (pGroupTypes.Contains(ENPMUGroupType.PMURegisterFormatHeader))
+			if (pGroupTypes.Contains(ENPMUGroupType.InputModuleRegisterFormatHeader))
 			{
 				FRegisterFormatHeader = new ECGroupRegisterFormatHeader(DB, this);
 				Groups.Add(FRegisterFormatHeader);
@@ -179,7 +179,7 @@ namespace TELLERA.PMU
 			// The list is created even when the group type is absent, so PopulateEditor loops over
 			// an empty list.
 			FInputModuleConfigurations = new List<ECGroupInputModuleConfiguration>();
-			if (pGroupTypes.Contains(ENPMUGroupType.PMUInputModuleConfiguration))
+			if (pGroupTypes.Contains(ENPMUGroupType.InputModuleConfiguration))
 			{
 				// One group per input index 0 to 3, matching the indices written by ImportFromV2.
 				for (byte i = 0; i < MAX_INPUTS; i++)
@@ -189,19 +189,19 @@ namespace TELLERA.PMU
 					Groups.Add(a);
 				}
 			}
-			if (pGroupTypes.Contains(ENPMUGroupType.PMUInputModuleInstall))
+			if (pGroupTypes.Contains(ENPMUGroupType.InputModuleInstall))
 			{
 				FInputModuleInstall = new ECGroupInputModuleInstall(DB, this);
 				Groups.Add(FInputModuleInstall);
 			}
-			if (pGroupTypes.Contains(ENPMUGroupType.PMUInputModuleSynchronisation))
+			if (pGroupTypes.Contains(ENPMUGroupType.InputModuleSynchronisation))
 			{
 				FInputModuleSynchronisation = new ECGroupInputModuleSynchronisation(DB, this);
 				Groups.Add(FInputModuleSynchronisation);
 			}
 
 			FInputModuleRegisterFormats = new List<ECGroupInputModuleRegisterFormat>();
-			if (pGroupTypes.Contains(ENPMUGroupType.PMUInputModuleRegisterFormat))
+			if (pGroupTypes.Contains(ENPMUGroupType.InputModuleRegisterFormat))
 			{
 				for (byte i = 0; i < MAX_INPUTS; i++)
 				{
@@ -219,7 +219,18 @@ namespace TELLERA.PMU
 
 		#region Property Access Methods
 
-		public override ENPageCategory Category { get { return ENPageCategory.CommunicationInputModule; } }
+		public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+		{
+			get
+			{
+				return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+				{
+					{ ENMeterFamily.Alpha, new[] { ENPMUGroupType.InputModuleConfigurationHeader, ENPMUGroupType.InputModuleConfiguration, ENPMUGroupType.InputModuleInstall,
+						ENPMUGroupType.InputModuleSynchronisation, ENPMUGroupType.InputModuleRegisterFormatHeader, ENPMUGroupType.InputModuleRegisterFormat } }
+				};
+			}
+		}
+		public override ENPageCategory Category { get { return ENPageCategory.SchemePage; } }
 		public override bool IsIncluded
 		{
 			// The two header groups are ignored, so the page counts as included only when some
@@ -228,7 +239,7 @@ namespace TELLERA.PMU
 			set { Groups.IsIncluded = value; }
 		}
 		public override int ListPosition { get { return 41000; } }
-		public override ENPageMode PageMode { get { return ENPageMode.Optional; } }
+		public override ENPageMode PageMode { get { return ENPageMode.ReadWrite; } }
 		public override uint SchemeManagerVersion { get { return 51; } }
 
 		#endregion

@@ -19,6 +19,12 @@ namespace TELLERA.PMU
             return new ECInputModulePage(pDB, this);
         }
 
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.InputModule, ELInputModule.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.InputModule, ENSecurityItem.InputModuleConfiguration, ELInputModule.SecurityItem, "FV", "NFF", new ENMeterFamily[] { ENMeterFamily.Alpha });
+        }
+
         public void RegisterDBTables()
         {
             EGDatabase.RegisterDBTable(new EDGroupConfigurationHeader());
@@ -44,71 +50,71 @@ namespace TELLERA.PMU
                 case 1:
                     // The IsIncluded columns are one-character strings, not booleans.
                     pDB.CreateTable("InputModuleConfigurationHeader", new List<IEDBColumn> {
-                        EGFwk.Factory.NewDBColumn("InputModuleConfigurationHeader", "GroupID", ENDBDataType.ddt_Integer, true, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfigurationHeader", "PageID", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfigurationHeader", "IsIncluded", ENDBDataType.ddt_String, 1, false, false)
+                        EGFwk.Factory.NewDBColumn("InputModuleConfigurationHeader", "GroupID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfigurationHeader", "PageID", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfigurationHeader", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                     });
 
                     pDB.CreateTable("InputModuleRegisterFormatHeader", new List<IEDBColumn> {
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormatHeader", "GroupID", ENDBDataType.ddt_Integer, true, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormatHeader", "PageID", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormatHeader", "IsIncluded", ENDBDataType.ddt_String, 1, false, false)
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormatHeader", "GroupID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormatHeader", "PageID", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormatHeader", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                     });
 
                     // The unit columns are strings of at most 6 characters; longer unit text will
                     // not fit this schema.
                     pDB.CreateTable("InputModuleConfiguration", new List<IEDBColumn> {
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "GroupID", ENDBDataType.ddt_Integer, true, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "PageID", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "IsIncluded", ENDBDataType.ddt_String, 1, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputIndex", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleConfiguration", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleFactor", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleOffset", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleOffsetEnabled", ENDBDataType.ddt_String, 1, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleCumulativeUnits", ENDBDataType.ddt_String, 6, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleDemandUnits", ENDBDataType.ddt_String, 6, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleInstalledStatus", ENDBDataType.ddt_Integer, false, false)
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "GroupID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "PageID", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputIndex", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleConfiguration", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleFactor", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleOffset", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleOffsetEnabled", ENDBDataType.Varchar, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleCumulativeUnits", ENDBDataType.Varchar, 6, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleDemandUnits", ENDBDataType.Varchar, 6, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleInstalledStatus", ENDBDataType.Integer, false, false)
                     });
 
                     pDB.CreateTable("InputModuleInstall", new List<IEDBColumn> {
-                        EGFwk.Factory.NewDBColumn("InputModuleInstall", "GroupID", ENDBDataType.ddt_Integer, true, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleInstall", "PageID", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleInstall", "IsIncluded", ENDBDataType.ddt_String, 1, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleInstall", "InputModuleControlAndStatus", ENDBDataType.ddt_Integer, false, false)
+                        EGFwk.Factory.NewDBColumn("InputModuleInstall", "GroupID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleInstall", "PageID", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleInstall", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleInstall", "InputModuleControlAndStatus", ENDBDataType.Integer, false, false)
                     });
 
                     pDB.CreateTable("InputModuleSynchronisation", new List<IEDBColumn> {
-                        EGFwk.Factory.NewDBColumn("InputModuleSynchronisation", "GroupID", ENDBDataType.ddt_Integer, true, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleSynchronisation", "PageID", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleSynchronisation", "IsIncluded", ENDBDataType.ddt_String, 1, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleSynchronisation", "ExternalEndOfIntegrationInputMode", ENDBDataType.ddt_Integer, false, false)
+                        EGFwk.Factory.NewDBColumn("InputModuleSynchronisation", "GroupID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleSynchronisation", "PageID", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleSynchronisation", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleSynchronisation", "ExternalEndOfIntegrationInputMode", ENDBDataType.Integer, false, false)
                     });
 
                     // This column set matches the one declared by
                     // EDGroupInputModuleRegisterFormat, so records created here can be read by the
                     // register format group.
                     pDB.CreateTable("InputModuleRegisterFormat", new List<IEDBColumn> {
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "GroupID", ENDBDataType.ddt_Integer, true, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "PageID", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "IsIncluded", ENDBDataType.ddt_String, 1, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "GroupID", ENDBDataType.Integer, true, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "PageID", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
 
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "RegisterIndex", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "CumulativeFirst", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "CumulativeLength", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "CumulativeDecimalPlaces", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "CumulativeUnused", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "DemandFirst", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "DemandLength", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "DemandDecimalPlaces", ENDBDataType.ddt_Integer, false, false),
-                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "DemandUnused", ENDBDataType.ddt_Integer, false, false)
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "RegisterIndex", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "CumulativeFirst", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "CumulativeLength", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "CumulativeDecimalPlaces", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "CumulativeUnused", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "DemandFirst", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "DemandLength", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "DemandDecimalPlaces", ENDBDataType.Integer, false, false),
+                        EGFwk.Factory.NewDBColumn("InputModuleRegisterFormat", "DemandUnused", ENDBDataType.Integer, false, false)
                     });
                     break;
 
                 case 2:
                     // Changes InputModuleOffset from integer to float, so offsets with a
                     // fractional part can be stored; existing integer values stay in the column.
-                    pDB.AlterColumns("InputModuleConfiguration", new List<IEDBColumn> { EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleOffset", ENDBDataType.ddt_Float, false, false) });
+                    pDB.AlterColumns("InputModuleConfiguration", new List<IEDBColumn> { EGFwk.Factory.NewDBColumn("InputModuleConfiguration", "InputModuleOffset", ENDBDataType.Float, false, false) });
                     break;
             }
         }
@@ -120,7 +126,7 @@ namespace TELLERA.PMU
 
         public ENPageType PageType
         {
-            get { return ENPageType.ptInputModule; }
+            get { return ENPageType.InputModule; }
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace TELLERA.PMU
 		{
 			// Added only when viewing is denied. The other input module sets add nothing in that
 			// case, so this notice stands in for them.
-			if (EGPMUSecurity.CanView(ENSecurityItem.InputModuleGroup) == false)
+			if (EGPMUSecurity.CanView(ENSecurityItem.InputModuleConfiguration) == false)
 			{
 				pReport.AddSubItem(EGScheme.Factory.NewReportText(ELInputModule.AccessDenied));
 			}

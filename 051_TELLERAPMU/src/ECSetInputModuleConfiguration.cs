@@ -59,7 +59,7 @@ namespace TELLERA.PMU
 
 		public override void PopulateReport(IEReportSection pReport)
 		{
-			if (EGPMUSecurity.CanView(ENSecurityItem.InputModuleGroup))
+			if (EGPMUSecurity.CanView(ENSecurityItem.InputModuleConfiguration))
 			{
                 IEReportText lText = EGScheme.Factory.NewReportText(InputModuleDescription);
                 pReport.AddSubItem(lText);

@@ -23,7 +23,7 @@ namespace TELLERA.PMU
 
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.InputModuleDetect;
+			return ENPMUSetType.InputModuleInstall;
 		}
 
 		protected override void InitialiseDataItems()
@@ -33,7 +33,7 @@ namespace TELLERA.PMU
 
 		public override void PopulateReport(IEReportSection pReport)
 		{
-			if (EGPMUSecurity.CanView(ENSecurityItem.InputModuleGroup))
+			if (EGPMUSecurity.CanView(ENSecurityItem.InputModuleConfiguration))
 			{
 				IEReportSection lSection = EGScheme.Factory.NewReportSection(ELInputModule.InputModuleInstallSection);
 				pReport.AddSubItem(lSection);

@@ -45,7 +45,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.stInputModuleRegisterFormat;
+            return ENPMUSetType.InputModuleRegisterFormat;
         }
 
         protected override void InitialiseDataItems()
@@ -62,7 +62,7 @@ namespace TELLERA.PMU
 
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.siInputModuleRegisterFormat))
+            if (EGPMUSecurity.CanView(ENSecurityItem.InputModuleConfiguration))
             {
                 IEReportSection lSection = EGScheme.Factory.NewReportSection(string.Format(ELInputModule.InputModuleRegisterFormatSection, Group.GroupIndex + 1));
                 pReport.AddSubItem(lSection);

@@ -35,7 +35,7 @@ namespace TELLERA.PMU
 
 		public override void PopulateReport(IEReportSection pReport)
 		{
-			if (EGPMUSecurity.CanView(ENSecurityItem.InputModuleGroup))
+			if (EGPMUSecurity.CanView(ENSecurityItem.InputModuleConfiguration))
 			{
 				IEReportSection lSection = EGScheme.Factory.NewReportSection(ELInputModule.InputModuleSynchronisationSection);
 				pReport.AddSubItem(lSection);

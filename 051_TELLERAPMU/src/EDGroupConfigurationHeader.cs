@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 		#region Constructors
 
 		internal EDGroupConfigurationHeader()
-			: base(TABLE_NAME, 1, ENDBTableState.Unknown, null)
+			: base(TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 		#endregion

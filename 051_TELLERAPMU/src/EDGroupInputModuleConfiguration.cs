@@ -25,16 +25,16 @@ namespace TELLERA.PMU
 		#region Constructors
 
 		internal EDGroupInputModuleConfiguration()
-			: base(TABLE_NAME, 1, ENDBTableState.Unknown, 
+			: base(TABLE_NAME, 1, ENDBTableState.Created, 
 				new IEDBColumn[] 
             {
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_INDEX, ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_CONFIGURATION, ENDBDataType.Integer, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_FACTOR, ENDBDataType.Integer, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_OFFSET, ENDBDataType.BigInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_OFFSET, ENDBDataType.ULong, false, false),
 				EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_OFFSET_ENABLED, ENDBDataType.Boolean, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_CUMULATIVE_UNITS, ENDBDataType.Text, 6, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_DEMAND_UNITS, ENDBDataType.Text, 6, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_CUMULATIVE_UNITS, ENDBDataType.Varchar, 6, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_DEMAND_UNITS, ENDBDataType.Varchar, 6, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_INSTALLED_STATUS, ENDBDataType.Integer, false, false),
             })
 		{

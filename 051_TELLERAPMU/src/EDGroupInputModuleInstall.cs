@@ -17,7 +17,7 @@ namespace TELLERA.PMU
 		#region Constructors
 
 		internal EDGroupInputModuleInstall()
-			: base(TABLE_NAME, 1, ENDBTableState.Unknown, 
+			: base(TABLE_NAME, 1, ENDBTableState.Created, 
 				new IEDBColumn[] 
             {
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_CONTROL_AND_STATUS, ENDBDataType.Integer, false, false),

@@ -215,7 +215,7 @@ namespace TELLERA.PMU
             if (pGroup != null && pGroup.BestSet is ECSetInstrumentationEventsHeader)
             {
                 FInstrumentationEventsHeader = pGroup.BestSet as ECSetInstrumentationEventsHeader;
-                pnlInstrumentationEventsHeader.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUInstrumentationEventsPage);
+                pnlInstrumentationEventsHeader.Visible = EGPMUSecurity.CanView(ENSecurityItem.InstrumentationEventDefinition);
                 // FInstrumentationEventsHeader is assigned above and FEvents was just replaced by
                 // an empty list. If the CheckedChanged handler runs for this assignment, it has a
                 // header to write to and no events to reset.
@@ -239,8 +239,8 @@ namespace TELLERA.PMU
         /// </summary>
         public override void ApplyMode()
         {
-            // The security for this page is controlled by ENSecurityItem.PMUInstrumentationEventsPage.
-            Boolean isAmend = EGPMUSecurity.CanAmend(ENSecurityItem.PMUInstrumentationEventsPage);
+            // The security for this page is controlled by ENSecurityItem.InstrumentationEventDefinition.
+            Boolean isAmend = EGPMUSecurity.CanAmend(ENSecurityItem.InstrumentationEventDefinition);
             // Labels take only read-only mode and the header check box into account. Editable
             // controls also pass true when the user lacks amend rights. The header box follows
             // read-only mode, and its check box can only be toggled with amend rights.
@@ -694,7 +694,7 @@ namespace TELLERA.PMU
             this.cgbInstrumentationEventsHeader.AutoSize = true;
             this.cgbInstrumentationEventsHeader.Checked = false;
             this.cgbInstrumentationEventsHeader.CheckEnabled = true;
-            this.cgbInstrumentationEventsHeader.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Both;
+            this.cgbInstrumentationEventsHeader.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbInstrumentationEventsHeader.CheckVisible = true;
             this.cgbInstrumentationEventsHeader.Controls.Add(this.lblEventNumber);
             this.cgbInstrumentationEventsHeader.Controls.Add(this.lblQuantity);
@@ -758,7 +758,7 @@ namespace TELLERA.PMU
             // txtUpperLimit
             // 
             this.txtUpperLimit.AllowBlank = true;
-            this.txtUpperLimit.DataType = TELLERA.AppFwk.ENTTBDataType.Single;
+            this.txtUpperLimit.DataType = TELLERA.AppFwk.ENTTBDataType.Float;
             this.txtUpperLimit.DecimalPlaces = 1;
             this.txtUpperLimit.ErrorIndicator = null;
             this.txtUpperLimit.Location = new System.Drawing.Point(183, 139);
@@ -903,7 +903,7 @@ namespace TELLERA.PMU
             // txtLowerLimit
             // 
             this.txtLowerLimit.AllowBlank = true;
-            this.txtLowerLimit.DataType = TELLERA.AppFwk.ENTTBDataType.Single;
+            this.txtLowerLimit.DataType = TELLERA.AppFwk.ENTTBDataType.Float;
             this.txtLowerLimit.DecimalPlaces = 1;
             this.txtLowerLimit.ErrorIndicator = null;
             this.txtLowerLimit.Location = new System.Drawing.Point(183, 165);

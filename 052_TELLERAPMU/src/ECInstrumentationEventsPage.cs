@@ -32,7 +32,18 @@ namespace TELLERA.PMU
 
         public override ENPageCategory Category
         {
-            get { return ENPageCategory.pcLogging; }
+            get { return ENPageCategory.SchemePage; }
+        }
+
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.InstrumentationEventsHeader, ENPMUGroupType.InstrumentationEvent } }
+                };
+            }
         }
 
         public override Boolean IsIncluded
@@ -50,7 +61,7 @@ namespace TELLERA.PMU
 
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.pmDevice; }
+            get { return ENPageMode.ReadWrite; }
         }
 
         public override UInt32 SchemeManagerVersion
@@ -121,7 +132,7 @@ namespace TELLERA.PMU
 
         public override void InitGroups(List<ENPMUGroupType> pGroupTypes)
         {
-            if (pGroupTypes.Contains(ENPMUGroupType.gtInstrumentationEventsHeader))
+            if (pGroupTypes.Contains(ENPMUGroupType.InstrumentationEventsHeader))
             {
                 FInstrumentationEventsHeader = new ECGroupInstrumentationEventsHeader(DB, this);
                 Groups.Add(FInstrumentationEventsHeader);
@@ -129,7 +140,7 @@ namespace TELLERA.PMU
             // Always created, even without event groups, so PopulateEditor can loop over it. The
             // header can still be null.
             FInstrumentationEvents = new List<ECGroupInstrumentationEvent>();
-            if (pGroupTypes.Contains(ENPMUGroupType.gtInstrumentationEvents))
+            if (pGroupTypes.Contains(ENPMUGroupType.InstrumentationEvent))
             {
                 for (Byte lPos = 0; lPos < MAX_EVENTS; lPos++)
                 {

@@ -43,16 +43,16 @@ namespace TELLERA.PMU
         /// The column list holds only the event fields; the two border-disabled names above are not
         /// among the columns created here.
         /// </summary>
-        internal EDGroupInstrumentationEvent() : base(TABLE_NAME, 1, ENDBTableState.fsUnknown,
+        internal EDGroupInstrumentationEvent() : base(TABLE_NAME, 1, ENDBTableState.Created,
             new IEDBColumn[] {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_INDEX, ENDBDataType.dtInteger, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_VALUE, ENDBDataType.dtInteger, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_CHECK, ENDBDataType.dtBoolean, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_NOT_USED, ENDBDataType.dtInteger, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_UPPER_BORDER, ENDBDataType.dtReal, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_LOWER_BORDER, ENDBDataType.dtReal, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_SET_TIME, ENDBDataType.dtInteger, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_RESET_TIME, ENDBDataType.dtInteger, false, false)
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, EVENT_INDEX, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_VALUE, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_CHECK, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_NOT_USED, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_UPPER_BORDER, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_LOWER_BORDER, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_SET_TIME, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_RESET_TIME, ENDBDataType.Integer, false, false)
             })
         { }
         /// <summary>Inserts a V2 Instrumentation event configuration record</summary>

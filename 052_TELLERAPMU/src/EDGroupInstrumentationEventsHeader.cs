@@ -14,7 +14,7 @@ namespace TELLERA.PMU
         /// The null column list gives a table without event-specific fields, so only the base group
         /// columns are stored.
         /// </summary>
-        internal EDGroupInstrumentationEventsHeader() : base(TABLE_NAME, 1, ENDBTableState.fsUnknown, null) { }
+        internal EDGroupInstrumentationEventsHeader() : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
         /// <summary>Inserts a V2 Instrumentation events header configuration record</summary>
         internal static void ImportFromV2(IEDBConnection pDB, int pPageID, bool pIsIncluded)
         {

@@ -22,6 +22,12 @@ namespace TELLERA.PMU
             return new ECInstrumentationEventsPage(pDB, this);
         }
 
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.InstrumentationEvents, ELInstrumentationEvents.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.InstrumentationEvents, ENSecurityItem.InstrumentationEventDefinition, ELInstrumentationEvents.EventDefinitionSecurityItem, "FV", "NFF", new ENMeterFamily[] { ENMeterFamily.Alpha });
+        }
+
         public void RegisterDBTables()
         {
             EGDatabase.RegisterDBTable(new EDGroupInstrumentationEvent());
@@ -44,27 +50,27 @@ namespace TELLERA.PMU
                     pDB.CreateTable("InstrumentationEventsHeader",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventsHeader", "GroupID", ENDBDataType.Int, true, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventsHeader", "PageID", ENDBDataType.Int, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventsHeader", "IsIncluded", ENDBDataType.Bool, 1, false, false)
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventsHeader", "GroupID", ENDBDataType.Integer, true, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventsHeader", "PageID", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventsHeader", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                         });
 
                     pDB.CreateTable("InstrumentationEventConfig",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "GroupID", ENDBDataType.Int, true, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "PageID", ENDBDataType.Int, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "IsIncluded", ENDBDataType.Bool, 1, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "EventIndex", ENDBDataType.Int, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventValue", ENDBDataType.Int, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventCheck", ENDBDataType.Bool, 1, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventNotUsed", ENDBDataType.Int, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventUpperBorder", ENDBDataType.Real, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventLowerBorder", ENDBDataType.Real, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventSetTime", ENDBDataType.Int, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventResetTime", ENDBDataType.Int, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventUpperBorderDisabled", ENDBDataType.Real, false, false),
-                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventLowerBorderDisabled", ENDBDataType.Real, false, false)
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "GroupID", ENDBDataType.Integer, true, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "PageID", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "EventIndex", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventValue", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventCheck", ENDBDataType.Varchar, 1, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventNotUsed", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventUpperBorder", ENDBDataType.Float, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventLowerBorder", ENDBDataType.Float, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventSetTime", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventResetTime", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventUpperBorderDisabled", ENDBDataType.Float, false, false),
+                            EGFwk.Factory.NewDBColumn("InstrumentationEventConfig", "InstrumentationEventLowerBorderDisabled", ENDBDataType.Float, false, false)
                         });
                     break;
                 case 2:

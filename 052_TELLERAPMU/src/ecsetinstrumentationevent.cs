@@ -94,7 +94,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.Instrumentation))
+            if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationEventDefinition))
             {
                 IEReportText lReportText = EGScheme.Factory.NewReportText(InstrumentationEventDescription);
 

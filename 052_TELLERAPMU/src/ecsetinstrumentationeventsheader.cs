@@ -13,7 +13,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.InstrumentationEventHeader;
+            return ENPMUSetType.InstrumentationEventsHeader;
         }
 
         protected override void InitialiseDataItems()
@@ -26,7 +26,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (!EGPMUSecurity.CanView(ENSecurityItem.Instrumentation))
+            if (!EGPMUSecurity.CanView(ENSecurityItem.InstrumentationEventDefinition))
             {
                 pReport.AddSubItem(EGScheme.Factory.NewReportText(ELInstrumentationEvents.AccessDenied));
             }

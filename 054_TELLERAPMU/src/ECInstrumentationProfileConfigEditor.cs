@@ -114,7 +114,7 @@ namespace TELLERA.PMU
             if (_pGroup != null)
                 if (null != (_pGroup.BestSet as ECSetInstrProfChannelDefinitionBase))
                 {
-                    pnlChannels.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUInstrProfConfChanDef);
+                    pnlChannels.Visible = EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileChannels);
                     cgbChannels.Checked = _pGroup.IsIncluded;
                     FInstrProfChannelDefinition = _pGroup.BestSet as ECSetInstrProfChannelDefinitionBase;
 
@@ -161,7 +161,7 @@ namespace TELLERA.PMU
             if (_pGroup != null)
                 if (null != (_pGroup.BestSet as ECSetInstrProfPeriod))
                 {
-                    pnlPeriod.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUInstrProfConfPeriod);
+                    pnlPeriod.Visible = EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileIntegrationPeriod);
                     cgbPeriod.Checked = _pGroup.IsIncluded;
                     FInstrProfPeriod = _pGroup.BestSet as ECSetInstrProfPeriod;
 
@@ -186,7 +186,7 @@ namespace TELLERA.PMU
                 {
                     // This section shares the view and amend right PMUInstrProfConfPeriod with the
                     // first period section.
-                    pnlPeriodA1700.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUInstrProfConfPeriod);
+                    pnlPeriodA1700.Visible = EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileIntegrationPeriod);
                     cgbPeriodA1700.Checked = _pGroup.IsIncluded;
                     FInstrProfPeriodA1700 = _pGroup.BestSet as ECSetInstrProfPeriodA1700;
 
@@ -253,7 +253,7 @@ namespace TELLERA.PMU
             if (_pGroup != null)
                 if (null != (_pGroup.BestSet as ECSetInstrProfClear))
                 {
-                    pnlClearInstrProfile.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUInstrProfConfClear);
+                    pnlClearInstrProfile.Visible = EGPMUSecurity.CanView(ENSecurityItem.ClearInstrumentationProfile);
                     cgbClearInstrProfile.Checked = _pGroup.IsIncluded;
                     FInstrProfClear = _pGroup.BestSet as ECSetInstrProfClear;
                 }
@@ -266,7 +266,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void ApplyMode()
         {
-            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.PMUInstrProfConfChanDef);
+            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.InstrumentationProfileChannels);
 
             this.SetState(cgbChannels, this.IsReadOnly);
             this.cgbChannels.CheckEnabled = lCanAmend;
@@ -282,7 +282,7 @@ namespace TELLERA.PMU
             this.SetState(this.lblStorage, this.IsReadOnly || !cgbChannels.Checked);
             this.SetState(this.cbStorage, this.IsReadOnly || !cgbChannels.Checked || !lCanAmend);
 
-            lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.PMUInstrProfConfClear);
+            lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.ClearInstrumentationProfile);
             this.SetState(cgbClearInstrProfile, this.IsReadOnly);
             this.cgbClearInstrProfile.CheckEnabled = lCanAmend;
             this.SetState(this.lblClearInstrProfile, this.IsReadOnly || !cgbClearInstrProfile.Checked);
@@ -290,7 +290,7 @@ namespace TELLERA.PMU
 
             // Both period sections use this one right, so lCanAmend is not re-read for the second
             // section.
-            lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.PMUInstrProfConfPeriod);
+            lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.InstrumentationProfileIntegrationPeriod);
             //A1500Platform
             this.SetState(cgbPeriod, this.IsReadOnly);
             this.cgbPeriod.CheckEnabled = lCanAmend;
@@ -542,7 +542,7 @@ namespace TELLERA.PMU
                 if (!this.IsPopulating)
                 {
                     //check readoly
-                    if (this.FInstrProfPeriodA1700.Group.IsInReading || (!EGPMUSecurity.CanAmend(ENSecurityItem.PMUInstrProfConfPeriod)))
+                    if (this.FInstrProfPeriodA1700.Group.IsInReading || (!EGPMUSecurity.CanAmend(ENSecurityItem.InstrumentationProfileIntegrationPeriod)))
                         e.NewValue = e.CurrentValue;
                     else
                     {

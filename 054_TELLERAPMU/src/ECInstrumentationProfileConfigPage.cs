@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using TELLERA.AppFwk;
-using TELLERA.Generic.PMUDB;
-using TELLERA.PMUPlugIn;
 namespace TELLERA.PMU
 {
     /// <summary>
@@ -94,22 +93,22 @@ namespace TELLERA.PMU
         /// </summary>
         public override void InitGroups(List<ENPMUGroupType> pGroupTypes)
         {
-            if (pGroupTypes.Contains(ENPMUGroupType.InstrProfChannelDefinition))
+            if (pGroupTypes.Contains(ENPMUGroupType.InstrProfConfigChannelDefinition))
             {
                 FInstrProfChannelDefinition = new ECGroupInstrProfChannelDefinition(DB, this);
                 Groups.Add(FInstrProfChannelDefinition);
             }
-            if (pGroupTypes.Contains(ENPMUGroupType.InstrProfClear))
+            if (pGroupTypes.Contains(ENPMUGroupType.InstrProfConfigClearProfile))
             {
                 FInstrProfClear = new ECGroupInstrProfClear(DB, this);
                 Groups.Add(FInstrProfClear);
             }
-            if (pGroupTypes.Contains(ENPMUGroupType.InstrProfPeriodA1700))
+            if (pGroupTypes.Contains(ENPMUGroupType.InstrProfConfigPeriodA1700))
             {
                 FInstrProfPeriodA1700 = new ECGroupInstrProfConfigPeriodA1700(DB, this);
                 Groups.Add(FInstrProfPeriodA1700);
             }
-            if (pGroupTypes.Contains(ENPMUGroupType.InstrProfPeriod))
+            if (pGroupTypes.Contains(ENPMUGroupType.InstrProfConfigPeriod))
             {
                 FInstrProfPeriod = new ECGroupInstrProfPeriod(DB, this);
                 Groups.Add(FInstrProfPeriod);
@@ -125,9 +124,24 @@ namespace TELLERA.PMU
 
         #region ECChannelsPage Properties
 
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                ENPMUGroupType[] lGroups = { ENPMUGroupType.InstrProfConfigChannelDefinition, ENPMUGroupType.InstrProfConfigClearProfile, ENPMUGroupType.InstrProfConfigPeriod };
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A112040, lGroups },
+                    { ENMeterFamily.A1160, lGroups },
+                    { ENMeterFamily.Alpha, lGroups.Concat(new[] { ENPMUGroupType.InstrProfConfigPeriodA1700 }).ToArray() },
+                    { ENMeterFamily.AMI, lGroups }
+                };
+            }
+        }
+
         public override ENPageCategory Category
         {
-            get { return ENPageCategory.GroupConfig; }
+            get { return ENPageCategory.SchemePage; }
         }
 
         public override int ListPosition
@@ -137,7 +151,7 @@ namespace TELLERA.PMU
 
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.Compare; }
+            get { return ENPageMode.ReadWrite; }
         }
 
         public override uint SchemeManagerVersion

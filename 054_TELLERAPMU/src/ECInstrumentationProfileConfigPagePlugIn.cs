@@ -29,6 +29,14 @@ namespace TELLERA.PMU
 		/// Registers the current shape of every table this page reads or writes, including the
 		/// channel definitions shared with the channel set.
 		/// </summary>
+		public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+		{
+			pPlugIn.AddSecurityGroup(ENSecurityGroup.InstrumentationProfiling, ELInstrumentationProfileConfig.SecurityGroupName);
+			pPlugIn.AddSecurityItem(ENSecurityGroup.InstrumentationProfiling, ENSecurityItem.InstrumentationProfileChannels, ELInstrumentationProfileConfig.ChannelDefSection, "FV", "NFF");
+			pPlugIn.AddSecurityItem(ENSecurityGroup.InstrumentationProfiling, ENSecurityItem.InstrumentationProfileIntegrationPeriod, ELInstrumentationProfileConfig.PeriodSection, "FV", "NFF");
+			pPlugIn.AddSecurityItem(ENSecurityGroup.InstrumentationProfiling, ENSecurityItem.ClearInstrumentationProfile, ELInstrumentationProfileConfig.ClearInstProfileSecurityItemName, "FV", "NFF");
+		}
+
 		public void RegisterDBTables()
 		{
 			EGDatabase.RegisterDBTable(new EDChannelDefinition());
@@ -51,30 +59,30 @@ namespace TELLERA.PMU
 						// Step 1 creates the original channel, period and clear tables;
 						// InstrProfPeriodA1700 does not exist until step 2.
 						pDB.CreateTable("ChannelDefinition", new List<IEDBColumn>() {
-					EGFwk.Factory.NewDBColumn("ChannelDefinition", "ChannelDefinitionID", ENDBDataType.Int32, true, false),
-					EGFwk.Factory.NewDBColumn("ChannelDefinition", "PageID",ENDBDataType.Int32, false, false),
-					EGFwk.Factory.NewDBColumn("ChannelDefinition", "IndexNumber",ENDBDataType.Int32, false, false),
-					EGFwk.Factory.NewDBColumn("ChannelDefinition", "PhaseConfiguration", ENDBDataType.Int32, false, false),
-					EGFwk.Factory.NewDBColumn("ChannelDefinition", "ValueConfiguration", ENDBDataType.Int32, false, false),
-					EGFwk.Factory.NewDBColumn("ChannelDefinition", "StorageConfiguration", ENDBDataType.Int32, false, false)
+					EGFwk.Factory.NewDBColumn("ChannelDefinition", "ChannelDefinitionID", ENDBDataType.Integer, true, false),
+					EGFwk.Factory.NewDBColumn("ChannelDefinition", "PageID",ENDBDataType.Integer, false, false),
+					EGFwk.Factory.NewDBColumn("ChannelDefinition", "IndexNumber",ENDBDataType.Integer, false, false),
+					EGFwk.Factory.NewDBColumn("ChannelDefinition", "PhaseConfiguration", ENDBDataType.Integer, false, false),
+					EGFwk.Factory.NewDBColumn("ChannelDefinition", "ValueConfiguration", ENDBDataType.Integer, false, false),
+					EGFwk.Factory.NewDBColumn("ChannelDefinition", "StorageConfiguration", ENDBDataType.Integer, false, false)
 						});
 
 						pDB.CreateTable("InstrProfChannelDefinition", new List<IEDBColumn>() {
-					EGFwk.Factory.NewDBColumn("InstrProfChannelDefinition", "GroupID", ENDBDataType.Int32, true, false),
-					EGFwk.Factory.NewDBColumn("InstrProfChannelDefinition", "PageID", ENDBDataType.Int32, false, false),
+					EGFwk.Factory.NewDBColumn("InstrProfChannelDefinition", "GroupID", ENDBDataType.Integer, true, false),
+					EGFwk.Factory.NewDBColumn("InstrProfChannelDefinition", "PageID", ENDBDataType.Integer, false, false),
 					EGFwk.Factory.NewDBColumn("InstrProfChannelDefinition", "IsIncluded", ENDBDataType.Boolean, 1, false, false)
 							});
 
 						pDB.CreateTable("InstrProfPeriod", new List<IEDBColumn>(){
-						EGFwk.Factory.NewDBColumn("InstrProfPeriod", "GroupID", ENDBDataType.Int32, true, false),
-						EGFwk.Factory.NewDBColumn("InstrProfPeriod", "PageID", ENDBDataType.Int32, false, false),
+						EGFwk.Factory.NewDBColumn("InstrProfPeriod", "GroupID", ENDBDataType.Integer, true, false),
+						EGFwk.Factory.NewDBColumn("InstrProfPeriod", "PageID", ENDBDataType.Integer, false, false),
 						EGFwk.Factory.NewDBColumn("InstrProfPeriod", "IsIncluded", ENDBDataType.Boolean, 1, false, false),
-						EGFwk.Factory.NewDBColumn("InstrProfPeriod", "InstrumentationPeriod", ENDBDataType.Int32, false, false)
+						EGFwk.Factory.NewDBColumn("InstrProfPeriod", "InstrumentationPeriod", ENDBDataType.Integer, false, false)
 						});
 
 						pDB.CreateTable("InstrProfClear", new List<IEDBColumn>() {
-						EGFwk.Factory.NewDBColumn("InstrProfClear", "GroupID", ENDBDataType.Int32, true, false),
-						EGFwk.Factory.NewDBColumn("InstrProfClear", "PageID", ENDBDataType.Int32, false, false),
+						EGFwk.Factory.NewDBColumn("InstrProfClear", "GroupID", ENDBDataType.Integer, true, false),
+						EGFwk.Factory.NewDBColumn("InstrProfClear", "PageID", ENDBDataType.Integer, false, false),
 						EGFwk.Factory.NewDBColumn("InstrProfClear", "IsIncluded", ENDBDataType.Boolean, 1, false, false)
 						});
 					}
@@ -85,15 +93,15 @@ namespace TELLERA.PMU
 						// The event mask starts as Int32 here, which cannot hold every UInt32 mask
 						// value; step 3 widens it.
 						pDB.CreateTable("InstrProfPeriodA1700", new List<IEDBColumn>(){
-							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "GroupID", ENDBDataType.Int32, true, false),
-							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "PageID", ENDBDataType.Int32, false, false),
+							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "GroupID", ENDBDataType.Integer, true, false),
+							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "PageID", ENDBDataType.Integer, false, false),
 							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "IsIncluded", ENDBDataType.Boolean, 1, false, false),
-							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationPeriod", ENDBDataType.Int32, false, false),
+							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationPeriod", ENDBDataType.Integer, false, false),
 							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationModeContinuous", ENDBDataType.Boolean, 1, false, false),
 							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationModeEvent", ENDBDataType.Boolean, 1, false, false),
 							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationModeSnapshot", ENDBDataType.Boolean, 1, false, false),
-							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationModeNotUsed", ENDBDataType.Int32, false, false),
-							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationEventMask", ENDBDataType.Int32, false, false)
+							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationModeNotUsed", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationEventMask", ENDBDataType.Integer, false, false)
 							});
 					}
 					break;
@@ -105,7 +113,7 @@ namespace TELLERA.PMU
                         // EDGroupInstrProfPeriodA1700.
                         pDB.AlterColumns("InstrProfPeriodA1700", new List<IEDBColumn>()
                             {
-                                EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationEventMask", ENDBDataType.Int64,  false, false)
+                                EGFwk.Factory.NewDBColumn("InstrProfPeriodA1700", "InstrumentationEventMask", ENDBDataType.Long,  false, false)
                             });
                     }
                     break;
@@ -119,7 +127,7 @@ namespace TELLERA.PMU
 
 		public ENPageType PageType
 		{
-			get { return (ENPageType.InstrumentationProfile); }
+			get { return (ENPageType.InstrProfConfig); }
 		}
 
 		/// <summary>

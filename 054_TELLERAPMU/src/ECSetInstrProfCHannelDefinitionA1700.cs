@@ -24,7 +24,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return (ENPMUSetType.InstrumentationChannelDefinitionA1700);
+            return (ENPMUSetType.InstrProfChannelDefinitionA1700);
         }
 
         protected override int MaximumChannels

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.PMUPlugIn;
 
 namespace TELLERA.PMU
 {

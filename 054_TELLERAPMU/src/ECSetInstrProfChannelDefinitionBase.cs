@@ -136,7 +136,7 @@ namespace TELLERA.PMU
             IEReportSection section = EGScheme.Factory.NewReportSection(ELInstrumentationProfileConfig.ChannelDefSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileConfig))
+            if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileChannels))
             {
                 IEReportTable table = EGScheme.Factory.NewReportTable(false, false);
                 table.AddColumn("");

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TELLERA.PMUPlugIn;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -28,7 +27,7 @@ namespace TELLERA.PMU
             pReport.AddSubItem(config);
             // Without view rights, the section holds access-denied text instead of the included
             // state.
-            if (EGPMUSecurity.CanView(ENSecurityItem.SettingsGroupProtectionIncluded))
+            if (EGPMUSecurity.CanView(ENSecurityItem.ClearInstrumentationProfile))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("","");
                 config.AddSubItem(table);

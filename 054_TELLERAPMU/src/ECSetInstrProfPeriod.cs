@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -15,7 +14,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.Config_InstrumentationPeriod;
+            return ENPMUSetType.InstrProfPeriod;
         }
 
         /// <summary>
@@ -60,7 +59,7 @@ namespace TELLERA.PMU
         {
             IEReportSection vPeriodSection = EGScheme.Factory.NewReportSection(ELInstrumentationProfileConfig.PeriodSection);
             pReport.AddSubItem(vPeriodSection);
-            if (EGPMUSecurity.CanView(ENSecurityItem.InstrProfPeriod))
+            if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileIntegrationPeriod))
             {
                 IEReportSettingsTable vTable = EGScheme.Factory.NewReportSettingsTable(String.Empty, String.Empty);
                 vPeriodSection.AddSubItem(vTable);

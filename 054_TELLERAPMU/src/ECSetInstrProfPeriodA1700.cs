@@ -16,7 +16,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return (ENPMUSetType.PeriodInstrumentationSettingsA1700);
+            return (ENPMUSetType.InstrProfPeriodA1700);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace TELLERA.PMU
 
             // Without permission the settings are replaced by an access-denied line rather than
             // being left out without notice.
-            if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileShow))
+            if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileIntegrationPeriod))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lSectionPeriod.AddSubItem(lTable);

@@ -17,7 +17,7 @@ namespace TELLERA.PMU
         internal const string STORAGE_CONFIGURATION = "StorageConfiguration";
 
         internal EDChannelDefinition()
-            : base(TABLE_NAME, true, 1, default(ENDBTableState), new IEDBColumn[]{ 
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]{ 
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, CHANNEL_DEFINITION_ID, 
                     ENDBDataType.Integer, true, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, 

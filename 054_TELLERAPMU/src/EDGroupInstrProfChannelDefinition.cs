@@ -10,7 +10,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "InstrProfChannelDefinition";
 
         internal EDGroupInstrProfChannelDefinition()
-            : base(TABLE_NAME, 1, default(ENDBTableState), null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         {
         }
 

@@ -11,7 +11,7 @@ namespace TELLERA.PMU
         internal const string INSTRUMENTATION_PERIOD = "InstrumentationPeriod";
 
         internal EDGroupInstrProfPeriod()
-            : base(TABLE_NAME, 1, default(ENDBTableState), new IEDBColumn[] {
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
              EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PERIOD,
                     ENDBDataType.Integer, false, false)})
         {

@@ -22,14 +22,14 @@ namespace TELLERA.PMU
         /// upgrade.
         /// </summary>
         internal EDGroupInstrProfPeriodA1700()
-			: base(TABLE_NAME, 1, ENDBTableState.NormalTable, new List<IEDBColumn>()
+			: base(TABLE_NAME, 1, ENDBTableState.Created, new List<IEDBColumn>()
 			{
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PERIOD, ENDBDataType.Int32, false, false),
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PERIOD, ENDBDataType.Integer, false, false),
 				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_MODE_CONTINUOUS, ENDBDataType.Boolean, false, false),
 				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_MODE_EVENT, ENDBDataType.Boolean, false, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_MODE_SNAPSHOT, ENDBDataType.Boolean, false, false),
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_MODE_NOT_USED, ENDBDataType.Int32, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_MASK, ENDBDataType.Int64, false, false)
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_MODE_NOT_USED, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_EVENT_MASK, ENDBDataType.Long, false, false)
 			})
         {
         }

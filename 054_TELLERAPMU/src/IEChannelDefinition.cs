@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {

@@ -74,13 +74,13 @@ namespace TELLERA.PMU
 			// Families with no case here get an empty request list.
 			switch ( EGMeterType.Manager.GetFamilyForMeterType( pMeterType ).FamilyType )
 			{
-				case ENMeterFamily.FL:
-				case ENMeterFamily.EV:
-				case ENMeterFamily.AK:
+				case ENMeterFamily.A112040:
+				case ENMeterFamily.A1160:
+				case ENMeterFamily.AMI:
 				{
 					switch ( ( Page as IEInstProfilePage ).InstProfileRead )
 					{
-						case ENInstProfileRead.CurrentView :
+						case ENInstProfileRead.AllData :
 						{
 							// Current view differs from N days only in the fixed day count sent.
 							var lDataItemMethodNumber = EGScheme.Factory.NewDataItem<Byte>( ENPMUItemType.PMU937, 0 );
@@ -92,7 +92,7 @@ namespace TELLERA.PMU
 							lResult.Add( lDataItemDays );
 						}
 							break;
-						case ENInstProfileRead.NDays:
+						case ENInstProfileRead.NumberOfDays:
 						{
 							var lDataItemMethodNumber = EGScheme.Factory.NewDataItem<Byte>( ENPMUItemType.PMU937, 0 );
 							lDataItemMethodNumber.Value = 1;
@@ -105,7 +105,7 @@ namespace TELLERA.PMU
 							break;
 						// Date range uses separate item types for the method and the two bounds
 						// instead of a day count.
-						case ENInstProfileRead.DateRange:
+						case ENInstProfileRead.ByDate:
 						{
 							var lDataItemMethodNumber = EGScheme.Factory.NewDataItem<Byte>( ENPMUItemType.PMU939, 0 );
 							lDataItemMethodNumber.Value = 1;
@@ -123,12 +123,12 @@ namespace TELLERA.PMU
 					}
 					break;
 				}
-				case ENMeterFamily.SL:
+				case ENMeterFamily.Alpha:
 				{
 					// For this family, a date range read adds nothing to the request.
 					switch ( ( Page as IEInstProfilePage ).InstProfileRead )
 					{
-						case ENInstProfileRead.CurrentView:
+						case ENInstProfileRead.AllData:
 						{
 							var lDataItemMethod = EGScheme.Factory.NewDataItem<Byte>( ENPMUItemType.PMU937, 0 );
 							lDataItemMethod.Value = 1;
@@ -140,7 +140,7 @@ namespace TELLERA.PMU
 							lResult.Add( lDataItemDays );
 						}
 							break;
-						case ENInstProfileRead.NDays:
+						case ENInstProfileRead.NumberOfDays:
 						{
 							var lDataItemMethod = EGScheme.Factory.NewDataItem<Byte>( ENPMUItemType.PMU937, 0 );
 							lDataItemMethod.Value = 1;

@@ -20,7 +20,7 @@ namespace TELLERA.PMU
 
 		public void GetForPage( int pPageID )
 		{
-			LoadData( Mapping.GetDataWithFilter( DB, new[] { EDInstrumentationProfileData.PAGE_ID }, new object[] { pPageID } ) );
+			LoadData( Mapping.GetDataWithFilter( DB, new[] { EDInstrumentationProfileData.PAGE_ID }, new object[] { pPageID } ), false );
 		}
 		
 		/// <summary>

@@ -361,24 +361,24 @@ namespace TELLERA.PMU
             {
                 // The panel is shown if any one of the three views may be seen. Each tab page is
                 // then added only if its own right allows it.
-                pnlInstrumentationProfileData.Visible = EGPMUSecurity.CanView(ENSecurityItem.INSTRUMENTATION_PROFILE_GRAPH) || EGPMUSecurity.CanView(ENSecurityItem.INSTRUMENTATION_PROFILE_REPORT) || EGPMUSecurity.CanView(ENSecurityItem.INSTRUMENTATION_PROFILE_EVENTS);
+                pnlInstrumentationProfileData.Visible = EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileGraph) || EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileReport) || EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileEvents);
                 FInstrumentationProfile = pGroup.BestSet as ECSetInstrumentationProfileBase;
                 dgvInstrumentationProfileReport.Rows.Clear();
                 dgvEvents.Rows.Clear();
                 lbChannelList.Items.Clear();
                 tbcInstrumentationProfileData.TabPages.Clear();
-                if (EGPMUSecurity.CanView(ENSecurityItem.INSTRUMENTATION_PROFILE_GRAPH))
+                if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileGraph))
                 {
                     tbcInstrumentationProfileData.TabPages.Add(tbpGraph);
                 }
-                if (EGPMUSecurity.CanView(ENSecurityItem.INSTRUMENTATION_PROFILE_REPORT))
+                if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileReport))
                 {
                     tbcInstrumentationProfileData.TabPages.Add(tbpReport);
                 }
                 // The events tab is offered only for this set type, on top of needing its right.
                 if (FInstrumentationProfile is ECSetInstrumentationProfileA1700)
                 {
-                    if (EGPMUSecurity.CanView(ENSecurityItem.INSTRUMENTATION_PROFILE_EVENTS))
+                    if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileEvents))
                     {
                         tbcInstrumentationProfileData.TabPages.Add(tbpEvents);
                     }

@@ -1,7 +1,4 @@
-using TELLERA.Core;
-using TELLERA.IEDFunctionRes;
 using TELLERA.AppFwk;
-using TELLERA.Gen;
 
 namespace TELLERA.PMU {
     /// <summary>

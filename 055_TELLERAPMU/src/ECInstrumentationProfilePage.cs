@@ -5,9 +5,6 @@ using System.Linq;
 using System.Xml;
 
 using TELLERA.AppFwk;
-using TELLERA.Core;
-using TELLERA.Core.Maths;
-using TELLERA.Gen;
 
 namespace TELLERA.PMU {
     /// <summary>
@@ -240,6 +237,15 @@ namespace TELLERA.PMU {
             }
         }
 
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups {
+            get {
+                ENPMUGroupType[] lGroups = { ENPMUGroupType.InstrumentationProfile };
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]> {
+                    { ENMeterFamily.Alpha, lGroups }, { ENMeterFamily.A112040, lGroups }, { ENMeterFamily.A1160, lGroups }, { ENMeterFamily.AMI, lGroups }
+                };
+            }
+        }
+
         public override ENPageCategory Category {
             get { return ENPageCategory.LoadProfile; }
         }
@@ -274,7 +280,7 @@ namespace TELLERA.PMU {
         }
 
         public override ENPageMode PageMode {
-            get { return ENPageMode.InstrumentationProfile; }
+            get { return ENPageMode.Read; }
         }
 
         public override uint SchemeManagerVersion {

@@ -18,6 +18,14 @@ namespace TELLERA.PMU
       return new ECInstrumentationProfilePage(pDB, this);
     }
 
+    public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+    {
+      pPlugIn.AddSecurityGroup(ENSecurityGroup.InstrumentationProfiling, ELInstrumentationProfile.PageName);
+      pPlugIn.AddSecurityItem(ENSecurityGroup.InstrumentationProfiling, ENSecurityItem.InstrumentationProfileGraph, ELInstrumentationProfile.GraphSection, "FV", "NFF");
+      pPlugIn.AddSecurityItem(ENSecurityGroup.InstrumentationProfiling, ENSecurityItem.InstrumentationProfileReport, ELInstrumentationProfile.ReportSection, "FV", "NFF");
+      pPlugIn.AddSecurityItem(ENSecurityGroup.InstrumentationProfiling, ENSecurityItem.InstrumentationProfileEvents, ELInstrumentationProfile.EventsSection, "FV", "NFF");
+    }
+
     public void RegisterDBTables()
     {
       EGDatabase.RegisterDBTable(new EDGroupInstrumentationProfile());
@@ -42,15 +50,15 @@ namespace TELLERA.PMU
           {
             pDB.CreateTable("InstrumentationProfile",
                 new List<IEDBColumn>(){
-              EGFwk.Factory.NewDBColumn("InstrumentationProfile", "GroupID", ENDBDataType.DB_INT, true, false),
-              EGFwk.Factory.NewDBColumn("InstrumentationProfile", "PageID", ENDBDataType.DB_INT, false, false),
-              EGFwk.Factory.NewDBColumn("InstrumentationProfile", "IsIncluded", ENDBDataType.DB_TEXT, 1, false, false)});
+              EGFwk.Factory.NewDBColumn("InstrumentationProfile", "GroupID", ENDBDataType.Integer, true, false),
+              EGFwk.Factory.NewDBColumn("InstrumentationProfile", "PageID", ENDBDataType.Integer, false, false),
+              EGFwk.Factory.NewDBColumn("InstrumentationProfile", "IsIncluded", ENDBDataType.Varchar, 1, false, false)});
             pDB.CreateTable("InstrumentationProfileData",
                 new List<IEDBColumn>(){
-              EGFwk.Factory.NewDBColumn("InstrumentationProfileData", "InstrumentationProfileDataID", ENDBDataType.DB_INT, true, false),
-              EGFwk.Factory.NewDBColumn("InstrumentationProfileData", "PageID", ENDBDataType.DB_INT, false, false),
-              EGFwk.Factory.NewDBColumn("InstrumentationProfileData", "IndexNumber", ENDBDataType.DB_INT, false, false),
-              EGFwk.Factory.NewDBColumn("InstrumentationProfileData", "InstrumentationProfileData", ENDBDataType.DB_TEXT, 512, false, false)});
+              EGFwk.Factory.NewDBColumn("InstrumentationProfileData", "InstrumentationProfileDataID", ENDBDataType.Integer, true, false),
+              EGFwk.Factory.NewDBColumn("InstrumentationProfileData", "PageID", ENDBDataType.Integer, false, false),
+              EGFwk.Factory.NewDBColumn("InstrumentationProfileData", "IndexNumber", ENDBDataType.Integer, false, false),
+              EGFwk.Factory.NewDBColumn("InstrumentationProfileData", "InstrumentationProfileData", ENDBDataType.Varchar, 512, false, false)});
             break;
           }
       }
@@ -63,7 +71,7 @@ namespace TELLERA.PMU
 
     public ENPageType PageType
     {
-      get { return ENPageType.PMU_INSTRUMENTATION_PROFILE; }
+      get { return ENPageType.InstProfile; }
     }
 
     public int RequiredOldStyleSchemaVersion

@@ -75,16 +75,16 @@ namespace TELLERA.PMU {
 				lEvent.End = FCurrentEndTime;
 
 				if (((FCurrentEndTime - FCurrentStartTime) % FIntegrationPeriod) != 0) {
-					lEvent.AddFlagIdentifier(Convert.ToInt32(ENFlagIdentifier.PartialIntegrationPeriod));
+					lEvent.AddFlagIdentifier(ECInstrumentationProfilePeriodEvent.PARTIAL_PERIOD_FLAG);
 				}
 
 				if (FDLSEvent) {
-					lEvent.AddFlagIdentifier(Convert.ToInt32(ENFlagIdentifier.DaylightSavingsTime));
+					lEvent.AddFlagIdentifier(ECInstrumentationProfilePeriodEvent.DLS_EVENT_FLAG);
 					FDLSEvent = false;
 				}
 
 				if (FTimeChangeEvent) {
-					lEvent.AddFlagIdentifier(Convert.ToInt32(ENFlagIdentifier.ClockChange));
+					lEvent.AddFlagIdentifier(ECInstrumentationProfilePeriodEvent.TIME_CHANGE_EVENT_FLAG);
 					FTimeChangeEvent = false;
 				}
 
@@ -297,9 +297,9 @@ namespace TELLERA.PMU {
 		protected virtual void HandlePowerUp(List<ECInstrumentationProfileEvent> pList) {
 			char[] lBytes;
 			// An event record is a marker followed by an eight-character timestamp.
-			if (ReadBytes(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
+			if (ReadBytes(MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
 				ECInstrumentationProfilePowerUpEvent lEvent = new ECInstrumentationProfilePowerUpEvent();
-				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
 				lEvent.Hour = lTimestamp.Hour;
 				lEvent.Minute = lTimestamp.Minute;
@@ -322,9 +322,9 @@ namespace TELLERA.PMU {
 			// Consecutive power-down records are handled here. Each is followed either by readings
 			// or by the record taken as its power-up.
 			do {
-				if (ReadBytes(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE, out lSeBytes) != -1) {
+				if (ReadBytes(MARKER_SIZE + CHANNEL_DATA_SIZE, out lSeBytes) != -1) {
 					ECInstrumentationProfilePowerDownEvent lEvent = new ECInstrumentationProfilePowerDownEvent();
-					lTimestamp = ToDateTime(new string(lSeBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+					lTimestamp = ToDateTime(new string(lSeBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 					lEvent.Hour = lTimestamp.Hour;
 					lEvent.Minute = lTimestamp.Minute;
 					lEvent.Second = lTimestamp.Second;
@@ -345,12 +345,12 @@ namespace TELLERA.PMU {
 				}
 
 				char[] lBytes;
-				if (ReadBytes(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) == -1) {
+				if (ReadBytes(MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) == -1) {
 					break;
 				}
 
 				ECInstrumentationProfilePowerUpEvent lPowerUpEvent = new ECInstrumentationProfilePowerUpEvent();
-				DateTime lTimestamp2 = ToDateTime(new string(lBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+				DateTime lTimestamp2 = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
 				lPowerUpEvent.Hour = lTimestamp2.Hour;
 				lPowerUpEvent.Minute = lTimestamp2.Minute;
@@ -373,9 +373,9 @@ namespace TELLERA.PMU {
 
 		protected virtual void HandleTimeChange(List<ECInstrumentationProfileEvent> pList) {
 			char[] lBytes;
-			if (ReadBytes(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
+			if (ReadBytes(MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
 				ECInstrumentationProfileTimeChangeEvent lEvent = new ECInstrumentationProfileTimeChangeEvent();
-				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
 				lEvent.Hour = lTimestamp.Hour;
 				lEvent.Minute = lTimestamp.Minute;
@@ -394,8 +394,8 @@ namespace TELLERA.PMU {
 
 		protected virtual void HandleConfigurationChange(List<ECInstrumentationProfileEvent> pList) {
 			char[] lBytes;
-			if (ReadBytes(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
-				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+			if (ReadBytes(MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
+				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
 				FCurrentStartTime = lTimestamp.Hour * 3600 + lTimestamp.Minute * 60 + lTimestamp.Second;
 				// The end is computed with the integration period in force before the new
@@ -425,9 +425,9 @@ namespace TELLERA.PMU {
 
 		protected virtual void HandleInstrumentationProfileCleared(List<ECInstrumentationProfileEvent> pList) {
 			char[] lBytes;
-			if (ReadBytes(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
+			if (ReadBytes(MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
 				ECInstrumentationProfileClearedEvent lEvent = new ECInstrumentationProfileClearedEvent();
-				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
 				lEvent.Hour = lTimestamp.Hour;
 				lEvent.Minute = lTimestamp.Minute;
@@ -444,9 +444,9 @@ namespace TELLERA.PMU {
 
 		protected virtual void HandleForcedEndOfDemand(List<ECInstrumentationProfileEvent> pList) {
 			char[] lBytes;
-			if (ReadBytes(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
+			if (ReadBytes(MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
 				ECInstrumentationProfileForcedEndOfDemandEvent lEvent = new ECInstrumentationProfileForcedEndOfDemandEvent();
-				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
 				lEvent.Hour = lTimestamp.Hour;
 				lEvent.Minute = lTimestamp.Minute;
@@ -463,9 +463,9 @@ namespace TELLERA.PMU {
 
 		protected virtual void HandleDaylightSavings(List<ECInstrumentationProfileEvent> pList) {
 			char[] lBytes;
-			if (ReadBytes(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
+			if (ReadBytes(MARKER_SIZE + CHANNEL_DATA_SIZE, out lBytes) != -1) {
 				ECInstrumentationProfileDaylightSavingsEvent lEvent = new ECInstrumentationProfileDaylightSavingsEvent();
-				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
 				lEvent.Hour = lTimestamp.Hour;
 				lEvent.Minute = lTimestamp.Minute;
@@ -488,14 +488,14 @@ namespace TELLERA.PMU {
 			char[] lBytes;
 			// The timestamp is followed by eight characters of byte-swapped hex status, then the
 			// channel readings.
-			if (ReadBytes(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE + INST_EVENT_INFO, out lBytes) != -1) {
+			if (ReadBytes(MARKER_SIZE + CHANNEL_DATA_SIZE + INST_EVENT_INFO, out lBytes) != -1) {
 				ECInstrumentationProfileInstrumentationEvent lEvent = new ECInstrumentationProfileInstrumentationEvent();
-				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
 				lEvent.Hour = lTimestamp.Hour;
 				lEvent.Minute = lTimestamp.Minute;
 				lEvent.Second = lTimestamp.Second;
-				lEvent.Status = Convert.ToUInt32(EGFwk.SwapByteOrder(new string(lBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE + CHANNEL_DATA_SIZE)), 16);
+				lEvent.Status = Convert.ToUInt32(EGFwk.SwapByteOrder(new string(lBytes).Substring(MARKER_SIZE + CHANNEL_DATA_SIZE)), 16);
 
 				List<ECInstrumentationProfileChannelValue> lValues;
 				if ((lValues = ExtractChannelValues()) != null) {
@@ -519,7 +519,7 @@ namespace TELLERA.PMU {
 
 				if (FNextIsPartial) {
 					FNextIsPartial = false;
-					lEvent.AddFlagIdentifier(Convert.ToInt32(ENFlagIdentifier.PartialIntegrationPeriod));
+					lEvent.AddFlagIdentifier(ECInstrumentationProfilePeriodEvent.PARTIAL_PERIOD_FLAG);
 				}
 
 				GetFlagIdentifiers(lEvent, FStatusFlags);
@@ -533,14 +533,14 @@ namespace TELLERA.PMU {
 				// This is only a peek, so the status event stays in the stream for its own
 				// handler. Power-up, power-down and E2 markers never supply this period's end
 				// time.
-				if ((PeekBytes(SE_MARKER_SIZE + CHANNEL_DATA_SIZE, out lSEBytes) != -1) && (lSEBytes[0] == 'E') && (lSEBytes[1] != '5') && (lSEBytes[1] != '6') && (lSEBytes[1] != '2')) {
+				if ((PeekBytes(MARKER_SIZE + CHANNEL_DATA_SIZE, out lSEBytes) != -1) && (lSEBytes[0] == 'E') && (lSEBytes[1] != '5') && (lSEBytes[1] != '6') && (lSEBytes[1] != '2')) {
 					// Get the timestamp to update our current end time.
 					bool lNextIsSpecialEvent = false;
 					if (lSEBytes[1] == '4') {
 						// For an E4 marker, the record starting 54 characters after it is checked.
 						// If that record is a power-up (E5) or clock change (EA), this event keeps
 						// its default end. The shared end time is still updated.
-						if (PeekBytes(54 + SE_MARKER_SIZE, out lSEBytes) != -1) {
+						if (PeekBytes(54 + MARKER_SIZE, out lSEBytes) != -1) {
 							if (lSEBytes[54] == 'E') {
 								if (lSEBytes[55] == '5' || lSEBytes[55] == 'A') {
 									lNextIsSpecialEvent = true;
@@ -549,7 +549,7 @@ namespace TELLERA.PMU {
 						}
 					}
 
-					DateTime lTimestamp = ToDateTime(new string(lSEBytes).Substring(TELLERA.PMU.ECInstrumentationProfileParser.SE_MARKER_SIZE, CHANNEL_DATA_SIZE));
+					DateTime lTimestamp = ToDateTime(new string(lSEBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 					int lHour = lTimestamp.Hour;
 					// A midnight stamp closes the last period of the day, so it counts as 24:00
 					// (86400 s) rather than 0.
@@ -567,16 +567,16 @@ namespace TELLERA.PMU {
 				// A span that is not a whole number of integration periods is partial. For
 				// example, start 600, end 1800 and period 1800 give 1200 % 1800 != 0.
 				if (((lEvent.End - lEvent.Start) % FIntegrationPeriod) != 0) {
-					lEvent.AddFlagIdentifier(Convert.ToInt32(ENFlagIdentifier.PartialIntegrationPeriod));
+					lEvent.AddFlagIdentifier(ECInstrumentationProfilePeriodEvent.PARTIAL_PERIOD_FLAG);
 				}
 
 				if (FDLSEvent) {
-					lEvent.AddFlagIdentifier(Convert.ToInt32(ENFlagIdentifier.DaylightSavingsTime));
+					lEvent.AddFlagIdentifier(ECInstrumentationProfilePeriodEvent.DLS_EVENT_FLAG);
 					FDLSEvent = false;
 				}
 
 				if (FTimeChangeEvent) {
-					lEvent.AddFlagIdentifier(Convert.ToInt32(ENFlagIdentifier.ClockChange));
+					lEvent.AddFlagIdentifier(ECInstrumentationProfilePeriodEvent.TIME_CHANGE_EVENT_FLAG);
 					FTimeChangeEvent = false;
 				}
 

@@ -16,7 +16,7 @@ namespace TELLERA.PMU
         protected override String ChannelSourceToString(ECInstrumentationProfileChannelConfig pSource)
         {
             // A channel whose value is None is shown as off, whatever its storage and phase.
-            if (pSource.ValueConfiguration == ENInstrumentationProfileChannelValue.None)
+            if (pSource.ValueConfiguration == ENValueConfiguration.Off)
             {
                 return ELInstrumentationProfile.Off;
             }
@@ -27,7 +27,7 @@ namespace TELLERA.PMU
 
         protected override String ChannelSourceToShortString(ECInstrumentationProfileChannelConfig pSource)
         {
-            if (pSource.ValueConfiguration == ENInstrumentationProfileChannelValue.None)
+            if (pSource.ValueConfiguration == ENValueConfiguration.Off)
             {
                 return ELInstrumentationProfile.Off;
             }
@@ -121,7 +121,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.Sampling;
+            return ENPMUSetType.InstProfileA1140;
         }
     }
 }

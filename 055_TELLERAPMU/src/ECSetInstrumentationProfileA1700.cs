@@ -92,7 +92,7 @@ namespace TELLERA.PMU
 
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.A1700_INSTRUMENTATION_PROFILE_SET;
+      return ENPMUSetType.InstProfileA1700;
     }
 
   }

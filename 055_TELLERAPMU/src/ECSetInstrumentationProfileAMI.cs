@@ -19,7 +19,7 @@ namespace TELLERA.PMU
 		protected override string ChannelSourceToString( ECInstrumentationProfileChannelConfig pSource )
 		{
 			// A channel configured as NoChannel is shown as Off, without storage or value text.
-			if ( pSource.ValueConfiguration == ENInstrumentationProfileChannelValue.NoChannel )
+			if ( pSource.ValueConfiguration == ENValueConfiguration.Off )
 				return ELInstrumentationProfile.Off;
 
 			// Full form is storage then value, separated by one space.
@@ -28,7 +28,7 @@ namespace TELLERA.PMU
 
 		protected override string ChannelSourceToShortString( ECInstrumentationProfileChannelConfig pSource )
 		{
-			if ( pSource.ValueConfiguration == ENInstrumentationProfileChannelValue.NoChannel )
+			if ( pSource.ValueConfiguration == ENValueConfiguration.Off )
 				return ELInstrumentationProfile.Off;
 
 			return StorageToShortString( pSource.StorageConfiguration ) + " " + ValueToShortString( pSource.ValueConfiguration );
@@ -75,7 +75,7 @@ namespace TELLERA.PMU
 
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.PMU193;
+			return ENPMUSetType.InstProfileAMI;
 		}
 
 		#endregion

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.Devices;
-using TELLERA.PMU.AppSchema;
 
 namespace TELLERA.PMU
 {
@@ -700,7 +698,7 @@ namespace TELLERA.PMU
 		{
 			// Permission is checked before any data is written; without it, only the access-denied
 			// text is added.
-			if (EGPMUSecurity.CanView(ENSecurityItem.InstProfileRead))
+			if (EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileReport))
 			{
 				// If there is no channel list, then this probably has an error. Report this error and return.
 				if (FChannels.Count == 0)

@@ -7,7 +7,7 @@ namespace TELLERA.PMU
     {
 		internal const string TABLE_NAME = "InstrumentationProfile";
 
-		public EDGroupInstrumentationProfile() : base( TABLE_NAME, 1, ENDBTableState.ptCurrent, null ) 
+		public EDGroupInstrumentationProfile() : base( TABLE_NAME, 1, ENDBTableState.Created, null ) 
 		{
 		}
 

@@ -14,12 +14,12 @@ namespace TELLERA.PMU
         internal const string INDEX_NUMBER = "IndexNumber";
         internal const string INSTRUMENTATION_PROFILE_DATA = "InstrumentationProfileData";
 
-		public EDInstrumentationProfileData() : base(TABLE_NAME, true, 1, ENDBTableState.ptCurrent, new IEDBColumn[]
+		public EDInstrumentationProfileData() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]
 			{
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PROFILE_DATA_ID, ENDBDataType.dtInteger, true, false ),
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.dtInteger, false, false ),
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.dtInteger, false, false ),
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PROFILE_DATA, ENDBDataType.dtString, 512, false, false )
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PROFILE_DATA_ID, ENDBDataType.Integer, true, false ),
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false ),
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, false, false ),
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTRUMENTATION_PROFILE_DATA, ENDBDataType.Varchar, 512, false, false )
 			}) { }
 
 		protected override void CreateIndices( IEDBConnection pDB )

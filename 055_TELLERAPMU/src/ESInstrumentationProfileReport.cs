@@ -2,8 +2,6 @@
 using System;
 using System.Windows.Forms;
 
-using AppFwk;
-using PMUPlugInCommon;
 #endregion
 
 namespace TELLERA.PMU

@@ -33,7 +33,7 @@ namespace TELLERA.PMU
         {
             // The group is created only when the requested types include the last-programmer type;
             // otherwise FLastProgrammer stays null and this page adds nothing to Groups.
-            if (pGroupTypes.Contains(ENPMUGroupType.PGTLastProgrammer))
+            if (pGroupTypes.Contains(ENPMUGroupType.LastProgrammer))
             {
                 FLastProgrammer = new ECGroupLastProgrammer(DB, this);
                 Groups.Add(FLastProgrammer);
@@ -49,9 +49,22 @@ namespace TELLERA.PMU
         }
 
         //==========================================================================
+        public override System.Collections.Generic.Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                return new System.Collections.Generic.Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.LastProgrammer } },
+                    { ENMeterFamily.AMI, new[] { ENPMUGroupType.LastProgrammer } }
+                };
+            }
+        }
+
+        //==========================================================================
         public override ENPageCategory Category
         {
-            get { return ENPageCategory.PCMeterDataCategory; }
+            get { return ENPageCategory.SchemePage; }
         }
 
         //==========================================================================
@@ -63,7 +76,7 @@ namespace TELLERA.PMU
         //==========================================================================
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.PMModeEnergy; }
+            get { return ENPageMode.WriteOnly; }
         }
 
         //==========================================================================

@@ -63,7 +63,7 @@ namespace TELLERA.PMU
                 if (IsIncluded && (set.SelectedChannelsCount == 0))
                 {
                     throw EGFwk.Factory.NewValidationException(ELLoadProfileConfig.NoChannelSelectedValidation,
-                                                               "ECGroupLoadProfileChannels_NoChannelSelectedValidation");
+                                                               "ECGroupLoadProfileChannels_NoChannelSelectedValidation", this);
                 }
             }
 

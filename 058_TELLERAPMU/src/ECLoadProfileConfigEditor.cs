@@ -487,7 +487,7 @@ namespace TELLERA.PMU
 					foreach (CheckBox lCheckBox in GetEnabledCheckBoxes())
 					{
 						lCheckBox.Checked = this.FLoadProfileChannels.GetChannelConfiguration(Convert.ToInt32(lCheckBox.Tag));
-						lCheckBox.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.LPChannels);
+						lCheckBox.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.LoadProfileChannels);
 					}
 				}
 			}
@@ -509,7 +509,7 @@ namespace TELLERA.PMU
 					foreach (CheckBox lCheckBox in GetEnabledCheckBoxes())
 					{
 						lCheckBox.Checked = this.FLoadProfileChannelsA1700.GetChannelConfiguration(Convert.ToInt32(lCheckBox.Tag));
-						lCheckBox.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.LPChannels);
+						lCheckBox.Enabled = EGPMUSecurity.CanAmend(ENSecurityItem.LoadProfileChannels);
 					}
 				}
 			}
@@ -537,7 +537,7 @@ namespace TELLERA.PMU
 		public override void ApplyMode()
 		{
 			//Demand Period
-			Boolean lCanAmendDP = EGPMUSecurity.CanAmend(ENSecurityItem.LPDemandPeriod);
+			Boolean lCanAmendDP = EGPMUSecurity.CanAmend(ENSecurityItem.LoadProfileIntegrationPeriod);
 			base.SetState(this.cgbDemandPeriod, this.IsReadOnly);
 			// CheckEnabled is set after SetState, so the permission decides whether the include
 			// box can be toggled, whatever SetState did to it.
@@ -548,7 +548,7 @@ namespace TELLERA.PMU
 			base.SetState(this.cbDemandPeriodSubinterval, this.IsReadOnly || !this.cgbDemandPeriod.Checked || !lCanAmendDP);
 
 			//LP Event
-			Boolean lCanAmendLPEvent = EGPMUSecurity.CanAmend(ENSecurityItem.LPEventProfile);
+			Boolean lCanAmendLPEvent = EGPMUSecurity.CanAmend(ENSecurityItem.LoadProfileEvent);
 			base.SetState(this.cgbLPEventProfile, this.IsReadOnly);
 			//Set the state of the Check Box based on ability to amend the item.
 			this.cgbLPEventProfile.CheckEnabled = lCanAmendLPEvent;
@@ -558,7 +558,7 @@ namespace TELLERA.PMU
 
 
 			//Load Profile Definition
-			Boolean lCanAmendChannels = EGPMUSecurity.CanAmend(ENSecurityItem.LPChannels);
+			Boolean lCanAmendChannels = EGPMUSecurity.CanAmend(ENSecurityItem.LoadProfileChannels);
 			base.SetState(this.cgbChannels, this.IsReadOnly);
 			this.cgbChannels.CheckEnabled = lCanAmendChannels;
 			//Label will be in black text if the ReadOnly mode is ON. When Read Only mode it off, use the check box's Checked state. 
@@ -597,7 +597,7 @@ namespace TELLERA.PMU
 			base.SetState(this.ckChannel16, this.IsReadOnly || !this.cgbChannels.Checked || !lCanAmendChannels);
 
 			//Clear Load Profile
-			Boolean lCanAmendCLP = EGPMUSecurity.CanAmend(ENSecurityItem.LPClearLoadProfile);
+			Boolean lCanAmendCLP = EGPMUSecurity.CanAmend(ENSecurityItem.ClearLoadProfile);
 			base.SetState(this.cgbClearLoadProfile, this.IsReadOnly);
 			this.cgbClearLoadProfile.CheckEnabled = lCanAmendCLP;
 			base.SetState(this.lblClearLoadProfile, this.IsReadOnly || !this.cgbClearLoadProfile.Checked);
@@ -634,7 +634,7 @@ namespace TELLERA.PMU
 				// The include box is hidden when the group belongs to a config scheme.
 				this.cgbDemandPeriod.CheckVisible = !pGroup.IsInConfigScheme;
 			}
-			this.pnlDemandPeriod.Visible = (this.FDemandPeriod == null && this.FDemandPeriodA1700 == null) ? false : EGPMUSecurity.CanView(ENSecurityItem.LPDemandPeriod);
+			this.pnlDemandPeriod.Visible = (this.FDemandPeriod == null && this.FDemandPeriodA1700 == null) ? false : EGPMUSecurity.CanView(ENSecurityItem.LoadProfileIntegrationPeriod);
 		}
 
 		/// <summary>
@@ -660,7 +660,7 @@ namespace TELLERA.PMU
 				this.PopulateSubInterval();
 				this.cgbDemandPeriod.CheckVisible = !pGroup.IsInConfigScheme;
 			}
-			this.pnlDemandPeriod.Visible = (this.FDemandPeriod == null && this.FDemandPeriodA1700 == null) ? false : EGPMUSecurity.CanView(ENSecurityItem.LPDemandPeriod);
+			this.pnlDemandPeriod.Visible = (this.FDemandPeriod == null && this.FDemandPeriodA1700 == null) ? false : EGPMUSecurity.CanView(ENSecurityItem.LoadProfileIntegrationPeriod);
 		}
 
 		/// <summary>
@@ -705,7 +705,7 @@ namespace TELLERA.PMU
 				}
 				this.cgbChannels.CheckVisible = !pGroup.IsInConfigScheme;
 			}
-			this.pnlChannels.Visible = (this.FLoadProfileChannels == null && this.FLoadProfileChannelsA1700 == null) ? false : EGPMUSecurity.CanView(ENSecurityItem.LPChannels);
+			this.pnlChannels.Visible = (this.FLoadProfileChannels == null && this.FLoadProfileChannelsA1700 == null) ? false : EGPMUSecurity.CanView(ENSecurityItem.LoadProfileChannels);
 		}
 		/// <summary>
 		/// A1700 variant of PopulateLoadProfileChannels. The same ordering rule applies: the field
@@ -747,7 +747,7 @@ namespace TELLERA.PMU
 				}
 				this.cgbChannels.CheckVisible = !pGroup.IsInConfigScheme;
 			}
-			this.pnlChannels.Visible = (this.FLoadProfileChannels == null && this.FLoadProfileChannelsA1700 == null) ? false : EGPMUSecurity.CanView(ENSecurityItem.LPChannels);
+			this.pnlChannels.Visible = (this.FLoadProfileChannels == null && this.FLoadProfileChannelsA1700 == null) ? false : EGPMUSecurity.CanView(ENSecurityItem.LoadProfileChannels);
 		}
 
 		/// <summary>
@@ -761,7 +761,7 @@ namespace TELLERA.PMU
 
 			if (pGroup != null && pGroup.BestSet is ECSetClearLoadProfile)
 			{
-				this.pnlClearLoadProfile.Visible = EGPMUSecurity.CanView(ENSecurityItem.LPClearLoadProfile);
+				this.pnlClearLoadProfile.Visible = EGPMUSecurity.CanView(ENSecurityItem.ClearLoadProfile);
 				this.cgbClearLoadProfile.Checked = pGroup.IsIncluded;
 				this.FClearLoadProfile = pGroup.BestSet as ECSetClearLoadProfile;
 			}
@@ -1015,7 +1015,7 @@ namespace TELLERA.PMU
 			this.FLPEvent = null;
 			if (pGroup != null && pGroup.BestSet is ECSetLPEvent)
 			{
-				this.pnlLPEventConfig.Visible = EGPMUSecurity.CanView(ENSecurityItem.LPEventProfile);
+				this.pnlLPEventConfig.Visible = EGPMUSecurity.CanView(ENSecurityItem.LoadProfileEvent);
 				this.cgbLPEventProfile.Checked = pGroup.IsIncluded;
 				this.FLPEvent = pGroup.BestSet as ECSetLPEvent;
 				switch (FLPEvent.LPEvent)

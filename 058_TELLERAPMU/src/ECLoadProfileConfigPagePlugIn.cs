@@ -21,6 +21,15 @@ namespace TELLERA.PMU
       return new ECLoadProfileConfigPage(pDB, this);
     }
 
+    public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+    {
+      pPlugIn.AddSecurityGroup(ENSecurityGroup.LoadProfiling, ELLoadProfileConfig.SecurityGroupName);
+      pPlugIn.AddSecurityItem(ENSecurityGroup.LoadProfiling, ENSecurityItem.LoadProfileIntegrationPeriod, ELLoadProfileConfig.LoadProfileIntegrationPeriodSecurityItemName, "FV", "NFF");
+      pPlugIn.AddSecurityItem(ENSecurityGroup.LoadProfiling, ENSecurityItem.LoadProfileChannels, ELLoadProfileConfig.LoadProfileChannelsSecurityItemName, "FV", "NFF");
+      pPlugIn.AddSecurityItem(ENSecurityGroup.LoadProfiling, ENSecurityItem.LoadProfileEvent, ELLoadProfileConfig.LoadProfileEventSecurityItem, "FV", "NFF");
+      pPlugIn.AddSecurityItem(ENSecurityGroup.LoadProfiling, ENSecurityItem.ClearLoadProfile, ELLoadProfileConfig.ClearLoadProfileSecurityItemName, "FV", "NFF");
+    }
+
     public void RegisterDBTables()
     {
       EGDatabase.RegisterDBTable(new EDGroupClearLoadProfile());
@@ -47,29 +56,29 @@ namespace TELLERA.PMU
           // flag and the per-channel configuration.
           pDB.CreateTable("DemandPeriod", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("DemandPeriod", "GroupID", ENDBDataType.dbInt, true, false),
-            EGFwk.Factory.NewDBColumn("DemandPeriod", "PageID", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("DemandPeriod", "IsIncluded", ENDBDataType.dbText, 1, false, false),
-            EGFwk.Factory.NewDBColumn("DemandPeriod", "DemandPeriod", ENDBDataType.dbInt, false, false)
+            EGFwk.Factory.NewDBColumn("DemandPeriod", "GroupID", ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn("DemandPeriod", "PageID", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("DemandPeriod", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+            EGFwk.Factory.NewDBColumn("DemandPeriod", "DemandPeriod", ENDBDataType.Integer, false, false)
           });
           pDB.CreateTable("LoadProfileChannels", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("LoadProfileChannels", "GroupID", ENDBDataType.dbInt, true, false),
-            EGFwk.Factory.NewDBColumn("LoadProfileChannels", "PageID", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("LoadProfileChannels", "IsIncluded", ENDBDataType.dbText, 1, false, false)
+            EGFwk.Factory.NewDBColumn("LoadProfileChannels", "GroupID", ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn("LoadProfileChannels", "PageID", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("LoadProfileChannels", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
           });
           pDB.CreateTable("LoadProfileChannel", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("LoadProfileChannel", "LoadProfileChannelID", ENDBDataType.dbInt, true, false),
-            EGFwk.Factory.NewDBColumn("LoadProfileChannel", "PageID", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("LoadProfileChannel", "IndexNumber", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("LoadProfileChannel", "LoadProfileChannelConfiguration", ENDBDataType.dbText, 1, false, false)
+            EGFwk.Factory.NewDBColumn("LoadProfileChannel", "LoadProfileChannelID", ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn("LoadProfileChannel", "PageID", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("LoadProfileChannel", "IndexNumber", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("LoadProfileChannel", "LoadProfileChannelConfiguration", ENDBDataType.Varchar, 1, false, false)
           });
           pDB.CreateTable("ClearLoadProfile", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("ClearLoadProfile", "GroupID", ENDBDataType.dbInt, true, false),
-            EGFwk.Factory.NewDBColumn("ClearLoadProfile", "PageID", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("ClearLoadProfile", "IsIncluded", ENDBDataType.dbText, 1, false, false)
+            EGFwk.Factory.NewDBColumn("ClearLoadProfile", "GroupID", ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn("ClearLoadProfile", "PageID", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("ClearLoadProfile", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
           });
           break;
 
@@ -78,27 +87,27 @@ namespace TELLERA.PMU
         case 2:
           pDB.CreateTable("LoadProfileChannelsA1700", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("LoadProfileChannelsA1700", "GroupID", ENDBDataType.dbInt, true, false),
-            EGFwk.Factory.NewDBColumn("LoadProfileChannelsA1700", "PageID", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("LoadProfileChannelsA1700", "IsIncluded", ENDBDataType.dbText, 1, false, false)
+            EGFwk.Factory.NewDBColumn("LoadProfileChannelsA1700", "GroupID", ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn("LoadProfileChannelsA1700", "PageID", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("LoadProfileChannelsA1700", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
           });
           // Holds the demand period, its sub-interval count and an input module status byte in one
           // row per group.
           pDB.CreateTable("DemandPeriodA1700", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "GroupID", ENDBDataType.dbInt, true, false),
-            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "PageID", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "IsIncluded", ENDBDataType.dbText, 1, false, false),
-            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "DemandPeriod", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "DemandPeriodSubIntervals", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "InputModuleInstalledStatus", ENDBDataType.dbInt, false, false)
+            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "GroupID", ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "PageID", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "DemandPeriod", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "DemandPeriodSubIntervals", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("DemandPeriodA1700", "InputModuleInstalledStatus", ENDBDataType.Integer, false, false)
           });
           pDB.CreateTable("LPEventConfiguration", new List<IEDBColumn>
           {
-            EGFwk.Factory.NewDBColumn("LPEventConfiguration", "GroupID", ENDBDataType.dbInt, true, false),
-            EGFwk.Factory.NewDBColumn("LPEventConfiguration", "PageID", ENDBDataType.dbInt, false, false),
-            EGFwk.Factory.NewDBColumn("LPEventConfiguration", "IsIncluded", ENDBDataType.dbText, 1, false, false),
-            EGFwk.Factory.NewDBColumn("LPEventConfiguration", "Configuration", ENDBDataType.dbInt, false, false)
+            EGFwk.Factory.NewDBColumn("LPEventConfiguration", "GroupID", ENDBDataType.Integer, true, false),
+            EGFwk.Factory.NewDBColumn("LPEventConfiguration", "PageID", ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn("LPEventConfiguration", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+            EGFwk.Factory.NewDBColumn("LPEventConfiguration", "Configuration", ENDBDataType.Integer, false, false)
           });
           break;
       }
@@ -111,7 +120,7 @@ namespace TELLERA.PMU
 
     public ENPageType PageType
     {
-      get { return ENPageType.ptLoadProfileConfig; }
+      get { return ENPageType.LoadProfileConfig; }
     }
 
     public int RequiredOldStyleSchemaVersion

@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.RESET_LOAD_SURVEY;
+            return ENPMUSetType.ClearLoadProfile;
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace TELLERA.PMU
 
             // Without view permission only the access-denied text is shown. The included state is
             // reported, not the byte value.
-            if (EGPMUSecurity.CanView(ENSecurityItem.Section_ClearLoadProfile_PDFAccessPPM))
+            if (EGPMUSecurity.CanView(ENSecurityItem.ClearLoadProfile))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 sectionReport.AddSubItem(table);

@@ -47,7 +47,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.A103C_DEMAND_PERIOD;
+            return ENPMUSetType.DemandPeriodA103C;
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace TELLERA.PMU
         {
             // Ties this command to the A1140 set type, so it must change together with the value
             // tables above.
-            return ENPMUSetType.ECPMUSetA1140;
+            return ENPMUSetType.DemandPeriodA1140;
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace TELLERA.PMU
 
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.pstDemandPeriodConfiguration;
+      return ENPMUSetType.DemandPeriodA1700;
     }
 
     public override void PopulateReport(IEReportSection pReport)
@@ -32,7 +32,7 @@ namespace TELLERA.PMU
       IEReportSection LDemandPeriodSection = EGScheme.Factory.NewReportSection(ELLoadProfileConfig.DemandPeriodSection);
       pReport.AddSubItem(LDemandPeriodSection);
 
-      if (EGPMUSecurity.CanView(ENSecurityItem.siDemandPeriodConfiguration))
+      if (EGPMUSecurity.CanView(ENSecurityItem.LoadProfileIntegrationPeriod))
       {
         IEReportSettingsTable LTable = EGScheme.Factory.NewReportSettingsTable("", "");
         LDemandPeriodSection.AddSubItem(LTable);
@@ -58,16 +58,16 @@ namespace TELLERA.PMU
     {
       get
       {
-        List<ENMaximumSubIntervals> LMaximumSubIntervals = EGMeterType.Manager.GetFlagsFromMask<ENMaximumSubIntervals>(GetFeatureMask(ENMaskedFeature.mfMaximumSubIntervals));
-        if (LMaximumSubIntervals.Contains(ENMaximumSubIntervals.msiFifteenSubIntervals))
+        List<ENMaximumSubIntervals> LMaximumSubIntervals = EGMeterType.Manager.GetFlagsFromMask<ENMaximumSubIntervals>(GetFeatureMask(ENMaskedFeature.MaximumSubIntervals));
+        if (LMaximumSubIntervals.Contains(ENMaximumSubIntervals.SubInterval15))
         {
           return 15;
         }
-        else if (LMaximumSubIntervals.Contains(ENMaximumSubIntervals.msiFiveSubIntervals))
+        else if (LMaximumSubIntervals.Contains(ENMaximumSubIntervals.SubInterval5))
         {
           return 5;
         }
-        else if (LMaximumSubIntervals.Contains(ENMaximumSubIntervals.msiThreeSubIntervals))
+        else if (LMaximumSubIntervals.Contains(ENMaximumSubIntervals.SubInterval3))
         {
           return 3;
         }

@@ -69,7 +69,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.DEMAND_PERIOD_AMI;
+            return ENPMUSetType.DemandPeriodAMI;
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.pstLPEventConfiguration;
+      return ENPMUSetType.LoadProfileEventConfig;
     }
 
     protected override void InitialiseAssertItems()
@@ -35,7 +35,7 @@ namespace TELLERA.PMU
     {
       IEReportSection lLPEventSection = EGScheme.Factory.NewReportSection(ELLoadProfileConfig.LPEventSection);
       pReport.AddSubItem(lLPEventSection);
-      if (EGPMUSecurity.CanView(ENSecurityItem.siLPEventConfiguration))
+      if (EGPMUSecurity.CanView(ENSecurityItem.LoadProfileEvent))
       {
         IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
         lLPEventSection.AddSubItem(lTable);

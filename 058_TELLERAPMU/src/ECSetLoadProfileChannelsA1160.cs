@@ -21,7 +21,7 @@ namespace TELLERA.PMU
     /// </summary>
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.pstLoadProfile8ChannelConfiguration;
+      return ENPMUSetType.LoadProfileChannels;
     }
 
     public override int MaximumChannelSelections

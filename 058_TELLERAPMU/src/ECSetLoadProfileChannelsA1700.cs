@@ -19,7 +19,7 @@ namespace TELLERA.PMU
 
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.pstLoadProfile14ChannelConfiguration;
+      return ENPMUSetType.LoadProfileChannelA1700;
     }
 
     protected override void InitialiseAssertItems()
@@ -71,7 +71,7 @@ namespace TELLERA.PMU
       pReport.AddSubItem(lLoadProfileChannelSection);
 
       // The view right checked here is the 8-channel one, shared with the other channel layouts.
-      if (EGPMUSecurity.CanView(ENSecurityItem.siLoadProfile8ChannelConfiguration))
+      if (EGPMUSecurity.CanView(ENSecurityItem.LoadProfileChannels))
       {
         IEReportSettingsTable LTable = EGScheme.Factory.NewReportSettingsTable("", "");
         lLoadProfileChannelSection.AddSubItem(LTable);

@@ -18,7 +18,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.LOAD_PROFILE_CHANNELS_AMI;
+            return ENPMUSetType.LoadProfileChannelAMI;
         }
 
         protected override int[] AvailableIndices

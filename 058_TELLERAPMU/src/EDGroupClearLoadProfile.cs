@@ -10,7 +10,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "ClearLoadProfile";
 
         public EDGroupClearLoadProfile()
-            : base(TABLE_NAME, 1, ENDBTableState.StaticData, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         {
         }
 

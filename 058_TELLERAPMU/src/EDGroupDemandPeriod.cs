@@ -12,9 +12,9 @@ namespace TELLERA.PMU
         internal const string DEMAND_PERIOD = "DemandPeriod";
 
         public EDGroupDemandPeriod()
-            : base(TABLE_NAME, 1, ENDBTableState.StaticData, new IEDBColumn[] 
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] 
                     {
-                        EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_PERIOD, ENDBDataType.INT, false, false)
+                        EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_PERIOD, ENDBDataType.Integer, false, false)
                     })
         {
         }

@@ -15,11 +15,11 @@ namespace TELLERA.PMU
         internal const string LOAD_PROFILE_CHANNEL_CONFIGURATION = "LoadProfileChannelConfiguration";
 
         public EDLoadProfileChannel()
-            : base(TABLE_NAME, true, 1, ENDBTableState.StaticData,
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_CHANNEL_ID, ENDBDataType.INT, true, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.INT, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.INT, false, false),
-                   EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_CHANNEL_CONFIGURATION, ENDBDataType.BOOL, false, false)
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_CHANNEL_ID, ENDBDataType.Integer, true, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, false, false),
+                   EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_CHANNEL_CONFIGURATION, ENDBDataType.Boolean, false, false)
                   )
         {
         }

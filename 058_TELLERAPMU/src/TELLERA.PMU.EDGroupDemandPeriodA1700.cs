@@ -14,12 +14,12 @@ namespace TELLERA.PMU
     public EDGroupDemandPeriodA1700()
       : base(TABLE_NAME,
              1,
-             TELLERA.AppFwk.ENDBTableState.tsCurrent,
+             TELLERA.AppFwk.ENDBTableState.Created,
              new TELLERA.AppFwk.IEDBColumn[]
              {
-                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_PERIOD, TELLERA.AppFwk.ENDBDataType.dbInt, false, false),
-                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_PERIOD_SUB_INTERVALS, TELLERA.AppFwk.ENDBDataType.dbInt, false, false),
-                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_INSTALLED_STATUS, TELLERA.AppFwk.ENDBDataType.dbInt, false, false)
+                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_PERIOD, TELLERA.AppFwk.ENDBDataType.Integer, false, false),
+                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, DEMAND_PERIOD_SUB_INTERVALS, TELLERA.AppFwk.ENDBDataType.Integer, false, false),
+                TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(TABLE_NAME, INPUT_MODULE_INSTALLED_STATUS, TELLERA.AppFwk.ENDBDataType.Integer, false, false)
              }
            )
     {

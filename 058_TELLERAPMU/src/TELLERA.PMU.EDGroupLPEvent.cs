@@ -10,7 +10,7 @@ namespace TELLERA.PMU
     internal const string TABLE_NAME = "LPEventConfiguration";
     internal const string CONFIGURATION = "Configuration";
     public EDGroupLPEvent()
-      : base(EDGroupLPEvent.TABLE_NAME, 1, TELLERA.AppFwk.ENDBTableState.tsCurrent, new TELLERA.AppFwk.IEDBColumn[] { TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(EDGroupLPEvent.TABLE_NAME, CONFIGURATION, TELLERA.AppFwk.ENDBDataType.dbInt, false, false) })
+      : base(EDGroupLPEvent.TABLE_NAME, 1, TELLERA.AppFwk.ENDBTableState.Created, new TELLERA.AppFwk.IEDBColumn[] { TELLERA.AppFwk.EGFwk.Factory.NewDBColumn(EDGroupLPEvent.TABLE_NAME, CONFIGURATION, TELLERA.AppFwk.ENDBDataType.Integer, false, false) })
     {
     }
 

@@ -10,7 +10,7 @@ namespace TELLERA.PMU
     internal const string TABLE_NAME = "LoadProfileChannelsA1700";
 
     public EDGroupLoadProfileChannelsA1700()
-      : base(TABLE_NAME, 1, TELLERA.AppFwk.ENDBTableState.tsCurrent, null)
+      : base(TABLE_NAME, 1, TELLERA.AppFwk.ENDBTableState.Created, null)
     {
     }
 

@@ -98,12 +98,12 @@ namespace TELLERA.PMU
             // set to Page Characteristics value
             switch (EGMeterType.Manager.GetFamilyForMeterType(pMeterType).FamilyType)
             {
-                case ENMeterFamily.A1700:
-                case ENMeterFamily.A1700ELTATIA:
-                case ENMeterFamily.RD300N:
+                case ENMeterFamily.A112040:
+                case ENMeterFamily.A1160:
+                case ENMeterFamily.AMI:
                     switch ((Page as IELoadProfilePage).LoadProfileRead)
                     {
-                        case ENLoadProfileRead.All:
+                        case ENLoadProfileRead.AllData:
                             IEPMUItem<byte> lReadAll = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.A1700LoadProfileReadAll, 0);
                             // 0x01 marks the read-all request item as enabled; the day limit below
                             // then bounds how much is read.
@@ -113,7 +113,7 @@ namespace TELLERA.PMU
                             lMaximumDaysAll.Value = MAXIMUM_DAYS_DEFAULT;
                             lDataItems.Add(lMaximumDaysAll);
                             break;
-                        case ENLoadProfileRead.Max_Days:
+                        case ENLoadProfileRead.NumberOfDays:
                             IEPMUItem<byte> lReadDays = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.A1700LoadProfileReadAll, 0);
                             lReadDays.Value = 0x01;
                             lDataItems.Add(lReadDays);
@@ -121,7 +121,7 @@ namespace TELLERA.PMU
                             lMaximumDays.Value = (Page as IELoadProfilePage).LoadProfileDays;
                             lDataItems.Add(lMaximumDays);
                             break;
-                        case ENLoadProfileRead.Date_Range:
+                        case ENLoadProfileRead.ByDate:
                             // Date range reads use the RD request items, not the A1700 ones, and
                             // carry both range ends from the page.
                             IEPMUItem<byte> lReadRange = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.RDLoadProfileReadAll, 0);
@@ -136,22 +136,22 @@ namespace TELLERA.PMU
                             break;
                     }
                     break;
-                // RD300 has no date range mode here; a date range page yields no items for this
-                // family.
-                case ENMeterFamily.RD300:
+                // The A1700 has no date range mode here; a date range page yields no items for
+                // this family.
+                case ENMeterFamily.Alpha:
                     switch ((Page as IELoadProfilePage).LoadProfileRead)
                     {
-                        case ENLoadProfileRead.All:
+                        case ENLoadProfileRead.AllData:
                             IEPMUItem<byte> lReadAll = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.A1700LoadProfileReadAll, 0);
                             lReadAll.Value = 0x01;
                             lDataItems.Add(lReadAll);
                             IEPMUItem<ushort> lMaximumDaysAll = EGScheme.Factory.NewDataItem<ushort>(ENPMUItemType.A1700LoadProfileMaximumDays, 0);
-                            // All days for RD300 uses the ushort maximum 0xFFFF instead of the
+                            // All days for the A1700 uses the ushort maximum 0xFFFF instead of the
                             // default 300.
                             lMaximumDaysAll.Value = 0xFFFF;
                             lDataItems.Add(lMaximumDaysAll);
                             break;
-                        case ENLoadProfileRead.Max_Days:
+                        case ENLoadProfileRead.NumberOfDays:
                             IEPMUItem<byte> lReadDays = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.A1700LoadProfileReadAll, 0);
                             lReadDays.Value = 0x01;
                             lDataItems.Add(lReadDays);

@@ -106,16 +106,16 @@ namespace TELLERA.PMU
             {
                 // Shown if either the graph or the report may be viewed; each tab is then added
                 // only when its own right is granted.
-                pnlLoadProfileData.Visible = EGPMUSecurity.CanView(ENSecurityItem.RepLoadProfileGraph) || EGPMUSecurity.CanView(ENSecurityItem.RepLoadProfileReport);
+                pnlLoadProfileData.Visible = EGPMUSecurity.CanView(ENSecurityItem.LoadProfileGraph) || EGPMUSecurity.CanView(ENSecurityItem.LoadProfileReport);
                 FLoadProfile = pGroup.BestSet as ECSetLoadProfileBase;
                 dgvLoadProfileReport.Rows.Clear();
                 lbChannelList.Items.Clear();
                 tbcLoadProfileData.TabPages.Clear();
-                if (EGPMUSecurity.CanView(ENSecurityItem.RepLoadProfileGraph))
+                if (EGPMUSecurity.CanView(ENSecurityItem.LoadProfileGraph))
                 {
                     tbcLoadProfileData.TabPages.Add(tbpGraph);
                 }
-                if (EGPMUSecurity.CanView(ENSecurityItem.RepLoadProfileReport))
+                if (EGPMUSecurity.CanView(ENSecurityItem.LoadProfileReport))
                 {
                     tbcLoadProfileData.TabPages.Add(tbpReport);
                 }

@@ -286,9 +286,21 @@ namespace TELLERA.PMU
             get { return (FLoadProfile != null) && ((FLoadProfile.BestSet is ECSetLoadProfile) || (FLoadProfile.BestSet is ECSetLoadProfileAMI)); }
         }
 
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                ENPMUGroupType[] lGroups = { ENPMUGroupType.LoadProfile };
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.Alpha, lGroups }, { ENMeterFamily.A112040, lGroups }, { ENMeterFamily.A1160, lGroups }, { ENMeterFamily.AMI, lGroups }
+                };
+            }
+        }
+
         public override ENPageCategory Category
         {
-            get { return ENPageCategory.Profiles; }
+            get { return ENPageCategory.LoadProfile; }
         }
 
         public override int ListPosition
@@ -332,7 +344,7 @@ namespace TELLERA.PMU
 
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.OnLine; }
+            get { return ENPageMode.Read; }
         }
 
         public override uint SchemeManagerVersion

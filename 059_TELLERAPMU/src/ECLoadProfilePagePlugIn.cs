@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Schemes;
 
 namespace TELLERA.PMU
 {
@@ -22,6 +21,13 @@ namespace TELLERA.PMU
             return new ECLoadProfilePage(pDB, this);
         }
 
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.LoadProfiling, ELLoadProfile.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.LoadProfiling, ENSecurityItem.LoadProfileGraph, ELLoadProfile.GraphSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.LoadProfiling, ENSecurityItem.LoadProfileReport, ELLoadProfile.ReportSection, "FV", "NFF");
+        }
+
         public void RegisterDBTables()
         {
             EGDatabase.RegisterDBTable(new EDGroupLoadProfile());
@@ -36,18 +42,18 @@ namespace TELLERA.PMU
             if (pVersionRequired == DB_VERSION_REQUIRED)
             {
                 pDB.CreateTable("LoadProfile", new List<IEDBColumn> {
-                    EGFwk.Factory.NewDBColumn("LoadProfile", "GroupID", ENDBDataType.INTEGER, true, false),
-                    EGFwk.Factory.NewDBColumn("LoadProfile", "PageID", ENDBDataType.INTEGER, false, false),
-                    EGFwk.Factory.NewDBColumn("LoadProfile", "IsIncluded", ENDBDataType.VARCHAR, 1, false, false)
+                    EGFwk.Factory.NewDBColumn("LoadProfile", "GroupID", ENDBDataType.Integer, true, false),
+                    EGFwk.Factory.NewDBColumn("LoadProfile", "PageID", ENDBDataType.Integer, false, false),
+                    EGFwk.Factory.NewDBColumn("LoadProfile", "IsIncluded", ENDBDataType.Varchar, 1, false, false)
                     });
 
                 // Each row holds up to 512 characters of encoded profile text, keyed by page and
                 // IndexNumber.
                 pDB.CreateTable("LoadProfileData", new List<IEDBColumn> {
-                    EGFwk.Factory.NewDBColumn("LoadProfileData", "LoadProfileDataID", ENDBDataType.INTEGER, true, false),
-                    EGFwk.Factory.NewDBColumn("LoadProfileData", "PageID", ENDBDataType.INTEGER, false, false),
-                    EGFwk.Factory.NewDBColumn("LoadProfileData", "IndexNumber", ENDBDataType.INTEGER, false, false),
-                    EGFwk.Factory.NewDBColumn("LoadProfileData", "LoadProfileData", ENDBDataType.VARCHAR, 512, false, false)
+                    EGFwk.Factory.NewDBColumn("LoadProfileData", "LoadProfileDataID", ENDBDataType.Integer, true, false),
+                    EGFwk.Factory.NewDBColumn("LoadProfileData", "PageID", ENDBDataType.Integer, false, false),
+                    EGFwk.Factory.NewDBColumn("LoadProfileData", "IndexNumber", ENDBDataType.Integer, false, false),
+                    EGFwk.Factory.NewDBColumn("LoadProfileData", "LoadProfileData", ENDBDataType.Varchar, 512, false, false)
                     });
             }
         }
@@ -59,7 +65,7 @@ namespace TELLERA.PMU
 
         public ENPageType PageType
         {
-            get { return ENPageType.LOAD_PROFILE; }
+            get { return ENPageType.LoadProfile; }
         }
 
         public int RequiredOldStyleSchemaVersion

@@ -200,7 +200,7 @@ namespace TELLERA.PMU {
     }
 
     protected override ENPMUSetType GetSetType() {
-      return ENPMUSetType.SetLoadProfileA1140;
+      return ENPMUSetType.LoadProfile;
     }
 
     protected override int MaxLPDataItems {

@@ -133,7 +133,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.LOAD_PROFILE_STATUS_SET_A1700;
+            return ENPMUSetType.LoadProfileA1700;
         }
 
         protected override int MaxLPDataItems

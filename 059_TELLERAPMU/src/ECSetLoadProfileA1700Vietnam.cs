@@ -50,7 +50,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.LOAD_PROFILE_IMPENDING_POWER_DOWN;
+            return ENPMUSetType.LoadProfileA1700Vietnam;
         }
     }
 }

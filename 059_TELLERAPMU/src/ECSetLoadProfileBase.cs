@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
 using System.Data;
-using TELLERA.AppFwk.Schemes;
 
 namespace TELLERA.PMU
 {
@@ -158,7 +157,7 @@ namespace TELLERA.PMU
 
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.LOAD_PROFILE))
+            if (EGPMUSecurity.CanView(ENSecurityItem.LoadProfileReport))
             {
                 // With no channels there is nothing to tabulate, so only a no-data message is
                 // added.
@@ -180,7 +179,7 @@ namespace TELLERA.PMU
 
                 foreach (int lSource in FChannels)
                 {
-                    lTable.AddColumn(ChannelSourceToShortString(lSource), ENReportTextJustification.CENTER);
+                    lTable.AddColumn(ChannelSourceToShortString(lSource), ENReportTextJustification.Centre);
                 }
 
                 lTable.AddColumn(ELLoadProfile.FlagsColumnHeader);

@@ -19,7 +19,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "LoadProfile";
 
         // ---------------------------------------------------------------
-        public EDGroupLoadProfile() : base(TABLE_NAME, 1, ENDBTableState.All, null)
+        public EDGroupLoadProfile() : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         {
             
         }
@@ -31,8 +31,8 @@ namespace TELLERA.PMU
             pDB.Insert(TABLE_NAME,
               new string[] { "GroupID", "PageID", "IsIncluded" },
               new object[] { pDB.GetNextID(TABLE_NAME, "GroupID"), pPageID, pIsIncluded },
-              TRUE,
-              TXT_CURRENT);
+              true,
+              "CURRENT");
         }
     }
 }

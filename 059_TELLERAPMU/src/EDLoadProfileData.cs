@@ -23,12 +23,12 @@ namespace TELLERA.PMU
         #region Construction
         // ---------------------------------------------------------------
         public EDLoadProfileData()
-            : base(TABLE_NAME, true, 1, ENDBTableState.All, new IEDBColumn[]
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[]
 			{
-				EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_DATA_ID, ENDBDataType.Integer, TRUE, FALSE)
-				, EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, FALSE, FALSE)
-				, EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, FALSE, FALSE)
-				, EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_DATA, ENDBDataType.String, 512, FALSE, FALSE)
+				EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_DATA_ID, ENDBDataType.Integer, true, false)
+				, EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false)
+				, EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, false, false)
+				, EGFwk.Factory.NewDBColumn(TABLE_NAME, LOAD_PROFILE_DATA, ENDBDataType.Varchar, 512, false, false)
 			})
 		{
 		}
@@ -51,8 +51,8 @@ namespace TELLERA.PMU
             pDB.Insert(TABLE_NAME,
               new string[] { LOAD_PROFILE_DATA_ID, PAGE_ID, INDEX_NUMBER, LOAD_PROFILE_DATA },
               new object[] { pDB.GetNextID(TABLE_NAME, LOAD_PROFILE_DATA_ID), pPageID, pIndex, pData },
-              TRUE,
-              TXT_CURRENT);
+              true,
+              "CURRENT");
         }
         #endregion
     }

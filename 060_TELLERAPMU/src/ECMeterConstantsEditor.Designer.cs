@@ -148,7 +148,7 @@ namespace TELLERA.PMU
             // txtVoltageRatio
             // 
             this.txtVoltageRatio.AllowBlank = true;
-            this.txtVoltageRatio.DataType = TELLERA.AppFwk.ENTTBDataType.Decimal;
+            this.txtVoltageRatio.DataType = TELLERA.AppFwk.ENTTBDataType.Float;
             this.txtVoltageRatio.DecimalPlaces = 3;
             this.txtVoltageRatio.ErrorIndicator = null;
             this.txtVoltageRatio.Location = new System.Drawing.Point(266, 36);
@@ -329,7 +329,7 @@ namespace TELLERA.PMU
             // txtCurrentRatio
             // 
             this.txtCurrentRatio.AllowBlank = true;
-            this.txtCurrentRatio.DataType = TELLERA.AppFwk.ENTTBDataType.Decimal;
+            this.txtCurrentRatio.DataType = TELLERA.AppFwk.ENTTBDataType.Float;
             this.txtCurrentRatio.DecimalPlaces = 3;
             this.txtCurrentRatio.ErrorIndicator = null;
             this.txtCurrentRatio.Location = new System.Drawing.Point(266, 36);

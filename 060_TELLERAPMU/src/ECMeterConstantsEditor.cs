@@ -98,7 +98,7 @@ namespace TELLERA.PMU
                 {
                     // This is the same rule as ApplyMode. Labels lock only on read-only mode or an
                     // unticked group. Radio buttons also lock when the user lacks the amend right.
-                    Boolean voltageCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.ItemMeterConstantsCTVTRatio);
+                    Boolean voltageCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.TransformerRatios);
                     SetState(lblVoltageDirect, IsReadOnly || !cgbCTVTRatio.Checked);
                     SetState(rbVoltageDirect, IsReadOnly || !cgbCTVTRatio.Checked || !voltageCanAmend);
                     SetState(lblVoltageVT, IsReadOnly || !cgbCTVTRatio.Checked);
@@ -140,7 +140,7 @@ namespace TELLERA.PMU
             }
             else
             {
-                Boolean voltageCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.ItemMeterConstantsCTVTRatio);
+                Boolean voltageCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.TransformerRatios);
                 SetState(lblVoltageDirect, IsReadOnly || !cgbCTVTRatio.Checked);
                 SetState(rbVoltageDirect, IsReadOnly || !cgbCTVTRatio.Checked || !voltageCanAmend);
                 SetState(lblVoltageVT, IsReadOnly || !cgbCTVTRatio.Checked);
@@ -265,7 +265,7 @@ namespace TELLERA.PMU
             // Throughout this method, the second argument to SetState is the condition under which
             // the control is locked. Labels depend only on read-only mode and the group tick.
             // Editable controls also need the amend right.
-            Boolean ctVtRatioCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.ItemMeterConstantsCTVTRatio);
+            Boolean ctVtRatioCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.TransformerRatios);
             SetState(cgbCTVTRatio, IsReadOnly);
             // The include tick follows the amend right. The group box itself follows only
             // read-only mode.
@@ -303,7 +303,7 @@ namespace TELLERA.PMU
             SetState(cbDisplayedAs, IsReadOnly || !cgbCTRatioDisplay.Checked || !ctVtRatioCanAmend);
 
             // CT error and VT error share the CT error right.
-            Boolean ctErrorCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.ItemMeterConstantsCTError);
+            Boolean ctErrorCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.TransformerErrors);
             SetState(cgbCTError, IsReadOnly);
             cgbCTError.CheckEnabled = ctErrorCanAmend;
             SetState(lblCTError, IsReadOnly || !cgbCTError.Checked);
@@ -403,7 +403,7 @@ namespace TELLERA.PMU
                 SetCurrentState();
             }
             // The panel shows if either set family is held and the user may view the CT/VT ratio.
-            pnlCTVTRatio.Visible = ((FCTRatioA1120Base != null || FCTRatioA1700 != null) && EGPMUSecurity.CanView(ENSecurityItem.ItemMeterConstantsCTVTRatio));
+            pnlCTVTRatio.Visible = ((FCTRatioA1120Base != null || FCTRatioA1700 != null) && EGPMUSecurity.CanView(ENSecurityItem.TransformerRatios));
 
         }
 
@@ -465,7 +465,7 @@ namespace TELLERA.PMU
                 pnlVoltageConnection.Visible = true;
                 SetCurrentState();
             }
-            pnlCTVTRatio.Visible = ((FCTRatioA1120Base != null || FCTRatioA1700 != null) && EGPMUSecurity.CanView(ENSecurityItem.ItemMeterConstantsCTVTRatio));
+            pnlCTVTRatio.Visible = ((FCTRatioA1120Base != null || FCTRatioA1700 != null) && EGPMUSecurity.CanView(ENSecurityItem.TransformerRatios));
         }
 
         /// <summary>
@@ -500,7 +500,7 @@ namespace TELLERA.PMU
                 nudVTError.Visible = false;
             }
             // The panel shows if either error set is held and the user may view CT error.
-            pnlCTError.Visible = ((FCTErrorA1120 != null || FCTErrorA1700 != null) && EGPMUSecurity.CanView(ENSecurityItem.ItemMeterConstantsCTError));
+            pnlCTError.Visible = ((FCTErrorA1120 != null || FCTErrorA1700 != null) && EGPMUSecurity.CanView(ENSecurityItem.TransformerErrors));
         }
 
         /// <summary>
@@ -528,7 +528,7 @@ namespace TELLERA.PMU
                 nudVTError.Visible = true;
                 
             }
-            pnlCTError.Visible = ((FCTErrorA1120 != null || FCTErrorA1700 != null) && EGPMUSecurity.CanView(ENSecurityItem.ItemMeterConstantsCTError));
+            pnlCTError.Visible = ((FCTErrorA1120 != null || FCTErrorA1700 != null) && EGPMUSecurity.CanView(ENSecurityItem.TransformerErrors));
         }
 
         /// <summary>
@@ -548,7 +548,7 @@ namespace TELLERA.PMU
             {
                 // Visibility is decided as soon as the set type matches. It uses the CT/VT ratio
                 // view right.
-                pnlCTRatioDisplay.Visible = EGPMUSecurity.CanView(ENSecurityItem.ItemMeterConstantsCTVTRatio);
+                pnlCTRatioDisplay.Visible = EGPMUSecurity.CanView(ENSecurityItem.TransformerRatios);
                 FCTRatioDisplayA1120 = pGroup.BestSet as ECSetCTRatioDisplayA1120;
                 cgbCTRatioDisplay.Checked = pGroup.IsIncluded;
                 cbDisplayedAs.DisplayMember = "Display";

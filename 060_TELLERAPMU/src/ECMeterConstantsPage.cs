@@ -218,12 +218,12 @@ namespace TELLERA.PMU
         /// </summary>
         public override void InitGroups(List<ENPMUGroupType> pGroupTypes)
         {
-            if (pGroupTypes.Contains(ENPMUGroupType.ctvtratioa1120)) { FCTVTRatioA1120 = new ECGroupCTVTRatioA1120(base.DB, this); Groups.Add(FCTVTRatioA1120); }
-            if (pGroupTypes.Contains(ENPMUGroupType.cterror)) { FCTError = new ECGroupCTError(base.DB, this); Groups.Add(FCTError); }
-            if (pGroupTypes.Contains(ENPMUGroupType.ctratiodisplay)) { FCTRatioDisplay = new ECGroupCTRatioDisplay(base.DB, this); Groups.Add(FCTRatioDisplay); }
+            if (pGroupTypes.Contains(ENPMUGroupType.CTVTRatioA1120)) { FCTVTRatioA1120 = new ECGroupCTVTRatioA1120(base.DB, this); Groups.Add(FCTVTRatioA1120); }
+            if (pGroupTypes.Contains(ENPMUGroupType.CTError)) { FCTError = new ECGroupCTError(base.DB, this); Groups.Add(FCTError); }
+            if (pGroupTypes.Contains(ENPMUGroupType.CTRatioDisplay)) { FCTRatioDisplay = new ECGroupCTRatioDisplay(base.DB, this); Groups.Add(FCTRatioDisplay); }
             
-            if (pGroupTypes.Contains(ENPMUGroupType.ctvtratioa1700)) { FCTVTRatioA1700 = new ECGroupCTVTRatioA1700(base.DB, this); Groups.Add(FCTVTRatioA1700); }
-            if (pGroupTypes.Contains(ENPMUGroupType.cterrora1700)) { FCTErrorA1700 = new ECGroupCTErrorA1700(base.DB, this); Groups.Add(FCTErrorA1700); }
+            if (pGroupTypes.Contains(ENPMUGroupType.CTVTRatioA1700)) { FCTVTRatioA1700 = new ECGroupCTVTRatioA1700(base.DB, this); Groups.Add(FCTVTRatioA1700); }
+            if (pGroupTypes.Contains(ENPMUGroupType.CTErrorA1700)) { FCTErrorA1700 = new ECGroupCTErrorA1700(base.DB, this); Groups.Add(FCTErrorA1700); }
         }
 
         public override void InitEditor(ENMeterFamily pFamily, System.Windows.Forms.Control pParent)
@@ -231,9 +231,23 @@ namespace TELLERA.PMU
             base.Editor = new ECMeterConstantsEditor(this, pParent);
         }
 
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                ENPMUGroupType[] lA1120 = { ENPMUGroupType.CTVTRatioA1120, ENPMUGroupType.CTError, ENPMUGroupType.CTRatioDisplay };
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A112040, lA1120 },
+                    { ENMeterFamily.A1160, lA1120 },
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.CTVTRatioA1700, ENPMUGroupType.CTErrorA1700 } }
+                };
+            }
+        }
+
         public override ENPageCategory Category
         {
-            get { return ENPageCategory.meterconstants; }
+            get { return ENPageCategory.SchemePage; }
         }
 
         public override int ListPosition
@@ -243,7 +257,7 @@ namespace TELLERA.PMU
 
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.normal; }
+            get { return ENPageMode.ReadWrite; }
         }
 
         public override uint SchemeManagerVersion

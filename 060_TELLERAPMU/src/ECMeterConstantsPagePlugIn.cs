@@ -31,6 +31,13 @@ namespace TELLERA.PMU
 
         public ENPageType PageType { get { return ENPageType.MeterConstants; } }
 
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.MeterConstants, ELMeterConstants.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterConstants, ENSecurityItem.TransformerRatios, ELMeterConstants.CTVTRatioSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterConstants, ENSecurityItem.TransformerErrors, ELMeterConstants.CTVTErrorSection, "FV", "NFF");
+        }
+
         /// <summary>
         /// Registers all five tables, including the two added only in schema version 2, so they are
         /// known regardless of which upgrade step has run.

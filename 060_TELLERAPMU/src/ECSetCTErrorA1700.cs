@@ -34,7 +34,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.MeterConstants_CtErrorA1700;
+            return ENPMUSetType.CTErrorA1700;
         }
 
         protected override void InitialiseAssertItems()
@@ -62,7 +62,7 @@ namespace TELLERA.PMU
 
             // Without view permission the section still appears, but holds only an access-denied
             // note instead of the values.
-            if (EGPMUSecurity.CanView(ENSecurityItem.MeterConstants_General))
+            if (EGPMUSecurity.CanView(ENSecurityItem.TransformerErrors))
             {
                 IEReportSettingsTable t = EGScheme.Factory.NewReportSettingsTable("",  "");
                 r.AddSubItem(t);

@@ -17,12 +17,12 @@ namespace TELLERA.PMU
         public EDGroupCTError() : base(
             TABLE_NAME,
             1,
-            ENDBTableState.Current,
+            ENDBTableState.Created,
             new IEDBColumn[]
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME,PHASE_A, ENDBDataType.Decimal, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME,PHASE_B, ENDBDataType.Decimal, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME,PHASE_C, ENDBDataType.Decimal, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME,PHASE_A, ENDBDataType.Short, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME,PHASE_B, ENDBDataType.Short, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME,PHASE_C, ENDBDataType.Short, false, false),
             }) { }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace TELLERA.PMU
         public EDGroupCTErrorA1700()
             : base(TABLE_NAME,
                 1,
-                ENDBTableState.Current,
+                ENDBTableState.Created,
                 new IEDBColumn[]
                 {
                     EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_PHASE_A, ENDBDataType.Float, false, false),

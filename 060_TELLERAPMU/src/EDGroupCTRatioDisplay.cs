@@ -15,7 +15,7 @@ namespace TELLERA.PMU
         public EDGroupCTRatioDisplay() : base(
             TABLE_NAME,
             1,
-            ENDBTableState.Current,
+            ENDBTableState.Created,
             new IEDBColumn[]
             {
                 EGFwk.Factory.NewDBColumn(TABLE_NAME,DISPLAY_AS_RATIO, ENDBDataType.Boolean, false, false),

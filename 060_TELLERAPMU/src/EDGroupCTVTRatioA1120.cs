@@ -20,14 +20,14 @@ namespace TELLERA.PMU
         public EDGroupCTVTRatioA1120() : base(
             TABLE_NAME,
             1,
-            ENDBTableState.Current,
+            ENDBTableState.Created,
             new IEDBColumn[]
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME,CT_PRIMARY, ENDBDataType.Decimal, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME,CT_SECONDARY, ENDBDataType.Decimal, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME,VT_PRIMARY, ENDBDataType.Decimal, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME,VT_SECONDARY, ENDBDataType.Decimal, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME,DO_BILLING_RESET, ENDBDataType.Decimal, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME,CT_PRIMARY, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME,CT_SECONDARY, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME,VT_PRIMARY, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME,VT_SECONDARY, ENDBDataType.UInt, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME,DO_BILLING_RESET, ENDBDataType.UInt, false, false),
             }) { }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace TELLERA.PMU
         public EDGroupCTVTRatioA1700()
             : base(TABLE_NAME,
                 1,
-                ENDBTableState.Current,
+                ENDBTableState.Created,
                 new IEDBColumn[]
                 {
                     EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_PRIMARY, ENDBDataType.Integer, false, false),

@@ -71,7 +71,7 @@ namespace TELLERA.PMU
             // 
             this.cgbMeterSchemeID.Checked = false;
             this.cgbMeterSchemeID.CheckEnabled = true;
-            this.cgbMeterSchemeID.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.ExpandOnCheck;
+            this.cgbMeterSchemeID.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbMeterSchemeID.Text = "Meter Scheme ID";
             this.cgbMeterSchemeID.CheckVisible = true;
             this.cgbMeterSchemeID.Controls.Add(this.lblMeterSchemeID);
@@ -97,7 +97,7 @@ namespace TELLERA.PMU
             // txtMeterSchemeID
             // 
             this.txtMeterSchemeID.AllowBlank = true;
-            this.txtMeterSchemeID.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtMeterSchemeID.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtMeterSchemeID.DecimalPlaces = 2;
             this.txtMeterSchemeID.ErrorIndicator = null;
             this.txtMeterSchemeID.Location = new System.Drawing.Point(165, 28);
@@ -129,7 +129,7 @@ namespace TELLERA.PMU
             // 
             this.cgbNamePlateSerialNumber.Checked = false;
             this.cgbNamePlateSerialNumber.CheckEnabled = true;
-            this.cgbNamePlateSerialNumber.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.ExpandOnCheck;
+            this.cgbNamePlateSerialNumber.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbNamePlateSerialNumber.Text = "Name Plate (Utility) Serial Number";
             this.cgbNamePlateSerialNumber.CheckVisible = true;
             this.cgbNamePlateSerialNumber.Controls.Add(this.txtNamePlateSerialNumber);
@@ -146,7 +146,7 @@ namespace TELLERA.PMU
             // txtNamePlateSerialNumber
             // 
             this.txtNamePlateSerialNumber.AllowBlank = true;
-            this.txtNamePlateSerialNumber.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtNamePlateSerialNumber.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtNamePlateSerialNumber.DecimalPlaces = 2;
             this.txtNamePlateSerialNumber.ErrorIndicator = null;
             this.txtNamePlateSerialNumber.Location = new System.Drawing.Point(165, 28);
@@ -187,7 +187,7 @@ namespace TELLERA.PMU
             // 
             this.cgbManufacturingSerialNumber.Checked = false;
             this.cgbManufacturingSerialNumber.CheckEnabled = true;
-            this.cgbManufacturingSerialNumber.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.ExpandOnCheck;
+            this.cgbManufacturingSerialNumber.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbManufacturingSerialNumber.Text = "Manufacturing Serial Number";
             this.cgbManufacturingSerialNumber.CheckVisible = true;
             this.cgbManufacturingSerialNumber.Controls.Add(this.lblManufactureSerialNumber);
@@ -269,7 +269,7 @@ namespace TELLERA.PMU
             // 
             this.cgbConfigurationNumber.Checked = false;
             this.cgbConfigurationNumber.CheckEnabled = true;
-            this.cgbConfigurationNumber.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.ExpandOnCheck;
+            this.cgbConfigurationNumber.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbConfigurationNumber.Text = "Configuration Number";
             this.cgbConfigurationNumber.CheckVisible = true;
             this.cgbConfigurationNumber.Controls.Add(this.lblConfigurationNumber);
@@ -297,7 +297,7 @@ namespace TELLERA.PMU
             // 
             this.cgbOutstationNumber.Checked = false;
             this.cgbOutstationNumber.CheckEnabled = true;
-            this.cgbOutstationNumber.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.ExpandOnCheck;
+            this.cgbOutstationNumber.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbOutstationNumber.Text = "Outstation Number";
             this.cgbOutstationNumber.CheckVisible = true;
             this.cgbOutstationNumber.Controls.Add(this.lblOutstationNumber);
@@ -323,7 +323,7 @@ namespace TELLERA.PMU
             // txtOutstationNumber
             // 
             this.txtOutstationNumber.AllowBlank = true;
-            this.txtOutstationNumber.DataType = TELLERA.AppFwk.ENTTBDataType.String;
+            this.txtOutstationNumber.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtOutstationNumber.DecimalPlaces = 2;
             this.txtOutstationNumber.ErrorIndicator = null;
             this.txtOutstationNumber.Location = new System.Drawing.Point(165, 28);

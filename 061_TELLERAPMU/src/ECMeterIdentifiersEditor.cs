@@ -69,7 +69,7 @@ namespace TELLERA.PMU
         public override void ApplyMode()
         {
             // Meter Scheme ID checked group
-            bool wCanAmendMeterSchemeIDSection = EGPMUSecurity.CanAmend(ENSecurityItem.General_Meter_Scheme_IDs);
+            bool wCanAmendMeterSchemeIDSection = EGPMUSecurity.CanAmend(ENSecurityItem.SchemeIdentifier);
             // The group box follows only read-only mode. Whether the include check can be toggled
             // depends on amend permission, the label follows the checked state, and the text box
             // needs all three conditions.
@@ -80,7 +80,7 @@ namespace TELLERA.PMU
             SetState(txtMeterSchemeID, IsReadOnly || !cgbMeterSchemeID.Checked || !wCanAmendMeterSchemeIDSection);
 
             // Name plate serial number checked group
-            bool wCanAmendNamePlateSerialNumberSection = EGPMUSecurity.CanAmend(ENSecurityItem.General_Serial_Numbers_NamePlate);
+            bool wCanAmendNamePlateSerialNumberSection = EGPMUSecurity.CanAmend(ENSecurityItem.SerialNumber);
             SetState(cgbNamePlateSerialNumber, IsReadOnly);
             cgbNamePlateSerialNumber.CheckEnabled = wCanAmendNamePlateSerialNumberSection;
 
@@ -88,7 +88,7 @@ namespace TELLERA.PMU
             SetState(txtNamePlateSerialNumber, IsReadOnly || !cgbNamePlateSerialNumber.Checked || !wCanAmendNamePlateSerialNumberSection);
 
             // Manufacturing serial number checked group
-            bool wCanAmendManufacturingSerialNumberSection = EGPMUSecurity.CanAmend(ENSecurityItem.General_Serial_Number_Manufacturing);
+            bool wCanAmendManufacturingSerialNumberSection = EGPMUSecurity.CanAmend(ENSecurityItem.ManufacturingSerialNumber);
             SetState(cgbManufacturingSerialNumber, IsReadOnly);
             cgbManufacturingSerialNumber.CheckEnabled = wCanAmendManufacturingSerialNumberSection;
 
@@ -96,7 +96,7 @@ namespace TELLERA.PMU
             SetState(txtManufactureSerialNumber, IsReadOnly || !cgbManufacturingSerialNumber.Checked || !wCanAmendManufacturingSerialNumberSection);
 
             // Configuration number checked group
-            bool wCanAmendConfigurationNumberSection = EGPMUSecurity.CanAmend(ENSecurityItem.General_ConfigurationNumber);
+            bool wCanAmendConfigurationNumberSection = EGPMUSecurity.CanAmend(ENSecurityItem.ConfigurationNumber);
             SetState(cgbConfigurationNumber, IsReadOnly);
             cgbConfigurationNumber.CheckEnabled = wCanAmendConfigurationNumberSection;
 
@@ -104,7 +104,7 @@ namespace TELLERA.PMU
             SetState(txtConfigurationNumber, IsReadOnly || !cgbConfigurationNumber.Checked || !wCanAmendConfigurationNumberSection);
 
             // Outstation number checked group
-            bool wCanAmendOutstationNumberSection = EGPMUSecurity.CanAmend(ENSecurityItem.General_OutstationNumber);
+            bool wCanAmendOutstationNumberSection = EGPMUSecurity.CanAmend(ENSecurityItem.OutstationNumber);
             SetState(cgbOutstationNumber, IsReadOnly);
             cgbOutstationNumber.CheckEnabled = wCanAmendOutstationNumberSection;
 
@@ -127,7 +127,7 @@ namespace TELLERA.PMU
             if (pGroup != null && (pGroup.BestSet is ECSetMeterSchemeID))
 			{
 				// View permission decides visibility only after a matching set is known to exist.
-				pnlMeterSchemeID.Visible = EGPMUSecurity.CanView(ENSecurityItem.General_Meter_Scheme_IDs);
+				pnlMeterSchemeID.Visible = EGPMUSecurity.CanView(ENSecurityItem.SchemeIdentifier);
 				cgbMeterSchemeID.Checked = pGroup.IsIncluded;
 				FMeterSchemeID = pGroup.BestSet as ECSetMeterSchemeID;
 				txtMeterSchemeID.Text = FMeterSchemeID.MeterSchemeID;
@@ -146,7 +146,7 @@ namespace TELLERA.PMU
 
             if (pGroup != null && (pGroup.BestSet is ECSetNamePlateSerialNumber))
 			{
-				pnlNamePlateSerialNumber.Visible = EGPMUSecurity.CanView(ENSecurityItem.General_Serial_Numbers_NamePlate);
+				pnlNamePlateSerialNumber.Visible = EGPMUSecurity.CanView(ENSecurityItem.SerialNumber);
 				cgbNamePlateSerialNumber.Checked = pGroup.IsIncluded;
 				FNamePlateSerialNumber = pGroup.BestSet as ECSetNamePlateSerialNumber;
 				txtNamePlateSerialNumber.Text = FNamePlateSerialNumber.NamePlateSerialNumber;
@@ -164,7 +164,7 @@ namespace TELLERA.PMU
 
             if (pGroup != null && (pGroup.BestSet is ECSetManufacturingSerialNumber))
             {
-                pnlManufacturingSerialNumber.Visible = EGPMUSecurity.CanView(ENSecurityItem.General_Serial_Number_Manufacturing);
+                pnlManufacturingSerialNumber.Visible = EGPMUSecurity.CanView(ENSecurityItem.ManufacturingSerialNumber);
                 cgbManufacturingSerialNumber.Checked = pGroup.IsIncluded;
 
                 FManufacturingSerialNumber = pGroup.BestSet as ECSetManufacturingSerialNumber;
@@ -183,7 +183,7 @@ namespace TELLERA.PMU
 
             if (pGroup != null && (pGroup.BestSet is ECSetConfigurationNumber))
             {
-                pnlConfigurationNumber.Visible = EGPMUSecurity.CanView(ENSecurityItem.General_ConfigurationNumber);
+                pnlConfigurationNumber.Visible = EGPMUSecurity.CanView(ENSecurityItem.ConfigurationNumber);
                 cgbConfigurationNumber.Checked = pGroup.IsIncluded;
 
                 FConfigurationNumber = pGroup.BestSet as ECSetConfigurationNumber;
@@ -202,7 +202,7 @@ namespace TELLERA.PMU
 
             if (pGroup != null && (pGroup.BestSet is ECSetOutstationNumber))
             {
-                pnlOutstationNumber.Visible = EGPMUSecurity.CanView(ENSecurityItem.General_OutstationNumber);
+                pnlOutstationNumber.Visible = EGPMUSecurity.CanView(ENSecurityItem.OutstationNumber);
                 cgbOutstationNumber.Checked = pGroup.IsIncluded;
 
                 FOutstationNumber = pGroup.BestSet as ECSetOutstationNumber;

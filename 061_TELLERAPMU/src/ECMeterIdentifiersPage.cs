@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Xml;
-using TELLERA.Utilities;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -75,28 +74,28 @@ namespace TELLERA.PMU
         
         public override void InitGroups(List<ENPMUGroupType> pGroupTypes)
         {
-            if (pGroupTypes.Contains(ENPMUGroupType.gtMeterSchemeIDGroup)) {
-                FMeterSchemeIDGroup = new ECGroupMeterSchemeID(DB,(IEPMUPage)this);
+            if (pGroupTypes.Contains(ENPMUGroupType.MeterSchemeID)) {
+                FMeterSchemeIDGroup = new ECGroupMeterSchemeID(DB,(IEPage)this);
                 Groups.Add(FMeterSchemeIDGroup);
             }
             
-            if (pGroupTypes.Contains(ENPMUGroupType.gtNamePlateSerialNumberGroup)) {
-                FNamePlateSerialNumberGroup = new ECGroupNamePlateSerialNumber(DB,(IEPMUPage)this);
+            if (pGroupTypes.Contains(ENPMUGroupType.NamePlateSerialNumber)) {
+                FNamePlateSerialNumberGroup = new ECGroupNamePlateSerialNumber(DB,(IEPage)this);
                 Groups.Add(FNamePlateSerialNumberGroup);
             }
             
-            if (pGroupTypes.Contains(ENPMUGroupType.gtManufacturingSerialNumberGroup)) {
-                FManufacturingSerialNumberGroup = new ECGroupManufacturingSerialNumber(DB,(IEPMUPage)this);
+            if (pGroupTypes.Contains(ENPMUGroupType.ManufacturingSerialNumber)) {
+                FManufacturingSerialNumberGroup = new ECGroupManufacturingSerialNumber(DB,(IEPage)this);
                 Groups.Add(FManufacturingSerialNumberGroup);
             }
             
-            if (pGroupTypes.Contains(ENPMUGroupType.gtConfigurationNumberGroup)) {
-                FConfigurationNumberGroup = new ECGroupConfigurationNumber(DB,(IEPMUPage)this);
+            if (pGroupTypes.Contains(ENPMUGroupType.ConfigurationNumber)) {
+                FConfigurationNumberGroup = new ECGroupConfigurationNumber(DB,(IEPage)this);
                 Groups.Add(FConfigurationNumberGroup);
             }
             
-            if (pGroupTypes.Contains(ENPMUGroupType.gtOutstationNumberGroup)) {
-                FOutstationNumberGroup = new ECGroupOutstationNumber(DB,(IEPMUPage)this);
+            if (pGroupTypes.Contains(ENPMUGroupType.OutstationNumber)) {
+                FOutstationNumberGroup = new ECGroupOutstationNumber(DB,(IEPage)this);
                 Groups.Add(FOutstationNumberGroup);
             }
         }
@@ -106,6 +105,24 @@ namespace TELLERA.PMU
             Editor = new ECMeterIdentifiersEditor(this,pParent);
         }
         
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                ENPMUGroupType[] lGroups = { ENPMUGroupType.MeterSchemeID, ENPMUGroupType.NamePlateSerialNumber, ENPMUGroupType.ManufacturingSerialNumber,
+                    ENPMUGroupType.ConfigurationNumber, ENPMUGroupType.OutstationNumber };
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A10XCFlag, lGroups },
+                    { ENMeterFamily.A10XCIrDA, lGroups },
+                    { ENMeterFamily.A112040, lGroups },
+                    { ENMeterFamily.A1160, lGroups },
+                    { ENMeterFamily.Alpha, lGroups },
+                    { ENMeterFamily.AMI, lGroups }
+                };
+            }
+        }
+
         public override uint SchemeManagerVersion
         {
             get {
@@ -123,13 +140,13 @@ namespace TELLERA.PMU
 		public override ENPageCategory Category
 		{
 			get {
-				return ENPageCategory.pcMeterViewScreen;
+				return ENPageCategory.SchemePage;
 			}
 		}
         
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.pmCommon; }
+            get { return ENPageMode.ReadWrite; }
         }
 
     }

@@ -24,6 +24,16 @@ namespace TELLERA.PMU
 			return new ECMeterIdentifiersPage(pDB, this);
 		}
 
+		public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+		{
+			pPlugIn.AddSecurityGroup(ENSecurityGroup.MeterIdentifiers, ELMeterIdentifiers.SecurityGroupName);
+			pPlugIn.AddSecurityItem(ENSecurityGroup.MeterIdentifiers, ENSecurityItem.SchemeIdentifier, ELMeterIdentifiers.MaintainSchemeIdentifierSecurityItemName, "FV", "NFF");
+			pPlugIn.AddSecurityItem(ENSecurityGroup.MeterIdentifiers, ENSecurityItem.SerialNumber, ELMeterIdentifiers.MaintainSerialNumberSecurityItemName, "FV", "NFF");
+			pPlugIn.AddSecurityItem(ENSecurityGroup.MeterIdentifiers, ENSecurityItem.ManufacturingSerialNumber, ELMeterIdentifiers.MaintainManufacturingSerialNumberSecurityItemName, "FV", "NFF");
+			pPlugIn.AddSecurityItem(ENSecurityGroup.MeterIdentifiers, ENSecurityItem.ConfigurationNumber, ELMeterIdentifiers.MaintainConfigurationNumberSecurityItemName, "FV", "NFF");
+			pPlugIn.AddSecurityItem(ENSecurityGroup.MeterIdentifiers, ENSecurityItem.OutstationNumber, ELMeterIdentifiers.MaintainOutstationNumberSecurityItemName, "FV", "NFF");
+		}
+
 		public void RegisterDBTables()
 		{
 			EGDatabase.RegisterDBTable(new EDGroupConfigurationNumber());
@@ -48,36 +58,36 @@ namespace TELLERA.PMU
 					pDB.CreateTable("MeterSchemeID",
 					                new List<IEDBColumn>
 					                	{
-					                		EGFwk.Factory.NewDBColumn("MeterSchemeID", "GroupID", ENDBDataType.Int, true, false),
-					                		EGFwk.Factory.NewDBColumn("MeterSchemeID", "PageID", ENDBDataType.Int, false, false),
-					                		EGFwk.Factory.NewDBColumn("MeterSchemeID", "IsIncluded", ENDBDataType.TinyText, 1, false, false),
-					                		EGFwk.Factory.NewDBColumn("MeterSchemeID", "MeterSchemeID", ENDBDataType.TinyText, 8, false, false)
+					                		EGFwk.Factory.NewDBColumn("MeterSchemeID", "GroupID", ENDBDataType.Integer, true, false),
+					                		EGFwk.Factory.NewDBColumn("MeterSchemeID", "PageID", ENDBDataType.Integer, false, false),
+					                		EGFwk.Factory.NewDBColumn("MeterSchemeID", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+					                		EGFwk.Factory.NewDBColumn("MeterSchemeID", "MeterSchemeID", ENDBDataType.Varchar, 8, false, false)
 					                	});
 					pDB.CreateTable("NamePlateSerialNumber",
 					                new List<IEDBColumn>
 					                	{
-					                		EGFwk.Factory.NewDBColumn("NamePlateSerialNumber", "GroupID", ENDBDataType.Int, true, false),
-					                		EGFwk.Factory.NewDBColumn("NamePlateSerialNumber", "PageID", ENDBDataType.Int, false, false),
-					                		EGFwk.Factory.NewDBColumn("NamePlateSerialNumber", "IsIncluded", ENDBDataType.TinyText, 1, false, false),
-					                		EGFwk.Factory.NewDBColumn("NamePlateSerialNumber", "NamePlateSerialNumber", ENDBDataType.TinyText, 32, false, false)
+					                		EGFwk.Factory.NewDBColumn("NamePlateSerialNumber", "GroupID", ENDBDataType.Integer, true, false),
+					                		EGFwk.Factory.NewDBColumn("NamePlateSerialNumber", "PageID", ENDBDataType.Integer, false, false),
+					                		EGFwk.Factory.NewDBColumn("NamePlateSerialNumber", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+					                		EGFwk.Factory.NewDBColumn("NamePlateSerialNumber", "NamePlateSerialNumber", ENDBDataType.Varchar, 32, false, false)
 					                	});
 					// The value column here is named ManufactureSerialNumber, not the table name;
 					// it must match EDGroupManufacturingSerialNumber.MANUFACTURE_SERIAL_NUMBER.
 					pDB.CreateTable("ManufacturingSerialNumber",
 					                new List<IEDBColumn>
 					                	{
-					                		EGFwk.Factory.NewDBColumn("ManufacturingSerialNumber", "GroupID", ENDBDataType.Int, true, false),
-					                		EGFwk.Factory.NewDBColumn("ManufacturingSerialNumber", "PageID", ENDBDataType.Int, false, false),
-					                		EGFwk.Factory.NewDBColumn("ManufacturingSerialNumber", "IsIncluded", ENDBDataType.TinyText, 1, false, false),
-					                		EGFwk.Factory.NewDBColumn("ManufacturingSerialNumber", "ManufactureSerialNumber", ENDBDataType.Int, false, false)
+					                		EGFwk.Factory.NewDBColumn("ManufacturingSerialNumber", "GroupID", ENDBDataType.Integer, true, false),
+					                		EGFwk.Factory.NewDBColumn("ManufacturingSerialNumber", "PageID", ENDBDataType.Integer, false, false),
+					                		EGFwk.Factory.NewDBColumn("ManufacturingSerialNumber", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+					                		EGFwk.Factory.NewDBColumn("ManufacturingSerialNumber", "ManufactureSerialNumber", ENDBDataType.Integer, false, false)
 					                	});
 					pDB.CreateTable("ConfigurationNumber",
 					                new List<IEDBColumn>
 					                	{
-					                		EGFwk.Factory.NewDBColumn("ConfigurationNumber", "GroupID", ENDBDataType.Int, true, false),
-					                		EGFwk.Factory.NewDBColumn("ConfigurationNumber", "PageID", ENDBDataType.Int, false, false),
-					                		EGFwk.Factory.NewDBColumn("ConfigurationNumber", "IsIncluded", ENDBDataType.TinyText, 1, false, false),
-					                		EGFwk.Factory.NewDBColumn("ConfigurationNumber", "ConfigurationNumber", ENDBDataType.Int, false, false)
+					                		EGFwk.Factory.NewDBColumn("ConfigurationNumber", "GroupID", ENDBDataType.Integer, true, false),
+					                		EGFwk.Factory.NewDBColumn("ConfigurationNumber", "PageID", ENDBDataType.Integer, false, false),
+					                		EGFwk.Factory.NewDBColumn("ConfigurationNumber", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+					                		EGFwk.Factory.NewDBColumn("ConfigurationNumber", "ConfigurationNumber", ENDBDataType.Integer, false, false)
 					                	});
 					break;
 				case 2:
@@ -86,10 +96,10 @@ namespace TELLERA.PMU
 					pDB.CreateTable("OutstationNumber",
 					                new List<IEDBColumn>
 					                	{
-					                		EGFwk.Factory.NewDBColumn("OutstationNumber", "GroupID", ENDBDataType.Int, true, false),
-					                		EGFwk.Factory.NewDBColumn("OutstationNumber", "PageID", ENDBDataType.Int, false, false),
-					                		EGFwk.Factory.NewDBColumn("OutstationNumber", "IsIncluded", ENDBDataType.TinyText, 1, false, false),
-					                		EGFwk.Factory.NewDBColumn("OutstationNumber", "OutstationNumber", ENDBDataType.TinyText, 32, false, false)
+					                		EGFwk.Factory.NewDBColumn("OutstationNumber", "GroupID", ENDBDataType.Integer, true, false),
+					                		EGFwk.Factory.NewDBColumn("OutstationNumber", "PageID", ENDBDataType.Integer, false, false),
+					                		EGFwk.Factory.NewDBColumn("OutstationNumber", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
+					                		EGFwk.Factory.NewDBColumn("OutstationNumber", "OutstationNumber", ENDBDataType.Varchar, 32, false, false)
 					                	});
 					break;
 			}

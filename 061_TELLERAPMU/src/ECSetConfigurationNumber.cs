@@ -65,7 +65,7 @@ namespace TELLERA.PMU
           pReport.AddSubItem(aIDSetSection);
 
           // Check for security to view the configuration number
-          if (EGPMUSecurity.CanView(ENSecurityItem.MaintainConfigurationNumber))
+          if (EGPMUSecurity.CanView(ENSecurityItem.ConfigurationNumber))
           {
             // Create a settings table for the values
             IEReportSettingsTable aSettingsTable = EGScheme.Factory.NewReportSettingsTable(String.Empty, String.Empty);

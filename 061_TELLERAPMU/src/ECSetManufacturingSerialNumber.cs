@@ -28,7 +28,7 @@ namespace TELLERA.PMU
 		{
 			IEReportSection ParentSection = EGScheme.Factory.NewReportSection(ELMeterIdentifiers.ManufacturingSerialNumberSection);
 			pReport.AddSubItem(ParentSection);
-			if(EGPMUSecurity.CanView(ENSecurityItem.ConfigSchemeMfrigSerialNumber))
+			if(EGPMUSecurity.CanView(ENSecurityItem.ManufacturingSerialNumber))
 			{
 				IEReportSettingsTable ParentTable = EGScheme.Factory.NewReportSettingsTable("", "");
 				ParentSection.AddSubItem(ParentTable);

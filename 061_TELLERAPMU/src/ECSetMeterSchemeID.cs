@@ -31,7 +31,7 @@ namespace TELLERA.PMU
     {
       // This set reports itself as the meter ID type, while the report section and the security
       // item it checks use the scheme identifier names.
-      return ENPMUSetType.MeterID;
+      return ENPMUSetType.MeterSchemeID;
     }
 
     /// <summary>
@@ -63,7 +63,7 @@ namespace TELLERA.PMU
       pReport.AddSubItem(aIDSetSection);
 
       // Check for security to view the meter ID
-      if (EGPMUSecurity.CanView(ENSecurityItem.MaintainSchemeIdentifier))
+      if (EGPMUSecurity.CanView(ENSecurityItem.SchemeIdentifier))
       {
         // Create a settings table for the values
         IEReportSettingsTable aSettingsTable = EGScheme.Factory.NewReportSettingsTable(String.Empty, String.Empty);

@@ -31,7 +31,7 @@ namespace TELLERA.PMU
     {
       // This set reports itself as the serial number type, matching the serial number security
       // item checked in the report.
-      return ENPMUSetType.SerialNumber;
+      return ENPMUSetType.NamePlateSerialNumber;
     }
 
     /// <summary>
@@ -63,7 +63,7 @@ namespace TELLERA.PMU
       pReport.AddSubItem(aIDSetSection);
 
       // Check for security to view the serial number
-      if (EGPMUSecurity.CanView(ENSecurityItem.MaintainSerialNumber))
+      if (EGPMUSecurity.CanView(ENSecurityItem.SerialNumber))
       {
         // Create a settings table for the values
         IEReportSettingsTable aSettingsTable = EGScheme.Factory.NewReportSettingsTable(String.Empty, String.Empty);

@@ -33,7 +33,7 @@ namespace TELLERA.PMU
 			// report without rights shows the section with an access-denied note.
 			IEReportSection ParentSection = EGScheme.Factory.NewReportSection(ELMeterIdentifiers.OutstationNumberSection);
 			pReport.AddSubItem(ParentSection);
-			if(EGPMUSecurity.CanView(ENSecurityItem.ConfigSchemeOutstationNumber))
+			if(EGPMUSecurity.CanView(ENSecurityItem.OutstationNumber))
 			{
 				IEReportSettingsTable ParentTable = EGScheme.Factory.NewReportSettingsTable("", "");
 				ParentSection.AddSubItem(ParentTable);

@@ -16,10 +16,10 @@ namespace TELLERA.PMU
 			(
 			TABLE_NAME,
 			1,
-			ENDBTableState.Protected,
+			ENDBTableState.Created,
 			new IEDBColumn[]	
 				{
-					EGFwk.Factory.NewDBColumn(TABLE_NAME, CONFIGURATION_NUMBER, ENDBDataType.Int, false, false)
+					EGFwk.Factory.NewDBColumn(TABLE_NAME, CONFIGURATION_NUMBER, ENDBDataType.Integer, false, false)
 				}
 			)
 		{

@@ -16,10 +16,10 @@ namespace TELLERA.PMU
 			(
 			TABLE_NAME,
 			1,
-			ENDBTableState.Protected,
+			ENDBTableState.Created,
 			new IEDBColumn[]
 				{
-					EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_SCHEME_ID, ENDBDataType.TinyText, 8, false, false)
+					EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_SCHEME_ID, ENDBDataType.Varchar, 8, false, false)
 				}
 			)
 		{

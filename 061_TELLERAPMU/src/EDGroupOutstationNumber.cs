@@ -16,10 +16,10 @@ namespace TELLERA.PMU
 			(
 			TABLE_NAME,
 			1,
-			ENDBTableState.Protected,
+			ENDBTableState.Created,
 			new IEDBColumn[]
 				{
-					EGFwk.Factory.NewDBColumn(TABLE_NAME, OUTSTATION_NUMBER, ENDBDataType.TinyText, 32, false, false)	
+					EGFwk.Factory.NewDBColumn(TABLE_NAME, OUTSTATION_NUMBER, ENDBDataType.Varchar, 32, false, false)	
 				}
 			)
 		{

@@ -46,7 +46,7 @@ namespace TELLERA
                 pReport.AddSubItem(vSection);
 
                 // Uses the same RemotePortBaudRate permission as the serial port rate.
-                if (EGPMUSecurity.CanView(ENSecurityItem.RemotePortBaudRate))
+                if (EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings))
                 {
                     IEReportSettingsTable vTable = EGScheme.Factory.NewReportSettingsTable("", "");
                     vSection.AddSubItem(vTable);

@@ -20,7 +20,7 @@ namespace TELLERA
 
             protected override ENPMUSetType GetSetType()
             {
-                return ENPMUSetType.A10XCRateChangeLockoutRem;
+                return ENPMUSetType.A10XCFlagRateChangeLockout;
             }
 
             protected override void InitialiseDataItems()

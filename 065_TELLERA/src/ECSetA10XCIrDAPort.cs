@@ -33,7 +33,7 @@ namespace TELLERA
                 pReport.AddSubItem(vSection);
                 // Viewing is gated by the RemotePortBaudRate security item, so one permission
                 // covers both the serial and the IrDA rate.
-                if (EGPMUSecurity.CanView(ENSecurityItem.RemotePortBaudRate))
+                if (EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings))
                 {
                     IEReportSettingsTable vTable = EGScheme.Factory.NewReportSettingsTable("", "");
                     vSection.AddSubItem(vTable);

@@ -19,7 +19,7 @@ namespace TELLERA
 
             protected override ENPMUSetType GetSetType()
             {
-                return ENPMUSetType.A10XCRateChangeLockoutIr;
+                return ENPMUSetType.A10XCIrDARateChangeLockout;
             }
 
             protected override void InitialiseDataItems()

@@ -87,7 +87,7 @@ namespace TELLERA
             {
                 IEReportSection vSection = EGScheme.Factory.NewReportSection(ELMeterOptions.DisplayOptions2DateFormatSection);
                 pReport.AddSubItem(vSection);
-                if (EGPMUSecurity.CanView(ENSecurityItem.DisplayOptions2))
+                if (EGPMUSecurity.CanView(ENSecurityItem.DateFormat))
                 {
                     IEReportSettingsTable vTable = EGScheme.Factory.NewReportSettingsTable("", "");
                     vSection.AddSubItem(vTable);

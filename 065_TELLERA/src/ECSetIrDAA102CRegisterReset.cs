@@ -16,7 +16,7 @@ namespace TELLERA
 
             protected override ENPMUSetType GetParentType()
             {
-                return ENPMUSetType.IrDARegisterReset;
+                return ENPMUSetType.IrDAA10XCRegisterReset;
             }
 
             protected override ENPMUSetType GetSetType()

@@ -81,7 +81,7 @@ namespace TELLERA
             {
                 IEReportSection vSection = EGScheme.Factory.NewReportSection(ELMeterOptions.RemotePortBaudRateSection);
                 pReport.AddSubItem(vSection);
-                if (EGPMUSecurity.CanView(ENSecurityItem.RemotePortBaudRate))
+                if (EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings))
                 {
                     IEReportSettingsTable vTable = EGScheme.Factory.NewReportSettingsTable("", "");
                     vSection.AddSubItem(vTable);

@@ -18,7 +18,7 @@ namespace TELLERA
             public EDGroupClockFailMode() : base(
                 "ClockFailMode",
                 1,
-                ENDBTableState.Current,
+                ENDBTableState.Created,
                 new []
                     {
                         EGFwk.Factory.NewDBColumn(

@@ -18,7 +18,7 @@ namespace TELLERA
             public EDGroupClockSource() : base(
                 "ClockSource",
                 1,
-                ENDBTableState.Current,
+                ENDBTableState.Created,
                 new []
                     {
                         EGFwk.Factory.NewDBColumn(

@@ -18,11 +18,11 @@ namespace TELLERA
             public EDGroupDaylightSavingsConfiguration() : base(
                 "DaylightSavingsConfiguration",
                 1,
-                ENDBTableState.Current,
+                ENDBTableState.Created,
                 new []
                     {
                         EGFwk.Factory.NewDBColumn(
-                            "DaylightSavingsConfiguration", DAYLIGHT_SAVINGS_CONFIGURATION, ENDBDataType.Bool)
+                            "DaylightSavingsConfiguration", DAYLIGHT_SAVINGS_CONFIGURATION, ENDBDataType.Boolean)
                     })
             {
             }

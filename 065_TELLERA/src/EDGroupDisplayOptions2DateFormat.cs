@@ -20,13 +20,13 @@ namespace TELLERA
             public EDGroupDisplayOptions2DateFormat() : base(
                 "DisplayOptions2DateFormat",
                 2,
-                ENDBTableState.Current,
+                ENDBTableState.Created,
                 new []
                     {
                         EGFwk.Factory.NewDBColumn(
-                            "DisplayOptions2DateFormat", DISPLAY_OPTIONS2_DATE_FORMAT, ENDBDataType.Bool),
+                            "DisplayOptions2DateFormat", DISPLAY_OPTIONS2_DATE_FORMAT, ENDBDataType.Boolean),
                         EGFwk.Factory.NewDBColumn(
-                            "DisplayOptions2DateFormat", DISPLAY_OPTIONS2_REVERSE_DATE_FORMAT, ENDBDataType.Bool)
+                            "DisplayOptions2DateFormat", DISPLAY_OPTIONS2_REVERSE_DATE_FORMAT, ENDBDataType.Boolean)
                     })
             {
             }
@@ -45,7 +45,7 @@ namespace TELLERA
                                                                     {EGFwk.Factory.NewDBColumn(
                                                                          "DisplayOptions2DateFormat",
                                                                          DISPLAY_OPTIONS2_REVERSE_DATE_FORMAT,
-                                                                         ENDBDataType.Bool)},
+                                                                         ENDBDataType.Boolean)},
                                    "DisplayOptions2DateFormat");
                 }
             }

@@ -18,7 +18,7 @@ namespace TELLERA
             public EDGroupReverseRunDetectionTime() : base(
                 "ReverseRunDetectionTime",
                 1,
-                ENDBTableState.Current,
+                ENDBTableState.Created,
                 new []
                     {
                         EGFwk.Factory.NewDBColumn(

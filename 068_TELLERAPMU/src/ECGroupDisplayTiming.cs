@@ -1,7 +1,6 @@
 #region
 
 using TELLERA.AppFwk;
-using TELLERA.PMU.PlugInCommon;
 
 #endregion
 

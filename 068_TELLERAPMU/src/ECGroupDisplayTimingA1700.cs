@@ -65,13 +65,13 @@ namespace TELLERA.PMU
     {
       // Items must exist before any record is read, since the read method calls Load on these
       // fields without a null check.
-      FAutoScrollTime = EGScheme.Factory.NewDataItem<byte>((ENPMUItemType)DayNightDisplayItem.eDayNightDisplayConst.iAutoScrollTime, DEF_AUTO_SCROLL_TIME);
+      FAutoScrollTime = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.AutoScrollTime, DEF_AUTO_SCROLL_TIME);
       DataItems.Add(FAutoScrollTime);
-      FManualDwellTime = EGScheme.Factory.NewDataItem<byte>((ENPMUItemType)DayNightDisplayItem.eDayNightDisplayConst.iManDwellTime, DEF_MANUAL_DWELL_TIME);
+      FManualDwellTime = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ManualDwellTime, DEF_MANUAL_DWELL_TIME);
       DataItems.Add(FManualDwellTime);
-      FLongButtonPressDuration = EGScheme.Factory.NewDataItem<byte>((ENPMUItemType)DayNightDisplayItem.eDayNightDisplayConst.iLongButtonPressDuration, DEF_LONG_BUTTON_PRESS_DURATION);
+      FLongButtonPressDuration = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ButtonTiming_LongButtonPressDuration, DEF_LONG_BUTTON_PRESS_DURATION);
       DataItems.Add(FLongButtonPressDuration);
-      FErrorSwapTime = EGScheme.Factory.NewDataItem<byte>((ENPMUItemType)DayNightDisplayItem.eDayNightDisplayConst.iErrorSwapTime, DEF_ERROR_SWAP_TIME);
+      FErrorSwapTime = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ErrorSwapTime, DEF_ERROR_SWAP_TIME);
       DataItems.Add(FErrorSwapTime);
     }
 

@@ -1,7 +1,6 @@
 #region
 
 using TELLERA.AppFwk;
-using TELLERA.PMU.PlugInCommon;
 
 #endregion
 
@@ -33,7 +32,7 @@ namespace TELLERA.PMU
         /// The group type comes from the set class rather than from a table name, unlike the
         /// display timing and dial test groups.
         /// </summary>
-        public ECGroupLEDMappingInForce(IEDBConnection pDB, IEPage pPage) : base(pDB, ECSetLEDMappingInForce.GROUP_TYPE, pPage)
+        public ECGroupLEDMappingInForce(IEDBConnection pDB, IEPage pPage) : base(pDB, EDGroupLEDMappingInForce.TABLE_NAME, pPage)
         {
             Sets.Add(new ECSetLEDMappingInForce(this));
         }

@@ -1,7 +1,6 @@
 #region
 
 using TELLERA.AppFwk;
-using TELLERA.PMU.PlugInCommon;
 
 #endregion
 
@@ -30,7 +29,7 @@ namespace TELLERA.PMU
         /// other. The group type is taken from the A1140 set.
         /// </summary>
         public ECGroupReverseRunIndication(IEDBConnection pDB, IEPage pPage)
-            : base(pDB, ECSetReverseRunIndicationA1140.GROUP_TYPE, pPage)
+            : base(pDB, EDGroupReverseRunIndication.TABLE_NAME, pPage)
         {
             Sets.Add(new ECSetReverseRunIndicationA1140(this));
             Sets.Add(new ECSetReverseRunIndicationAMI(this));

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Data;
 
 namespace TELLERA.PMU
 {
@@ -355,11 +354,11 @@ namespace TELLERA.PMU
         /// characters.
         /// </summary>
         public EDGroupA10XCDisplayOptions()
-            : base(TABLE_NAME, 1, ENDBTableState.Active, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
         {
             EGFwk.Factory.NewDBColumn(TABLE_NAME, SEGMENT_TEST_DISABLE, ENDBDataType.Boolean, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, ERROR_DISPLAY_ENABLE, ENDBDataType.Boolean, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, SCROLL_TIME, ENDBDataType.Int16, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, SCROLL_TIME, ENDBDataType.Short, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, PF_QUADRANT_DISPLAY_ENABLE, ENDBDataType.Boolean, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, ENABLE_PF, ENDBDataType.Boolean, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, SECURITY_REVERSE_RUN_COUNT, ENDBDataType.Boolean, false, false),
@@ -370,9 +369,9 @@ namespace TELLERA.PMU
             EGFwk.Factory.NewDBColumn(TABLE_NAME, SECURITY_TOTAL_TIME, ENDBDataType.Boolean, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, SECURITY_BILLING_RESET_COUNT, ENDBDataType.Boolean, false, false),
             EGFwk.Factory.NewDBColumn(TABLE_NAME, DISABLE_REVERSE_RUN_ENUNCIATOR, ENDBDataType.Boolean, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN_THRESHOLD, ENDBDataType.Int16, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_MD_INDICATION_CHARACTER1, ENDBDataType.AnsiString, 1, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_MD_INDICATION_CHARACTER2, ENDBDataType.AnsiString, 1, false, false)
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN_THRESHOLD, ENDBDataType.Short, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_MD_INDICATION_CHARACTER1, ENDBDataType.Varchar, 1, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DISPLAY_MD_INDICATION_CHARACTER2, ENDBDataType.Varchar, 1, false, false)
         })
         { }
 
@@ -457,7 +456,7 @@ namespace TELLERA.PMU
         #region Public Constructor
 
         public EDGroupReverseRunLatchReset()
-            : base(TABLE_NAME, 1, ENDBTableState.Active, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         { }
 
         #endregion Public Constructor

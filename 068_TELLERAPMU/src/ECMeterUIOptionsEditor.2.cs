@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using TELLERA.PMU;
-using TELLERA.Gateway.Common;
 
 namespace TELLERA.PMU
 {
@@ -22,7 +21,7 @@ namespace TELLERA.PMU
 
             // One permission covers every display-related section below; only the UI actions grid
             // uses a separate right.
-            bool DisplayCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterDisplayOptionsUpdate);
+            bool DisplayCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.OtherMeterUIOptions);
             SetState(cgbA10XCDisplayOptions, IsReadOnly);
             cgbA10XCDisplayOptions.CheckEnabled = DisplayCanAmend;
             SetState(lblScrollTime, IsReadOnly || (!cgbA10XCDisplayOptions.Checked));
@@ -114,7 +113,7 @@ namespace TELLERA.PMU
 
             // UI actions are guarded by their own security item, so display options and actions
             // can be amended independently.
-            bool ActionsCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.PMUMeterDisplayActionsUpdate);
+            bool ActionsCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.UIActions);
             SetState(cgbUIActions, IsReadOnly);
             cgbUIActions.CheckEnabled = ActionsCanAmend;
             // The grid itself is only disabled by read-only mode or an unchecked group. Amend
@@ -230,7 +229,7 @@ namespace TELLERA.PMU
             {
                 // The panel only appears when the set exists and the user may view display
                 // options. Otherwise it stays hidden even though the fields are still filled.
-                pnlA10XCDisplayOptions.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMeterDisplayOptionsUpdate);
+                pnlA10XCDisplayOptions.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions);
                 cgbA10XCDisplayOptions.Checked = pGroup.IsIncluded;
                 
                 FA10XCDisplayOptions = pGroup.BestSet as ECSetA10XCDisplayOptions;
@@ -356,7 +355,7 @@ namespace TELLERA.PMU
                     // For A10XC the panel is hidden entirely when the group belongs to a config
                     // scheme, unlike the AMI, A1120 and A1700 branches, which only check view
                     // rights.
-                    pnlDialTestMode.Visible = ((!pGroup.IsInConfigScheme) && EGPMUSecurity.CanView(ENSecurityItem.PMUMeterDisplayOptionsUpdate));
+                    pnlDialTestMode.Visible = ((!pGroup.IsInConfigScheme) && EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions));
                     pnlDialTestModeA10XCAMI.Visible = (!pGroup.IsInConfigScheme);
                     pnlDialTestMode.Height = pnlDialTestModeA10XCAMI.Height + 30;
                     cgbDialTestMode.Checked = pGroup.IsIncluded;
@@ -368,7 +367,7 @@ namespace TELLERA.PMU
                 }
                 else if (pGroup.BestSet is ECSetDialTestModeAMI)
                 {
-                    pnlDialTestMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMeterDisplayOptionsUpdate);
+                    pnlDialTestMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions);
                     pnlDialTestModeA10XCAMI.Visible = true;
                     pnlDialTestMode.Height = pnlDialTestModeA10XCAMI.Height + 30;
                     cgbDialTestMode.Checked = pGroup.IsIncluded;
@@ -378,7 +377,7 @@ namespace TELLERA.PMU
                 }
                 else if (pGroup.BestSet is ECSetDialTestModeA1120)
                 {
-                    pnlDialTestMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMeterDisplayOptionsUpdate);
+                    pnlDialTestMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions);
                     pnlDialTestModeA1120.Visible = true;
                     pnlDialTestMode.Height = pnlDialTestModeA1120.Height + 30;
                     cgbDialTestMode.Checked = pGroup.IsIncluded;
@@ -390,7 +389,7 @@ namespace TELLERA.PMU
                 }
                 else if (pGroup.BestSet is ECSetDialTestModeA1700)
                 {
-                    pnlDialTestMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMeterDisplayOptionsUpdate);
+                    pnlDialTestMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions);
                     // A1700 reuses the A1120 layout but has no decimal places setting, so that
                     // field and its label are hidden. Nothing in this branch turns them back on,
                     // so they stay hidden if an A1120 set is loaded later.
@@ -416,7 +415,7 @@ namespace TELLERA.PMU
             // behind from the previous load.
             if (pGroup != null && pGroup.BestSet is ECSetIrDADialTestMode)
             {
-                pnlIrDADialTestMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMeterDisplayOptionsUpdate);
+                pnlIrDADialTestMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions);
                 cgbIrDADialTestMode.Checked = pGroup.IsIncluded;
                 FIrDADialTestMode = pGroup.BestSet as ECSetIrDADialTestMode;
                 cbIrDADialTestMode.DisplayMember = "Display";
@@ -440,7 +439,7 @@ namespace TELLERA.PMU
             pnlReverseRunLatchReset.Visible = false;
             if (pGroup != null && pGroup.BestSet is ECSetReverseRunLatchReset)
             {
-                pnlReverseRunLatchReset.Visible = ((!pGroup.IsInConfigScheme) && EGPMUSecurity.CanView(ENSecurityItem.PMUMeterDisplayOptionsUpdate));
+                pnlReverseRunLatchReset.Visible = ((!pGroup.IsInConfigScheme) && EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions));
                 cgbReverseRunLatchReset.Checked = pGroup.IsIncluded;
                 FReverseRunLatchReset = pGroup.BestSet as ECSetReverseRunLatchReset;
             }
@@ -454,7 +453,7 @@ namespace TELLERA.PMU
             {
                 // Visibility depends only on view rights, so the panel also shows for groups that
                 // are part of a config scheme.
-                pnlLEDMappingInForce.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUMeterDisplayOptionsUpdate);
+                pnlLEDMappingInForce.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions);
                 cgbLEDMappingInForce.Checked = pGroup.IsIncluded;
                 FLEDMappingInForce = pGroup.BestSet as ECSetLEDMappingInForce;
                 ckLEDMappingInForce.Checked = FLEDMappingInForce.LEDMappingInForce;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.PlugInCommon;
 
 namespace TELLERA.PMU
 {

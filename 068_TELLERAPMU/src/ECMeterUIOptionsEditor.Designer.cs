@@ -234,7 +234,7 @@ namespace TELLERA.PMU
             // 
             this.cgbA10XCDisplayOptions.Checked = false;
             this.cgbA10XCDisplayOptions.CheckEnabled = true;
-            this.cgbA10XCDisplayOptions.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbA10XCDisplayOptions.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbA10XCDisplayOptions.Text = "Display Options";
             this.cgbA10XCDisplayOptions.CheckVisible = true;
             this.cgbA10XCDisplayOptions.Controls.Add(this.gbGeneralOptions);
@@ -648,7 +648,7 @@ namespace TELLERA.PMU
             // 
             this.cgbReverseRunLatchReset.Checked = false;
             this.cgbReverseRunLatchReset.CheckEnabled = true;
-            this.cgbReverseRunLatchReset.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbReverseRunLatchReset.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbReverseRunLatchReset.Text = "Reverse Run Latch Reset";
             this.cgbReverseRunLatchReset.CheckVisible = true;
             this.cgbReverseRunLatchReset.Controls.Add(this.lblReverseRunLatchReset);
@@ -684,7 +684,7 @@ namespace TELLERA.PMU
             // 
             this.cgbIrDADialTestMode.Checked = false;
             this.cgbIrDADialTestMode.CheckEnabled = true;
-            this.cgbIrDADialTestMode.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbIrDADialTestMode.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbIrDADialTestMode.Text = "Dial Test Mode";
             this.cgbIrDADialTestMode.CheckVisible = true;
             this.cgbIrDADialTestMode.Controls.Add(this.lblIrDADialTestMode);
@@ -732,7 +732,7 @@ namespace TELLERA.PMU
             // 
             this.cgbLEDMappingInForce.Checked = false;
             this.cgbLEDMappingInForce.CheckEnabled = true;
-            this.cgbLEDMappingInForce.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbLEDMappingInForce.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLEDMappingInForce.Text = "LED Mapping";
             this.cgbLEDMappingInForce.CheckVisible = true;
             this.cgbLEDMappingInForce.Controls.Add(this.ckLEDMappingInForce);
@@ -794,7 +794,7 @@ namespace TELLERA.PMU
             this.cgbDisplayOverrides.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.cgbDisplayOverrides.Checked = false;
             this.cgbDisplayOverrides.CheckEnabled = true;
-            this.cgbDisplayOverrides.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbDisplayOverrides.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDisplayOverrides.Text = "Display Overrides";
             this.cgbDisplayOverrides.CheckVisible = true;
             this.cgbDisplayOverrides.Controls.Add(this.lblMeterError);
@@ -1075,7 +1075,7 @@ namespace TELLERA.PMU
             this.cgbDisplayTiming.AutoSize = true;
             this.cgbDisplayTiming.Checked = false;
             this.cgbDisplayTiming.CheckEnabled = true;
-            this.cgbDisplayTiming.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbDisplayTiming.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDisplayTiming.Text = "Display Timing";
             this.cgbDisplayTiming.CheckVisible = true;
             this.cgbDisplayTiming.Controls.Add(this.lblErrorSwapTime);
@@ -1187,7 +1187,7 @@ namespace TELLERA.PMU
             // 
             this.cgbReverseRunIndication.Checked = false;
             this.cgbReverseRunIndication.CheckEnabled = true;
-            this.cgbReverseRunIndication.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbReverseRunIndication.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbReverseRunIndication.Text = "Reverse Run Indicators";
             this.cgbReverseRunIndication.CheckVisible = true;
             this.cgbReverseRunIndication.Controls.Add(this.ckSystemReverseRunIndicator);
@@ -1259,7 +1259,7 @@ namespace TELLERA.PMU
             // 
             this.cgbErrorIcon.Checked = false;
             this.cgbErrorIcon.CheckEnabled = true;
-            this.cgbErrorIcon.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbErrorIcon.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbErrorIcon.Text = "Error Icon";
             this.cgbErrorIcon.CheckVisible = true;
             this.cgbErrorIcon.Controls.Add(this.ckErrorIcon);
@@ -1308,7 +1308,7 @@ namespace TELLERA.PMU
             // 
             this.cgbCommunicationIndicator.Checked = false;
             this.cgbCommunicationIndicator.CheckEnabled = true;
-            this.cgbCommunicationIndicator.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbCommunicationIndicator.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbCommunicationIndicator.Text = "Communications Indicator";
             this.cgbCommunicationIndicator.CheckVisible = true;
             this.cgbCommunicationIndicator.Controls.Add(this.ckCommunicationIndicator);
@@ -1357,7 +1357,7 @@ namespace TELLERA.PMU
             // 
             this.cgbBillingLockout.Checked = false;
             this.cgbBillingLockout.CheckEnabled = true;
-            this.cgbBillingLockout.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbBillingLockout.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbBillingLockout.Text = "Billing Reset Lockout";
             this.cgbBillingLockout.CheckVisible = true;
             this.cgbBillingLockout.Controls.Add(this.lblLockout);
@@ -1429,7 +1429,7 @@ namespace TELLERA.PMU
             // 
             this.cgbQuadrantIcon.Checked = false;
             this.cgbQuadrantIcon.CheckEnabled = true;
-            this.cgbQuadrantIcon.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbQuadrantIcon.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbQuadrantIcon.Text = "Quadrant Icon";
             this.cgbQuadrantIcon.CheckVisible = true;
             this.cgbQuadrantIcon.Controls.Add(this.lblQuadrantIconSet);
@@ -1500,7 +1500,7 @@ namespace TELLERA.PMU
             // 
             this.cgbEndOfBilling.Checked = false;
             this.cgbEndOfBilling.CheckEnabled = true;
-            this.cgbEndOfBilling.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbEndOfBilling.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbEndOfBilling.Text = "End Of Billing";
             this.cgbEndOfBilling.CheckVisible = true;
             this.cgbEndOfBilling.Controls.Add(this.ckEndOfBilling);
@@ -1549,7 +1549,7 @@ namespace TELLERA.PMU
             // 
             this.cgbPhaseIdentifiers.Checked = false;
             this.cgbPhaseIdentifiers.CheckEnabled = true;
-            this.cgbPhaseIdentifiers.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbPhaseIdentifiers.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbPhaseIdentifiers.Text = "Phase Identifiers";
             this.cgbPhaseIdentifiers.CheckVisible = true;
             this.cgbPhaseIdentifiers.Controls.Add(this.lblPhaseIdentifiers);
@@ -1598,7 +1598,7 @@ namespace TELLERA.PMU
             // 
             this.cgbVoltagePhaseStatus.Checked = false;
             this.cgbVoltagePhaseStatus.CheckEnabled = true;
-            this.cgbVoltagePhaseStatus.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbVoltagePhaseStatus.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbVoltagePhaseStatus.Text = "Voltage Phase Status";
             this.cgbVoltagePhaseStatus.CheckVisible = true;
             this.cgbVoltagePhaseStatus.Controls.Add(this.ckVoltagePhaseEnabled);
@@ -1668,7 +1668,7 @@ namespace TELLERA.PMU
             // 
             this.cgbTurboMode.Checked = false;
             this.cgbTurboMode.CheckEnabled = true;
-            this.cgbTurboMode.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbTurboMode.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbTurboMode.Text = "Turbo Mode";
             this.cgbTurboMode.CheckVisible = true;
             this.cgbTurboMode.Controls.Add(this.ckTurboMode);
@@ -1751,7 +1751,7 @@ namespace TELLERA.PMU
             // 
             this.cgbUIActions.Checked = false;
             this.cgbUIActions.CheckEnabled = true;
-            this.cgbUIActions.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbUIActions.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbUIActions.Text = "User Interface Actions";
             this.cgbUIActions.CheckVisible = true;
             this.cgbUIActions.Controls.Add(this.pnlUIActionsGrid);
@@ -1840,7 +1840,7 @@ namespace TELLERA.PMU
             // 
             this.cgbDialTestMode.Checked = false;
             this.cgbDialTestMode.CheckEnabled = true;
-            this.cgbDialTestMode.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbDialTestMode.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDialTestMode.Text = "Dial Test Mode";
             this.cgbDialTestMode.CheckVisible = true;
             this.cgbDialTestMode.Controls.Add(this.pnlDialTestModeA10XCAMI);
@@ -1948,7 +1948,7 @@ namespace TELLERA.PMU
             // 
             this.cgbLEDModulation.Checked = false;
             this.cgbLEDModulation.CheckEnabled = true;
-            this.cgbLEDModulation.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbLEDModulation.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLEDModulation.Text = "LED Modulation Control";
             this.cgbLEDModulation.CheckVisible = true;
             this.cgbLEDModulation.Controls.Add(this.ckLEDModulation);
@@ -1996,7 +1996,7 @@ namespace TELLERA.PMU
             // 
             this.cgbExternalMessageOverride.Checked = false;
             this.cgbExternalMessageOverride.CheckEnabled = true;
-            this.cgbExternalMessageOverride.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.ToggleText;
+            this.cgbExternalMessageOverride.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbExternalMessageOverride.Text = "External Message Override";
             this.cgbExternalMessageOverride.CheckVisible = true;
             this.cgbExternalMessageOverride.Controls.Add(this.ckExternalMessageOverride);

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using PMUInterfaceLib;
 
 namespace TELLERA.PMU
 {

@@ -317,7 +317,7 @@ namespace TELLERA.PMU
                 FReverseRunLatchResetGroup = new ECGroupReverseRunLatchReset(DB, this);
                 Groups.Add(FReverseRunLatchResetGroup);
             }
-		    if(pGroupTypes.Contains(ENPMUGroupType.LEDMappingInForce))
+		    if(pGroupTypes.Contains(ENPMUGroupType.A10XCLEDMappingInForce))
 		    {
 		        FLEDMappingInForce = new ECGroupLEDMappingInForce(DB, this);
 		        Groups.Add(FLEDMappingInForce);
@@ -367,7 +367,7 @@ namespace TELLERA.PMU
                 FDisplayTimingAMI = new ECGroupDisplayTimingAMI(DB, this);
                 Groups.Add(FDisplayTimingAMI);
             }
-            if(pGroupTypes.Contains(ENPMUGroupType.UIActions))
+            if(pGroupTypes.Contains(ENPMUGroupType.UserInterfaceAction))
             {
                 FUIActions = new ECGroupUIActions(DB, this);
                 Groups.Add(FUIActions);
@@ -417,6 +417,22 @@ namespace TELLERA.PMU
             // pFamily has no effect on the editor that is created.
             Editor = new ECMeterUIOptionsEditor(this, pParent);
         }
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A10XCFlag, new[] { ENPMUGroupType.A10XCDisplayOptions, ENPMUGroupType.DialTestMode, ENPMUGroupType.ReverseRunLatchReset, ENPMUGroupType.A10XCLEDMappingInForce, ENPMUGroupType.TurboMode, ENPMUGroupType.DisplayTiming } },
+                    { ENMeterFamily.A10XCIrDA, new[] { ENPMUGroupType.A10XCDisplayOptions, ENPMUGroupType.IrDADialTestMode, ENPMUGroupType.ReverseRunLatchReset, ENPMUGroupType.A10XCLEDMappingInForce, ENPMUGroupType.TurboMode, ENPMUGroupType.DisplayTiming } },
+                    { ENMeterFamily.A112040, new[] { ENPMUGroupType.DialTestMode, ENPMUGroupType.ReverseRunLatchReset, ENPMUGroupType.LEDModulation, ENPMUGroupType.DisplayOverrides, ENPMUGroupType.ReverseRunIndication, ENPMUGroupType.EndOfBilling, ENPMUGroupType.VoltagePhaseStatus, ENPMUGroupType.UserInterfaceAction, ENPMUGroupType.ExternalMessageOverride, ENPMUGroupType.QuadrantIcon, ENPMUGroupType.BillingLockout, ENPMUGroupType.PhaseIdentifiers } },
+                    { ENMeterFamily.A1160, new[] { ENPMUGroupType.DialTestMode, ENPMUGroupType.ReverseRunLatchReset, ENPMUGroupType.LEDModulation, ENPMUGroupType.DisplayOverrides, ENPMUGroupType.ReverseRunIndication, ENPMUGroupType.EndOfBilling, ENPMUGroupType.VoltagePhaseStatus, ENPMUGroupType.UserInterfaceAction, ENPMUGroupType.ExternalMessageOverride, ENPMUGroupType.QuadrantIcon, ENPMUGroupType.BillingLockout, ENPMUGroupType.PhaseIdentifiers } },
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.DialTestMode, ENPMUGroupType.ReverseRunLatchReset, ENPMUGroupType.LEDModulation, ENPMUGroupType.DisplayOverridesA1700, ENPMUGroupType.DisplayTimingA1700, ENPMUGroupType.EndOfBilling, ENPMUGroupType.VoltagePhaseStatus, ENPMUGroupType.UserInterfaceAction, ENPMUGroupType.ExternalMessageOverride, ENPMUGroupType.ErrorIcon, ENPMUGroupType.CommunicationIndicator, ENPMUGroupType.QuadrantIcon, ENPMUGroupType.BillingLockout, ENPMUGroupType.PhaseIdentifiers } },
+                    { ENMeterFamily.AMI, new[] { ENPMUGroupType.DialTestMode, ENPMUGroupType.DisplayOverrides, ENPMUGroupType.ReverseRunIndication, ENPMUGroupType.DisplayTimingAMI, ENPMUGroupType.UserInterfaceAction, ENPMUGroupType.ExternalMessageOverride, ENPMUGroupType.ErrorIcon, ENPMUGroupType.CommunicationIndicator, ENPMUGroupType.QuadrantIcon, ENPMUGroupType.BillingLockout } }
+                };
+            }
+        }
+
         /// <summary>
         /// The technology specific page category.
         /// </summary>
@@ -424,7 +440,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return ENPageCategory.Meter;
+                return ENPageCategory.SchemePage;
             }
         }
         /// <summary>
@@ -446,7 +462,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return ENPageMode.Meter;
+                return ENPageMode.ReadWrite;
             }
         }
     }

@@ -1,7 +1,6 @@
 #region
 
 using TELLERA.AppFwk;
-using TELLERA.PMU.PlugInCommon;
 
 #endregion
 
@@ -26,12 +25,12 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetParentType()
         {
-            return ECPMUGroup.GROUP_TYPE_STANDARD_OPTION_CONFIG_A102C;
+            return ENPMUSetType.A10XCConfigDisplayOptions;
         }
 
         protected override ENPMUSetType GetSetType()
         {
-            return ECPMUGroup.GROUP_TYPE_DISPLAY_OPTION_CONFIG_A102C;
+            return ENPMUSetType.A102CConfigDisplayOptions;
         }
 
         #endregion

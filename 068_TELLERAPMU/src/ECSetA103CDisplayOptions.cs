@@ -9,7 +9,7 @@ namespace TELLERA.PMU
         public ECSetA102CDisplayOptions(ECGroupA10XCDisplayOptions pGroup) : base(pGroup) { }
         protected override ENPMUSetType GetParentType()
         {
-            return ENPMUSetType.DisplayOptions;
+            return ENPMUSetType.A10XCDisplayOptions;
         }
         protected override ENPMUSetType GetSetType()
         {
@@ -71,7 +71,7 @@ namespace TELLERA.PMU
 
             // Without General view rights the section holds only the access-denied text, and no
             // setting values reach the report.
-            if (EGPMUSecurity.CanView(ENSecurityItem.General))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 DoPopulateReport(lDisplayOptions);
 

@@ -30,7 +30,7 @@ namespace TELLERA.PMU
         }
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.peMeterUIReverseRunConfig;
+            return ENPMUSetType.A10XCConfigDisplayOptions;
         }
         /// <summary>
         /// Calls the base first so its items stay ahead of the four added here, keeping the order

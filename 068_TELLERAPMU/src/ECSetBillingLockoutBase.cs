@@ -35,9 +35,9 @@ namespace TELLERA.PMU
             IEReportSection lSection = EGScheme.Factory.NewReportSection(ELMeterUIOptions.BillingLockoutSection);
             pReport.AddSubItem(lSection);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.VoltagePhaseStatus))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
-                IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable();
+                IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lSection.AddSubItem(lTable);
                 // The minutes row is shown only for the Minutes type, because for the other types
                 // the minutes byte only holds a marker value.

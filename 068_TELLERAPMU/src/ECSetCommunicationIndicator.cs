@@ -33,7 +33,7 @@ namespace TELLERA.PMU
             IEReportSection lReport = EGScheme.Factory.NewReportSection(ELMeterUIOptions.CommunicationIndicatorLabel);
             pReport.AddSubItem(lReport);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.General))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lReport.AddSubItem(lTable);

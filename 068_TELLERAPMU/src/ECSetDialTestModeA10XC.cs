@@ -14,7 +14,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.peDialTestConfig;
+            return ENPMUSetType.DialTestModeA10XC;
         }
         /// <summary>
         /// No assert items are added for this set.
@@ -36,7 +36,7 @@ namespace TELLERA.PMU
             pReport.AddSubItem(group);
             // The group title goes into the report before the permission check, so a user without
             // view rights still sees the heading and then the access-denied text under it.
-            if (EGPMUSecurity.CanView(ENSecurityItem.peSecuritySettingsMeterUIDialTest))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 IEReportSettingsTable items = EGScheme.Factory.NewReportSettingsTable("", "");
                 group.AddSubItem(items);

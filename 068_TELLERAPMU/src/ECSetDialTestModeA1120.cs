@@ -1,7 +1,6 @@
 #region
 
 using TELLERA.AppFwk;
-using TELLERA.PMU.PlugInCommon;
 
 #endregion
 
@@ -52,7 +51,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetSetType()
         {
-            return ECPMUGroup.GROUP_TYPE_DIAL_TEST_MODE_A1120;
+            return ENPMUSetType.DialTestModeA1120;
         }
 
         protected override void InitialiseAssertItems()
@@ -73,7 +72,7 @@ namespace TELLERA.PMU
         {
             IEReportSection lSubSection = EGScheme.Factory.NewReportSection(ELMeterUIOptions.DialTestModeGroupTitle);
             pReport.AddSubItem(lSubSection);
-            if (EGPMUSecurity.CanView(ENSecurityItem.ConfigurationRead))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 IEReportSettingsTable lSubItem = EGScheme.Factory.NewReportSettingsTable("", "");
                 lSubSection.AddSubItem(lSubItem);

@@ -20,7 +20,7 @@ namespace TELLERA.PMU
     /// <returns>The PMU Set type of the derived class</returns>
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.DialTestMode;
+      return ENPMUSetType.DialTestModeA1700;
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace TELLERA.PMU
 
       // Unlike the timing set, the power-cycle count is reported as its raw stored byte, with no
       // scaling.
-      if (EGPMUSecurity.CanView(ENSecurityItem.MeterConfigurationDisplay))
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
       {
         IEReportSettingsTable reportTable = EGScheme.Factory.NewReportSettingsTable("", ""); // All we need is the value
         reportDialTestMode.AddSubItem(reportTable);

@@ -13,7 +13,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.DialTestMode_A0AC;
+            return ENPMUSetType.DialTestModeAMI;
         }
 
         protected override void InitialiseAssertItems()
@@ -30,7 +30,7 @@ namespace TELLERA.PMU
             IEReportSection vSection = EGScheme.Factory.NewReportSection(ELMeterUIOptions.DialTestModeGroupTitle);
             pReport.AddSubItem(vSection);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.SE_RESP_MELCFG) == false)
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions) == false)
                 vSection.AddSubItem(EGScheme.Factory.NewReportText(ELMeterUIOptions.AccessDenied));
             else
             {

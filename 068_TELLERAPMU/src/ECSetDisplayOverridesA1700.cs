@@ -57,7 +57,7 @@ namespace TELLERA.PMU
       IEReportSection reportOverrides = EGScheme.Factory.NewReportSection(ELMeterUIOptions.DisplayOverridesTitle);
       pReport.AddSubItem(reportOverrides);
 
-      if (EGPMUSecurity.CanView(ENSecurityItem.MeterConfigurationDisplay))
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
       {
         // Both settings tables are created with empty headings, so only the labels and values
         // appear.
@@ -89,7 +89,7 @@ namespace TELLERA.PMU
     {
       // The flags are taken from the display error feature mask for the meter variant. Flags
       // outside the mask are not returned, even though all six are still reported.
-      get { return EGMeterType.Manager.GetFlagsFromMask<ENDisplayErrorFlag>(GetFeatureMask(ENMaskedFeature.DisplayError)); }
+      get { return EGMeterType.Manager.GetFlagsFromMask<ENDisplayErrorFlag>(GetFeatureMask(ENMaskedFeature.DisplayErrorFlags)); }
     }
 
     /// <summary>

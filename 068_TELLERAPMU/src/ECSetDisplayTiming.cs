@@ -7,9 +7,7 @@ using System.Windows.Forms;
 namespace TELLERA.PMU
 {
     using AppFwk;
-    using PlugInCommon;
 
-    using PlugInCommon.Utilities;
 
     // A1140 Option Set, Timing
     internal class ECSetDisplayTiming : ECPMUSet<ECGroupDisplayTiming>
@@ -66,7 +64,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ECPMUGroup.GROUP_TYPE_DISPLAY_TIMING;
+            return ENPMUSetType.DisplayTiming;
         }
 
         protected override void InitialiseDataItems()
@@ -83,7 +81,7 @@ namespace TELLERA.PMU
         {
             IEReportSection lSubSection = EGScheme.Factory.NewReportSection(ELMeterUIOptions.DisplayTimingSection);
             pReport.AddSubItem(lSubSection);
-            if (EGPMUSecurity.CanView(ENSecurityItem.ConfigurationRead))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 IEReportSettingsTable lSubItem = EGScheme.Factory.NewReportSettingsTable("", "");
                 lSubSection.AddSubItem(lSubItem);

@@ -86,7 +86,7 @@ namespace TELLERA.PMU
       IEReportSection reportTiming = EGScheme.Factory.NewReportSection(ELMeterUIOptions.DisplayTimingSection);
       pReport.AddSubItem(reportTiming);
 
-      if (EGPMUSecurity.CanView(ENSecurityItem.MeterConfigurationDisplay))
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
       {
         IEReportSettingsTable reportTable = EGScheme.Factory.NewReportSettingsTable("", ""); // All we need is the value
         reportTiming.AddSubItem(reportTable);

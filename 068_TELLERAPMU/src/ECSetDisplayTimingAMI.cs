@@ -20,7 +20,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.DisplayTiming_A0A7;
+            return ENPMUSetType.DisplayTimingAMI;
         }
 
         protected override void InitialiseDataItems()
@@ -36,7 +36,7 @@ namespace TELLERA.PMU
             IEReportSection vSection = EGScheme.Factory.NewReportSection(ELMeterUIOptions.DisplayTimingSection);
             pReport.AddSubItem(vSection);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.SE_RESP_MELCFG) == false)
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions) == false)
                 vSection.AddSubItem(EGScheme.Factory.NewReportText(ELMeterUIOptions.AccessDenied));
             else
             {

@@ -34,7 +34,7 @@ namespace TELLERA.PMU
             IEReportSection lReport = EGScheme.Factory.NewReportSection(ELMeterUIOptions.ErrorIconLabel);
             pReport.AddSubItem(lReport);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.General))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lReport.AddSubItem(lTable);

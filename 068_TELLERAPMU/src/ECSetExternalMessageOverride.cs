@@ -13,7 +13,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.ExternalMessageOverride_A103D;
+            return ENPMUSetType.ExternalMessageOverride;
         }
 
         protected override void InitialiseDataItems()
@@ -28,7 +28,7 @@ namespace TELLERA.PMU
 
             // Users without view rights still get the section heading, with an access-denied note
             // in place of the setting.
-            if (EGPMUSecurity.CanView(ENSecurityItem.SE_RESP_MELCFG) == false)
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions) == false)
                 vSection.AddSubItem(EGScheme.Factory.NewReportText(ELMeterUIOptions.AccessDenied));
             else
             {

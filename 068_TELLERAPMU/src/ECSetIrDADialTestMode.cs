@@ -2,8 +2,6 @@
 
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.PMU.PlugInCommon;
-using PPC = TELLERA.PMU.PlugInCommon;
 
 #endregion
 
@@ -103,7 +101,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return PPC.ECPMUGroup.GROUP_TYPE_IRDA_DIAL_TEST_MODE;
+            return ENPMUSetType.IrDADialTestMode;
         }
 
         protected override void InitialiseAssertItems()
@@ -123,7 +121,7 @@ namespace TELLERA.PMU
         {
             IEReportSection lSubSection = EGScheme.Factory.NewReportSection(ELMeterUIOptions.DialTestModeGroupTitle);
             pReport.AddSubItem(lSubSection);
-            if (EGPMUSecurity.CanView(ENSecurityItem.ConfigurationRead))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 IEReportSettingsTable lSubItem = EGScheme.Factory.NewReportSettingsTable("", "");
                 lSubSection.AddSubItem(lSubItem);

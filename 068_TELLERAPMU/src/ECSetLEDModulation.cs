@@ -42,7 +42,7 @@ namespace TELLERA.PMU
       IEReportSection reportLEDModulation = EGScheme.Factory.NewReportSection(ELMeterUIOptions.LEDModulationLabel);
       pReport.AddSubItem(reportLEDModulation);
 
-      if (EGPMUSecurity.CanView(ENSecurityItem.MeterConfigurationDisplay))
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
       {
         IEReportSettingsTable reportTable = EGScheme.Factory.NewReportSettingsTable("", ""); // All we need is the value
         reportLEDModulation.AddSubItem(reportTable);

@@ -69,7 +69,7 @@ namespace TELLERA.PMU
             IEReportSection lReport = EGScheme.Factory.NewReportSection(ELMeterUIOptions.PhaseIdentifiersLabel);
             pReport.AddSubItem(lReport);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.General))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lReport.AddSubItem(lTable);

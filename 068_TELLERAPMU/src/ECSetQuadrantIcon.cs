@@ -35,7 +35,7 @@ namespace TELLERA.PMU
             IEReportSection lReport = EGScheme.Factory.NewReportSection(ELMeterUIOptions.QuadrantIconLabel);
             pReport.AddSubItem(lReport);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.General))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lReport.AddSubItem(lTable);

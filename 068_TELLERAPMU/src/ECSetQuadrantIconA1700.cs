@@ -111,7 +111,7 @@ namespace TELLERA.PMU
 
       // The section heading is always added. When viewing is denied, only the access-denied text
       // goes under it, and no setting values are shown.
-      if (EGPMUSecurity.CanView(ENSecurityItem.MeterConfigurationDisplay))
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
       {
         IEReportSettingsTable reportTable = EGScheme.Factory.NewReportSettingsTable("", ""); // All we need is the value
         reportQuadIcon.AddSubItem(reportTable);

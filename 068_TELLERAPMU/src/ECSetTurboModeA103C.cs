@@ -13,7 +13,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.TurboMode_A103C;
+            return ENPMUSetType.A103CTurboMode;
         }
 
         protected override void InitialiseAssertItems()
@@ -31,7 +31,7 @@ namespace TELLERA.PMU
             pReport.AddSubItem(vSection);
 
             // Users without view rights get an access-denied note in place of the value.
-            if (EGPMUSecurity.CanView(ENSecurityItem.SE_RESP_MELCFG) == false)
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions) == false)
                 vSection.AddSubItem(EGScheme.Factory.NewReportText(ELMeterUIOptions.AccessDenied));
             else
             {

@@ -19,7 +19,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.UIActions;
+            return ENPMUSetType.UserInterfaceAction;
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace TELLERA.PMU
             if (EGPMUSecurity.CanView(ENSecurityItem.UIActions))
             {
 
-                IEReportTable lTable = EGScheme.Factory.NewReportTable();
+                IEReportTable lTable = EGScheme.Factory.NewReportTable(true, true);
                 lSection.AddSubItem(lTable);
                 lTable.AddColumn(ELMeterUIOptions.UIActionNumberLabel);
                 lTable.AddColumn(ELMeterUIOptions.UIActionEnabledLabel);

@@ -67,11 +67,11 @@ namespace TELLERA.PMU
             IEReportSection lSection = EGScheme.Factory.NewReportSection(ELMeterUIOptions.VoltagePhaseStatusSection);
             pReport.AddSubItem(lSection);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.VoltagePhaseStatus))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions))
             {
                 // The sense row is added only when the status is enabled, so a disabled status
                 // hides the stored sense.
-                IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable(); //pass nothing so no The table headers are not displayed.
+                IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", ""); //pass nothing so no The table headers are not displayed.
                 lSection.AddSubItem(lTable);
                 lTable.AddRow(ELMeterUIOptions.VoltagePhaseEnabledLabel, VoltagePhaseStatusEnabled.ToText());
 

@@ -13,9 +13,9 @@ namespace TELLERA.PMU
         internal const string BILLING_LOCKOUT_MINUTES = "BillingLockoutMinutes";
 
         public EDGroupBillingLockout() :
-            base(TABLE_NAME, 1, ENDBTableState.Current, new IEDBColumn[] {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_LOCKOUT_TYPE, ENDBDataType.Int, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_LOCKOUT_MINUTES, ENDBDataType.Int, false)
+            base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_LOCKOUT_TYPE, ENDBDataType.Integer, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_LOCKOUT_MINUTES, ENDBDataType.Integer, false)
             })
         {
         }

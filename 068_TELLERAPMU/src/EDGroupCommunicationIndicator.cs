@@ -17,8 +17,8 @@ namespace TELLERA.PMU
 
         #region Constructors
         public EDGroupCommunicationIndicator()
-            : base(TABLE_NAME, 1, ENDBTableState.None, (IEnumerable<IEDBColumn>)(new IEDBColumn[]{
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, COMMUNICATION_INDICATOR, ENDBDataType.IsFlag, false, false)}))
+            : base(TABLE_NAME, 1, ENDBTableState.Created, (IEnumerable<IEDBColumn>)(new IEDBColumn[]{
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, COMMUNICATION_INDICATOR, ENDBDataType.Boolean, false, false)}))
         {
         }
         #endregion

@@ -20,7 +20,7 @@ namespace TELLERA.PMU
     /// <term>Table Name</term>
     /// <description>"DialTestMode"</description>
     /// <term>Table State</term>
-    /// <description>ENDBTableState.peSchemeAndData</description>
+    /// <description>ENDBTableState.Created</description>
     /// <term>Columns</term>
     /// <description>GroupID</description>
     /// <description>PageID</description>
@@ -49,10 +49,10 @@ namespace TELLERA.PMU
         public EDGroupDialTestMode()
             : base(TABLE_NAME,
                    1,
-                   ENDBTableState.peSchemeAndData,
-                   new IEDBColumn[]{EGFwk.Factory.NewDBColumn(TABLE_NAME,DIAL_TEST_DISABLE,ENDBDataType.peBoolean,false,false),
-                                    EGFwk.Factory.NewDBColumn(TABLE_NAME,POWER_CYCLES,ENDBDataType.peColumnTinyint,false,false),
-                                    EGFwk.Factory.NewDBColumn(TABLE_NAME,DECIMAL_PLACES,ENDBDataType.peColumnTinyint,false,false)})
+                   ENDBTableState.Created,
+                   new IEDBColumn[]{EGFwk.Factory.NewDBColumn(TABLE_NAME,DIAL_TEST_DISABLE,ENDBDataType.Boolean,false,false),
+                                    EGFwk.Factory.NewDBColumn(TABLE_NAME,POWER_CYCLES,ENDBDataType.Byte,false,false),
+                                    EGFwk.Factory.NewDBColumn(TABLE_NAME,DECIMAL_PLACES,ENDBDataType.Byte,false,false)})
         { }
 
         /// <summary>

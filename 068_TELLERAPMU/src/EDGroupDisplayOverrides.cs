@@ -22,9 +22,9 @@ namespace TELLERA.PMU
         /// alongside the standard GroupID, PageID and IsIncluded columns.
         /// </summary>
         public EDGroupDisplayOverrides()
-            : base(TABLE_NAME, 1, ENDBTableState.V2Table, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
                                                                {
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_ERROR, ENDBDataType.Bool, false, false)
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_ERROR, ENDBDataType.Boolean, false, false)
                                                                })
         {
             

@@ -32,20 +32,20 @@ namespace TELLERA.PMU
         #endregion
 
         public EDGroupDisplayOverridesA1700()
-            : base(EDGroupDisplayOverridesA1700.TABLE_NAME, 1, ENDBTableState.Sys,
+            : base(EDGroupDisplayOverridesA1700.TABLE_NAME, 1, ENDBTableState.Created,
                 new IEDBColumn[]
                 {
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_ERROR,       ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY_FAULT,     ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN,       ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_FAILURE,     ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, OVER_CURRENT,      ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, VOLTAGE_IMBALANCE, ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_1_EVENT,      ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_2_EVENT,      ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_3_EVENT,      ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_4_EVENT,      ENDBDataType.Bool,    false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_5_EVENT,      ENDBDataType.Bool,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_ERROR,       ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, BATTERY_FAULT,     ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN,       ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_FAILURE,     ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, OVER_CURRENT,      ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, VOLTAGE_IMBALANCE, ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_1_EVENT,      ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_2_EVENT,      ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_3_EVENT,      ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_4_EVENT,      ENDBDataType.Boolean,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INST_5_EVENT,      ENDBDataType.Boolean,    false, false),
                 }) { }
 
         /// <summary>

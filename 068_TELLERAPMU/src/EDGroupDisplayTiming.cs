@@ -25,12 +25,12 @@ namespace TELLERA.PMU
         /// use bytes. Any value from 0 to 255 fits without loss.
         /// </summary>
         public EDGroupDisplayTiming()
-            : base(TABLE_NAME, 1, ENDBTableState.V2Table, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
                                                                {
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_SCROLL_TIME, ENDBDataType.Sint, false, false),
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, MANUAL_DWELL_TIME, ENDBDataType.Sint, false, false),
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, ERROR_SWAP_TIME, ENDBDataType.Sint, false, false),
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, LONG_BUTTON_PRESS_DURATION, ENDBDataType.Sint, false, false)
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_SCROLL_TIME, ENDBDataType.Integer, false, false),
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, MANUAL_DWELL_TIME, ENDBDataType.Integer, false, false),
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, ERROR_SWAP_TIME, ENDBDataType.Integer, false, false),
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, LONG_BUTTON_PRESS_DURATION, ENDBDataType.Integer, false, false)
                                                                })
         {
             

@@ -20,11 +20,11 @@ namespace TELLERA.PMU
         #endregion
 
         public EDGroupDisplayTimingAMI()
-            : base(EDGroupDisplayTimingAMI.TABLE_NAME, 1, ENDBTableState.Sys,
+            : base(EDGroupDisplayTimingAMI.TABLE_NAME, 1, ENDBTableState.Created,
                 new IEDBColumn[]
                 {
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_SCROLL_TIME,     ENDBDataType.UInt16,  false, false),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, MANUAL_DWELL_TIME,    ENDBDataType.UInt16,  false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, AUTO_SCROLL_TIME,     ENDBDataType.UShort,  false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, MANUAL_DWELL_TIME,    ENDBDataType.UShort,  false, false),
                 }) { }
     }
 }

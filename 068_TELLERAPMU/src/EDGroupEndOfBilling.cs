@@ -18,8 +18,8 @@ namespace TELLERA.PMU
 
         #region Constructors
         public EDGroupEndOfBilling()
-            : base(TABLE_NAME, 1, ENDBTableState.None, (IEnumerable<IEDBColumn>)(new IEDBColumn[]{
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, END_OF_BILLING, ENDBDataType.IsFlag, false, false)}))
+            : base(TABLE_NAME, 1, ENDBTableState.Created, (IEnumerable<IEDBColumn>)(new IEDBColumn[]{
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, END_OF_BILLING, ENDBDataType.Boolean, false, false)}))
         {
         }
         #endregion

@@ -17,8 +17,8 @@ namespace TELLERA.PMU
 
         #region Constructors
         public EDGroupErrorIcon()
-            : base(TABLE_NAME, 1, ENDBTableState.None, (IEnumerable<IEDBColumn>)(new IEDBColumn[]{
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, ERROR_ICON, ENDBDataType.IsFlag, false, false)}))
+            : base(TABLE_NAME, 1, ENDBTableState.Created, (IEnumerable<IEDBColumn>)(new IEDBColumn[]{
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, ERROR_ICON, ENDBDataType.Boolean, false, false)}))
         {
         }
         #endregion

@@ -19,10 +19,10 @@ namespace TELLERA.PMU
         #endregion
 
         public EDGroupExternalMessageOverride()
-            : base(EDGroupExternalMessageOverride.TABLE_NAME, 1, ENDBTableState.Sys,
+            : base(EDGroupExternalMessageOverride.TABLE_NAME, 1, ENDBTableState.Created,
                 new IEDBColumn[]
                 {
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, OVERRIDE, ENDBDataType.Bool,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, OVERRIDE, ENDBDataType.Boolean,    false, false),
                 }) { }
     }
 }

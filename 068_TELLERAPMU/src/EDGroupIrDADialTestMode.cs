@@ -23,10 +23,10 @@ namespace TELLERA.PMU
         /// item has no column here.
         /// </summary>
         public EDGroupIrDADialTestMode()
-            : base(TABLE_NAME, 1, ENDBTableState.V2Table, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
                                                                {
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, DIAL_TEST_DISABLE, ENDBDataType.Bool, false, false),
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTENDED_DIAL_TEST, ENDBDataType.Bool, false, false)
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, DIAL_TEST_DISABLE, ENDBDataType.Boolean, false, false),
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTENDED_DIAL_TEST, ENDBDataType.Boolean, false, false)
                                                                })
         {
         }

@@ -24,9 +24,9 @@ namespace TELLERA.PMU
         /// Version 1 stores only the in-force flag, as a boolean.
         /// </summary>
         public EDGroupLEDMappingInForce()
-            : base(TABLE_NAME, 1, ENDBTableState.V2Table, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
                                                                {
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, LED_MAPPING_IN_FORCE, ENDBDataType.Bool, false, false)
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, LED_MAPPING_IN_FORCE, ENDBDataType.Boolean, false, false)
                                                                })
         {
             

@@ -26,7 +26,7 @@ namespace TELLERA.PMU
     /// Creates a new EDGroupLEDModulation
     /// </summary>
     public EDGroupLEDModulation()
-      : base(TABLE_NAME, 1, ENDBTableState.Additional, new IEDBColumn[] {  EGFwk.Factory.NewDBColumn(LED_MODULATION, LED_MODULATION, ENDBDataType.Byte, false, false),
+      : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {  EGFwk.Factory.NewDBColumn(LED_MODULATION, LED_MODULATION, ENDBDataType.Byte, false, false),
           })
     {
     }

@@ -14,10 +14,10 @@ namespace TELLERA.PMU
         internal const string PHASE_ID_C = "PhaseIdC";
 
         public EDGroupPhaseIdentifiers() :
-            base(TABLE_NAME, 1, ENDBTableState.Current, new IEDBColumn[] {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_ID_A, ENDBDataType.Int, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_ID_B, ENDBDataType.Int, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_ID_C, ENDBDataType.Int, false)
+            base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_ID_A, ENDBDataType.Integer, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_ID_B, ENDBDataType.Integer, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_ID_C, ENDBDataType.Integer, false)
             })
         {
         }

@@ -27,13 +27,13 @@ namespace TELLERA.PMU
         /// they store.
         /// </summary>
         public EDGroupQuadrantIcon()
-            : base(TABLE_NAME, 1, ENDBTableState.None, (IEnumerable<IEDBColumn>)(new IEDBColumn[]{
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, QUADRANT_ICON, ENDBDataType.IsFlag, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_QUADRANT1, ENDBDataType.TinyInteger, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_QUADRANT2, ENDBDataType.TinyInteger, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_QUADRANT3, ENDBDataType.TinyInteger, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_QUADRANT4, ENDBDataType.TinyInteger, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_NON_REGISTRATION, ENDBDataType.TinyInteger, false, false)}))
+            : base(TABLE_NAME, 1, ENDBTableState.Created, (IEnumerable<IEDBColumn>)(new IEDBColumn[]{
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, QUADRANT_ICON, ENDBDataType.Boolean, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_QUADRANT1, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_QUADRANT2, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_QUADRANT3, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_QUADRANT4, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_NON_REGISTRATION, ENDBDataType.Byte, false, false)}))
         {
         }
         #endregion

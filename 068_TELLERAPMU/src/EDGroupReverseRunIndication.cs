@@ -23,10 +23,10 @@ namespace TELLERA.PMU
         /// per-phase indicator.
         /// </summary>
         public EDGroupReverseRunIndication()
-            : base(TABLE_NAME, 1, ENDBTableState.V2Table, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
                                                                {
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SYSTEM_REVERSE_RUN_INDICATOR, ENDBDataType.Bool, false, false),
-                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, PER_PHASE_REVERSE_RUN_INDICATOR, ENDBDataType.Bool, false, false)
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, SYSTEM_REVERSE_RUN_INDICATOR, ENDBDataType.Boolean, false, false),
+                                                                   EGFwk.Factory.NewDBColumn(TABLE_NAME, PER_PHASE_REVERSE_RUN_INDICATOR, ENDBDataType.Boolean, false, false)
                                                                })
         {
             

@@ -19,10 +19,10 @@ namespace TELLERA.PMU
         #endregion
 
         public EDGroupTurboMode()
-            : base(EDGroupTurboMode.TABLE_NAME, 1, ENDBTableState.Sys,
+            : base(EDGroupTurboMode.TABLE_NAME, 1, ENDBTableState.Created,
                 new IEDBColumn[]
                 {
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, TURBO_MODE_ENABLE,    ENDBDataType.Bool,    false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, TURBO_MODE_ENABLE,    ENDBDataType.Boolean,    false, false),
                 }) { }
     }
 }

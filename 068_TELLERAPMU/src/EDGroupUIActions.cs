@@ -16,7 +16,7 @@ namespace TELLERA.PMU
         /// this table.
         /// </summary>
         public EDGroupUIActions()
-            : base(EDGroupUIActions.TABLE_NAME, 1, ENDBTableState.Sys, null)
+            : base(EDGroupUIActions.TABLE_NAME, 1, ENDBTableState.Created, null)
         { }
         #endregion
     }

@@ -13,7 +13,7 @@ namespace TELLERA.PMU
         internal const string VOLTAGE_PHASE_INDICATION = "VoltagePhaseIndication";
 
         public EDGroupVoltagePhaseStatus() :
-            base(TABLE_NAME, 1, ENDBTableState.Current, new IEDBColumn[] {
+            base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, VOLTAGE_PHASE_STATUS, ENDBDataType.Boolean, false),
                 EGFwk.Factory.NewDBColumn(TABLE_NAME, VOLTAGE_PHASE_INDICATION, ENDBDataType.Boolean, false) })
         {

@@ -20,7 +20,7 @@ namespace TELLERA.PMU {
     protected void DoPopulateReport(IEReportSection pReport) {
       IEReportSection o1Section = EGScheme.Factory.NewReportSection(ELMeterUIOptions.GeneralDisplayOptionsSection);
       pReport.AddSubItem(o1Section);
-      IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable();
+      IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable("", "");
       o1Section.AddSubItem(o1Table);
       o1Table.AddRow(ELMeterUIOptions.ScrollTimeLabel, ScrollTimeToString(ScrollTime));
       // The stored flag disables the test, so it is negated here to report whether the segment
@@ -31,7 +31,7 @@ namespace TELLERA.PMU {
       DoGeneralDisplayOptionsReport(o1Table);
       IEReportSection o2Section = EGScheme.Factory.NewReportSection(ELMeterUIOptions.SecurityDataSection);
       pReport.AddSubItem(o2Section);
-      IEReportSettingsTable o2Table = EGScheme.Factory.NewReportSettingsTable();
+      IEReportSettingsTable o2Table = EGScheme.Factory.NewReportSettingsTable("", "");
       o2Section.AddSubItem(o2Table);
       o2Table.AddRow(ELMeterUIOptions.TotalTimeLabel, SecurityTotalTime.ToText());
       o2Table.AddRow(ELMeterUIOptions.Rate1TimeLabel, SecurityRate1Time.ToText());
@@ -107,7 +107,7 @@ namespace TELLERA.PMU {
     public override void PopulateReport(IEReportSection pReport) {
       IEReportSection o1Section = EGScheme.Factory.NewReportSection(ELMeterUIOptions.DisplayOptionsGroupTitle);
       pReport.AddSubItem(o1Section);
-      if (EGPMUSecurity.CanView(ENSecurityItem.DisplayOptions)) {
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions)) {
         DoPopulateReport(o1Section);
       } else {
         o1Section.AddSubItem(EGScheme.Factory.NewReportText(ELMeterUIOptions.AccessDenied));
@@ -278,7 +278,7 @@ namespace TELLERA.PMU {
     #region Protected Methods
 
     protected override ENPMUSetType GetSetType() {
-	    return ENPMUSetType.LEDMapping;
+	    return ENPMUSetType.A10XCLEDMappingInForce;
     }
 
     /// <summary>
@@ -297,8 +297,8 @@ namespace TELLERA.PMU {
     public override void PopulateReport(IEReportSection pReport) {
       IEReportSection o1Section = EGScheme.Factory.NewReportSection(ELMeterUIOptions.LEDMappingInForceTitle);
       pReport.AddSubItem(o1Section);
-      if (EGPMUSecurity.CanView(ENSecurityItem.DisplayOptions)) {
-        IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable();
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions)) {
+        IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable("", "");
         o1Section.AddSubItem(o1Table);
         o1Table.AddRow(ELMeterUIOptions.LEDMappingInForceLabel, LEDMappingInForce.ToText());
       } else {
@@ -327,7 +327,7 @@ namespace TELLERA.PMU {
 
     #region Protected Methods
     protected override ENPMUSetType GetSetType() {
-      return ENPMUSetType.MeterError;
+      return ENPMUSetType.DisplayOverride;
     }
 
     protected override void InitialiseDataItems() {
@@ -337,8 +337,8 @@ namespace TELLERA.PMU {
     public override void PopulateReport(IEReportSection pReport) {
       IEReportSection o1Section = EGScheme.Factory.NewReportSection(ELMeterUIOptions.DisplayOverridesTitle);
       pReport.AddSubItem(o1Section);
-      if (EGPMUSecurity.CanView(ENSecurityItem.DisplayOptions)) {
-        IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable();
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions)) {
+        IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable("", "");
         o1Section.AddSubItem(o1Table);
         o1Table.AddRow(ELMeterUIOptions.MeterErrorLabel, MeterError.ToText());
       } else {
@@ -372,8 +372,8 @@ namespace TELLERA.PMU {
     public override void PopulateReport(IEReportSection pReport) {
       IEReportSection o1Section = EGScheme.Factory.NewReportSection(ELMeterUIOptions.ReverseRunIndicationSection);
       pReport.AddSubItem(o1Section);
-      if (EGPMUSecurity.CanView(ENSecurityItem.DisplayOptions)) {
-        IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable();
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions)) {
+        IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable("", "");
         o1Section.AddSubItem(o1Table);
         o1Table.AddRow(ELMeterUIOptions.SystemReverseRunIndicatorLabel, SystemReverseRunIndicator.ToText());
         DoPopulateReport(o1Table);
@@ -411,7 +411,7 @@ namespace TELLERA.PMU {
     }
 
     protected override ENPMUSetType GetSetType() {
-      return ENPMUSetType.A1140ReverseRunIndication;
+      return ENPMUSetType.ReverseRunIndicationA1140;
     }
     #endregion
 
@@ -431,7 +431,7 @@ namespace TELLERA.PMU {
     #region Protected Methods
 
     protected override ENPMUSetType GetSetType() {
-      return ENPMUSetType.AMIReverseRunIndication;
+      return ENPMUSetType.ReverseRunIndicationAMI;
     }
     #endregion
   }
@@ -456,8 +456,8 @@ namespace TELLERA.PMU {
     public override void PopulateReport(IEReportSection pReport) {
       IEReportSection o1Section = EGScheme.Factory.NewReportSection(ELMeterUIOptions.ReverseRunLatchResetSection);
       pReport.AddSubItem(o1Section);
-      if (EGPMUSecurity.CanView(ENSecurityItem.DisplayOptions)) {
-        IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable();
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions)) {
+        IEReportSettingsTable o1Table = EGScheme.Factory.NewReportSettingsTable("", "");
         o1Section.AddSubItem(o1Table);
         // The row reports whether the group is included, not a stored value; the reset byte can
         // only be written.
@@ -686,15 +686,15 @@ namespace TELLERA.PMU {
     /// <summary>
     /// The two digit-character columns hold at most 12 characters.
     /// </summary>
-    public EDUIAction() : base(TABLE_NAME, true, 1, ENDBTableState.None, new IEDBColumn[] {
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTION_ID, ENDBDataType.Int32, true, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Int32, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Int32, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, MESSAGE_CONTROL, ENDBDataType.Int32, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_DIGIT_CHARACTERS, ENDBDataType.String, 12, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, MAIN_DIGIT_CHARACTERS, ENDBDataType.String, 12, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_DIGIT_POINTS, ENDBDataType.Int32, false, false),
-      EGFwk.Factory.NewDBColumn(TABLE_NAME, MAIN_DIGIT_POINTS, ENDBDataType.Int32, false, false)}) { }
+    public EDUIAction() : base(TABLE_NAME, true, 1, ENDBTableState.Created, new IEDBColumn[] {
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTION_ID, ENDBDataType.Integer, true, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_NUMBER, ENDBDataType.Integer, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, MESSAGE_CONTROL, ENDBDataType.Integer, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_DIGIT_CHARACTERS, ENDBDataType.Varchar, 12, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, MAIN_DIGIT_CHARACTERS, ENDBDataType.Varchar, 12, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, INDEX_DIGIT_POINTS, ENDBDataType.Integer, false, false),
+      EGFwk.Factory.NewDBColumn(TABLE_NAME, MAIN_DIGIT_POINTS, ENDBDataType.Integer, false, false)}) { }
     #endregion
 
     #region Internal Constants

@@ -38,7 +38,7 @@ namespace TELLERA.PMU
             // so it still shows when the user can view but not amend.
             Boolean lFlag;
 
-            lFlag = EGPMUSecurity.CanAmend(ENSecurityItem.TestSet);
+            lFlag = EGPMUSecurity.CanAmend(ENSecurityItem.Passwords);
             SetState(cgbLevel1Password, IsReadOnly);
             cgbLevel1Password.CheckEnabled = lFlag;
             SetState(lblLevel1Password, IsReadOnly || !cgbLevel1Password.Checked);
@@ -65,7 +65,7 @@ namespace TELLERA.PMU
             pnlLevel1Password.Visible = false;
 			if (pGroup.BestSet is ECSetLevel1Password)
 			{
-                pnlLevel1Password.Visible = EGPMUSecurity.CanView(ENSecurityItem.TestSet);
+                pnlLevel1Password.Visible = EGPMUSecurity.CanView(ENSecurityItem.Passwords);
                 cgbLevel1Password.Checked = pGroup.IsIncluded;
                 FLevel1Password = pGroup.BestSet as ECSetLevel1Password;
                 txtLevel1Password.Text = FLevel1Password.Level1Password;
@@ -81,7 +81,7 @@ namespace TELLERA.PMU
             pnlLevel2Password.Visible = false;
             if (pGroup.BestSet is ECSetLevel2Password)
             {
-                pnlLevel2Password.Visible = EGPMUSecurity.CanView(ENSecurityItem.TestSet);
+                pnlLevel2Password.Visible = EGPMUSecurity.CanView(ENSecurityItem.Passwords);
                 cgbLevel2Password.Checked = pGroup.IsIncluded;
                 FLevel2Password = pGroup.BestSet as ECSetLevel2Password;
                 txtLevel2Password.Text = FLevel2Password.Level2Password;
@@ -96,7 +96,7 @@ namespace TELLERA.PMU
             pnlLevel3Password.Visible = false;
             if (pGroup.BestSet is ECSetLevel3Password)
             {
-                pnlLevel3Password.Visible = EGPMUSecurity.CanView(ENSecurityItem.TestSet);
+                pnlLevel3Password.Visible = EGPMUSecurity.CanView(ENSecurityItem.Passwords);
                 cgbLevel3Password.Checked = pGroup.IsIncluded;
 				FLevel3Password = pGroup.BestSet as ECSetLevel3Password;
                 txtLevel3Password.Text = FLevel3Password.Level3Password;
@@ -415,7 +415,7 @@ namespace TELLERA.PMU
             // 
             this.txtLevel1Password.AllowBlank = true;
             this.txtLevel1Password.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLevel1Password.DataType = TELLERA.AppFwk.ENTTBDataType.dtText;
+            this.txtLevel1Password.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtLevel1Password.DecimalPlaces = 2;
             this.txtLevel1Password.ErrorIndicator = this.erpIndicator;
             this.txtLevel1Password.Location = new System.Drawing.Point(129, 23);
@@ -480,7 +480,7 @@ namespace TELLERA.PMU
             // 
             this.txtLevel2Password.AllowBlank = true;
             this.txtLevel2Password.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLevel2Password.DataType = TELLERA.AppFwk.ENTTBDataType.dtText;
+            this.txtLevel2Password.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtLevel2Password.DecimalPlaces = 2;
             this.txtLevel2Password.ErrorIndicator = this.erpIndicator;
             this.txtLevel2Password.Location = new System.Drawing.Point(129, 23);
@@ -541,7 +541,7 @@ namespace TELLERA.PMU
             // 
             this.txtLevel3Password.AllowBlank = true;
             this.txtLevel3Password.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLevel3Password.DataType = TELLERA.AppFwk.ENTTBDataType.dtText;
+            this.txtLevel3Password.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtLevel3Password.DecimalPlaces = 2;
             this.txtLevel3Password.ErrorIndicator = this.erpIndicator;
             this.txtLevel3Password.Location = new System.Drawing.Point(129, 23);

@@ -111,17 +111,17 @@ namespace TELLERA.PMU
         public override void InitGroups(List<ENPMUGroupType> pGroupTypes)
         {
             // Groups not listed leave their field null, and PopulateEditor passes it on unchanged.
-            if (pGroupTypes.Contains(ENPMUGroupType.gtLevel1Password))
+            if (pGroupTypes.Contains(ENPMUGroupType.Level1Password))
             {
                 FLevel1PasswordGroup = new ECGroupLevel1Password(DB, this);
                 Groups.Add(FLevel1PasswordGroup);
             }
-            if (pGroupTypes.Contains(ENPMUGroupType.gtLevel2Password))
+            if (pGroupTypes.Contains(ENPMUGroupType.Level2Password))
             {
                 FLevel2PasswordGroup = new ECGroupLevel2Password(DB, this);
                 Groups.Add(FLevel2PasswordGroup);
             }
-            if (pGroupTypes.Contains(ENPMUGroupType.gtLevel3Password))
+            if (pGroupTypes.Contains(ENPMUGroupType.Level3Password))
             {
                 FLevel3PasswordGroup = new ECGroupLevel3Password(DB, this);
                 Groups.Add(FLevel3PasswordGroup);
@@ -137,8 +137,22 @@ namespace TELLERA.PMU
 
         public override int ListPosition { get { return 5000; } }
 
-        public override ENPageCategory Category { get { return ENPageCategory.pcCurrentSettings; } }
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A112040, new[] { ENPMUGroupType.Level1Password, ENPMUGroupType.Level2Password, ENPMUGroupType.Level3Password } },
+                    { ENMeterFamily.A1160, new[] { ENPMUGroupType.Level1Password, ENPMUGroupType.Level2Password, ENPMUGroupType.Level3Password } },
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.Level1Password, ENPMUGroupType.Level2Password, ENPMUGroupType.Level3Password } },
+                    { ENMeterFamily.AMI, new[] { ENPMUGroupType.Level1Password, ENPMUGroupType.Level2Password, ENPMUGroupType.Level3Password } }
+                };
+            }
+        }
 
-        public override ENPageMode PageMode { get { return ENPageMode.pm3Phase; } }
+        public override ENPageCategory Category { get { return ENPageCategory.SchemePage; } }
+
+        public override ENPageMode PageMode { get { return ENPageMode.ReadWrite; } }
     }
 }

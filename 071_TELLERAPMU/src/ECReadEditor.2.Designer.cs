@@ -304,7 +304,7 @@ namespace TELLERA.PMU
             // 
             this.cgbHistoricalRegisters.Checked = false;
             this.cgbHistoricalRegisters.CheckEnabled = true;
-            this.cgbHistoricalRegisters.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbHistoricalRegisters.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbHistoricalRegisters.CheckVisible = true;
             this.cgbHistoricalRegisters.Controls.Add(this.rbHistAll);
             this.cgbHistoricalRegisters.Controls.Add(this.lblHistDailySets);
@@ -497,7 +497,7 @@ namespace TELLERA.PMU
             this.cgbLoadProfileAM540MBusChannel4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.cgbLoadProfileAM540MBusChannel4.Checked = false;
             this.cgbLoadProfileAM540MBusChannel4.CheckEnabled = true;
-            this.cgbLoadProfileAM540MBusChannel4.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbLoadProfileAM540MBusChannel4.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLoadProfileAM540MBusChannel4.CheckVisible = true;
             this.cgbLoadProfileAM540MBusChannel4.Controls.Add(this.dtpLPAM540MBusChannel4EndDate);
             this.cgbLoadProfileAM540MBusChannel4.Controls.Add(this.dtpLPAM540MBusChannel4StartDate);
@@ -622,7 +622,7 @@ namespace TELLERA.PMU
             this.cgbLoadProfileAM540MBusChannel3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.cgbLoadProfileAM540MBusChannel3.Checked = false;
             this.cgbLoadProfileAM540MBusChannel3.CheckEnabled = true;
-            this.cgbLoadProfileAM540MBusChannel3.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbLoadProfileAM540MBusChannel3.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLoadProfileAM540MBusChannel3.CheckVisible = true;
             this.cgbLoadProfileAM540MBusChannel3.Controls.Add(this.dtpLPAM540MBusChannel3EndDate);
             this.cgbLoadProfileAM540MBusChannel3.Controls.Add(this.dtpLPAM540MBusChannel3StartDate);
@@ -747,7 +747,7 @@ namespace TELLERA.PMU
             this.cgbLoadProfileAM540MBusChannel2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.cgbLoadProfileAM540MBusChannel2.Checked = false;
             this.cgbLoadProfileAM540MBusChannel2.CheckEnabled = true;
-            this.cgbLoadProfileAM540MBusChannel2.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbLoadProfileAM540MBusChannel2.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLoadProfileAM540MBusChannel2.CheckVisible = true;
             this.cgbLoadProfileAM540MBusChannel2.Controls.Add(this.dtpLPAM540MBusChannel2EndDate);
             this.cgbLoadProfileAM540MBusChannel2.Controls.Add(this.dtpLPAM540MBusChannel2StartDate);
@@ -872,7 +872,7 @@ namespace TELLERA.PMU
             this.cgbLoadProfileAM540MBusChannel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.cgbLoadProfileAM540MBusChannel1.Checked = false;
             this.cgbLoadProfileAM540MBusChannel1.CheckEnabled = true;
-            this.cgbLoadProfileAM540MBusChannel1.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbLoadProfileAM540MBusChannel1.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLoadProfileAM540MBusChannel1.CheckVisible = true;
             this.cgbLoadProfileAM540MBusChannel1.Controls.Add(this.dtpLPAM540MBusChannel1EndDate);
             this.cgbLoadProfileAM540MBusChannel1.Controls.Add(this.dtpLPAM540MBusChannel1StartDate);
@@ -1008,7 +1008,7 @@ namespace TELLERA.PMU
             // 
             this.cgbHistoricalAccount.Checked = false;
             this.cgbHistoricalAccount.CheckEnabled = true;
-            this.cgbHistoricalAccount.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbHistoricalAccount.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbHistoricalAccount.CheckVisible = true;
             this.cgbHistoricalAccount.Controls.Add(this.rdbHistoricalAccountAllData);
             this.cgbHistoricalAccount.Controls.Add(this.rdbHistoricalAccountByDate);
@@ -1126,7 +1126,7 @@ namespace TELLERA.PMU
             // 
             this.cgbInstProfile.Checked = false;
             this.cgbInstProfile.CheckEnabled = true;
-            this.cgbInstProfile.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbInstProfile.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbInstProfile.CheckVisible = true;
             this.cgbInstProfile.Controls.Add(this.lblInstDateFrom);
             this.cgbInstProfile.Controls.Add(this.rbInstByDate);
@@ -1245,7 +1245,7 @@ namespace TELLERA.PMU
             // 
             this.cgbDLMSInstProfile.Checked = false;
             this.cgbDLMSInstProfile.CheckEnabled = true;
-            this.cgbDLMSInstProfile.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbDLMSInstProfile.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDLMSInstProfile.CheckVisible = true;
             this.cgbDLMSInstProfile.Controls.Add(this.rbDLMSInstAll);
             this.cgbDLMSInstProfile.Controls.Add(this.lblDLMSInstDateFrom);
@@ -1368,7 +1368,7 @@ namespace TELLERA.PMU
             // 
             this.cgbDailyLoadProfile.Checked = false;
             this.cgbDailyLoadProfile.CheckEnabled = true;
-            this.cgbDailyLoadProfile.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbDailyLoadProfile.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDailyLoadProfile.CheckVisible = true;
             this.cgbDailyLoadProfile.Controls.Add(this.rbDailyLPAllData);
             this.cgbDailyLoadProfile.Controls.Add(this.lblDailyLPStartDate);
@@ -1502,7 +1502,7 @@ namespace TELLERA.PMU
             // 
             this.cgbLoadProfilePeriod3.Checked = false;
             this.cgbLoadProfilePeriod3.CheckEnabled = true;
-            this.cgbLoadProfilePeriod3.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbLoadProfilePeriod3.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLoadProfilePeriod3.CheckVisible = true;
             this.cgbLoadProfilePeriod3.Controls.Add(this.dtpLPPeriod3EndDate);
             this.cgbLoadProfilePeriod3.Controls.Add(this.dtpLPPeriod3StartDate);
@@ -1625,7 +1625,7 @@ namespace TELLERA.PMU
             // 
             this.cgbLoadProfilePeriod2.Checked = false;
             this.cgbLoadProfilePeriod2.CheckEnabled = true;
-            this.cgbLoadProfilePeriod2.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbLoadProfilePeriod2.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLoadProfilePeriod2.CheckVisible = true;
             this.cgbLoadProfilePeriod2.Controls.Add(this.rbLPPeriod2AllData);
             this.cgbLoadProfilePeriod2.Controls.Add(this.lblLPPeriod2StartDate);
@@ -1748,7 +1748,7 @@ namespace TELLERA.PMU
             // 
             this.cgbLoadProfilePeriod1.Checked = false;
             this.cgbLoadProfilePeriod1.CheckEnabled = true;
-            this.cgbLoadProfilePeriod1.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbLoadProfilePeriod1.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLoadProfilePeriod1.CheckVisible = true;
             this.cgbLoadProfilePeriod1.Controls.Add(this.rbLPPeriod1AllData);
             this.cgbLoadProfilePeriod1.Controls.Add(this.lblLPPeriod1StartDate);
@@ -1871,7 +1871,7 @@ namespace TELLERA.PMU
             // 
             this.cgbLoadProfile.Checked = false;
             this.cgbLoadProfile.CheckEnabled = true;
-            this.cgbLoadProfile.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbLoadProfile.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbLoadProfile.CheckVisible = true;
             this.cgbLoadProfile.Controls.Add(this.rbLPAll);
             this.cgbLoadProfile.Controls.Add(this.lblLPDateFrom);
@@ -2015,7 +2015,7 @@ namespace TELLERA.PMU
             // 
             this.cgbFinancialSnapshots.Checked = false;
             this.cgbFinancialSnapshots.CheckEnabled = true;
-            this.cgbFinancialSnapshots.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbFinancialSnapshots.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbFinancialSnapshots.CheckVisible = true;
             this.cgbFinancialSnapshots.Controls.Add(this.rdbFinancialSnapshotsAllData);
             this.cgbFinancialSnapshots.Controls.Add(this.rdbFinancialSnapshotsByDate);
@@ -2138,7 +2138,7 @@ namespace TELLERA.PMU
             // 
             this.cgbDailyFinancialBilling.Checked = false;
             this.cgbDailyFinancialBilling.CheckEnabled = true;
-            this.cgbDailyFinancialBilling.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbDailyFinancialBilling.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDailyFinancialBilling.CheckVisible = true;
             this.cgbDailyFinancialBilling.Controls.Add(this.rdbDailyFinancialBillingAllData);
             this.cgbDailyFinancialBilling.Controls.Add(this.rdbDailyFinancialByDate);
@@ -2257,7 +2257,7 @@ namespace TELLERA.PMU
             // 
             this.cgbHistoricalFinancial.Checked = false;
             this.cgbHistoricalFinancial.CheckEnabled = true;
-            this.cgbHistoricalFinancial.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbHistoricalFinancial.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbHistoricalFinancial.CheckVisible = true;
             this.cgbHistoricalFinancial.Controls.Add(this.rdbHistoricalFinancialAllData);
             this.cgbHistoricalFinancial.Controls.Add(this.rdbHistoricalFinancialByDate);
@@ -2375,7 +2375,7 @@ namespace TELLERA.PMU
             // 
             this.cgbMonthlyBilling.Checked = false;
             this.cgbMonthlyBilling.CheckEnabled = true;
-            this.cgbMonthlyBilling.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbMonthlyBilling.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbMonthlyBilling.CheckVisible = true;
             this.cgbMonthlyBilling.Controls.Add(this.rbMonthlyBillingAllData);
             this.cgbMonthlyBilling.Controls.Add(this.rbMonthlyBillingByDate);
@@ -2494,7 +2494,7 @@ namespace TELLERA.PMU
             // 
             this.cgbDailyBilling.Checked = false;
             this.cgbDailyBilling.CheckEnabled = true;
-            this.cgbDailyBilling.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbDailyBilling.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDailyBilling.CheckVisible = true;
             this.cgbDailyBilling.Controls.Add(this.rbDailyBillingAllData);
             this.cgbDailyBilling.Controls.Add(this.rbDailyBillingByDate);

@@ -14,25 +14,25 @@ namespace TELLERA.PMU
     /// </summary>
     private void SetDLMSInstState()
     {
-      nudDLMSInstDays.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.days;
-      lblDLMSInstDateFrom.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.byDate;
-      dtpDLMSInstByDateFrom.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.byDate;
-      lblDLMSInstDateTo.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.byDate;
-      dtpDLMSInstByDateTo.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.byDate;
+      nudDLMSInstDays.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.NumberOfDays;
+      lblDLMSInstDateFrom.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.ByDate;
+      dtpDLMSInstByDateFrom.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.ByDate;
+      lblDLMSInstDateTo.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.ByDate;
+      dtpDLMSInstByDateTo.Visible = FGroup.DLMSInstProfileRead == ENInstProfileRead.ByDate;
     }
 
 
     /// <summary>
-    /// The sets count is visible only for ENHistoricalRead.sets, and the start/end labels and
+    /// The sets count is visible only for ENHistoricalRead.NumberOfSets, and the start/end labels and
     /// combos only for byDate. Any other value hides all five controls.
     /// </summary>
     private void SetHistoricalAccountState()
     {
-      nudHistoricalAccountSets.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.sets;
-      lblHistoricalAccountStartDate.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.byDate;
-      cmbHistoricalAccountStartDate.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.byDate;
-      lblHistoricalAccountEndDate.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.byDate;
-      cmbHistoricalAccountEndDate.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.byDate;
+      nudHistoricalAccountSets.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.NumberOfSets;
+      lblHistoricalAccountStartDate.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.ByDate;
+      cmbHistoricalAccountStartDate.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.ByDate;
+      lblHistoricalAccountEndDate.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.ByDate;
+      cmbHistoricalAccountEndDate.Visible = FGroup.HistoricalAccountRead == ENHistoricalRead.ByDate;
     }
 
     /// <summary>
@@ -41,11 +41,11 @@ namespace TELLERA.PMU
     /// </summary>
     private void SetHistoricalFinancialState()
     {
-      nudHistoricalFinancialSets.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.sets;
-      lblHistoricalFinancialStartDate.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.byDate;
-      cmbHistoricalFinancialStartDate.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.byDate;
-      lblHistoricalFinancialEndDate.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.byDate;
-      cmbHistoricalFinancialEndDate.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.byDate;
+      nudHistoricalFinancialSets.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.NumberOfSets;
+      lblHistoricalFinancialStartDate.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.ByDate;
+      cmbHistoricalFinancialStartDate.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.ByDate;
+      lblHistoricalFinancialEndDate.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.ByDate;
+      cmbHistoricalFinancialEndDate.Visible = FGroup.HistoricalFinancialRead == ENHistoricalRead.ByDate;
     }
 
     /// <summary>
@@ -53,11 +53,11 @@ namespace TELLERA.PMU
     /// </summary>
     private void SetDailyFinancialBillingState()
     {
-      nudDailyFinancialSets.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.sets;
-      lblDailyFinancialBillingStartDate.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.byDate;
-      dtpDailyFinancialBillingStartDate.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.byDate;
-      lblDailyFinancialBillingEndDate.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.byDate;
-      dtpDailyFinancialBillingEndDate.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.byDate;
+      nudDailyFinancialSets.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.NumberOfSets;
+      lblDailyFinancialBillingStartDate.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.ByDate;
+      dtpDailyFinancialBillingStartDate.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.ByDate;
+      lblDailyFinancialBillingEndDate.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.ByDate;
+      dtpDailyFinancialBillingEndDate.Visible = FGroup.DailyFinancialBillingRead == ENHistoricalRead.ByDate;
     }
 
     /// <summary>
@@ -65,11 +65,11 @@ namespace TELLERA.PMU
     /// </summary>
     private void SetFinancialSnapshotsState()
     {
-      nudFinancialSnapshotsSets.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.sets;
-      lblFinancialSnapshotsFrom.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.byDate;
-      dtpFinancialSnapshotsStartDate.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.byDate;
-      lblFinancialSnapshotsTo.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.byDate;
-      dtpFinancialSnapshotsEndDate.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.byDate;
+      nudFinancialSnapshotsSets.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.NumberOfSets;
+      lblFinancialSnapshotsFrom.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.ByDate;
+      dtpFinancialSnapshotsStartDate.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.ByDate;
+      lblFinancialSnapshotsTo.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.ByDate;
+      dtpFinancialSnapshotsEndDate.Visible = FGroup.FinancialSnapshotsRead == ENHistoricalRead.ByDate;
     }
 
     /// <summary>
@@ -175,7 +175,7 @@ namespace TELLERA.PMU
     {
 			// Pages with no visible group, or in the hide-controls read-only mode, get no check
 			// box at all.
-			if (page.Groups.HasVisibleGroup && page.PageMode != ENPageMode.rdOnlyHideControl)
+			if (page.Groups.HasVisibleGroup && page.PageMode != ENPageMode.ReadOnly)
 			{
       // The page is kept in Tag so the shared CheckedChanged handler can tell which page the box
       // belongs to. The initial state mirrors page.IsIncluded.

@@ -85,12 +85,12 @@ namespace TELLERA.PMU
                 {
                     switch (lPage.Category)
                     {
-                        case ENPageCategory.Registers:
+                        case ENPageCategory.RegisterValues:
                             {
                                 lRegisterY = PopulateCheckBoxesGroups(lPage, gbRegisterValues, lRegisterY);
                                 break;
                             }
-                        case ENPageCategory.OtherInfo:
+                        case ENPageCategory.Other:
                             {
                                 lOtherY = PopulateCheckBoxesGroups(lPage, gbOtherInfo, lOtherY);
                                 break;
@@ -100,12 +100,12 @@ namespace TELLERA.PMU
                                 lPrepaymentY = PopulateCheckBoxesGroups(lPage, gbPrepayment, lPrepaymentY);
                                 break;
                             }
-                        case ENPageCategory.PagesToRead:
+                        case ENPageCategory.SchemePage:
                             {
                                 lPagesToReadY = PopulateCheckBoxesGroups(lPage, gbPagesToRead, lPagesToReadY);
                                 break;
                             }
-                        case ENPageCategory.Firmware:
+                        case ENPageCategory.FirmwareUpgrade:
                             {
                                 lFirmwareUpgradeY = PopulateCheckBoxesGroups(lPage, cgbFirmwareUpgrade, lFirmwareUpgradeY);
                                 break;
@@ -125,26 +125,26 @@ namespace TELLERA.PMU
                 // The group can be visible while its panel is not, because the panel also needs
                 // view rights on Registers. A user without those rights never sees the group, even
                 // when the meter supports it.
-                pnlRegisterValues.Visible = lRegisterVisible && EGPMUSecurity.CanView(ENSecurityItem.Registers);
+                pnlRegisterValues.Visible = lRegisterVisible && EGPMUSecurity.CanView(ENSecurityItem.ReadRegisters);
 
                 bool lOtherVisible = lOtherY > TOP_OFFSET;
                 gbOtherInfo.Height = lOtherY;
                 gbOtherInfo.Visible = lOtherVisible;
                 pnlOthers.Height = lOtherY + 4;
                 // Other-info values use the same Registers permission as register values.
-                pnlOthers.Visible = lOtherVisible && EGPMUSecurity.CanView(ENSecurityItem.Registers);
+                pnlOthers.Visible = lOtherVisible && EGPMUSecurity.CanView(ENSecurityItem.ReadRegisters);
 
                 bool lPrepaymentVisible = lPrepaymentY > TOP_OFFSET;
                 gbPrepayment.Height = lPrepaymentY;
                 gbPrepayment.Visible = lPrepaymentY > TOP_OFFSET;
                 pnlPrepaymentRead.Height = lPrepaymentY + 4;
                 // Prepayment values need the Schemes permission rather than Registers.
-                pnlPrepaymentRead.Visible = lPrepaymentVisible && EGPMUSecurity.CanView(ENSecurityItem.Schemes);
+                pnlPrepaymentRead.Visible = lPrepaymentVisible && EGPMUSecurity.CanView(ENSecurityItem.ReadSchemes);
 
                 bool lPagesToReadVisible = lPagesToReadY >= TOP_OFFSET;
                 gbPagesToRead.Height = lPagesToReadY;
                 // The pages-to-read panel needs the Schemes permission as well.
-                pnlPages.Visible = lPagesToReadVisible && EGPMUSecurity.CanView(ENSecurityItem.Schemes);
+                pnlPages.Visible = lPagesToReadVisible && EGPMUSecurity.CanView(ENSecurityItem.ReadSchemes);
 
                 // The firmware group is itself the collapsible box, so the extra 4 pixels go on
                 // the group. Its visibility depends only on whether entries were added; no
@@ -167,38 +167,38 @@ namespace TELLERA.PMU
                 {
                     // Pages in firmware upgrade mode, and pages without a visible group, never
                     // enable a section. The same filter is repeated in every later loop.
-                    if (lPage.Category == ENPageCategory.HistoricalRegisters && lPage.Groups.HasVisibleGroup && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.Historical && lPage.Groups.HasVisibleGroup && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         // This else-if chain sends each historical page to exactly one section,
                         // and the first matching access wins. For example, a page with both a Wh
                         // import key and a DHistoryDATE key only enables monthly billing. A page
                         // matching none of the keys falls through to the plain historical
                         // registers.
-                        if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersCumulativeEnergyImportWh) ||
-                            lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersCumulativeEnergyExportWh))
+                        if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.MonthlyBillingByDate) ||
+                            lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.MonthlyBillingBySets))
                         {
                             lShowMonthlyBilling = true;
                         }
-                        else if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersCumulativeEnergyImportRevokvar) ||
-                            lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersCumulativeEnergyExportRevokvar))
+                        else if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.DailyBillingByDate) ||
+                            lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.DailyBillingBySets))
                         {
                             lShowDailyBilling = true;
                         }
-                        else if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersDHistoryDateEL2) ||
-                                 lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersDHistoryDateEL))
+                        else if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalFinancialByDate) ||
+                                 lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalFinancialBySets))
                         {
                             // The EL history date keys enable two sections at once: historical
                             // financial and daily financial billing.
                             lShowHistoricalFinancial = true;
                             lShowDailyFinancialBilling = true;
                         }
-                        else if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersDHistoryDATE) ||
-                                 lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersDHistoryDATE1))
+                        else if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.DailyFinancialBillingByDate) ||
+                                 lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.DailyFinancialBillingBySets))
                         {
                             lShowDailyFinancialBilling = true;
                         }
-                        else if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersInputQuantity) ||
-                                 lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersTotalCumRevenue))
+                        else if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.FinancialSnapshotsByDate) ||
+                                 lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.FinancialSnapshotsBySets))
                         {
                             lShowFinancialSnapshots = true;
                         }
@@ -210,10 +210,10 @@ namespace TELLERA.PMU
 
                     // Historical account is driven by Dlms pages, not by historical register
                     // pages. Either integration period state key is enough.
-                    if (lPage.Category == ENPageCategory.Dlms && lPage.Groups.HasVisibleGroup && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.HistoricalAccount && lPage.Groups.HasVisibleGroup && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
-                        if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.DLMSHistoricalRegistersIntegrationPeriodState1) ||
-                            lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.DLMSHistoricalRegistersIntegrationPeriodState2))
+                        if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalAccountByDate) ||
+                            lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalAccountBySets))
                         {
                             lShowHistoricalAccount = true;
                         }
@@ -222,10 +222,10 @@ namespace TELLERA.PMU
                     // This second pass turns financial snapshots on even when an earlier branch of
                     // the chain above already claimed the page. For example, a page carrying both
                     // a Wh key and InputQuantity shows monthly billing and financial snapshots.
-                    if (lPage.Category == ENPageCategory.HistoricalRegisters && lPage.Groups.HasVisibleGroup && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.Historical && lPage.Groups.HasVisibleGroup && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
-                        if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersInputQuantity) ||
-                            lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.HistoricalRegistersTotalCumRevenue))
+                        if (lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.FinancialSnapshotsByDate) ||
+                            lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.FinancialSnapshotsBySets))
                         {
                             lShowFinancialSnapshots = true;
                         }
@@ -234,9 +234,9 @@ namespace TELLERA.PMU
 
                 // Each mode is restored from the group: NotUsed leaves the box unchecked, and each
                 // read mode checks its own radio button.
-                cgbHistoricalRegisters.Checked = pGroup.HistoricalRead != ENHistoricalRead.NotUsed;
+                cgbHistoricalRegisters.Checked = pGroup.HistoricalRead != ENHistoricalRead.None;
                 rbHistAll.Checked = pGroup.HistoricalRead == ENHistoricalRead.AllData;
-                rbHistSets.Checked = pGroup.HistoricalRead == ENHistoricalRead.ByBillingSets;
+                rbHistSets.Checked = pGroup.HistoricalRead == ENHistoricalRead.NumberOfSets;
                 // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum.
                 // So the stored count is clamped into the range, and written back to the group,
                 // before it is assigned. Here the maximum is only refreshed when reading by
@@ -265,9 +265,9 @@ namespace TELLERA.PMU
                 // section has been set.
                 SetHistState();
 
-                cgbMonthlyBilling.Checked = pGroup.MonthlyBillingRead != ENHistoricalRead.NotUsed;
+                cgbMonthlyBilling.Checked = pGroup.MonthlyBillingRead != ENHistoricalRead.None;
                 rbMonthlyBillingAllData.Checked = pGroup.MonthlyBillingRead == ENHistoricalRead.AllData;
-                rbMonthlyBillingSets.Checked = pGroup.MonthlyBillingRead == ENHistoricalRead.ByBillingSets;
+                rbMonthlyBillingSets.Checked = pGroup.MonthlyBillingRead == ENHistoricalRead.NumberOfSets;
                 lMaximum = pGroup.GetMaximumHistoricalBillingSets();
                 nudMonthlyBillingSets.Maximum = lMaximum;
                 // Monthly billing shares HistoricalBillingSets with the historical registers.
@@ -275,7 +275,7 @@ namespace TELLERA.PMU
                 // section stored.
                 if (pGroup.HistoricalBillingSets > lMaximum) pGroup.HistoricalBillingSets = Convert.ToUInt16(lMaximum);
                 nudMonthlyBillingSets.Value = pGroup.HistoricalBillingSets;
-                rbMonthlyBillingByDate.Checked = pGroup.MonthlyBillingRead == ENHistoricalRead.ByDateRange;
+                rbMonthlyBillingByDate.Checked = pGroup.MonthlyBillingRead == ENHistoricalRead.ByDate;
                 // Start months run from the first day of the current month one year back to the
                 // first day of the current month. For month M of year Y, that is day 1 of M in Y-1
                 // through day 1 of M in Y.
@@ -293,15 +293,15 @@ namespace TELLERA.PMU
                 RefreshMonthlyBillingEndMonths();
                 SetMonthlyBillingState();
 
-                cgbDailyBilling.Checked = pGroup.DailyBillingRead != ENHistoricalRead.NotUsed;
+                cgbDailyBilling.Checked = pGroup.DailyBillingRead != ENHistoricalRead.None;
                 rbDailyBillingAllData.Checked = pGroup.DailyBillingRead == ENHistoricalRead.AllData;
-                rbDailyBillingSets.Checked = pGroup.DailyBillingRead == ENHistoricalRead.ByBillingSets;
+                rbDailyBillingSets.Checked = pGroup.DailyBillingRead == ENHistoricalRead.NumberOfSets;
                 lMaximum = pGroup.GetMaximumHistoricalDailySets();
                 nudDailyBillingSets.Maximum = lMaximum;
                 if (pGroup.HistoricalDailySets > lMaximum) pGroup.HistoricalDailySets = Convert.ToUInt16(lMaximum);
                 if (pGroup.HistoricalDailySets < nudDailyBillingSets.Minimum) pGroup.HistoricalDailySets = (ushort)nudDailyBillingSets.Minimum;
                 nudDailyBillingSets.Value = pGroup.HistoricalDailySets;
-                rbDailyBillingByDate.Checked = pGroup.DailyBillingRead == ENHistoricalRead.ByDateRange;
+                rbDailyBillingByDate.Checked = pGroup.DailyBillingRead == ENHistoricalRead.ByDate;
 
                 // A DateTimePicker throws when Value falls outside MinDate..MaxDate. So the bounds
                 // are set first, and the stored start is pulled into them and written back to the
@@ -327,7 +327,7 @@ namespace TELLERA.PMU
 
                 foreach (IEPage lPage in pGroup.CompatiblePages)
                 {
-                    if (lPage.Category == ENPageCategory.LoadProfile && lPage.Groups.HasVisibleGroup && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.LoadProfile && lPage.Groups.HasVisibleGroup && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         lShowLoadProfile = true;
                         // The caption comes from the group, and it is set only when at least one
@@ -336,9 +336,9 @@ namespace TELLERA.PMU
                     }
                 }
 
-                cgbLoadProfile.Checked = pGroup.LoadProfileRead != ENLoadProfileRead.NotUsed;
+                cgbLoadProfile.Checked = pGroup.LoadProfileRead != ENLoadProfileRead.None;
                 rbLPAll.Checked = pGroup.LoadProfileRead == ENLoadProfileRead.AllData;
-                rbLPDays.Checked = pGroup.LoadProfileRead == ENLoadProfileRead.ByDays;
+                rbLPDays.Checked = pGroup.LoadProfileRead == ENLoadProfileRead.NumberOfDays;
                 ushort lLPMaximumDays = pGroup.LoadProfileMaximumDays;
                 nudLPDays.Maximum = lLPMaximumDays;
                 ushort lLPDays = pGroup.LoadProfileDays;
@@ -356,7 +356,7 @@ namespace TELLERA.PMU
                     pGroup.LoadProfileDays = lLPDays;
                 }
                 nudLPDays.Value = lLPDays;
-                rbLPByDate.Checked = pGroup.LoadProfileRead == ENLoadProfileRead.ByDateRange;
+                rbLPByDate.Checked = pGroup.LoadProfileRead == ENLoadProfileRead.ByDate;
                 dtpLPByDateFrom.Value = pGroup.LoadProfileDateFrom;
                 dtpLPByDateFrom.MaxDate = DateTime.Today.AddDays(1);
                 dtpLPByDateTo.Value = pGroup.LoadProfileDateTo;
@@ -371,7 +371,7 @@ namespace TELLERA.PMU
                     // Daily load profile depends on the LPDailyChannel1Energy7Param access. The
                     // Period3 caption set here is replaced later if a Period3 page qualifies on
                     // its own.
-                    if (lPage.Category == ENPageCategory.LoadProfileDaily && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LPDailyChannel1Energy7Param) && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.DLMSLoadProfile && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LoadProfileByDate) && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         lShowDailyLoadProfile2 = true;
                         cgbDailyLoadProfile.Text = pGroup.DailyLoadProfileName;
@@ -379,9 +379,9 @@ namespace TELLERA.PMU
                     }
                 }
 
-                cgbDailyLoadProfile.Checked = pGroup.DailyLoadProfileRead != ENLoadProfileRead.NotUsed;
+                cgbDailyLoadProfile.Checked = pGroup.DailyLoadProfileRead != ENLoadProfileRead.None;
                 rbDailyLPAllData.Checked = pGroup.DailyLoadProfileRead == ENLoadProfileRead.AllData;
-                rbDailyLPDays.Checked = pGroup.DailyLoadProfileRead == ENLoadProfileRead.ByDays;
+                rbDailyLPDays.Checked = pGroup.DailyLoadProfileRead == ENLoadProfileRead.NumberOfDays;
                 ushort lDailyLPMaximumDays = pGroup.DailyLoadProfileMaximumDays;
                 nudDailyLPDays.Maximum = lDailyLPMaximumDays;
                 ushort lDailyLPDays = pGroup.DailyLoadProfileDays;
@@ -396,7 +396,7 @@ namespace TELLERA.PMU
                     pGroup.DailyLoadProfileDays = lDailyLPDays;
                 }
                 nudDailyLPDays.Value = lDailyLPDays;
-                rbDailyLPByDate.Checked = pGroup.DailyLoadProfileRead == ENLoadProfileRead.ByDateRange;
+                rbDailyLPByDate.Checked = pGroup.DailyLoadProfileRead == ENLoadProfileRead.ByDate;
                 // The start window depends on the profile name, compared with localized resource
                 // strings. Import or export Wh profiles allow 62 days back; any other name allows
                 // 100.
@@ -425,16 +425,16 @@ namespace TELLERA.PMU
 
                 foreach (IEPage lPage in pGroup.CompatiblePages)
                 {
-                    if (lPage.Category == ENPageCategory.LoadProfileDaily && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LPDailyChannel2Energy5and6Param) && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.DLMSLoadProfile && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LoadProfileByDateTime1) && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         lShowLoadProfilePeriod1 = true;
                         cgbLoadProfilePeriod1.Text = pGroup.LoadProfilePeriod1Name;
                     }
                 }
 
-                cgbLoadProfilePeriod1.Checked = pGroup.LoadProfilePeriod1Read != ENLoadProfileRead.NotUsed;
+                cgbLoadProfilePeriod1.Checked = pGroup.LoadProfilePeriod1Read != ENLoadProfileRead.None;
                 rbLPPeriod1AllData.Checked = pGroup.LoadProfilePeriod1Read == ENLoadProfileRead.AllData;
-                rbLPPeriod1Days.Checked = pGroup.LoadProfilePeriod1Read == ENLoadProfileRead.ByDays;
+                rbLPPeriod1Days.Checked = pGroup.LoadProfilePeriod1Read == ENLoadProfileRead.NumberOfDays;
                 ushort lLPPeriod1MaximumDays = pGroup.LoadProfilePeriod1MaximumDays;
                 nudLPPeriod1Days.Maximum = lLPPeriod1MaximumDays;
                 ushort lLPPeriod1Days = pGroup.LoadProfilePeriod1Days;
@@ -449,7 +449,7 @@ namespace TELLERA.PMU
                     pGroup.LoadProfilePeriod1Days = lLPPeriod1Days;
                 }
                 nudLPPeriod1Days.Value = lLPPeriod1Days;
-                rbLPPeriod1ByDate.Checked = pGroup.LoadProfilePeriod1Read == ENLoadProfileRead.ByDateRange;
+                rbLPPeriod1ByDate.Checked = pGroup.LoadProfilePeriod1Read == ENLoadProfileRead.ByDate;
 
                 // Period 1 allows starts up to 396 days back.
                 dtpLPPeriod1StartDate.MinDate = DateTime.Today.AddDays(-396);
@@ -470,16 +470,16 @@ namespace TELLERA.PMU
                 foreach (IEPage lPage in pGroup.CompatiblePages)
                 {
                     // Period 2 depends on the LPDailyChannel5and6Param access.
-                    if (lPage.Category == ENPageCategory.LoadProfileDaily && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LPDailyChannel5and6Param) && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.DLMSLoadProfile && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LoadProfileByDateTime2) && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         lShowLoadProfilePeriod2 = true;
                         cgbLoadProfilePeriod2.Text = pGroup.LoadProfilePeriod2Name;
                     }
                 }
 
-                cgbLoadProfilePeriod2.Checked = pGroup.LoadProfilePeriod2Read != ENLoadProfileRead.NotUsed;
+                cgbLoadProfilePeriod2.Checked = pGroup.LoadProfilePeriod2Read != ENLoadProfileRead.None;
                 rbLPPeriod2AllData.Checked = pGroup.LoadProfilePeriod2Read == ENLoadProfileRead.AllData;
-                rbLPPeriod2Days.Checked = pGroup.LoadProfilePeriod2Read == ENLoadProfileRead.ByDays;
+                rbLPPeriod2Days.Checked = pGroup.LoadProfilePeriod2Read == ENLoadProfileRead.NumberOfDays;
                 ushort lLPPeriod2MaximumDays = pGroup.LoadProfilePeriod2MaximumDays;
                 nudLPPeriod2Days.Maximum = lLPPeriod2MaximumDays;
                 ushort lLPPeriod2Days = pGroup.LoadProfilePeriod2Days;
@@ -494,7 +494,7 @@ namespace TELLERA.PMU
                     pGroup.LoadProfilePeriod2Days = lLPPeriod2Days;
                 }
                 nudLPPeriod2Days.Value = lLPPeriod2Days;
-                rbLPPeriod2ByDate.Checked = pGroup.LoadProfilePeriod2Read == ENLoadProfileRead.ByDateRange;
+                rbLPPeriod2ByDate.Checked = pGroup.LoadProfilePeriod2Read == ENLoadProfileRead.ByDate;
                 // Period 2's window is also chosen by the daily load profile name. Import or
                 // export Wh allows 31 days back; otherwise 93.
                 if (pGroup.DailyLoadProfileName.ToString() == ELRead.ECReadEditor_PopulatePagesToReadGroup_Load_Profile___Import_Wh ||
@@ -523,16 +523,16 @@ namespace TELLERA.PMU
                 foreach (IEPage lPage in pGroup.CompatiblePages)
                 {
                     // Period 3 depends on the LPDailyChannel7and8Param access.
-                    if (lPage.Category == ENPageCategory.LoadProfileDaily && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LPDailyChannel7and8Param) && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.DLMSLoadProfile && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LoadProfileByDateTime3) && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         lShowLoadProfilePeriod3 = true;
                         cgbLoadProfilePeriod3.Text = pGroup.LoadProfilePeriod3Name;
                     }
                 }
 
-                cgbLoadProfilePeriod3.Checked = pGroup.LoadProfilePeriod3Read != ENLoadProfileRead.NotUsed;
+                cgbLoadProfilePeriod3.Checked = pGroup.LoadProfilePeriod3Read != ENLoadProfileRead.None;
                 rbLPPeriod3AllData.Checked = pGroup.LoadProfilePeriod3Read == ENLoadProfileRead.AllData;
-                rbLPPeriod3Days.Checked = pGroup.LoadProfilePeriod3Read == ENLoadProfileRead.ByDays;
+                rbLPPeriod3Days.Checked = pGroup.LoadProfilePeriod3Read == ENLoadProfileRead.NumberOfDays;
                 ushort lDLPPeriod3MaximumDays = pGroup.LoadProfilePeriod3MaximumDays;
                 nudLPPeriod3Days.Maximum = lDLPPeriod3MaximumDays;
                 ushort lLPPeriod3Days = pGroup.LoadProfilePeriod3Days;
@@ -547,7 +547,7 @@ namespace TELLERA.PMU
                     pGroup.LoadProfilePeriod3Days = lLPPeriod3Days;
                 }
                 nudLPPeriod3Days.Value = lLPPeriod3Days;
-                rbLPPeriod3ByDate.Checked = pGroup.LoadProfilePeriod3Read == ENLoadProfileRead.ByDateRange;
+                rbLPPeriod3ByDate.Checked = pGroup.LoadProfilePeriod3Read == ENLoadProfileRead.ByDate;
 
                 // Period 3 and the four MBus channels allow starts up to 731 days back.
                 dtpLPPeriod3StartDate.MinDate = DateTime.Today.AddDays(-731);
@@ -570,16 +570,16 @@ namespace TELLERA.PMU
                 {
                     // Each MBus channel is shown only by its own ByDate channel access key. The
                     // four channels are handled independently.
-                    if (lPage.Category == ENPageCategory.LoadProfileDaily && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LPByDateAM540MBusChannel1Energy7Param) && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.DLMSLoadProfile && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LoadProfileByDateAM540MBusChannel1) && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         lShowLoadProfileMBusAM540Channel1 = true;
                         cgbLoadProfileAM540MBusChannel1.Text = pGroup.LoadProfileByDateAM540MBusChannel1Name;
                     }
                 }
 
-                cgbLoadProfileAM540MBusChannel1.Checked = pGroup.LoadProfileAM540MBusChannel1Read != ENLoadProfileRead.NotUsed;
+                cgbLoadProfileAM540MBusChannel1.Checked = pGroup.LoadProfileAM540MBusChannel1Read != ENLoadProfileRead.None;
                 rbLPAM540MBusChannel1AllData.Checked = pGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.AllData;
-                rbLPAM540MBusChannel1Days.Checked = pGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.ByDays;
+                rbLPAM540MBusChannel1Days.Checked = pGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.NumberOfDays;
                 // The Period3 locals are reused as scratch values for each MBus channel, and for
                 // the DLMS instantaneous profile further down.
                 lDLPPeriod3MaximumDays = pGroup.LoadProfileAM540MBusChannel1MaximumDays;
@@ -596,7 +596,7 @@ namespace TELLERA.PMU
                     pGroup.LoadProfileAM540MBusChannel1Days = lLPPeriod3Days;
                 }
                 nudLPAM540MBusChannel1Days.Value = lLPPeriod3Days;
-                rbLPAM540MBusChannel1ByDate.Checked = pGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.ByDateRange;
+                rbLPAM540MBusChannel1ByDate.Checked = pGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.ByDate;
 
                 dtpLPAM540MBusChannel1StartDate.MinDate = DateTime.Today.AddDays(-731);
                 dtpLPAM540MBusChannel1StartDate.MaxDate = DateTime.Today.AddDays(1);
@@ -615,16 +615,16 @@ namespace TELLERA.PMU
 
                 foreach (IEPage lPage in pGroup.CompatiblePages)
                 {
-                    if (lPage.Category == ENPageCategory.LoadProfileDaily && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LPByDateAM540MBusChannel2Energy7Param) && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.DLMSLoadProfile && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LoadProfileByDateAM540MBusChannel2) && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         lShowLoadProfileMBusAM540Channel2 = true;
                         cgbLoadProfileAM540MBusChannel2.Text = pGroup.LoadProfileByDateAM540MBusChannel2Name;
                     }
                 }
 
-                cgbLoadProfileAM540MBusChannel2.Checked = pGroup.LoadProfileAM540MBusChannel2Read != ENLoadProfileRead.NotUsed;
+                cgbLoadProfileAM540MBusChannel2.Checked = pGroup.LoadProfileAM540MBusChannel2Read != ENLoadProfileRead.None;
                 rbLPAM540MBusChannel2AllData.Checked = pGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.AllData;
-                rbLPAM540MBusChannel2Days.Checked = pGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.ByDays;
+                rbLPAM540MBusChannel2Days.Checked = pGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.NumberOfDays;
                 lDLPPeriod3MaximumDays = pGroup.LoadProfileAM540MBusChannel2MaximumDays;
                 nudLPAM540MBusChannel2Days.Maximum = lDLPPeriod3MaximumDays;
                 lLPPeriod3Days = pGroup.LoadProfileAM540MBusChannel2Days;
@@ -639,7 +639,7 @@ namespace TELLERA.PMU
                     pGroup.LoadProfileAM540MBusChannel2Days = lLPPeriod3Days;
                 }
                 nudLPAM540MBusChannel2Days.Value = lLPPeriod3Days;
-                rbLPAM540MBusChannel2ByDate.Checked = pGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.ByDateRange;
+                rbLPAM540MBusChannel2ByDate.Checked = pGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.ByDate;
 
                 dtpLPAM540MBusChannel2StartDate.MinDate = DateTime.Today.AddDays(-731);
                 dtpLPAM540MBusChannel2StartDate.MaxDate = DateTime.Today.AddDays(1);
@@ -658,16 +658,16 @@ namespace TELLERA.PMU
 
                 foreach (IEPage lPage in pGroup.CompatiblePages)
                 {
-                    if (lPage.Category == ENPageCategory.LoadProfileDaily && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LPByDateAM540MBusChannel3Energy7Param) && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.DLMSLoadProfile && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LoadProfileByDateAM540MBusChannel3) && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         lShowLoadProfileMBusAM540Channel3 = true;
                         cgbLoadProfileAM540MBusChannel3.Text = pGroup.LoadProfileByDateAM540MBusChannel3Name;
                     }
                 }
 
-                cgbLoadProfileAM540MBusChannel3.Checked = pGroup.LoadProfileAM540MBusChannel3Read != ENLoadProfileRead.NotUsed;
+                cgbLoadProfileAM540MBusChannel3.Checked = pGroup.LoadProfileAM540MBusChannel3Read != ENLoadProfileRead.None;
                 rbLPAM540MBusChannel3AllData.Checked = pGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.AllData;
-                rbLPAM540MBusChannel3Days.Checked = pGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.ByDays;
+                rbLPAM540MBusChannel3Days.Checked = pGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.NumberOfDays;
                 lDLPPeriod3MaximumDays = pGroup.LoadProfileAM540MBusChannel3MaximumDays;
                 nudLPAM540MBusChannel3Days.Maximum = lDLPPeriod3MaximumDays;
                 lLPPeriod3Days = pGroup.LoadProfileAM540MBusChannel3Days;
@@ -682,7 +682,7 @@ namespace TELLERA.PMU
                     pGroup.LoadProfileAM540MBusChannel3Days = lLPPeriod3Days;
                 }
                 nudLPAM540MBusChannel3Days.Value = lLPPeriod3Days;
-                rbLPAM540MBusChannel3ByDate.Checked = pGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.ByDateRange;
+                rbLPAM540MBusChannel3ByDate.Checked = pGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.ByDate;
 
                 dtpLPAM540MBusChannel3StartDate.MinDate = DateTime.Today.AddDays(-731);
                 dtpLPAM540MBusChannel3StartDate.MaxDate = DateTime.Today.AddDays(1);
@@ -701,16 +701,16 @@ namespace TELLERA.PMU
 
                 foreach (IEPage lPage in pGroup.CompatiblePages)
                 {
-                    if (lPage.Category == ENPageCategory.LoadProfileDaily && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LPByDateAM540MBusChannel4Energy7Param) && lPage.PageMode != ENPageMode.FirmwareUpgrade)
+                    if (lPage.Category == ENPageCategory.DLMSLoadProfile && lPage.Groups.HasVisibleGroup && lPage.SelectiveAccesses.ContainsKey(ENSelectiveAccess.LoadProfileByDateAM540MBusChannel4) && lPage.Category != ENPageCategory.FirmwareUpgrade)
                     {
                         lShowLoadProfileMBusAM540Channel4 = true;
                         cgbLoadProfileAM540MBusChannel4.Text = pGroup.LoadProfileByDateAM540MBusChannel4Name;
                     }
                 }
 
-                cgbLoadProfileAM540MBusChannel4.Checked = pGroup.LoadProfileAM540MBusChannel4Read != ENLoadProfileRead.NotUsed;
+                cgbLoadProfileAM540MBusChannel4.Checked = pGroup.LoadProfileAM540MBusChannel4Read != ENLoadProfileRead.None;
                 rbLPAM540MBusChannel4AllData.Checked = pGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.AllData;
-                rbLPAM540MBusChannel4Days.Checked = pGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.ByDays;
+                rbLPAM540MBusChannel4Days.Checked = pGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.NumberOfDays;
                 lDLPPeriod3MaximumDays = pGroup.LoadProfileAM540MBusChannel4MaximumDays;
                 nudLPAM540MBusChannel4Days.Maximum = lDLPPeriod3MaximumDays;
                 lLPPeriod3Days = pGroup.LoadProfileAM540MBusChannel4Days;
@@ -725,7 +725,7 @@ namespace TELLERA.PMU
                     pGroup.LoadProfileAM540MBusChannel4Days = lLPPeriod3Days;
                 }
                 nudLPAM540MBusChannel4Days.Value = lLPPeriod3Days;
-                rbLPAM540MBusChannel4ByDate.Checked = pGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.ByDateRange;
+                rbLPAM540MBusChannel4ByDate.Checked = pGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.ByDate;
 
                 dtpLPAM540MBusChannel4StartDate.MinDate = DateTime.Today.AddDays(-731);
                 dtpLPAM540MBusChannel4StartDate.MaxDate = DateTime.Today.AddDays(1);
@@ -746,10 +746,10 @@ namespace TELLERA.PMU
                 // exists.
                 bool lInstProfileChecked = pGroup.CompatiblePages.Any(page => page.Category == ENPageCategory.InstProfile && 
                                                                              page.Groups.HasVisibleGroup && 
-                                                                             page.PageMode != ENPageMode.FirmwareUpgrade);
-                cgbInstProfile.Checked = pGroup.InstProfileRead != ENInstProfileRead.NotUsed;
+                                                                             page.Category != ENPageCategory.FirmwareUpgrade);
+                cgbInstProfile.Checked = pGroup.InstProfileRead != ENInstProfileRead.None;
                 rbInstAll.Checked = pGroup.InstProfileRead == ENInstProfileRead.AllData;
-                rbInstDays.Checked = pGroup.InstProfileRead == ENInstProfileRead.ByDays;
+                rbInstDays.Checked = pGroup.InstProfileRead == ENInstProfileRead.NumberOfDays;
                 lLPMaximumDays = pGroup.InstProfileMaximumDays;
                 nudInstDays.Maximum = lLPMaximumDays;
                 lLPDays = pGroup.InstProfileDays;
@@ -764,7 +764,7 @@ namespace TELLERA.PMU
                     pGroup.InstProfileDays = lLPDays;
                 }
                 nudInstDays.Value = lLPDays;
-                rbInstByDate.Checked = pGroup.InstProfileRead == ENInstProfileRead.ByDateRange;
+                rbInstByDate.Checked = pGroup.InstProfileRead == ENInstProfileRead.ByDate;
                 dtpInstByDateFrom.Value = pGroup.InstProfileDateFrom;
                 dtpInstByDateFrom.MaxDate = DateTime.Today.AddDays(1);
                 dtpInstByDateTo.Value = pGroup.InstProfileDateTo;
@@ -774,14 +774,14 @@ namespace TELLERA.PMU
 
                 // The DLMS instantaneous profile also needs the AlternateInstantaneousValues
                 // access on the page.
-                bool lDLMSInstProfileChecked = pGroup.CompatiblePages.Any(page => page.Category == ENPageCategory.DlmsInstProfile &&
+                bool lDLMSInstProfileChecked = pGroup.CompatiblePages.Any(page => page.Category == ENPageCategory.DLMSInstProfile &&
                                                                                  page.Groups.HasVisibleGroup &&
-                                                                                 page.SelectiveAccesses.ContainsKey(ENSelectiveAccess.AlternateInstantaneousValues) &&
-                                                                                 page.PageMode != ENPageMode.FirmwareUpgrade);
+                                                                                 page.SelectiveAccesses.ContainsKey(ENSelectiveAccess.InstrumentationProfileByDate) &&
+                                                                                 page.Category != ENPageCategory.FirmwareUpgrade);
 
-                cgbDLMSInstProfile.Checked = pGroup.DLMSInstProfileRead != ENInstProfileRead.NotUsed;
+                cgbDLMSInstProfile.Checked = pGroup.DLMSInstProfileRead != ENInstProfileRead.None;
                 rbDLMSInstAll.Checked = pGroup.DLMSInstProfileRead == ENInstProfileRead.AllData;
-                rbDLMSInstDays.Checked = pGroup.DLMSInstProfileRead == ENInstProfileRead.ByDays;
+                rbDLMSInstDays.Checked = pGroup.DLMSInstProfileRead == ENInstProfileRead.NumberOfDays;
                 lDLPPeriod3MaximumDays = pGroup.DLMSInstProfileMaximumDays;
                 nudDLMSInstDays.Maximum = lDLPPeriod3MaximumDays;
                 lLPPeriod3Days = pGroup.DLMSInstProfileDays;
@@ -796,7 +796,7 @@ namespace TELLERA.PMU
                     pGroup.DLMSInstProfileDays = lLPPeriod3Days;
                 }
                 nudDLMSInstDays.Value = lLPPeriod3Days;
-                rbDLMSInstByDate.Checked = pGroup.DLMSInstProfileRead == ENInstProfileRead.ByDateRange;
+                rbDLMSInstByDate.Checked = pGroup.DLMSInstProfileRead == ENInstProfileRead.ByDate;
                 // DLMS instantaneous reads allow starts up to 100 days back.
                 dtpDLMSInstByDateFrom.MinDate = DateTime.Today.AddDays(-100);
                 dtpDLMSInstByDateFrom.MaxDate = DateTime.Today.AddDays(1);
@@ -811,16 +811,16 @@ namespace TELLERA.PMU
                 dtpDLMSInstByDateTo.Value = pGroup.DLMSInstProfileDateTo;
                 SetDLMSInstState();
 
-                cgbHistoricalAccount.Checked = pGroup.HistoricalAccountRead != ENHistoricalRead.NotUsed;
+                cgbHistoricalAccount.Checked = pGroup.HistoricalAccountRead != ENHistoricalRead.None;
                 rdbHistoricalAccountAllData.Checked = pGroup.HistoricalAccountRead == ENHistoricalRead.AllData;
-                rdbHistoricalAccountBySets.Checked = pGroup.HistoricalAccountRead == ENHistoricalRead.ByBillingSets;
+                rdbHistoricalAccountBySets.Checked = pGroup.HistoricalAccountRead == ENHistoricalRead.NumberOfSets;
                 // Only the upper bound is clamped for the account, financial, daily financial and
                 // snapshot set counts.
                 lMaximum = pGroup.GetMaximumHistoricalAccountSets();
                 nudHistoricalAccountSets.Maximum = lMaximum;
                 if (pGroup.HistoricalAccountSets > lMaximum) pGroup.HistoricalAccountSets = Convert.ToUInt16(lMaximum);
                 nudHistoricalAccountSets.Value = pGroup.HistoricalAccountSets;
-                rdbHistoricalAccountByDate.Checked = pGroup.HistoricalAccountRead == ENHistoricalRead.ByDateRange;
+                rdbHistoricalAccountByDate.Checked = pGroup.HistoricalAccountRead == ENHistoricalRead.ByDate;
                 // The shared month bounds are rebuilt because the monthly billing refresh above
                 // has already used them.
                 lDate = DateTime.Today;
@@ -832,14 +832,14 @@ namespace TELLERA.PMU
                 RefreshHistoricalAccountEndMonths();
                 SetHistoricalAccountState();
 
-                cgbHistoricalFinancial.Checked = pGroup.HistoricalFinancialRead != ENHistoricalRead.NotUsed;
+                cgbHistoricalFinancial.Checked = pGroup.HistoricalFinancialRead != ENHistoricalRead.None;
                 rdbHistoricalFinancialAllData.Checked = pGroup.HistoricalFinancialRead == ENHistoricalRead.AllData;
-                rdbHistoricalFinancialSets.Checked = pGroup.HistoricalFinancialRead == ENHistoricalRead.ByBillingSets;
+                rdbHistoricalFinancialSets.Checked = pGroup.HistoricalFinancialRead == ENHistoricalRead.NumberOfSets;
                 lMaximum = pGroup.GetMaximumHistoricalFinancialSets();
                 nudHistoricalFinancialSets.Maximum = lMaximum;
                 if (pGroup.HistoricalFinancialSets > lMaximum) pGroup.HistoricalFinancialSets = Convert.ToUInt16(lMaximum);
                 nudHistoricalFinancialSets.Value = pGroup.HistoricalFinancialSets;
-                rdbHistoricalFinancialByDate.Checked = pGroup.HistoricalFinancialRead == ENHistoricalRead.ByDateRange;
+                rdbHistoricalFinancialByDate.Checked = pGroup.HistoricalFinancialRead == ENHistoricalRead.ByDate;
                 lDate = DateTime.Today;
                 FMinStartMonth = new DateTime(lDate.Year - 1, lDate.Month, 1);
                 FMaxStartMonth = new DateTime(lDate.Year, lDate.Month, 1);
@@ -849,14 +849,14 @@ namespace TELLERA.PMU
                 RefreshHistoricalFinancialEndMonths();
                 SetHistoricalAccountState();
 
-                cgbDailyFinancialBilling.Checked = pGroup.DailyFinancialBillingRead != ENHistoricalRead.NotUsed;
+                cgbDailyFinancialBilling.Checked = pGroup.DailyFinancialBillingRead != ENHistoricalRead.None;
                 rdbDailyFinancialBillingAllData.Checked = pGroup.DailyFinancialBillingRead == ENHistoricalRead.AllData;
-                rdbDailyFinancialBillingSets.Checked = pGroup.DailyFinancialBillingRead == ENHistoricalRead.ByBillingSets;
+                rdbDailyFinancialBillingSets.Checked = pGroup.DailyFinancialBillingRead == ENHistoricalRead.NumberOfSets;
                 lMaximum = pGroup.GetMaximumDailyBillingFinancialSets();
                 nudDailyFinancialSets.Maximum = lMaximum;
                 if (pGroup.DailyFinancialBillingSets > lMaximum) pGroup.DailyFinancialBillingSets = Convert.ToUInt16(lMaximum);
                 nudDailyFinancialSets.Value = pGroup.DailyFinancialBillingSets;
-                rdbDailyFinancialByDate.Checked = pGroup.DailyFinancialBillingRead == ENHistoricalRead.ByDateRange;
+                rdbDailyFinancialByDate.Checked = pGroup.DailyFinancialBillingRead == ENHistoricalRead.ByDate;
 
                 
                 // Daily financial billing allows starts up to 31 days back.
@@ -875,14 +875,14 @@ namespace TELLERA.PMU
 
                 SetDailyFinancialBillingState();
 
-                cgbFinancialSnapshots.Checked = pGroup.FinancialSnapshotsRead != ENHistoricalRead.NotUsed;
+                cgbFinancialSnapshots.Checked = pGroup.FinancialSnapshotsRead != ENHistoricalRead.None;
                 rdbFinancialSnapshotsAllData.Checked = pGroup.FinancialSnapshotsRead == ENHistoricalRead.AllData;
-                rdbDailyFinancialBillingSets.Checked = pGroup.FinancialSnapshotsRead == ENHistoricalRead.ByBillingSets;
+                rdbDailyFinancialBillingSets.Checked = pGroup.FinancialSnapshotsRead == ENHistoricalRead.NumberOfSets;
                 lMaximum = pGroup.GetMaximumFinancialSnapshotsSets();
                 nudFinancialSnapshotsSets.Maximum = lMaximum;
                 if (pGroup.FinancialSnapshotsSets > lMaximum) pGroup.FinancialSnapshotsSets = Convert.ToUInt16(lMaximum);
                 nudFinancialSnapshotsSets.Value = pGroup.FinancialSnapshotsSets;
-                rdbFinancialSnapshotsByDate.Checked = pGroup.FinancialSnapshotsRead == ENHistoricalRead.ByDateRange;
+                rdbFinancialSnapshotsByDate.Checked = pGroup.FinancialSnapshotsRead == ENHistoricalRead.ByDate;
 
                 // Financial snapshots have a fixed lower bound at the start of 2000 instead of a
                 // window relative to today.
@@ -902,11 +902,11 @@ namespace TELLERA.PMU
 
                 // A panel is shown only when at least one of its sections qualifies and the user
                 // can view Registers. The billing and historical panels use the same permission.
-                pnlLoadProfileDataFirst.Visible = (lShowLoadProfile || lShowLoadProfilePeriod1 || lShowLoadProfilePeriod2 || lShowLoadProfilePeriod3) && EGPMUSecurity.CanView(ENSecurityItem.Registers);
-                pnlLoadProfileDataSecond.Visible = (lShowDailyLoadProfile2 || lInstProfileChecked || lDLMSInstProfileChecked || lShowHistoricalAccount) && EGPMUSecurity.CanView(ENSecurityItem.Registers);
-                pnlBilling.Visible = (lShowMonthlyBilling || lShowDailyBilling || lShowHistoricalFinancial || lShowDailyFinancialBilling || lShowFinancialSnapshots) && EGPMUSecurity.CanView(ENSecurityItem.Registers);
-                pnlHistoricalRegisters.Visible = (lShowHistorical) && EGPMUSecurity.CanView(ENSecurityItem.Registers);
-                pnlLoadProfileDataMBusAM540.Visible = (lShowLoadProfileMBusAM540Channel1 || lShowLoadProfileMBusAM540Channel2 || lShowLoadProfileMBusAM540Channel3 || lShowLoadProfileMBusAM540Channel4) && EGPMUSecurity.CanView(ENSecurityItem.Registers);
+                pnlLoadProfileDataFirst.Visible = (lShowLoadProfile || lShowLoadProfilePeriod1 || lShowLoadProfilePeriod2 || lShowLoadProfilePeriod3) && EGPMUSecurity.CanView(ENSecurityItem.ReadRegisters);
+                pnlLoadProfileDataSecond.Visible = (lShowDailyLoadProfile2 || lInstProfileChecked || lDLMSInstProfileChecked || lShowHistoricalAccount) && EGPMUSecurity.CanView(ENSecurityItem.ReadRegisters);
+                pnlBilling.Visible = (lShowMonthlyBilling || lShowDailyBilling || lShowHistoricalFinancial || lShowDailyFinancialBilling || lShowFinancialSnapshots) && EGPMUSecurity.CanView(ENSecurityItem.ReadRegisters);
+                pnlHistoricalRegisters.Visible = (lShowHistorical) && EGPMUSecurity.CanView(ENSecurityItem.ReadRegisters);
+                pnlLoadProfileDataMBusAM540.Visible = (lShowLoadProfileMBusAM540Channel1 || lShowLoadProfileMBusAM540Channel2 || lShowLoadProfileMBusAM540Channel3 || lShowLoadProfileMBusAM540Channel4) && EGPMUSecurity.CanView(ENSecurityItem.ReadRegisters);
 
                 // Tag keeps the computed flag next to Visible. The Visible getter returns false
                 // whenever a parent is hidden, so Tag is the reliable record of whether the
@@ -995,7 +995,7 @@ namespace TELLERA.PMU
 
                 // The schemes tab goes when there is nothing to read or the user lacks the Schemes
                 // permission.
-                if (!lPagesToReadVisible || !EGPMUSecurity.CanView(ENSecurityItem.Schemes))
+                if (!lPagesToReadVisible || !EGPMUSecurity.CanView(ENSecurityItem.ReadSchemes))
                 {
                     tbcReadPage.TabPages.Remove(tbpSchemesRead);
                 }

@@ -1,13 +1,6 @@
 namespace TELLERA.PMU
 {
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
-using TELLERA.CommsCommon.Core;
-using TELLERA.CommsCommon.Messages;
-using TELLERA.CommsCommon.Protocols.SF1.McbProtocol;
-using TELLERA.Core;
-using TELLERA.Core.Enums;
-using TELLERA.PMU.PlugIn;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -94,7 +87,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
                 {
                     // Unticking stores ReadNone and clears all three radio buttons, so no read
                     // mode stays selected for a group that is not read.
-                    this.FGroup.LoadProfilePeriod2Read = ENLoadProfileRead.ReadNone;
+                    this.FGroup.LoadProfilePeriod2Read = ENLoadProfileRead.None;
                     this.rbLPPeriod2AllData.Checked = false;
                     this.rbLPPeriod2Days.Checked = false;
                     this.rbLPPeriod2ByDate.Checked = false;
@@ -134,7 +127,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
                 }
                 else
                 {
-                    this.FGroup.LoadProfilePeriod3Read = ENLoadProfileRead.ReadNone;
+                    this.FGroup.LoadProfilePeriod3Read = ENLoadProfileRead.None;
                     this.rbLPPeriod3AllData.Checked = false;
                     this.rbLPPeriod3Days.Checked = false;
                     this.rbLPPeriod3ByDate.Checked = false;
@@ -199,7 +192,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
     {
         if (this.rbLPPeriod3Days.Checked)
         {
-            this.FGroup.LoadProfilePeriod3Read = ENLoadProfileRead.ByDays;
+            this.FGroup.LoadProfilePeriod3Read = ENLoadProfileRead.NumberOfDays;
             SetLPPeriod3State();
         }
     }
@@ -294,7 +287,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
                 }
                 else
                 {
-                    this.FGroup.HistoricalAccountRead = ENHistoricalRead.ReadNone;
+                    this.FGroup.HistoricalAccountRead = ENHistoricalRead.None;
                     this.rdbHistoricalAccountAllData.Checked = false;
                     this.rdbHistoricalAccountBySets.Checked = false;
                     this.rdbHistoricalAccountByDate.Checked = false;
@@ -401,7 +394,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
     {
         // This runs on every change of the button's Checked state, in either direction, and writes
         // ByDays without testing Checked or IsPopulating.
-        FGroup.HistoricalAccountRead = ENHistoricalRead.ByDays;
+        FGroup.HistoricalAccountRead = ENHistoricalRead.NumberOfSets;
         this.SetHistoricalAccountState();
     }
 
@@ -425,7 +418,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
                 }
                 else
                 {
-                    this.FGroup.HistoricalFinancialRead = ENHistoricalRead.ReadNone;
+                    this.FGroup.HistoricalFinancialRead = ENHistoricalRead.None;
                     this.rdbHistoricalFinancialAllData.Checked = false;
                     this.rdbHistoricalFinancialSets.Checked = false;
                     this.rdbHistoricalFinancialByDate.Checked = false;
@@ -530,7 +523,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
     {
         // This runs on both check and uncheck and writes ByDays each time, with no IsPopulating
         // test.
-        FGroup.HistoricalFinancialRead = ENHistoricalRead.ByDays;
+        FGroup.HistoricalFinancialRead = ENHistoricalRead.NumberOfSets;
         this.SetHistoricalFinancialState();
     }
 
@@ -554,7 +547,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
                 }
                 else
                 {
-                    this.FGroup.DailyFinancialBillingRead = ENHistoricalRead.ReadNone;
+                    this.FGroup.DailyFinancialBillingRead = ENHistoricalRead.None;
                     this.rdbDailyFinancialBillingAllData.Checked = false;
                     this.rdbDailyFinancialBillingSets.Checked = false;
                     this.rdbDailyFinancialByDate.Checked = false;
@@ -603,7 +596,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
     {
         // This runs on both check and uncheck and writes ByDays each time. It has no null test on
         // FGroup.
-        FGroup.DailyFinancialBillingRead = ENHistoricalRead.ByDays;
+        FGroup.DailyFinancialBillingRead = ENHistoricalRead.NumberOfSets;
         this.SetDailyFinancialBillingState();
     }
 
@@ -675,7 +668,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
             }
             else
             {
-                this.FGroup.FinancialSnapshotsRead = ENHistoricalRead.ReadNone;
+                this.FGroup.FinancialSnapshotsRead = ENHistoricalRead.None;
                 this.rdbFinancialSnapshotsAllData.Checked = false;
                 this.rdbFinancialSnapshotsSets.Checked = false;
                 this.rdbFinancialSnapshotsByDate.Checked = false;
@@ -753,7 +746,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
         if (this.rdbFinancialSnapshotsSets.Checked)
         {
             this.FGroup.IsIncluded = this.cgbFinancialSnapshots.Checked;
-            this.FGroup.FinancialSnapshotsRead = ENHistoricalRead.ByDays;
+            this.FGroup.FinancialSnapshotsRead = ENHistoricalRead.NumberOfSets;
             this.SetFinancialSnapshotsState();
         }
     }
@@ -820,7 +813,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
         // button.
         if (rdbFinancialSnapshotsSets.Checked && this.FGroup != null)
         {
-            this.FGroup.FinancialSnapshotsRead = ENHistoricalRead.ByDays;
+            this.FGroup.FinancialSnapshotsRead = ENHistoricalRead.NumberOfSets;
             SetFinancialSnapshotsState();
         }
     }
@@ -840,7 +833,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
                 }
                 else
                 {
-                    this.FGroup.LoadProfileAM540MBusChannel1Read = ENLoadProfileRead.ReadNone;
+                    this.FGroup.LoadProfileAM540MBusChannel1Read = ENLoadProfileRead.None;
                     this.rbLPAM540MBusChannel1AllData.Checked = false;
                     this.rbLPAM540MBusChannel1Days.Checked = false;
                     this.rbLPAM540MBusChannel1ByDate.Checked = false;
@@ -929,7 +922,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
     {
         if (this.rbLPAM540MBusChannel1Days.Checked)
         {
-            this.FGroup.LoadProfileAM540MBusChannel1Read = ENLoadProfileRead.ByDays;
+            this.FGroup.LoadProfileAM540MBusChannel1Read = ENLoadProfileRead.NumberOfDays;
             SetLPAM540MBusChannel1State();
         }
     }
@@ -958,7 +951,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
                 }
                 else
                 {
-                    this.FGroup.LoadProfileAM540MBusChannel2Read = ENLoadProfileRead.ReadNone;
+                    this.FGroup.LoadProfileAM540MBusChannel2Read = ENLoadProfileRead.None;
                     this.rbLPAM540MBusChannel2AllData.Checked = false;
                     this.rbLPAM540MBusChannel2Days.Checked = false;
                     this.rbLPAM540MBusChannel2ByDate.Checked = false;
@@ -1041,7 +1034,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
     {
         if (this.rbLPAM540MBusChannel2Days.Checked)
         {
-            this.FGroup.LoadProfileAM540MBusChannel2Read = ENLoadProfileRead.ByDays;
+            this.FGroup.LoadProfileAM540MBusChannel2Read = ENLoadProfileRead.NumberOfDays;
             SetLPAM540MBusChannel2State();
         }
     }
@@ -1070,7 +1063,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
                 }
                 else
                 {
-                    this.FGroup.LoadProfileAM540MBusChannel3Read = ENLoadProfileRead.ReadNone;
+                    this.FGroup.LoadProfileAM540MBusChannel3Read = ENLoadProfileRead.None;
                     this.rbLPAM540MBusChannel3AllData.Checked = false;
                     this.rbLPAM540MBusChannel3Days.Checked = false;
                     this.rbLPAM540MBusChannel3ByDate.Checked = false;
@@ -1153,7 +1146,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
     {
         if (this.rbLPAM540MBusChannel3Days.Checked)
         {
-            this.FGroup.LoadProfileAM540MBusChannel3Read = ENLoadProfileRead.ByDays;
+            this.FGroup.LoadProfileAM540MBusChannel3Read = ENLoadProfileRead.NumberOfDays;
             SetLPAM540MBusChannel3State();
         }
     }
@@ -1182,7 +1175,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
                 }
                 else
                 {
-                    this.FGroup.LoadProfileAM540MBusChannel4Read = ENLoadProfileRead.ReadNone;
+                    this.FGroup.LoadProfileAM540MBusChannel4Read = ENLoadProfileRead.None;
                     this.rbLPAM540MBusChannel4AllData.Checked = false;
                     this.rbLPAM540MBusChannel4Days.Checked = false;
                     this.rbLPAM540MBusChannel4ByDate.Checked = false;
@@ -1265,7 +1258,7 @@ public partial class ECReadEditor : TELLERA.PMU.ECPMUEditor
     {
         if (this.rbLPAM540MBusChannel4Days.Checked)
         {
-            this.FGroup.LoadProfileAM540MBusChannel4Read = ENLoadProfileRead.ByDays;
+            this.FGroup.LoadProfileAM540MBusChannel4Read = ENLoadProfileRead.NumberOfDays;
             SetLPAM540MBusChannel4State();
         }
     }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {

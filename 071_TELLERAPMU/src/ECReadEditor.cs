@@ -245,10 +245,10 @@ namespace TELLERA.PMU
         /// </summary>
         private void SetHistState()
         {
-            lblHistBillingSets.Visible = FGroup.HistoricalRead == ENHistoricalRead.Sets && nudHistBillingSets.Maximum > 0;
-            nudHistBillingSets.Visible = FGroup.HistoricalRead == ENHistoricalRead.Sets && nudHistBillingSets.Maximum > 0;
-            lblHistDailySets.Visible = FGroup.HistoricalRead == ENHistoricalRead.Sets && nudHistDailySets.Maximum > 0;
-            nudHistDailySets.Visible = FGroup.HistoricalRead == ENHistoricalRead.Sets && nudHistDailySets.Maximum > 0;
+            lblHistBillingSets.Visible = FGroup.HistoricalRead == ENHistoricalRead.NumberOfSets && nudHistBillingSets.Maximum > 0;
+            nudHistBillingSets.Visible = FGroup.HistoricalRead == ENHistoricalRead.NumberOfSets && nudHistBillingSets.Maximum > 0;
+            lblHistDailySets.Visible = FGroup.HistoricalRead == ENHistoricalRead.NumberOfSets && nudHistDailySets.Maximum > 0;
+            nudHistDailySets.Visible = FGroup.HistoricalRead == ENHistoricalRead.NumberOfSets && nudHistDailySets.Maximum > 0;
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void SetInstState()
         {
-            nudInstDays.Visible = FGroup.InstProfileRead == ENInstProfileRead.Days;
+            nudInstDays.Visible = FGroup.InstProfileRead == ENInstProfileRead.NumberOfDays;
             // The ByDate choice is hidden when the group cannot read by date. Its From/To inputs
             // still follow InstProfileRead, so a stored ByDate mode would still show them.
             rbInstByDate.Visible = FGroup.CanReadInstByDate;
@@ -274,7 +274,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void SetLPState()
         {
-            nudLPDays.Visible = FGroup.LoadProfileRead == ENLoadProfileRead.Days;
+            nudLPDays.Visible = FGroup.LoadProfileRead == ENLoadProfileRead.NumberOfDays;
             rbLPByDate.Visible = FGroup.CanReadLPByDate;
             lblLPDateFrom.Visible = FGroup.LoadProfileRead == ENLoadProfileRead.ByDate;
             dtpLPByDateFrom.Visible = FGroup.LoadProfileRead == ENLoadProfileRead.ByDate;
@@ -288,7 +288,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void SetDailyLPState()
         {
-            nudDailyLPDays.Visible = FGroup.DailyLoadProfileRead == ENLoadProfileRead.Days;
+            nudDailyLPDays.Visible = FGroup.DailyLoadProfileRead == ENLoadProfileRead.NumberOfDays;
             lblDailyLPStartDate.Visible = FGroup.DailyLoadProfileRead == ENLoadProfileRead.ByDate;
             dtpDailyLPStartDate.Visible = FGroup.DailyLoadProfileRead == ENLoadProfileRead.ByDate;
             lblDailyLPEndDate.Visible = FGroup.DailyLoadProfileRead == ENLoadProfileRead.ByDate;
@@ -301,7 +301,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void SetLPPeriod1State()
         {
-            nudLPPeriod1Days.Visible = FGroup.LoadProfilePeriod1Read == ENLoadProfileRead.Days;
+            nudLPPeriod1Days.Visible = FGroup.LoadProfilePeriod1Read == ENLoadProfileRead.NumberOfDays;
             lblLPPeriod1StartDate.Visible = FGroup.LoadProfilePeriod1Read == ENLoadProfileRead.ByDate;
             dtpLPPeriod1StartDate.Visible = FGroup.LoadProfilePeriod1Read == ENLoadProfileRead.ByDate;
             lblLPPeriod1EndDate.Visible = FGroup.LoadProfilePeriod1Read == ENLoadProfileRead.ByDate;
@@ -310,7 +310,7 @@ namespace TELLERA.PMU
 
         private void SetLPPeriod2State()
         {
-            nudLPPeriod2Days.Visible = FGroup.LoadProfilePeriod2Read == ENLoadProfileRead.Days;
+            nudLPPeriod2Days.Visible = FGroup.LoadProfilePeriod2Read == ENLoadProfileRead.NumberOfDays;
             lblLPPeriod2StartDate.Visible = FGroup.LoadProfilePeriod2Read == ENLoadProfileRead.ByDate;
             dtpLPPeriod2StartDate.Visible = FGroup.LoadProfilePeriod2Read == ENLoadProfileRead.ByDate;
             lblLPPeriod2EndDate.Visible = FGroup.LoadProfilePeriod2Read == ENLoadProfileRead.ByDate;
@@ -319,7 +319,7 @@ namespace TELLERA.PMU
 
         private void SetLPPeriod3State()
         {
-            nudLPPeriod3Days.Visible = FGroup.LoadProfilePeriod3Read == ENLoadProfileRead.Days;
+            nudLPPeriod3Days.Visible = FGroup.LoadProfilePeriod3Read == ENLoadProfileRead.NumberOfDays;
             lblLPPeriod3StartDate.Visible = FGroup.LoadProfilePeriod3Read == ENLoadProfileRead.ByDate;
             dtpLPPeriod3StartDate.Visible = FGroup.LoadProfilePeriod3Read == ENLoadProfileRead.ByDate;
             lblLPPeriod3EndDate.Visible = FGroup.LoadProfilePeriod3Read == ENLoadProfileRead.ByDate;
@@ -332,7 +332,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void SetLPAM540MBusChannel1State()
         {
-            nudLPAM540MBusChannel1Days.Visible = FGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.Days;
+            nudLPAM540MBusChannel1Days.Visible = FGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.NumberOfDays;
             lblLPAM540MBusChannel1StartDate.Visible = FGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.ByDate;
             dtpLPAM540MBusChannel1StartDate.Visible = FGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.ByDate;
             lblLPAM540MBusChannel1EndDate.Visible = FGroup.LoadProfileAM540MBusChannel1Read == ENLoadProfileRead.ByDate;
@@ -341,7 +341,7 @@ namespace TELLERA.PMU
 
         private void SetLPAM540MBusChannel2State()
         {
-            nudLPAM540MBusChannel2Days.Visible = FGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.Days;
+            nudLPAM540MBusChannel2Days.Visible = FGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.NumberOfDays;
             lblLPAM540MBusChannel2StartDate.Visible = FGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.ByDate;
             dtpLPAM540MBusChannel2StartDate.Visible = FGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.ByDate;
             lblLPAM540MBusChannel2EndDate.Visible = FGroup.LoadProfileAM540MBusChannel2Read == ENLoadProfileRead.ByDate;
@@ -350,7 +350,7 @@ namespace TELLERA.PMU
 
         private void SetLPAM540MBusChannel3State()
         {
-            nudLPAM540MBusChannel3Days.Visible = FGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.Days;
+            nudLPAM540MBusChannel3Days.Visible = FGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.NumberOfDays;
             lblLPAM540MBusChannel3StartDate.Visible = FGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.ByDate;
             dtpLPAM540MBusChannel3StartDate.Visible = FGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.ByDate;
             lblLPAM540MBusChannel3EndDate.Visible = FGroup.LoadProfileAM540MBusChannel3Read == ENLoadProfileRead.ByDate;
@@ -359,7 +359,7 @@ namespace TELLERA.PMU
 
         private void SetLPAM540MBusChannel4State()
         {
-            nudLPAM540MBusChannel4Days.Visible = FGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.Days;
+            nudLPAM540MBusChannel4Days.Visible = FGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.NumberOfDays;
             lblLPAM540MBusChannel4StartDate.Visible = FGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.ByDate;
             dtpLPAM540MBusChannel4StartDate.Visible = FGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.ByDate;
             lblLPAM540MBusChannel4EndDate.Visible = FGroup.LoadProfileAM540MBusChannel4Read == ENLoadProfileRead.ByDate;
@@ -372,7 +372,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void SetMonthlyBillingState()
         {
-            nudMonthlyBillingSets.Visible = FGroup.MonthlyBillingRead == ENHistoricalRead.Sets;
+            nudMonthlyBillingSets.Visible = FGroup.MonthlyBillingRead == ENHistoricalRead.NumberOfSets;
             lblMonthlyBillingStartDate.Visible = FGroup.MonthlyBillingRead == ENHistoricalRead.ByDate;
             cmbMonthlyBillingStartDate.Visible = FGroup.MonthlyBillingRead == ENHistoricalRead.ByDate;
             lblMonthlyBillingEndDate.Visible = FGroup.MonthlyBillingRead == ENHistoricalRead.ByDate;
@@ -385,7 +385,7 @@ namespace TELLERA.PMU
         /// </summary>
         private void SetDailyBillingState()
         {
-            nudDailyBillingSets.Visible = FGroup.DailyBillingRead == ENHistoricalRead.Sets;
+            nudDailyBillingSets.Visible = FGroup.DailyBillingRead == ENHistoricalRead.NumberOfSets;
             lblDailyBillingStartDate.Visible = FGroup.DailyBillingRead == ENHistoricalRead.ByDate;
             dtpDailyBillingStartDate.Visible = FGroup.DailyBillingRead == ENHistoricalRead.ByDate;
             lblDailyBillingEndDate.Visible = FGroup.DailyBillingRead == ENHistoricalRead.ByDate;

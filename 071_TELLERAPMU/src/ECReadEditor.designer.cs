@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using TELLERA;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
-using TELLERA.CommsCommon;
 
 #endregion
 
@@ -150,7 +149,7 @@ namespace TELLERA.PMU
         {
             if (rbLPAll.Checked)
             {
-                FGroup.LoadProfileRead = ENLoadProfileRead.ReadAll;
+                FGroup.LoadProfileRead = ENLoadProfileRead.AllData;
                 SetLPState();
             }
         }
@@ -159,7 +158,7 @@ namespace TELLERA.PMU
         {
             if (rbLPDays.Checked)
             {
-                FGroup.LoadProfileRead = ENLoadProfileRead.ReadDays;
+                FGroup.LoadProfileRead = ENLoadProfileRead.NumberOfDays;
                 SetLPState();
             }
         }
@@ -168,7 +167,7 @@ namespace TELLERA.PMU
         {
             if (rbLPByDate.Checked)
             {
-                FGroup.LoadProfileRead = ENLoadProfileRead.ReadByDate;
+                FGroup.LoadProfileRead = ENLoadProfileRead.ByDate;
                 SetLPState();
             }
         }
@@ -181,12 +180,12 @@ namespace TELLERA.PMU
                 {
                     if (cgbLoadProfile.Checked)
                     {
-                        FGroup.LoadProfileRead = ENLoadProfileRead.ReadAll;
+                        FGroup.LoadProfileRead = ENLoadProfileRead.AllData;
                         rbLPAll.Checked = true;
                     }
                     else
                     {
-                        FGroup.LoadProfileRead = ENLoadProfileRead.DoNotRead;
+                        FGroup.LoadProfileRead = ENLoadProfileRead.None;
                         rbLPAll.Checked = false;
                         rbLPDays.Checked = false;
                         rbLPByDate.Checked = false;
@@ -261,12 +260,12 @@ namespace TELLERA.PMU
                 {
                     if (cgbHistoricalRegisters.Checked)
                     {
-                        FGroup.HistoricalRead = ENHistoricalRead.ReadAll;
+                        FGroup.HistoricalRead = ENHistoricalRead.AllData;
                         rbHistAll.Checked = true;
                     }
                     else
                     {
-                        FGroup.HistoricalRead = ENHistoricalRead.DoNotRead;
+                        FGroup.HistoricalRead = ENHistoricalRead.None;
                         rbHistAll.Checked = false;
                         rbHistSets.Checked = false;
                     }
@@ -285,7 +284,7 @@ namespace TELLERA.PMU
         {
             if (rbHistAll.Checked)
             {
-                FGroup.HistoricalRead = ENHistoricalRead.ReadAll;
+                FGroup.HistoricalRead = ENHistoricalRead.AllData;
                 SetHistState();
             }
         }
@@ -294,7 +293,7 @@ namespace TELLERA.PMU
         {
             if (rbHistSets.Checked)
             {
-                FGroup.HistoricalRead = ENHistoricalRead.ReadSets;
+                FGroup.HistoricalRead = ENHistoricalRead.NumberOfSets;
                 PopulatePagesToReadGroup(FGroup);
                 ApplyMode();
                 SetHistState();
@@ -356,12 +355,12 @@ namespace TELLERA.PMU
                 {
                     if (cgbInstProfile.Checked)
                     {
-                        FGroup.InstProfileRead = ENInstProfileRead.ReadAll;
+                        FGroup.InstProfileRead = ENInstProfileRead.AllData;
                         rbInstAll.Checked = true;
                     }
                     else
                     {
-                        FGroup.InstProfileRead = ENInstProfileRead.DoNotRead;
+                        FGroup.InstProfileRead = ENInstProfileRead.None;
                         rbInstAll.Checked = false;
                         rbInstDays.Checked = false;
                         rbInstByDate.Checked = false;
@@ -381,7 +380,7 @@ namespace TELLERA.PMU
         {
             if (rbInstAll.Checked)
             {
-                FGroup.InstProfileRead = ENInstProfileRead.ReadAll;
+                FGroup.InstProfileRead = ENInstProfileRead.AllData;
                 SetInstState();
             }
         }
@@ -390,7 +389,7 @@ namespace TELLERA.PMU
         {
             if (rbInstDays.Checked)
             {
-                FGroup.InstProfileRead = ENInstProfileRead.ReadDays;
+                FGroup.InstProfileRead = ENInstProfileRead.NumberOfDays;
                 SetInstState();
             }
         }
@@ -414,7 +413,7 @@ namespace TELLERA.PMU
         {
             if (rbInstByDate.Checked)
             {
-                FGroup.InstProfileRead = ENInstProfileRead.ReadByDate;
+                FGroup.InstProfileRead = ENInstProfileRead.ByDate;
                 SetInstState();
             }
         }
@@ -457,7 +456,7 @@ namespace TELLERA.PMU
         {
             if (rbDailyLPAllData.Checked)
             {
-                FGroup.DailyLoadProfileRead = ENLoadProfileRead.ReadAll;
+                FGroup.DailyLoadProfileRead = ENLoadProfileRead.AllData;
                 this.SetDailyLPState();
             }
         }
@@ -466,7 +465,7 @@ namespace TELLERA.PMU
         {
             if (rbDailyLPDays.Checked)
             {
-                FGroup.DailyLoadProfileRead = ENLoadProfileRead.ReadDays;
+                FGroup.DailyLoadProfileRead = ENLoadProfileRead.NumberOfDays;
                 this.SetDailyLPState();
             }
         }
@@ -490,7 +489,7 @@ namespace TELLERA.PMU
         {
             if (rbDailyLPByDate.Checked)
             {
-                FGroup.DailyLoadProfileRead = ENLoadProfileRead.ReadByDate;
+                FGroup.DailyLoadProfileRead = ENLoadProfileRead.ByDate;
                 this.SetDailyLPState();
             }
         }
@@ -537,12 +536,12 @@ namespace TELLERA.PMU
                 {
                     if (cgbDailyLoadProfile.Checked)
                     {
-                        FGroup.DailyLoadProfileRead = ENLoadProfileRead.ReadAll;
+                        FGroup.DailyLoadProfileRead = ENLoadProfileRead.AllData;
                         rbDailyLPAllData.Checked = true;
                     }
                     else
                     {
-                        FGroup.DailyLoadProfileRead = ENLoadProfileRead.DoNotRead;
+                        FGroup.DailyLoadProfileRead = ENLoadProfileRead.None;
                         rbDailyLPAllData.Checked = false;
                         rbDailyLPDays.Checked = false;
                         rbDailyLPByDate.Checked = false;
@@ -562,7 +561,7 @@ namespace TELLERA.PMU
         {
             if (rbLPPeriod1AllData.Checked)
             {
-                FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.ReadAll;
+                FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.AllData;
                 this.SetLPPeriod1State();
             }
         }
@@ -571,7 +570,7 @@ namespace TELLERA.PMU
         {
             if (rbLPPeriod1Days.Checked)
             {
-                FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.ReadDays;
+                FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.NumberOfDays;
                 this.SetLPPeriod1State();
             }
         }
@@ -595,7 +594,7 @@ namespace TELLERA.PMU
         {
             if (rbLPPeriod1ByDate.Checked)
             {
-                FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.ReadByDate;
+                FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.ByDate;
                 this.SetLPPeriod1State();
             }
         }
@@ -638,7 +637,7 @@ namespace TELLERA.PMU
         {
             if (rbMonthlyBillingAllData.Checked)
             {
-                FGroup.MonthlyBillingRead = ENHistoricalRead.ReadAll;
+                FGroup.MonthlyBillingRead = ENHistoricalRead.AllData;
                 this.SetMonthlyBillingState();
             }
         }
@@ -647,7 +646,7 @@ namespace TELLERA.PMU
         {
             if (rbMonthlyBillingByDate.Checked)
             {
-                FGroup.MonthlyBillingRead = ENHistoricalRead.ReadByDate;
+                FGroup.MonthlyBillingRead = ENHistoricalRead.ByDate;
                 this.SetMonthlyBillingState();
             }
         }
@@ -656,7 +655,7 @@ namespace TELLERA.PMU
         {
             if (rbDailyBillingAllData.Checked)
             {
-                FGroup.DailyBillingRead = ENHistoricalRead.ReadAll;
+                FGroup.DailyBillingRead = ENHistoricalRead.AllData;
                 this.SetDailyBillingState();
             }
         }
@@ -665,7 +664,7 @@ namespace TELLERA.PMU
         {
             if (rbDailyBillingByDate.Checked)
             {
-                FGroup.DailyBillingRead = ENHistoricalRead.ReadByDate;
+                FGroup.DailyBillingRead = ENHistoricalRead.ByDate;
                 this.SetDailyBillingState();
             }
         }
@@ -712,12 +711,12 @@ namespace TELLERA.PMU
                 {
                     if (cgbLoadProfilePeriod1.Checked)
                     {
-                        FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.ReadAll;
+                        FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.AllData;
                         rbLPPeriod1AllData.Checked = true;
                     }
                     else
                     {
-                        FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.DoNotRead;
+                        FGroup.LoadProfilePeriod1Read = ENLoadProfileRead.None;
                         rbLPPeriod1AllData.Checked = false;
                         rbLPPeriod1Days.Checked = false;
                         rbLPPeriod1ByDate.Checked = false;
@@ -741,12 +740,12 @@ namespace TELLERA.PMU
                 {
                     if (cgbMonthlyBilling.Checked)
                     {
-                        FGroup.MonthlyBillingRead = ENHistoricalRead.ReadAll;
+                        FGroup.MonthlyBillingRead = ENHistoricalRead.AllData;
                         rbMonthlyBillingAllData.Checked = true;
                     }
                     else
                     {
-                        FGroup.MonthlyBillingRead = ENHistoricalRead.DoNotRead;
+                        FGroup.MonthlyBillingRead = ENHistoricalRead.None;
                         rbMonthlyBillingAllData.Checked = false;
                         rbMonthlyBillingSets.Checked = false;
                         rbMonthlyBillingByDate.Checked = false;
@@ -770,12 +769,12 @@ namespace TELLERA.PMU
                 {
                     if (cgbDailyBilling.Checked)
                     {
-                        FGroup.DailyBillingRead = ENHistoricalRead.ReadAll;
+                        FGroup.DailyBillingRead = ENHistoricalRead.AllData;
                         rbDailyBillingAllData.Checked = true;
                     }
                     else
                     {
-                        FGroup.DailyBillingRead = ENHistoricalRead.DoNotRead;
+                        FGroup.DailyBillingRead = ENHistoricalRead.None;
                         rbDailyBillingAllData.Checked = false;
                         rbDailyBillingByDate.Checked = false;
                     }
@@ -794,7 +793,7 @@ namespace TELLERA.PMU
         {
             if (rbMonthlyBillingSets.Checked)
             {
-                FGroup.MonthlyBillingRead = ENHistoricalRead.ReadSets;
+                FGroup.MonthlyBillingRead = ENHistoricalRead.NumberOfSets;
                 this.SetMonthlyBillingState();
             }
         }
@@ -803,7 +802,7 @@ namespace TELLERA.PMU
         {
             if (rbDailyBillingSets.Checked)
             {
-                FGroup.DailyBillingRead = ENHistoricalRead.ReadSets;
+                FGroup.DailyBillingRead = ENHistoricalRead.NumberOfSets;
                 this.SetDailyBillingState();
             }
         }
@@ -881,12 +880,12 @@ namespace TELLERA.PMU
                 {
                     if (cgbDLMSInstProfile.Checked)
                     {
-                        FGroup.DLMSInstProfileRead = ENInstProfileRead.ReadAll;
+                        FGroup.DLMSInstProfileRead = ENInstProfileRead.AllData;
                         rbDLMSInstAll.Checked = true;
                     }
                     else
                     {
-                        FGroup.DLMSInstProfileRead = ENInstProfileRead.DoNotRead;
+                        FGroup.DLMSInstProfileRead = ENInstProfileRead.None;
                         rbDLMSInstAll.Checked = false;
                         rbDLMSInstDays.Checked = false;
                         rbDLMSInstByDate.Checked = false;
@@ -906,7 +905,7 @@ namespace TELLERA.PMU
         {
             if (rbDLMSInstAll.Checked)
             {
-                FGroup.DLMSInstProfileRead = ENInstProfileRead.ReadAll;
+                FGroup.DLMSInstProfileRead = ENInstProfileRead.AllData;
                 SetDLMSInstState();
             }
         }
@@ -915,7 +914,7 @@ namespace TELLERA.PMU
         {
             if (rbDLMSInstDays.Checked)
             {
-                FGroup.DLMSInstProfileRead = ENInstProfileRead.ReadDays;
+                FGroup.DLMSInstProfileRead = ENInstProfileRead.NumberOfDays;
                 SetDLMSInstState();
             }
         }
@@ -939,7 +938,7 @@ namespace TELLERA.PMU
         {
             if (rbDLMSInstByDate.Checked)
             {
-                FGroup.DLMSInstProfileRead = ENInstProfileRead.ReadByDate;
+                FGroup.DLMSInstProfileRead = ENInstProfileRead.ByDate;
                 SetDLMSInstState();
             }
         }
@@ -982,7 +981,7 @@ namespace TELLERA.PMU
         {
             if (rbLPPeriod2AllData.Checked)
             {
-                FGroup.LoadProfilePeriod2Read = ENLoadProfileRead.ReadAll;
+                FGroup.LoadProfilePeriod2Read = ENLoadProfileRead.AllData;
                 this.SetLPPeriod2State();
             }
         }
@@ -991,7 +990,7 @@ namespace TELLERA.PMU
         {
             if (rbLPPeriod2Days.Checked)
             {
-                FGroup.LoadProfilePeriod2Read = ENLoadProfileRead.ReadDays;
+                FGroup.LoadProfilePeriod2Read = ENLoadProfileRead.NumberOfDays;
                 this.SetLPPeriod2State();
             }
         }
@@ -1015,7 +1014,7 @@ namespace TELLERA.PMU
         {
             if (rbLPPeriod2ByDate.Checked)
             {
-                FGroup.LoadProfilePeriod2Read = ENLoadProfileRead.ReadByDate;
+                FGroup.LoadProfilePeriod2Read = ENLoadProfileRead.ByDate;
                 this.SetLPPeriod2State();
             }
         }

@@ -5,7 +5,6 @@ namespace TELLERA.PMU
   using System.Xml;
 
   using TELLERA.AppFwk;
-  using TELLERA.PMUPlugInCommon;
   using System.Windows.Forms;
 
   internal class ECReadPage: ECPage
@@ -95,22 +94,22 @@ namespace TELLERA.PMU
           bool hasPP = attribs["haspp"].ToLower() == "true"; // Read with Power Profile
 
           if ( attribs["currvals"].ToLower() == "true" ) // Electrical Variables
-            pages.Add( ENPageType.ptElectricalVariables );
+            pages.Add( ENPageType.CurrentValues );
           if ( attribs["histregs"].ToLower() == "true" ) // Historical Billing
-            pages.Add( ENPageType.ptHistoricalBillingPage );
+            pages.Add( ENPageType.HistoricalData );
 
           // Throws on non-numeric text or on values above 65535, e.g. "70000".
           ushort numBH = UInt16.Parse( attribs["numhistreg"] );
-          ENHistoricalRead bhRead = ENHistoricalRead.hrNone; // Historical Billing Reading
+          ENHistoricalRead bhRead = ENHistoricalRead.None; // Historical Billing Reading
           // allhistreg takes precedence over the count. With allhistreg false, "0" gives hrNone
           // and "3" gives hrSome.
           if ( attribs["allhistreg"].ToLower() == "true" )
-            bhRead = ENHistoricalRead.hrAll;
+            bhRead = ENHistoricalRead.AllData;
           else if ( numBH >= 1 )
-            bhRead = ENHistoricalRead.hrSome;
+            bhRead = ENHistoricalRead.NumberOfSets;
 
           if ( attribs["instparams"].ToLower() == "true" ) // Timing parameters
-            pages.Add( ENPageType.ptTimingParameters );
+            pages.Add( ENPageType.Instrumentation );
 
           ushort lpDays = UInt16.Parse( attribs["loadpdays"] ); // Load Profile Days
 
@@ -136,70 +135,70 @@ namespace TELLERA.PMU
           // The first matching check wins, so doloadprof false gives lpNone whatever the other
           // flags say, and allloadpro beats dolpbydate.
           if ( attribs["doloadprof"].ToLower() != "true" )
-            lpRead = ENLoadProfileRead.lpNone;       // Load Profile Reading
+            lpRead = ENLoadProfileRead.None;       // Load Profile Reading
           else if ( attribs["allloadpro"].ToLower() == "true" )
-            lpRead = ENLoadProfileRead.lpAll;
+            lpRead = ENLoadProfileRead.AllData;
           else if ( attribs["dolpbydate"].ToLower() == "true" )
-            lpRead = ENLoadProfileRead.lpByDate;
+            lpRead = ENLoadProfileRead.ByDate;
           else if ( attribs["dolpbyraw"].ToLower() == "true" )
-            lpRead = ENLoadProfileRead.lpNone;
+            lpRead = ENLoadProfileRead.None;
           else
-            lpRead = ENLoadProfileRead.lpSince;
+            lpRead = ENLoadProfileRead.ByDate;
 
           if ( attribs["secdata"].ToLower() == "true" ) // Meter Secured Data
-            pages.Add( ENPageType.ptMeterSecuredDataPage );
+            pages.Add( ENPageType.Security );
           if ( attribs["metertype"].ToLower() == "true" ) // Meter Type
-            pages.Add( ENPageType.ptMeterType );
+            pages.Add( ENPageType.Undefined );
 
           ushort instDays = UInt16.Parse( attribs["instdays"] ); // Instant Profile Days
 
           // ipSince is kept only when doinstprof is true and allinstpro is not.
-          ENInstProfileRead ipRead = ENInstProfileRead.ipSince; // Instant Profile Reading
+          ENInstProfileRead ipRead = ENInstProfileRead.ByDate; // Instant Profile Reading
           if ( attribs["doinstprof"].ToLower() != "true" )
-            ipRead = ENInstProfileRead.ipNone;
+            ipRead = ENInstProfileRead.None;
           else if ( attribs["allinstpro"].ToLower() == "true" )
-            ipRead = ENInstProfileRead.ipAll;
+            ipRead = ENInstProfileRead.AllData;
 
           if ( attribs["histacc"].ToLower() == "true" ) // Historical Accumulative
-            pages.Add( ENPageType.ptHistAccGeneric );
+            pages.Add( ENPageType.HistoricalAccount );
 
           ushort numAllH = UInt16.Parse( attribs["histaccsets"] );
-          ENHistoricalRead haRead = ENHistoricalRead.hrNone; // Historical Accumulative Reading
+          ENHistoricalRead haRead = ENHistoricalRead.None; // Historical Accumulative Reading
           if ( attribs["allhistreg"].ToLower() == "true" )
-            haRead = ENHistoricalRead.hrAll;
+            haRead = ENHistoricalRead.AllData;
           else if ( numAllH >= 1 )
-            haRead = ENHistoricalRead.hrSome;
+            haRead = ENHistoricalRead.NumberOfSets;
 
           if ( attribs["histfin"].ToLower() == "true" ) // Historical Financial
-            pages.Add( ENPageType.ptHistFinWindFr );
+            pages.Add( ENPageType.HistoricalFinancial );
 
           ushort numDays = UInt16.Parse( attribs["histfinsets"] );
-          ENHistoricalRead hfRead = ENHistoricalRead.hrNone; // Historical Financial Reading
+          ENHistoricalRead hfRead = ENHistoricalRead.None; // Historical Financial Reading
           if ( attribs["allhistreg"].ToLower() == "true" )
-            hfRead = ENHistoricalRead.hrAll;
+            hfRead = ENHistoricalRead.AllData;
           else if ( numDays >= 1 )
-            hfRead = ENHistoricalRead.hrSome;
+            hfRead = ENHistoricalRead.NumberOfSets;
 
           if ( attribs["dayfinbill"].ToLower() == "true" ) // Historical Daily Financial Billing
-            pages.Add( ENPageType.ptMinSelMonFnWindFr );
+            pages.Add( ENPageType.Undefined );
 
           numDays = UInt16.Parse( attribs["histfinsets"] );
-          ENHistoricalRead dfbRead = ENHistoricalRead.hrNone;
+          ENHistoricalRead dfbRead = ENHistoricalRead.None;
           // Historical Daily Financial Billing Reading
           if ( attribs["allhistreg"].ToLower() == "true" )
-            dfbRead = ENHistoricalRead.hrAll;
+            dfbRead = ENHistoricalRead.AllData;
           else if ( numDays >= 1 )
-            dfbRead = ENHistoricalRead.hrSome;
+            dfbRead = ENHistoricalRead.NumberOfSets;
 
           if ( attribs["finsna"].ToLower() == "true" ) // Historical Snapshot Financial
-            pages.Add( ENPageType.ptFinData );
+            pages.Add( ENPageType.Undefined );
 
           numDays = UInt16.Parse( attribs["histfinsets"] );
-          ENHistoricalRead fsRead = ENHistoricalRead.hrNone; // Historical Snapshot Financial Reading
+          ENHistoricalRead fsRead = ENHistoricalRead.None; // Historical Snapshot Financial Reading
           if ( attribs["allhistreg"].ToLower() == "true" )
-            fsRead = ENHistoricalRead.hrAll;
+            fsRead = ENHistoricalRead.AllData;
           else if ( numDays >= 1 )
-            fsRead = ENHistoricalRead.hrSome;
+            fsRead = ENHistoricalRead.NumberOfSets;
 
           bool incEvents = attribs["inchistevt"].ToLower() == "true"; // Include Historical Events
 
@@ -215,57 +214,57 @@ namespace TELLERA.PMU
               switch ( Byte.Parse( subAttribs["readprocid"] ) )
               {
                 case 0: // Display
-                  pages.Add( ENPageType.ptDisplayConfig );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 2: // Overall
-                  pages.Add( ENPageType.ptGlobalMedium );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 3: // Events
-                  pages.Add( hasPP ? ENPageType.ptEventsPP : ENPageType.ptEvents );
+                  pages.Add( hasPP ? ENPageType.Undefined : ENPageType.Undefined );
                   break;
                 case 4: // Historical Events
-                  pages.Add( hasPP ? ENPageType.ptHistEventsPP : ENPageType.ptHistEvents );
+                  pages.Add( hasPP ? ENPageType.Undefined : ENPageType.Undefined );
                   break;
                 case 5: // Long Time
-                  pages.Add( ENPageType.ptOptionalValuesLongTime );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 7: // Contractual
-                  pages.Add( ENPageType.ptContractualData );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 8: // IEC
-                  pages.Add( ENPageType.ptIec );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 9: // Power Thresholds
-                  pages.Add( ENPageType.ptPowerThresholds );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 10: // Event Counter
                   // Event Counter needs both the counter and the classes pages.
-                  pages.Add( ENPageType.ptEventCounter );
-                  pages.Add( ENPageType.ptEventClasses );
+                  pages.Add( ENPageType.Undefined );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 11: // Instant Meters
-                  pages.Add( ENPageType.ptInstMeterDataExp );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 12: // Cold Load Starting
-                  pages.Add( ENPageType.ptColdLoadStarting );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 13: // Instant Errors
-                  pages.Add( ENPageType.ptInstMeterErrors );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 15: // Event parameters
-                  pages.Add( ENPageType.ptEventParameters );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 16: // Quality Of Service
-                  pages.Add( ENPageType.ptQOSLengthCounter );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 17: // Extended Historical Meters
-                  pages.Add( ENPageType.ptHistMetersExp );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 18: // Dem. Ove. Contractual
-                  pages.Add( ENPageType.ptMaxDemandOvercontractual );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 case 19: // Max Dem. Residual
-                  pages.Add( ENPageType.ptMaxDemResiduals );
+                  pages.Add( ENPageType.Undefined );
                   break;
                 default:
                   break;
@@ -273,37 +272,37 @@ namespace TELLERA.PMU
             }
 
           //Collect historical paging
-          IEPagesList pageList = EGScheme.Manager.GetSetOfPages( DB );
+          IEPageList pageList = EGScheme.Manager.GetSetOfPages( DB );
           // Pages are picked by category rather than by attribute, so every page in an enabled
           // category is read.
           foreach ( IEPage page in pageList )
           {
-            if ( page.Category == ENPageCategory.pcHistoricalBilling && 
-              bhRead != ENHistoricalRead.hrNone )
+            if ( page.Category == ENPageCategory.Historical && 
+              bhRead != ENHistoricalRead.None )
               pages.Add( page.PageType ); // Historical Billing
 
-            if ( page.Category == ENPageCategory.pcInstantaneousProfile && 
-              ipRead != ENInstProfileRead.ipNone )
+            if ( page.Category == ENPageCategory.InstProfile && 
+              ipRead != ENInstProfileRead.None )
               pages.Add( page.PageType ); // Instant Profile
 
-            if ( page.Category == ENPageCategory.pcExtendedInstantaneousProfile && 
-              ipRead != ENInstProfileRead.ipNone )
+            if ( page.Category == ENPageCategory.DLMSInstProfile && 
+              ipRead != ENInstProfileRead.None )
               pages.Add( page.PageType ); // Extended Instant Profile
 
-            if ( page.Category == ENPageCategory.pcLoadProfile && 
-              lpRead != ENLoadProfileRead.lpNone )
+            if ( page.Category == ENPageCategory.LoadProfile && 
+              lpRead != ENLoadProfileRead.None )
               pages.Add( page.PageType ); // Load Profile
 
-            if ( page.Category == ENPageCategory.pcExtendedLoadProfile && 
-              lpRead != ENLoadProfileRead.lpNone )
+            if ( page.Category == ENPageCategory.DLMSLoadProfile && 
+              lpRead != ENLoadProfileRead.None )
               pages.Add( page.PageType ); // Extended Load Profile
 
-            if ( page.Category == ENPageCategory.pcHistoricalMeters && 
-              haRead != ENHistoricalRead.hrNone )
+            if ( page.Category == ENPageCategory.HistoricalAccount && 
+              haRead != ENHistoricalRead.None )
               pages.Add( page.PageType ); // Historical Meters
 
-            if ( page.Category == ENPageCategory.pcHistoricalBilling && 
-              fsRead != ENHistoricalRead.hrNone )
+            if ( page.Category == ENPageCategory.Historical && 
+              fsRead != ENHistoricalRead.None )
               pages.Add( page.PageType ); // Historical Selectable
           }
 
@@ -349,7 +348,7 @@ namespace TELLERA.PMU
     /// </summary>
     public override ENPageMode PageMode
     {
-      get { return ENPageMode.pmReadSelectiveDate; }
+      get { return ENPageMode.Read; }
     }
 
     /// <summary>
@@ -377,7 +376,7 @@ namespace TELLERA.PMU
 
     public override ENPageCategory Category
     {
-      get { return ENPageCategory.pcRead; }
+      get { return ENPageCategory.Other; }
     }
 
     public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -36,12 +35,12 @@ namespace TELLERA.PMU
         /// </summary>
         public void SetupSecurityItems(IESchemePlugIn pPlugIn)
         {
-            pPlugIn.AddSecurityGroup(ENSecurityGroup.eSGReadRules, ELRead.PageName);
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.DataToRead, ELRead.PageName);
            
             // The single and multi assignment items are both added with the same "F" and "NFF"
             // arguments.
-            pPlugIn.AddSecurityItem(ENSecurityGroup.eSGReadRules, ENSecurityItem.eReadRulesAssSingle, ELRead.OtherInfo, "F", "NFF");
-            pPlugIn.AddSecurityItem(ENSecurityGroup.eSGReadRules, ENSecurityItem.eReadRulesAssMulti, ELRead.PagesToRead, "F", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.DataToRead, ENSecurityItem.ReadRegisters, ELRead.OtherInfo, "F", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.DataToRead, ENSecurityItem.ReadSchemes, ELRead.PagesToRead, "F", "NFF");
         }
 
         /// <summary>
@@ -59,15 +58,15 @@ namespace TELLERA.PMU
                 case 1:
                     pDB.CreateTable("ReadScheme", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("ReadScheme", "GroupID", ENDBDataType.eTypeInt, true, false),
-						EGFwk.Factory.NewDBColumn("ReadScheme", "PageID", ENDBDataType.eTypeInt, false, false),
-						EGFwk.Factory.NewDBColumn("ReadScheme", "IsIncluded", ENDBDataType.eTypeBool, 1, false, false)
+						EGFwk.Factory.NewDBColumn("ReadScheme", "GroupID", ENDBDataType.Integer, true, false),
+						EGFwk.Factory.NewDBColumn("ReadScheme", "PageID", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("ReadScheme", "IsIncluded", ENDBDataType.Boolean, 1, false, false)
 					});
                     pDB.CreateTable("PageToRead", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("PageToRead", "PageToReadID", ENDBDataType.eTypeInt, true, false),
-						EGFwk.Factory.NewDBColumn("PageToRead", "GroupID", ENDBDataType.eTypeInt, false, false),
-						EGFwk.Factory.NewDBColumn("PageToRead", "PageType", ENDBDataType.eTypeInt, false, false)
+						EGFwk.Factory.NewDBColumn("PageToRead", "PageToReadID", ENDBDataType.Integer, true, false),
+						EGFwk.Factory.NewDBColumn("PageToRead", "GroupID", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("PageToRead", "PageType", ENDBDataType.Integer, false, false)
 					});
                     break;
                 case 2:
@@ -77,10 +76,10 @@ namespace TELLERA.PMU
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileRead", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileNumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileDateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileDateTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileRead", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileNumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileDateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "LoadProfileDateTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
                 // Steps 3 and 4 both add instantaneous profile columns. NumberOfDays comes in step
@@ -90,20 +89,20 @@ namespace TELLERA.PMU
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalRead", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalBillingSets", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalDailySets", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "IncludeHistoricalEvents", ENDBDataType.eTypeBool, 1, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileRead", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileNumberOfDays", ENDBDataType.eTypeInt, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalRead", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalBillingSets", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalDailySets", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "IncludeHistoricalEvents", ENDBDataType.Boolean, 1, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileRead", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileNumberOfDays", ENDBDataType.Integer, false, false)
                         }, "IsIncluded");
                     break;
                 case 4:
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileDateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileDateTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileDateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "InstProfileDateTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
 
@@ -114,46 +113,46 @@ namespace TELLERA.PMU
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1NumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1DateTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1NumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile1DateTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
                 case 6:
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2NumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2DateTo", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling1Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling1DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling1DateTo", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling2Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling2DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling2DateTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2NumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile2DateTo", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling1Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling1DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling1DateTo", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling2Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling2DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSBilling2DateTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
                 case 7:
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileRead", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileNumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileDateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileDateTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileRead", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileNumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileDateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSInstProfileDateTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
                 case 8:
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3NumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3DateTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3NumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile3DateTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
 
@@ -161,10 +160,10 @@ namespace TELLERA.PMU
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4NumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4DateTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4NumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4DateTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
                 // In this step HistoricalFinancialFrom is stored as an int and
@@ -175,30 +174,30 @@ namespace TELLERA.PMU
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialRead", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialFrom", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialTo", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialSets", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialRead", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialFrom", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialTo", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialSets", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
                 case 11:
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountRead", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountSets", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountRead", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountSets", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalAccountTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
                 case 12:
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsRead", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsSets", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsRead", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsSets", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "FinancialSnapshotsTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
                 // Step 13 adds four AM540 M-Bus channels at once, with the same four columns each,
@@ -207,25 +206,25 @@ namespace TELLERA.PMU
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1NumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1DateTo", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1NumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel1DateTo", ENDBDataType.Date, false, false),
 
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2NumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2DateTo", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2NumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel2DateTo", ENDBDataType.Date, false, false),
 
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3NumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3DateTo", ENDBDataType.eTypeDateTime, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3NumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel3DateTo", ENDBDataType.Date, false, false),
                              
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4Read", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4NumberOfDays", ENDBDataType.eTypeInt, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4DateFrom", ENDBDataType.eTypeDateTime, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4DateTo", ENDBDataType.eTypeDateTime, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4Read", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4NumberOfDays", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4DateFrom", ENDBDataType.Date, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfileAM540MBusChannel4DateTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
             }
@@ -238,7 +237,7 @@ namespace TELLERA.PMU
 
         public ENPageType PageType
         {
-            get { return ENPageType.eReadRules; }
+            get { return ENPageType.Read; }
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace TELLERA.PMU
         /// <summary>
         /// ID column is the key; group and page type are plain integer columns.
         /// </summary>
-        public EDPageToRead() : base(TABLE_NAME, true, 1, ENDBTableState.eKeepIDs, EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_TO_READ_ID, ENDBDataType.eInt, true, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, GROUP_ID, ENDBDataType.eInt, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_TYPE, ENDBDataType.eInt, false, false)) { }
+        public EDPageToRead() : base(TABLE_NAME, true, 1, ENDBTableState.Created, EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_TO_READ_ID, ENDBDataType.Integer, true, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, GROUP_ID, ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_TYPE, ENDBDataType.Integer, false, false)) { }
 
 
         protected override void CreateIndices(IEDBConnection pDB)

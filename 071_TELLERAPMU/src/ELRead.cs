@@ -2,7 +2,6 @@
 
 using System;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 #endregion
 

@@ -76,6 +76,11 @@ namespace TELLERA.PMU
 
     public class ECPageToReadList : ECPersistedList<IEPageToRead>
     {
+        public ECPageToReadList(IEDBConnection pDB) : base(pDB, EDPageToRead.TABLE_NAME)
+        {
+            OnNeedNewItem += ECPageToReadList_OnNeedNewItem;
+        }
+
         private IEPageToRead ECPageToReadList_OnNeedNewItem(IEDBConnection pDB)
         {
             return new ECPageToRead(pDB);

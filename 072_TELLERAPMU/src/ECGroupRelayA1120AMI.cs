@@ -114,7 +114,7 @@ namespace TELLERA.PMU
         public override void GetForPage(int pPageID)
         {
             var lResults = Mapping.GetDataWithFilter(DB,
-                                                     new string[] { EDGroupBase.COL_PAGE_ID,
+                                                     new string[] { EDGroupBase.PAGE_ID,
                                                                     EDGroupRelayA1120AMI.RELAY_INDEX },
                                                      new object[] { pPageID,
                                                                     FRelayIndex });

@@ -16,13 +16,13 @@ namespace TELLERA.PMU
 
         // Constants
 
-        private const ENRelayMode DEF_MODE                 = ENRelayMode.Off;
+        private const ENRelayMode DEF_MODE                 = ENRelayMode.None;
         /// <summary>
         /// These defaults are used both for a new relay and for any column missing from a read
         /// record, so changing one changes both.
         /// </summary>
-        private const ENRelaySource DEF_SOURCE             = ENRelaySource.None;
-        private const ENLEDTrackingSource DEF_LED_TRACKING_SOURCE = ENLEDTrackingSource.None;
+        private const ENRelaySource DEF_SOURCE             = ENRelaySource.Undefined;
+        private const ENLEDTrackingSource DEF_LED_TRACKING_SOURCE = ENLEDTrackingSource.ImportWh;
         /// <summary>
         /// Default pulse value of 1000 and pulse width of 80, in the units the relay type uses.
         /// </summary>
@@ -31,7 +31,7 @@ namespace TELLERA.PMU
         private const bool DEF_DEMAND_90_ENABLED           = false;
         private const byte DEF_ACTIVE_MDS                  = 0;
         private const uint DEF_ACTIVE_RATES                = 0;
-        private const ENRelayAlarmMode DEF_ALARM_MODE      = ENRelayAlarmMode.Ignore;
+        private const ENRelayAlarmMode DEF_ALARM_MODE      = ENRelayAlarmMode.Pulsed;
         /// <summary>
         /// A new relay defaults to normally closed, unlike the other boolean which defaults to
         /// false.
@@ -155,7 +155,7 @@ namespace TELLERA.PMU
         public override void GetForPage(int pPageID)
         {
             var lResults = Mapping.GetDataWithFilter(DB,
-                                                     new string[] { EDGroupBase.COL_PAGE_ID,
+                                                     new string[] { EDGroupBase.PAGE_ID,
                                                                     EDGroupRelayA1700.RELAY_INDEX },
                                                      new object[] { pPageID,
                                                                     GroupIndex });

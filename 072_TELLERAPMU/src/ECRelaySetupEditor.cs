@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using TELLERA.AppFwk;
-using TELLERA.PlugInCommon;
 
 namespace TELLERA.PMU {
     /// <summary>
@@ -189,7 +188,7 @@ namespace TELLERA.PMU {
                     // its Minimum and Maximum.
                     nudDemandLevelA1700.Value = (decimal)(long)FCurrentA1700Relay.PulseValue;
                     nudDemandPulseWidthA1700.Value = FCurrentA1700Relay.PulseWidth;
-                } else if (FCurrentA1700Relay.Mode == ENRelayMode.RetransmitAlarm) {
+                } else if (FCurrentA1700Relay.Mode == ENRelayMode.Retransmit) {
                     cbRetransmitSourceA1700.DataSource = null;
                     cbRetransmitSourceA1700.DataSource = FCurrentA1700Relay.RetransmitSourceSelections;
                     cbRetransmitSourceA1700.SelectedValue = FCurrentA1700Relay.RetransmitSource;
@@ -197,7 +196,7 @@ namespace TELLERA.PMU {
                     // Rounded to the control's two decimal places, so 3.14159 shows as 3.14.
                     nudPulseValueA1700.Value = Math.Round((decimal)(FCurrentA1700Relay.PulseValue), 2);
                     nudPulseWidthA1700.Value = (decimal)FCurrentA1700Relay.PulseWidth;
-                } else if (FCurrentA1700Relay.Mode == ENRelayMode.RateAlarm) {
+                } else if (FCurrentA1700Relay.Mode == ENRelayMode.RateIndication) {
                     FRatesAvailable.Clear();
                     FRatesInUse.Clear();
                     foreach (IESelection<Int32> lItem in FRates) {
@@ -223,7 +222,7 @@ namespace TELLERA.PMU {
                     lbMeterAlarmCloseOn.DataSource = FAlarmsInUse;
                     lbAvailableAlarms.DataSource = FAlarmsAvailable;
                     SetAlarmsState();
-                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstMeterAlarm) {
+                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstEvent) {
                     FInstEventsAvailable.Clear();
                     FInstEventsInUse.Clear();
                     foreach (IESelection<ENRelayInstMeterAlarm> lItem in FInstEvents) {
@@ -247,11 +246,11 @@ namespace TELLERA.PMU {
 
                 // Meter and instant alarms share one panel. Every other mode has its own panel,
                 // and the A1120AMI retransmit panel is always hidden here.
-                pnlRelayRate.Visible = (FCurrentA1700Relay.Mode == ENRelayMode.RateAlarm);
+                pnlRelayRate.Visible = (FCurrentA1700Relay.Mode == ENRelayMode.RateIndication);
                 pnlRelayRetransmitA1120AMI.Visible = false;
-                pnlRelayRetransmitA1700.Visible = (FCurrentA1700Relay.Mode == ENRelayMode.RetransmitAlarm);
+                pnlRelayRetransmitA1700.Visible = (FCurrentA1700Relay.Mode == ENRelayMode.Retransmit);
                 pnlRelayDemandAlarmA1700.Visible = (FCurrentA1700Relay.Mode == ENRelayMode.DemandAlarm);
-                pnlRelayMeterAlarmA1700.Visible = (FCurrentA1700Relay.Mode == ENRelayMode.MeterAlarm || FCurrentA1700Relay.Mode == ENRelayMode.InstMeterAlarm);
+                pnlRelayMeterAlarmA1700.Visible = (FCurrentA1700Relay.Mode == ENRelayMode.MeterAlarm || FCurrentA1700Relay.Mode == ENRelayMode.InstEvent);
                 pnlLEDTracking.Visible = (FCurrentA1700Relay.Mode == ENRelayMode.LEDTracking);
 
                 RefreshCompleted ();
@@ -291,7 +290,7 @@ namespace TELLERA.PMU {
         /// buttons.
         /// </summary>
         private void SetRateState () {
-            Boolean lState = EGPMUSecurity.CanAmend(ENSecurityItem.PMUSetup);
+            Boolean lState = EGPMUSecurity.CanAmend(ENSecurityItem.RelaySetup);
 
             btnAddRate.Enabled = ((lbAvailableRates.SelectedItems.Count > 0) && lState);
             btnAddAllRates.Enabled = ((lbAvailableRates.Items.Count > 0) && lState);
@@ -302,7 +301,7 @@ namespace TELLERA.PMU {
 
         #region SetAlarmsState
         private void SetAlarmsState() {
-            Boolean lState = EGPMUSecurity.CanAmend(ENSecurityItem.PMUSetup);
+            Boolean lState = EGPMUSecurity.CanAmend(ENSecurityItem.RelaySetup);
 
             btnAddAlarm.Enabled = ((lbAvailableAlarms.SelectedItems.Count > 0) && lState);
             btnAddAllAlarms.Enabled = ((lbAvailableAlarms.Items.Count > 0) && lState);
@@ -324,7 +323,7 @@ namespace TELLERA.PMU {
         /// instant-event lists.
         /// </summary>
         private void SetInstEventsState() {
-            Boolean lState = EGPMUSecurity.CanAmend(ENSecurityItem.PMUSetup);
+            Boolean lState = EGPMUSecurity.CanAmend(ENSecurityItem.RelaySetup);
 
             btnAddAlarm.Enabled = ((lbAvailableAlarms.SelectedItems.Count > 0) && lState);
             btnAddAllAlarms.Enabled = ((lbAvailableAlarms.Items.Count > 0) && lState);
@@ -348,7 +347,7 @@ namespace TELLERA.PMU {
         /// to change them.
         /// </summary>
         public override void ApplyMode () {
-            Boolean lState = EGPMUSecurity.CanAmend(ENSecurityItem.PMUSetup);
+            Boolean lState = EGPMUSecurity.CanAmend(ENSecurityItem.RelaySetup);
 
             SetState (cgbRelay, IsReadOnly);
             // Without the amend right the section check box cannot be toggled, even when the page
@@ -428,52 +427,54 @@ namespace TELLERA.PMU {
         /// </summary>
         public void PopulateRelayHeader (ECGroupRelayHeader pGroup) {
             pnlRelay.Visible = false;
+            FRelayHeaderSingle = null;
             FA1120AMIRelays = new List<ECSetRelayBase> ();
             FA1700Relays = new List<ECSetRelayA1700Relays1To4>();
+            lbRelay.Items.Clear ();
+
+            // The names "Display" and "Value" must match the property names on the bound
+            // selection items. Otherwise the lists show the items' ToString text and
+            // SelectedValue returns the item itself rather than its value.
+            cbRelayFunction.DisplayMember = "Display";
+            cbRelayFunction.ValueMember = "Value";
+
+            cbRetransmitSourceA1120AMI.DisplayMember = "Display";
+            cbRetransmitSourceA1120AMI.ValueMember = "Value";
+
+            cbPulseValueA1120AMI.DisplayMember = "Display";
+            cbPulseValueA1120AMI.ValueMember = "Value";
+
+            cbPulseWidthA1120AMI.DisplayMember = "Display";
+            cbPulseWidthA1120AMI.ValueMember = "Value";
+
+            cbRetransmitSourceA1700.DisplayMember = "Display";
+            cbRetransmitSourceA1700.ValueMember = "Value";
+
+            cbDemandAlarmSourceA1700.DisplayMember = "Display";
+            cbDemandAlarmSourceA1700.ValueMember = "Value";
+
+            lbCloseOn.DisplayMember = "Display";
+            lbCloseOn.ValueMember = "Value";
+
+            lbAvailableRates.DisplayMember = "Display";
+            lbAvailableRates.ValueMember = "Value";
+
+            lbMeterAlarmCloseOn.DisplayMember = "Display";
+            lbMeterAlarmCloseOn.ValueMember = "Value";
+
+            lbAvailableAlarms.DisplayMember = "Display";
+            lbAvailableAlarms.ValueMember = "Value";
+
+            cbLEDTrackingSource.DisplayMember = "Display";
+            cbLEDTrackingSource.ValueMember = "Value";
 
             if ((pGroup != null) && (pGroup.BestSet is ECSetRelayHeader)) {
                 FRelayHeaderSingle = pGroup.BestSet as ECSetRelayHeader;
 
-                pnlRelay.Visible = EGPMUSecurity.CanView (ENSecurityItem.PMUSetup);
+                pnlRelay.Visible = EGPMUSecurity.CanView (ENSecurityItem.RelaySetup);
                 cgbRelay.Checked = pGroup.IsIncluded;
+                cgbRelay.CheckVisible = true;
 
-                lbRelay.Items.Clear ();
-
-                // The names "Display" and "Value" must match the property names on the bound
-                // selection items. Otherwise the lists show the items' ToString text and
-                // SelectedValue returns the item itself rather than its value.
-                cbRelayFunction.DisplayMember = "Display";
-                cbRelayFunction.ValueMember = "Value";
-
-                cbRetransmitSourceA1120AMI.DisplayMember = "Display";
-                cbRetransmitSourceA1120AMI.ValueMember = "Value";
-
-                cbPulseValueA1120AMI.DisplayMember = "Display";
-                cbPulseValueA1120AMI.ValueMember = "Value";
-
-                cbPulseWidthA1120AMI.DisplayMember = "Display";
-                cbPulseWidthA1120AMI.ValueMember = "Value";
-
-                cbRetransmitSourceA1700.DisplayMember = "Display";
-                cbRetransmitSourceA1700.ValueMember = "Value";
-
-                cbDemandAlarmSourceA1700.DisplayMember = "Display";
-                cbDemandAlarmSourceA1700.ValueMember = "Value";
-
-                lbCloseOn.DisplayMember = "Display";
-                lbCloseOn.ValueMember = "Value";
-
-                lbAvailableRates.DisplayMember = "Display";
-                lbAvailableRates.ValueMember = "Value";
-
-                lbMeterAlarmCloseOn.DisplayMember = "Display";
-                lbMeterAlarmCloseOn.ValueMember = "Value";
-
-                lbAvailableAlarms.DisplayMember = "Display";
-                lbAvailableAlarms.ValueMember = "Value";
-
-                cbLEDTrackingSource.DisplayMember = "Display";
-                cbLEDTrackingSource.ValueMember = "Value";
             }
         }
 
@@ -511,6 +512,13 @@ namespace TELLERA.PMU {
         /// selected or shown.
         /// </summary>
         public void PopulateRelayEnd () {
+            // The A1700 meters have no relay header set: each relay is written on its own (its
+            // group is included by the mode chosen), so their relays show without one.
+            if ((FRelayHeaderSingle == null) && (FA1700Relays.Count > 0)) {
+                pnlRelay.Visible = EGPMUSecurity.CanView (ENSecurityItem.RelaySetup);
+                cgbRelay.Checked = true;
+                cgbRelay.CheckVisible = false;
+            }
             if (lbRelay.Items.Count > 0) {
                 RefreshRelayList ();
 
@@ -531,7 +539,7 @@ namespace TELLERA.PMU {
             FResetLatch = null;
 
             if ((pGroup != null) && (pGroup.BestSet is ECSetResetLatch)) {
-                pnlResetLatch.Visible = EGPMUSecurity.CanView (ENSecurityItem.PMUSetup);
+                pnlResetLatch.Visible = EGPMUSecurity.CanView (ENSecurityItem.RelaySetup);
                 cgbResetLatch.Checked = pGroup.IsIncluded;
                 FResetLatch = pGroup.BestSet as ECSetResetLatch;
             }
@@ -587,12 +595,13 @@ namespace TELLERA.PMU {
         /// </summary>
         private void cgbRelay_CheckedChanged (Object sender, EventArgs e) {
             if (!IsPopulating) {
-                FRelayHeaderSingle.Group.IsIncluded = cgbRelay.Checked;
+                if (FRelayHeaderSingle != null)
+                    FRelayHeaderSingle.Group.IsIncluded = cgbRelay.Checked;
                 foreach (ECSetRelayBase Relay in FA1120AMIRelays) {
                     Relay.Mode = ENRelayConfigMode.Leave;
                 }
                 foreach (ECSetRelayA1700Relays1To4 lRelay in FA1700Relays) {
-                    lRelay.Mode = ENRelayMode.Disabled;
+                    lRelay.Mode = ENRelayMode.Leave;
                 }
                 RefreshRelayList ();
             }
@@ -763,7 +772,7 @@ namespace TELLERA.PMU {
                     foreach (IESelection<ENRelayMeterAlarm> lItem in lbAvailableAlarms.SelectedItems) {
                         FCurrentA1700Relay.SetAlarmsInUse(lItem.Value, true);
                     }
-                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstMeterAlarm) {
+                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstEvent) {
                     foreach (IESelection<ENRelayInstMeterAlarm> lItem in lbAvailableAlarms.SelectedItems) {
                         FCurrentA1700Relay.SetInstAlarmsInUse(lItem.Value, true);
                     }
@@ -778,7 +787,7 @@ namespace TELLERA.PMU {
                     foreach (IESelection<ENRelayMeterAlarm> lItem in lbMeterAlarmCloseOn.SelectedItems) {
                         FCurrentA1700Relay.SetAlarmsInUse(lItem.Value, false);
                     }
-                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstMeterAlarm) {
+                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstEvent) {
                     foreach (IESelection<ENRelayInstMeterAlarm> lItem in lbMeterAlarmCloseOn.SelectedItems) {
                         FCurrentA1700Relay.SetInstAlarmsInUse(lItem.Value, false);
                     }
@@ -793,7 +802,7 @@ namespace TELLERA.PMU {
                     foreach (IESelection<ENRelayMeterAlarm> lItem in lbAvailableAlarms.Items) {
                         FCurrentA1700Relay.SetAlarmsInUse(lItem.Value, true);
                     }
-                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstMeterAlarm) {
+                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstEvent) {
                     foreach (IESelection<ENRelayInstMeterAlarm> lItem in lbAvailableAlarms.Items) {
                         FCurrentA1700Relay.SetInstAlarmsInUse(lItem.Value, true);
                     }
@@ -808,7 +817,7 @@ namespace TELLERA.PMU {
                     foreach (IESelection<ENRelayMeterAlarm> lItem in lbMeterAlarmCloseOn.Items) {
                         FCurrentA1700Relay.SetAlarmsInUse(lItem.Value, false);
                     }
-                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstMeterAlarm) {
+                } else if (FCurrentA1700Relay.Mode == ENRelayMode.InstEvent) {
                     foreach (IESelection<ENRelayInstMeterAlarm> lItem in lbMeterAlarmCloseOn.Items) {
                         FCurrentA1700Relay.SetInstAlarmsInUse(lItem.Value, false);
                     }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using TELLERA.PMU.Setup;
 using TELLERA.AppFwk;
 
 #endregion
@@ -367,16 +366,16 @@ namespace TELLERA.PMU
                                 // other source it keeps its default.
                                 switch ((ENRelaySource)lRelays[lRelayNum].Source)
                                 {
-                                    case ENRelaySource.ImpWH: 
+                                    case ENRelaySource.ImportWh: 
                                         lRelays[lRelayNum].LEDTrackingSource = 0x00;
                                         break;
-                                    case ENRelaySource.ExpWH: 
+                                    case ENRelaySource.ExportWh: 
                                         lRelays[lRelayNum].LEDTrackingSource = 0x01;
                                         break;
-                                    case ENRelaySource.Q1varh: 
+                                    case ENRelaySource.Importvarh: 
                                         lRelays[lRelayNum].LEDTrackingSource = 0x02;
                                         break;
-                                    case ENRelaySource.Q4varh: 
+                                    case ENRelaySource.Exportvarh: 
                                         lRelays[lRelayNum].LEDTrackingSource = 0x03;
                                         break;
                                 }
@@ -427,7 +426,7 @@ namespace TELLERA.PMU
 		public override void InitGroups(List<ENPMUGroupType> pGroupTypes)
 		{
 			// Create the relay header group and add it to the master list
-			if (pGroupTypes.Contains(ENPMUGroupType.RELAY_HEADER))
+			if (pGroupTypes.Contains(ENPMUGroupType.RelayConfigurationHeader))
 			{
 			    // The header is created only when asked for; GroupRelay_InclusionChanged checks it
 			    // for null for that reason.
@@ -439,7 +438,7 @@ namespace TELLERA.PMU
             FRelaysA1120AMI = new List<ECGroupRelayA1120AMI>();
 			// The lists are always created, even empty, so PopulateEditor and SchemeChanged can
 			// read their Count and iterate them safely.
-			if (pGroupTypes.Contains(ENPMUGroupType.RELAY))
+			if (pGroupTypes.Contains(ENPMUGroupType.RelayConfigurationA1120AMI))
 			{
 				// Each relay index 0 to 7 gets its own group.
 				for (byte i = 0; i < MAX_RELAYS; i++)
@@ -452,7 +451,7 @@ namespace TELLERA.PMU
 
             // Create the A1700 relay groups
             FRelaysA1700 = new List<ECGroupRelayA1700>();
-            if (pGroupTypes.Contains(ENPMUGroupType.RELAYA))
+            if (pGroupTypes.Contains(ENPMUGroupType.RelayConfigurationA1700))
             {
                 for (byte i = 0; i < MAX_RELAYS; i++)
                 {
@@ -463,7 +462,7 @@ namespace TELLERA.PMU
             }
 
 			// Create the reset/latch group and add it to the master list
-			if (pGroupTypes.Contains(ENPMUGroupType.RESET_LATCH))
+			if (pGroupTypes.Contains(ENPMUGroupType.ResetLatchedRelays))
 			{
 				FResetLatch = new ECGroupResetLatch(DB, this);
 				Groups.Add(FResetLatch);
@@ -476,10 +475,24 @@ namespace TELLERA.PMU
 			Editor = new ECRelaySetupEditor(this, pParent);
 		}
 
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A112040, new[] { ENPMUGroupType.RelayConfigurationHeader, ENPMUGroupType.RelayConfigurationA1120AMI, ENPMUGroupType.ResetLatchedRelays } },
+                    { ENMeterFamily.A1160, new[] { ENPMUGroupType.RelayConfigurationHeader, ENPMUGroupType.RelayConfigurationA1120AMI, ENPMUGroupType.ResetLatchedRelays } },
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.RelayConfigurationHeader, ENPMUGroupType.RelayConfigurationA1700, ENPMUGroupType.ResetLatchedRelays } },
+                    { ENMeterFamily.AMI, new[] { ENPMUGroupType.RelayConfigurationHeader, ENPMUGroupType.RelayConfigurationA1120AMI, ENPMUGroupType.ResetLatchedRelays } }
+                };
+            }
+        }
+
         // Relay setup page category
         public override ENPageCategory Category
         {
-            get { return ENPageCategory.CONTROLS; }
+            get { return ENPageCategory.SchemePage; }
         }
 
 		// Includes this page in the file
@@ -500,7 +513,7 @@ namespace TELLERA.PMU
 		// Page mode 
 		public override ENPageMode PageMode
 		{
-			get { return ENPageMode.Single; }
+			get { return ENPageMode.ReadWrite; }
 		}
 		
 		// Minimum required PMUEdit version

@@ -45,6 +45,12 @@ namespace TELLERA.PMU
             EGDatabase.RegisterDBTable(new EDGroupResetLatch());
         }
 
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.Relays, ELRelaySetup.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.Relays, ENSecurityItem.RelaySetup, ELRelaySetup.RelaySetupSection, "FV", "NFF");
+        }
+
         /// <summary>
         /// Upgrade old-style table schemas to the schema associated with the current database
         /// version.
@@ -64,24 +70,24 @@ namespace TELLERA.PMU
                 case 1:
                     pDB.CreateTable(EDGroupRelayHeader.TABLE_NAME,
                                     new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayHeader.TABLE_NAME, EDGroupBase.COL_GROUP_ID, ENDBDataType.Int, true, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayHeader.TABLE_NAME, EDGroupBase.COL_PAGE_ID, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayHeader.TABLE_NAME, EDGroupBase.COL_IS_INCLUDED, ENDBDataType.Boolean, 1, false, false) });
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayHeader.TABLE_NAME, EDGroupBase.GROUP_ID, ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayHeader.TABLE_NAME, EDGroupBase.PAGE_ID, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayHeader.TABLE_NAME, EDGroupBase.IS_INCLUDED, ENDBDataType.Boolean, 1, false, false) });
 
                     pDB.CreateTable(EDGroupRelayA1120AMI.TABLE_NAME,
                                     new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupBase.COL_GROUP_ID, ENDBDataType.Int, true, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupBase.COL_PAGE_ID, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupBase.COL_IS_INCLUDED, ENDBDataType.Boolean, 1, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.RELAY_INDEX, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.MODE, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA1, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA2, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA3, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA4, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA5, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA6, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA7, ENDBDataType.Int, false, false) });
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupBase.GROUP_ID, ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupBase.PAGE_ID, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupBase.IS_INCLUDED, ENDBDataType.Boolean, 1, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.RELAY_INDEX, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.MODE, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA1, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA2, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA3, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA4, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA5, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA6, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1120AMI.TABLE_NAME, EDGroupRelayA1120AMI.DATA7, ENDBDataType.Integer, false, false) });
                     break;
 
                 // Step 2 creates the A1700 table; ActiveRates and both alarm-flag columns start as
@@ -89,22 +95,22 @@ namespace TELLERA.PMU
                 case 2:
                     pDB.CreateTable(EDGroupRelayA1700.TABLE_NAME,
                                     new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupBase.COL_GROUP_ID, ENDBDataType.Int, true, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupBase.COL_PAGE_ID, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupBase.COL_IS_INCLUDED, ENDBDataType.Boolean, 1, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.RELAY_INDEX, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.MODE, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.SOURCE, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.LED_TRACKING_SOURCE, ENDBDataType.Int, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupBase.GROUP_ID, ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupBase.PAGE_ID, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupBase.IS_INCLUDED, ENDBDataType.Boolean, 1, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.RELAY_INDEX, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.MODE, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.SOURCE, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.LED_TRACKING_SOURCE, ENDBDataType.Integer, false, false),
                                 EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.PULSE_VALUE, ENDBDataType.Double, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.PULSE_WIDTH, ENDBDataType.Int, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.PULSE_WIDTH, ENDBDataType.Integer, false, false),
                                 EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.DEMAND_90_ENABLED, ENDBDataType.Boolean, 1, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.ACTIVE_MDS, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.ACTIVE_RATES, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.ALARM_MODE, ENDBDataType.Int, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.ACTIVE_MDS, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.ACTIVE_RATES, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.ALARM_MODE, ENDBDataType.Integer, false, false),
                                 EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.NORMALLY_CLOSED, ENDBDataType.Boolean, 1, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.ALARM_FLAGS, ENDBDataType.Int, false, false),                        
-                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.INST_ALARM_FLAGS, ENDBDataType.Int, false, false) });
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.ALARM_FLAGS, ENDBDataType.Integer, false, false),                        
+                                EGFwk.Factory.NewDBColumn(EDGroupRelayA1700.TABLE_NAME, EDGroupRelayA1700.INST_ALARM_FLAGS, ENDBDataType.Integer, false, false) });
                     break;
 
                 // Step 3 must run after step 2, since it alters columns of the table step 2
@@ -121,9 +127,9 @@ namespace TELLERA.PMU
                 case 4:
                     pDB.CreateTable(EDGroupResetLatch.TABLE_NAME,
                                     new List<IEDBColumn>() {
-                                EGFwk.Factory.NewDBColumn(EDGroupResetLatch.TABLE_NAME, EDGroupBase.COL_GROUP_ID, ENDBDataType.Int, true, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupResetLatch.TABLE_NAME, EDGroupBase.COL_PAGE_ID, ENDBDataType.Int, false, false),
-                                EGFwk.Factory.NewDBColumn(EDGroupResetLatch.TABLE_NAME, EDGroupBase.COL_IS_INCLUDED, ENDBDataType.Boolean, 1, false, false) });
+                                EGFwk.Factory.NewDBColumn(EDGroupResetLatch.TABLE_NAME, EDGroupBase.GROUP_ID, ENDBDataType.Integer, true, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupResetLatch.TABLE_NAME, EDGroupBase.PAGE_ID, ENDBDataType.Integer, false, false),
+                                EGFwk.Factory.NewDBColumn(EDGroupResetLatch.TABLE_NAME, EDGroupBase.IS_INCLUDED, ENDBDataType.Boolean, 1, false, false) });
                     break;
             }
         }

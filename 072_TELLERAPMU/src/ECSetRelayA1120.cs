@@ -24,9 +24,9 @@ namespace TELLERA.PMU
         protected override ENPMUSetType GetSetType()
 		{
             // Only relay index 0 yields the A1120 set; the other indexes give SZ_NONE.
-            if (Group.RelayIndex == 0) return ENPMUSetType.SZ_RELAY_A1120; //184
+            if (Group.RelayIndex == 0) return ENPMUSetType.RelayConfigurationA1120; //184
 
-			return ENPMUSetType.SZ_NONE;
+			return ENPMUSetType.Undefined;
 		}
 
 		// Gets the name of the source for the register

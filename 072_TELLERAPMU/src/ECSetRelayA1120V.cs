@@ -13,9 +13,9 @@ namespace TELLERA.PMU
         {
             // As in the base class, only relay index 0 gives a set.
             if (Group.RelayIndex == 0) 
-                return ENPMUSetType.SZ_RELAY_A1120V;
+                return ENPMUSetType.RelayConfigurationA1120V;
 
-            return ENPMUSetType.SZ_NONE;
+            return ENPMUSetType.Undefined;
         }
 
         // Gets the pulse value list

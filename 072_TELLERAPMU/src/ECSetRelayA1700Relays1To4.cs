@@ -29,7 +29,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.ePMUSetRelayA1700;
+            return ENPMUSetType.RelayConfigurationA1700Relays1to4;
         }
 
         protected override void InitialiseDataItems()
@@ -70,7 +70,7 @@ namespace TELLERA.PMU
         {
             // The relay description is only added to the report when the user has view rights on
             // relay setup; otherwise the section gets nothing.
-            if (EGPMUSecurity.CanView(ENSecurityItem.eSI_PMURelaySetup))
+            if (EGPMUSecurity.CanView(ENSecurityItem.RelaySetup))
             {
                 IEReportText description = EGScheme.Factory.NewReportText(RelayDescription);
                 pReport.AddSubItem(description);
@@ -250,7 +250,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return EGMeterType.Manager.GetFlagsFromMask<ENRelaySource>(GetFeatureMask(ENMaskedFeature.eMF_RelaySourceMDNames))
+                return EGMeterType.Manager.GetFlagsFromMask<ENRelaySource>(GetFeatureMask(ENMaskedFeature.RelayDemandSources))
                     .Select
                     (
                         pSource => EGFwk.Factory.NewSelection<ENRelaySource>(EGScheme.Manager.GetRelaySourceDemandName(pSource), pSource)
@@ -352,18 +352,18 @@ namespace TELLERA.PMU
                 int max = 0;
                 List<ENSupportedMDs> maxMDs = EGMeterType.Manager.GetFlagsFromMask<ENSupportedMDs>
                 (
-                    GetFeatureMask(ENMaskedFeature.eMF_MDTOUNoOfMDs)
+                    GetFeatureMask(ENMaskedFeature.SupportedMDs)
                 );
 
                 // The largest supported range wins. If the mask has none of these flags the result
                 // is 0, and no MD selections or MD numbers are produced.
-                if (maxMDs.Contains(ENSupportedMDs.eSMMDs_1_8))
+                if (maxMDs.Contains(ENSupportedMDs.MD8))
                     max = 8;
-                else if (maxMDs.Contains(ENSupportedMDs.eSMMDs_1_4))
+                else if (maxMDs.Contains(ENSupportedMDs.MD4))
                     max = 4;
-                else if (maxMDs.Contains(ENSupportedMDs.eSMMDs_1_2))
+                else if (maxMDs.Contains(ENSupportedMDs.MD2))
                     max = 2;
-                else if (maxMDs.Contains(ENSupportedMDs.eSMMDs_1_1))
+                else if (maxMDs.Contains(ENSupportedMDs.MD1))
                     max = 1;
 
                 return max;
@@ -377,8 +377,8 @@ namespace TELLERA.PMU
                 // The default is 16 TOU registers; the value rises to 32 only when the feature
                 // mask lists the 1-32 option.
                 int max = 16;
-                if (EGMeterType.Manager.GetFlagsFromMask<ENSupportedTOUs>(GetFeatureMask(ENMaskedFeature.eMF_MDTOUNoOfRates))
-                    .Contains(ENSupportedTOUs.eSTOUs_1_32))
+                if (EGMeterType.Manager.GetFlagsFromMask<ENSupportedTOUs>(GetFeatureMask(ENMaskedFeature.SupportedTOUs))
+                    .Contains(ENSupportedTOUs.Rate32))
                 {
                     max = 32;
                 }
@@ -390,7 +390,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return EGMeterType.Manager.GetFlagsFromMask<ENRelayMeterAlarm>(GetFeatureMask(ENMaskedFeature.eMF_MeterAlarmFlags)).Select
+                return EGMeterType.Manager.GetFlagsFromMask<ENRelayMeterAlarm>(GetFeatureMask(ENMaskedFeature.RelayMeterAlarms)).Select
                 (
                     pAlarm => EGFwk.Factory.NewSelection<ENRelayMeterAlarm>(String.Format(ELRelaySetup.AlarmDescription, EGScheme.Manager.GetRelayAlarmCode(pAlarm), EGScheme.Manager.GetRelayAlarmName(pAlarm)), pAlarm)
                 )
@@ -407,7 +407,7 @@ namespace TELLERA.PMU
                 if (Group.IsIncluded)
                     return Group.Relay.Value.Mode;
                 else
-                    return ENRelayMode.eRM_Leave;
+                    return ENRelayMode.Leave;
             }
             set
             {
@@ -418,20 +418,20 @@ namespace TELLERA.PMU
                     // IsIncluded is set after the mode is stored, and Leave excludes the group
                     // from programming. Setting Leave on an excluded group does nothing, because
                     // the getter already reports Leave.
-                    Group.IsIncluded = (value != ENRelayMode.eRM_Leave);
+                    Group.IsIncluded = (value != ENRelayMode.Leave);
 
                     switch (value)
                     {
                         //A1700-0558-B4
                         //Check whether the pulse value is greater than maximum allowed value
-                        case ENRelayMode.eRM_ExcessDemand:
+                        case ENRelayMode.DemandAlarm:
                             // A value above the demand limit is cut down only when switching into
                             // excess demand; values entered later while in this mode are not
                             // clamped here.
                             if (PulseValue > MAX_DEMAND_PULSE_VALUE)
                                 PulseValue = MAX_DEMAND_PULSE_VALUE;
                             break;
-                        case ENRelayMode.eRM_LEDTracking:
+                        case ENRelayMode.LEDTracking:
                             //A1700-0713-BT
                             //Check whether the pulse width is withing limit
                             if (PulseWidth < MIN_LED_TRACKING_PULSE_WIDTH)
@@ -452,12 +452,12 @@ namespace TELLERA.PMU
 
                 // Index 4 upward are module relays; they cannot use LED tracking.
                 if (Group.GroupIndex >= 4)
-                    modes = EGMeterType.Manager.GetFlagsFromMask<ENRelayMode>(GetFeatureMask(ENMaskedFeature.eMF_RelayMode)).Where
+                    modes = EGMeterType.Manager.GetFlagsFromMask<ENRelayMode>(GetFeatureMask(ENMaskedFeature.RelayFunction)).Where
                         (
-                            mode => mode != ENRelayMode.eRM_LEDTracking   //Only onboard relays 1-4 can be LED tracking
+                            mode => mode != ENRelayMode.LEDTracking   //Only onboard relays 1-4 can be LED tracking
                         ).ToList();
                 else
-                    modes = EGMeterType.Manager.GetFlagsFromMask<ENRelayMode>(GetFeatureMask(ENMaskedFeature.eMF_RelayMode));
+                    modes = EGMeterType.Manager.GetFlagsFromMask<ENRelayMode>(GetFeatureMask(ENMaskedFeature.RelayFunction));
 
                 return modes.Select
                 (
@@ -553,30 +553,30 @@ namespace TELLERA.PMU
 
                 switch (Mode)
                 {
-                    case ENRelayMode.eRM_Leave:
+                    case ENRelayMode.Leave:
                         description += ELRelaySetup.LeaveDescription;
                         break;
-                    case ENRelayMode.eRM_NoFunction:
+                    case ENRelayMode.None:
                         description += ELRelaySetup.NoFunctionDescription;
                         break;
-                    case ENRelayMode.eRM_EndOfBillingPeriod:
+                    case ENRelayMode.EndOfBillingPeriod:
                         description += ELRelaySetup.EndOfBillingPeriodDescription;
                         break;
-                    case ENRelayMode.eRM_EndOfIntegrationPeriod:
+                    case ENRelayMode.EndOfIntegrationPeriod:
                         description += ELRelaySetup.EndOfIntegrationPeriodDescription;
                         break;
-                    case ENRelayMode.eRM_Retransmit:
+                    case ENRelayMode.Retransmit:
                         description += String.Format(ELRelaySetup.RetransmitDescription, PulseValue,
                             RetransmitSourceName, PulseWidth);
                         break;
-                    case ENRelayMode.eRM_ExcessDemand:
+                    case ENRelayMode.DemandAlarm:
                         description += String.Format(ELRelaySetup.DemandAlarmDescription, PulseValue, DemandSourceName);
 
                         // A1800-0769-YE
                         if (Demand90Enabled)
                             description += ". " + String.Format(ELRelaySetup.Demand90AlarmDescription, PulseWidth);
                         break;
-                    case ENRelayMode.eRM_StartOfRate:
+                    case ENRelayMode.RateIndication:
                         // A1700-0558-A9  : Changed to an "and" of rate and variable, like in the CCP Relay setup display
                         String rateString = "";
                         // Only bits within the current MaxTOURegisters and MaxMDs are listed; set
@@ -611,7 +611,7 @@ namespace TELLERA.PMU
 
 
                         break;
-                    case ENRelayMode.eRM_MeterAlarmFlags:
+                    case ENRelayMode.MeterAlarm:
                         String condition = ELRelaySetup.CloseRelay;
                         if (NormallyClosed)
                             condition = ELRelaySetup.OpenRelay;
@@ -635,24 +635,24 @@ namespace TELLERA.PMU
                         // An alarm mode with no case here leaves the mode text empty.
                         switch (AlarmMode)
                         {
-                            case ENRelayAlarmMode.eRAM_PULSED:
+                            case ENRelayAlarmMode.Pulsed:
                                 mode = ELRelaySetup.AlarmModePulsed;
                                 break;
-                            case ENRelayAlarmMode.eRAM_LATCHED:
+                            case ENRelayAlarmMode.Latched:
                                 mode = ELRelaySetup.AlarmModeLatched;
                                 break;
-                            case ENRelayAlarmMode.eRAM_WHILE_ACTIVE:
+                            case ENRelayAlarmMode.WhileActive:
                                 mode = ELRelaySetup.AlarmModeWhileActive;
                                 break;
                         }
                         description += String.Format(ELRelaySetup.MeterAlarmDescription, condition, alarmList, mode);
                         break;
-                    case ENRelayMode.eRM_PowerOn:
+                    case ENRelayMode.PowerOn:
                         description += ELRelaySetup.PowerOnDescription;
                         break;
                     // A1800-2044-FN
                     //get string representation for all inst alarms
-                    case ENRelayMode.eRM_InstEventFlags:
+                    case ENRelayMode.InstEvent:
                         String _condition = ELRelaySetup.CloseRelay;
                         if (NormallyClosed)
                             _condition = ELRelaySetup.OpenRelay;
@@ -673,13 +673,13 @@ namespace TELLERA.PMU
                         }
                         switch (AlarmMode)
                         {
-                            case ENRelayAlarmMode.eRAM_PULSED:
+                            case ENRelayAlarmMode.Pulsed:
                                 _mode = ELRelaySetup.AlarmModePulsed;
                                 break;
-                            case ENRelayAlarmMode.eRAM_LATCHED:
+                            case ENRelayAlarmMode.Latched:
                                 _mode = ELRelaySetup.AlarmModeLatched;
                                 break;
-                            case ENRelayAlarmMode.eRAM_WHILE_ACTIVE:
+                            case ENRelayAlarmMode.WhileActive:
                                 _mode = ELRelaySetup.AlarmModeWhileActive;
                                 break;
                         }
@@ -687,7 +687,7 @@ namespace TELLERA.PMU
                         break;
 
                     // A1800-1003-AV
-                    case ENRelayMode.eRM_LEDTracking:
+                    case ENRelayMode.LEDTracking:
                         description += String.Format(ELRelaySetup.LEDTrackingDescription, LEDTrackingSourceName,
                         PulseWidth);
                         break;
@@ -703,7 +703,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return EGMeterType.Manager.GetFlagsFromMask<ENRelaySource>(GetFeatureMask(ENMaskedFeature.eMF_RetransmitSource)).Select
+                return EGMeterType.Manager.GetFlagsFromMask<ENRelaySource>(GetFeatureMask(ENMaskedFeature.RelayRetransmitSources)).Select
                 (
                     pSource => EGFwk.Factory.NewSelection<ENRelaySource>(EGScheme.Manager.GetRelaySourceRateName(pSource), pSource)
                 )

@@ -20,7 +20,7 @@ namespace TELLERA.PMU
         {
             // Same data and layout as relays 1 to 4; only the set type differs, so the scheme can
             // tell the second bank of relays apart.
-            return ENPMUSetType.RelayA1700_2;
+            return ENPMUSetType.RelayConfigurationA1700Relays5to8;
         }
     }
 }

@@ -29,9 +29,9 @@ namespace TELLERA.PMU
 		{
             // Only relay index 0 returns a real set type; the other relay instances report eNone.
             if (Group.RelayIndex != 0)
-                return ENPMUSetType.eNone;
+                return ENPMUSetType.Undefined;
             else
-                return ENPMUSetType.ePMUSetRelayAmi;
+                return ENPMUSetType.RelayConfigurationAMI;
 		}
 
         //Get the source name for a given register

@@ -31,17 +31,17 @@ namespace TELLERA.PMU
         public EDGroupRelayA1120AMI()
             : base(TABLE_NAME,
                    1,
-                   ENDBTableState.CURRENT,
+                   ENDBTableState.Created,
                    new IEDBColumn[]
-                       {  EGFwk.Factory.NewDBColumn(TABLE_NAME, RELAY_INDEX, ENDBDataType.Int, false, false),
-                          EGFwk.Factory.NewDBColumn(TABLE_NAME, MODE, ENDBDataType.Int, false, false),
-                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA1, ENDBDataType.Int, false, false),
-                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA2, ENDBDataType.Int, false, false),
-                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA3, ENDBDataType.Int, false, false),
-                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA4, ENDBDataType.Int, false, false),
-                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA5, ENDBDataType.Int, false, false),
-                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA6, ENDBDataType.Int, false, false),
-                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA7, ENDBDataType.Int, false, false) })
+                       {  EGFwk.Factory.NewDBColumn(TABLE_NAME, RELAY_INDEX, ENDBDataType.Integer, false, false),
+                          EGFwk.Factory.NewDBColumn(TABLE_NAME, MODE, ENDBDataType.Integer, false, false),
+                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA1, ENDBDataType.Integer, false, false),
+                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA2, ENDBDataType.Integer, false, false),
+                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA3, ENDBDataType.Integer, false, false),
+                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA4, ENDBDataType.Integer, false, false),
+                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA5, ENDBDataType.Integer, false, false),
+                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA6, ENDBDataType.Integer, false, false),
+                          EGFwk.Factory.NewDBColumn(TABLE_NAME, DATA7, ENDBDataType.Integer, false, false) })
         { }
 
         // Methods
@@ -64,9 +64,9 @@ namespace TELLERA.PMU
             // Names and values are matched by position; the group ID comes from GetNextID on this
             // table, so each imported row gets its own ID.
             pDB.Insert(TABLE_NAME,
-                       new string[] { COL_GROUP_ID,
-                                      COL_PAGE_ID,
-                                      COL_IS_INCLUDED,
+                       new string[] { GROUP_ID,
+                                      PAGE_ID,
+                                      IS_INCLUDED,
                                       RELAY_INDEX,
                                       MODE, 
                                       DATA1, 
@@ -76,7 +76,7 @@ namespace TELLERA.PMU
                                       DATA5, 
                                       DATA6, 
                                       DATA7 },
-                       new object[] { pDB.GetNextID(TABLE_NAME, COL_GROUP_ID),
+                       new object[] { pDB.GetNextID(TABLE_NAME, GROUP_ID),
                                       pPageID,
                                       pIsIncluded,
                                       pRelayIndex,

@@ -19,7 +19,7 @@ namespace TELLERA.PMU
         public EDGroupRelayHeader()
             : base(TABLE_NAME,
                    1,
-                   ENDBTableState.CURRENT)
+                   ENDBTableState.Created)
         { }
 
         // Methods
@@ -33,10 +33,10 @@ namespace TELLERA.PMU
             // The header table holds only the shared group columns; the group ID comes from
             // GetNextID on this table.
             pDB.Insert(TABLE_NAME,
-                       new string[] { COL_GROUP_ID, 
-                                      COL_PAGE_ID,
-                                      COL_IS_INCLUDED },
-                       new object[] { pDB.GetNextID(TABLE_NAME, COL_GROUP_ID),
+                       new string[] { GROUP_ID, 
+                                      PAGE_ID,
+                                      IS_INCLUDED },
+                       new object[] { pDB.GetNextID(TABLE_NAME, GROUP_ID),
                                       pPageID, 
                                       pIsIncluded },
                        true,

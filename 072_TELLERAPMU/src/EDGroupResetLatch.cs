@@ -21,7 +21,7 @@ namespace TELLERA.PMU
         public EDGroupResetLatch()
             : base(TABLE_NAME,
                    1,
-                   ENDBTableState.CURRENT)
+                   ENDBTableState.Created)
         { }
 
         // Methods
@@ -35,10 +35,10 @@ namespace TELLERA.PMU
             // Only the three shared group columns exist in this table; the group ID is taken from
             // GetNextID on this table, so each imported row gets its own ID.
             pDB.Insert(TABLE_NAME,
-                       new string[] { COL_GROUP_ID, 
-                                      COL_PAGE_ID,
-                                      COL_IS_INCLUDED },
-                       new object[] { pDB.GetNextID(TABLE_NAME, COL_GROUP_ID),
+                       new string[] { GROUP_ID, 
+                                      PAGE_ID,
+                                      IS_INCLUDED },
+                       new object[] { pDB.GetNextID(TABLE_NAME, GROUP_ID),
                                       pPageID, 
                                       pIsIncluded },
                        true,

@@ -191,8 +191,8 @@ namespace TELLERA.PMU
                                 // literal 00, then the year within the century. The year is Year −
                                 // 2000, so a year before 2000 gives a negative number and a
                                 // malformed field. Example: 2014-03-05 10:20:30 gives
-                                // IV6F0B30201005030014.
-                                pFile.WriteLine("\tIV6F0B{0:D2}{1:D2}{2:D2}{3:D2}{4:D2}00{5:D2}", 
+                                // IV6F0E30201005030014.
+                                pFile.WriteLine("\tIV6F0E{0:D2}{1:D2}{2:D2}{3:D2}{4:D2}00{5:D2}", 
                                     EGScheme.FixedDateTime.Second, EGScheme.FixedDateTime.Minute,
                                     EGScheme.FixedDateTime.Hour, EGScheme.FixedDateTime.Day, 
                                     EGScheme.FixedDateTime.Month, EGScheme.FixedDateTime.Year - 2000);
@@ -220,7 +220,7 @@ namespace TELLERA.PMU
                             pFile.WriteLine("\tXX ---------------------------------------------------------------------------------------------------");
                             pFile.WriteLine("@P" + FProcedureCount.ToString("0000") + "00\tIV500800000000");
                             pFile.WriteLine("\tIV510200");
-                            pFile.WriteLine("\tIV520200");
+                            pFile.WriteLine("\tIV520230");
                             pFile.WriteLine("\tIV46010");
                             pFile.WriteLine("\tIV540880808080");
                             pFile.WriteLine("\tIV5300");
@@ -252,7 +252,7 @@ namespace TELLERA.PMU
                             pFile.WriteLine("\tCPG050EQG045GO@P" + FProcedureCount.ToString("0000") + "03");
                             pFile.WriteLine("\tIV53010");
                             pFile.WriteLine("\tGO@P" + FProcedureCount.ToString("0000") + "03");
-                            pFile.WriteLine("@P" + FProcedureCount.ToString("0000") + "03\tGPG053EQ010GO@P" + FProcedureCount.ToString("0000") + "04");
+                            pFile.WriteLine("@P" + FProcedureCount.ToString("0000") + "03\tCPG053EQ010GO@P" + FProcedureCount.ToString("0000") + "04");
                             pFile.WriteLine("\tIV54011");
                             pFile.WriteLine("\tDH5652");
                             pFile.WriteLine("\tIV550200");
@@ -300,11 +300,7 @@ namespace TELLERA.PMU
                                 int lPos = ((i - 1) * 12);
                                 pFile.WriteLine("\tIV4400");
                                 pFile.WriteLine("\tCT444E{0:X2}{1:X2}", lPos, lPos + 11);
-                                // The format "1" on an int is a custom format with no digit
-                                // placeholder, so the result is the literal "1" whatever the value
-                                // of i. The label therefore always ends in "11", while the targets
-                                // defined below use i.ToString("0").
-                                pFile.WriteLine("\tCPG044EQ0B000000000000GO@P" + FProcedureCount.ToString("0000") + i.ToString("1") + "1");
+                                pFile.WriteLine("\tCPG044EQ0C000000000000GO@P" + FProcedureCount.ToString("0000") + i.ToString("0") + "1");
 
                                 pFile.WriteLine("\tGO@P" + FProcedureCount.ToString("0000") + "00");
                                 pFile.WriteLine("@P"  + FProcedureCount.ToString("0000") + i.ToString("0") + "0\tIV4D011");

@@ -167,7 +167,7 @@ namespace TELLERA.PMU
                 resultFile.MeterDataSetOriginator = Originator;
 
                 // Only the last data set's outcome decides whether the file is marked bad.
-                BadResult = resultFile.CreateScheme(treeItem, ENCommsMethod.Undefined, new EHSendScanMessage(this.SendScanMessage));
+                BadResult = resultFile.CreateScheme(treeItem, ENCommsMethod.Flag, new EHSendScanMessage(this.SendScanMessage));
 
                 if (folderIsNew && treeItem.HasChildren)
                   AddNewReadingsFolder(treeItem);
@@ -332,7 +332,7 @@ namespace TELLERA.PMU
                   {
                   // Session head found
                   if (NewResultFile != null)
-                    BadResult = NewResultFile.CreateScheme(treeItem, ENCommsMethod.Undefined, new EHSendScanMessage(this.SendScanMessage));
+                    BadResult = NewResultFile.CreateScheme(treeItem, ENCommsMethod.Flag, new EHSendScanMessage(this.SendScanMessage));
 
                   NewResultFile = EGScheme.Factory.NewResultFile(pMainDB);
                   NewResultFile.SessionHeader = Text;
@@ -345,7 +345,7 @@ namespace TELLERA.PMU
             }
           if (NewResultFile != null && !IsDone)
             {
-            BadResult = NewResultFile.CreateScheme(treeItem, ENCommsMethod.Undefined, this.SendScanMessage);
+            BadResult = NewResultFile.CreateScheme(treeItem, ENCommsMethod.Flag, this.SendScanMessage);
             if (folderIsNew && treeItem.HasChildren)
               AddNewReadingsFolder(treeItem);
             }

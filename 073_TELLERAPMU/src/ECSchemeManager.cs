@@ -3154,7 +3154,9 @@ namespace TELLERA.PMU
 
         /// <summary>
         /// Only files that still have the archive attribute and can be opened exclusively are
-        /// scanned. Files being written are left for a later scan.
+        /// scanned. Files being written are left for a later scan. Unix file systems have no
+        /// archive attribute, so there every file is scanned again; readings already loaded are
+        /// skipped by name.
         /// </summary>
         public void InitialiseScanForResults()
         {
@@ -3164,12 +3166,12 @@ namespace TELLERA.PMU
             if (Directory.Exists(FFLAGResultsFolder))
             {
                 lTasks.AddRange(from lFileInfo in new DirectoryInfo(FFLAGResultsFolder).GetFiles("*." + EGFwk.GetAppSetting<string>("MiniResultsFileType", "mres"))
-                                where (((lFileInfo.Attributes & FileAttributes.Archive) > 0) && EGFwk.CanGetExclusiveAccess(lFileInfo.FullName))
+                                where (((lFileInfo.Attributes & FileAttributes.Archive) > 0 || Environment.OSVersion.Platform == PlatformID.Unix) && EGFwk.CanGetExclusiveAccess(lFileInfo.FullName))
                                 select EGScheme.Factory.NewScanResultTask(ENScanFileType.CommsAppResult, lFileInfo, ""));
 
                 // FLAG Meter Data Sets
                 lTasks.AddRange(from lFileInfo in new DirectoryInfo(FFLAGResultsFolder).GetFiles("*." + EGFwk.GetAppSetting<string>("MeterDataSetFileType", "mds"))
-                                where (((lFileInfo.Attributes & FileAttributes.Archive) > 0) && EGFwk.CanGetExclusiveAccess(lFileInfo.FullName))
+                                where (((lFileInfo.Attributes & FileAttributes.Archive) > 0 || Environment.OSVersion.Platform == PlatformID.Unix) && EGFwk.CanGetExclusiveAccess(lFileInfo.FullName))
                                 select EGScheme.Factory.NewScanResultTask(ENScanFileType.MeterDataSet, lFileInfo, ""));
             }
 

@@ -101,8 +101,12 @@ namespace TELLERA.PMU
 
     #region IEPMUPlugIn members
 
+    /// <summary>
+    /// The map of version 2 scheme IDs to new ones is rebuilt here; the scheme import fills it.
+    /// </summary>
     public void ImportFromV2(IEDBConnection pDB, System.Xml.XmlDocument pDocument, EPReportProgress pCallback, string pImportLocation)
     {
+      EGScheme.V2Import = new System.Collections.Generic.Dictionary<int, int>();
       EGScheme.Manager.ImportFromV2(pDB, pDocument, pCallback, pImportLocation);
     }
 

@@ -11,7 +11,7 @@ namespace TELLERA.PMU
     internal const string TABLE_NAME = "ASICEvent";
 
     public EDASICEvent()
-      : base(TABLE_NAME, 1, ENDBTableState.eNDBTableState_OK, null) 
+      : base(TABLE_NAME, 1, ENDBTableState.Created, null) 
     {
     }
 

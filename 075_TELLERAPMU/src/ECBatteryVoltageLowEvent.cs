@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.DateTimeExt;
 
 namespace TELLERA.PMU
 {
@@ -56,7 +55,7 @@ namespace TELLERA.PMU
 	{
 		internal const string TABLE_NAME = "BatteryVoltageLowEvent";
 
-		public EDBatteryVoltageLowEvent() : base(TABLE_NAME, 1)
+		public EDBatteryVoltageLowEvent() : base(TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 	}

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.DateTimeExt;
 
 namespace TELLERA.PMU
 {
@@ -78,7 +77,7 @@ namespace TELLERA.PMU
 	{
 		internal const string TABLE_NAME = "ContArmDisconnectEvent";
 
-		public EDContArmDisconnectEvent() : base(TABLE_NAME, 1)
+		public EDContArmDisconnectEvent() : base(TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 	}

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.DateTimeExt;
 
 namespace TELLERA.PMU
 {
@@ -79,7 +78,7 @@ namespace TELLERA.PMU
 	{
 		internal const string TABLE_NAME = "ContCloseBtnEvent";
 
-		public EDContCloseBtnEvent() : base(TABLE_NAME, 1)
+		public EDContCloseBtnEvent() : base(TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 	}

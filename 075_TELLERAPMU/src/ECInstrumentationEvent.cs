@@ -1,8 +1,5 @@
 using System;
-using TELLERA.PMUPlugInCommon;
 using TELLERA.AppFwk;
-using TELLERA.V2;
-using TELLERA.Common;
 
 namespace TELLERA.PMU
 {
@@ -87,7 +84,7 @@ namespace TELLERA.PMU
 		/// source columns.
 		/// </summary>
 		public EDInstrumentationEvent()
-					: base(TABLE_NAME, 1, 0, new IEDBColumn[] {
+					: base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
 							EGFwk.Factory.NewDBColumn(TABLE_NAME, LOG_EVENT_INST_NUMBER, ENDBDataType.Byte, false, false)
 			}) {
 		}

@@ -180,7 +180,7 @@ namespace TELLERA.PMU {
         private static IEnumerable<IEDBColumn> GetColumns(string pTableName, IEnumerable<IEDBColumn> pColumns) {
             //
             List<IEDBColumn> mAll = new List<IEDBColumn>() { EGFwk.Factory.NewDBColumn(
-                            pTableName, LOG_EVENT_SOURCE, ENDBDataType.USHort, false, false) };
+                            pTableName, LOG_EVENT_SOURCE, ENDBDataType.UShort, false, false) };
             //
             // add all custom columns
             //

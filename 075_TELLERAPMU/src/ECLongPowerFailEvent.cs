@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.DateTimeExt;
 
 namespace TELLERA.PMU
 {
@@ -57,7 +56,7 @@ namespace TELLERA.PMU
 	{
 		internal const string TABLE_NAME = "LongPowerFailEvent";
 
-		public EDLongPowerFailEvent() : base(TABLE_NAME, 1)
+		public EDLongPowerFailEvent() : base(TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 	}

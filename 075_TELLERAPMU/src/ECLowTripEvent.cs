@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.DateTimeExt;
 
 namespace TELLERA.PMU
 {
@@ -53,7 +52,7 @@ namespace TELLERA.PMU
 	{
 		internal const string TABLE_NAME = "LowTripEvent";
 
-		public EDLowTripEvent() : base(TABLE_NAME, 1)
+		public EDLowTripEvent() : base(TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 	}

@@ -12,7 +12,7 @@ namespace TELLERA.PMU
     internal const string TABLE_NAME = "OptBoardBattFailEvent";
 
     public EDOptBoardBattFailEvent()
-      : base(TABLE_NAME, 1, ENDBTableState.eNDBTableState_OK, null) 
+      : base(TABLE_NAME, 1, ENDBTableState.Created, null) 
     {
     }
 

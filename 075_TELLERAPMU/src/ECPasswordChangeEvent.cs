@@ -1,5 +1,4 @@
 using System;
-using TELLERA.PMUPlugInCommon;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -34,7 +33,7 @@ namespace TELLERA.PMU
 
 		#region Constructors
 		public EDPasswordChangeEvent()
-						: base(TABLE_NAME, 1, 0, null) {
+						: base(TABLE_NAME, 1, ENDBTableState.Created, null) {
 		}
 		#endregion
 

@@ -1,6 +1,5 @@
 using System;
 
-using TELLERA.Base;
 
 namespace TELLERA.PMU
 {

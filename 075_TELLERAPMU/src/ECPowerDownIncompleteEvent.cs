@@ -1,5 +1,4 @@
 using System;
-using TELLERA.PMUPlugInCommon;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -32,7 +31,7 @@ namespace TELLERA.PMU
 
 		#region Constructors
 		public EDPowerDownIncompleteEvent()
-					: base(TABLE_NAME, 1, 0, null) {
+					: base(TABLE_NAME, 1, ENDBTableState.Created, null) {
 		}
 		#endregion
 

@@ -1,8 +1,5 @@
 using System;
-using TELLERA.PMUPlugInCommon;
 using TELLERA.AppFwk;
-using TELLERA.V2;
-using TELLERA.Common;
 
 namespace TELLERA.PMU
 {

@@ -1,8 +1,5 @@
 using System;
-using TELLERA.PMUPlugInCommon;
 using TELLERA.AppFwk;
-using TELLERA.V2;
-using TELLERA.Common;
 
 namespace TELLERA.PMU
 {
@@ -40,7 +37,7 @@ namespace TELLERA.PMU
 
 		#region Constructors
 		public EDReverseRunPPPEvent()
-						: base(TABLE_NAME, 1, 0, null) {
+						: base(TABLE_NAME, 1, ENDBTableState.Created, null) {
 		}
 		#endregion
 

@@ -40,7 +40,7 @@ namespace TELLERA.PMU
           }
          if (FA10XCSecurity !=  null)
           {
-           pnlA10XCSecurity.Visible = EGPMUSecurity.CanView(ENSecurityItem.SecurityRW);
+           pnlA10XCSecurity.Visible = EGPMUSecurity.CanView(ENSecurityItem.SecurityData);
            pnlA10XCSecurity.BringToFront();
            dgvValues.Rows.Clear();
            dgvValues.Rows.Add(new object[]{ELSecurity.ReverseRunCountLabel,           FA10XCSecurity.ReverseRunEventCount});
@@ -99,7 +99,7 @@ namespace TELLERA.PMU
           }
          if (FSecurityA1140 !=  null)
           {
-           pnlSecurityA1140.Visible = EGPMUSecurity.CanView(ENSecurityItem.SecurityRW);
+           pnlSecurityA1140.Visible = EGPMUSecurity.CanView(ENSecurityItem.SecurityData);
            SetA114003State(FSecurityA114003 !=  null);
            lblProgrammingA1140.Text = string.Format(ELSecurity.ProgrammingHeader , FSecurityA1140.ProgrammingEventCount);
            dgvProgrammingA1140.Rows.Clear();
@@ -306,7 +306,7 @@ namespace TELLERA.PMU
           }
          if (FSecurityAMI !=  null)
           {
-           pnlSecurityAMI.Visible = EGPMUSecurity.CanView(ENSecurityItem.SecurityRW);
+           pnlSecurityAMI.Visible = EGPMUSecurity.CanView(ENSecurityItem.SecurityData);
            lblProgrammingAMI.Text = string.Format(ELSecurity.ProgrammingHeader , FSecurityAMI.ProgrammingEventCount);
            dgvProgrammingAMI.Rows.Clear();
            pGroup.ProgrammingEvents.Sort();
@@ -747,7 +747,7 @@ namespace TELLERA.PMU
           }
          if(FSecurityA1700 != null)
           {
-           pnlSecurityA1700.Visible = EGPMUSecurity.CanView(ENSecurityItem.SecurityRW);
+           pnlSecurityA1700.Visible = EGPMUSecurity.CanView(ENSecurityItem.SecurityData);
 
            SetSecurityA1700EVVANIXState(FSecurityA1700EVVANIX != null);
            SetSecurityA1700PPP(FSecurityA1700PPP != null);

@@ -3,10 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
 using TELLERA.AppFwk;
-using TELLERA.PMU.Common;
-using TELLERA.PMU.Dataset;
-using TELLERA.PMU.ECCommon;
-using TELLERA.PMU.SecDataset;
 
 namespace TELLERA.PMU
 {
@@ -33,10 +29,10 @@ namespace TELLERA.PMU
 		private List<IEDBColumn> GetLogEventColumns(string pTableName)
 		{
 			return new List<IEDBColumn> {
-				EGFwk.Factory.NewDBColumn(pTableName, "LogEventID", ENDBDataType.INT, true, false),
-				EGFwk.Factory.NewDBColumn(pTableName, "PageID", ENDBDataType.INT, false, false),
-				EGFwk.Factory.NewDBColumn(pTableName, "IndexNumber", ENDBDataType.INT, false, false),
-				EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestamp", ENDBDataType.DATETIME, false, false),
+				EGFwk.Factory.NewDBColumn(pTableName, "LogEventID", ENDBDataType.Integer, true, false),
+				EGFwk.Factory.NewDBColumn(pTableName, "PageID", ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(pTableName, "IndexNumber", ENDBDataType.Integer, false, false),
+				EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestamp", ENDBDataType.Date, false, false),
 			};
 		}
 		/// <summary>
@@ -45,7 +41,7 @@ namespace TELLERA.PMU
 		private List<IEDBColumn> GetLogEventSourceColumns(string pTableName)
 		{
 			List<IEDBColumn> wList = GetLogEventColumns(pTableName);
-			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventSource", ENDBDataType.INT, false, false));
+			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventSource", ENDBDataType.Integer, false, false));
 			return wList;
 		}
 		/// <summary>
@@ -55,7 +51,7 @@ namespace TELLERA.PMU
 		{
 			List<IEDBColumn> wList = GetLogEventSourceColumns(pTableName);
 			// LogEventUser is TEXT sized 12. GetLogEventCountUserColumns uses the same size.
-			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventUser", ENDBDataType.TEXT, 12, false, false));
+			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventUser", ENDBDataType.Varchar, 12, false, false));
 			return wList;
 		}
 		/// <summary>
@@ -65,7 +61,7 @@ namespace TELLERA.PMU
 		private List<IEDBColumn> GetLogEventTimestampEndColumns(string pTableName)
 		{
 			List<IEDBColumn> wList = GetLogEventColumns(pTableName);
-			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestampEnd", ENDBDataType.DATETIME, false, false));
+			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventTimestampEnd", ENDBDataType.Date, false, false));
 			return wList;
 		}
 		/// <summary>
@@ -75,7 +71,7 @@ namespace TELLERA.PMU
 		private List<IEDBColumn> GetLogEventTimestampEndSourceColumns(string pTableName)
 		{
 			List<IEDBColumn> wList = GetLogEventTimestampEndColumns(pTableName);
-			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventSource", ENDBDataType.INT, false, false));
+			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventSource", ENDBDataType.Integer, false, false));
 			return wList;
 		}
 		/// <summary>
@@ -84,8 +80,8 @@ namespace TELLERA.PMU
 		private List<IEDBColumn> GetLogEventCountUserColumns(string pTableName)
 		{
 			List<IEDBColumn> wList = GetLogEventColumns(pTableName);
-			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventCount", ENDBDataType.INT, false, false));
-			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventUser", ENDBDataType.TEXT, 12, false, false));
+			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventCount", ENDBDataType.Integer, false, false));
+			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventUser", ENDBDataType.Varchar, 12, false, false));
 			return wList;
 		}
 		/// <summary>
@@ -95,7 +91,7 @@ namespace TELLERA.PMU
 		private List<IEDBColumn> GetLogEventInstrumentationColumns(string pTableName)
 		{
 			List<IEDBColumn> wList = GetLogEventTimestampEndSourceColumns(pTableName);
-			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventInstNumber", ENDBDataType.INT, false, false));
+			wList.Add(EGFwk.Factory.NewDBColumn(pTableName, "LogEventInstNumber", ENDBDataType.Integer, false, false));
 			return wList;
 		}
 
@@ -109,6 +105,12 @@ namespace TELLERA.PMU
 		public IEPage GetPage(IEDBConnection pDB)
 		{
             return new ECSecurityPage(pDB, this);
+		}
+
+		public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+		{
+			pPlugIn.AddSecurityGroup(ENSecurityGroup.Security, ELSecurity.PageName);
+			pPlugIn.AddSecurityItem(ENSecurityGroup.Security, ENSecurityItem.SecurityData, ELSecurity.PageName, "FV", "NFF");
 		}
 
 		/// <summary>
@@ -193,29 +195,29 @@ namespace TELLERA.PMU
 				case 1: // A10XC group security
 					pDB.CreateTable("A10XCSecurity", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "GroupID", ENDBDataType.INT, true, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "PageID", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "GroupID", ENDBDataType.Integer, true, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "PageID", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
 
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "ReverseRunEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "PowerFailEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "WatchdogEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "BillingResetEventCount", ENDBDataType.INT, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "ReverseRunEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "PowerFailEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "WatchdogEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "BillingResetEventCount", ENDBDataType.Integer, false, false),
 
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusActiveAntiCreep", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusReverseEnergyDetected", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusNumberOfRates", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusLEDMappingInForce", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusRate2Active", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusReactiveAntiCreep", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusPhaseState", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusReverseState", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusBillingDataFromBackup", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorI2CBusError", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorBillingDataChecksum", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorTable0Checksum", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorTable1Checksum", ENDBDataType.TEXT, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorROMChecksum", ENDBDataType.TEXT, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusActiveAntiCreep", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusReverseEnergyDetected", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusNumberOfRates", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusLEDMappingInForce", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusRate2Active", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusReactiveAntiCreep", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusPhaseState", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusReverseState", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemStatusBillingDataFromBackup", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorI2CBusError", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorBillingDataChecksum", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorTable0Checksum", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorTable1Checksum", ENDBDataType.Varchar, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCSecurity", "SystemErrorROMChecksum", ENDBDataType.Varchar, 1, false, false),
 					});
 					break;
 				case 2: // A1140 and AMI group security and log events
@@ -223,64 +225,64 @@ namespace TELLERA.PMU
 					// A10XCSecurity.
 					pDB.CreateTable("SecurityA1140", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "GroupID", ENDBDataType.INT, true, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "PageID", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "GroupID", ENDBDataType.Integer, true, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "PageID", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
 
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "ProgrammingEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "TerminalCoverEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "MainCoverEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "PhaseFailureEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "ReverseRunEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "PowerFailEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "TransientResetEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "InternalBatteryFailureEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "ExternalBatteryFailureEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "BillingEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "CTRatioProgrammingEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "MeterErrorEventCount", ENDBDataType.INT, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "ProgrammingEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "TerminalCoverEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "MainCoverEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "PhaseFailureEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "ReverseRunEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "PowerFailEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "TransientResetEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "InternalBatteryFailureEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "ExternalBatteryFailureEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "BillingEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "CTRatioProgrammingEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "MeterErrorEventCount", ENDBDataType.Integer, false, false),
 
 						// system status
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "CurrentSystemStatus", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "SystemErrors", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1140", "CurrentExtendedSystemStatus", ENDBDataType.INT, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "CurrentSystemStatus", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "SystemErrors", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1140", "CurrentExtendedSystemStatus", ENDBDataType.Integer, false, false),
 					});
 					// The AMI status is split over numbered INT columns: 0 to 7 and SystemErrors0
 					// to 3 here, with 8 to 11 and 15 added in step 3.
 					pDB.CreateTable("SecurityAMI", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "GroupID", ENDBDataType.INT, true, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "PageID", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "GroupID", ENDBDataType.Integer, true, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "PageID", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
 
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "ProgrammingEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "FirmwareDownloadEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmDisconnectEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "ArmContactorEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "ReconnectEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "TerminalCoverEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "MainCoverEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "MagneticEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "ReverseRunEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "PowerFailEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "TransientResetEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "BillingEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "MeterErrorEventCount", ENDBDataType.INT, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "ProgrammingEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "FirmwareDownloadEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmDisconnectEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "ArmContactorEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "ReconnectEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "TerminalCoverEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "MainCoverEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "MagneticEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "ReverseRunEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "PowerFailEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "TransientResetEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "BillingEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "MeterErrorEventCount", ENDBDataType.Integer, false, false),
 
 						// system status
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus0", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus1", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus2", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus3", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus4", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus5", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus6", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus7", ENDBDataType.INT, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus0", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus1", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus2", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus3", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus4", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus5", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus6", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus7", ENDBDataType.Integer, false, false),
 
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "SystemErrors0", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "SystemErrors1", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "SystemErrors2", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityAMI", "SystemErrors3", ENDBDataType.INT, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "SystemErrors0", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "SystemErrors1", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "SystemErrors2", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityAMI", "SystemErrors3", ENDBDataType.Integer, false, false),
 					});
 
 					// common event table
@@ -317,34 +319,34 @@ namespace TELLERA.PMU
 					// the same database first.
 					pDB.AddColumns("SecurityAMI",
 						new List<IEDBColumn> {
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenLMHighEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenLMLowEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmLMEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmOptEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenOptEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContCloseOptEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmModEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenModEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContCloseModEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmDisconnectEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenAutoEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContCloseBtnEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "OverVoltageEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "UnderVoltageEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "OpticalCommEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "ModuleCommEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "LongPowerFailEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "BatteryVoltageLowEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "LowTripEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "HighTripEventCount", ENDBDataType.INT, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenLMHighEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenLMLowEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmLMEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmOptEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenOptEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContCloseOptEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmModEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenModEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContCloseModEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContArmDisconnectEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContOpenAutoEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ContCloseBtnEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "OverVoltageEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "UnderVoltageEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "OpticalCommEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "ModuleCommEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "LongPowerFailEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "BatteryVoltageLowEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "LowTripEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "HighTripEventCount", ENDBDataType.Integer, false, false),
 
 							// system status
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus8", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus9", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus10", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus11", ENDBDataType.INT, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus8", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus9", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus10", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus11", ENDBDataType.Integer, false, false),
 
-							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus15", ENDBDataType.INT, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityAMI", "CurrentSystemStatus15", ENDBDataType.Integer, false, false),
 						},
 						"SystemErrors3");
 
@@ -391,8 +393,8 @@ namespace TELLERA.PMU
 					// columns. Step 4 therefore depends on step 2 having run.
 					pDB.AddColumns("SecurityA1140",
 						new List<IEDBColumn> {
-							EGFwk.Factory.NewDBColumn("SecurityA1140", "InternalBatteryLifeWarningEventCount", ENDBDataType.INT, false, false),
-							EGFwk.Factory.NewDBColumn("SecurityA1140", "InvalidPasswordAttemptEventCount", ENDBDataType.INT, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityA1140", "InternalBatteryLifeWarningEventCount", ENDBDataType.Integer, false, false),
+							EGFwk.Factory.NewDBColumn("SecurityA1140", "InvalidPasswordAttemptEventCount", ENDBDataType.Integer, false, false),
 						},
 						"MeterErrorEventCount");
 
@@ -403,72 +405,72 @@ namespace TELLERA.PMU
 				case 5: // Add A1700 support for security logs
 					pDB.CreateTable("SecurityA1700", new List<IEDBColumn>
 					{
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "GroupID", ENDBDataType.INT, true, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PageID", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "IsIncluded", ENDBDataType.TEXT, 1, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "GroupID", ENDBDataType.Integer, true, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PageID", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "IsIncluded", ENDBDataType.Varchar, 1, false, false),
 
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "ProgrammingEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailureEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailPhaseAEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailPhaseBEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailPhaseCEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailurePhaseATime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailurePhaseBTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailurePhaseCTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "ReverseRunEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "ReverseRunTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseAEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseBEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseCEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseATime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseBTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseCTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PowerFailEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PowerFailTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PowerDownIncompleteEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "OverCurrentEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "TimeDateChangeEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "TimeDateChangeEventTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "PasswordChangeEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseAEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseBEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseCEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseATime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseBTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseCTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseAEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseBEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseCEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseATime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseBTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseCTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseAEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseBEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseCEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseATime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseBTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseCTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseAEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseBEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseCEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseATime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseBTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseCTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseAEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseBEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseCEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseATime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseBTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseCTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "VoltImbEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "VoltImbTime", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "CurrentSystemStatus", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "CurrentInstrumentationStatus", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "HistoricalSystemStatus", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "HistoricalInstrumentationStatus", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "OptBoardBattFailEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "TransientResetEventCount", ENDBDataType.INT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "ASICEventCount", ENDBDataType.INT, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "ProgrammingEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailureEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailPhaseAEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailPhaseBEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailPhaseCEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailurePhaseATime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailurePhaseBTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PhaseFailurePhaseCTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "ReverseRunEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "ReverseRunTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseAEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseBEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseCEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseATime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseBTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "RevRunPhaseCTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PowerFailEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PowerFailTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PowerDownIncompleteEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "OverCurrentEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "TimeDateChangeEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "TimeDateChangeEventTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "PasswordChangeEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseAEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseBEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseCEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseATime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseBTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent1PhaseCTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseAEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseBEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseCEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseATime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseBTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent2PhaseCTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseAEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseBEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseCEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseATime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseBTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent3PhaseCTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseAEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseBEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseCEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseATime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseBTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent4PhaseCTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseAEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseBEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseCEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseATime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseBTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "InstEvent5PhaseCTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "VoltImbEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "VoltImbTime", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "CurrentSystemStatus", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "CurrentInstrumentationStatus", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "HistoricalSystemStatus", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "HistoricalInstrumentationStatus", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "OptBoardBattFailEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "TransientResetEventCount", ENDBDataType.Integer, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "ASICEventCount", ENDBDataType.Integer, false, false),
 					});
 
 					// A1700 events
@@ -508,10 +510,10 @@ namespace TELLERA.PMU
 					// values beyond 32 bits can be stored. Values already held as INT fit in the
 					// wider type.
 					pDB.AlterColumns("SecurityA1700", new List<IEDBColumn>() {
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "CurrentSystemStatus", ENDBDataType.BIGINT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "CurrentInstrumentationStatus", ENDBDataType.BIGINT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "HistoricalSystemStatus", ENDBDataType.BIGINT, false, false),
-						EGFwk.Factory.NewDBColumn("SecurityA1700", "HistoricalInstrumentationStatus", ENDBDataType.BIGINT, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "CurrentSystemStatus", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "CurrentInstrumentationStatus", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "HistoricalSystemStatus", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("SecurityA1700", "HistoricalInstrumentationStatus", ENDBDataType.Long, false, false),
 					});
 					break;
 				default:
@@ -526,7 +528,7 @@ namespace TELLERA.PMU
 
 		public ENPageType PageType
 		{
-			get { return ENPageType.SECGROUP; }
+			get { return ENPageType.Security; }
 		}
 
 		/// <summary>

@@ -22,12 +22,12 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetParentType()
         {
-            return ENPMUSetType.A10XC_SECURITY;
+            return ENPMUSetType.A10XCSecurity;
         }
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.A103C_SECURITY;
+            return ENPMUSetType.A103CSecurity;
         }
 
         protected override void InitialiseDataItems()

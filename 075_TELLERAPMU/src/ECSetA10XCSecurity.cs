@@ -17,7 +17,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.A10XC_SECURITY;
+            return ENPMUSetType.A10XCSecurity;
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace TELLERA.PMU
         {
             // The whole report depends on this permission, so without it no counts, status or
             // error rows are built.
-            if (EGPMUSecurity.CanView(ENSecurityItem.REPORT_PMU_SECURITY))
+            if (EGPMUSecurity.CanView(ENSecurityItem.SecurityData))
             {
                 // The counts table comes first, directly under the given section, without a title.
                 IEReportSettingsTable table =

@@ -31,7 +31,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.Security;
+            return ENPMUSetType.SecurityA1140;
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace TELLERA.PMU
             IEReportSection sectionReport = EGScheme.Factory.NewReportSection(pSectionHeader);
             pReport.AddSubItem(sectionReport);
 
-            IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable();
+            IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
             sectionReport.AddSubItem(table);
 
             table.AddRow(ELSecurity.EventCountLabel, Convert.ToString(pEventCount));
@@ -149,7 +149,7 @@ namespace TELLERA.PMU
             // is added.
             if (pEvents.HasTimestamp)
             {
-                IEReportTable tabTable = EGScheme.Factory.NewReportTable();
+                IEReportTable tabTable = EGScheme.Factory.NewReportTable(false, false);
                 sectionReport.AddSubItem(tabTable);
 
                 tabTable.AddColumn(ELSecurity.TimestampColumnHeader);
@@ -177,13 +177,13 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.Programming))
+            if (EGPMUSecurity.CanView(ENSecurityItem.SecurityData))
             {
                 // Programming 
                 IEReportSection sectionProgramming = EGScheme.Factory.NewReportSection(ELSecurity.ProgrammingSection);
                 pReport.AddSubItem(sectionProgramming);
 
-                IEReportSettingsTable tableProgramming = EGScheme.Factory.NewReportSettingsTable();
+                IEReportSettingsTable tableProgramming = EGScheme.Factory.NewReportSettingsTable("", "");
                 sectionProgramming.AddSubItem(tableProgramming);
 
                 tableProgramming.AddRow(ELSecurity.EventCountLabel, Convert.ToString(Group.ProgrammingEventCount.Value));
@@ -192,7 +192,7 @@ namespace TELLERA.PMU
                 // timestamps.
                 if (Group.ProgrammingEvents.HasTimestamp)
                 {
-                    IEReportTable tabTableProgramming = EGScheme.Factory.NewReportTable();
+                    IEReportTable tabTableProgramming = EGScheme.Factory.NewReportTable(false, false);
 
                     sectionProgramming.AddSubItem(tabTableProgramming);
 
@@ -223,14 +223,14 @@ namespace TELLERA.PMU
                 IEReportSection sectionCTRatio = EGScheme.Factory.NewReportSection(ELSecurity.CTRatioProgrammingSection);
                 pReport.AddSubItem(sectionCTRatio);
 
-                IEReportSettingsTable tableCTRatio = EGScheme.Factory.NewReportSettingsTable();
+                IEReportSettingsTable tableCTRatio = EGScheme.Factory.NewReportSettingsTable("", "");
                 sectionCTRatio.AddSubItem(tableCTRatio);
 
                 tableCTRatio.AddRow(ELSecurity.EventCountLabel, Convert.ToString(Group.CTRatioProgrammingEventCount.Value));
 
                 if (Group.CTRatioProgrammingEvents.HasTimestamp)
                 {
-                    IEReportTable tabTableCTRatio = EGScheme.Factory.NewReportTable();
+                    IEReportTable tabTableCTRatio = EGScheme.Factory.NewReportTable(false, false);
 
                     sectionCTRatio.AddSubItem(tabTableCTRatio);
 
@@ -259,14 +259,14 @@ namespace TELLERA.PMU
                 IEReportSection sectionPhFail = EGScheme.Factory.NewReportSection(ELSecurity.PhaseFailureSection);
                 pReport.AddSubItem(sectionPhFail);
 
-                IEReportSettingsTable tablePhFail = EGScheme.Factory.NewReportSettingsTable();
+                IEReportSettingsTable tablePhFail = EGScheme.Factory.NewReportSettingsTable("", "");
                 sectionPhFail.AddSubItem(tablePhFail);
 
                 tablePhFail.AddRow(ELSecurity.EventCountLabel, Convert.ToString(Group.PhaseFailureEventCount.Value));
 
                 if (Group.PhaseFailureEvents.HasTimestamp)
                 {
-                    IEReportTable tabTablePhFail = EGScheme.Factory.NewReportTable();
+                    IEReportTable tabTablePhFail = EGScheme.Factory.NewReportTable(false, false);
 
                     sectionPhFail.AddSubItem(tabTablePhFail);
 
@@ -317,14 +317,14 @@ namespace TELLERA.PMU
                 IEReportSection sectionBilling = EGScheme.Factory.NewReportSection(ELSecurity.BillingSection);
                 pReport.AddSubItem(sectionBilling);
 
-                IEReportSettingsTable tableBilling = EGScheme.Factory.NewReportSettingsTable();
+                IEReportSettingsTable tableBilling = EGScheme.Factory.NewReportSettingsTable("", "");
                 sectionBilling.AddSubItem(tableBilling);
 
                 tableBilling.AddRow(ELSecurity.EventCountLabel, Convert.ToString(Group.BillingEventCount.Value));
 
                 if (Group.BillingEvents.HasTimestamp)
                 {
-                    IEReportTable tabTableBilling = EGScheme.Factory.NewReportTable();
+                    IEReportTable tabTableBilling = EGScheme.Factory.NewReportTable(false, false);
 
                     sectionBilling.AddSubItem(tabTableBilling);
 
@@ -359,7 +359,7 @@ namespace TELLERA.PMU
                 IEReportSection sectionStatus = EGScheme.Factory.NewReportSection(ELSecurity.CurrentSystemStatusSection);
                 pReport.AddSubItem(sectionStatus);
 
-                IEReportSettingsTable tableStatus = EGScheme.Factory.NewReportSettingsTable();
+                IEReportSettingsTable tableStatus = EGScheme.Factory.NewReportSettingsTable("", "");
                 sectionStatus.AddSubItem(tableStatus);
 
                 // The status rows are written in a fixed order that is separate from the bit
@@ -390,7 +390,7 @@ namespace TELLERA.PMU
                 IEReportSection sectionErrors = EGScheme.Factory.NewReportSection(ELSecurity.SystemErrorsSection);
                 pReport.AddSubItem(sectionErrors);
 
-                IEReportSettingsTable tableErrors = EGScheme.Factory.NewReportSettingsTable();
+                IEReportSettingsTable tableErrors = EGScheme.Factory.NewReportSettingsTable("", "");
                 sectionErrors.AddSubItem(tableErrors);
 
                 // Only a subset of the decoded error flags is reported here. Flags such as the

@@ -35,11 +35,11 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetParentType()
         {
-            return ENPMUSetType.pmuDataSetSecurityAmi;
+            return ENPMUSetType.SecurityA1140;
         }
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.pmuDataSetSecurityA11400v2;
+            return ENPMUSetType.SecurityA114002;
         }
         /// <summary>
         /// Overriden to add the extended current system status to the default list of data items.

@@ -65,7 +65,7 @@ namespace TELLERA.PMU
 
 		protected override ENPMUSetType GetParentType()
 		{
-			return ENPMUSetType.SecurityA114;
+			return ENPMUSetType.SecurityA1140;
 		}
 
 		protected override ENPMUSetType GetSetType()
@@ -178,7 +178,7 @@ namespace TELLERA.PMU
 		/// The second argument is passed unchanged to EDLogEventSource; keep it in step with the
 		/// other event tables that pass the same value.
 		/// </summary>
-		public EDInvalidPasswordAttemptEvent() : base(TABLE_NAME, 1)
+		public EDInvalidPasswordAttemptEvent() : base(TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 	}
@@ -225,7 +225,7 @@ namespace TELLERA.PMU
 	{
 		internal const string TABLE_NAME = "InternalBatteryLifeWarningEvent";
 
-		public EDInternalBatteryLifeWarningEvent() : base(TABLE_NAME, 1)
+		public EDInternalBatteryLifeWarningEvent() : base(TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 	}

@@ -31,7 +31,7 @@ namespace TELLERA.PMU
 
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.SecurityA1140A1;
+			return ENPMUSetType.SecurityA1120V;
 		}
 
 		protected override void InitialiseDataItems()

@@ -129,7 +129,7 @@ namespace TELLERA.PMU
 
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.eNPMUSetType_SecurityA1700;
+      return ENPMUSetType.SecurityA1700;
     }
 
     /// <summary>
@@ -276,7 +276,7 @@ namespace TELLERA.PMU
     /// </summary>
     public override void PopulateReport(IEReportSection pReport)
     {
-      if (EGPMUSecurity.CanView(ENSecurityItem.PMUSystemSet))
+      if (EGPMUSecurity.CanView(ENSecurityItem.SecurityData))
       {
         // Each list is cast to the event type that picks the overload; a list of the wrong element
         // type fails the cast at run time.

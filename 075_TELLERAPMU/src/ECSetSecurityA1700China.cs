@@ -24,7 +24,7 @@ namespace TELLERA.PMU
         protected override ENPMUSetType GetParentType()
         {
             // This is the set type of the parent info set that this security set is placed under.
-            return ENPMUSetType.eA1700InfoSetChina;
+            return ENPMUSetType.SecurityA1700PPP;
         }
 
         //******************************************************************************
@@ -33,7 +33,7 @@ namespace TELLERA.PMU
         {
             // This set type identifies this security set, as distinct from the parent type
             // returned above.
-            return ENPMUSetType.eA1700SecuritySetChina;
+            return ENPMUSetType.SecurityA1700China;
         }
 
         //******************************************************************************
@@ -203,7 +203,7 @@ namespace TELLERA.PMU
             // This permission check guards the entire page. When it fails, nothing from Group is
             // read or added and the report holds only the access-denied text, so new sections must
             // go inside this branch.
-            if (EGPMUSecurity.CanView(ENSecurityItem.eInfoSetSecurity))
+            if (EGPMUSecurity.CanView(ENSecurityItem.SecurityData))
             {
                 //
                 // Programming.

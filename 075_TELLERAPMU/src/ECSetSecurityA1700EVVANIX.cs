@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.PlugIn;
 
 namespace TELLERA.PMU
 {
@@ -34,7 +33,7 @@ namespace TELLERA.PMU
         {
             // Reports this set under the general security parent type, so it sits with the other
             // security sets for the meter.
-            return ENPMUSetType.PMUSecurity;
+            return ENPMUSetType.SecurityA1700;
         }
 
         #endregion
@@ -49,7 +48,7 @@ namespace TELLERA.PMU
         {
             // Identifies this variant as EVVANIX. The framework can use this to tell it apart
             // from the PPP set it inherits from.
-            return ENPMUSetType.EVVANIX;
+            return ENPMUSetType.SecurityA1700EVVANIX;
         }
         #endregion
 
@@ -406,7 +405,7 @@ namespace TELLERA.PMU
         {
             // The whole report depends on one view right. Without it, only the access-denied text
             // is added and no meter values appear.
-            if (EGPMUSecurity.CanView(ENSecurityItem.EVVANIXStruct))
+            if (EGPMUSecurity.CanView(ENSecurityItem.SecurityData))
             {
                 // A single table variable is reused for each section's event list. Each one is
                 // created fresh before it is added.

@@ -73,7 +73,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.Security ;
+            return ENPMUSetType.SecurityAMI;
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace TELLERA.PMU
         {
             //Section content...
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.SecurityEventsLogProgramming))
+            if (EGPMUSecurity.CanView(ENSecurityItem.SecurityData))
             {
                 //Programming
                 IEReportSection aProgrammingSection = EGScheme.Factory.NewReportSection(ELSecurity.ProgrammingSection);

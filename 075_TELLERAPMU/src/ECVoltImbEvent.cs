@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -32,7 +31,7 @@ namespace TELLERA.PMU
 
 		#region Constructors
 		public EDVoltImbEvent()
-					: base(TABLE_NAME, 1, 0, null) {
+					: base(TABLE_NAME, 1, ENDBTableState.Created, null) {
 		}
 		#endregion
 

@@ -42,25 +42,25 @@ namespace TELLERA.PMU
         /// needs both a constant and an entry here.
         /// </summary>
         public EDGroupA10XCSecurity()
-            : base( EDGroupA10XCSecurity.TABLE_NAME, 1, ENDBTableState.eDBTableValid, new IEDBColumn[] {
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.REVERSE_RUN_EVENT_COUNT, ENDBDataType.eDBInteger, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.POWER_FAIL_EVENT_COUNT, ENDBDataType.eDBInteger, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.WATCHDOG_EVENT_COUNT, ENDBDataType.eDBInteger, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_ACTIVE_ANTI_CREEP, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_REVERSE_ENERGY_DETECTED, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_NUMBER_OF_RATES, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_LED_MAPPING_IN_FORCE, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_RATE2_ACTIVE, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_REACTIVE_ANTI_CREEP, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_PHASE_STATE, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_REVERSE_STATE, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_BILLING_DATA_FROM_BACKUP, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_I2C_BUS_ERROR, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_BILLING_DATA_CHECKSUM, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_TABLE0_CHECKSUM, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_TABLE1_CHECKSUM, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_ROM_CHECKSUM, ENDBDataType.eDBBoolean, false, false ),
-              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.BILLING_RESET_EVENT_COUNT, ENDBDataType.eDBInteger, false, false ) } )
+            : base( EDGroupA10XCSecurity.TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.REVERSE_RUN_EVENT_COUNT, ENDBDataType.Integer, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.POWER_FAIL_EVENT_COUNT, ENDBDataType.Integer, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.WATCHDOG_EVENT_COUNT, ENDBDataType.Integer, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_ACTIVE_ANTI_CREEP, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_REVERSE_ENERGY_DETECTED, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_NUMBER_OF_RATES, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_LED_MAPPING_IN_FORCE, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_RATE2_ACTIVE, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_REACTIVE_ANTI_CREEP, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_PHASE_STATE, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_REVERSE_STATE, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_STATUS_BILLING_DATA_FROM_BACKUP, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_I2C_BUS_ERROR, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_BILLING_DATA_CHECKSUM, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_TABLE0_CHECKSUM, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_TABLE1_CHECKSUM, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.SYSTEM_ERROR_ROM_CHECKSUM, ENDBDataType.Boolean, false, false ),
+              EGFwk.Factory.NewDBColumn( EDGroupA10XCSecurity.TABLE_NAME, EDGroupA10XCSecurity.BILLING_RESET_EVENT_COUNT, ENDBDataType.Integer, false, false ) } )
         {
         }
     }

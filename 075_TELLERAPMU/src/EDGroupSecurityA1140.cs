@@ -36,24 +36,24 @@ namespace TELLERA.PMU
         /// first argument after the table name is passed as 1, so a change to the column set may
         /// need that value and ImportFromV2 revised together.
         /// </summary>
-        public EDGroupSecurityA1140() : base(TABLE_NAME, 1, ENDBTableState.seNull, new IEDBColumn[] {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PROGRAMMING_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, TERMINAL_COVER_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, MAIN_COVER_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_FAILURE_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_FAIL_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, TRANSIENT_RESET_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, INTERNAL_BATTERY_FAILURE_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_FAILURE_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_RATIO_PROGRAMMING_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_ERROR_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, INTERNAL_BATTERY_LIFE_WARNING_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, INVALID_PASSWORD_ATTEMPT_EVENT_COUNT, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, CURRENT_SYSTEM_STATUS, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, SYSTEM_ERRORS, ENDBDataType.dtUnsignedInt, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, CURRENT_EXTENDED_SYSTEM_STATUS, ENDBDataType.dtUnsignedInt, false, false),
+        public EDGroupSecurityA1140() : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PROGRAMMING_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, TERMINAL_COVER_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, MAIN_COVER_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_FAILURE_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_FAIL_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, TRANSIENT_RESET_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, INTERNAL_BATTERY_FAILURE_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_FAILURE_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, BILLING_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_RATIO_PROGRAMMING_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_ERROR_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, INTERNAL_BATTERY_LIFE_WARNING_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, INVALID_PASSWORD_ATTEMPT_EVENT_COUNT, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, CURRENT_SYSTEM_STATUS, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, SYSTEM_ERRORS, ENDBDataType.UInt, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, CURRENT_EXTENDED_SYSTEM_STATUS, ENDBDataType.UInt, false, false),
         })
         {
         }

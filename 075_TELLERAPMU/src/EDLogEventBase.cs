@@ -53,10 +53,10 @@ namespace TELLERA.PMU
             // argument, which sets it apart from the rest.
             List<IEDBColumn> lColumns = new List<IEDBColumn>
                 {
-                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_ID,        ENDBDataType.edbInteger, true,  false),
-                    EGFwk.Factory.NewDBColumn(pTableName, PAGE_ID,             ENDBDataType.edbInteger, false, false),
-                    EGFwk.Factory.NewDBColumn(pTableName, INDEX_NUMBER,        ENDBDataType.edbInteger, false, false),
-                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_TIMESTAMP, ENDBDataType.edbDBTimestamp, false, false)
+                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_ID,        ENDBDataType.Integer, true,  false),
+                    EGFwk.Factory.NewDBColumn(pTableName, PAGE_ID,             ENDBDataType.Integer, false, false),
+                    EGFwk.Factory.NewDBColumn(pTableName, INDEX_NUMBER,        ENDBDataType.Integer, false, false),
+                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_TIMESTAMP, ENDBDataType.Date, false, false)
                 };
 
             // Null means the event has no extra columns; the derived GetColumns methods pass their

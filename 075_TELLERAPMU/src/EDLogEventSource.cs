@@ -37,7 +37,7 @@ namespace TELLERA.PMU
             // front, so the source follows the timestamp.
             List<IEDBColumn> lColumns = new List<IEDBColumn>
                 {
-                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_SOURCE, ENDBDataType.edbInteger, false, false)
+                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_SOURCE, ENDBDataType.Integer, false, false)
                 };
 
             // Further columns from a derived table go after the source, keeping the parent-first

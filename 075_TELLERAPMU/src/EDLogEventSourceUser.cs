@@ -38,7 +38,7 @@ namespace TELLERA.PMU
             // columns and the source.
             List<IEDBColumn> lColumns = new List<IEDBColumn>
                 {
-                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_USER, ENDBDataType.edbString, 12, false, false)
+                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_USER, ENDBDataType.Varchar, 12, false, false)
                 };
 
             // Any further derived columns follow the user column.

@@ -36,7 +36,7 @@ namespace TELLERA.PMU
             // One extra timestamp column; the base adds the four common columns in front of it.
             List<IEDBColumn> lColumns = new List<IEDBColumn>
                 {
-                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_TIMESTAMP_END, ENDBDataType.edbDBTimestamp, false, false)
+                    EGFwk.Factory.NewDBColumn(pTableName, LOG_EVENT_TIMESTAMP_END, ENDBDataType.Date, false, false)
                 };
 
             // Further derived columns follow the end timestamp.

@@ -15,6 +15,6 @@ namespace TELLERA.PMU
         /// <summary>
         /// Creates a new instance of the class.
         /// </summary>
-        public EDMagneticEvent() : base(TABLE_NAME, 1, ENDBTableState.edbSource, null) { }
+        public EDMagneticEvent() : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 }

@@ -16,7 +16,7 @@ namespace TELLERA.PMU
         /// <summary>
         /// Creates a new instance of the class.
         /// </summary>
-        public EDMeterErrorEvent() : base(TABLE_NAME, 1, ENDBTableState.edbSource, null) { }
+        public EDMeterErrorEvent() : base(TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports data from the V2 database tables.

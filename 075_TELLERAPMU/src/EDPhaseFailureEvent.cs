@@ -11,7 +11,7 @@ namespace TELLERA.PMU
 		internal const string TABLE_NAME = "PhaseFailureEvent";
 
 		public EDPhaseFailureEvent()
-			: base(EDPhaseFailureEvent.TABLE_NAME, 1, ENDBTableState.Unchanged)
+			: base(EDPhaseFailureEvent.TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 

@@ -10,7 +10,7 @@ namespace TELLERA.PMU
 		internal const string TABLE_NAME = "PowerFailAMIEvent";
 
 		public EDPowerFailAMIEvent()
-			: base(EDPowerFailAMIEvent.TABLE_NAME, 1, ENDBTableState.Unchanged)
+			: base(EDPowerFailAMIEvent.TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 	}

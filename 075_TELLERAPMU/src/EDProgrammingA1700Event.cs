@@ -13,7 +13,7 @@ namespace TELLERA.PMU
     /// Passing null means no extra columns, so rows hold only the base log event fields.
     /// </summary>
     public EDProgrammingA1700Event()
-      : base(TABLE_NAME, 1, TELLERA.AppFwk.ENDBTableState.Normal, null)
+      : base(TABLE_NAME, 1, TELLERA.AppFwk.ENDBTableState.Created, null)
     {
     }
 

@@ -1,4 +1,3 @@
-using TELLERA.Base;
 
 namespace TELLERA.PMU
 {

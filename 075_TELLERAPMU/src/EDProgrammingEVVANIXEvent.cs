@@ -23,10 +23,10 @@ namespace TELLERA.PMU
     /// characters.
     /// </summary>
     public EDProgrammingEVVANIXEvent() :
-      base(TABLE_NAME, 1, ENDBTableState.Normal, new IEDBColumn[] 
+      base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] 
       {
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, LOG_EVENT_COUNT, ENDBDataType.Int, false, false),
-        EGFwk.Factory.NewDBColumn(TABLE_NAME, LOG_EVENT_USER , ENDBDataType.VarChar, 12, false, false)
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, LOG_EVENT_COUNT, ENDBDataType.Integer, false, false),
+        EGFwk.Factory.NewDBColumn(TABLE_NAME, LOG_EVENT_USER , ENDBDataType.Varchar, 12, false, false)
       })
     {
     }

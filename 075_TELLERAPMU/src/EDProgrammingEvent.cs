@@ -8,7 +8,7 @@ namespace TELLERA.PMU
 		internal const string TABLE_NAME = "ProgrammingEvent";
 
 		public EDProgrammingEvent()
-			: base(EDProgrammingEvent.TABLE_NAME, 1, ENDBTableState.Unchanged)
+			: base(EDProgrammingEvent.TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 

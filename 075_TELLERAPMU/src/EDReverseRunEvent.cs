@@ -8,7 +8,7 @@ namespace TELLERA.PMU
 		internal const string TABLE_NAME = "ReverseRunEvent";
 
 		public EDReverseRunEvent()
-			: base(TABLE_NAME, 1, ENDBTableState.Unchanged)
+			: base(TABLE_NAME, 1, ENDBTableState.Created, null)
 		{
 		}
 

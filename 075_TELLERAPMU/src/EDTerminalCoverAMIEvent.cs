@@ -11,7 +11,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "TerminalCoverAMIEvent";
 
         public EDTerminalCoverAMIEvent()
-            : base(TABLE_NAME, 1, ENDBTableState.None, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         {
         }
     }

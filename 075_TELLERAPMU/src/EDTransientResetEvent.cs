@@ -12,7 +12,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "TransientResetEvent";
 
         public EDTransientResetEvent()
-            : base(TABLE_NAME, 1, ENDBTableState.None, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         {
         }
 

@@ -20,10 +20,10 @@ namespace TELLERA.PMU
         internal const String TABLE_NAME = "ContArmModEvent";
 
         /// <summary>
-        /// The 1 and ENDBTableState.Constant arguments are shared by every record type in this
+        /// The 1 and ENDBTableState.Created arguments are shared by every record type in this
         /// file; the null last argument is passed unchanged to the base.
         /// </summary>
-        public EDContArmModEvent() : base(EDContArmModEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDContArmModEvent() : base(EDContArmModEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -44,7 +44,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "ContArmOptEvent";
 
-        public EDContArmOptEvent() : base(EDContArmOptEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDContArmOptEvent() : base(EDContArmOptEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -64,7 +64,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "ContCloseOptEvent";
 
-        public EDContCloseOptEvent() : base(EDContCloseOptEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDContCloseOptEvent() : base(EDContCloseOptEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -83,7 +83,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "ContOpenOptEvent";
 
-        public EDContOpenOptEvent() : base(EDContOpenOptEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDContOpenOptEvent() : base(EDContOpenOptEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "ContArmLMEvent";
 
-        public EDContArmLMEvent() : base(EDContArmLMEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDContArmLMEvent() : base(EDContArmLMEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -121,7 +121,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "ContOpenLMLowEvent";
 
-        public EDContOpenLMLowEvent() : base(EDContOpenLMLowEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDContOpenLMLowEvent() : base(EDContOpenLMLowEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -142,7 +142,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "ModuleCommAMIEvent";
 
-        public EDModuleCommAMIEvent() : base(EDModuleCommAMIEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDModuleCommAMIEvent() : base(EDModuleCommAMIEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -161,7 +161,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "OpticalCommAMIEvent";
 
-        public EDOpticalCommAMIEvent() : base(EDOpticalCommAMIEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDOpticalCommAMIEvent() : base(EDOpticalCommAMIEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -180,7 +180,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "UnderVoltageAMIEvent";
 
-        public EDUnderVoltageAMIEvent() : base(EDUnderVoltageAMIEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDUnderVoltageAMIEvent() : base(EDUnderVoltageAMIEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -199,7 +199,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "OverVoltageAMIEvent";
 
-        public EDOverVoltageAMIEvent() : base(EDOverVoltageAMIEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDOverVoltageAMIEvent() : base(EDOverVoltageAMIEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -221,7 +221,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "BillingEvent";
 
-        public EDBillingEvent() : base(EDBillingEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDBillingEvent() : base(EDBillingEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Hides the inherited importer so callers need not pass a table name; the row always goes
@@ -251,7 +251,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "CTRatioProgrammingEvent";
 
-        public EDCTRatioProgrammingEvent() : base(EDCTRatioProgrammingEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDCTRatioProgrammingEvent() : base(EDCTRatioProgrammingEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports one row into CTRatioProgrammingEvent and keeps the user name with the source.
@@ -280,7 +280,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "ContOpenLMHighEvent";
 
-        public EDContOpenLMHighEvent() : base(EDContOpenLMHighEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDContOpenLMHighEvent() : base(EDContOpenLMHighEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
     }
 
     /// <summary>
@@ -302,7 +302,7 @@ namespace TELLERA.PMU
     {
         internal const String TABLE_NAME = "ExternalBatteryFailureEvent";
 
-        public EDExternalBatteryFailureEvent() : base(EDExternalBatteryFailureEvent.TABLE_NAME, 1, ENDBTableState.Constant, null) { }
+        public EDExternalBatteryFailureEvent() : base(EDExternalBatteryFailureEvent.TABLE_NAME, 1, ENDBTableState.Created, null) { }
 
         /// <summary>
         /// Imports one battery-failure row into ExternalBatteryFailureEvent; no source byte is

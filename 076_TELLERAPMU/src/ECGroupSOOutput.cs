@@ -1,5 +1,4 @@
 using System;
-using PMUPlugInCommon;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -78,10 +77,10 @@ protected override void
 	// Each width applies only when its frequency item is equal, so exactly one of the two is
 	// active for a given reference frequency.
 	FSOPulseWidth50.Conditions.Add(EGScheme.Factory.NewDataItemCondition(
-		FReferenceFrequency50, ENConditionOperator.EqualTo));
+		FReferenceFrequency50, ENConditionOperator.Equal));
 
 	FSOPulseWidth60.Conditions.Add(EGScheme.Factory.NewDataItemCondition(
-		FReferenceFrequency60, ENConditionOperator.EqualTo));
+		FReferenceFrequency60, ENConditionOperator.Equal));
 }
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using PMUPlugInCommon;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU

@@ -43,7 +43,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		public override void ApplyMode()
 		{
-			bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.IntSOOutputConfiguration);
+			bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.SOOutputConfiguration);
 
 			SetState(cgbSOOutput, IsReadOnly);
 			cgbSOOutput.CheckEnabled = lCanAmend;
@@ -77,7 +77,7 @@ namespace TELLERA.PMU
 			pnlSOOutput.Visible = false;
 
 			if (pGroup != null && pGroup.BestSet is ECSetA10XCSOOutput) {
-				pnlSOOutput.Visible = EGPMUSecurity.CanView(ENSecurityItem.IntSOOutputConfiguration);
+				pnlSOOutput.Visible = EGPMUSecurity.CanView(ENSecurityItem.SOOutputConfiguration);
 				cgbSOOutput.Checked = pGroup.IsIncluded;
 
 				FA10XCSOOutput = pGroup.BestSet as ECSetA10XCSOOutput;
@@ -133,7 +133,7 @@ namespace TELLERA.PMU
 
 			if (pGroup != null) {
 				if (pGroup.BestSet is ECSetA10XCFlagSOOutputConfiguration) {
-					pnlSOOutputConfiguration.Visible = EGPMUSecurity.CanView(ENSecurityItem.IntSOOutputConfiguration);
+					pnlSOOutputConfiguration.Visible = EGPMUSecurity.CanView(ENSecurityItem.SOOutputConfiguration);
 					cgbSOOutputConfiguration.Checked = pGroup.IsIncluded;
 
 					FA10XCFlagSOOutputConfiguration = pGroup.BestSet as ECSetA10XCFlagSOOutputConfiguration;
@@ -179,7 +179,7 @@ namespace TELLERA.PMU
 						cbAuxSourceConfig.Visible = false;
 					}
 				} else if (pGroup.BestSet is ECSetA10XCIrDASOOutputConfiguration) {
-					pnlSOOutputConfiguration.Visible = EGPMUSecurity.CanView(ENSecurityItem.IntSOOutputConfiguration);
+					pnlSOOutputConfiguration.Visible = EGPMUSecurity.CanView(ENSecurityItem.SOOutputConfiguration);
 					cgbSOOutputConfiguration.Checked = pGroup.IsIncluded;
 
 					FA10XCIrDASOOutputConfiguration = pGroup.BestSet as ECSetA10XCIrDASOOutputConfiguration;

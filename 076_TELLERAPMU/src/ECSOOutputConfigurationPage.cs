@@ -1,4 +1,3 @@
-using TELLERA.Shared;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -75,15 +74,27 @@ namespace TELLERA.PMU
     }
 
 
+    public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+    {
+        get
+        {
+            return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+            {
+                { ENMeterFamily.A10XCFlag, new[] { ENPMUGroupType.SOOutput, ENPMUGroupType.SOOutputConfiguration } },
+                { ENMeterFamily.A10XCIrDA, new[] { ENPMUGroupType.SOOutput, ENPMUGroupType.SOOutputConfiguration } }
+            };
+        }
+    }
+
     public override ENPageCategory Category
     {
-      get { return ENPageCategory.SmartMeter; }
+      get { return ENPageCategory.SchemePage; }
     }
 
 
     public override ENPageMode PageMode
     {
-        get { return ENPageMode.Single; }
+        get { return ENPageMode.ReadWrite; }
     }
 
   }

@@ -90,43 +90,43 @@ namespace TELLERA.PMU
                         EGFwk.Factory.NewDBColumn(
                             "SOOutput", 
                             "GroupID", 
-                            ENDBDataType.UniqueIdentifier, 
+                            ENDBDataType.Integer, 
                             true, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutput", 
                             "PageID", 
-                            ENDBDataType.UniqueIdentifier, 
+                            ENDBDataType.Integer, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutput", 
                             "IsIncluded", 
-                            ENDBDataType.Bit, 1, 
+                            ENDBDataType.Boolean, 1, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutput", 
                             "SOOutputDivider", 
-                            ENDBDataType.UniqueIdentifier, 
+                            ENDBDataType.Integer, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutput", 
                             "SOPulseWidth", 
-                            ENDBDataType.UniqueIdentifier, 
+                            ENDBDataType.Integer, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutput", 
                             "SOMode", 
-                            ENDBDataType.Bit, 1, 
+                            ENDBDataType.Boolean, 1, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutput", 
                             "SOReactivePulse", 
-                            ENDBDataType.Bit, 1, 
+                            ENDBDataType.Boolean, 1, 
                             false, false
                         )
                     }
@@ -144,48 +144,48 @@ namespace TELLERA.PMU
                         EGFwk.Factory.NewDBColumn(
                             "SOOutputConfiguration", 
                             "GroupID", 
-                            ENDBDataType.UniqueIdentifier, 
+                            ENDBDataType.Integer, 
                             true, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutputConfiguration", 
                             "PageID", 
-                            ENDBDataType.UniqueIdentifier, 
+                            ENDBDataType.Integer, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutputConfiguration", 
                             "IsIncluded", 
-                            ENDBDataType.Bit, 1, false, false
+                            ENDBDataType.Boolean, 1, false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutputConfiguration", 
                             "AuxiliaryType", 
-                            ENDBDataType.UniqueIdentifier, 
+                            ENDBDataType.Integer, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutputConfiguration", 
                             "SOOutputDivider", 
-                            ENDBDataType.UniqueIdentifier, 
+                            ENDBDataType.Integer, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutputConfiguration", 
                             "SOPulseWidth", 
-                            ENDBDataType.UniqueIdentifier, 
+                            ENDBDataType.Integer, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutputConfiguration", 
                             "SOMode", 
-                            ENDBDataType.Bit, 1, 
+                            ENDBDataType.Boolean, 1, 
                             false, false
                         ),
                         EGFwk.Factory.NewDBColumn(
                             "SOOutputConfiguration", 
                             "SOReactivePulse", 
-                            ENDBDataType.Bit, 1, 
+                            ENDBDataType.Boolean, 1, 
                             false, false)
                     }
                 );
@@ -195,6 +195,12 @@ namespace TELLERA.PMU
         #endregion
 
         #endregion
+
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.SOOutput, ELSOOutputConfiguration.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.SOOutput, ENSecurityItem.SOOutputConfiguration, ELSOOutputConfiguration.PageName, "FV", "NFF");
+        }
 
         #region IEPageFactory Properties
         /// <summary>
@@ -220,7 +226,7 @@ namespace TELLERA.PMU
             {
                 // Each plug-in reports a fixed page type; a PageManager uses it to assign this
                 // page.
-                return ENPageType.CONFIGURATION_PMU_SO_OUTPUT;
+                return ENPageType.SOOutputConfiguration;
             }
         }
 

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.Interfaces.PMUPlugIn;
 
 namespace TELLERA.PMU
 {
@@ -47,7 +46,7 @@ namespace TELLERA.PMU
         protected override ENPMUSetType GetParentType()
         {
             // The A10X flag set's type, which this class extends.
-            return ENPMUSetType.A102CFlagConfiguration;
+            return ENPMUSetType.A10XCSOOutputConfiguration;
         }
         /// <summary>
         /// Return the set type.
@@ -56,7 +55,7 @@ namespace TELLERA.PMU
         protected override ENPMUSetType GetSetType()
         {
             // Also the parent type of the A103C set, which derives from this class.
-            return ENPMUSetType.A102CFlagSOConfiguration;
+            return ENPMUSetType.A102CSOOutputConfiguration;
         }
 
         #endregion

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.Interfaces.PMUPlugIn;
 
 namespace TELLERA.PMU
 {
@@ -46,7 +45,7 @@ namespace TELLERA.PMU
         {
             // Ties this set under the IrDA configuration set, whose own GetSetType also returns
             // A102CIrDAConfiguration.
-            return ENPMUSetType.A102CIrDAConfiguration;
+            return ENPMUSetType.A10XCIrDASOOutputConfiguration;
         }
         /// <summary>
         /// Return the set type.
@@ -56,7 +55,7 @@ namespace TELLERA.PMU
         {
             // Must differ from the parent type returned above, or this set would be listed as its
             // own parent.
-            return ENPMUSetType.A102CIrDASOConfiguration;
+            return ENPMUSetType.A102CIrDASOOutputConfiguration;
         }
 
         #endregion

@@ -1,4 +1,3 @@
-using PMUPlugInCommon;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU

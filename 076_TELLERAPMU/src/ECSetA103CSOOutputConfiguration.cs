@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.Interfaces.PMUPlugIn;
 
 namespace TELLERA.PMU
 {
@@ -30,7 +29,7 @@ namespace TELLERA.PMU
         protected override ENPMUSetType GetParentType()
         {
             // The parent is the A102C flag SO set, the set this class inherits its behaviour from.
-            return ENPMUSetType.A102CFlagSOConfiguration;
+            return ENPMUSetType.A102CSOOutputConfiguration;
         }
         /// <summary>
         /// Return the set type.
@@ -40,7 +39,7 @@ namespace TELLERA.PMU
         {
             // Distinguishes A103C data from the A102C flag set, whose report rows this class
             // reuses unchanged.
-            return ENPMUSetType.A103CSOConfiguration;
+            return ENPMUSetType.A103CSOOutputConfiguration;
         }
 
         #endregion

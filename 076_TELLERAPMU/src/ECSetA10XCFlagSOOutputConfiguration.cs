@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using TELLERA.AppFwk;
-using TELLERA.Interfaces.PMUPlugIn;
 
 namespace TELLERA.PMU
 {
@@ -32,7 +31,7 @@ namespace TELLERA.PMU
         protected override ENPMUSetType GetSetType()
         {
             // Shared by the A10X flag set and named as the parent by the A102C flag set below.
-            return ENPMUSetType.A102CFlagConfiguration;
+            return ENPMUSetType.A10XCSOOutputConfiguration;
         }
         /// <summary>
         /// Create the data items collection.
@@ -91,7 +90,7 @@ namespace TELLERA.PMU
         /// <param name="pReport">Report section to add information to.</param>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.A105CCommsModeConfigurationView))
+            if (EGPMUSecurity.CanView(ENSecurityItem.SOOutputConfiguration))
             {
                 IEReportSettingsTable tTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 pReport.AddSubItem(tTable);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using TELLERA.AppFwk;
-using TELLERA.Interfaces.PMUPlugIn;
 
 namespace TELLERA.PMU
 {
@@ -33,7 +32,7 @@ namespace TELLERA.PMU
         {
             // The A10X IrDA set reports itself under the A102C IrDA type; the A102C subclass names
             // this value as its parent.
-            return ENPMUSetType.A102CIrDAConfiguration;
+            return ENPMUSetType.A10XCIrDASOOutputConfiguration;
         }
         /// <summary>
         /// Create the data items collection.
@@ -96,7 +95,7 @@ namespace TELLERA.PMU
         {
             // This checks the comms-mode view permission, not an SO-specific one; without it only
             // the access-denied text is added.
-            if (EGPMUSecurity.CanView(ENSecurityItem.A105CCommsModeConfigurationView))
+            if (EGPMUSecurity.CanView(ENSecurityItem.SOOutputConfiguration))
             {
                 IEReportSettingsTable tTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 pReport.AddSubItem(tTable);

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using TELLERA.Base;
 using TELLERA.AppFwk;
-using TELLERA.Interfaces.PMUPlugIn;
 
 namespace TELLERA.PMU
 {
@@ -436,7 +434,7 @@ namespace TELLERA.PMU
         {
             // The same permission check and access-denied fallback as in the aux-type overrides,
             // but with no aux-type row or gating.
-            if (EGPMUSecurity.CanView(ENSecurityItem.A105CCommsModeConfigurationView))
+            if (EGPMUSecurity.CanView(ENSecurityItem.SOOutputConfiguration))
             {
                 IEReportSettingsTable tTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 pReport.AddSubItem(tTable);

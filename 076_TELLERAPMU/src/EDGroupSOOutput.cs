@@ -1,4 +1,3 @@
-using PMUPlugInCommon;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -26,7 +25,7 @@ internal class
 public EDGroupSOOutput() : base(
 	TABLE_NAME,
 	1,
-	ENDBTableState.None,
+	ENDBTableState.Created,
 	null)
 {
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PMUPlugInCommon;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -60,13 +59,13 @@ private static IEnumerable<IEDBColumn>
 	pListColumns.Add(EGFwk.Factory.NewDBColumn(
 		pTableName,
 		SO_OUTPUT_DIVIDER,
-		ENDBDataType.Int));
+		ENDBDataType.Integer));
 
 
 	pListColumns.Add(EGFwk.Factory.NewDBColumn(
 		pTableName,
 		SO_PULSE_WIDTH,
-		ENDBDataType.Int));
+		ENDBDataType.Integer));
 
 
 	pListColumns.Add(EGFwk.Factory.NewDBColumn(

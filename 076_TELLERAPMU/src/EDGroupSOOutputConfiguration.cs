@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PMUPlugInCommon;
 using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
@@ -28,13 +27,13 @@ internal class
 public EDGroupSOOutputConfiguration() : base(
 	TABLE_NAME,
 	1,
-	ENDBTableState.None,
+	ENDBTableState.Created,
 	new List<IEDBColumn>()
 	{
 		EGFwk.Factory.NewDBColumn(
 			TABLE_NAME,
 			AUXILIARY_TYPE,
-			ENDBDataType.Int)
+			ENDBDataType.Integer)
 	})
 {
 }

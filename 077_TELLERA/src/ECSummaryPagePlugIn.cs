@@ -24,7 +24,7 @@ namespace TELLERA
             {
                 get
                 {
-                    return ENPageType.V6SchemeMap;
+                    return ENPageType.ReadSummary;
                 }
             }
 

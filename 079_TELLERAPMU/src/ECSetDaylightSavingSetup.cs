@@ -47,7 +47,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.ePU104;
+            return ENPMUSetType.DaylightSavingSetup;
         }
 
         protected override void InitialiseAssertItems()
@@ -65,7 +65,7 @@ namespace TELLERA.PMU
             IEReportSection mSection = EGScheme.Factory.NewReportSection(ELTimeAndDate.DaylightSavingSetupSection);
             pReport.AddSubItem(mSection);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.ePU15002))
+            if (EGPMUSecurity.CanView(ENSecurityItem.DaylightSaving))
             {
                 IEReportSettingsTable mTable = EGScheme.Factory.NewReportSettingsTable(String.Empty, String.Empty);
                 mSection.AddSubItem(mTable);

@@ -11,7 +11,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.ePU103;
+            return ENPMUSetType.TimeAdjustment;
         }
 
         protected override void InitialiseAssertItems()
@@ -31,7 +31,7 @@ namespace TELLERA.PMU
             pReport.AddSubItem(mSection);
 
             // Users without view rights see only an access-denied line, not the settings.
-            if (EGPMUSecurity.CanView(ENSecurityItem.ePU15001))
+            if (EGPMUSecurity.CanView(ENSecurityItem.MeterClockAdjustment))
             {
                 // setup details in set
                 IEReportSettingsTable mTable = EGScheme.Factory.NewReportSettingsTable(String.Empty, String.Empty);

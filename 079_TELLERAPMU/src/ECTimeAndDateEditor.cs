@@ -76,7 +76,7 @@ namespace TELLERA.PMU
             // Labels depend only on read-only state, the section check box and, for daylight
             // saving, IsEnabled. Input controls also need amend permission. lCanAmend is reused
             // below for the daylight saving permission.
-            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.PMUTimeAndDatePageMenu);
+            bool lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.MeterClockAdjustment);
             SetState(cgbTimeAdjustment, IsReadOnly);
             // CheckEnabled is set apart from SetState, so a user without amend rights cannot
             // toggle inclusion, even when the page is not read-only.
@@ -86,7 +86,7 @@ namespace TELLERA.PMU
             SetState(lblAdjustTime, IsReadOnly || !cgbTimeAdjustment.Checked);
             SetState(rbAdjustTime, IsReadOnly || !cgbTimeAdjustment.Checked || !lCanAmend);
 
-            lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.PMUDaylightSavingSetupPageMenu);
+            lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.DaylightSaving);
             SetState(cgbDaylightSavingSetup, IsReadOnly);
             cgbDaylightSavingSetup.CheckEnabled = lCanAmend;
             SetState(lblEnableDaylightSaving, IsReadOnly || !cgbDaylightSavingSetup.Checked);
@@ -124,7 +124,7 @@ namespace TELLERA.PMU
             {
                 // The panel is shown only when a meter time set exists and the user has view
                 // permission.
-                pnlMeterPCorHHUTime.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUTimeAndDatePageMenu);
+                pnlMeterPCorHHUTime.Visible = EGPMUSecurity.CanView(ENSecurityItem.MeterClockAdjustment);
                 FMeterTime = pGroup.BestSet as ECSetMeterTime;
 
  
@@ -156,7 +156,7 @@ namespace TELLERA.PMU
             
             if (pGroup != null && pGroup.BestSet is ECSetTimeAdjustment)
             {
-                pnlTimeAdjustment.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUTimeAndDatePageMenu);
+                pnlTimeAdjustment.Visible = EGPMUSecurity.CanView(ENSecurityItem.MeterClockAdjustment);
                 cgbTimeAdjustment.Checked = pGroup.IsIncluded;                
                 FTimeAdjustment = pGroup.BestSet as ECSetTimeAdjustment;                
                 rbSetTime.Checked = FTimeAdjustment.DoSetTime;
@@ -175,7 +175,7 @@ namespace TELLERA.PMU
 
             if (pGroup != null && pGroup.BestSet is ECSetDaylightSavingSetup)
             {
-                pnlDaylightSavingSetup.Visible = EGPMUSecurity.CanView(ENSecurityItem.PMUDaylightSavingSetupPageMenu);
+                pnlDaylightSavingSetup.Visible = EGPMUSecurity.CanView(ENSecurityItem.DaylightSaving);
                 cgbDaylightSavingSetup.Checked = pGroup.IsIncluded;
                 FDaylightSavingSetup = pGroup.BestSet as ECSetDaylightSavingSetup;
 

@@ -186,10 +186,24 @@ namespace TELLERA.PMU
             Editor = new ECTimeAndDateEditor(this, pParent);
         }
 
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A112040, new[] { ENPMUGroupType.TimeAdjustment, ENPMUGroupType.MeterTime } },
+                    { ENMeterFamily.A1160, new[] { ENPMUGroupType.TimeAdjustment, ENPMUGroupType.MeterTime } },
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.TimeAdjustment, ENPMUGroupType.DaylightSavingSetup } },
+                    { ENMeterFamily.AMI, new[] { ENPMUGroupType.TimeAdjustment, ENPMUGroupType.DaylightSavingSetup, ENPMUGroupType.MeterTime } }
+                };
+            }
+        }
+
         // properties
         public override ENPageCategory Category
         {
-            get { return ENPageCategory.Common; }
+            get { return ENPageCategory.SchemePage; }
         }
 
         public override int ListPosition
@@ -199,7 +213,7 @@ namespace TELLERA.PMU
 
         public override ENPageMode PageMode
         {
-            get { return ENPageMode.Fixed; }
+            get { return ENPageMode.ReadWrite; }
         }
 
         public override uint SchemeManagerVersion

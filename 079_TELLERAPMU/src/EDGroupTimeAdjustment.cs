@@ -20,10 +20,10 @@ namespace TELLERA.PMU
 		/// Both settings are stored as boolean columns even though the items hold bytes.
 		/// </summary>
 		public EDGroupTimeAdjustment()
-            :   base(TABLE_NAME, 1, ENDBTableState.eCurrent, new List<IEDBColumn>
+            :   base(TABLE_NAME, 1, ENDBTableState.Created, new List<IEDBColumn>
                 {
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, DO_SET_TIME, ENDBDataType.dbdtrBool),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, DO_ADJUST_TIME, ENDBDataType.dbdtrBool)
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, DO_SET_TIME, ENDBDataType.Boolean),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, DO_ADJUST_TIME, ENDBDataType.Boolean)
                 })
 		{
 		}

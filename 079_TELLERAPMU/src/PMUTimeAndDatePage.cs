@@ -19,7 +19,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-			return ENPMUSetType.AMIDaylightSavingSetup;
+			return ENPMUSetType.DaylightSavingSetupAMI;
         }
 
 		protected override int MaxAdjustmentAllowed
@@ -37,7 +37,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.A1700DaylightSavingSetup;
+            return ENPMUSetType.DaylightSavingSetupA1700;
         }
 
 		/// <summary>
@@ -106,7 +106,7 @@ namespace TELLERA.PMU
 
             // Without view rights only the access-denied text is added, so the section still
             // appears in the report.
-            if (EGPMUSecurity.CanView(ENSecurityItem.UM20_A1800_MeterTime))
+            if (EGPMUSecurity.CanView(ENSecurityItem.MeterClockAdjustment))
             {
                 IEReportSettingsTable lGrid = EGScheme.Factory.NewReportSettingsTable("", "");
                 pReport.AddSubItem(lGrid);
@@ -274,7 +274,7 @@ namespace TELLERA.PMU
             FCPUTimeMonth.Load(Mapping.GetValue(pRecord, EDGroupMeterTime.CPU_TIME_MONTH, DEF_METER_TIME_MONTH));
             // When the column is missing, the fallback is DEF_METER_TIME_YEAR (0), not the full
             // default year. CPUTime then reads it as offset 0, giving 2000.
-            FCPUTimeYear.Load(Mapping.GetValue(pRecord, EDGroupMeterTime.CPU_TIME_YEAR, DEF_METER_TIME_YEAR));
+            FCPUTimeYear.Load(Mapping.GetValue<int>(pRecord, EDGroupMeterTime.CPU_TIME_YEAR, DEF_METER_TIME_YEAR));
         }
 
         protected override void DoWriteDataRecord(IEDBResult pRecord)
@@ -384,21 +384,21 @@ namespace TELLERA.PMU
             : base(
             TABLE_NAME,
             1,
-            ENDBTableState.Current,
+            ENDBTableState.Created,
             new IEDBColumn []
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_SECONDS, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_MINUTES, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_HOURS, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_DAY, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_MONTH, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_YEAR, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_SECONDS, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_MINUTES, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_HOURS, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_DAY, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_MONTH, ENDBDataType.Int, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_YEAR, ENDBDataType.Int, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_SECONDS, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_MINUTES, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_HOURS, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_DAY, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_MONTH, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, METER_TIME_YEAR, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_SECONDS, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_MINUTES, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_HOURS, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_DAY, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_MONTH, ENDBDataType.Integer, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CPU_TIME_YEAR, ENDBDataType.Integer, false, false),
             })
         {
         }
@@ -486,7 +486,7 @@ namespace TELLERA.PMU
 
         private string GetDefaultAdvanceDate()
         {
-            IE32BitActionDate lDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.SpecificMonth);
+            IE32BitActionDate lDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.EveryYear);
             lDate.MatchingDayNumber = ENMatchingDayNumber.Sunday;
             lDate.Month = DEF_ADVANCE_MONTH;
             // February 2001 has 28 days, so this gives Day 22, the start of the last seven days of
@@ -504,7 +504,7 @@ namespace TELLERA.PMU
 
         private string GetDefaultRetardDate()
         {
-            IE32BitActionDate lDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.SpecificMonth);
+            IE32BitActionDate lDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.EveryYear);
             lDate.MatchingDayNumber = ENMatchingDayNumber.Sunday;
             lDate.Month = DEF_RETARD_MONTH;
             // September has 30 days, so this gives Day 24. Combined with the Sunday match, it
@@ -673,14 +673,14 @@ namespace TELLERA.PMU
             : base(
             TABLE_NAME,
             1,
-            ENDBTableState.Current,
+            ENDBTableState.Created,
             new IEDBColumn []
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PROG_ADVANCE_DATE, ENDBDataType.String, 8, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, PROG_RETARD_DATE, ENDBDataType.String, 8, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, ADVANCE_DATE, ENDBDataType.String, 8, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, RETARD_DATE, ENDBDataType.String, 8, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAYLIGHT_SAVING_CONTROL, ENDBDataType.Int, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PROG_ADVANCE_DATE, ENDBDataType.Varchar, 8, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, PROG_RETARD_DATE, ENDBDataType.Varchar, 8, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, ADVANCE_DATE, ENDBDataType.Varchar, 8, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, RETARD_DATE, ENDBDataType.Varchar, 8, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, DAYLIGHT_SAVING_CONTROL, ENDBDataType.Integer, false, false),
             })
         {
         }

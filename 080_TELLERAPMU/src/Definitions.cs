@@ -1,5 +1,4 @@
 using System;
-using PMUPlugInCommon;
 
 
 namespace TELLERA.PMU {

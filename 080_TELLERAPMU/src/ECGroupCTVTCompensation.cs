@@ -1,8 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Core;
-using TELLERA.AppFwk.Expression;
-using TELLERA.AppFwk.Hardware.Devices;
-using TELLERA.AppFwk.Security;
 
 namespace TELLERA.PMU
 {

@@ -30,7 +30,7 @@ namespace TELLERA.PMU
       /// </summary>
       protected override ENPMUSetType GetSetType()
       {
-         return ENPMUSetType.eCTVTC;
+         return ENPMUSetType.CTVTCompensation;
       }
 
       /// <summary>

@@ -22,7 +22,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.eLossConstants;
+            return ENPMUSetType.LossConstants;
         }
 
         /// <summary>

@@ -1037,7 +1037,7 @@ namespace TELLERA.PMU
         
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.Sets_TLCWizard;
+            return ENPMUSetType.TLCHeader;
         }
 
         /// <summary>
@@ -1124,7 +1124,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            if (EGPMUSecurity.CanView(ENSecurityItem.Page_TLCCalculator))
+            if (EGPMUSecurity.CanView(ENSecurityItem.MaintainTLCConfiguration))
             {
                 // powerline section
 

@@ -15,7 +15,7 @@ namespace TELLERA.PMU
         public override void ApplyMode() {
 
             // Read once so that every control below is judged against the same rights.
-            bool canAmend = EGPMUSecurity.CanAmend(ENSecurityItem.TestLossComp);
+            bool canAmend = EGPMUSecurity.CanAmend(ENSecurityItem.MaintainTLCConfiguration);
 
             SetState(cgbTLC, IsReadOnly);
             // The master check box stays visible in its normal state in read-only mode but can
@@ -366,7 +366,7 @@ namespace TELLERA.PMU
 
                     // The panel's visibility rests on the view right alone. Editing is settled
                     // separately in ApplyMode.
-                    pnlTLC.Visible = EGPMUSecurity.CanView( ENSecurityItem.TestLossComp );
+                    pnlTLC.Visible = EGPMUSecurity.CanView( ENSecurityItem.MaintainTLCConfiguration );
 
                     // The master switch comes from the group's IsIncluded, not from a field of the
                     // set.

@@ -3,8 +3,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TELLERA.Obase;
-using TELLERA.Archive;
 
 #endregion
 namespace TELLERA.PMU

@@ -404,7 +404,7 @@ namespace TELLERA.PMU
             // txtResisP
             // 
             this.txtResisP.AllowBlank = true;
-            this.txtResisP.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtResisP.DataType = AppFwk.ENTTBDataType.Float;
             this.txtResisP.DecimalPlaces = 1;
             this.txtResisP.ErrorIndicator = null;
             this.txtResisP.Location = new global::System.Drawing.Point(210, 108);
@@ -431,7 +431,7 @@ namespace TELLERA.PMU
             // txtLengthP
             // 
             this.txtLengthP.AllowBlank = true;
-            this.txtLengthP.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtLengthP.DataType = AppFwk.ENTTBDataType.Float;
             this.txtLengthP.DecimalPlaces = 1;
             this.txtLengthP.ErrorIndicator = null;
             this.txtLengthP.Location = new global::System.Drawing.Point(210, 82);
@@ -449,7 +449,7 @@ namespace TELLERA.PMU
             // txtResisS
             // 
             this.txtResisS.AllowBlank = true;
-            this.txtResisS.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtResisS.DataType = AppFwk.ENTTBDataType.Float;
             this.txtResisS.DecimalPlaces = 1;
             this.txtResisS.ErrorIndicator = null;
             this.txtResisS.Location = new global::System.Drawing.Point(210, 264);
@@ -476,7 +476,7 @@ namespace TELLERA.PMU
             // txtLengthS
             // 
             this.txtLengthS.AllowBlank = true;
-            this.txtLengthS.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtLengthS.DataType = AppFwk.ENTTBDataType.Float;
             this.txtLengthS.DecimalPlaces = 1;
             this.txtLengthS.ErrorIndicator = null;
             this.txtLengthS.Location = new global::System.Drawing.Point(210, 238);
@@ -494,7 +494,7 @@ namespace TELLERA.PMU
             // txtVoltP
             // 
             this.txtVoltP.AllowBlank = true;
-            this.txtVoltP.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVoltP.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVoltP.DecimalPlaces = 3;
             this.txtVoltP.ErrorIndicator = null;
             this.txtVoltP.Location = new global::System.Drawing.Point(210, 56);
@@ -521,7 +521,7 @@ namespace TELLERA.PMU
             // txtReactP
             // 
             this.txtReactP.AllowBlank = true;
-            this.txtReactP.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtReactP.DataType = AppFwk.ENTTBDataType.Float;
             this.txtReactP.DecimalPlaces = 1;
             this.txtReactP.ErrorIndicator = null;
             this.txtReactP.Location = new global::System.Drawing.Point(210, 134);
@@ -539,7 +539,7 @@ namespace TELLERA.PMU
             // txtVoltS
             // 
             this.txtVoltS.AllowBlank = true;
-            this.txtVoltS.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVoltS.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVoltS.DecimalPlaces = 3;
             this.txtVoltS.ErrorIndicator = null;
             this.txtVoltS.Location = new global::System.Drawing.Point(210, 212);
@@ -557,7 +557,7 @@ namespace TELLERA.PMU
             // txtReactS
             // 
             this.txtReactS.AllowBlank = true;
-            this.txtReactS.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtReactS.DataType = AppFwk.ENTTBDataType.Float;
             this.txtReactS.DecimalPlaces = 1;
             this.txtReactS.ErrorIndicator = null;
             this.txtReactS.Location = new global::System.Drawing.Point(210, 290);
@@ -653,7 +653,7 @@ namespace TELLERA.PMU
             // txtTranvaC
             // 
             this.txtTranvaC.AllowBlank = true;
-            this.txtTranvaC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranvaC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranvaC.DecimalPlaces = 1;
             this.txtTranvaC.ErrorIndicator = null;
             this.txtTranvaC.Location = new Point(21, 48);
@@ -671,7 +671,7 @@ namespace TELLERA.PMU
             // txtTranztC
             // 
             this.txtTranztC.AllowBlank = true;
-            this.txtTranztC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranztC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranztC.DecimalPlaces = 2;
             this.txtTranztC.ErrorIndicator = null;
             this.txtTranztC.Location = new Point(511, 48);
@@ -698,7 +698,7 @@ namespace TELLERA.PMU
             // txtTranflwlC
             // 
             this.txtTranflwlC.AllowBlank = true;
-            this.txtTranflwlC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranflwlC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranflwlC.DecimalPlaces = 3;
             this.txtTranflwlC.ErrorIndicator = null;
             this.txtTranflwlC.Location = new Point(154, 48);
@@ -716,7 +716,7 @@ namespace TELLERA.PMU
             // txtTranIxC
             // 
             this.txtTranIxC.AllowBlank = true;
-            this.txtTranIxC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranIxC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranIxC.DecimalPlaces = 2;
             this.txtTranIxC.ErrorIndicator = null;
             this.txtTranIxC.Location = new Point(437, 48);
@@ -752,7 +752,7 @@ namespace TELLERA.PMU
             // txtTrannlwlC
             // 
             this.txtTrannlwlC.AllowBlank = true;
-            this.txtTrannlwlC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTrannlwlC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTrannlwlC.DecimalPlaces = 3;
             this.txtTrannlwlC.ErrorIndicator = null;
             this.txtTrannlwlC.Location = new Point(292, 48);
@@ -816,7 +816,7 @@ namespace TELLERA.PMU
             // txtTranvaB
             // 
             this.txtTranvaB.AllowBlank = true;
-            this.txtTranvaB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranvaB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranvaB.DecimalPlaces = 1;
             this.txtTranvaB.ErrorIndicator = null;
             this.txtTranvaB.Location = new Point(21, 48);
@@ -834,7 +834,7 @@ namespace TELLERA.PMU
             // txtTranztB
             // 
             this.txtTranztB.AllowBlank = true;
-            this.txtTranztB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranztB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranztB.DecimalPlaces = 2;
             this.txtTranztB.ErrorIndicator = null;
             this.txtTranztB.Location = new Point(511, 48);
@@ -861,7 +861,7 @@ namespace TELLERA.PMU
             // txtTranflwlB
             // 
             this.txtTranflwlB.AllowBlank = true;
-            this.txtTranflwlB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranflwlB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranflwlB.DecimalPlaces = 3;
             this.txtTranflwlB.ErrorIndicator = null;
             this.txtTranflwlB.Location = new Point(154, 48);
@@ -879,7 +879,7 @@ namespace TELLERA.PMU
             // txtTranIxB
             // 
             this.txtTranIxB.AllowBlank = true;
-            this.txtTranIxB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranIxB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranIxB.DecimalPlaces = 2;
             this.txtTranIxB.ErrorIndicator = null;
             this.txtTranIxB.Location = new Point(437, 48);
@@ -915,7 +915,7 @@ namespace TELLERA.PMU
             // txtTrannlwlB
             // 
             this.txtTrannlwlB.AllowBlank = true;
-            this.txtTrannlwlB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTrannlwlB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTrannlwlB.DecimalPlaces = 3;
             this.txtTrannlwlB.ErrorIndicator = null;
             this.txtTrannlwlB.Location = new Point(292, 48);
@@ -979,7 +979,7 @@ namespace TELLERA.PMU
             // txtTranvaA
             // 
             this.txtTranvaA.AllowBlank = true;
-            this.txtTranvaA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranvaA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranvaA.DecimalPlaces = 1;
             this.txtTranvaA.ErrorIndicator = null;
             this.txtTranvaA.Location = new Point(21, 48);
@@ -997,7 +997,7 @@ namespace TELLERA.PMU
             // txtTranztA
             // 
             this.txtTranztA.AllowBlank = true;
-            this.txtTranztA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranztA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranztA.DecimalPlaces = 2;
             this.txtTranztA.ErrorIndicator = null;
             this.txtTranztA.Location = new Point(511, 48);
@@ -1024,7 +1024,7 @@ namespace TELLERA.PMU
             // txtTranflwlA
             // 
             this.txtTranflwlA.AllowBlank = true;
-            this.txtTranflwlA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranflwlA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranflwlA.DecimalPlaces = 3;
             this.txtTranflwlA.ErrorIndicator = null;
             this.txtTranflwlA.Location = new Point(154, 48);
@@ -1042,7 +1042,7 @@ namespace TELLERA.PMU
             // txtTranIxA
             // 
             this.txtTranIxA.AllowBlank = true;
-            this.txtTranIxA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranIxA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranIxA.DecimalPlaces = 2;
             this.txtTranIxA.ErrorIndicator = null;
             this.txtTranIxA.Location = new Point(437, 48);
@@ -1078,7 +1078,7 @@ namespace TELLERA.PMU
             // txtTrannlwlA
             // 
             this.txtTrannlwlA.AllowBlank = true;
-            this.txtTrannlwlA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTrannlwlA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTrannlwlA.DecimalPlaces = 3;
             this.txtTrannlwlA.ErrorIndicator = null;
             this.txtTrannlwlA.Location = new Point(292, 48);
@@ -1217,7 +1217,7 @@ namespace TELLERA.PMU
             // txtTranVTRlC
             // 
             this.txtTranVTRlC.AllowBlank = true;
-            this.txtTranVTRlC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranVTRlC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranVTRlC.DecimalPlaces = 2;
             this.txtTranVTRlC.ErrorIndicator = null;
             this.txtTranVTRlC.Location = new System.Drawing.Point(292, 49);
@@ -1235,7 +1235,7 @@ namespace TELLERA.PMU
             // txtTranVTVReC
             // 
             this.txtTranVTVReC.AllowBlank = true;
-            this.txtTranVTVReC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranVTVReC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranVTVReC.DecimalPlaces = 2;
             this.txtTranVTVReC.ErrorIndicator = null;
             this.txtTranVTVReC.Location = new System.Drawing.Point(21, 49);
@@ -1271,7 +1271,7 @@ namespace TELLERA.PMU
             // txtTranVTVPeC
             // 
             this.txtTranVTVPeC.AllowBlank = true;
-            this.txtTranVTVPeC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranVTVPeC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranVTVPeC.DecimalPlaces = 2;
             this.txtTranVTVPeC.ErrorIndicator = null;
             this.txtTranVTVPeC.Location = new System.Drawing.Point(154, 49);
@@ -1322,7 +1322,7 @@ namespace TELLERA.PMU
             // txtTranVTRlB
             // 
             this.txtTranVTRlB.AllowBlank = true;
-            this.txtTranVTRlB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranVTRlB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranVTRlB.DecimalPlaces = 2;
             this.txtTranVTRlB.ErrorIndicator = null;
             this.txtTranVTRlB.Location = new System.Drawing.Point(292, 49);
@@ -1340,7 +1340,7 @@ namespace TELLERA.PMU
             // txtTranVTVReB
             // 
             this.txtTranVTVReB.AllowBlank = true;
-            this.txtTranVTVReB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranVTVReB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranVTVReB.DecimalPlaces = 2;
             this.txtTranVTVReB.ErrorIndicator = null;
             this.txtTranVTVReB.Location = new System.Drawing.Point(21, 49);
@@ -1376,7 +1376,7 @@ namespace TELLERA.PMU
             // txtTranVTVPeB
             // 
             this.txtTranVTVPeB.AllowBlank = true;
-            this.txtTranVTVPeB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranVTVPeB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranVTVPeB.DecimalPlaces = 2;
             this.txtTranVTVPeB.ErrorIndicator = null;
             this.txtTranVTVPeB.Location = new System.Drawing.Point(154, 49);
@@ -1427,7 +1427,7 @@ namespace TELLERA.PMU
             // txtTranVTRlA
             // 
             this.txtTranVTRlA.AllowBlank = true;
-            this.txtTranVTRlA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranVTRlA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranVTRlA.DecimalPlaces = 2;
             this.txtTranVTRlA.ErrorIndicator = null;
             this.txtTranVTRlA.Location = new System.Drawing.Point(292, 49);
@@ -1445,7 +1445,7 @@ namespace TELLERA.PMU
             // txtTranVTVReA
             // 
             this.txtTranVTVReA.AllowBlank = true;
-            this.txtTranVTVReA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranVTVReA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranVTVReA.DecimalPlaces = 2;
             this.txtTranVTVReA.ErrorIndicator = null;
             this.txtTranVTVReA.Location = new System.Drawing.Point(21, 49);
@@ -1481,7 +1481,7 @@ namespace TELLERA.PMU
             // txtTranVTVPeA
             // 
             this.txtTranVTVPeA.AllowBlank = true;
-            this.txtTranVTVPeA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranVTVPeA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranVTVPeA.DecimalPlaces = 2;
             this.txtTranVTVPeA.ErrorIndicator = null;
             this.txtTranVTVPeA.Location = new System.Drawing.Point(154, 49);
@@ -1673,7 +1673,7 @@ namespace TELLERA.PMU
             // txtTranCTRcC
             // 
             this.txtTranCTRcC.AllowBlank = true;
-            this.txtTranCTRcC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTRcC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTRcC.DecimalPlaces = 2;
             this.txtTranCTRcC.ErrorIndicator = null;
             this.txtTranCTRcC.Location = new Point(305, 22);
@@ -1691,7 +1691,7 @@ namespace TELLERA.PMU
             // txtTranCTCPe2C
             // 
             this.txtTranCTCPe2C.AllowBlank = true;
-            this.txtTranCTCPe2C.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCPe2C.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCPe2C.DecimalPlaces = 2;
             this.txtTranCTCPe2C.ErrorIndicator = null;
             this.txtTranCTCPe2C.Location = new Point(476, 74);
@@ -1709,7 +1709,7 @@ namespace TELLERA.PMU
             // txtTranCTCRe2C
             // 
             this.txtTranCTCRe2C.AllowBlank = true;
-            this.txtTranCTCRe2C.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCRe2C.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCRe2C.DecimalPlaces = 2;
             this.txtTranCTCRe2C.ErrorIndicator = null;
             this.txtTranCTCRe2C.Location = new Point(305, 74);
@@ -1745,7 +1745,7 @@ namespace TELLERA.PMU
             // txtTranCTCPe1C
             // 
             this.txtTranCTCPe1C.AllowBlank = true;
-            this.txtTranCTCPe1C.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCPe1C.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCPe1C.DecimalPlaces = 2;
             this.txtTranCTCPe1C.ErrorIndicator = null;
             this.txtTranCTCPe1C.Location = new Point(476, 48);
@@ -1763,7 +1763,7 @@ namespace TELLERA.PMU
             // txtTranCTCRe1C
             // 
             this.txtTranCTCRe1C.AllowBlank = true;
-            this.txtTranCTCRe1C.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCRe1C.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCRe1C.DecimalPlaces = 2;
             this.txtTranCTCRe1C.ErrorIndicator = null;
             this.txtTranCTCRe1C.Location = new Point(305, 48);
@@ -1923,7 +1923,7 @@ namespace TELLERA.PMU
             // txtTranCTRcB
             // 
             this.txtTranCTRcB.AllowBlank = true;
-            this.txtTranCTRcB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTRcB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTRcB.DecimalPlaces = 2;
             this.txtTranCTRcB.ErrorIndicator = null;
             this.txtTranCTRcB.Location = new Point(305, 22);
@@ -1941,7 +1941,7 @@ namespace TELLERA.PMU
             // txtTranCTCPe2B
             // 
             this.txtTranCTCPe2B.AllowBlank = true;
-            this.txtTranCTCPe2B.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCPe2B.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCPe2B.DecimalPlaces = 2;
             this.txtTranCTCPe2B.ErrorIndicator = null;
             this.txtTranCTCPe2B.Location = new Point(476, 74);
@@ -1959,7 +1959,7 @@ namespace TELLERA.PMU
             // txtTranCTCRe2B
             // 
             this.txtTranCTCRe2B.AllowBlank = true;
-            this.txtTranCTCRe2B.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCRe2B.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCRe2B.DecimalPlaces = 2;
             this.txtTranCTCRe2B.ErrorIndicator = null;
             this.txtTranCTCRe2B.Location = new Point(305, 74);
@@ -1995,7 +1995,7 @@ namespace TELLERA.PMU
             // txtTranCTCPe1B
             // 
             this.txtTranCTCPe1B.AllowBlank = true;
-            this.txtTranCTCPe1B.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCPe1B.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCPe1B.DecimalPlaces = 2;
             this.txtTranCTCPe1B.ErrorIndicator = null;
             this.txtTranCTCPe1B.Location = new Point(476, 48);
@@ -2013,7 +2013,7 @@ namespace TELLERA.PMU
             // txtTranCTCRe1B
             // 
             this.txtTranCTCRe1B.AllowBlank = true;
-            this.txtTranCTCRe1B.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCRe1B.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCRe1B.DecimalPlaces = 2;
             this.txtTranCTCRe1B.ErrorIndicator = null;
             this.txtTranCTCRe1B.Location = new Point(305, 48);
@@ -2173,7 +2173,7 @@ namespace TELLERA.PMU
             // txtTranCTRcA
             // 
             this.txtTranCTRcA.AllowBlank = true;
-            this.txtTranCTRcA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTRcA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTRcA.DecimalPlaces = 2;
             this.txtTranCTRcA.ErrorIndicator = null;
             this.txtTranCTRcA.Location = new Point(305, 22);
@@ -2191,7 +2191,7 @@ namespace TELLERA.PMU
             // txtTranCTCPe2A
             // 
             this.txtTranCTCPe2A.AllowBlank = true;
-            this.txtTranCTCPe2A.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCPe2A.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCPe2A.DecimalPlaces = 2;
             this.txtTranCTCPe2A.ErrorIndicator = null;
             this.txtTranCTCPe2A.Location = new Point(476, 74);
@@ -2209,7 +2209,7 @@ namespace TELLERA.PMU
             // txtTranCTCRe2A
             // 
             this.txtTranCTCRe2A.AllowBlank = true;
-            this.txtTranCTCRe2A.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCRe2A.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCRe2A.DecimalPlaces = 2;
             this.txtTranCTCRe2A.ErrorIndicator = null;
             this.txtTranCTCRe2A.Location = new Point(305, 74);
@@ -2245,7 +2245,7 @@ namespace TELLERA.PMU
             // txtTranCTCPe1A
             // 
             this.txtTranCTCPe1A.AllowBlank = true;
-            this.txtTranCTCPe1A.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCPe1A.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCPe1A.DecimalPlaces = 2;
             this.txtTranCTCPe1A.ErrorIndicator = null;
             this.txtTranCTCPe1A.Location = new Point(476, 48);
@@ -2263,7 +2263,7 @@ namespace TELLERA.PMU
             // txtTranCTCRe1A
             // 
             this.txtTranCTCRe1A.AllowBlank = true;
-            this.txtTranCTCRe1A.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtTranCTCRe1A.DataType = AppFwk.ENTTBDataType.Float;
             this.txtTranCTCRe1A.DecimalPlaces = 2;
             this.txtTranCTCRe1A.ErrorIndicator = null;
             this.txtTranCTCRe1A.Location = new Point(305, 48);
@@ -2447,7 +2447,7 @@ namespace TELLERA.PMU
             // txtCTPhasePhaseC
             // 
             this.txtCTPhasePhaseC.AllowBlank = true;
-            this.txtCTPhasePhaseC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtCTPhasePhaseC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtCTPhasePhaseC.DecimalPlaces = 3;
             this.txtCTPhasePhaseC.ErrorIndicator = null;
             this.txtCTPhasePhaseC.Location = new System.Drawing.Point(421, 110);
@@ -2465,7 +2465,7 @@ namespace TELLERA.PMU
             // txtCTErrorPhaseC
             // 
             this.txtCTErrorPhaseC.AllowBlank = true;
-            this.txtCTErrorPhaseC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtCTErrorPhaseC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtCTErrorPhaseC.DecimalPlaces = 3;
             this.txtCTErrorPhaseC.ErrorIndicator = null;
             this.txtCTErrorPhaseC.Location = new System.Drawing.Point(421, 84);
@@ -2483,7 +2483,7 @@ namespace TELLERA.PMU
             // txtVTPhasePhaseC
             // 
             this.txtVTPhasePhaseC.AllowBlank = true;
-            this.txtVTPhasePhaseC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVTPhasePhaseC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVTPhasePhaseC.DecimalPlaces = 3;
             this.txtVTPhasePhaseC.ErrorIndicator = null;
             this.txtVTPhasePhaseC.Location = new System.Drawing.Point(421, 58);
@@ -2501,7 +2501,7 @@ namespace TELLERA.PMU
             // txtVTErrorPhaseC
             // 
             this.txtVTErrorPhaseC.AllowBlank = true;
-            this.txtVTErrorPhaseC.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVTErrorPhaseC.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVTErrorPhaseC.DecimalPlaces = 3;
             this.txtVTErrorPhaseC.ErrorIndicator = null;
             this.txtVTErrorPhaseC.Location = new System.Drawing.Point(421, 32);
@@ -2519,7 +2519,7 @@ namespace TELLERA.PMU
             // txtCTPhasePhaseB
             // 
             this.txtCTPhasePhaseB.AllowBlank = true;
-            this.txtCTPhasePhaseB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtCTPhasePhaseB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtCTPhasePhaseB.DecimalPlaces = 3;
             this.txtCTPhasePhaseB.ErrorIndicator = null;
             this.txtCTPhasePhaseB.Location = new System.Drawing.Point(292, 110);
@@ -2537,7 +2537,7 @@ namespace TELLERA.PMU
             // txtCTErrorPhaseB
             // 
             this.txtCTErrorPhaseB.AllowBlank = true;
-            this.txtCTErrorPhaseB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtCTErrorPhaseB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtCTErrorPhaseB.DecimalPlaces = 3;
             this.txtCTErrorPhaseB.ErrorIndicator = null;
             this.txtCTErrorPhaseB.Location = new System.Drawing.Point(292, 84);
@@ -2555,7 +2555,7 @@ namespace TELLERA.PMU
             // txtVTPhasePhaseB
             // 
             this.txtVTPhasePhaseB.AllowBlank = true;
-            this.txtVTPhasePhaseB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVTPhasePhaseB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVTPhasePhaseB.DecimalPlaces = 3;
             this.txtVTPhasePhaseB.ErrorIndicator = null;
             this.txtVTPhasePhaseB.Location = new System.Drawing.Point(292, 58);
@@ -2573,7 +2573,7 @@ namespace TELLERA.PMU
             // txtVTErrorPhaseB
             // 
             this.txtVTErrorPhaseB.AllowBlank = true;
-            this.txtVTErrorPhaseB.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVTErrorPhaseB.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVTErrorPhaseB.DecimalPlaces = 3;
             this.txtVTErrorPhaseB.ErrorIndicator = null;
             this.txtVTErrorPhaseB.Location = new System.Drawing.Point(292, 32);
@@ -2591,7 +2591,7 @@ namespace TELLERA.PMU
             // txtCTPhasePhaseA
             // 
             this.txtCTPhasePhaseA.AllowBlank = true;
-            this.txtCTPhasePhaseA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtCTPhasePhaseA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtCTPhasePhaseA.DecimalPlaces = 3;
             this.txtCTPhasePhaseA.ErrorIndicator = null;
             this.txtCTPhasePhaseA.Location = new System.Drawing.Point(161, 110);
@@ -2609,7 +2609,7 @@ namespace TELLERA.PMU
             // txtCTErrorPhaseA
             // 
             this.txtCTErrorPhaseA.AllowBlank = true;
-            this.txtCTErrorPhaseA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtCTErrorPhaseA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtCTErrorPhaseA.DecimalPlaces = 3;
             this.txtCTErrorPhaseA.ErrorIndicator = null;
             this.txtCTErrorPhaseA.Location = new System.Drawing.Point(161, 84);
@@ -2627,7 +2627,7 @@ namespace TELLERA.PMU
             // txtVTPhasePhaseA
             // 
             this.txtVTPhasePhaseA.AllowBlank = true;
-            this.txtVTPhasePhaseA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVTPhasePhaseA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVTPhasePhaseA.DecimalPlaces = 3;
             this.txtVTPhasePhaseA.ErrorIndicator = null;
             this.txtVTPhasePhaseA.Location = new System.Drawing.Point(161, 58);
@@ -2645,7 +2645,7 @@ namespace TELLERA.PMU
             // txtVTErrorPhaseA
             // 
             this.txtVTErrorPhaseA.AllowBlank = true;
-            this.txtVTErrorPhaseA.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVTErrorPhaseA.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVTErrorPhaseA.DecimalPlaces = 3;
             this.txtVTErrorPhaseA.ErrorIndicator = null;
             this.txtVTErrorPhaseA.Location = new System.Drawing.Point(161, 32);
@@ -2753,7 +2753,7 @@ namespace TELLERA.PMU
             // txtVARCopperLoss
             // 
             this.txtVARCopperLoss.AllowBlank = true;
-            this.txtVARCopperLoss.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVARCopperLoss.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVARCopperLoss.DecimalPlaces = 3;
             this.txtVARCopperLoss.ErrorIndicator = null;
             this.txtVARCopperLoss.Location = new System.Drawing.Point(421, 45);
@@ -2780,7 +2780,7 @@ namespace TELLERA.PMU
             // txtVARIronLoss
             // 
             this.txtVARIronLoss.AllowBlank = true;
-            this.txtVARIronLoss.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVARIronLoss.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVARIronLoss.DecimalPlaces = 3;
             this.txtVARIronLoss.ErrorIndicator = null;
             this.txtVARIronLoss.Location = new System.Drawing.Point(421, 19);
@@ -2816,7 +2816,7 @@ namespace TELLERA.PMU
             // txtWCopperLoss
             // 
             this.txtWCopperLoss.AllowBlank = true;
-            this.txtWCopperLoss.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtWCopperLoss.DataType = AppFwk.ENTTBDataType.Float;
             this.txtWCopperLoss.DecimalPlaces = 3;
             this.txtWCopperLoss.ErrorIndicator = null;
             this.txtWCopperLoss.Location = new System.Drawing.Point(161, 45);
@@ -2843,7 +2843,7 @@ namespace TELLERA.PMU
             // txtWIronLoss
             // 
             this.txtWIronLoss.AllowBlank = true;
-            this.txtWIronLoss.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtWIronLoss.DataType = AppFwk.ENTTBDataType.Float;
             this.txtWIronLoss.DecimalPlaces = 3;
             this.txtWIronLoss.ErrorIndicator = null;
             this.txtWIronLoss.Location = new System.Drawing.Point(161, 19);
@@ -2884,7 +2884,7 @@ namespace TELLERA.PMU
             // txtVARLine
             // 
             this.txtVARLine.AllowBlank = true;
-            this.txtVARLine.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtVARLine.DataType = AppFwk.ENTTBDataType.Float;
             this.txtVARLine.DecimalPlaces = 3;
             this.txtVARLine.ErrorIndicator = null;
             this.txtVARLine.Location = new System.Drawing.Point(421, 15);
@@ -2911,7 +2911,7 @@ namespace TELLERA.PMU
             // txtWline
             // 
             this.txtWline.AllowBlank = true;
-            this.txtWline.DataType = AppFwk.ENTTBDataType.Double;
+            this.txtWline.DataType = AppFwk.ENTTBDataType.Float;
             this.txtWline.DecimalPlaces = 3;
             this.txtWline.ErrorIndicator = null;
             this.txtWline.Location = new System.Drawing.Point(161, 15);

@@ -96,14 +96,14 @@ namespace TELLERA.PMU
             }
 
             // loss constants
-            if (pGroupTypes.Contains(ENPMUGroupType.TLCLossConstants))
+            if (pGroupTypes.Contains(ENPMUGroupType.LossConstants))
             {
                 FLossConstants = new ECGroupLossConstants(DB, this);
                 Groups.Add(FLossConstants);
             }
 
             // ctvt compensation
-            if (pGroupTypes.Contains(ENPMUGroupType.TLCCTVTCompensation))
+            if (pGroupTypes.Contains(ENPMUGroupType.CTVTCompensation))
             {
                 FCTVTCompensation = new ECGroupCTVTCompensation(DB, this);
                 Groups.Add(FCTVTCompensation);
@@ -117,11 +117,22 @@ namespace TELLERA.PMU
         }
 
 
+        public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups
+        {
+            get
+            {
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.TLCHeader, ENPMUGroupType.LossConstants, ENPMUGroupType.CTVTCompensation } }
+                };
+            }
+        }
+
         public override ENPageCategory Category
         {
             get
             {
-                return ENPageCategory.RelayConfigurations;
+                return ENPageCategory.SchemePage;
             }
         }
 
@@ -139,7 +150,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return ENPageMode.Normal;
+                return ENPageMode.ReadWrite;
             }
         }
 

@@ -1,7 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Core;
-using TELLERA.AppFwk.Expression;
-using TELLERA.AppFwk.Hardware.Devices;
 
 namespace TELLERA.PMU
 {
@@ -39,17 +36,17 @@ namespace TELLERA.PMU
         /// written in ECGroupCTVTCompensation.
         /// </summary>
         public EDGroupCTVTCompensation()
-            : base(TABLE_NAME, 1, ENDBTableState.NORM, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VT_ERROR_PHASE_A, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VT_ERROR_PHASE_B, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, VT_ERROR_PHASE_C, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_ERROR_PHASE_A, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_ERROR_PHASE_B, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_ERROR_PHASE_C, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, TLC_PHASE_ERROR_A, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, TLC_PHASE_ERROR_B, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, TLC_PHASE_ERROR_C, ENDBDataType.GEN_SINGLE, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VT_ERROR_PHASE_A, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VT_ERROR_PHASE_B, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, VT_ERROR_PHASE_C, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_ERROR_PHASE_A, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_ERROR_PHASE_B, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, CT_ERROR_PHASE_C, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, TLC_PHASE_ERROR_A, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, TLC_PHASE_ERROR_B, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, TLC_PHASE_ERROR_C, ENDBDataType.Float, false, false),
             })
         {
         }

@@ -1,7 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.Core;
-using TELLERA.AppFwk.Expression;
-using TELLERA.AppFwk.Hardware.Devices;
 
 namespace TELLERA.PMU
 {
@@ -27,13 +24,13 @@ namespace TELLERA.PMU
         internal const string NLVARLC = "NLVARLC";
 
         public EDGroupLossConstants()
-            : base(TABLE_NAME, 1, ENDBTableState.NORM, new IEDBColumn[]
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
             {
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, SIGN_OF_LOSSES, ENDBDataType.BYTE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, FLWLC, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, FLVARLC, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, NLWLC, ENDBDataType.GEN_SINGLE, false, false),
-                EGFwk.Factory.NewDBColumn(TABLE_NAME, NLVARLC, ENDBDataType.GEN_SINGLE, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, SIGN_OF_LOSSES, ENDBDataType.Byte, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, FLWLC, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, FLVARLC, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, NLWLC, ENDBDataType.Float, false, false),
+                EGFwk.Factory.NewDBColumn(TABLE_NAME, NLVARLC, ENDBDataType.Float, false, false),
             })
         {
         }

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using PMUPlugInCommon;
 
-using TELLERA.SC;
-using TELLERA.SD;
 namespace TELLERA.PMU {
 	/// <summary>
 	/// Settings version number for this page; a single constant.

@@ -39,7 +39,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return ENPageCategory.pcMeter;
+                return ENPageCategory.Other;
             }
         }
 
@@ -62,7 +62,14 @@ namespace TELLERA.PMU
         {
             get
             {
-                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>();
+                // The families whose meter types read a version set (VersionInfoFW or
+                // VersionInfoFWandCE).
+                return new Dictionary<ENMeterFamily, ENPMUGroupType[]>
+                {
+                    { ENMeterFamily.A112040, new[] { ENPMUGroupType.VersionInfo } },
+                    { ENMeterFamily.Alpha, new[] { ENPMUGroupType.VersionInfo } },
+                    { ENMeterFamily.AMI, new[] { ENPMUGroupType.VersionInfo } }
+                };
             }
         }
 
@@ -92,7 +99,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                return ENPageMode.fromExtractionDB;
+                return ENPageMode.Read;
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.CommsFwk;
 
 namespace TELLERA.PMU
 {
@@ -154,7 +153,7 @@ namespace TELLERA.PMU
         /// One private table per group, version 1.
         /// </summary>
         public EDGroupInstantaneousValuesAS300Spain()
-            : base(TABLE_NAME, 1, ENDBTableState.Private, null)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, null)
         {
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.CommsFwk;
 
 namespace TELLERA.PMU
 {

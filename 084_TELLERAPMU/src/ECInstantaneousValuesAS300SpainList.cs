@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.CommsFwk;
 
 namespace TELLERA.PMU
 {
@@ -9,6 +8,13 @@ namespace TELLERA.PMU
     class ECInstantaneousValuesAS300SpainList : ECPersistedList<IEInstantaneousValuesAS300Spain>, IEInstantaneousValuesAS300SpainList
     {
         private readonly IEPMUGroup FGroup;
+
+        public ECInstantaneousValuesAS300SpainList(IEDBConnection pDB, IEPMUGroup pGroup)
+            : base(pDB, EDInstantaneousValuesAS300Spain.TABLE_NAME)
+        {
+            FGroup = pGroup;
+            OnNeedNewItem += GetNewInstantaneousValues;
+        }
 
         public void GetForPageID(int pPageID)
         {

@@ -34,6 +34,12 @@ namespace TELLERA.PMU
             return new ECInstantaneousValuesPage( pDB, this );
         }
 
+        public void SetupSecurityItems( IESchemePlugIn pPlugIn )
+        {
+            pPlugIn.AddSecurityGroup( ENSecurityGroup.InstantaneousParameters, ELSSInstantaneousValuesPage.PageName );
+            pPlugIn.AddSecurityItem( ENSecurityGroup.InstantaneousParameters, ENSecurityItem.InstantaneousParameters, ELSSInstantaneousValuesPage.PageName, "FV", "NFF" );
+        }
+
         /// <summary>
         /// Both the group table and the item table are registered here for the database layer.
         /// </summary>
@@ -54,7 +60,7 @@ namespace TELLERA.PMU
                 PDB.CreateTable( "InstantaneousValues", new List<IEDBColumn>() {
 					EGFwk.Factory.NewDBColumn( "InstantaneousValues", "GroupID", ENDBDataType.Integer, true, false ),
 					EGFwk.Factory.NewDBColumn( "InstantaneousValues", "PageID", ENDBDataType.Integer, false, false ),
-					EGFwk.Factory.NewDBColumn( "InstantaneousValues", "IsIncluded", ENDBDataType.Char, 1, false, false ),
+					EGFwk.Factory.NewDBColumn( "InstantaneousValues", "IsIncluded", ENDBDataType.Varchar, 1, false, false ),
 				} );
 
                 // Phase B and C columns are created although this set reports only phase A, so the
@@ -62,7 +68,7 @@ namespace TELLERA.PMU
                 PDB.CreateTable( "InstantaneousValuesItems", new List<IEDBColumn>() {
 					EGFwk.Factory.NewDBColumn( "InstantaneousValuesItems", "InstantaneousValuesID", ENDBDataType.Integer, true, false ),
 					EGFwk.Factory.NewDBColumn( "InstantaneousValuesItems", "PageID", ENDBDataType.Integer, false, false ),
-					EGFwk.Factory.NewDBColumn( "InstantaneousValuesItems", "Clock", ENDBDataType.Char, 24, false, false ),
+					EGFwk.Factory.NewDBColumn( "InstantaneousValuesItems", "Clock", ENDBDataType.Varchar, 24, false, false ),
 					EGFwk.Factory.NewDBColumn( "InstantaneousValuesItems", "VoltagePhaseA", ENDBDataType.Integer, false, false ),
 					EGFwk.Factory.NewDBColumn( "InstantaneousValuesItems", "VoltagePhaseB", ENDBDataType.Integer, false, false ),
 					EGFwk.Factory.NewDBColumn( "InstantaneousValuesItems", "VoltagePhaseC", ENDBDataType.Integer, false, false ),
@@ -91,7 +97,7 @@ namespace TELLERA.PMU
 
         public ENPageType PageType
         {
-            get { return ENPageType.InstantaneousValues; }
+            get { return ENPageType.InstantaneousValuesAS300Spain; }
         }
 
         public int RequiredOldStyleSchemaVersion

@@ -168,7 +168,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.InstVals;
+            return ENPMUSetType.InstantaneousValues;
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport( IEReportSection pReport )
         {
-            if( EGPMUSecurity.CanView( ENSecurityItem.InstantaneousValues ) )
+            if( EGPMUSecurity.CanView( ENSecurityItem.InstantaneousParameters ) )
             {
                 ReportFromSummary( pReport );
             }

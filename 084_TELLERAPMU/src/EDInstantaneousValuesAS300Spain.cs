@@ -40,12 +40,12 @@ namespace TELLERA.PMU
         internal const string PHASE_ANGLE = "PhaseAngle";
 
         public EDInstantaneousValuesAS300Spain()
-            : base(TABLE_NAME, true, 1, ENDBTableState.Private,
+            : base(TABLE_NAME, true, 1, ENDBTableState.Created,
                    new IEDBColumn[]
                        {
                            EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTANTANEOUS_VALUES_ID, ENDBDataType.Integer, true, false),
                            EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
-                           EGFwk.Factory.NewDBColumn(TABLE_NAME, CLOCK, ENDBDataType.String, 24, false, false),
+                           EGFwk.Factory.NewDBColumn(TABLE_NAME, CLOCK, ENDBDataType.Varchar, 24, false, false),
 
                            EGFwk.Factory.NewDBColumn(TABLE_NAME, VOLTAGE_PHASE_A, ENDBDataType.Integer, false, false),
                            EGFwk.Factory.NewDBColumn(TABLE_NAME, VOLTAGE_PHASE_B, ENDBDataType.Integer, false, false),
@@ -62,7 +62,7 @@ namespace TELLERA.PMU
                            EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_EXPORTED_SYSTEM, ENDBDataType.Integer, false, false),                           
                            EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_FACTOR_SYSTEM, ENDBDataType.Integer, false, false),
 
-                           EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_ANGLE, ENDBDataType.Number, false, false),
+                           EGFwk.Factory.NewDBColumn(TABLE_NAME, PHASE_ANGLE, ENDBDataType.Double, false, false),
                         })
         {
         }

@@ -9,6 +9,13 @@ namespace TELLERA.PMU
 	{
 		private readonly IEPMUGroup FGroup;
 
+		public ECInstantaneousValuesAS300SpainList(IEDBConnection pDB, IEPMUGroup pGroup)
+			: base(pDB, EDInstantaneousValuesAS300_UK.TABLE_NAME)
+		{
+			FGroup = pGroup;
+			OnNeedNewItem += GetNewInstantaneousValues;
+		}
+
 		public void GetForPageID(int pPageID)
 		{
 			// Loads every row whose PageID matches; with none, the list is left empty.

@@ -63,7 +63,7 @@ namespace TELLERA.PMU
             // txtMeterTime
             // 
             this.txtMeterTime.AllowBlank = true;
-            this.txtMeterTime.DataType = TELLERA.AppFwk.ENTTBDataType.TimeSpanNoSeconds;
+            this.txtMeterTime.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtMeterTime.DecimalPlaces = 2;
             this.txtMeterTime.ErrorIndicator = null;
             this.txtMeterTime.Location = new System.Drawing.Point(375, 38);
@@ -90,7 +90,7 @@ namespace TELLERA.PMU
             // txtPCTime
             // 
             this.txtPCTime.AllowBlank = true;
-            this.txtPCTime.DataType = TELLERA.AppFwk.ENTTBDataType.TimeSpanNoSeconds;
+            this.txtPCTime.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtPCTime.DecimalPlaces = 2;
             this.txtPCTime.ErrorIndicator = null;
             this.txtPCTime.Location = new System.Drawing.Point(375, 12);
@@ -117,7 +117,7 @@ namespace TELLERA.PMU
             // txtScheme
             // 
             this.txtScheme.AllowBlank = true;
-            this.txtScheme.DataType = TELLERA.AppFwk.ENTTBDataType.TimeSpanNoSeconds;
+            this.txtScheme.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtScheme.DecimalPlaces = 2;
             this.txtScheme.ErrorIndicator = null;
             this.txtScheme.Location = new System.Drawing.Point(80, 38);
@@ -144,7 +144,7 @@ namespace TELLERA.PMU
             // txtMeterID
             // 
             this.txtMeterID.AllowBlank = true;
-            this.txtMeterID.DataType = TELLERA.AppFwk.ENTTBDataType.TimeSpanNoSeconds;
+            this.txtMeterID.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtMeterID.DecimalPlaces = 2;
             this.txtMeterID.ErrorIndicator = null;
             this.txtMeterID.Location = new System.Drawing.Point(80, 12);

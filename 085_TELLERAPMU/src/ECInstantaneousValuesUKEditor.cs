@@ -1,7 +1,6 @@
 #region Using Directives
 
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.GUI;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -398,8 +397,8 @@ namespace TELLERA.PMU
                     FInstantaneousValuesSet = pGroup.BestSet as ECSetInstantaneousValuesUK;
                     // Both panels show only if the user may view the live link; the no-data panel
                     // is hidden either way.
-                    pnlValues.Visible = EGPMUSecurity.CanView(ENSecurityItem.LiveLink);
-                    pnlPhasor.Visible = EGPMUSecurity.CanView(ENSecurityItem.LiveLink);
+                    pnlValues.Visible = EGPMUSecurity.CanView(ENSecurityItem.StartLiveLink);
+                    pnlPhasor.Visible = EGPMUSecurity.CanView(ENSecurityItem.StartLiveLink);
                     pnlNoData.Visible = false;
 
                     // The select column is always off on this path, so the checkboxes stay hidden.
@@ -415,14 +414,14 @@ namespace TELLERA.PMU
                     // last put there.
                     pnlValues.Visible = false;
                     pnlPhasor.Visible = false;
-                    pnlNoData.Visible = EGPMUSecurity.CanView(ENSecurityItem.LiveLink);
+                    pnlNoData.Visible = EGPMUSecurity.CanView(ENSecurityItem.StartLiveLink);
                 }
             }
             else
             {
                 pnlValues.Visible = false;
                 pnlPhasor.Visible = false;
-                pnlNoData.Visible = EGPMUSecurity.CanView(ENSecurityItem.LiveLink);
+                pnlNoData.Visible = EGPMUSecurity.CanView(ENSecurityItem.StartLiveLink);
             }
         }
 
@@ -434,7 +433,7 @@ namespace TELLERA.PMU
                 if (pGroup.BestSet is ECSetLiveLinkHeaderUK)
                 {
                     FLiveLinkHeader = pGroup.BestSet as ECSetLiveLinkHeaderUK;
-                    pnlSummary.Visible = EGPMUSecurity.CanView(ENSecurityItem.LiveLink);
+                    pnlSummary.Visible = EGPMUSecurity.CanView(ENSecurityItem.StartLiveLink);
                     txtMeterID.Text = FLiveLinkHeader.MeterID;
                     txtScheme.Text = FLiveLinkHeader.ContractProfile;
                     txtMeterTime.Text = string.Format("{0} {1}", FLiveLinkHeader.LocalTime.Date, FLiveLinkHeader.LocalTime.Time);

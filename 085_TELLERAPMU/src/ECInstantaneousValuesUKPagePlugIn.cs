@@ -22,6 +22,14 @@ namespace TELLERA.PMU
             // instance.
             return (new ECInstantaneousValuesUKPage(pDB, this));
         }
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.InstantaneousParameters, ELSSInstantaneousValuesUK.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.InstantaneousParameters, ENSecurityItem.InstantaneousParameters, ELSSInstantaneousValuesUK.PageName, "FV", "NFF");
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.LiveLink, ELSSInstantaneousValuesUK.PageName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.LiveLink, ENSecurityItem.StartLiveLink, ELSSInstantaneousValuesUK.PageName, "FV", "NFF");
+        }
+
         public void RegisterDBTables()
         {
             // Both the group table and the items table are registered. Upgrades below touch both
@@ -56,7 +64,7 @@ namespace TELLERA.PMU
                     // both.
                     pDB.CreateTable("InstantaneousValuesUKItems", new List<IEDBColumn>
                     {
-	                    EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "Clock", ENDBDataType.Text, 24, false, false),
+	                    EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "Clock", ENDBDataType.Varchar, 24, false, false),
 	                    EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "VoltagePhaseA", ENDBDataType.Short, false, false),
 	                    EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "CurrentPhaseA", ENDBDataType.Short, false, false),
 	                    EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "ActivePowerSystem", ENDBDataType.Short, false, false),
@@ -102,13 +110,13 @@ namespace TELLERA.PMU
                                         new IEDBColumn[]{
 	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUK", "GroupID", ENDBDataType.Short, true, false),
 	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUK", "PageID", ENDBDataType.Short, false, false),
-	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUK", "IsIncluded", ENDBDataType.Text, 1, false, false)}));
+	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUK", "IsIncluded", ENDBDataType.Varchar, 1, false, false)}));
                     pDB.CreateTable("InstantaneousValuesUKItems",
                                     new List<IEDBColumn>(
                                         new IEDBColumn[]{
 	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "InstantaneousValuesID", ENDBDataType.Short, true, false),
 	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "PageID", ENDBDataType.Short, false, false),
-	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "Clock", ENDBDataType.Text, 24, false, false),
+	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "Clock", ENDBDataType.Varchar, 24, false, false),
 	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "VoltagePhaseA", ENDBDataType.Short, false, false),
 	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "VoltagePhaseB", ENDBDataType.Short, false, false),
 	                                EGFwk.Factory.NewDBColumn("InstantaneousValuesUKItems", "VoltagePhaseC", ENDBDataType.Short, false, false),

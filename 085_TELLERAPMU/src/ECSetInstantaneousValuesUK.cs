@@ -415,7 +415,7 @@ namespace TELLERA.PMU
             public override void PopulateReport(IEReportSection pReport)
             {
                 // Without view rights, the report gets only an access-denied line and no readings.
-                if (EGPMUSecurity.CanView(ENSecurityItem.InstantaneousValuesUK))
+                if (EGPMUSecurity.CanView(ENSecurityItem.InstantaneousParameters))
                 {
                     ReportFromSummary(pReport);
                 }

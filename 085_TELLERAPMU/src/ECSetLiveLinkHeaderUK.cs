@@ -4,10 +4,7 @@ using System;
 using TELLERA.AppFwk;
 
 //Import CommsFwk
-using TELLERA.CommsFwk;
 
-using TELLERA.Comms.PMU;
-using TELLERA.Comms.PMU.Meters.DLMS;
 
 namespace TELLERA.PMU
 {
@@ -38,7 +35,7 @@ namespace TELLERA.PMU
       ///
       protected override ENPMUSetType GetSetType()
       {
-         return ENPMUSetType.LiveLinkHeaderUK;
+         return ENPMUSetType.LiveLinkHeaderAS300P;
       }
 
       /// <summary>

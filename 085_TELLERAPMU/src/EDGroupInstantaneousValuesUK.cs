@@ -16,10 +16,10 @@ namespace TELLERA.PMU
         #region Constructors
 
         public EDGroupInstantaneousValuesUK()
-            : base(TABLE_NAME, 1, ENDBTableState.usInUse,
+            : base(TABLE_NAME, 1, ENDBTableState.Created,
 
                   //Column list
-                  EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTANTANEOUS_PHASE_ANGLE, ENDBDataType.dtInt32, false, false))
+                  EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTANTANEOUS_PHASE_ANGLE, ENDBDataType.Integer, false, false))
         {
             //empty
         }

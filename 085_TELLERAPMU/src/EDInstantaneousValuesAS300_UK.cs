@@ -41,18 +41,18 @@ namespace TELLERA.PMU
 		/// Version 4 matches the step in UpgradeTo. Adding or removing a column needs a higher
 		/// version and a matching step.
 		/// </summary>
-		public EDInstantaneousValuesAS300_UK() : base(TABLE_NAME, true, 4, ENDBTableState.usInUse,
+		public EDInstantaneousValuesAS300_UK() : base(TABLE_NAME, true, 4, ENDBTableState.Created,
 			//Column list
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTANTANEOUS_VALUES_ID, ENDBDataType.dtInt32, true, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.dtInt32, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, CLOCK, ENDBDataType.dtString, 24, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, VOLTAGE_PHASE_A, ENDBDataType.dtInt32, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, CURRENT_PHASE_A, ENDBDataType.dtInt32, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_POWER_SYSTEM, ENDBDataType.dtInt32, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_POWER_EXPORTED_SYSTEM, ENDBDataType.dtInt32, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_SYSTEM, ENDBDataType.dtInt32, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, LINE_FREQUENCY_SYSTEM, ENDBDataType.dtInt32, false, false),
-			EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_FACTOR_SYSTEM, ENDBDataType.dtInt32, false, false))
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTANTANEOUS_VALUES_ID, ENDBDataType.Integer, true, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, PAGE_ID, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, CLOCK, ENDBDataType.Varchar, 24, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, VOLTAGE_PHASE_A, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, CURRENT_PHASE_A, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_POWER_SYSTEM, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, ACTIVE_POWER_EXPORTED_SYSTEM, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, REACTIVE_POWER_SYSTEM, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, LINE_FREQUENCY_SYSTEM, ENDBDataType.Integer, false, false),
+			EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_FACTOR_SYSTEM, ENDBDataType.Integer, false, false))
 		{ }
 		#endregion
 

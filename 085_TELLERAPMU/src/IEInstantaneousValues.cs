@@ -1,6 +1,5 @@
 using TELLERA.AppFwk;
 
-using TELLERA.Comms.PMU;
 
 namespace TELLERA.PMU
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using TELLERA.AppFwk;
 
-using TELLERA.Comms.PMU;
 
 
 namespace TELLERA.PMU

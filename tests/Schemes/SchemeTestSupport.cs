@@ -254,8 +254,8 @@ namespace TELLERA.Tests.Schemes
 {
   /// <summary>
   /// Answers the dialogs a scheme job opens, while the job runs on the test thread: the input box
-  /// gets pAnswer, Mono's file dialog gets pFileName, scheme and page pickers take everything, and
-  /// message boxes are answered with their first button, their text kept in Messages.
+  /// gets pAnswer, Mono's file dialog gets pFileName, scheme, page and meter pickers take
+  /// everything, and message boxes are answered with their first button, their text kept in Messages.
   /// </summary>
   internal sealed class EDialogAnswers : IDisposable
   {
@@ -304,7 +304,7 @@ namespace TELLERA.Tests.Schemes
           ((IUInputBox)lForm).Answer = FAnswer;
           lForm.DialogResult = DialogResult.OK;
         }
-        else if (lForm is IUSelectSchemes || lForm is IUSelectReportPages)
+        else if (lForm is IUSelectSchemes || lForm is IUSelectReportPages || lForm is IUSelectMeters)
         {
           foreach (CheckedListBox lList in AllControls(lForm).OfType<CheckedListBox>())
             for (int i = 0; i < lList.Items.Count; i++)

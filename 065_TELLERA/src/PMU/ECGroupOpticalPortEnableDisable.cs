@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.PlugIn;
 
 namespace TELLERA.PMU
 {
@@ -15,19 +14,19 @@ namespace TELLERA.PMU
     private const byte DEF_OPTICAL_PORT_ENABLE = 0;
 
     public ECGroupOpticalPortEnableDisable(IEDBConnection pDB, IEPage pPage)
-      : base(pDB, ELOpticalPortEnableDisable.TableName, pPage)
+      : base(pDB, EDGroupOpticalPortEnableDisable.TABLE_NAME, pPage)
     {
       Sets.Add(new ECSetOpticalPortEnableDisable(this));
     }
 
     protected override void DoReadDataRecord(IEDBResult pRecord)
     {
-      FOpticalPortEnableDisable.Load(Mapping.GetValue<byte>(pRecord, ELOpticalPortEnableDisable.OpticalPortEnableDisable, DEF_OPTICAL_PORT_ENABLE));
+      FOpticalPortEnableDisable.Load(Mapping.GetValue<byte>(pRecord, EDGroupOpticalPortEnableDisable.OPTICAL_PORT_ENABLE_DISABLE, DEF_OPTICAL_PORT_ENABLE));
     }
 
     protected override void DoWriteDataRecord(IEDBResult pRecord)
     {
-      Mapping.SetValue(pRecord, ELOpticalPortEnableDisable.OpticalPortEnableDisable, FOpticalPortEnableDisable.Value);
+      Mapping.SetValue(pRecord, EDGroupOpticalPortEnableDisable.OPTICAL_PORT_ENABLE_DISABLE, FOpticalPortEnableDisable.Value);
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.PlugIn.PMU;
 
 namespace TELLERA.PMU
 {

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.PlugIn;
 
 namespace TELLERA.PMU
 {
@@ -16,7 +15,7 @@ namespace TELLERA.PMU
     private const byte DEF_REVERSE_RUN_STATE = 1; // Disable
     
     public ECGroupReverseRunState(IEDBConnection pDB, IEPage pPage)
-      : base(pDB, ELReverseRunState.TableName, pPage)
+      : base(pDB, EDGroupReverseRunState.TABLE_NAME, pPage)
     {
       // The set reads and writes the same data item, so both stay in step.
       Sets.Add(new ECSetReverseRunState(this));
@@ -31,12 +30,12 @@ namespace TELLERA.PMU
     protected override void DoReadDataRecord(IEDBResult pRecord)
     {
       // A missing column falls back to disabled.
-      FReverseRunState.Load(Mapping.GetValue<byte>(pRecord, ELReverseRunState.ReverseRunState, DEF_REVERSE_RUN_STATE));
+      FReverseRunState.Load(Mapping.GetValue<byte>(pRecord, EDGroupReverseRunState.REVERSE_RUN_STATE, DEF_REVERSE_RUN_STATE));
     }
 
     protected override void DoWriteDataRecord(IEDBResult pRecord)
     {
-      Mapping.SetValue(pRecord, ELReverseRunState.ReverseRunState, FReverseRunState.Value);
+      Mapping.SetValue(pRecord, EDGroupReverseRunState.REVERSE_RUN_STATE, FReverseRunState.Value);
     }
 
     public IEPMUItem<byte> ReverseRunState

@@ -59,7 +59,7 @@ namespace TELLERA.PMU
                     FMode = value;
                     // Switching to None resets the configuration to DEF_CONFIG, so a stale setting
                     // is not kept for an unused mode.
-                    if (value == ENVAhConfigurationMode.None)
+                    if (value == ENVAhConfigurationMode.AllPulses)
                         Configuration.Value = DEF_CONFIG;
                     // Only marked dirty when the mode actually changes; setting the same value is
                     // a no-op.

@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.PlugIn;
 using TELLERA.PMU;
 
 namespace TELLERA.PMU
@@ -32,7 +31,7 @@ namespace TELLERA.PMU
     /// Registers the single set that exposes this group's two data items.
     /// </summary>
     public ECGroupWrongPasswordLockout(IEDBConnection pDB, IEPage pPage)
-      : base(pDB, ELWrongPasswordLockout.TableName, pPage)
+      : base(pDB, EDGroupWrongPasswordLockout.TABLE_NAME, pPage)
     {
       Sets.Add(new ECSetWrongPasswordLockout(this));
     }
@@ -50,7 +49,7 @@ namespace TELLERA.PMU
     {
       // A stored retry limit outside 2..7 is clamped on load rather than rejected, so a value of 0
       // becomes 2 and 9 becomes 7.
-      byte wpRetryLimit = Mapping.GetValue<byte>(pRecord, ELWrongPasswordLockout.WrongPasswordRetryLimit, DEF_WRONG_PASSWORD_RETRY_LIMIT);
+      byte wpRetryLimit = Mapping.GetValue<byte>(pRecord, EDGroupWrongPasswordLockout.WRONG_PASSWORD_RETRY_LIMIT, DEF_WRONG_PASSWORD_RETRY_LIMIT);
       
       if (wpRetryLimit < MIN_WRONG_PASSWORD_RETRY_LIMIT)
         wpRetryLimit = MIN_WRONG_PASSWORD_RETRY_LIMIT;
@@ -60,14 +59,14 @@ namespace TELLERA.PMU
     
       // The lockout mode is loaded as stored with no range check; only the retry limit is clamped.
       FWrongPasswordRetryLimit.Load(wpRetryLimit);
-      FWrongPasswordLockoutMode.Load(Mapping.GetValue<byte>(pRecord, ELWrongPasswordLockout.WrongPasswordLockoutMode, DEF_WRONG_PASSWORD_LOCKOUT_MODE));
+      FWrongPasswordLockoutMode.Load(Mapping.GetValue<byte>(pRecord, EDGroupWrongPasswordLockout.WRONG_PASSWORD_LOCKOUT_MODE, DEF_WRONG_PASSWORD_LOCKOUT_MODE));
     }
 
     protected override void DoWriteDataRecord(IEDBResult pRecord)
     {
       // Writes the current item values back; no clamping happens on write.
-      Mapping.SetValue(pRecord, ELWrongPasswordLockout.WrongPasswordRetryLimit, FWrongPasswordRetryLimit.Value);
-      Mapping.SetValue(pRecord, ELWrongPasswordLockout.WrongPasswordLockoutMode, FWrongPasswordLockoutMode.Value);
+      Mapping.SetValue(pRecord, EDGroupWrongPasswordLockout.WRONG_PASSWORD_RETRY_LIMIT, FWrongPasswordRetryLimit.Value);
+      Mapping.SetValue(pRecord, EDGroupWrongPasswordLockout.WRONG_PASSWORD_LOCKOUT_MODE, FWrongPasswordLockoutMode.Value);
     }
     
     public IEPMUItem<byte> WrongPasswordLockoutMode

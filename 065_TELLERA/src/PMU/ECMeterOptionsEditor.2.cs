@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
 
@@ -87,7 +88,7 @@ namespace TELLERA.PMU
 		private void SetRegisterResetState(string pConfigVersion)
 		{
 			bool VVisible = pConfigVersion == "C" && FIrDAA102CRegisterReset != null;
-			pnlIrDARegisterReset.Visible = VVisible && EGPMUSecurity.CanView(ENSecurityItem.SecurityMode);
+			pnlIrDARegisterReset.Visible = VVisible && EGPMUSecurity.CanView(ENSecurityItem.IrDARegisterReset);
 			// When the panel is not applicable, register reset is switched off on the A10XC set,
 			// so a hidden option cannot stay enabled.
 			if (!VVisible && (FIrDAA10XCRegisterReset != null))
@@ -102,7 +103,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		private void SetActivePhasesState()
 		{
-			bool VCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.MeterSetup4);
+			bool VCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.OtherErrorSettings);
 			SetState(lblActivePhasesA, IsReadOnly || !cgbActivePhases.Checked || (FActivePhases == null) || FActivePhases.PhaseAActive && !FActivePhases.PhaseBActive && !FActivePhases.PhaseCActive);
 			SetState(ckActivePhasesA, IsReadOnly || !cgbActivePhases.Checked || (!VCanAmend) || (FActivePhases == null) || FActivePhases.PhaseAActive && !FActivePhases.PhaseBActive && !FActivePhases.PhaseCActive);
 			SetState(lblActivePhasesB, IsReadOnly || !cgbActivePhases.Checked || (FActivePhases == null) || !FActivePhases.PhaseAActive && FActivePhases.PhaseBActive && !FActivePhases.PhaseCActive);
@@ -133,10 +134,25 @@ namespace TELLERA.PMU
 			tbcMeterOptions.TabPages.Add(tbsVAh);
 		}
 		/// <summary>
-		/// This method checks if any of the controls that may exists on the error handling tab page are visible and shows or hides the tab page accordingly.
-		/// It also show the container that holds them in the middle of the tab page.
+		/// Set while the empty tabs still have to be removed once the editor is on screen.
 		/// </summary>
-		protected override void DoPostPopulation()
+		private bool FArrangeTabsWhenShown;
+
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible && FArrangeTabsWhenShown)
+			{
+				FArrangeTabsWhenShown = false;
+				ArrangeTabs();
+			}
+		}
+
+		/// <summary>
+		/// Shows the error handling container when one of its panels is visible and removes the
+		/// tabs that have no visible control.
+		/// </summary>
+		private void ArrangeTabs()
 		{
 			//This will be changed later if no sets on tabpage
 			tbcMeterOptions.Show();
@@ -151,9 +167,21 @@ namespace TELLERA.PMU
 				pnlActivePhases.Visible || pnlReverseRun.Visible || pnlWrongPasswordLockout.Visible ||
 				pnlOverCurrentThreshold.Visible || pnlLongPowerFailThreshold.Visible || pnlVoltagePhaseFailureThreshold.Visible;
 
-			// Empty tabs are removed before the Sets are assigned, so this depends on the
-			// visibility worked out just above.
 			EGFwk.RemoveEmptyTabs(tbcMeterOptions);
+		}
+
+		/// <summary>
+		/// Removes the empty tabs (now, or once the editor is on screen) and gives each tab its sets.
+		/// </summary>
+		protected override void DoPostPopulation()
+		{
+			// The scheme editor fills its page editors before its window is shown, and a control
+			// that is not on screen reads as not Visible: the empty tabs are worked out when the
+			// editor is first on screen, not now, or every tab would be taken away.
+			if (Visible)
+				ArrangeTabs();
+			else
+				FArrangeTabsWhenShown = true;
 
 			//Populate tabs with Sets
 			tbsClock.Sets = new IEPMUSet[] { FClockSource, FDaylightSavingsConfiguration, FTimestampDLS, FInstrProfDaylightSavingsConfiguration };

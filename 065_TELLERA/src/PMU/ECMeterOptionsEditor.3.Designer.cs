@@ -38,7 +38,7 @@ namespace TELLERA.PMU
             this.pnlVAh2ConfigurationChart.IncludeReactiveQ3 = true;
             this.pnlVAh2ConfigurationChart.IncludeReactiveQ4 = true;
             this.pnlVAh2ConfigurationChart.Location = new System.Drawing.Point(29, 71);
-            this.pnlVAh2ConfigurationChart.MeterType = TELLERA.Protocols.ENVAhMeterType.A1120;
+            this.pnlVAh2ConfigurationChart.MeterType = ENVAhMeterType.A1120;
             this.pnlVAh2ConfigurationChart.Name = "pnlVAh2ConfigurationChart";
             this.pnlVAh2ConfigurationChart.Padding = new System.Windows.Forms.Padding(4);
             this.pnlVAh2ConfigurationChart.ReactiveColour = System.Drawing.Color.Blue;

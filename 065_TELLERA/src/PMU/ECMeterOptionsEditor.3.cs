@@ -16,7 +16,7 @@ namespace TELLERA.PMU
             #region Global Settings
 
             // Clock Source
-            bool clockSrc = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsClockSource);
+            bool clockSrc = EGPMUSecurity.CanAmend(ENSecurityItem.ClockSource);
             // The group box itself is only disabled by read-only mode; the permission instead goes
             // to CheckEnabled, so a user without the right still sees the group but cannot tick
             // it. The same split between SetState on the box and CheckEnabled for the permission
@@ -34,7 +34,7 @@ namespace TELLERA.PMU
             SetState(cgbDaylightSavingsConfiguration, IsReadOnly);
             // Two groups share the MeterOptionsDaylightSaving permission: this one and the
             // timestamp group below, which reads it again into its own variable.
-            bool dst = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsDaylightSaving);
+            bool dst = EGPMUSecurity.CanAmend(ENSecurityItem.LoadProfileClock);
             cgbDaylightSavingsConfiguration.CheckEnabled = dst;
 
             SetState(lblDaylightSavingsConfiguration, IsReadOnly || !cgbDaylightSavingsConfiguration.Checked);
@@ -43,7 +43,7 @@ namespace TELLERA.PMU
             SetState(cbDaylightSavingsConfiguration, IsReadOnly || !cgbDaylightSavingsConfiguration.Checked || !dst);
             
             //DLS
-            bool tsr = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsDaylightSaving);
+            bool tsr = EGPMUSecurity.CanAmend(ENSecurityItem.LoadProfileClock);
             // Uses the same permission item as the daylight saving group above, so both groups
             // lock and unlock together for a given user.
             SetState(cgbTimestampDLS, IsReadOnly);
@@ -53,7 +53,7 @@ namespace TELLERA.PMU
             SetState(cbTimestampDLS, IsReadOnly || !cgbTimestampDLS.Checked || !tsr);
 
             //Instr.DLS
-            bool idst = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsInstrumentationProfileDaylightSaving);
+            bool idst = EGPMUSecurity.CanAmend(ENSecurityItem.InstrumentationProfileClock);
             SetState(cgbInstrProfDaylightSavingsConfiguration, IsReadOnly);
             cgbInstrProfDaylightSavingsConfiguration.CheckEnabled = idst;
 
@@ -63,7 +63,7 @@ namespace TELLERA.PMU
             SetState(cbInstrProfDaylightSavingsConfiguration, IsReadOnly || !cgbInstrProfDaylightSavingsConfiguration.Checked || !idst);
 
             // A100C register options
-            bool ahourOpt = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsAdvancedRegisterOptions);
+            bool ahourOpt = EGPMUSecurity.CanAmend(ENSecurityItem.A10XCRegisterOptions);
             SetState(cgbA10XCRegisterOptions, IsReadOnly);
             cgbA10XCRegisterOptions.CheckEnabled = ahourOpt;
 
@@ -71,7 +71,7 @@ namespace TELLERA.PMU
             SetState(ckAllowRegisterClearingViaPassword, IsReadOnly || !cgbA10XCRegisterOptions.Checked || !ahourOpt);
 
             // A100C LED control
-            bool aledCnt = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsLEDControl);
+            bool aledCnt = EGPMUSecurity.CanAmend(ENSecurityItem.LEDControl);
             SetState(cgbA10XCLEDControl, IsReadOnly);
             cgbA10XCLEDControl.CheckEnabled = aledCnt;
 
@@ -83,7 +83,7 @@ namespace TELLERA.PMU
             SetState(lblLEDMappingWarning, IsReadOnly || !cgbA10XCLEDControl.Checked);
 
             // A100C power-up mapping
-            bool aLedPow = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsLedPowerUpMapping);
+            bool aLedPow = EGPMUSecurity.CanAmend(ENSecurityItem.PowerUpMappingState);
             SetState(cgbA10XCPowerUpMappingState, IsReadOnly);
             cgbA10XCPowerUpMappingState.CheckEnabled = aLedPow;
 
@@ -91,7 +91,7 @@ namespace TELLERA.PMU
             SetState(cbPowerUpMappingState, IsReadOnly || !cgbA10XCPowerUpMappingState.Checked || !aLedPow);
 
             // IrDA
-            bool itag = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsIrDaRegisterReset);
+            bool itag = EGPMUSecurity.CanAmend(ENSecurityItem.IrDARegisterReset);
             SetState(cgbIrDARegisterReset, IsReadOnly);
             cgbIrDARegisterReset.CheckEnabled = itag;
 
@@ -99,7 +99,7 @@ namespace TELLERA.PMU
             SetState(ckIrDARegisterReset, IsReadOnly || !cgbIrDARegisterReset.Checked || !itag);
 
             // A100C rate change lockout
-            bool arcl = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsAdvancedRateChangeLockOut);
+            bool arcl = EGPMUSecurity.CanAmend(ENSecurityItem.A10XCRateChangeLockout);
             SetState(cgbA10XCRateChangeLockout, IsReadOnly);
             cgbA10XCRateChangeLockout.CheckEnabled = arcl;
 
@@ -112,7 +112,7 @@ namespace TELLERA.PMU
 
             // One permission covers every register format control below; the tick box of
             // cgbRegisterFormat then gates each of them individually.
-            bool RegistersFormat = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsRegisterFormat);
+            bool RegistersFormat = EGPMUSecurity.CanAmend(ENSecurityItem.RegisterFormat);
             SetState(cgbRegisterFormat, IsReadOnly);
             cgbRegisterFormat.CheckEnabled = RegistersFormat;
 
@@ -217,7 +217,7 @@ namespace TELLERA.PMU
 
             // Both date format groups, this one and cgbDateFormatA1700, are driven by the same
             // permission value.
-            bool DateFormat = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsDateFormat);
+            bool DateFormat = EGPMUSecurity.CanAmend(ENSecurityItem.DateFormat);
             SetState(cgbDisplayOptions2DateFormat, IsReadOnly);
             cgbDisplayOptions2DateFormat.CheckEnabled = DateFormat;
 
@@ -245,7 +245,7 @@ namespace TELLERA.PMU
 
             // A single communications permission controls every port group in this region, each
             // with its own tick box.
-            bool portSettings = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsCommPortConfiguration);
+            bool portSettings = EGPMUSecurity.CanAmend(ENSecurityItem.CommunicationsSettings);
             SetState(cgbA10XCSerialPort, IsReadOnly);
             cgbA10XCSerialPort.CheckEnabled = portSettings;
 
@@ -307,9 +307,9 @@ namespace TELLERA.PMU
             // Three permissions split this region: MeterOptionMisc for most groups,
             // MeterOptionPassword for the wrong password lockout and MeterOptionVoltageImbalance
             // for both imbalance groups.
-            bool meterOption = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionMisc);
-            bool meterOptionPassword = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionPassword);
-            bool vPhFail = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionVoltageImbalance);
+            bool meterOption = EGPMUSecurity.CanAmend(ENSecurityItem.OtherErrorSettings);
+            bool meterOptionPassword = EGPMUSecurity.CanAmend(ENSecurityItem.WrongPasswordLockout);
+            bool vPhFail = EGPMUSecurity.CanAmend(ENSecurityItem.VoltageImbalance);
 
             SetState(cgbClockFailMode, IsReadOnly);
             cgbClockFailMode.CheckEnabled = meterOption;
@@ -325,7 +325,7 @@ namespace TELLERA.PMU
             // Active phases have their own permission item. The controls inside the group are set
             // by SetActivePhasesState rather than here, so that call must come after CheckEnabled
             // and the read-only state of the group are applied.
-            cgbActivePhases.CheckEnabled = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionsActivePhases);
+            cgbActivePhases.CheckEnabled = EGPMUSecurity.CanAmend(ENSecurityItem.ActivePhases);
             SetActivePhasesState();
 
             SetState(cgbExternalBatteryInstall, IsReadOnly);
@@ -419,7 +419,7 @@ namespace TELLERA.PMU
 
             #region VAh configuration
             // The vah1Conf permission governs both the VAh1 and VAh2 groups.
-            bool vah1Conf = EGPMUSecurity.CanAmend(ENSecurityItem.MeterOptionVah1Configuration);
+            bool vah1Conf = EGPMUSecurity.CanAmend(ENSecurityItem.VAhCalculation);
             SetState(cgbVAh1Configuration, IsReadOnly);
             cgbVAh1Configuration.CheckEnabled = vah1Conf;
 

@@ -21,7 +21,7 @@ namespace TELLERA.PMU
                 {
                     // The panel is shown only when the set matches and the user may view this
                     // security item. The controls are still filled when the user may not view it.
-                    pnlA10XCRegisterOptions.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBOptPswClrReg);
+                    pnlA10XCRegisterOptions.Visible = EGPMUSecurity.CanView(ENSecurityItem.A10XCRegisterOptions);
                     cgbA10XCRegisterOptions.Checked = pGroup.IsIncluded;
                     FA10XCRegisterOptions = pGroup.BestSet as ECSetA10XCRegisterOptions;
                     ckAllowRegisterClearingViaPassword.Checked = FA10XCRegisterOptions.AllowRegisterClearingViaPassword;
@@ -82,7 +82,7 @@ namespace TELLERA.PMU
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetA10XCRateChangeLockoutBase)
                 {
-                    pnlA10XCRateChangeLockout.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBInhibitPwdRateLockoutPeriod);
+                    pnlA10XCRateChangeLockout.Visible = EGPMUSecurity.CanView(ENSecurityItem.A10XCRateChangeLockout);
                     cgbA10XCRateChangeLockout.Checked = pGroup.IsIncluded;
                     FA10XCRateChangeLockout = pGroup.BestSet as ECSetA10XCRateChangeLockoutBase;
                     // DisplayMember and ValueMember are set before DataSource so the new list
@@ -116,7 +116,7 @@ namespace TELLERA.PMU
                     cgbA10XCLEDControl.CheckVisible = !pGroup.IsInConfigScheme;
                 }
                 if (pGroup.BestSet is ECSetA102CLEDControl)
-                    pnlA10XCLEDControl.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCLEDCtl);
+                    pnlA10XCLEDControl.Visible = EGPMUSecurity.CanView(ENSecurityItem.LEDControl);
             }
         }
 
@@ -132,7 +132,7 @@ namespace TELLERA.PMU
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetA10XCSerialPort)
                 {
-                    pnlA10XCSerialPort.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlA10XCSerialPort.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbA10XCSerialPort.Checked = pGroup.IsIncluded;
                     FA10XCSerialPort = pGroup.BestSet as ECSetA10XCSerialPort;
                     cbSerialPortBaudRate.DisplayMember = "Display";
@@ -157,7 +157,7 @@ namespace TELLERA.PMU
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetRemotePortBaudRate)
                 {
-                    pnlRemotePortBaudRate.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlRemotePortBaudRate.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbRemotePortBaudRate.Checked = pGroup.IsIncluded;
                     FRemotePortBaudRate = pGroup.BestSet as ECSetRemotePortBaudRate;
                     cbRemotePortBaudRate.DisplayMember = "Display";
@@ -181,7 +181,7 @@ namespace TELLERA.PMU
             FRemotePortConfigurationA1700 = null;
             if (pGroup != null) {
                 if (pGroup.BestSet is ECSetRemotePortConfiguration) {
-                    pnlRemotePortOptionsRemotePortSettings.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlRemotePortOptionsRemotePortSettings.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbRemotePortOptionsRemotePortSettings.Checked = pGroup.IsIncluded;
                     FRemotePortConfiguration = pGroup.BestSet as ECSetRemotePortConfiguration;
                     cbSerialPortConfiguration.DisplayMember = "Display";
@@ -194,7 +194,7 @@ namespace TELLERA.PMU
                 }
                 if (pGroup.BestSet is ECSetRemotePortConfigurationA1700)
                 {
-                    pnlRemotePortOptionsRemotePortSettings.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlRemotePortOptionsRemotePortSettings.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbRemotePortOptionsRemotePortSettings.Checked = pGroup.IsIncluded;
                     FRemotePortConfigurationA1700 = pGroup.BestSet as ECSetRemotePortConfigurationA1700;
                     cbSerialPortConfiguration.DisplayMember = "Display";
@@ -215,7 +215,7 @@ namespace TELLERA.PMU
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetCommunicationsTurnAroundTime)
                 {
-                    pnlCommunicationsTurnAroundTime.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlCommunicationsTurnAroundTime.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbCommunicationsTurnAroundTime.Checked = pGroup.IsIncluded;
                     FCommunicationsTurnAroundTime = pGroup.BestSet as ECSetCommunicationsTurnAroundTime;
                     cbCommunicationsTurnAroundTime.DisplayMember = "Display";
@@ -238,13 +238,13 @@ namespace TELLERA.PMU
             FRemotePortEnableDisableA1700 = null;
             if (pGroup != null) {
                 if (pGroup.BestSet is ECSetRemotePortEnableDisable) {
-                    pnlRemotePortEnableDisable.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlRemotePortEnableDisable.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbSerialPortEnableDisable.Checked = pGroup.IsIncluded;
                     FRemotePortEnableDisable = pGroup.BestSet as ECSetRemotePortEnableDisable;
                     ckRemotePortEnableDisable.Checked = FRemotePortEnableDisable.RemotePortEnableDisable;
                 }
                 if (pGroup.BestSet is ECSetRemotePortEnableDisableA1700) {
-                    pnlRemotePortEnableDisable.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlRemotePortEnableDisable.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbSerialPortEnableDisable.Checked = pGroup.IsIncluded;
                     FRemotePortEnableDisableA1700 = pGroup.BestSet as ECSetRemotePortEnableDisableA1700;
                     // This checks for zero, which is the reverse of a plain true/false read.
@@ -261,7 +261,7 @@ namespace TELLERA.PMU
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetOpticalPortEnableDisable)
                 {
-                    pnlOpticalPortEnableDisable.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlOpticalPortEnableDisable.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbOpticalPortEnableDisable.Checked = pGroup.IsIncluded;
                     FOpticalPortEnableDisable = pGroup.BestSet as ECSetOpticalPortEnableDisable;
                     // The optical port uses the same rule: the checkbox is ticked only when the
@@ -284,7 +284,7 @@ namespace TELLERA.PMU
                 // A103C is tested first. When both type tests hold, this branch wins and the else
                 // branch does not run.
                 if (pGroup.BestSet is ECSetA103CIrDAPort) {
-                    pnlA10XCIrDAPort.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlA10XCIrDAPort.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbA10XCIrDAPort.Checked = pGroup.IsIncluded;
                     FA103CIrDAPort = pGroup.BestSet as ECSetA103CIrDAPort;
                     cbIrDAPortBaudRate.DisplayMember = "Display";
@@ -297,7 +297,7 @@ namespace TELLERA.PMU
                     cgbA10XCIrDAPort.CheckVisible = !pGroup.IsInConfigScheme;
                 }
                 else if (pGroup.BestSet is ECSetA10XCIrDAPort) {
-                    pnlA10XCIrDAPort.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBA10XCSerial);
+                    pnlA10XCIrDAPort.Visible = EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings);
                     cgbA10XCIrDAPort.Checked = pGroup.IsIncluded;
                     FA10XCIrDAPort = pGroup.BestSet as ECSetA10XCIrDAPort;
                     cbIrDAPortBaudRate.DisplayMember = "Display";
@@ -317,7 +317,7 @@ namespace TELLERA.PMU
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetA10XCPowerUpMappingState)
                 {
-                    pnlA10XCPowerUpMappingState.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBPwrUpMappingState);
+                    pnlA10XCPowerUpMappingState.Visible = EGPMUSecurity.CanView(ENSecurityItem.PowerUpMappingState);
                     cgbA10XCPowerUpMappingState.Checked = pGroup.IsIncluded;
                     FA10XCPowerUpMappingState = pGroup.BestSet as ECSetA10XCPowerUpMappingState;
                     cbPowerUpMappingState.DisplayMember = "Display";
@@ -340,7 +340,7 @@ namespace TELLERA.PMU
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetClockSource)
                 {
-                    pnlClockSource.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBClockSource);
+                    pnlClockSource.Visible = EGPMUSecurity.CanView(ENSecurityItem.ClockSource);
                     cgbClockSource.Checked = pGroup.IsIncluded;
                     FClockSource = pGroup.BestSet as ECSetClockSource;
                     cbClockSource.DisplayMember = "Display";
@@ -358,7 +358,7 @@ namespace TELLERA.PMU
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetClockFailMode)
                 {
-                    pnlClockFailMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBClockFailMode);
+                    pnlClockFailMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.ClockSource);
                     cgbClockFailMode.Checked = pGroup.IsIncluded;
                     FClockFailMode = pGroup.BestSet as ECSetClockFailMode;
                     cbClockFailMode.DisplayMember = "Display";
@@ -390,7 +390,7 @@ namespace TELLERA.PMU
             // The panel is shown when either reverse-run set is present and the user may view the
             // clock-fail-mode item.
             pnlReverseRun.Visible = (FReverseRunDetectionTime != null || FReverseRunState != null) &&
-                                     EGPMUSecurity.CanView(ENSecurityItem.pmEEROBClockFailMode);
+                                     EGPMUSecurity.CanView(ENSecurityItem.ClockSource);
         }
 
         /// <summary>
@@ -411,7 +411,7 @@ namespace TELLERA.PMU
             // This uses the same combined test, so running this method does not hide a panel that
             // the detection-time set still needs.
             pnlReverseRun.Visible = (FReverseRunDetectionTime != null || FReverseRunState != null) &&
-                                     EGPMUSecurity.CanView(ENSecurityItem.pmEEROBClockFailMode);
+                                     EGPMUSecurity.CanView(ENSecurityItem.ClockSource);
         }
 
 
@@ -422,7 +422,7 @@ namespace TELLERA.PMU
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetWrongPasswordLockout)
                 {
-                    pnlWrongPasswordLockout.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBPwdAttemptLimit);
+                    pnlWrongPasswordLockout.Visible = EGPMUSecurity.CanView(ENSecurityItem.WrongPasswordLockout);
                     FWrongPasswordLockout = pGroup.BestSet as ECSetWrongPasswordLockout;
                     cgbWrongPasswordLockout.Checked = pGroup.IsIncluded;
                     // The range is set before Value, because a NumericUpDown throws
@@ -450,7 +450,7 @@ namespace TELLERA.PMU
             FDisplayOptions2DateFormat = null;
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetDisplayOptions2DateFormat) {
-                    pnlDisplayOptions2DateFormat.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBDateDispOpts2);
+                    pnlDisplayOptions2DateFormat.Visible = EGPMUSecurity.CanView(ENSecurityItem.DateFormat);
                     cgbDisplayOptions2DateFormat.Checked = pGroup.IsIncluded;
                     FDisplayOptions2DateFormat = pGroup.BestSet as ECSetDisplayOptions2DateFormat;
                     cbDisplayOptions2DateFormat.DisplayMember = "Display";
@@ -473,7 +473,7 @@ namespace TELLERA.PMU
             FDateFormatA1700 = null;
             if (pGroup != null)
                 if (pGroup.BestSet is ECSetDateFormatA1700) {
-                    pnlDateFormatA1700.Visible = EGPMUSecurity.CanView(ENSecurityItem.pmEEROBDateDispOpts2);
+                    pnlDateFormatA1700.Visible = EGPMUSecurity.CanView(ENSecurityItem.DateFormat);
                     cgbDateFormatA1700.Checked = pGroup.IsIncluded;
                     FDateFormatA1700 = pGroup.BestSet as ECSetDateFormatA1700;
                     cbDateFieldOrder.DisplayMember = "Display";

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using TELLERA.Common;
 
 
 namespace TELLERA.PMU
@@ -311,7 +310,7 @@ namespace TELLERA.PMU
             if ((pGroup != null) && ((pGroup.BestSet is ECSetDaylightSavingsConfiguration)))
             {
                 // View rights for daylight saving are checked under the MDT security item.
-                pnlDaylightSavingsConfiguration.Visible = EGPMUSecurity.CanView(ENSecurityItem.MDT);
+                pnlDaylightSavingsConfiguration.Visible = EGPMUSecurity.CanView(ENSecurityItem.LoadProfileClock);
 
                 cgbDaylightSavingsConfiguration.Checked = pGroup.IsIncluded;   // The include for the whole group is set by the include for the first set
 
@@ -337,7 +336,7 @@ namespace TELLERA.PMU
 
             if ((pGroup != null) && (pGroup.BestSet is ECSetInstrProfDaylightSavingsConfiguration))
             {
-                pnlInstrProfDaylightSavingsConfiguration.Visible = EGPMUSecurity.CanView(ENSecurityItem.InstrProfDaylightSavings);
+                pnlInstrProfDaylightSavingsConfiguration.Visible = EGPMUSecurity.CanView(ENSecurityItem.InstrumentationProfileClock);
 
                 cgbInstrProfDaylightSavingsConfiguration.Checked = pGroup.IsIncluded;   // The include for the whole group is set by the include for the first set
 
@@ -362,7 +361,7 @@ namespace TELLERA.PMU
 
            if ((pGroup != null) && (pGroup.BestSet is ECSetTimestampDLS))
            {
-               pnlTimestampDLS.Visible = EGPMUSecurity.CanView(ENSecurityItem.TimestampDLS);
+               pnlTimestampDLS.Visible = EGPMUSecurity.CanView(ENSecurityItem.TimeStampClock);
 
                cgbTimestampDLS.Checked = pGroup.IsIncluded;   // The include for the whole group is set by the include for the first set
 
@@ -385,7 +384,7 @@ namespace TELLERA.PMU
 
             if ((pGroup != null) && (pGroup.BestSet is ECSetModemPowerSupply))
             {
-                pnlModemPS.Visible = EGPMUSecurity.CanView(ENSecurityItem.ModemPowerSupply);
+                pnlModemPS.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings);
 
                 cgbModemPS.Checked = pGroup.IsIncluded;   // The include for the whole group is set by the include for the first set
 
@@ -444,7 +443,7 @@ namespace TELLERA.PMU
                 if (pGroup.BestSet is ECSetExternalBatteryInstallA1120)
                 {
                     // Both variants are gated by the Other security item.
-                    pnlExternalBatteryInstall.Visible = EGPMUSecurity.CanView(ENSecurityItem.Other);
+                    pnlExternalBatteryInstall.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings);
 
                     cgbExternalBatteryInstall.Checked = pGroup.IsIncluded;
 
@@ -452,7 +451,7 @@ namespace TELLERA.PMU
                 }
                 else if (pGroup.BestSet is ECSetExternalBatteryInstallA1700)
                 {
-                    pnlExternalBatteryInstall.Visible = EGPMUSecurity.CanView(ENSecurityItem.Other);
+                    pnlExternalBatteryInstall.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings);
 
                     cgbExternalBatteryInstall.Checked = pGroup.IsIncluded;
 
@@ -486,7 +485,7 @@ namespace TELLERA.PMU
             }
             // Visibility is recomputed from both references, so the panel stays shown while either
             // variant holds a set, whichever method ran last.
-            pnlVoltagePhaseFailureThreshold.Visible = ((FVoltagePhaseFailureThreshold != null) || (FVoltagePhaseFailureThresholdA1700 != null)) && EGPMUSecurity.CanView(ENSecurityItem.Other);
+            pnlVoltagePhaseFailureThreshold.Visible = ((FVoltagePhaseFailureThreshold != null) || (FVoltagePhaseFailureThresholdA1700 != null)) && EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings);
         }
 
         public void PopulateVoltagePhaseFailureThresholdA1700(ECGroupVoltagePhaseFailureThresholdA1700 pGroup)
@@ -517,7 +516,7 @@ namespace TELLERA.PMU
                 nudVoltagePhaseFailureThreshold.Value = (decimal)FVoltagePhaseFailureThresholdA1700.Threshold;
             }
             // The same combined rule as the non-A1700 method.
-            pnlVoltagePhaseFailureThreshold.Visible = ((FVoltagePhaseFailureThreshold != null) || (FVoltagePhaseFailureThresholdA1700 != null)) && EGPMUSecurity.CanView(ENSecurityItem.Other);
+            pnlVoltagePhaseFailureThreshold.Visible = ((FVoltagePhaseFailureThreshold != null) || (FVoltagePhaseFailureThresholdA1700 != null)) && EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings);
         }
 
         public void PopulateOverCurrentThreshold(ECGroupOverCurrentThreshold pGroup)
@@ -528,7 +527,7 @@ namespace TELLERA.PMU
 
             if ((pGroup != null) && (pGroup.BestSet is ECSetOverCurrentThreshold))
             {
-                pnlOverCurrentThreshold.Visible = EGPMUSecurity.CanView(ENSecurityItem.Other);
+                pnlOverCurrentThreshold.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings);
 
                 cgbOverCurrentThreshold.Checked = pGroup.IsIncluded;   // The include for the whole group is set by the include for the first set
 
@@ -602,7 +601,7 @@ namespace TELLERA.PMU
             if ((pGroup != null) && (pGroup.BestSet is ECSetVAhConfigurationBase))
             {
                 // Any VAh configuration set type opens the panel. Meter-specific handling follows.
-                pnlVAh1Configuration.Visible = EGPMUSecurity.CanView(ENSecurityItem.VAhConfiguration);
+                pnlVAh1Configuration.Visible = EGPMUSecurity.CanView(ENSecurityItem.VAhCalculation);
 
                 cgbVAh1Configuration.Checked = pGroup.IsIncluded;   // The include for the whole group is set by the include for the first region type
 
@@ -627,7 +626,7 @@ namespace TELLERA.PMU
                     else
                     {
                         // else Export pulses are diabled, we need to force the Mode lower four bits to 00, and show the import-only chart
-                        FVAh1ConfigurationA1120.Configuration &= (UInt64)(ENDataBits.Bit00 | ENDataBits.Bit01 | ENDataBits.Bit06 | ENDataBits.Bit07);
+                        FVAh1ConfigurationA1120.Configuration &= (byte)(ENDataBits.Bit00 | ENDataBits.Bit01 | ENDataBits.Bit06 | ENDataBits.Bit07);
                         // With export pulses off, the configuration is masked to bits 00, 01, 06
                         // and 07 and the mode is forced to UserSelected. Both changes are written
                         // to the set, not just shown.
@@ -655,7 +654,7 @@ namespace TELLERA.PMU
             // The chart is editable only when the editor is writable, the group is included, amend
             // rights exist, a set is loaded and the mode is UserSelected. Any single failure makes
             // it read-only.
-            pnlVAh1ConfigurationChart.ReadOnly = (IsReadOnly || (!cgbVAh1Configuration.Checked) || (!EGPMUSecurity.CanAmend(ENSecurityItem.VAhConfiguration))
+            pnlVAh1ConfigurationChart.ReadOnly = (IsReadOnly || (!cgbVAh1Configuration.Checked) || (!EGPMUSecurity.CanAmend(ENSecurityItem.VAhCalculation))
                                                   || (FVAh1Configuration == null)
                                                   || (FVAh1Configuration.Mode != ENVAhConfigurationMode.UserSelected));
         }

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.PMU.Logging;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -32,7 +30,7 @@ namespace TELLERA.PMU
             {
                 // Visibility follows the view permission only; whether the user can edit is
                 // decided separately by the ReadOnly rule at the end.
-                pnlVAh2Configuration.Visible = EGPMUSecurity.CanView(ENSecurityItem.vahControl);
+                pnlVAh2Configuration.Visible = EGPMUSecurity.CanView(ENSecurityItem.VAhCalculation);
 
                 cgbVAh2Configuration.Checked = pGroup.IsIncluded;
                 // FVAh2Configuration stays set for both meter types, while FVAh2ConfigurationA1120
@@ -89,7 +87,7 @@ namespace TELLERA.PMU
             // This runs even when no set was found; the null test on FVAh2Configuration makes the
             // chart read-only in that case. Editing needs all of: editor not read-only, group
             // included, amend permission, a set present and the UserSelected mode.
-            pnlVAh2ConfigurationChart.ReadOnly = IsReadOnly || !cgbVAh2Configuration.Checked || !EGPMUSecurity.CanAmend(ENSecurityItem.vahControl) || FVAh2Configuration == null ||
+            pnlVAh2ConfigurationChart.ReadOnly = IsReadOnly || !cgbVAh2Configuration.Checked || !EGPMUSecurity.CanAmend(ENSecurityItem.VAhCalculation) || FVAh2Configuration == null ||
                 !(FVAh2Configuration.Mode == ENVAhConfigurationMode.UserSelected);
         }
 
@@ -107,7 +105,7 @@ namespace TELLERA.PMU
                 pGroup.BestSet is ECSetVoltageMonitoring)
             {
                 // Visibility follows the voltage monitoring view permission.
-                pnlVoltageMonitoring.Visible = EGPMUSecurity.CanView(ENSecurityItem.voltageMonitoring);
+                pnlVoltageMonitoring.Visible = EGPMUSecurity.CanView(ENSecurityItem.VoltageImbalance);
 
                 cgbVoltageMonitoring.Checked = pGroup.IsIncluded;
                 FVoltageMonitoring = pGroup.BestSet as ECSetVoltageMonitoring;
@@ -169,7 +167,7 @@ namespace TELLERA.PMU
                 pGroup.BestSet is ECSetLongPowerFailThreshold)
             {
                 // This panel uses the voltage monitoring permission, not a permission of its own.
-                pnlLongPowerFailThreshold.Visible = EGPMUSecurity.CanView(ENSecurityItem.voltageMonitoring);
+                pnlLongPowerFailThreshold.Visible = EGPMUSecurity.CanView(ENSecurityItem.VoltageImbalance);
 
                 cgbLongPowerFailThreshold.Checked = pGroup.IsIncluded;
                 FLongPowerFailThreshold = pGroup.BestSet as ECSetLongPowerFailThreshold;
@@ -195,7 +193,7 @@ namespace TELLERA.PMU
                 pGroup.BestSet is ECSetReverseRunPerPhase)
             {
                 // This panel also uses the voltage monitoring permission.
-                pnlReverseRunPerPhase.Visible = EGPMUSecurity.CanView(ENSecurityItem.voltageMonitoring);
+                pnlReverseRunPerPhase.Visible = EGPMUSecurity.CanView(ENSecurityItem.VoltageImbalance);
 
                 cgbReverseRunPerPhase.Checked = pGroup.IsIncluded;
                 FReverseRunPerPhase = pGroup.BestSet as ECSetReverseRunPerPhase;

@@ -40,7 +40,7 @@ namespace TELLERA.PMU
             // 
             this.cgbDateFormatA1700.Checked = false;
             this.cgbDateFormatA1700.CheckEnabled = true;
-            this.cgbDateFormatA1700.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbDateFormatA1700.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDateFormatA1700.CheckVisible = true;
             (this.cgbDateFormatA1700).Controls.Add(this.cbDateFieldOrder);
             (this.cgbDateFormatA1700).Controls.Add(this.lblDateFieldOrder);
@@ -103,7 +103,7 @@ namespace TELLERA.PMU
             // 
             this.txtDateExample.AllowBlank = true;
             (this.txtDateExample).BackColor = System.Drawing.Color.Black;
-            this.txtDateExample.DataType = TELLERA.AppFwk.ENTTBDataType.DateTime;
+            this.txtDateExample.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtDateExample.DecimalPlaces = 2;
             this.txtDateExample.ErrorIndicator = null;
             (this.txtDateExample).Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -135,7 +135,7 @@ namespace TELLERA.PMU
             // 
             this.txtEventExample.AllowBlank = true;
             (this.txtEventExample).BackColor = System.Drawing.Color.Black;
-            this.txtEventExample.DataType = TELLERA.AppFwk.ENTTBDataType.DateTime;
+            this.txtEventExample.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtEventExample.DecimalPlaces = 2;
             this.txtEventExample.ErrorIndicator = null;
             (this.txtEventExample).Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -177,7 +177,7 @@ namespace TELLERA.PMU
             // 
             this.cgbDisplayOptions2DateFormat.Checked = false;
             this.cgbDisplayOptions2DateFormat.CheckEnabled = true;
-            this.cgbDisplayOptions2DateFormat.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbDisplayOptions2DateFormat.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDisplayOptions2DateFormat.CheckVisible = true;
             (this.cgbDisplayOptions2DateFormat).Controls.Add(this.lblReversedDateFormat);
             (this.cgbDisplayOptions2DateFormat).Controls.Add(this.cbReverseDateFormat);
@@ -265,7 +265,7 @@ namespace TELLERA.PMU
             // 
             this.cgbOpticalPortEnableDisable.Checked = false;
             this.cgbOpticalPortEnableDisable.CheckEnabled = true;
-            this.cgbOpticalPortEnableDisable.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbOpticalPortEnableDisable.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbOpticalPortEnableDisable.CheckVisible = true;
             (this.cgbOpticalPortEnableDisable).Controls.Add(this.ckOpticalPortEnableDisable);
             (this.cgbOpticalPortEnableDisable).Controls.Add(this.lblOpticalPortEnableDisable);
@@ -312,7 +312,7 @@ namespace TELLERA.PMU
             // 
             this.cgbModemPS.Checked = false;
             this.cgbModemPS.CheckEnabled = true;
-            this.cgbModemPS.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbModemPS.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbModemPS.CheckVisible = true;
             (this.cgbModemPS).Controls.Add(this.cbModemPSMode);
             (this.cgbModemPS).Controls.Add(this.lblModemPSMode);
@@ -388,7 +388,7 @@ namespace TELLERA.PMU
             // 
             this.cgbCommunicationsTurnAroundTime.Checked = false;
             this.cgbCommunicationsTurnAroundTime.CheckEnabled = true;
-            this.cgbCommunicationsTurnAroundTime.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbCommunicationsTurnAroundTime.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbCommunicationsTurnAroundTime.CheckVisible = true;
             (this.cgbCommunicationsTurnAroundTime).Controls.Add(this.cbCommunicationsTurnAroundTime);
             (this.cgbCommunicationsTurnAroundTime).Controls.Add(this.lblCommunicationsTurnAroundTime);
@@ -435,7 +435,7 @@ namespace TELLERA.PMU
             // 
             this.cgbRemotePortOptionsRemotePortSettings.Checked = false;
             this.cgbRemotePortOptionsRemotePortSettings.CheckEnabled = true;
-            this.cgbRemotePortOptionsRemotePortSettings.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbRemotePortOptionsRemotePortSettings.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbRemotePortOptionsRemotePortSettings.CheckVisible = true;
             (this.cgbRemotePortOptionsRemotePortSettings).Controls.Add(this.lblSerialPortConfiguration);
             (this.cgbRemotePortOptionsRemotePortSettings).Controls.Add(this.cbSerialPortConfiguration);
@@ -482,7 +482,7 @@ namespace TELLERA.PMU
             // 
             this.cgbRemotePortBaudRate.Checked = false;
             this.cgbRemotePortBaudRate.CheckEnabled = true;
-            this.cgbRemotePortBaudRate.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbRemotePortBaudRate.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbRemotePortBaudRate.CheckVisible = true;
             (this.cgbRemotePortBaudRate).Controls.Add(this.lblRemotePortBaudRate);
             (this.cgbRemotePortBaudRate).Controls.Add(this.cbRemotePortBaudRate);
@@ -529,7 +529,7 @@ namespace TELLERA.PMU
             // 
             this.cgbSerialPortEnableDisable.Checked = false;
             this.cgbSerialPortEnableDisable.CheckEnabled = true;
-            this.cgbSerialPortEnableDisable.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbSerialPortEnableDisable.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbSerialPortEnableDisable.CheckVisible = true;
             (this.cgbSerialPortEnableDisable).Controls.Add(this.ckRemotePortEnableDisable);
             (this.cgbSerialPortEnableDisable).Controls.Add(this.lblRemotePortEnableDisable);
@@ -576,7 +576,7 @@ namespace TELLERA.PMU
             // 
             this.cgbA10XCIrDAPort.Checked = false;
             this.cgbA10XCIrDAPort.CheckEnabled = true;
-            this.cgbA10XCIrDAPort.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbA10XCIrDAPort.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbA10XCIrDAPort.CheckVisible = true;
             (this.cgbA10XCIrDAPort).Controls.Add(this.lblIrDAPortBaudRate);
             (this.cgbA10XCIrDAPort).Controls.Add(this.cbIrDAPortBaudRate);
@@ -645,7 +645,7 @@ namespace TELLERA.PMU
             // 
             this.cgbA10XCSerialPort.Checked = false;
             this.cgbA10XCSerialPort.CheckEnabled = true;
-            this.cgbA10XCSerialPort.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbA10XCSerialPort.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbA10XCSerialPort.CheckVisible = true;
             (this.cgbA10XCSerialPort).Controls.Add(this.lblSerialPortBaudRate);
             (this.cgbA10XCSerialPort).Controls.Add(this.cbSerialPortBaudRate);
@@ -753,7 +753,7 @@ namespace TELLERA.PMU
             // 
             this.cgbReverseRunPerPhase.Checked = false;
             this.cgbReverseRunPerPhase.CheckEnabled = true;
-            this.cgbReverseRunPerPhase.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbReverseRunPerPhase.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbReverseRunPerPhase.CheckVisible = true;
             (this.cgbReverseRunPerPhase).Controls.Add(this.cbQuadrantA);
             (this.cgbReverseRunPerPhase).Controls.Add(this.lblQuadrants);
@@ -822,7 +822,7 @@ namespace TELLERA.PMU
             // 
             this.cgbExternalBatteryInstall.Checked = false;
             this.cgbExternalBatteryInstall.CheckEnabled = true;
-            this.cgbExternalBatteryInstall.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbExternalBatteryInstall.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbExternalBatteryInstall.CheckVisible = true;
             (this.cgbExternalBatteryInstall).Controls.Add(this.lblExternalBatteryInstall);
             (this.cgbExternalBatteryInstall).Dock = System.Windows.Forms.DockStyle.Fill;
@@ -857,7 +857,7 @@ namespace TELLERA.PMU
             // 
             this.cgbActivePhases.Checked = false;
             this.cgbActivePhases.CheckEnabled = true;
-            this.cgbActivePhases.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Radio;
+            this.cgbActivePhases.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbActivePhases.CheckVisible = true;
             (this.cgbActivePhases).Controls.Add(this.ckActivePhasesC);
             (this.cgbActivePhases).Controls.Add(this.ckActivePhasesB);

@@ -1,6 +1,5 @@
 using TELLERA.AppFwk;
 using TELLERA.PMU;
-using TELLERA.PMU.Schema;
 using System.Windows.Forms;
 namespace TELLERA.PMU
 {
@@ -35,7 +34,7 @@ namespace TELLERA.PMU
             // 
             this.txtMainDisplay.AllowBlank = true;
             this.txtMainDisplay.BackColor = System.Drawing.Color.Black;
-            this.txtMainDisplay.DataType = ENTTBDataType.Int;
+            this.txtMainDisplay.DataType = ENTTBDataType.Text;
             this.txtMainDisplay.DecimalPlaces = 2;
             this.txtMainDisplay.ErrorIndicator = null;
             this.txtMainDisplay.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -66,7 +65,7 @@ namespace TELLERA.PMU
             // txtMainExample
             // 
             this.txtMainExample.AllowBlank = true;
-            this.txtMainExample.DataType = ENTTBDataType.Int;
+            this.txtMainExample.DataType = ENTTBDataType.Text;
             this.txtMainExample.DecimalPlaces = 2;
             this.txtMainExample.ErrorIndicator = null;
             this.txtMainExample.Location = new System.Drawing.Point(128, 84);
@@ -199,7 +198,7 @@ namespace TELLERA.PMU
             // 
             this.txtSet1Display.AllowBlank = true;
             this.txtSet1Display.BackColor = System.Drawing.Color.Black;
-            this.txtSet1Display.DataType = ENTTBDataType.Int;
+            this.txtSet1Display.DataType = ENTTBDataType.Text;
             this.txtSet1Display.DecimalPlaces = 2;
             this.txtSet1Display.ErrorIndicator = null;
             this.txtSet1Display.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -230,7 +229,7 @@ namespace TELLERA.PMU
             // txtSet1Example
             // 
             this.txtSet1Example.AllowBlank = true;
-            this.txtSet1Example.DataType = ENTTBDataType.Int;
+            this.txtSet1Example.DataType = ENTTBDataType.Text;
             this.txtSet1Example.DecimalPlaces = 2;
             this.txtSet1Example.ErrorIndicator = null;
             this.txtSet1Example.Location = new System.Drawing.Point(128, 84);
@@ -363,7 +362,7 @@ namespace TELLERA.PMU
             // 
             this.txtSet2Display.AllowBlank = true;
             this.txtSet2Display.BackColor = System.Drawing.Color.Black;
-            this.txtSet2Display.DataType = ENTTBDataType.Int;
+            this.txtSet2Display.DataType = ENTTBDataType.Text;
             this.txtSet2Display.DecimalPlaces = 2;
             this.txtSet2Display.ErrorIndicator = null;
             this.txtSet2Display.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -394,7 +393,7 @@ namespace TELLERA.PMU
             // txtSet2Example
             // 
             this.txtSet2Example.AllowBlank = true;
-            this.txtSet2Example.DataType = ENTTBDataType.Int;
+            this.txtSet2Example.DataType = ENTTBDataType.Text;
             this.txtSet2Example.DecimalPlaces = 2;
             this.txtSet2Example.ErrorIndicator = null;
             this.txtSet2Example.Location = new System.Drawing.Point(128, 84);
@@ -526,7 +525,7 @@ namespace TELLERA.PMU
             // 
             this.txtSet3Display.AllowBlank = true;
             this.txtSet3Display.BackColor = System.Drawing.Color.Black;
-            this.txtSet3Display.DataType = ENTTBDataType.Int;
+            this.txtSet3Display.DataType = ENTTBDataType.Text;
             this.txtSet3Display.DecimalPlaces = 2;
             this.txtSet3Display.ErrorIndicator = null;
             this.txtSet3Display.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -557,7 +556,7 @@ namespace TELLERA.PMU
             // txtSet3Example
             // 
             this.txtSet3Example.AllowBlank = true;
-            this.txtSet3Example.DataType = ENTTBDataType.Int;
+            this.txtSet3Example.DataType = ENTTBDataType.Text;
             this.txtSet3Example.DecimalPlaces = 2;
             this.txtSet3Example.ErrorIndicator = null;
             this.txtSet3Example.Location = new System.Drawing.Point(128, 84);
@@ -688,7 +687,7 @@ namespace TELLERA.PMU
             // 
             this.txtDisplayedAsDemReg.AllowBlank = true;
             this.txtDisplayedAsDemReg.BackColor = System.Drawing.Color.Black;
-            this.txtDisplayedAsDemReg.DataType = ENTTBDataType.Int;
+            this.txtDisplayedAsDemReg.DataType = ENTTBDataType.Text;
             this.txtDisplayedAsDemReg.DecimalPlaces = 2;
             this.txtDisplayedAsDemReg.ErrorIndicator = null;
             this.txtDisplayedAsDemReg.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -719,7 +718,7 @@ namespace TELLERA.PMU
             // txtExampleDemReg
             // 
             this.txtExampleDemReg.AllowBlank = true;
-            this.txtExampleDemReg.DataType = ENTTBDataType.Int;
+            this.txtExampleDemReg.DataType = ENTTBDataType.Text;
             this.txtExampleDemReg.DecimalPlaces = 2;
             this.txtExampleDemReg.ErrorIndicator = null;
             this.txtExampleDemReg.Location = new System.Drawing.Point(155, 128);

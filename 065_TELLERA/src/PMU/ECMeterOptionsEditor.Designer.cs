@@ -445,7 +445,7 @@ namespace TELLERA.PMU
             this.cgbInstrProfDaylightSavingsConfiguration.AutoSize = true;
             this.cgbInstrProfDaylightSavingsConfiguration.Checked = false;
             this.cgbInstrProfDaylightSavingsConfiguration.CheckEnabled = true;
-            this.cgbInstrProfDaylightSavingsConfiguration.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Embossed;
+            this.cgbInstrProfDaylightSavingsConfiguration.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbInstrProfDaylightSavingsConfiguration.CheckVisible = true;
             this.cgbInstrProfDaylightSavingsConfiguration.Controls.Add(this.lblInstrProfDaylightSavingsConfiguration);
             this.cgbInstrProfDaylightSavingsConfiguration.Controls.Add(this.cbInstrProfDaylightSavingsConfiguration);
@@ -492,7 +492,7 @@ namespace TELLERA.PMU
             // 
             this.cgbTimestampDLS.Checked = false;
             this.cgbTimestampDLS.CheckEnabled = true;
-            this.cgbTimestampDLS.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Embossed;
+            this.cgbTimestampDLS.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbTimestampDLS.CheckVisible = true;
             this.cgbTimestampDLS.Controls.Add(this.lblTimestampDLS);
             this.cgbTimestampDLS.Controls.Add(this.cbTimestampDLS);
@@ -540,7 +540,7 @@ namespace TELLERA.PMU
             this.cgbDaylightSavingsConfiguration.AutoSize = true;
             this.cgbDaylightSavingsConfiguration.Checked = false;
             this.cgbDaylightSavingsConfiguration.CheckEnabled = true;
-            this.cgbDaylightSavingsConfiguration.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Embossed;
+            this.cgbDaylightSavingsConfiguration.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDaylightSavingsConfiguration.CheckVisible = true;
             this.cgbDaylightSavingsConfiguration.Controls.Add(this.lblDaylightSavingsConfiguration);
             this.cgbDaylightSavingsConfiguration.Controls.Add(this.cbDaylightSavingsConfiguration);
@@ -587,7 +587,7 @@ namespace TELLERA.PMU
             // 
             this.cgbClockSource.Checked = false;
             this.cgbClockSource.CheckEnabled = true;
-            this.cgbClockSource.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Embossed;
+            this.cgbClockSource.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbClockSource.CheckVisible = true;
             this.cgbClockSource.Controls.Add(this.lblClockSource);
             this.cgbClockSource.Controls.Add(this.cbClockSource);
@@ -653,7 +653,7 @@ namespace TELLERA.PMU
             // 
             this.cgbRegisterFormat.Checked = false;
             this.cgbRegisterFormat.CheckEnabled = true;
-            this.cgbRegisterFormat.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.Embossed;
+            this.cgbRegisterFormat.CheckStyle = TELLERA.AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbRegisterFormat.CheckVisible = true;
             this.cgbRegisterFormat.Controls.Add(this.lblRegisterCategory);
             this.cgbRegisterFormat.Controls.Add(this.cbRegisterCategory);
@@ -763,7 +763,7 @@ namespace TELLERA.PMU
             // 
             this.txtDisplayedAsCumReg.AllowBlank = true;
             this.txtDisplayedAsCumReg.BackColor = System.Drawing.Color.Black;
-            this.txtDisplayedAsCumReg.DataType = TELLERA.AppFwk.ENTTBDataType.DigitsOnly;
+            this.txtDisplayedAsCumReg.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtDisplayedAsCumReg.DecimalPlaces = 2;
             this.txtDisplayedAsCumReg.ErrorIndicator = null;
             this.txtDisplayedAsCumReg.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -837,7 +837,7 @@ namespace TELLERA.PMU
             // txtExampleCumReg
             // 
             this.txtExampleCumReg.AllowBlank = true;
-            this.txtExampleCumReg.DataType = TELLERA.AppFwk.ENTTBDataType.DigitsOnly;
+            this.txtExampleCumReg.DataType = TELLERA.AppFwk.ENTTBDataType.Text;
             this.txtExampleCumReg.DecimalPlaces = 2;
             this.txtExampleCumReg.ErrorIndicator = null;
             this.txtExampleCumReg.Location = new System.Drawing.Point(154, 128);

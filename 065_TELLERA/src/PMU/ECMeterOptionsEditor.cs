@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
-using TELLERA.PluginManagement;
 
 namespace TELLERA.PMU
 {
@@ -63,7 +62,6 @@ namespace TELLERA.PMU
         private ECSetReverseRunPerPhase FReverseRunPerPhase;
 
         private const string HELP_KEYWORD_PAGE = "MeterOptionsPage";
-        private System.ComponentModel.IContainer components;
         private TabControl tbcMeterOptions;
         private ECCheckedTabPage tbsClock;
         private ECCheckedTabPage tbsRegisterFormat;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.CommsConfig;
 
 namespace TELLERA.PMU
 {
@@ -68,6 +67,28 @@ namespace TELLERA.PMU
             EGDatabase.RegisterDBTable(new EDGroupWrongPasswordLockout());
         }
 
+        public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+        {
+            pPlugIn.AddSecurityGroup(ENSecurityGroup.MeterOptions, ELMeterOptions.SecurityGroupName);
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.PowerUpMappingState, ELMeterOptions.PowerUpMappingStateItemName, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.WrongPasswordLockout, ELMeterOptions.WrongPasswordLockoutSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.ClockSource, ELMeterOptions.ClockSourceSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.LoadProfileClock, ELMeterOptions.DaylightSavingsConfigurationSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.RegisterFormat, ELMeterOptions.RegisterFormatSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.DateFormat, ELMeterOptions.DisplayOptions2DateFormatSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.CommunicationsSettings, ELMeterOptions.RemotePortOptionsRemotePortSettingsSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.OtherErrorSettings, ELMeterOptions.OtherErrorSettingsSecurityItem, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.ActivePhases, ELMeterOptions.ActivePhasesSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.VAhCalculation, ELMeterOptions.VAhConfigurationSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.TimeStampClock, ELMeterOptions.TimestampControlSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.VoltageImbalance, ELMeterOptions.VoltageImbalanceSecurityItem, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.InstrumentationProfileClock, ELMeterOptions.InstrProfDaylightSavingsConfigurationSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.A10XCRegisterOptions, ELMeterOptions.A10XCRegisterOptionsSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.LEDControl, ELMeterOptions.A10XCLEDControlSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.IrDARegisterReset, ELMeterOptions.IrDARegisterResetSection, "FV", "NFF");
+            pPlugIn.AddSecurityItem(ENSecurityGroup.MeterOptions, ENSecurityItem.A10XCRateChangeLockout, ELMeterOptions.A10XCRateChangeLockoutSection, "FV", "NFF");
+        }
+
         /// <summary>
         /// Upgrade database schema for a given version
         /// </summary>
@@ -90,249 +111,249 @@ namespace TELLERA.PMU
                 case 1:
                     pDB.CreateTable("A10XCRegisterOptions", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("A10XCRegisterOptions", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("A10XCRegisterOptions", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("A10XCRegisterOptions", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("A10XCRegisterOptions", "AllowRegisterClearingViaPassword", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("A10XCRegisterOptions", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("A10XCRegisterOptions", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("A10XCRegisterOptions", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("A10XCRegisterOptions", "AllowRegisterClearingViaPassword", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("A10XCRateChangeLockout", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("A10XCRateChangeLockout", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("A10XCRateChangeLockout", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("A10XCRateChangeLockout", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("A10XCRateChangeLockout", "RateChangeHoldOffPeriod", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("A10XCRateChangeLockout", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("A10XCRateChangeLockout", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("A10XCRateChangeLockout", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("A10XCRateChangeLockout", "RateChangeHoldOffPeriod", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("A10XCLEDControl", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("A10XCLEDControl", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("A10XCLEDControl", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("A10XCLEDControl", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("A10XCLEDControl", "EnableLEDMapping", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("A10XCLEDControl", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("A10XCLEDControl", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("A10XCLEDControl", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("A10XCLEDControl", "EnableLEDMapping", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("A10XCSerialPort", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "SerialPortBaudRate", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "EnableFastTurnaround", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "SerialPortBaudRate", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("A10XCSerialPort", "EnableFastTurnaround", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("A10XCIrDAPort", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "IrDAPortBaudRate", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "DisableIrDAPort", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "IrDAPortBaudRate", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("A10XCIrDAPort", "DisableIrDAPort", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("A10XCPowerUpMappingState", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("A10XCPowerUpMappingState", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("A10XCPowerUpMappingState", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("A10XCPowerUpMappingState", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("A10XCPowerUpMappingState", "PowerUpMappingState", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("A10XCPowerUpMappingState", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("A10XCPowerUpMappingState", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("A10XCPowerUpMappingState", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("A10XCPowerUpMappingState", "PowerUpMappingState", ENDBDataType.Integer)
                     });
 
                     pDB.CreateTable("IrDARegisterReset", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("IrDARegisterReset", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("IrDARegisterReset", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("IrDARegisterReset", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("IrDARegisterReset", "EnableRegisterReset", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("IrDARegisterReset", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("IrDARegisterReset", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("IrDARegisterReset", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("IrDARegisterReset", "EnableRegisterReset", ENDBDataType.Boolean, 1)
                     });
                     break;
                 case 2:
                     pDB.CreateTable("ClockSource", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("ClockSource", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("ClockSource", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ClockSource", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("ClockSource", "ClockSource", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("ClockSource", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("ClockSource", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ClockSource", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("ClockSource", "ClockSource", ENDBDataType.Integer)
                     });
                     break;
                 case 3:
                     pDB.CreateTable("DaylightSavingsConfiguration", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("DaylightSavingsConfiguration", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("DaylightSavingsConfiguration", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DaylightSavingsConfiguration", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("DaylightSavingsConfiguration", "DaylightSavingsConfiguration", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("DaylightSavingsConfiguration", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("DaylightSavingsConfiguration", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DaylightSavingsConfiguration", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("DaylightSavingsConfiguration", "DaylightSavingsConfiguration", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("ClockFailMode", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("ClockFailMode", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("ClockFailMode", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ClockFailMode", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("ClockFailMode", "ClockFailMode", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("ClockFailMode", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("ClockFailMode", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ClockFailMode", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("ClockFailMode", "ClockFailMode", ENDBDataType.Integer)
                     });
 
                     pDB.CreateTable("ReverseRunDetectionTime", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("ReverseRunDetectionTime", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("ReverseRunDetectionTime", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ReverseRunDetectionTime", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("ReverseRunDetectionTime", "ReverseRunDetectionTime", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("ReverseRunDetectionTime", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("ReverseRunDetectionTime", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ReverseRunDetectionTime", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("ReverseRunDetectionTime", "ReverseRunDetectionTime", ENDBDataType.Integer)
                     });
 
                     pDB.CreateTable("DisplayOptions2DateFormat", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("DisplayOptions2DateFormat", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("DisplayOptions2DateFormat", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DisplayOptions2DateFormat", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("DisplayOptions2DateFormat", "DisplayOptions2DateFormat", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("DisplayOptions2DateFormat", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("DisplayOptions2DateFormat", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DisplayOptions2DateFormat", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("DisplayOptions2DateFormat", "DisplayOptions2DateFormat", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("RegisterFormat", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DisplayOptionsComma", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "RegisterCategory", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterDigits", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterDecimals", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterScaleX10", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterScaleX100", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterScaleK", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterScaleM", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterDigits", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterDecimals", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterScaleX10", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterScaleX100", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterScaleK", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterScaleM", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DisplayOptionsComma", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "RegisterCategory", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterDigits", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterDecimals", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterScaleX10", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterScaleX100", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterScaleK", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeRegisterScaleM", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterDigits", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterDecimals", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterScaleX10", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterScaleX100", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterScaleK", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandRegisterScaleM", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("RemotePortEnableDisable", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "RemotePortEnableDisable", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "RemotePortEnableDisable", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("RemotePortBaudRate", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("RemotePortBaudRate", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("RemotePortBaudRate", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RemotePortBaudRate", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RemotePortBaudRate", "RemotePortBaudRate", ENDBDataType.Int, false, true)
+                        EGFwk.Factory.NewDBColumn("RemotePortBaudRate", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("RemotePortBaudRate", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RemotePortBaudRate", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RemotePortBaudRate", "RemotePortBaudRate", ENDBDataType.Integer, false, true)
                     });
 
                     pDB.CreateTable("RemotePortConfiguration", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "RemotePortConfigurationBits", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "RemotePortConfigurationParity", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "RemotePortConfigurationBits", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "RemotePortConfigurationParity", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("CommunicationsTurnAroundTime", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("CommunicationsTurnAroundTime", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("CommunicationsTurnAroundTime", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("CommunicationsTurnAroundTime", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("CommunicationsTurnAroundTime", "CommunicationsTurnAroundTime", ENDBDataType.Int, false, true)
+                        EGFwk.Factory.NewDBColumn("CommunicationsTurnAroundTime", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("CommunicationsTurnAroundTime", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("CommunicationsTurnAroundTime", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("CommunicationsTurnAroundTime", "CommunicationsTurnAroundTime", ENDBDataType.Integer, false, true)
                     });
                     break;
                 case 4:
                     pDB.CreateTable("TimestampControl", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("TimestampControl", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("TimestampControl", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("TimestampControl", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("TimestampControl", "TimestampControlEvent", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("TimestampControl", "TimestampControlTariff", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("TimestampControl", "TimestampControlDisplay", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("TimestampControl", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("TimestampControl", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("TimestampControl", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("TimestampControl", "TimestampControlEvent", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("TimestampControl", "TimestampControlTariff", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("TimestampControl", "TimestampControlDisplay", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("ModemPowerSupplyControl", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "ModemPowerSupplyControl", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "ResetPeriod", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "PowerOffTime", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "ModemPowerSupplyControl", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "ResetPeriod", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ModemPowerSupplyControl", "PowerOffTime", ENDBDataType.Integer)
                     });
 
                     pDB.CreateTable("ActivePhasesA1120", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "PhaseAActive", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "PhaseBActive", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "PhaseCActive", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "PhaseAActive", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "PhaseBActive", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("ActivePhasesA1120", "PhaseCActive", ENDBDataType.Boolean, 1)
                     });
 
                     pDB.CreateTable("ExternalBatteryInstall", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "IsIncluded", ENDBDataType.Bit, 1),
+                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "IsIncluded", ENDBDataType.Boolean, 1),
                         EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "InstallDate", ENDBDataType.Long)
                     });
 
                     pDB.CreateTable("VoltagePhaseFailureThreshold", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("VoltagePhaseFailureThreshold", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("VoltagePhaseFailureThreshold", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VoltagePhaseFailureThreshold", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("VoltagePhaseFailureThreshold", "ThresholdX10", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("VoltagePhaseFailureThreshold", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("VoltagePhaseFailureThreshold", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VoltagePhaseFailureThreshold", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("VoltagePhaseFailureThreshold", "ThresholdX10", ENDBDataType.Integer)
                     });
 
                     pDB.CreateTable("VAh1Configuration", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "Mode", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "VAhConfiguration", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "Mode", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VAh1Configuration", "VAhConfiguration", ENDBDataType.Integer)
                     });
                     pDB.CreateTable("VAh2Configuration", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "Mode", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "VAhConfiguration", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "Mode", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VAh2Configuration", "VAhConfiguration", ENDBDataType.Integer)
                     });
                     break;
                 case 5:
                     pDB.CreateTable("InstrProfDaylightSavingsConfiguration", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("InstrProfDaylightSavingsConfiguration", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("InstrProfDaylightSavingsConfiguration", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("InstrProfDaylightSavingsConfiguration", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("InstrProfDaylightSavingsConfiguration", "InstrProfDaylightSavingsConfiguration", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("InstrProfDaylightSavingsConfiguration", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("InstrProfDaylightSavingsConfiguration", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("InstrProfDaylightSavingsConfiguration", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("InstrProfDaylightSavingsConfiguration", "InstrProfDaylightSavingsConfiguration", ENDBDataType.Boolean, 1)
                     });
                     break;
                 case 6:
                     pDB.CreateTable("VoltageMonitoring", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "UnderVoltageThresholdX10", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "UnderVoltageConfirmationTime", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "OverVoltageThresholdX10", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "OverVoltageConfirmationTime", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "UnderVoltageThresholdX10", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "UnderVoltageConfirmationTime", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "OverVoltageThresholdX10", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VoltageMonitoring", "OverVoltageConfirmationTime", ENDBDataType.Integer)
                     });
 
                     pDB.CreateTable("LongPowerFailThreshold", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("LongPowerFailThreshold", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("LongPowerFailThreshold", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("LongPowerFailThreshold", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("LongPowerFailThreshold", "Threshold", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("LongPowerFailThreshold", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("LongPowerFailThreshold", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("LongPowerFailThreshold", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("LongPowerFailThreshold", "Threshold", ENDBDataType.Integer)
                     });
                     break;
                 // RegisterFormat is created in case 3, and CumulativeRegisterScaleM is one of its
@@ -340,24 +361,24 @@ namespace TELLERA.PMU
                 case 7:
                     pDB.AddColumns("RegisterFormat", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1Digits", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1Decimals", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1ScaleX10", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1ScaleX100", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1ScaleK", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1ScaleM", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2Digits", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2Decimals", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2ScaleX10", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2ScaleX100", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2ScaleK", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2ScaleM", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3Digits", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3Decimals", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3ScaleX10", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3ScaleX100", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3ScaleK", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3ScaleM", ENDBDataType.Bit, 1)
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1Digits", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1Decimals", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1ScaleX10", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1ScaleX100", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1ScaleK", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet1ScaleM", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2Digits", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2Decimals", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2ScaleX10", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2ScaleX100", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2ScaleK", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet2ScaleM", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3Digits", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3Decimals", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3ScaleX10", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3ScaleX100", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3ScaleK", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "ExternalSet3ScaleM", ENDBDataType.Boolean, 1)
                     },
                         "CumulativeRegisterScaleM");
                     break;
@@ -371,109 +392,109 @@ namespace TELLERA.PMU
                     // so case 7 must run first.
                     pDB.AddColumns("RegisterFormat", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificDecimal1", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificDecimal2", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificDecimal3", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificDecimal4", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificGroup1", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificGroup2", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificGroup3", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificGroup4", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeScalingSetFirst", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeScalingSetLength", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeScalingSetDP", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeScalingSetUnused", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandScalingSetFirst", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandScalingSetLength", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandScalingSetDP", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandScalingSetUnused", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU1ScalingSetFirst", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU1ScalingSetLength", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU1ScalingSetDP", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU1ScalingSetUnused", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU2ScalingSetFirst", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU2ScalingSetLength", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU2ScalingSetDP", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU2ScalingSetUnused", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU3ScalingSetFirst", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU3ScalingSetLength", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU3ScalingSetDP", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU3ScalingSetUnused", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU4ScalingSetFirst", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU4ScalingSetLength", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU4ScalingSetDP", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU4ScalingSetUnused", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux1ScalingSetFirst", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux1ScalingSetLength", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux1ScalingSetDP", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux1ScalingSetUnused", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux2ScalingSetFirst", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux2ScalingSetLength", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux2ScalingSetDP", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux2ScalingSetUnused", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificDecimal1", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificDecimal2", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificDecimal3", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificDecimal4", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificGroup1", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificGroup2", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificGroup3", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CountrySpecificGroup4", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeScalingSetFirst", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeScalingSetLength", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeScalingSetDP", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "CumulativeScalingSetUnused", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandScalingSetFirst", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandScalingSetLength", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandScalingSetDP", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "DemandScalingSetUnused", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU1ScalingSetFirst", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU1ScalingSetLength", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU1ScalingSetDP", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU1ScalingSetUnused", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU2ScalingSetFirst", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU2ScalingSetLength", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU2ScalingSetDP", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU2ScalingSetUnused", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU3ScalingSetFirst", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU3ScalingSetLength", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU3ScalingSetDP", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU3ScalingSetUnused", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU4ScalingSetFirst", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU4ScalingSetLength", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU4ScalingSetDP", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "MU4ScalingSetUnused", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux1ScalingSetFirst", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux1ScalingSetLength", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux1ScalingSetDP", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux1ScalingSetUnused", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux2ScalingSetFirst", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux2ScalingSetLength", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux2ScalingSetDP", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("RegisterFormat", "Aux2ScalingSetUnused", ENDBDataType.Integer)
                     },
                         "ExternalSet3ScaleM");
                     pDB.CreateTable("DateFormatA1700", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement1Part1", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement1Part2", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement1Part3", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateSeparator1", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement2Part1", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement2Part2", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement2Part3", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateSeparator2", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement3Part1", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement3Part2", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement3Part3", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateSeparator3", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement4Part1", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement4Part2", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement4Part3", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateSeparator4", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement1Part1", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement1Part2", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement1Part3", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateSeparator1", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement2Part1", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement2Part2", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement2Part3", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateSeparator2", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement3Part1", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement3Part2", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement3Part3", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateSeparator3", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement4Part1", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement4Part2", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateElement4Part3", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("DateFormatA1700", "DateSeparator4", ENDBDataType.Integer)
                     });
 
                     // The table and its existing column share the name RemotePortEnableDisable.
                     // The last argument refers to that column, which case 3 created.
                     pDB.AddColumns("RemotePortEnableDisable", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "RemotePortEnableDisableA1700", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("RemotePortEnableDisable", "RemotePortEnableDisableA1700", ENDBDataType.Integer)
                     },
                         "RemotePortEnableDisable");
 
                     pDB.AddColumns("RemotePortConfiguration", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "RemotePortBitsAndParity", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("RemotePortConfiguration", "RemotePortBitsAndParity", ENDBDataType.Integer)
                     },
                         "RemotePortConfigurationParity");
 
                     pDB.CreateTable("OpticalPortEnableDisable", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("OpticalPortEnableDisable", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("OpticalPortEnableDisable", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("OpticalPortEnableDisable", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("OpticalPortEnableDisable", "OpticalPortEnableDisable", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("OpticalPortEnableDisable", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("OpticalPortEnableDisable", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("OpticalPortEnableDisable", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("OpticalPortEnableDisable", "OpticalPortEnableDisable", ENDBDataType.Integer)
                     });
 
                     pDB.CreateTable("ReverseRunState", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("ReverseRunState", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("ReverseRunState", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ReverseRunState", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("ReverseRunState", "ReverseRunState", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ReverseRunState", "ReverseRunThreshold", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("ReverseRunState", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("ReverseRunState", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ReverseRunState", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("ReverseRunState", "ReverseRunState", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ReverseRunState", "ReverseRunThreshold", ENDBDataType.Integer)
                     });
 
                     pDB.CreateTable("WrongPasswordLockout", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "WrongPasswordRetryLimit", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "WrongPasswordLockoutMode", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "WrongPasswordRetryLimit", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("WrongPasswordLockout", "WrongPasswordLockoutMode", ENDBDataType.Integer)
                     });
 
                     // InstallDate is the column that case 4 created in this table, so this step
@@ -481,40 +502,40 @@ namespace TELLERA.PMU
                     pDB.AddColumns("ExternalBatteryInstall", new List<IEDBColumn>
                     {
                         EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "ExternalBatteryInstallTime", ENDBDataType.Long),
-                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "ExternalBatteryExpectedSupportLife", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "ExternalBatteryExpectedShelfLife", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "HistoricSystemStatus", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "ExternalBatteryExpectedSupportLife", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "ExternalBatteryExpectedShelfLife", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ExternalBatteryInstall", "HistoricSystemStatus", ENDBDataType.Integer)
                     },
                         "InstallDate");
                     pDB.CreateTable("OverCurrentThreshold", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("OverCurrentThreshold", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("OverCurrentThreshold", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("OverCurrentThreshold", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("OverCurrentThreshold", "ThresholdX10", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("OverCurrentThreshold", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("OverCurrentThreshold", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("OverCurrentThreshold", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("OverCurrentThreshold", "ThresholdX10", ENDBDataType.Integer)
                     });
                     pDB.CreateTable("VoltageImbalanceThreshold", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("VoltageImbalanceThreshold", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("VoltageImbalanceThreshold", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VoltageImbalanceThreshold", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("VoltageImbalanceThreshold", "ThresholdX10", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("VoltageImbalanceThreshold", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("VoltageImbalanceThreshold", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VoltageImbalanceThreshold", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("VoltageImbalanceThreshold", "ThresholdX10", ENDBDataType.Integer)
                     });
                     pDB.CreateTable("VoltageImbalanceTimeout", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "DetectionTime", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "ReleaseTime", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "DetectionTime", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("VoltageImbalanceTimeout", "ReleaseTime", ENDBDataType.Integer)
                     });
                     pDB.CreateTable("ReverseRunPerPhase", new List<IEDBColumn>
                     {
-                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "GroupID", ENDBDataType.Int, true),
-                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "PageID", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "IsIncluded", ENDBDataType.Bit, 1),
-                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "QuadrantA", ENDBDataType.Int),
-                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "QuadrantB", ENDBDataType.Int)
+                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "GroupID", ENDBDataType.Integer, true),
+                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "PageID", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "IsIncluded", ENDBDataType.Boolean, 1),
+                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "QuadrantA", ENDBDataType.Integer),
+                        EGFwk.Factory.NewDBColumn("ReverseRunPerPhase", "QuadrantB", ENDBDataType.Integer)
                     });
                     break;
                 // This removes a column that case 8 created together with the ReverseRunState
@@ -547,7 +568,7 @@ namespace TELLERA.PMU
         /// <summary>
         /// Gets the type of IEPage as an ENPageType enumeration
         /// </summary>
-        public ENPageType PageType { get { return ENPageType.MeteringSystemSpecificOptions; } }
+        public ENPageType PageType { get { return ENPageType.MeterOptions; } }
         /// <summary>
         /// Keep this value equal to the highest case handled in UpgradeOldStyleSchemaTo, so that
         /// every schema step the switch knows about is reached.

@@ -49,7 +49,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.MiscFullChannel;
+            return ENPMUSetType.LoadProfileDLS;
         }
 
         protected override void InitialiseDataItems()
@@ -69,7 +69,7 @@ namespace TELLERA.PMU
 
             // Only users with this view right get the value. Everyone else gets the AccessDenied
             // text.
-            if (EGPMUSecurity.CanView(ENSecurityItem.PMUMeterOptionsDaylightSavingsConfigurationView))
+            if (EGPMUSecurity.CanView(ENSecurityItem.LoadProfileClock))
             {
                 // Create the settings table
                 IEReportSettingsTable lRST = EGScheme.Factory.NewReportSettingsTable("", "");

@@ -20,7 +20,7 @@ namespace TELLERA.PMU {
       public override void PopulateReport(IEReportSection pReport) {
          IEReportSection _section = EGScheme.Factory.NewReportSection(ELMeterOptions.A10XCRegisterOptionsSection);
          pReport.AddSubItem(_section);
-         if (EGPMUSecurity.CanView(ENSecurityItem.AllowRegisterClearingViaPassword)) {
+         if (EGPMUSecurity.CanView(ENSecurityItem.A10XCRegisterOptions)) {
             IEReportSettingsTable _settingsTable = EGScheme.Factory.NewReportSettingsTable("","");
             _section.AddSubItem(_settingsTable);
             // Shows the flag as text only when the user holds view rights for this setting.

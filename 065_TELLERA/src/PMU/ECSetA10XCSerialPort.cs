@@ -50,7 +50,7 @@ namespace TELLERA.PMU {
       public override void PopulateReport(IEReportSection pReport) {
          IEReportSection _section = EGScheme.Factory.NewReportSection(ELMeterOptions.A10XCSerialPortSection);
          pReport.AddSubItem(_section);
-         if (EGPMUSecurity.CanView(ENSecurityItem.SerialPort)) {
+         if (EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings)) {
             IEReportSettingsTable _settingsTable = EGScheme.Factory.NewReportSettingsTable("","");
             _section.AddSubItem(_settingsTable);
             // A stored code outside 0 to 7 shows as a blank rate.

@@ -9,7 +9,7 @@ namespace TELLERA.PMU {
         public ECSetActivePhases(ECGroupActivePhases pGroup) : base(pGroup) { }
 
         //base overrides
-        protected override ENPMUSetType GetSetType() { return ENPMUSetType.ActivePhasesA1120; }
+        protected override ENPMUSetType GetSetType() { return ENPMUSetType.ActivePhases; }
         /// <summary>
         /// Adds the group's own item instances, so changes made through the set and through the
         /// group act on the same values.
@@ -27,7 +27,7 @@ namespace TELLERA.PMU {
 
             // Without view permission the section stays in the report but shows only an
             // access-denied notice, not the phase values.
-            if (EGPMUSecurity.CanView(ENSecurityItem.DOFRtnGrps)) {
+            if (EGPMUSecurity.CanView(ENSecurityItem.ActivePhases)) {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable(string.Empty, string.Empty);
                 lSection.AddSubItem(lTable);
                 string lActivePhases = string.Empty;

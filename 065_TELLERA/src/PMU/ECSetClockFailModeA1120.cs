@@ -26,7 +26,7 @@ namespace TELLERA.PMU {
                     return ELMeterOptions.ClockFailModeUnknown;
             }
         }
-        protected override ENPMUSetType GetSetType() { return ENPMUSetType.ClockFailModeA1120; }
+        protected override ENPMUSetType GetSetType() { return ENPMUSetType.ClockFailModeA1120AMI; }
         /// <summary>
         /// A new list is built on every read, so callers can change it without affecting later
         /// reads; order here is the order offered to the user.

@@ -22,7 +22,7 @@ namespace TELLERA.PMU {
                     return ELMeterOptions.ClockSourceUnknown;
             }
         }
-        protected override ENPMUSetType GetSetType() { return ENPMUSetType.ClockSourceA1120; }
+        protected override ENPMUSetType GetSetType() { return ENPMUSetType.ClockSourceA1120AMI; }
         /// <summary>
         /// Same order as the A1700 list but with the A1120 byte values.
         /// </summary>

@@ -52,7 +52,7 @@ namespace TELLERA.PMU
 		
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.COMMUNICATIONS_TURN_AROUND_TIME;
+			return ENPMUSetType.CommunicationsTurnAroundTime;
 		}
 		
 		protected override void InitialiseDataItems()
@@ -67,7 +67,7 @@ namespace TELLERA.PMU
 			pReport.AddSubItem(lBaseSection);
 
 			// If you are allowed to view this report
-			if (EGPMUSecurity.CanView(ENSecurityItem.METER_OPTION_COMM_TURNAROUND_TIME))
+			if (EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings))
 			{
 				// Create a settings table
 				IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");

@@ -14,7 +14,7 @@ namespace TELLERA.PMU
 
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.SET1120;
+			return ENPMUSetType.ExternalBatteryInstallA1120;
 		}
 
         protected override void InitialiseDataItems()
@@ -31,7 +31,7 @@ namespace TELLERA.PMU
             IEReportSection section = EGScheme.Factory.NewReportSection(ELMeterOptions.ExternalBatteryInstallSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.MeterOptions))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
             {
                 IEReportText rt = EGScheme.Factory.NewReportText();
                 section.AddSubItem(rt);

@@ -56,7 +56,7 @@ namespace TELLERA.PMU
             var section = EGScheme.Factory.NewReportSection(ELMeterOptions.ExternalBatteryInstallSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.Settings_Other))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
             {
                 IEReportText value = EGScheme.Factory.NewReportText();
                 section.AddSubItem(value);

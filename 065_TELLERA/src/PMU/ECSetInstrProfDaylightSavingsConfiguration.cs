@@ -73,9 +73,9 @@ namespace TELLERA.PMU
 
       // The heading is always shown. The value row appears only with view permission, otherwise
       // access-denied text is shown.
-      if (EGPMUSecurity.CanView(ENSecurityItem.LOGC_DEV_AM_DLSC))
+      if (EGPMUSecurity.CanView(ENSecurityItem.LoadProfileClock))
       {
-        IEReportSettingsTable wSettingsTable = EGScheme.Factory.NewReportSettingsTable();
+        IEReportSettingsTable wSettingsTable = EGScheme.Factory.NewReportSettingsTable("", "");
         wSection.AddSubItem(wSettingsTable);
         wSettingsTable.AddRow(ELMeterOptions.DaylightSavingsConfigurationLabel, DaylightSavingsConfigurationToString(InstrProfDaylightSavingsConfiguration));
       }

@@ -46,9 +46,9 @@ namespace TELLERA.PMU
 
       // The section heading is always added. Without view permission, only an access-denied line
       // appears in place of the value.
-      if( EGPMUSecurity.CanView( ENSecurityItem.LOGC_DEV_AM_LPFT ) )
+      if( EGPMUSecurity.CanView( ENSecurityItem.OtherErrorSettings ) )
       {
-        IEReportSettingsTable wSettingsTable = EGScheme.Factory.NewReportSettingsTable();
+        IEReportSettingsTable wSettingsTable = EGScheme.Factory.NewReportSettingsTable("", "");
         wSection.AddSubItem( wSettingsTable );
         // The threshold is formatted into the localised minutes text, so the unit comes from that
         // resource string.

@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.SET1100;
+            return ENPMUSetType.ModemPowerSupply;
         }
 
         protected override void InitialiseDataItems()
@@ -52,7 +52,7 @@ namespace TELLERA.PMU
             IEReportSection section = EGScheme.Factory.NewReportSection(ELMeterOptions.ModemPSSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.CommsOptions))
+            if (EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.PlugIn;
 
 namespace TELLERA.PMU
 {
@@ -25,7 +24,7 @@ namespace TELLERA.PMU
 
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.Optical;
+      return ENPMUSetType.OpticalPortState;
     }
 
     protected override void InitialiseDataItems()
@@ -40,7 +39,7 @@ namespace TELLERA.PMU
       pReport.AddSubItem(section);
 
       // The check uses the general meter-options right, not an optical-port-specific one.
-      if (EGPMUSecurity.CanView(ENSecurityItem.MeterOptions))
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
       {
         IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
         section.AddSubItem(table);

@@ -44,7 +44,7 @@ namespace TELLERA.PMU
             pReport.AddSubItem(section);
 
             // Shown only with Settings_Other view rights.
-            if (EGPMUSecurity.CanView(ENSecurityItem.Settings_Other))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

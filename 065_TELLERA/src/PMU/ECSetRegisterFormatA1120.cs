@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TELLERA.AppFwk;
-using TELLERA.PlugIn.PMU;
 
 namespace TELLERA.PMU
 {
@@ -101,7 +100,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType ()
         {
-            return ENPMUSetType.RegisterFormatSet;
+            return ENPMUSetType.RegisterFormatA1120;
         }
 
         protected override void InitialiseDataItems()
@@ -206,9 +205,9 @@ namespace TELLERA.PMU
             IEReportSection lRegisterFormat = EGScheme.Factory.NewReportSection(ELMeterOptions.RegisterFormatSection);
             pReport.AddSubItem(lRegisterFormat);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.MeterOptionsRegisterFormat))
+            if (EGPMUSecurity.CanView(ENSecurityItem.RegisterFormat))
             {
-                IEReportSettingsTable lSettingsTable = EGScheme.Factory.NewReportSettingsTable();
+                IEReportSettingsTable lSettingsTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lRegisterFormat.AddSubItem(lSettingsTable);
                 lSettingsTable.AddRow(ELMeterOptions.DisplayOptionsCommaLabel, DisplayOptionsCommaToString(DisplayOptionsComma));
                 // A preset category is shown by name only; only the custom category lists digits,
@@ -221,7 +220,7 @@ namespace TELLERA.PMU
                 {
                     IEReportSection lCumulativeRegister = EGScheme.Factory.NewReportSection(ELMeterOptions.CumulativeRegisterDisplay);
                     lRegisterFormat.AddSubItem(lCumulativeRegister);
-                    IEReportSettingsTable lCumulativeSettingsTable = EGScheme.Factory.NewReportSettingsTable();
+                    IEReportSettingsTable lCumulativeSettingsTable = EGScheme.Factory.NewReportSettingsTable("", "");
                     lCumulativeRegister.AddSubItem(lCumulativeSettingsTable);
                     lCumulativeSettingsTable.AddRow(ELMeterOptions.CumulativeRegisterNoOfDigitsLabel, CumulativeRegisterDigits.ToString());
                     lCumulativeSettingsTable.AddRow(ELMeterOptions.CumulativeRegisterNoOfDecimalsLabel, CumulativeRegisterDecimals.ToString());
@@ -231,7 +230,7 @@ namespace TELLERA.PMU
 
                     IEReportSection lDemandRegister = EGScheme.Factory.NewReportSection(ELMeterOptions.DemandRegisterDisplay);
                     lRegisterFormat.AddSubItem(lDemandRegister);
-                    IEReportSettingsTable lDemandSettingsTable = EGScheme.Factory.NewReportSettingsTable();
+                    IEReportSettingsTable lDemandSettingsTable = EGScheme.Factory.NewReportSettingsTable("", "");
                     lDemandRegister.AddSubItem(lDemandSettingsTable);
                     lDemandSettingsTable.AddRow(ELMeterOptions.DemandRegisterNoOfDigitsLabel, DemandRegisterDigits.ToString());
                     lDemandSettingsTable.AddRow(ELMeterOptions.DemandRegisterNoOfDecimalsLabel, DemandRegisterDecimals.ToString());

@@ -29,29 +29,29 @@ namespace TELLERA.PMU
       IEReportSection wExternalSet1Section = EGScheme.Factory.NewReportSection( ELMeterOptions.ExternalSet1Display );
       pSection.AddSubItem( wExternalSet1Section );
 
-      IEReportSettingsTable wExternalSet1Settings = EGScheme.Factory.NewReportSettingsTable();
+      IEReportSettingsTable wExternalSet1Settings = EGScheme.Factory.NewReportSettingsTable("", "");
       wExternalSet1Section.AddSubItem( wExternalSet1Settings );
       wExternalSet1Settings.AddRow( ELMeterOptions.CumulativeRegisterNoOfDigitsLabel, ExternalSet1Digits.ToString() );
       wExternalSet1Settings.AddRow( ELMeterOptions.CumulativeRegisterNoOfDecimalsLabel, ExternalSet1Decimals.ToString() );
-      wExternalSet1Settings.AddRow( ELMeterOptions.CumulativeRegisterDisplayScaleLabel, DisplayScaleToString( ExternalSet1Scale, pForDisplay: false ) );
+      wExternalSet1Settings.AddRow( ELMeterOptions.CumulativeRegisterDisplayScaleLabel, DisplayScaleToString( ExternalSet1Scale, pCanBeBlank: false ) );
 
       IEReportSection wExternalSet2Section = EGScheme.Factory.NewReportSection( ELMeterOptions.ExternalSet2Display );
       pSection.AddSubItem( wExternalSet2Section );
 
-      IEReportSettingsTable wExternalSet2Settings = EGScheme.Factory.NewReportSettingsTable();
+      IEReportSettingsTable wExternalSet2Settings = EGScheme.Factory.NewReportSettingsTable("", "");
       wExternalSet2Section.AddSubItem( wExternalSet2Settings );
       wExternalSet2Settings.AddRow( ELMeterOptions.CumulativeRegisterNoOfDigitsLabel, ExternalSet2Digits.ToString() );
       wExternalSet2Settings.AddRow( ELMeterOptions.CumulativeRegisterNoOfDecimalsLabel, ExternalSet2Decimals.ToString() );
-      wExternalSet2Settings.AddRow( ELMeterOptions.CumulativeRegisterDisplayScaleLabel, DisplayScaleToString( ExternalSet2Scale, pForDisplay: false ) );
+      wExternalSet2Settings.AddRow( ELMeterOptions.CumulativeRegisterDisplayScaleLabel, DisplayScaleToString( ExternalSet2Scale, pCanBeBlank: false ) );
 
       IEReportSection wExternalSet3Section = EGScheme.Factory.NewReportSection( ELMeterOptions.ExternalSet3Display );
       pSection.AddSubItem( wExternalSet3Section );
 
-      IEReportSettingsTable wExternalSet3Settings = EGScheme.Factory.NewReportSettingsTable();
+      IEReportSettingsTable wExternalSet3Settings = EGScheme.Factory.NewReportSettingsTable("", "");
       wExternalSet3Section.AddSubItem( wExternalSet3Settings );
       wExternalSet3Settings.AddRow( ELMeterOptions.CumulativeRegisterNoOfDigitsLabel, ExternalSet3Digits.ToString() );
       wExternalSet3Settings.AddRow( ELMeterOptions.CumulativeRegisterNoOfDecimalsLabel, ExternalSet3Decimals.ToString() );
-      wExternalSet3Settings.AddRow( ELMeterOptions.CumulativeRegisterDisplayScaleLabel, DisplayScaleToString( ExternalSet3Scale, pForDisplay: false ) );
+      wExternalSet3Settings.AddRow( ELMeterOptions.CumulativeRegisterDisplayScaleLabel, DisplayScaleToString( ExternalSet3Scale, pCanBeBlank: false ) );
     }//DoSubReport
 
     /// <summary>
@@ -60,7 +60,7 @@ namespace TELLERA.PMU
     /// <returns>The type of the PMU set.</returns>
     protected override ENPMUSetType GetParentType()
     {
-      return ENPMUSetType.MeterOptions;
+      return ENPMUSetType.RegisterFormatA1120;
     }//GetParentType
 
     /// <summary>
@@ -330,7 +330,7 @@ namespace TELLERA.PMU
           wResult = wResult + CUMULATIVE_EXAMPLE.Substring( wOriginalLength - wExampleLength, ExternalSet1Decimals );
         }
 
-        wResult = wResult + " " + DisplayScaleToString( ExternalSet1Scale, pForDisplay: true );
+        wResult = wResult + " " + DisplayScaleToString( ExternalSet1Scale, pCanBeBlank: true );
 
         return wResult;
       }
@@ -425,7 +425,7 @@ namespace TELLERA.PMU
           wResult = wResult + CUMULATIVE_EXAMPLE.Substring( wOriginalLength - wExampleLength, ExternalSet2Decimals );
         }
 
-        wResult = wResult + " " + DisplayScaleToString( ExternalSet2Scale, pForDisplay: true );
+        wResult = wResult + " " + DisplayScaleToString( ExternalSet2Scale, pCanBeBlank: true );
 
         return wResult;
       }
@@ -520,7 +520,7 @@ namespace TELLERA.PMU
           wResult = wResult + CUMULATIVE_EXAMPLE.Substring( wOriginalLength - wExampleLength, ExternalSet3Decimals );
         }
 
-        wResult = wResult + " " + DisplayScaleToString( ExternalSet3Scale, pForDisplay: true );
+        wResult = wResult + " " + DisplayScaleToString( ExternalSet3Scale, pCanBeBlank: true );
 
         return wResult;
       }

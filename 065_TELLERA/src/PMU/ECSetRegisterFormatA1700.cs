@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -182,7 +181,7 @@ namespace TELLERA.PMU
         /// <returns></returns>
         protected override ENPMUSetType GetSetType()
         {
-            return (ENPMUSetType.COUNTRY_SPECIFIC_REGISTER_FORMAT_A1700);
+            return (ENPMUSetType.RegisterFormatA1700);
         }
 
         /// <summary>
@@ -375,7 +374,7 @@ namespace TELLERA.PMU
             var loSection = EGScheme.Factory.NewReportSection(ELMeterOptions.RegisterFormatSection);
             pReport.AddSubItem(loSection);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.SECURITY_ITEM_DISPLAY_OPTIONS_VIEW))
+            if (EGPMUSecurity.CanView(ENSecurityItem.DateFormat))
             {
                 var loTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 loSection.AddSubItem(loTable);

@@ -56,7 +56,7 @@ namespace TELLERA.PMU
 		
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.REGISTER_FORMAT_AMI;
+			return ENPMUSetType.RegisterFormatAMI;
 		}
 
 		protected override void InitialiseDataItems()
@@ -75,7 +75,7 @@ namespace TELLERA.PMU
 			pReport.AddSubItem(lBaseSection);
 
 			// If you are allowed to view this report
-			if (EGPMUSecurity.CanView(ENSecurityItem.METER_OPTION_REGISTER_FORMAT))
+			if (EGPMUSecurity.CanView(ENSecurityItem.RegisterFormat))
 			{
 				// Create a settings table
 				IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");

@@ -57,7 +57,7 @@ namespace TELLERA.PMU
 		
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.REMOTE_PORT_CONFIGURATION;
+			return ENPMUSetType.RemotePortBits;
 		}
 		
 		protected override void InitialiseDataItems()
@@ -73,7 +73,7 @@ namespace TELLERA.PMU
 			pReport.AddSubItem(lBaseSection);
 
 			// If you are allowed to view this report
-			if (EGPMUSecurity.CanView(ENSecurityItem.METER_OPTION_COMM_TURNAROUND_TIME))
+			if (EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings))
 			{
 				// Create a settings table
 				IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");

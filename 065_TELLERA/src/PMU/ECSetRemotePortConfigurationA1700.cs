@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.PlugIn;
 
 namespace TELLERA.PMU
 {
@@ -44,7 +43,7 @@ namespace TELLERA.PMU
 
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.RemotePort;
+      return ENPMUSetType.RemotePortBitsA1700;
     }
 
     protected override void InitialiseDataItems()
@@ -57,7 +56,7 @@ namespace TELLERA.PMU
       IEReportSection section = EGScheme.Factory.NewReportSection(ELMeterOptions.RemotePortConfigurationSection);
       pReport.AddSubItem(section);
 
-      if (EGPMUSecurity.CanView(ENSecurityItem.MeterOptions))
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
       {
         IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
         section.AddSubItem(table);

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.PlugIn.PMU;
 
 namespace TELLERA.PMU
 {
@@ -13,7 +12,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType ()
         {
-            return ENPMUSetType.RemotePortEnableDisableSet;
+            return ENPMUSetType.RemotePortEnable;
         }
 
         /// <summary>
@@ -37,9 +36,9 @@ namespace TELLERA.PMU
 
             // Without view rights the value is never written into the report, and only an
             // access-denied line appears.
-            if (EGPMUSecurity.CanView(ENSecurityItem.MeterOptionsRemotePortEnableDisable))
+            if (EGPMUSecurity.CanView(ENSecurityItem.CommunicationsSettings))
             {
-                IEReportSettingsTable lSettingsTable = EGScheme.Factory.NewReportSettingsTable();
+                IEReportSettingsTable lSettingsTable = EGScheme.Factory.NewReportSettingsTable("", "");
                 lRemotePortEnableDisable.AddSubItem(lSettingsTable);
                 lSettingsTable.AddRow(ELMeterOptions.RemotePortEnableDisableLabel, EGFwk.ToText(RemotePortEnableDisable));
             }

@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.PlugIn;
 
 namespace TELLERA.PMU
 {
@@ -26,7 +25,7 @@ namespace TELLERA.PMU
 
     protected override ENPMUSetType GetSetType()
     {
-      return ENPMUSetType.RemotePortEnableDisable;
+      return ENPMUSetType.RemotePortEnableA1700;
     }
 
     protected override void InitialiseDataItems()
@@ -39,7 +38,7 @@ namespace TELLERA.PMU
       IEReportSection section = EGScheme.Factory.NewReportSection(ELMeterOptions.RemotePortEnableDisableSection);
       pReport.AddSubItem(section);
 
-      if (EGPMUSecurity.CanView(ENSecurityItem.MeterOptions))
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
       {
         IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
         section.AddSubItem(table);

@@ -18,7 +18,7 @@ namespace TELLERA.PMU {
       public override void PopulateReport(IEReportSection pReport) {
          IEReportSection _section = EGScheme.Factory.NewReportSection(ELMeterOptions.ReverseRunDetectionTimeSection);
          pReport.AddSubItem(_section);
-         if (EGPMUSecurity.CanView(ENSecurityItem.ReverseRunDetectionTime)) {
+         if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings)) {
             IEReportSettingsTable _settingsTable = EGScheme.Factory.NewReportSettingsTable("","");
             _section.AddSubItem(_settingsTable);
             _settingsTable.AddRow(ELMeterOptions.ReverseRunDetectionTimeLabel, EGFwk.ToText(LogReverseRunEvents));

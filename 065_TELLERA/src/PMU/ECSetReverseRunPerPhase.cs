@@ -47,7 +47,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.ReverseRunPerPhase;
+            return ENPMUSetType.PerPhaseReverseRun;
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace TELLERA.PMU
             var section = EGScheme.Factory.NewReportSection(ELMeterOptions.ReverseRunPerPhaseSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.Settings_Other))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

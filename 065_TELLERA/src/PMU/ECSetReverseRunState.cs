@@ -1,5 +1,4 @@
 using TELLERA.AppFwk;
-using TELLERA.AppFwk.PlugIn;
 
 namespace TELLERA.PMU
 {
@@ -45,7 +44,7 @@ namespace TELLERA.PMU
 
       // Users without view rights on reverse run state still get the section heading, with an
       // access-denied line instead of the value.
-      if (EGPMUSecurity.CanView(ENSecurityItem.ReverseRunState))
+      if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
       {
         IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
         section.AddSubItem(table);

@@ -53,7 +53,7 @@ namespace TELLERA.PMU
 		
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.TIMESTAMP_CONTROL;
+			return ENPMUSetType.TimestampDLS;
 		}
 
 		protected override void InitialiseDataItems()
@@ -72,7 +72,7 @@ namespace TELLERA.PMU
 			pReport.AddSubItem(lBaseSection);
 
 			// If you are allowed to view this report
-			if (EGPMUSecurity.CanView(ENSecurityItem.METER_OPTION_TIMESTAMP_CONTROL))
+			if (EGPMUSecurity.CanView(ENSecurityItem.TimeStampClock))
 			{
 				// Create a settings table
 				IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");

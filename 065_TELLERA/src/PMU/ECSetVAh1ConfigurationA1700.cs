@@ -7,7 +7,7 @@ namespace TELLERA.PMU {
         public ECSetVAh1ConfigurationA1700(ECGroupVAh1Configuration pGroup) : base(pGroup) { }
 
         //base overrides
-        protected override ENPMUSetType GetSetType() { return ENPMUSetType.VAh1QuadrantConfigurationA1700; }
+        protected override ENPMUSetType GetSetType() { return ENPMUSetType.VAh1ConfigurationA1700; }
         /// <summary>
         /// Active bits take the low nibble (bits 0-3) and reactive bits the high nibble (bits 4-7),
         /// so Q3 active is bit 2 (mask 0x04), not bit 4 as on the A1120.

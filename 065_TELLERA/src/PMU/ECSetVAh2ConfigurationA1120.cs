@@ -8,7 +8,7 @@ namespace TELLERA.PMU {
         public ECSetVAh2ConfigurationA1120(ECGroupVAh2Configuration pGroup) : base(pGroup) { }
 
         //base overrides
-        protected override ENPMUSetType GetSetType() { return ENPMUSetType.VAh2QuadrantConfigurationA1120; }
+        protected override ENPMUSetType GetSetType() { return ENPMUSetType.VAh2ConfigurationA1120; }
         /// <summary>
         /// Active and reactive bits for each quadrant sit next to each other, Q1 in bits 0-1 up to
         /// Q4 in bits 6-7, so Q3 active is bit 4 (mask 0x10).

@@ -1,4 +1,3 @@
-using TELLERA.CommsCommon;
 
 namespace TELLERA.PMU
 {
@@ -23,7 +22,7 @@ namespace TELLERA.PMU
         /// <returns></returns>
         protected override ENPMUSetType GetSetType()
         {
-            return (ENPMUSetType.VAH2_CONFIGURATION_A1700);
+            return (ENPMUSetType.VAh2ConfigurationA1700);
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace TELLERA.PMU
             var section = EGScheme.Factory.NewReportSection(ELMeterOptions.VAh1ConfigurationSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.Settings_VAhConfiguration))
+            if (EGPMUSecurity.CanView(ENSecurityItem.VAhCalculation))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

@@ -47,7 +47,7 @@ namespace TELLERA.PMU
             var section = EGScheme.Factory.NewReportSection(ELMeterOptions.VoltageImbalanceThresholdSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.Settings_OverUnderVoltageImbalance))
+            if (EGPMUSecurity.CanView(ENSecurityItem.VoltageImbalance))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

@@ -47,7 +47,7 @@ namespace TELLERA.PMU
 
             // Uses the same right as the imbalance threshold. Without it, only the access-denied
             // line is shown.
-            if (EGPMUSecurity.CanView(ENSecurityItem.Settings_OverUnderVoltageImbalance))
+            if (EGPMUSecurity.CanView(ENSecurityItem.VoltageImbalance))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
 		protected override ENPMUSetType GetSetType()
 		{
-			return ENPMUSetType.SETVoltageMonitoring;
+			return ENPMUSetType.VoltageMonitoring;
 		}
 
 		protected override void InitialiseDataItems()
@@ -35,7 +35,7 @@ namespace TELLERA.PMU
             IEReportSection section = EGScheme.Factory.NewReportSection(ELMeterOptions.VoltageMonitoringSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.MeterOptions))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

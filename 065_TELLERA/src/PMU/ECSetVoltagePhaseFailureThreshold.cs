@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.SET1700;
+            return ENPMUSetType.VoltagePhaseFailureThreshold;
         }
 
         protected override void InitialiseDataItems()
@@ -32,7 +32,7 @@ namespace TELLERA.PMU
             IEReportSection section = EGScheme.Factory.NewReportSection(ELMeterOptions.VoltagePhaseFailureThresholdSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.MeterOptions))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

@@ -44,7 +44,7 @@ namespace TELLERA.PMU
             pReport.AddSubItem(section);
 
             // Viewing needs Settings_Other rights.
-            if (EGPMUSecurity.CanView(ENSecurityItem.Settings_Other))
+            if (EGPMUSecurity.CanView(ENSecurityItem.OtherErrorSettings))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

@@ -68,7 +68,7 @@ namespace TELLERA.PMU
             var section = EGScheme.Factory.NewReportSection(ELMeterOptions.WrongPasswordLockoutSection);
             pReport.AddSubItem(section);
 
-            if (EGPMUSecurity.CanView(ENSecurityItem.Settings_Passwords))
+            if (EGPMUSecurity.CanView(ENSecurityItem.WrongPasswordLockout))
             {
                 IEReportSettingsTable table = EGScheme.Factory.NewReportSettingsTable("", "");
                 section.AddSubItem(table);

@@ -16,10 +16,10 @@ namespace TELLERA.PMU {
         /// <summary>
         /// Table version 1 with only the three phase columns; the unused item has no column here.
         /// </summary>
-        public EDGroupActivePhases() : base(EDGroupActivePhases.TABLE_NAME, 1, ENDBTableState.Current,
-            new IEDBColumn[] { EGFwk.Factory.NewDBColumn(EDGroupActivePhases.TABLE_NAME, PHASE_A_ACTIVE, ENDBDataType.Bool), 
-                                EGFwk.Factory.NewDBColumn(EDGroupActivePhases.TABLE_NAME, PHASE_B_ACTIVE, ENDBDataType.Bool),
-                                EGFwk.Factory.NewDBColumn(EDGroupActivePhases.TABLE_NAME, PHASE_C_ACTIVE, ENDBDataType.Bool)}) { }
+        public EDGroupActivePhases() : base(EDGroupActivePhases.TABLE_NAME, 1, ENDBTableState.Created,
+            new IEDBColumn[] { EGFwk.Factory.NewDBColumn(EDGroupActivePhases.TABLE_NAME, PHASE_A_ACTIVE, ENDBDataType.Boolean), 
+                                EGFwk.Factory.NewDBColumn(EDGroupActivePhases.TABLE_NAME, PHASE_B_ACTIVE, ENDBDataType.Boolean),
+                                EGFwk.Factory.NewDBColumn(EDGroupActivePhases.TABLE_NAME, PHASE_C_ACTIVE, ENDBDataType.Boolean)}) { }
 
         /// <summary>
         /// Writes a single row straight into the current table for a page imported from an older

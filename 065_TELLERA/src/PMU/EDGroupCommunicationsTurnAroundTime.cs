@@ -27,10 +27,10 @@ namespace TELLERA.PMU
 		public EDGroupCommunicationsTurnAroundTime()
 			: base(	TABLE_NAME,
 					1, //version
-					ENDBTableState.INCLUDED,
+					ENDBTableState.Created,
 					new IEDBColumn[]
 					{
-						EGFwk.Factory.NewDBColumn(TABLE_NAME, COMMUNICATIONS_TURN_AROUND_TIME,	ENDBDataType.BYTE)
+						EGFwk.Factory.NewDBColumn(TABLE_NAME, COMMUNICATIONS_TURN_AROUND_TIME,	ENDBDataType.Byte)
 					})
 		{
 		}

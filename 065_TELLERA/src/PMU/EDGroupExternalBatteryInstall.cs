@@ -20,12 +20,12 @@ namespace TELLERA.PMU
         private const uint DEF_STATUS = 0;
 
         public EDGroupExternalBatteryInstall()
-            : base(TABLE_NAME, 1, ENDBTableState.ENUpgrade, 
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTALL_DATE, ENDBDataType.ENDateTime),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_INSTALL_TIME, ENDBDataType.ENDateTime),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_EXPECTED_SUPPORT_LIFE, ENDBDataType.ENInt),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_EXPECTED_SHELF_LIFE, ENDBDataType.ENInt),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORIC_SYSTEM_STATUS, ENDBDataType.ENInt))
+            : base(TABLE_NAME, 1, ENDBTableState.Created, 
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, INSTALL_DATE, ENDBDataType.Date),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_INSTALL_TIME, ENDBDataType.Date),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_EXPECTED_SUPPORT_LIFE, ENDBDataType.Integer),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, EXTERNAL_BATTERY_EXPECTED_SHELF_LIFE, ENDBDataType.Integer),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, HISTORIC_SYSTEM_STATUS, ENDBDataType.Integer))
         {
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.Mapping;
 
 namespace TELLERA.PMU
 {
@@ -15,9 +14,9 @@ namespace TELLERA.PMU
     internal const String INSTR_PROF_DAYLIGHT_SAVINGS_CONFIGURATION = "InstrProfDaylightSavingsConfiguration";
 
     public EDGroupInstrProfDaylightSavingsConfiguration()
-      : base( EDGroupInstrProfDaylightSavingsConfiguration.TABLE_NAME, 1, ENDBTableState.ManuallyAdded, new List<IEDBColumn>()
+      : base( EDGroupInstrProfDaylightSavingsConfiguration.TABLE_NAME, 1, ENDBTableState.Created, new List<IEDBColumn>()
       {
-        EGFwk.Factory.NewDBColumn(EDGroupInstrProfDaylightSavingsConfiguration.TABLE_NAME, EDGroupInstrProfDaylightSavingsConfiguration.INSTR_PROF_DAYLIGHT_SAVINGS_CONFIGURATION, ENDBDataType.Bool ),
+        EGFwk.Factory.NewDBColumn(EDGroupInstrProfDaylightSavingsConfiguration.TABLE_NAME, EDGroupInstrProfDaylightSavingsConfiguration.INSTR_PROF_DAYLIGHT_SAVINGS_CONFIGURATION, ENDBDataType.Boolean ),
       } )
     {
     }//EDGroupInstrProfDaylightSavingsConfiguration

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.Mapping;
 
 namespace TELLERA.PMU
 {
@@ -21,9 +20,9 @@ namespace TELLERA.PMU
     /// Initialising constructor.
     /// </summary>
     public EDGroupLongPowerFailThreshold()
-      : base( EDGroupLongPowerFailThreshold.TABLE_NAME, 1, ENDBTableState.ManuallyAdded, new List<IEDBColumn>()
+      : base( EDGroupLongPowerFailThreshold.TABLE_NAME, 1, ENDBTableState.Created, new List<IEDBColumn>()
       {
-        EGFwk.Factory.NewDBColumn(EDGroupLongPowerFailThreshold.TABLE_NAME, EDGroupLongPowerFailThreshold.THRESHOLD, ENDBDataType.Ushort ),
+        EGFwk.Factory.NewDBColumn(EDGroupLongPowerFailThreshold.TABLE_NAME, EDGroupLongPowerFailThreshold.THRESHOLD, ENDBDataType.UShort ),
       } )
     {
     }//EDGroupLongPowerFailThreshold

@@ -13,10 +13,10 @@ namespace TELLERA.PMU
         internal const string POWER_OFF_TIME = "PowerOffTime";
 
         public EDGroupModemPowerSupply()
-            : base(TABLE_NAME, 1, ENDBTableState.ENUpgrade,
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, MODEM_POWER_SUPPLY_CONTROL, ENDBDataType.ENInt),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, RESET_PERIOD, ENDBDataType.ENInt),
-                    EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_OFF_TIME, ENDBDataType.ENInt))
+            : base(TABLE_NAME, 1, ENDBTableState.Created,
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, MODEM_POWER_SUPPLY_CONTROL, ENDBDataType.Integer),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, RESET_PERIOD, ENDBDataType.Integer),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_OFF_TIME, ENDBDataType.Integer))
         {
         }
 

@@ -16,10 +16,10 @@ namespace TELLERA.PMU
     public EDGroupOpticalPortEnableDisable() :
       base(TABLE_NAME,
         1, // Version is one
-        ENDBTableState.EDT_CURRENT,
+        ENDBTableState.Created,
         new IEDBColumn[] 
         { 
-          EGFwk.Factory.NewDBColumn(TABLE_NAME, OPTICAL_PORT_ENABLE_DISABLE, ENDBDataType.EDT_INT, false, false),
+          EGFwk.Factory.NewDBColumn(TABLE_NAME, OPTICAL_PORT_ENABLE_DISABLE, ENDBDataType.Integer, false, false),
         })
     { }
     

@@ -25,10 +25,10 @@ namespace TELLERA.PMU
 		public EDGroupRemotePortBaudRate()
 			: base(	TABLE_NAME,
 					1, //version
-					ENDBTableState.INCLUDED,
+					ENDBTableState.Created,
 					new IEDBColumn[]
 					{
-						EGFwk.Factory.NewDBColumn(TABLE_NAME, REMOTE_PORT_BAUD_RATE, ENDBDataType.BYTE)
+						EGFwk.Factory.NewDBColumn(TABLE_NAME, REMOTE_PORT_BAUD_RATE, ENDBDataType.Byte)
 					})
 		{
 		}

@@ -29,12 +29,12 @@ namespace TELLERA.PMU
 		public EDGroupRemotePortConfiguration()
 			: base(	TABLE_NAME,
 					1, //version
-					ENDBTableState.INCLUDED,
+					ENDBTableState.Created,
 					new IEDBColumn[]
 					{
-						EGFwk.Factory.NewDBColumn(TABLE_NAME, REMOTE_PORT_CONFIGURATION_BITS,	ENDBDataType.BOOL),
-						EGFwk.Factory.NewDBColumn(TABLE_NAME, REMOTE_PORT_CONFIGURATION_PARITY,	ENDBDataType.BOOL),
-						EGFwk.Factory.NewDBColumn(TABLE_NAME, REMOTE_PORT_BITS_AND_PARITY,		ENDBDataType.BYTE)
+						EGFwk.Factory.NewDBColumn(TABLE_NAME, REMOTE_PORT_CONFIGURATION_BITS,	ENDBDataType.Boolean),
+						EGFwk.Factory.NewDBColumn(TABLE_NAME, REMOTE_PORT_CONFIGURATION_PARITY,	ENDBDataType.Boolean),
+						EGFwk.Factory.NewDBColumn(TABLE_NAME, REMOTE_PORT_BITS_AND_PARITY,		ENDBDataType.Byte)
 					})
 		{
 		}

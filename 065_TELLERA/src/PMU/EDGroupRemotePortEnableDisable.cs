@@ -1,6 +1,5 @@
 using System;
 using TELLERA.AppFwk;
-using TELLERA.PlugIn.PMU;
 
 namespace TELLERA.PMU
 {
@@ -15,9 +14,9 @@ namespace TELLERA.PMU
         internal const String REMOTE_PORT_ENABLE_DISABLE = "RemotePortEnableDisable";
         internal const String REMOTE_PORT_ENABLE_DISABLE_A1700 = "RemotePortEnableDisableA1700";
 
-        public EDGroupRemotePortEnableDisable () : base(EDGroupRemotePortEnableDisable.TABLE_NAME, 1, ENDBTableState.Normal, new IEDBColumn[]
+        public EDGroupRemotePortEnableDisable () : base(EDGroupRemotePortEnableDisable.TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[]
             {
-                EGFwk.Factory.NewDBColumn(EDGroupRemotePortEnableDisable.TABLE_NAME, EDGroupRemotePortEnableDisable.REMOTE_PORT_ENABLE_DISABLE, ENDBDataType.Bit, false, false),
+                EGFwk.Factory.NewDBColumn(EDGroupRemotePortEnableDisable.TABLE_NAME, EDGroupRemotePortEnableDisable.REMOTE_PORT_ENABLE_DISABLE, ENDBDataType.Boolean, false, false),
                 EGFwk.Factory.NewDBColumn(EDGroupRemotePortEnableDisable.TABLE_NAME, EDGroupRemotePortEnableDisable.REMOTE_PORT_ENABLE_DISABLE_A1700, ENDBDataType.Byte, false, false)
             })
         {

@@ -24,7 +24,7 @@ namespace TELLERA.PMU
         #region Public Constructors
 
         public EDGroupReverseRunPerPhase()
-            : base("ReverseRunPerPhase", 1, ENDBTableState.Static,
+            : base("ReverseRunPerPhase", 1, ENDBTableState.Created,
                    new[]
                        {
                            EGFwk.Factory.NewDBColumn(TABLE_NAME, QUADRANT_A, ENDBDataType.Integer),
@@ -45,8 +45,8 @@ namespace TELLERA.PMU
                                         byte pQuadrantB)
         {
             pDB.Insert(TABLE_NAME,
-                       new[] {GroupId, PageId, IsIncluded, QUADRANT_A, QUADRANT_B},
-                       new object[] {pDB.GetNextID(TABLE_NAME, GroupId), pPageID, pIsIncluded, pQuadrantA, pQuadrantB});
+                       new[] {GROUP_ID, PAGE_ID, IS_INCLUDED, QUADRANT_A, QUADRANT_B},
+                       new object[] {pDB.GetNextID(TABLE_NAME, GROUP_ID), pPageID, pIsIncluded, pQuadrantA, pQuadrantB});
         }
 
         #endregion

@@ -20,10 +20,10 @@ namespace TELLERA.PMU
     public EDGroupReverseRunState() :
       base(TABLE_NAME,
         1, // Version is one
-        ENDBTableState.EDT_CURRENT,
+        ENDBTableState.Created,
         new IEDBColumn[] 
         { 
-          EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN_STATE, ENDBDataType.EDT_INT, false, false)
+          EGFwk.Factory.NewDBColumn(TABLE_NAME, REVERSE_RUN_STATE, ENDBDataType.Integer, false, false)
         })
     { }
     

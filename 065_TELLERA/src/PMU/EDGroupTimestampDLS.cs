@@ -29,12 +29,12 @@ namespace TELLERA.PMU
 		public EDGroupTimestampDLS()
 			: base(	TABLE_NAME,
 					1, //version
-					ENDBTableState.INCLUDED,
+					ENDBTableState.Created,
 					new IEDBColumn[]
 					{
-						EGFwk.Factory.NewDBColumn(TABLE_NAME, TIMESTAMP_CONTROL_EVENT,		ENDBDataType.BOOL),
-						EGFwk.Factory.NewDBColumn(TABLE_NAME, TIMESTAMP_CONTROL_TARIFF,		ENDBDataType.BOOL),
-						EGFwk.Factory.NewDBColumn(TABLE_NAME, TIMESTAMP_CONTROL_DISPLAY,	ENDBDataType.BOOL)
+						EGFwk.Factory.NewDBColumn(TABLE_NAME, TIMESTAMP_CONTROL_EVENT,		ENDBDataType.Boolean),
+						EGFwk.Factory.NewDBColumn(TABLE_NAME, TIMESTAMP_CONTROL_TARIFF,		ENDBDataType.Boolean),
+						EGFwk.Factory.NewDBColumn(TABLE_NAME, TIMESTAMP_CONTROL_DISPLAY,	ENDBDataType.Boolean)
 					})
 		{
 		}

@@ -10,7 +10,7 @@ namespace TELLERA.PMU
         internal const string TABLE_NAME = "VAh2Configuration";
 
         public EDGroupVAh2Configuration()
-            : base(TABLE_NAME, 1, ENDBTableState.ENUpgrade)
+            : base(TABLE_NAME, 1, ENDBTableState.Created)
         {
         }
 

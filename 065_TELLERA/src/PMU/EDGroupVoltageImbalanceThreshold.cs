@@ -23,7 +23,7 @@ namespace TELLERA.PMU
         #region Public Constructors
 
         public EDGroupVoltageImbalanceThreshold()
-            : base("VoltageImbalanceThreshold", 1, ENDBTableState.Static,
+            : base("VoltageImbalanceThreshold", 1, ENDBTableState.Created,
                    new[]
                        {
                            EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_X10, ENDBDataType.Integer),
@@ -41,8 +41,8 @@ namespace TELLERA.PMU
         public static void ImportFromV2(IEDBConnection pDB, int pPageID, bool pIsIncluded, ushort pThresholdX10)
         {
             pDB.Insert(TABLE_NAME,
-                       new[] {GroupId, PageId, IsIncluded, THRESHOLD_X10},
-                       new object[] {pDB.GetNextID(TABLE_NAME, GroupId), pPageID, pIsIncluded, pThresholdX10});
+                       new[] {GROUP_ID, PAGE_ID, IS_INCLUDED, THRESHOLD_X10},
+                       new object[] {pDB.GetNextID(TABLE_NAME, GROUP_ID), pPageID, pIsIncluded, pThresholdX10});
         }
 
         #endregion

@@ -24,7 +24,7 @@ namespace TELLERA.PMU
         #region Public Constructors
 
         public EDGroupVoltageImbalanceTimeout()
-            : base("VoltageImbalanceTimeout", 1, ENDBTableState.Static,
+            : base("VoltageImbalanceTimeout", 1, ENDBTableState.Created,
                    new[]
                        {
                            EGFwk.Factory.NewDBColumn(TABLE_NAME, DETECTION_TIME, ENDBDataType.Integer),
@@ -45,8 +45,8 @@ namespace TELLERA.PMU
                                         uint pReleaseTime)
         {
             pDB.Insert(TABLE_NAME,
-                       new[] {GroupId, PageId, IsIncluded, DETECTION_TIME, RELEASE_TIME},
-                       new object[] {pDB.GetNextID(TABLE_NAME, GroupId), pPageID, pIsIncluded, pDetectionTime, pReleaseTime});
+                       new[] {GROUP_ID, PAGE_ID, IS_INCLUDED, DETECTION_TIME, RELEASE_TIME},
+                       new object[] {pDB.GetNextID(TABLE_NAME, GROUP_ID), pPageID, pIsIncluded, pDetectionTime, pReleaseTime});
         }
 
         #endregion

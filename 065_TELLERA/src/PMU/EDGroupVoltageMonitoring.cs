@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
-using TELLERA.Mapping;
 
 namespace TELLERA.PMU
 {
@@ -24,12 +23,12 @@ namespace TELLERA.PMU
     /// Initialising constructor.
     /// </summary>
     public EDGroupVoltageMonitoring()
-      : base( EDGroupVoltageMonitoring.TABLE_NAME, 1, ENDBTableState.ManuallyAdded, new List<IEDBColumn>()
+      : base( EDGroupVoltageMonitoring.TABLE_NAME, 1, ENDBTableState.Created, new List<IEDBColumn>()
       {
-        EGFwk.Factory.NewDBColumn(EDGroupVoltageMonitoring.TABLE_NAME, EDGroupVoltageMonitoring.OVER_VOLTAGE_THRESHOLD_X10, ENDBDataType.Ushort),
-        EGFwk.Factory.NewDBColumn(EDGroupVoltageMonitoring.TABLE_NAME, EDGroupVoltageMonitoring.OVER_VOLTAGE_CONFIRMATION_TIME, ENDBDataType.Ushort),
-        EGFwk.Factory.NewDBColumn(EDGroupVoltageMonitoring.TABLE_NAME, EDGroupVoltageMonitoring.UNDER_VOLTAGE_THRESHOLD_X10, ENDBDataType.Ushort),
-        EGFwk.Factory.NewDBColumn(EDGroupVoltageMonitoring.TABLE_NAME, EDGroupVoltageMonitoring.UNDER_VOLTAGE_CONFIRMATION_TIME, ENDBDataType.Ushort),
+        EGFwk.Factory.NewDBColumn(EDGroupVoltageMonitoring.TABLE_NAME, EDGroupVoltageMonitoring.OVER_VOLTAGE_THRESHOLD_X10, ENDBDataType.UShort),
+        EGFwk.Factory.NewDBColumn(EDGroupVoltageMonitoring.TABLE_NAME, EDGroupVoltageMonitoring.OVER_VOLTAGE_CONFIRMATION_TIME, ENDBDataType.UShort),
+        EGFwk.Factory.NewDBColumn(EDGroupVoltageMonitoring.TABLE_NAME, EDGroupVoltageMonitoring.UNDER_VOLTAGE_THRESHOLD_X10, ENDBDataType.UShort),
+        EGFwk.Factory.NewDBColumn(EDGroupVoltageMonitoring.TABLE_NAME, EDGroupVoltageMonitoring.UNDER_VOLTAGE_CONFIRMATION_TIME, ENDBDataType.UShort),
       } )
     {
     }//EDGroupVoltageMonitoring

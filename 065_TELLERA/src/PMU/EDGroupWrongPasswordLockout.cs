@@ -20,11 +20,11 @@ namespace TELLERA.PMU
     public EDGroupWrongPasswordLockout() :
       base(TABLE_NAME,
         1, // Version is one
-        ENDBTableState.EDT_CURRENT,
+        ENDBTableState.Created,
         new IEDBColumn[] 
         { 
-          EGFwk.Factory.NewDBColumn(TABLE_NAME, WRONG_PASSWORD_RETRY_LIMIT, ENDBDataType.EDT_INT, false, false),
-          EGFwk.Factory.NewDBColumn(TABLE_NAME, WRONG_PASSWORD_LOCKOUT_MODE, ENDBDataType.EDT_INT, false, false)
+          EGFwk.Factory.NewDBColumn(TABLE_NAME, WRONG_PASSWORD_RETRY_LIMIT, ENDBDataType.Integer, false, false),
+          EGFwk.Factory.NewDBColumn(TABLE_NAME, WRONG_PASSWORD_LOCKOUT_MODE, ENDBDataType.Integer, false, false)
         })
     { }
     

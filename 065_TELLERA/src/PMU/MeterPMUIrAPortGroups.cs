@@ -107,8 +107,8 @@ namespace TELLERA.PMU
       /// the column the group reads and writes.
       /// </summary>
       public EDGroupIrDARegisterReset()
-            : base(TABLE_NAME, 1, ENDBTableState.Production, new IEDBColumn[] {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENABLE_REGISTER_RESET, ENDBDataType.BOOLEAN, false, false)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENABLE_REGISTER_RESET, ENDBDataType.Boolean, false, false)
             })
         { }
     }
@@ -144,7 +144,7 @@ namespace TELLERA.PMU
           // Settings are shown only when the user may view this configuration; otherwise the
           // section still appears, with an access-denied line, so the report layout does not
           // change.
-          if (EGPMUSecurity.CanView(ENSecurityItem.IrDARegisterResetConfiguration))
+          if (EGPMUSecurity.CanView(ENSecurityItem.IrDARegisterReset))
           {
             // Empty strings give a settings table with no heading text.
             IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("", "");
@@ -236,9 +236,9 @@ namespace TELLERA.PMU
       internal const string DISABLE_IRDA_PORT = @"DisableIrDAPort";
 
       public EDGroupA10XCIrDAPort()
-            : base(TABLE_NAME, 1, ENDBTableState.Production, new IEDBColumn[] {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, IRDA_PORT_BAUD_RATE, ENDBDataType.NUMBER, false, false),
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, DISABLE_IRDA_PORT, ENDBDataType.BOOLEAN, false, false)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, IRDA_PORT_BAUD_RATE, ENDBDataType.Integer, false, false),
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, DISABLE_IRDA_PORT, ENDBDataType.Boolean, false, false)
             })
         { }
     }
@@ -300,8 +300,8 @@ namespace TELLERA.PMU
       internal const string ENABLE_LED_MAPPING = @"EnableLEDMapping";
 
       public EDGroupA10XCLEDControl()
-            : base(TABLE_NAME, 1, ENDBTableState.Production, new IEDBColumn[] {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENABLE_LED_MAPPING, ENDBDataType.BOOLEAN, false, false)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ENABLE_LED_MAPPING, ENDBDataType.Boolean, false, false)
             })
         { }
     }
@@ -352,8 +352,8 @@ namespace TELLERA.PMU
       internal const string POWER_UP_MAPPING_STATE = @"PowerUpMappingState";
 
       public EDGroupA10XCPowerUpMappingState()
-            : base(TABLE_NAME, 1, ENDBTableState.Production, new IEDBColumn[] {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_UP_MAPPING_STATE, ENDBDataType.NUMBER, false, false)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, POWER_UP_MAPPING_STATE, ENDBDataType.Integer, false, false)
             })
         { }
     }
@@ -415,8 +415,8 @@ namespace TELLERA.PMU
       internal const string RATE_CHANGE_HOLD_OFF_PERIOD = @"RateChangeHoldOffPeriod";
 
       public EDGroupA10XCRateChangeLockout()
-            : base(TABLE_NAME, 1, ENDBTableState.Production, new IEDBColumn[] {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_CHANGE_HOLD_OFF_PERIOD, ENDBDataType.BOOLEAN, false, false)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, RATE_CHANGE_HOLD_OFF_PERIOD, ENDBDataType.Boolean, false, false)
             })
         { }
     }
@@ -481,8 +481,8 @@ namespace TELLERA.PMU
       internal const string ALLOW_REGISTER_CLEARING_VIA_PASSWORD = @"AllowRegisterClearingViaPassword";
 
       public EDGroupA10XCRegisterOptions()
-            : base(TABLE_NAME, 1, ENDBTableState.Production, new IEDBColumn[] {
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, ALLOW_REGISTER_CLEARING_VIA_PASSWORD, ENDBDataType.BOOLEAN, false, false)
+            : base(TABLE_NAME, 1, ENDBTableState.Created, new IEDBColumn[] {
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, ALLOW_REGISTER_CLEARING_VIA_PASSWORD, ENDBDataType.Boolean, false, false)
             })
         { }
     }

@@ -64,7 +64,7 @@ namespace TELLERA.PMU
         internal const string THRESHOLD_X10 = "ThresholdX10";
 
         public EDGroupVoltagePhaseFailureThreshold()
-            : base(TABLE_NAME, 1, ENDBTableState.ENUpgrade, EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_X10, ENDBDataType.ENInt))
+            : base(TABLE_NAME, 1, ENDBTableState.Created, EGFwk.Factory.NewDBColumn(TABLE_NAME, THRESHOLD_X10, ENDBDataType.Integer))
         {
         }
 

@@ -17,7 +17,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override ENPMUSetType GetSetType()
         {
-            return ENPMUSetType.esSummary;
+            return ENPMUSetType.ReadSummary;
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace TELLERA.PMU
         public override void PopulateReport(IEReportSection pReport)
         {
             // Audit
-            if (Group.Page.Scheme is IEReading && EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.lfReadOnlyMode))
+            if (Group.Page.Scheme is IEReading && EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.ViewAuditTrailOnSummaryPage))
             {
                 // Populate the audit section
                 IEReading scheme = Group.Page.Scheme as IEReading;

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 using TELLERA.AppFwk;
 using System.Text.RegularExpressions;
-using TELLERA.CommsCommon;
-using TELLERA.PMUPlugInCommon;
 
 namespace TELLERA.PMU
 {
@@ -60,7 +58,7 @@ namespace TELLERA.PMU
             txtAchievementCode.Text = pReading.AchievementCode;
             txtAchievementDescription.Text = pReading.AchievementDescription;
 
-            pnlAuditTrail.Visible = (pReading.AuditTrail != null) && EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.AuditTrail);
+            pnlAuditTrail.Visible = (pReading.AuditTrail != null) && EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.ViewAuditTrailOnSummaryPage);
             if (pReading.AuditTrail != null)
             {
                 txtScriptApplicationName.Text = pReading.AuditTrail.ScriptApplicationName;
@@ -182,7 +180,7 @@ namespace TELLERA.PMU
                         }
                         // Without permission to amend page selection, the button column is hidden,
                         // so no replacement can start.
-                        dgvPages.Columns[BUTTON_COL_IDX].Visible = EGPMUSecurity.CanAmend(ENSecurityItem.PageSelection);
+                        dgvPages.Columns[BUTTON_COL_IDX].Visible = EGPMUSecurity.CanAmend(ENSecurityItem.SummaryGrid);
                     }
                 }
             }
@@ -247,7 +245,7 @@ namespace TELLERA.PMU
                     // replaces it.
                     if (!AffectedPage.IsDirty || EGFwk.Confirmed(ELSummary.ConfirmReplaceUnsavedPage))
                     {
-                        IEPlugIn AffectedPlugIn = EGScheme.Manager.ShareCopyPage(EGDatabase.MainDB, AffectedPage);
+                        IEPage AffectedPlugIn = EGScheme.Manager.ShareCopyPage(EGDatabase.MainDB, AffectedPage);
                         // Null means no copy was made, so the grid is left as it is. Otherwise the
                         // page is rebuilt from the same group.
                         if (AffectedPlugIn != null)

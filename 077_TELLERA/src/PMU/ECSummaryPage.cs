@@ -56,7 +56,7 @@ namespace TELLERA.PMU
 			{
 				// Included on any of: a failed read, no pages read, or an audit trail with that
 				// feature unlocked. Needs InitGroups to have set FSummaryGroup first.
-				if ((Scheme as IEReading).HasFailedResult || FSummaryGroup.Page.Scheme.PagesRead.Count == 0 || ((Scheme as IEReading).AuditTrail != null && EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.AuditTrailResult)))
+				if ((Scheme as IEReading).HasFailedResult || FSummaryGroup.Page.Scheme.PagesRead.Count == 0 || ((Scheme as IEReading).AuditTrail != null && EGMeterType.Manager.UnlockedFeatures.Contains(ENLockableFeature.ViewAuditTrailOnSummaryPage)))
 				{
 					IsIncluded = true;
 				}
@@ -67,7 +67,7 @@ namespace TELLERA.PMU
 		{
 			get
 			{
-				return ENPageMode.Read;
+				return ENPageMode.Summary;
 			}
 		}
 
@@ -86,7 +86,7 @@ namespace TELLERA.PMU
 
 		public override ENPageCategory Category
 		{
-			get { return ENPageCategory.Misc; }
+			get { return ENPageCategory.Other; }
 		}
 
 		public override Dictionary<ENMeterFamily, ENPMUGroupType[]> CompatibleGroups

@@ -26,14 +26,15 @@ namespace TELLERA.Tests.Pages.Settings
     private static readonly FieldInfo FFactoryField = typeof(EGMeterType).GetField("FFactory", BindingFlags.NonPublic | BindingFlags.Static);
     private static readonly FieldInfo FManagerField = typeof(EGMeterType).GetField("FManager", BindingFlags.NonPublic | BindingFlags.Static);
     private static readonly Dictionary<string, IEPagePlugIn> FPlugIns = new Dictionary<string, IEPagePlugIn>();
+    private static List<IEPagePlugIn> FOtherPlugIns;
     private static object FFactoryBefore;
     private static object FManagerBefore;
 
     private static string BuildFolder { get { return Path.GetDirectoryName(typeof(EPageTestSetUp).Assembly.Location); } }
 
     /// <summary>
-    /// The page plug-in of pName.sspg: its concrete [ECPagePlugIn] class, created and added to the
-    /// scheme manager's page plug-ins, its tables registered.
+    /// The page plug-in of pName.sspg: its concrete [ECPagePlugIn] class, created once (its tables
+    /// registered) and among the scheme manager's page plug-ins.
     /// </summary>
     public static IEPagePlugIn PlugIn(string pName)
     {
@@ -44,9 +45,10 @@ namespace TELLERA.Tests.Pages.Settings
         lPlugIn = (IEPagePlugIn)Activator.CreateInstance(lAssembly.GetTypes().Single(pType => !pType.IsAbstract && pType.IsDefined(typeof(ECPagePlugInAttribute), true)));
         EGDatabase.MainDB = null;
         lPlugIn.RegisterDBTables();
-        EGScheme.Manager.PagePlugIns.Add(lPlugIn);
         FPlugIns[pName] = lPlugIn;
       }
+      if (!EGScheme.Manager.PagePlugIns.Contains(lPlugIn))
+        EGScheme.Manager.PagePlugIns.Add(lPlugIn);
       return lPlugIn;
     }
 
@@ -76,6 +78,11 @@ namespace TELLERA.Tests.Pages.Settings
     {
       if (ESchemeTestSetUp.PlugIn == null)
         ESchemeTestSetUp.Open(Directory.CreateDirectory(Path.Combine(pFolder, "first")).FullName);
+      // The scheme manager's page plug-ins are the test's pages only (the ones other tests put
+      // there come back at Close), so that no other page's checks enter the test's schemes.
+      if (FOtherPlugIns == null)
+        FOtherPlugIns = EGScheme.Manager.PagePlugIns.ToList();
+      EGScheme.Manager.PagePlugIns.Clear();
       foreach (string lName in pPlugIns)
         PlugIn(lName);
       if (!EGPMU.Manager.GetSetOfPlugIns().Contains(ESchemeTestSetUp.PlugIn))
@@ -119,6 +126,12 @@ namespace TELLERA.Tests.Pages.Settings
       foreach (Form lForm in Application.OpenForms.Cast<Form>().ToList())
         lForm.Dispose();
       EGFwk.Reset();
+      if (FOtherPlugIns != null)
+      {
+        EGScheme.Manager.PagePlugIns.Clear();
+        EGScheme.Manager.PagePlugIns.AddRange(FOtherPlugIns);
+        FOtherPlugIns = null;
+      }
       if (FFactoryBefore != null)
       {
         FFactoryField.SetValue(null, FFactoryBefore);
@@ -133,6 +146,15 @@ namespace TELLERA.Tests.Pages.Settings
     /// </summary>
     public static IEMeterTypeManager DeviceLibraries(params string[] pFamilies)
     {
+      MeterTypeFactory();
+      return ECCheckedMeterTypeManager.Create(EMeterTypeTestSetUp.Capabilities(pFamilies));
+    }
+
+    /// <summary>
+    /// The meter-type plug-in's factory installed (until Close), for a test's own meter types.
+    /// </summary>
+    public static void MeterTypeFactory()
+    {
       if (FFactoryBefore == null)
       {
         FFactoryBefore = FFactoryField.GetValue(null);
@@ -140,7 +162,6 @@ namespace TELLERA.Tests.Pages.Settings
       }
       Type lFactory = EMeterTypeTestSetUp.PlugIn.GetTypes().Single(pType => pType.IsDefined(typeof(ECMeterTypeFactoryAttribute), true));
       FFactoryField.SetValue(null, Activator.CreateInstance(lFactory));
-      return ECCheckedMeterTypeManager.Create(EMeterTypeTestSetUp.Capabilities(pFamilies));
     }
 
     public static string AMI { get { return EMeterTypeTestSetUp.Family(ENMeterFamily.AMI); } }
@@ -158,7 +179,7 @@ namespace TELLERA.Tests.Pages.Settings
       IEConfigScheme lScheme = EGScheme.Factory.NewConfigScheme(pDB, lMeterTypes, EGMeterType.Manager.GetDefaultModelCode(pFamily), pFamily, lEditor.EditorParent);
       lScheme.SetName(pName, true);
       lEditor.Scheme = lScheme;
-      return lEditor;
+      return Show(lEditor);
     }
 
     /// <summary>
@@ -168,7 +189,30 @@ namespace TELLERA.Tests.Pages.Settings
     {
       IUSchemeEditor lEditor = EGScheme.Factory.NewUISchemeEditor(null, pItem, false);
       lEditor.Scheme = EGScheme.Factory.NewConfigScheme(pDB, pItem.SchemeID, EGMeterType.Manager.GetDefaultModelCode(pItem.MeterFamilyType), lEditor.EditorParent);
-      return lEditor;
+      return Show(lEditor);
+    }
+
+    /// <summary>
+    /// The scheme editor's window on screen, as the scheme manager shows it once the scheme is in
+    /// it (not modal here, so that the test goes on).
+    /// </summary>
+    public static IUSchemeEditor Show(IUSchemeEditor pEditor)
+    {
+      ((Form)pEditor).Show();
+      Application.DoEvents();
+      return pEditor;
+    }
+
+    /// <summary>
+    /// The editor of pPage's scheme editor selected in the page list, as the user selects it.
+    /// </summary>
+    public static Control Select(IUSchemeEditor pEditor, ENPageType pType)
+    {
+      IEPage lPage = Page(pEditor, pType);
+      ListBox lList = ((Control)pEditor).Controls.OfType<ListBox>().Single();
+      lList.SelectedIndex = lList.Items.Cast<object>().ToList().FindIndex(pItem => pItem.ToString().TrimEnd('*') == lPage.DisplayName.TrimEnd('*'));
+      Application.DoEvents();
+      return (Control)lPage.Editor;
     }
 
     public static IESchemeTreeItem SchemeFolder
@@ -220,6 +264,8 @@ namespace TELLERA.Tests.Pages.Settings
     public static string Report(IESchemeBase pScheme, string pFolder)
     {
       string lFile = Path.Combine(pFolder, "report.html");
+      // A file already there would bring the save dialog's overwrite question.
+      File.Delete(lFile);
       using (EDialogAnswers lAnswers = new EDialogAnswers(pFileName: lFile))
         pScheme.SendTo(ENOutputFormat.HTML);
       return File.ReadAllText(lFile);

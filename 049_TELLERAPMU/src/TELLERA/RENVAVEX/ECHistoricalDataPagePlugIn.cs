@@ -1,4 +1,4 @@
-namespace TELLERA.RENVAVEX
+namespace TELLERA.PMU
 {
 	using AppFwk;
 	using System.Collections.Generic;
@@ -29,6 +29,12 @@ namespace TELLERA.RENVAVEX
 			// A new page object is built on every call, and this plug-in instance is passed to it
 			// along with the connection.
 			return new ECHistoricalDataPage(pDB, this);
+		}
+
+		public void SetupSecurityItems(IESchemePlugIn pPlugIn)
+		{
+			pPlugIn.AddSecurityGroup(ENSecurityGroup.HistoricalData, ELHistoricalData.PageName);
+			pPlugIn.AddSecurityItem(ENSecurityGroup.HistoricalData, ENSecurityItem.HistoricalData, ELHistoricalData.PageName, "FV", "NFF");
 		}
 
 		/// <summary>
@@ -78,23 +84,23 @@ namespace TELLERA.RENVAVEX
 					// every table in these steps marks exactly one column that way: its own ID.
 					pDB.CreateTable("A10XCHistoricalData", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "GroupID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "IsIncluded", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register1HistoricalMD1", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register1HistoricalMD2", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register2HistoricalMD1", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register2HistoricalMD2", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register3HistoricalMD1", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register3HistoricalMD2", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register1HistoricalMD1", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register1HistoricalMD2", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register2HistoricalMD1", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register2HistoricalMD2", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register3HistoricalMD1", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register3HistoricalMD2", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Reg2Sources", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Reg3Sources", ENDBDataType.LONG, false, false)
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "GroupID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "IsIncluded", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register1HistoricalMD1", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register1HistoricalMD2", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register2HistoricalMD1", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register2HistoricalMD2", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register3HistoricalMD1", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate1Register3HistoricalMD2", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register1HistoricalMD1", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register1HistoricalMD2", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register2HistoricalMD1", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register2HistoricalMD2", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register3HistoricalMD1", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Rate2Register3HistoricalMD2", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Reg2Sources", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A10XCHistoricalData", "Reg3Sources", ENDBDataType.Long, false, false)
 					});
 
 					break;
@@ -105,93 +111,93 @@ namespace TELLERA.RENVAVEX
 				case 2:
 					pDB.CreateTable("A1140HistoricalData", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("A1140HistoricalData", "GroupID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("A1140HistoricalData", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A1140HistoricalData", "IsIncluded", ENDBDataType.BOOLEAN, 1, false, false)
+						EGFwk.Factory.NewDBColumn("A1140HistoricalData", "GroupID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("A1140HistoricalData", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A1140HistoricalData", "IsIncluded", ENDBDataType.Boolean, 1, false, false)
 					});
 					pDB.CreateTable("AMIHistoricalData", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("AMIHistoricalData", "GroupID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("AMIHistoricalData", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("AMIHistoricalData", "IsIncluded", ENDBDataType.BOOLEAN, 1, false, false)
+						EGFwk.Factory.NewDBColumn("AMIHistoricalData", "GroupID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("AMIHistoricalData", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("AMIHistoricalData", "IsIncluded", ENDBDataType.Boolean, 1, false, false)
 					});
 					// Rows in the register tables are keyed by PageID plus HistoricalSetNumber and
 					// a register or index number. Each table has its own ID column rather than
 					// reusing GroupID.
 					pDB.CreateTable("HistoricalCumulativeRegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "CumulativeRegisterID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "RegisterNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "RegisterValue", ENDBDataType.LONG, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "CumulativeRegisterID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "RegisterNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "RegisterValue", ENDBDataType.Long, false, false)
 					});
 					// The TOURegisterA1140 table carries a TOUSource column that the
 					// TOURegisterAMI table created just below does not have.
 					pDB.CreateTable("HistoricalTOURegisterA1140", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "TOURegisterID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "IndexNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "RegisterValue", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "TOUSource", ENDBDataType.LONG, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "TOURegisterID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "IndexNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "RegisterValue", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "TOUSource", ENDBDataType.Long, false, false)
 					});
 					pDB.CreateTable("HistoricalTOURegisterAMI", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "TOURegisterID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "IndexNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "RegisterValue", ENDBDataType.LONG, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "TOURegisterID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "IndexNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "RegisterValue", ENDBDataType.Long, false, false)
 					});
 					// Of the register tables, only HistoricalMDRegister stores a timestamp per
 					// value.
 					pDB.CreateTable("HistoricalMDRegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "MDRegisterID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "MDSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RecordIndexNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RegisterValue", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RegisterSource", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RegisterTimestamp", ENDBDataType.DATETIME, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "MDRegisterID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "MDSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RecordIndexNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RegisterValue", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RegisterSource", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RegisterTimestamp", ENDBDataType.Date, false, false)
 					});
 					pDB.CreateTable("HistoricalCMDRegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "CMDRegisterID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "IndexNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "RegisterValue", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "RegisterSource", ENDBDataType.LONG, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "CMDRegisterID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "IndexNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "RegisterValue", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "RegisterSource", ENDBDataType.Long, false, false)
 					});
 					// The BOOLEAN columns are built with an extra argument of 1 that the LONG and
 					// DATETIME columns do not take.
 					pDB.CreateTable("HistoricalBillingDataA1140", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "HistoricalBillingDataID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsBillingDate", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsSeasonChange", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsTariffChangeover", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsViaSerialPort", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsViaOpticalPort", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsBillingButton", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsCTRatioChange", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsPowerUp", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "BillingTimestamp", ENDBDataType.DATETIME, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "HistoricalBillingDataID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsBillingDate", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsSeasonChange", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsTariffChangeover", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsViaSerialPort", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsViaOpticalPort", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsBillingButton", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsCTRatioChange", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "IsPowerUp", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1140", "BillingTimestamp", ENDBDataType.Date, false, false)
 					});
 					// The AMI billing table holds only the set number and timestamp, with none of
 					// the flag columns the A1140 and A1700 billing tables have.
 					pDB.CreateTable("HistoricalBillingDataAMI", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataAMI", "HistoricalBillingDataID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataAMI", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataAMI", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataAMI", "BillingTimestamp", ENDBDataType.DATETIME, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataAMI", "HistoricalBillingDataID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataAMI", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataAMI", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataAMI", "BillingTimestamp", ENDBDataType.Date, false, false)
 					});
 
 					break;
@@ -202,59 +208,59 @@ namespace TELLERA.RENVAVEX
 				case 3:
 					pDB.CreateTable("A1700HistoricalData", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("A1700HistoricalData", "GroupID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("A1700HistoricalData", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("A1700HistoricalData", "IsIncluded", ENDBDataType.BOOLEAN, 1, false, false)
+						EGFwk.Factory.NewDBColumn("A1700HistoricalData", "GroupID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("A1700HistoricalData", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("A1700HistoricalData", "IsIncluded", ENDBDataType.Boolean, 1, false, false)
 					});
 					pDB.CreateTable("HistoricalTOURegisterA1700", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "TOURegisterID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "IndexNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "RegisterValue", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "TOUSource", ENDBDataType.LONG, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "TOURegisterID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "IndexNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "RegisterValue", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "TOUSource", ENDBDataType.Long, false, false)
 					});
 					pDB.CreateTable("HistoricalBillingDataA1700", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "HistoricalBillingDataID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "BillingCount", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "BillingPeriodStart", ENDBDataType.DATETIME, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "BillingPeriodEnd", ENDBDataType.DATETIME, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsBillingDate", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsSeasonChange", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsTariffChangeover", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsViaSerialPort", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsViaOpticalPort", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsBillingButton", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsExternalInput", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsPowerUp", ENDBDataType.BOOLEAN, 1, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "BillingTimestamp", ENDBDataType.DATETIME, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "HistoricalBillingDataID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "BillingCount", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "BillingPeriodStart", ENDBDataType.Date, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "BillingPeriodEnd", ENDBDataType.Date, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsBillingDate", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsSeasonChange", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsTariffChangeover", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsViaSerialPort", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsViaOpticalPort", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsBillingButton", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsExternalInput", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "IsPowerUp", ENDBDataType.Boolean, 1, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalBillingDataA1700", "BillingTimestamp", ENDBDataType.Date, false, false)
 					});
 					// The table is named HistoricalMURegister, while the object registered for it
 					// is EDHistoricalMultiUtilityRegister. A rename on either side has to be
 					// matched on the other.
 					pDB.CreateTable("HistoricalMURegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "MURegisterID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "RegisterNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "RegisterValue", ENDBDataType.LONG, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "MURegisterID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "RegisterNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "RegisterValue", ENDBDataType.Long, false, false)
 					});
 					// The CD table has the same layout as the MD table, with CDSetNumber in place
 					// of MDSetNumber but without the timestamp column.
 					pDB.CreateTable("HistoricalCDRegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "CDRegisterID", ENDBDataType.LONG, true, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "PageID", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "HistoricalSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "CDSetNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "RecordIndexNumber", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "RegisterValue", ENDBDataType.LONG, false, false),
-						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "RegisterSource", ENDBDataType.LONG, false, false)
+						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "CDRegisterID", ENDBDataType.Long, true, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "PageID", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "HistoricalSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "CDSetNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "RecordIndexNumber", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "RegisterValue", ENDBDataType.Long, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "RegisterSource", ENDBDataType.Long, false, false)
 					});
 
 					break;
@@ -267,35 +273,35 @@ namespace TELLERA.RENVAVEX
 					// keep the types they were given when the table was created.
 					pDB.AlterColumns("HistoricalCumulativeRegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "RegisterValue", ENDBDataType.DOUBLE, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCumulativeRegister", "RegisterValue", ENDBDataType.Double, false, false),
 					});
 					pDB.AlterColumns("HistoricalTOURegisterA1140", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "RegisterValue", ENDBDataType.DOUBLE, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1140", "RegisterValue", ENDBDataType.Double, false, false),
 					});
 					pDB.AlterColumns("HistoricalTOURegisterAMI", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "RegisterValue", ENDBDataType.DOUBLE, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterAMI", "RegisterValue", ENDBDataType.Double, false, false),
 					});
 					pDB.AlterColumns("HistoricalMDRegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RegisterValue", ENDBDataType.DOUBLE, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMDRegister", "RegisterValue", ENDBDataType.Double, false, false),
 					});
 					pDB.AlterColumns("HistoricalCMDRegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "RegisterValue", ENDBDataType.DOUBLE, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCMDRegister", "RegisterValue", ENDBDataType.Double, false, false),
 					});
 					pDB.AlterColumns("HistoricalTOURegisterA1700", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "RegisterValue", ENDBDataType.DOUBLE, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalTOURegisterA1700", "RegisterValue", ENDBDataType.Double, false, false),
 					});
 					pDB.AlterColumns("HistoricalMURegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "RegisterValue", ENDBDataType.DOUBLE, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalMURegister", "RegisterValue", ENDBDataType.Double, false, false),
 					});
 					pDB.AlterColumns("HistoricalCDRegister", new List<IEDBColumn>()
 					{
-						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "RegisterValue", ENDBDataType.DOUBLE, false, false),
+						EGFwk.Factory.NewDBColumn("HistoricalCDRegister", "RegisterValue", ENDBDataType.Double, false, false),
 					});
 
 					break;
@@ -312,7 +318,7 @@ namespace TELLERA.RENVAVEX
 		/// <summary>
 		/// PageType
 		/// </summary>
-		public ENPageType PageType { get { return ENPageType.HISTORICALDATAPAGE; } }
+		public ENPageType PageType { get { return ENPageType.HistoricalData; } }
 
 		/// <summary>
 		/// RequiredOldStyleSchemaVersion

@@ -1,0 +1,66 @@
+using System;
+using TELLERA.AppFwk;
+using TELLERA.PMU;
+
+namespace TELLERA.PMU
+{
+    /// <summary>
+    /// Table definition for customer register 2: five byte columns, one per source slot.
+    /// </summary>
+    internal class EDGroupCustomerRegister2 : EDGroupBase
+    {
+        #region --- Constructors-------------------------------------------------------------------
+
+        /// <summary>
+        /// Every column is declared as a byte, matching the byte items held by the group.
+        /// </summary>
+        internal EDGroupCustomerRegister2()
+            : base(TABLE_NAME, 1, ENDBTableState.Created,
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, CD2_SOURCE1, ENDBDataType.Byte, false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, CD2_SOURCE2, ENDBDataType.Byte, false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, CD2_SOURCE3, ENDBDataType.Byte, false, false), 
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, CD2_SOURCE4, ENDBDataType.Byte, false, false),
+                    EGFwk.Factory.NewDBColumn(TABLE_NAME, CD2_SOURCE5, ENDBDataType.Byte, false, false))
+        {
+
+        }
+
+        #endregion
+
+        #region --- Internal Properties
+
+        internal const string TABLE_NAME            = "CustomerRegister2";
+
+        internal const string CD2_SOURCE1	            = "CD2Source1";
+        internal const string CD2_SOURCE2	            = "CD2Source2";
+        internal const string CD2_SOURCE3	            = "CD2Source3";
+        internal const string CD2_SOURCE4	            = "CD2Source4";
+        internal const string CD2_SOURCE5	            = "CD2Source5";
+        
+        #endregion
+        #region --- Internal Methods ---------------------------------------------------------------
+
+		/// <summary>
+		/// Import the old register descriptor
+		/// </summary>
+        internal static void ImportFromV2(IEDBConnection pDB, 
+                                        int pPageID, bool pIsIncluded, 
+                                        byte pSource1, 
+                                        byte pSource2, 
+                                        byte pSource3, 
+                                        byte pSource4, 
+                                        byte pSource5)
+        {
+            // The column names and the values array must stay in the same order, as they are
+            // matched by position.
+            pDB.Insert(TABLE_NAME, new string[] {"GroupID", "PageID", 
+                                      "IsIncluded", CD2_SOURCE1, CD2_SOURCE2, CD2_SOURCE3, CD2_SOURCE4, CD2_SOURCE5 },
+                                new object[] { pDB.GetNextID(TABLE_NAME, "GroupID"), pPageID, 
+                                      pIsIncluded, pSource1, pSource2, pSource3, pSource4, pSource5 }, true, "CURRENT");
+        }
+
+        #endregion
+
+
+    }
+}
