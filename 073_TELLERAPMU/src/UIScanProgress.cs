@@ -157,6 +157,8 @@ namespace TELLERA.PMU
 
     public void StartScan(List<IEScanFileTask> pTasks, bool pIsAutoScan)
     {
+      if (pIsAutoScan)
+        Disposed += (pSender, pArgs) => EGScheme.Manager.RestartAutoScan();
       if (pTasks.Count == 0)
       {
         Dispose();

@@ -28,6 +28,12 @@ namespace TELLERA.PMU
     private TreeView trvScheme;
     private ListView lvScheme;
     private ImageList imgBitmaps;
+    private Timer timAutoScan;
+
+    /// <summary>
+    /// Milliseconds between the end of one automatic scan for results and the start of the next.
+    /// </summary>
+    private const int AUTO_SCAN_INTERVAL = 10000;
 
     private readonly IESchemeTreeManager FTreeManager = EGScheme.Factory.NewSchemeTreeManager();
 
@@ -110,6 +116,10 @@ namespace TELLERA.PMU
       Text = ELSchemeManager.PlugInName;
       Load += UISchemeManager_Load;
       FormClosed += UISchemeManager_FormClosed;
+
+      timAutoScan = new Timer();
+      timAutoScan.Interval = AUTO_SCAN_INTERVAL;
+      timAutoScan.Tick += timAutoScan_Tick;
     }
 
     /// <summary>
@@ -416,6 +426,8 @@ namespace TELLERA.PMU
       EGScheme.Manager.OnSchemeSaved += SchemeManager_OnSchemeChanged;
       EGScheme.Manager.OnSchemeDeleted += SchemeManager_OnSchemeChanged;
       EGScheme.Manager.OnSchemeRenamed += SchemeManager_OnSchemeRenamed;
+      EGScheme.Manager.OnRestartAutoScan += SchemeManager_OnRestartAutoScan;
+      timAutoScan.Start();
       scMain.SplitterDistance = 220;
       RefreshTreeView();
       ApplySecurity();
@@ -428,6 +440,22 @@ namespace TELLERA.PMU
       EGScheme.Manager.OnSchemeSaved -= SchemeManager_OnSchemeChanged;
       EGScheme.Manager.OnSchemeDeleted -= SchemeManager_OnSchemeChanged;
       EGScheme.Manager.OnSchemeRenamed -= SchemeManager_OnSchemeRenamed;
+      EGScheme.Manager.OnRestartAutoScan -= SchemeManager_OnRestartAutoScan;
+      timAutoScan.Stop();
+    }
+
+    /// <summary>
+    /// The timer stays stopped while a scan runs; the scan restarts it when its window goes.
+    /// </summary>
+    private void timAutoScan_Tick(object sender, EventArgs e)
+    {
+      timAutoScan.Stop();
+      Run(() => EGScheme.Manager.InitialiseScanForResults());
+    }
+
+    private void SchemeManager_OnRestartAutoScan()
+    {
+      timAutoScan.Start();
     }
 
     #region IUSchemeManager

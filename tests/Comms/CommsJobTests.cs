@@ -104,15 +104,22 @@ namespace TELLERA.Tests.Comms
     }
 
     /// <summary>
-    /// Scans for results as the scheme manager does and gives the test page's value of the one
-    /// reading filed in the readings folder pFolder.
+    /// Leaves the scheme manager window open until its automatic scan for results has filed a
+    /// reading in the readings folder pFolder, and gives the test page's value of that reading.
     /// </summary>
     private static string ScanAndReadValue(ECommsTestSetUp pSetUp, string pFolder)
     {
-      EGScheme.Manager.InitialiseScanForResults();
+      using (Form lManager = (Form)EGScheme.Factory.NewUISchemeManager())
+      {
+        lManager.Show();
+        ECommsTestSetUp.WaitFor(() =>
+        {
+          EGScheme.Manager.InitialiseTreeItems(pSetUp.DB);
+          return EGScheme.Manager.RootReadingFolder.Children.Any(pItem => pItem.Name == pFolder);
+        });
+      }
       Form lScan = Application.OpenForms.Cast<Form>().FirstOrDefault(pForm => pForm is IUScanProgress && pForm.Visible);
       Assert.True(lScan == null, lScan == null ? "" : string.Join(Environment.NewLine, EGCommsScenario.AllControls(lScan).OfType<TextBox>().Select(pBox => pBox.Text)));
-      EGScheme.Manager.InitialiseTreeItems(pSetUp.DB);
       IESchemeTreeItem lFolder = EGScheme.Manager.RootReadingFolder.Children.SingleOrDefault(pItem => pItem.Name == pFolder);
       Assert.True(lFolder != null, "Readings folders: " + string.Join(", ", EGScheme.Manager.RootReadingFolder.Children.Select(pItem => pItem.Name)));
       IESchemeTreeItem lItem = lFolder.Children.Single();
