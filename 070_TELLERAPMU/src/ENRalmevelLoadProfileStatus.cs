@@ -8,6 +8,7 @@ namespace TELLERA.PMU
 	[Flags]
 	public enum ENRalmevelLoadProfileStatus
 	{
+		None = 0x00,
 		CriticalError = 0x01,
 		ClockInvalid = 0x02,
 		DataNotValid = 0x04,
