@@ -28,6 +28,7 @@ namespace TELLERA.PMU
     private IESchemeBase FScheme;
     private bool FSchemeSaved;
     private bool FSchemeSavedAs;
+    private readonly System.Collections.Generic.HashSet<IEPage> FShownPages = new System.Collections.Generic.HashSet<IEPage>();
 
     public UISchemeEditor(IESchemeTreeItem pParent, IESchemeTreeItem pTreeItem, bool pReadOnly)
     {
@@ -92,6 +93,7 @@ namespace TELLERA.PMU
       StartPosition = FormStartPosition.CenterScreen;
       ShowInTaskbar = false;
       FormClosing += UISchemeEditor_FormClosing;
+      Shown += lbPages_SelectedIndexChanged;
       FormClosed += (pSender, pArgs) => { if (FScheme != null) FScheme.DecommissionEditors(); };
     }
 
@@ -282,6 +284,10 @@ namespace TELLERA.PMU
         lSchemePage.Page.Editor.Visible = (lEntry != null && lSchemePage.Page == lEntry.Page);
       lvAuditTrail.Visible = (lEntry != null && lEntry.Page == null);
       tsbShareCopyPage.Enabled = !IsReadOnly && lEntry != null && lEntry.Page != null;
+      // Editors hide their empty tabs and panels by what is visible, so a page is filled again
+      // the first time it is on screen.
+      if (lEntry != null && lEntry.Page != null && Visible && FShownPages.Add(lEntry.Page))
+        lEntry.Page.UpdateEditor();
     }
 
     private void lvAuditTrail_DoubleClick(object sender, EventArgs e)
@@ -328,6 +334,7 @@ namespace TELLERA.PMU
       set
       {
         FScheme = value;
+        FShownPages.Clear();
         Text = FScheme.Name;
         txtName.Text = FScheme.Name;
         txtName.ReadOnly = IsReadOnly;

@@ -35,15 +35,14 @@ namespace TELLERA.Tests.Pages.InputModule
     }
 
     /// <summary>
-    /// The scheme editor on screen with the page chosen, the page's editor filled again: the
-    /// editor keeps only the tabs that show something, which it can tell only when on screen.
+    /// The scheme editor on screen with the page chosen: the editor keeps only the tabs that show
+    /// something, which it can tell only when on screen.
     /// </summary>
     private static Control ShowPage(IUSchemeEditor pEditor)
     {
       IEPage lPage = EPageTestSetUp.Page(pEditor, ENPageType.InputModule);
       ((Form)pEditor).Show();
       ((Control)pEditor).Controls.OfType<ListBox>().Single().SelectedIndex = EPageTestSetUp.PageList(pEditor).IndexOf(lPage.PlugIn.Name);
-      lPage.UpdateEditor();
       return (Control)lPage.Editor;
     }
 
