@@ -103,11 +103,34 @@ namespace TELLERA.PMU
             }
             
             /// <summary>
-            /// No set type matches a scheme here; a subclass widens this for its own set and scheme
-            /// types.
+            /// A set type matches a scheme only in these pairs: the four AMI schemes take
+            /// AMIRegister sets and ComplianceProfile takes ComplianceProfile sets; every other
+            /// pair is incompatible unless a subclass widens it.
             /// </summary>
             protected virtual Boolean IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType)
             {
+                switch (pSchemeType)
+                {
+                    case ENSchemeType.AMIHalfhourly:
+                    case ENSchemeType.AMIQuarterhourly:
+                    case ENSchemeType.AMIRegister:
+                    case ENSchemeType.AMIStandardProfile:
+                        if (pSetType == ENPMUSetType.AMIRegister)
+                        {
+                            return true;
+                        }
+                        
+                        break;
+                        
+                    case ENSchemeType.ComplianceProfile:
+                        if (pSetType == ENPMUSetType.ComplianceProfile)
+                        {
+                            return true;
+                        }
+                        
+                        break;
+                }
+                
                 return false;
             }
 	    

@@ -1988,10 +1988,12 @@ namespace TELLERA.PMU
 		[Description("Voltage Sag Time Threshold AM660")] VoltageSagTimeThresholdAM660 = 18247,
 		[Description("Voltage Swell AM660")] VoltageSwellAM660 = 18248,
 		[Description("Voltage Swell Threshold AM660")] VoltageSwellThresholdAM660 = 18249,
-		/// <summary>
-		/// This is the highest code defined, 18250, well below the ushort limit of 65535.
-		/// </summary>
 		[Description("Voltage Swell Time Threshold AM660")] VoltageSwellTimeThresholdAM660 = 18250,
+		[Description("AMI Register")] AMIRegister = 18251,
+		/// <summary>
+		/// This is the highest code defined, 18252, well below the ushort limit of 65535.
+		/// </summary>
+		[Description("Compliance Profile")] ComplianceProfile = 18252,
 		
     }
 }

@@ -14,6 +14,11 @@ namespace TELLERA.PMU
 		ContactorControl,
 		Diagnostics,
 		VirtualMeter,
-        ClearBatteryElapsedFlag
+        ClearBatteryElapsedFlag,
+		AMIHalfhourly,
+		AMIQuarterhourly,
+		AMIRegister,
+		AMIStandardProfile,
+		ComplianceProfile
 	}
 }
