@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using libCosemClientDotNet;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
+using TELLERA.Tests.PlugIns;
 using TELLERA.Tests.Schemes;
 
 namespace TELLERA.Tests.Comms
@@ -131,41 +132,19 @@ namespace TELLERA.Tests.Comms
   }
 
   /// <summary>
-  /// Runs a test in an application domain of its own: its program (a small host carrying the
-  /// program's App.ico, which the framework's windows take) reads settings that point the
+  /// Runs a test in an application domain of its own: its program (the host of EPlugInDomain,
+  /// carrying the program's App.ico, which the framework's windows take) reads settings that point the
   /// program's comms folders into a folder of the test's own.
   /// </summary>
   internal static class ECommsDomain
   {
     public const string FOLDER = "CommsTestFolder";
-    private static string FHost;
 
     public static string NewFolder()
     {
       string lFolder = Path.Combine(Path.GetTempPath(), "pmu-comms-tests-" + Guid.NewGuid().ToString("N"));
       Directory.CreateDirectory(lFolder);
       return lFolder;
-    }
-
-    private static string Host()
-    {
-      if (FHost == null)
-      {
-        string lFolder = NewFolder();
-        string lIcon = Path.Combine(lFolder, "CommsTestHost.App.ico");
-        Assembly lProgram = typeof(EGPMU).Assembly;
-        using (Stream lSource = lProgram.GetManifestResourceStream(lProgram.GetManifestResourceNames().Single(pName => pName.EndsWith("App.ico"))))
-        using (Stream lTarget = File.Create(lIcon))
-          lSource.CopyTo(lTarget);
-        System.CodeDom.Compiler.CompilerParameters lParameters = new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(lFolder, "CommsTestHost.exe") };
-        lParameters.EmbeddedResources.Add(lIcon);
-        System.CodeDom.Compiler.CompilerResults lResults = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(lParameters, "static class CommsTestHost { static void Main() { } }");
-        if (lResults.Errors.HasErrors)
-          throw new InvalidOperationException(lResults.Errors[0].ToString());
-        FHost = lParameters.OutputAssembly;
-        AppDomain.CurrentDomain.ProcessExit += (pSender, pArgs) => Delete(lFolder);
-      }
-      return FHost;
     }
 
     public static void Run(CrossAppDomainDelegate pScenario)
@@ -182,8 +161,8 @@ namespace TELLERA.Tests.Comms
       lDomain.SetData(FOLDER, lFolder);
       try
       {
-        lDomain.ExecuteAssembly(Host());
-        lDomain.DoCallBack(new ECommsScenario { Body = pScenario }.Run);
+        lDomain.ExecuteAssembly(EPlugInDomain.Host());
+        lDomain.DoCallBack(new EScenario { Body = pScenario }.Run);
       }
       finally
       {
@@ -203,28 +182,6 @@ namespace TELLERA.Tests.Comms
         Directory.Delete(pFolder, true);
       }
       catch (Exception) { }
-    }
-  }
-
-  /// <summary>
-  /// A test body run in the comms domain; its failure comes back as a plain exception, since the
-  /// test framework's own cannot cross domains.
-  /// </summary>
-  [Serializable]
-  internal sealed class ECommsScenario
-  {
-    public CrossAppDomainDelegate Body;
-
-    public void Run()
-    {
-      try
-      {
-        Body();
-      }
-      catch (Exception lError)
-      {
-        throw new Exception(lError.ToString());
-      }
     }
   }
 

@@ -210,7 +210,7 @@ namespace TELLERA.Tests.PlugIns
   {
     private static string FHost;
 
-    private static string Host()
+    public static string Host()
     {
       if (FHost == null)
       {
@@ -227,6 +227,7 @@ namespace TELLERA.Tests.PlugIns
         if (lResults.Errors.HasErrors)
           throw new InvalidOperationException(lResults.Errors[0].ToString());
         FHost = lParameters.OutputAssembly;
+        AppDomain.CurrentDomain.ProcessExit += (pSender, pArgs) => { try { Directory.Delete(lFolder, true); } catch (IOException) { } };
       }
       return FHost;
     }
@@ -287,7 +288,7 @@ namespace TELLERA.Tests.PlugIns
       }
       catch (Exception lError)
       {
-        throw new Exception(lError.GetType().Name + ": " + lError.Message + Environment.NewLine + lError.StackTrace);
+        throw new Exception(lError.ToString());
       }
     }
   }

@@ -27,20 +27,29 @@ namespace TELLERA.Tests.Schemes
   internal class ECTestMeterTypeFactory : ECMeterTypeFactoryBase { }
 
   /// <summary>
-  /// The meter-type manager the tests install in place of the *.ssmm one: the family and meter
-  /// type above, every scheme type and the report and export outputs.
+  /// The meter-type manager the tests install in place of the *.ssmm one: one family with one
+  /// meter type; by default the family and meter type above, every scheme type and the report and
+  /// export outputs.
   /// </summary>
   internal class ECTestMeterTypeManager : IEMeterTypeManager
   {
     public static readonly ENMeterFamily FAMILY = ENMeterFamily.A10XCFlag;
-    private readonly IEMeterType FMeterType = new ECTestMeterType();
+    private readonly IEMeterType FMeterType;
     private readonly IEMeterFamilyList FFamilies = EGMeterType.Factory.NewMeterFamilyList();
-    private readonly ENOutputFormat[] FFormats = { ENOutputFormat.Printer, ENOutputFormat.HTML, ENOutputFormat.CSV, ENOutputFormat.ExportFile };
+    private readonly ENOutputFormat[] FFormats;
+    private readonly string FPlugInName;
 
     public ECTestMeterTypeManager()
+      : this(FAMILY, "Test family", new ECTestMeterType(),
+        new[] { ENSchemeType.Configuration, ENSchemeType.Write, ENSchemeType.Read, ENSchemeType.Reading, ENSchemeType.ClearBatteryElapsedFlag },
+        new[] { ENOutputFormat.Printer, ENOutputFormat.HTML, ENOutputFormat.CSV, ENOutputFormat.ExportFile }, "Test meter types") { }
+
+    protected ECTestMeterTypeManager(ENMeterFamily pFamily, string pFamilyName, IEMeterType pMeterType, ENSchemeType[] pSchemeTypes, ENOutputFormat[] pFormats, string pPlugInName)
     {
-      FFamilies.Add(EGMeterType.Factory.NewMeterFamily(FAMILY, "Test family",
-        new[] { ENSchemeType.Configuration, ENSchemeType.Write, ENSchemeType.Read, ENSchemeType.Reading, ENSchemeType.ClearBatteryElapsedFlag }, FFormats, ""));
+      FMeterType = pMeterType;
+      FFormats = pFormats;
+      FPlugInName = pPlugInName;
+      FFamilies.Add(EGMeterType.Factory.NewMeterFamily(pFamily, pFamilyName, pSchemeTypes, FFormats, ""));
     }
 
     public IEMeterType MeterType { get { return FMeterType; } }
@@ -75,12 +84,12 @@ namespace TELLERA.Tests.Schemes
           FMeterType.SetDataSetCompatibility(lSet, pSchemeType);
     }
 
-    public string PlugInName { get { return "Test meter types"; } }
+    public string PlugInName { get { return FPlugInName; } }
     public string SimpleChecksumCode { get { return ""; } }
     public List<ENLockableFeature> UnlockedFeatures { get { return new List<ENLockableFeature>(); } }
     public ulong BuildMask<ETMaskType>(IEnumerable<ETMaskType> pFlags) { throw new NotSupportedException(); }
-    public List<ETMaskType> GetFlagsFromMask<ETMaskType>(ulong pMask) { throw new NotSupportedException(); }
-    public IEFLAGMeterType GetMeterType(ENSchemeType pSchemeType, string pProductCode, string pDeviceNumber, string pIssueNumber) { return null; }
+    public List<ETMaskType> GetFlagsFromMask<ETMaskType>(ulong pMask) { return new List<ETMaskType>(); }
+    public virtual IEFLAGMeterType GetMeterType(ENSchemeType pSchemeType, string pProductCode, string pDeviceNumber, string pIssueNumber) { return null; }
     public bool CanLoadReading(IEMeterType pMeterType) { return true; }
   }
 

@@ -95,55 +95,20 @@ namespace TELLERA.Tests.Pages.MeterData
   internal static class EMeterDataTestSetUp
   {
     private static readonly string[] PLUG_INS = { "CurrentValues", "DailyBillings", "HistoricalData", "HistoricalSecurity", "Security" };
-    private static readonly FieldInfo FManagerField = typeof(EGMeterType).GetField("FManager", BindingFlags.NonPublic | BindingFlags.Static);
     private static readonly DateTime EPOCH = new DateTime(1970, 1, 1);
     private static bool FPlugInsReady;
-    private static object FSavedManager;
-
-    private static string Folder { get { return Path.GetDirectoryName(typeof(EMeterDataTestSetUp).Assembly.Location); } }
-
-    private static void LoadPlugIns()
-    {
-      if (FPlugInsReady)
-        return;
-      string lScratch = Path.Combine(Path.GetTempPath(), "pmu-meterdata-init-" + Guid.NewGuid().ToString("N"));
-      Directory.CreateDirectory(lScratch);
-      ESchemeTestSetUp.Open(lScratch);
-      EGFwk.Reset();
-      // The table set is fixed while a main database is open; the ones opened later are new.
-      EGDatabase.MainDB = null;
-      foreach (string lName in PLUG_INS)
-      {
-        Assembly lAssembly = Assembly.LoadFrom(Path.Combine(Folder, lName + ".sspg"));
-        foreach (Type lType in lAssembly.GetTypes().Where(pType => pType.IsDefined(typeof(ECPagePlugInAttribute), true)))
-        {
-          IEPagePlugIn lPlugIn = (IEPagePlugIn)Activator.CreateInstance(lType);
-          lPlugIn.RegisterDBTables();
-          EGScheme.Manager.PagePlugIns.Add(lPlugIn);
-        }
-      }
-      // With the scheme manager in the program's plug-in list, the security set-up takes in the
-      // pages' security items.
-      List<IEPMUPlugIn> lPMUPlugIns = EGPMU.Manager.GetSetOfPlugIns();
-      if (!lPMUPlugIns.Contains(ESchemeTestSetUp.PlugIn))
-        lPMUPlugIns.Add(ESchemeTestSetUp.PlugIn);
-      FPlugInsReady = true;
-    }
 
     public static IEDBConnection Open(string pFolder, ENMeterFamily pFamily, ECMeterType pMeterType)
     {
-      LoadPlugIns();
-      IEDBConnection lDB = ESchemeTestSetUp.Open(pFolder);
-      FSavedManager = FManagerField.GetValue(null);
-      FManagerField.SetValue(null, new ECReadPagesTestMeterTypeManager(pFamily, pMeterType));
-      return lDB;
+      if (!FPlugInsReady)
+        EGScheme.Manager.PagePlugIns.AddRange(EReadPagesTestSetUp.LoadPlugIns(PLUG_INS));
+      FPlugInsReady = true;
+      return EReadPagesTestSetUp.OpenDatabase(pFolder, pFamily, pMeterType);
     }
 
     public static void Close()
     {
-      if (FSavedManager != null)
-        FManagerField.SetValue(null, FSavedManager);
-      FSavedManager = null;
+      EReadPagesTestSetUp.Close();
     }
 
     public static IEReadScheme NewReadScheme(IEDBConnection pDB, ENMeterFamily pFamily, Control pParent)

@@ -68,63 +68,22 @@ namespace TELLERA.Tests.Pages.ReadPages
   /// The meter-type manager with the one family and meter type above, supporting every scheme type
   /// and the report outputs.
   /// </summary>
-  internal class ECReadPagesTestMeterTypeManager : IEMeterTypeManager
+  internal class ECReadPagesTestMeterTypeManager : ECTestMeterTypeManager
   {
-    private readonly ENMeterFamily FFamily;
     private readonly ECMeterType FMeterType;
-    private readonly IEMeterFamilyList FFamilies = EGMeterType.Factory.NewMeterFamilyList();
-    private readonly ENOutputFormat[] FFormats = { ENOutputFormat.Printer, ENOutputFormat.HTML, ENOutputFormat.CSV };
 
     public ECReadPagesTestMeterTypeManager(ENMeterFamily pFamily, ECMeterType pMeterType)
+      : base(pFamily, "Test " + pFamily, pMeterType,
+        new[] { ENSchemeType.Configuration, ENSchemeType.Write, ENSchemeType.Read, ENSchemeType.Reading },
+        new[] { ENOutputFormat.Printer, ENOutputFormat.HTML, ENOutputFormat.CSV }, "Read pages test meter types")
     {
-      FFamily = pFamily;
       FMeterType = pMeterType;
-      FFamilies.Add(EGMeterType.Factory.NewMeterFamily(pFamily, "Test " + pFamily,
-        new[] { ENSchemeType.Configuration, ENSchemeType.Write, ENSchemeType.Read, ENSchemeType.Reading }, FFormats, ""));
     }
 
-    public void AddGroupSet(IEMeterGroupSet pItem) { throw new NotSupportedException(); }
-    public void AddMeterFamily(IEMeterFamily pFamily) { throw new NotSupportedException(); }
-    public void AddSupportFor(IEMeterType pMeterType) { throw new NotSupportedException(); }
-    public IEMeterTypeList AlterCompatibility(IEDBConnection pDB, IEMeterTypeList pMeterTypes, bool pSingleTypeOnly) { return pMeterTypes; }
-    public IEMeterTypeList AlterCompatibilityWhenOpeningSchemeFirst(IEDBConnection pDB, IEMeterTypeList pMeterTypes, bool pSingleTypeOnly) { return pMeterTypes; }
-    public bool AnyFamilySupports(ENSchemeType pSchemeType) { return true; }
-    public List<IESelection<byte>> DLMSDaySelections { get { throw new NotSupportedException(); } }
-    public List<IESelection<byte>> DLMSWeekSelections { get { throw new NotSupportedException(); } }
-    public List<IESelection<byte>> DLMSMonthSelections { get { throw new NotSupportedException(); } }
-    public IEDLMSAssociationList GetApplicableDLMSAssociations(IEMeterDataItemsList pDataItems, IList<ENCommsMethod> pMethods, ENConnectionType pConnectionType) { throw new NotSupportedException(); }
-    public List<IESelection<ENChirpsMode>> GetChirpsModeSelections() { throw new NotSupportedException(); }
-    public ENMeterType[] GetDefaults(IEDBConnection pDB, ENMeterFamily pFamily) { return new[] { FMeterType.MeterType }; }
-    public string GetDefaultModelCode(ENMeterFamily pFamily) { return ""; }
-    public IEMeterFamily GetFamilyForMeterType(IEMeterType pMeterType) { return FFamilies[0]; }
-    public IEMeterType GetMeterType(ENMeterType pType) { return pType == FMeterType.MeterType ? FMeterType : null; }
-    public List<IESelection<IEMeterType>> GetMeterTypeSelections() { throw new NotSupportedException(); }
-    public int GetMinimumFLAGPasswordLevel(IEMeterDataItemsList pDataItems, IList<ENCommsMethod> pMethods) { return 1; }
-    public List<ENOutputFormat> GetOutputFormatsForMeter(ENMeterType pMeterType) { return FFormats.ToList(); }
-    public List<ENOutputFormat> GetOutputFormatsForScheme(ENSchemeType pSchemeType, ENMeterFamily pMeterFamily) { return FFormats.ToList(); }
-    public string GetOutputFormatName(ENOutputFormat pOutputFormat) { return pOutputFormat.ToString(); }
-    public Keys GetOutputFormatShortcutKeys(ENOutputFormat pOutputFormat) { return Keys.None; }
-    public IEMeterFamilyList MeterFamilies { get { return FFamilies; } }
-
-    public void RegisterCompatibleMeterTypes(IEPage pPage, ENSchemeType pSchemeType, ENMeterFamily pFamily)
-    {
-      foreach (IEPMUGroup lGroup in pPage.Groups)
-        foreach (IEPMUSet lSet in lGroup.Sets)
-          FMeterType.SetDataSetCompatibility(lSet, pSchemeType);
-    }
-
-    public string PlugInName { get { return "Read pages test meter types"; } }
-    public string SimpleChecksumCode { get { return ""; } }
-    public List<ENLockableFeature> UnlockedFeatures { get { return new List<ENLockableFeature>(); } }
-    public ulong BuildMask<ETMaskType>(IEnumerable<ETMaskType> pFlags) { throw new NotSupportedException(); }
-    public List<ETMaskType> GetFlagsFromMask<ETMaskType>(ulong pMask) { return new List<ETMaskType>(); }
-
-    public IEFLAGMeterType GetMeterType(ENSchemeType pSchemeType, string pProductCode, string pDeviceNumber, string pIssueNumber)
+    public override IEFLAGMeterType GetMeterType(ENSchemeType pSchemeType, string pProductCode, string pDeviceNumber, string pIssueNumber)
     {
       return pProductCode == ECReadPagesTestMeterType.PRODUCT && pDeviceNumber == ECReadPagesTestMeterType.DEVICE && pIssueNumber == ECReadPagesTestMeterType.ISSUE ? FMeterType as IEFLAGMeterType : null;
     }
-
-    public bool CanLoadReading(IEMeterType pMeterType) { return true; }
   }
 
   /// <summary>
@@ -137,30 +96,32 @@ namespace TELLERA.Tests.Pages.ReadPages
     private static readonly string[] PLUG_INS = { "InstrumentationProfile", "LoadProfileConfig", "LoadProfile", "Read", "ReadSummary", "InstantaneousValues", "InstantaneousValuesUK" };
     private static readonly FieldInfo FManagerField = typeof(EGMeterType).GetField("FManager", BindingFlags.NonPublic | BindingFlags.Static);
     private static readonly List<IEPagePlugIn> FReadPlugIns = new List<IEPagePlugIn>();
-    private static bool FPlugInsReady;
     private static object FSavedManager;
     private static List<IEPagePlugIn> FOtherPlugIns;
 
     private static string Folder { get { return Path.GetDirectoryName(typeof(EReadPagesTestSetUp).Assembly.Location); } }
 
-    private static void LoadPlugIns()
+    /// <summary>
+    /// The [ECPagePlugIn] classes of pNames.sspg in the build folder, created with their tables
+    /// registered before the tests' databases open.
+    /// </summary>
+    public static List<IEPagePlugIn> LoadPlugIns(params string[] pNames)
     {
-      if (FPlugInsReady)
-        return;
+      List<IEPagePlugIn> lPlugIns = new List<IEPagePlugIn>();
       string lScratch = Path.Combine(Path.GetTempPath(), "pmu-readpages-init-" + Guid.NewGuid().ToString("N"));
       Directory.CreateDirectory(lScratch);
       ESchemeTestSetUp.Open(lScratch);
       EGFwk.Reset();
       // The table set is fixed while a main database is open; the ones opened later are new.
       EGDatabase.MainDB = null;
-      foreach (string lName in PLUG_INS)
+      foreach (string lName in pNames)
       {
         Assembly lAssembly = Assembly.LoadFrom(Path.Combine(Folder, lName + ".sspg"));
         foreach (Type lType in lAssembly.GetTypes().Where(pType => pType.IsDefined(typeof(ECPagePlugInAttribute), true)))
         {
           IEPagePlugIn lPlugIn = (IEPagePlugIn)Activator.CreateInstance(lType);
           lPlugIn.RegisterDBTables();
-          FReadPlugIns.Add(lPlugIn);
+          lPlugIns.Add(lPlugIn);
         }
       }
       // The program's plug-in list holds the scheme manager when it lies beside the program; with
@@ -168,12 +129,13 @@ namespace TELLERA.Tests.Pages.ReadPages
       List<IEPMUPlugIn> lPMUPlugIns = EGPMU.Manager.GetSetOfPlugIns();
       if (!lPMUPlugIns.Contains(ESchemeTestSetUp.PlugIn))
         lPMUPlugIns.Add(ESchemeTestSetUp.PlugIn);
-      FPlugInsReady = true;
+      return lPlugIns;
     }
 
     public static IEDBConnection Open(string pFolder, ENMeterFamily pFamily, ECMeterType pMeterType)
     {
-      LoadPlugIns();
+      if (FReadPlugIns.Count == 0)
+        FReadPlugIns.AddRange(LoadPlugIns(PLUG_INS));
       // The scheme manager's page plug-ins are the read pages only while a test runs (the ones
       // other tests put there come back at Close), so that no other page enters the test's schemes;
       // they are there before the database opens, whose security set-up takes in their items.
@@ -181,6 +143,15 @@ namespace TELLERA.Tests.Pages.ReadPages
         FOtherPlugIns = EGScheme.Manager.PagePlugIns.ToList();
       EGScheme.Manager.PagePlugIns.Clear();
       EGScheme.Manager.PagePlugIns.AddRange(FReadPlugIns);
+      return OpenDatabase(pFolder, pFamily, pMeterType);
+    }
+
+    /// <summary>
+    /// A database opened the way the scheme tests open it, with the meter type of a test installed
+    /// until Close.
+    /// </summary>
+    public static IEDBConnection OpenDatabase(string pFolder, ENMeterFamily pFamily, ECMeterType pMeterType)
+    {
       IEDBConnection lDB = ESchemeTestSetUp.Open(pFolder);
       FSavedManager = FManagerField.GetValue(null);
       FManagerField.SetValue(null, new ECReadPagesTestMeterTypeManager(pFamily, pMeterType));
