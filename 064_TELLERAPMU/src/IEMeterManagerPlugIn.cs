@@ -1,6 +1,6 @@
 using System;
 
-using TELLERA.Base;
+using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
 {

@@ -1,5 +1,5 @@
 using System;
-using TELLERA.Base;
+using TELLERA.AppFwk;
 
 namespace TELLERA.PMU {
 	internal class ECA1700DisplayItemSorter: ECSorter {

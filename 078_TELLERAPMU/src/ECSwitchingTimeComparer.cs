@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-using TELLERA.Base;
+using TELLERA.AppFwk;
 
 using TELLERA.PMU;
 

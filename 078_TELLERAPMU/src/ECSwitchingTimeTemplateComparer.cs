@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using TELLERA.Base;
+using TELLERA.AppFwk;
 
 namespace TELLERA.PMU {
 	/// <summary>
