@@ -453,6 +453,7 @@ namespace TELLERA.PMU
         {
             // Same pattern as Export: the second SwitchDBConnections in the finally block switches
             // back. The imported copy goes under the root import folder.
+            IEMeterTreeItem TreeItem;
             EGFwk.SwitchDBConnections(DB, pDestinationDB);
             //
             try
@@ -463,12 +464,18 @@ namespace TELLERA.PMU
                 //
                 MakeNameUnique();
                 //
-                Save(EGMeter.Manager.RootImportFolder, null);
+                TreeItem = Save(EGMeter.Manager.RootImportFolder, null);
             }
             finally
             {
                 EGFwk.SwitchDBConnections(DB, pDestinationDB);
             }
+            // The new tree item was made on this meter's connection, which holds the export
+            // database again; the import folder keeps the item on the destination's connection.
+            EGMeter.Manager.RootImportFolder.Children.Remove(TreeItem);
+            TreeItem = EGMeter.Factory.NewMeterTreeItem(pDestinationDB, TreeItem.ID);
+            TreeItem.Parent = EGMeter.Manager.RootImportFolder;
+            EGMeter.Manager.RootImportFolder.Children.Add(TreeItem);
         }
 
 		//**************************************************************************************
@@ -511,6 +518,17 @@ namespace TELLERA.PMU
             Boolean IsTransaction = DB.StartTransaction();
 			try
 			{
+                // An exported or imported meter is new here, and so is its connection (DoSubState):
+                // the meter takes this database's connection of that name and type, else its
+                // connection is saved here, so that the meter loads from this database.
+                Int32 ExistingID;
+                ENConnectionType ExistingType;
+                if (FConnection.IsNew)
+                    if (FConnection.NameExists(out ExistingID, out ExistingType) && (ExistingType == FConnection.ConnectionType))
+                        FConnection.ID = ExistingID;
+                    else
+                        FConnection.Save(false);
+                //
                 // Save the meter
                 base.Save(false);
 				//

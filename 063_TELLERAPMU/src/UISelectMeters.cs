@@ -15,7 +15,7 @@ namespace TELLERA.PMU
 
         public UISelectMeters()
         {
-            clbMeters = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+            clbMeters = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, FormattingEnabled = true };
             clbMeters.Format += (pSender, pArgs) => pArgs.Value = ((IEMeterSelection)pArgs.ListItem).Name + " (" + ((IEMeterSelection)pArgs.ListItem).MeterTypeName + ")";
             Controls.Add(clbMeters);
             Controls.Add(new ECFormFooter());

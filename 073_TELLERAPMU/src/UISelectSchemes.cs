@@ -17,6 +17,7 @@ namespace TELLERA.PMU
       clbSchemes = new CheckedListBox();
       clbSchemes.Dock = DockStyle.Fill;
       clbSchemes.CheckOnClick = true;
+      clbSchemes.FormattingEnabled = true;
       clbSchemes.Format += (pSender, pArgs) => pArgs.Value = ((IESchemeSelection)pArgs.ListItem).Name + " (" + ((IESchemeSelection)pArgs.ListItem).SchemeTypeName + ")";
       Controls.Add(clbSchemes);
       Controls.Add(UISchemeDialogs.NewButtonPanel(this, ELSchemeManager.SelectAllButton, (pSender, pArgs) =>

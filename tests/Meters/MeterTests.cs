@@ -120,6 +120,53 @@ namespace TELLERA.Tests.Meters
     }
 
     [Fact]
+    public void ImportedMeterIsMovedRenamedAndDeletedInTheSameRun()
+    {
+      IEMeterTreeItem lItem = EMeterTestSetUp.NewMeter(FDB, MeterFolder, "Meter 1", "SN0001");
+      IEMeterTreeItem lTarget = MeterFolder.GetNewFolder();
+      using (EDialogAnswers lAnswers = new EDialogAnswers(pFileName: Path.Combine(FFolder, "Meters.ssxp")))
+      {
+        EGMeter.Factory.NewMeter(FDB, lItem.MeterID).SendTo(ENOutputFormat.ExportFile);
+        EGMeter.Manager.Import();
+        Assert.Empty(lAnswers.Errors);
+      }
+      IEMeterTreeItem lImported = EGMeter.Manager.RootImportFolder.Children.Single();
+      IEMeterTreeManager lTree = EGMeter.Factory.NewMeterTreeManager();
+      lTree.Initialise();
+      lTree.Cut(lImported);
+      lTree.PasteInto(lTarget);
+      Assert.False(lImported.DoRename("Imported"));
+
+      Assert.Equal("Imported", EGMeter.Factory.NewMeter(FDB, lImported.MeterID).Name);
+      Assert.Equal(lTarget.ID, FDB.GetDataSet("SELECT ParentID FROM MeterTreeItem WHERE MeterID = " + lImported.MeterID).Single().GetValue("ParentID", -1));
+      Assert.True(lImported.Delete());
+      Assert.Equal(new[] { "Meter 1" }, EGMeter.Manager.GetMeterSelections(FDB).Select(pSelection => pSelection.Name));
+    }
+
+    [Fact]
+    public void MeterOnAUserMadeConnectionIsExportedAndImportedBack()
+    {
+      IEConnection lConnection = EGConnection.Factory.NewConnection(FDB, ENConnectionType.RS232);
+      lConnection.Name = "Bench RS232";
+      lConnection.Save(false);
+      IEMeterTreeItem lItem = EMeterTestSetUp.NewMeter(FDB, MeterFolder, "Meter 1", "SN0001");
+      IEMeter lMeter = EGMeter.Factory.NewMeter(FDB, lItem.MeterID);
+      lMeter.Connection = lConnection;
+      lMeter.Save(MeterFolder, lItem);
+      using (EDialogAnswers lAnswers = new EDialogAnswers(pFileName: Path.Combine(FFolder, "Meters.ssxp")))
+      {
+        EGMeter.Factory.NewMeter(FDB, lItem.MeterID).SendTo(ENOutputFormat.ExportFile);
+        EGMeter.Manager.Import();
+        Assert.Empty(lAnswers.Errors);
+      }
+
+      IEMeter lImported = EGMeter.Factory.NewMeter(FDB, EGMeter.Manager.RootImportFolder.Children.Single().MeterID);
+      Assert.Equal(lMeter.MeterType, lImported.MeterType);
+      Assert.Equal(lConnection.ID, lImported.Connection.ID);
+      Assert.Equal("Bench RS232", lImported.Connection.Name);
+    }
+
+    [Fact]
     public void MeterListWithItsSchemeSequenceIsSavedAndReadBack()
     {
       IEMeterTreeItem lMeter = EMeterTestSetUp.NewMeter(FDB, MeterFolder, "Meter 1", "SN0001");
