@@ -72,7 +72,7 @@ namespace TELLERA.AppFwk
 		{
 			try
 			{
-				if (FValidateOnExit || DialogResult == DialogResult.OK)
+				if (DialogResult == DialogResult.OK)
 				{
 					bool Locked;
 					if (!EGFwk.SecurityManagerAdmin.IsUserNameAndPasswordValid(txtUserName.Text,

@@ -136,7 +136,7 @@ namespace TELLERA.AppFwk
 		{
 			try
 			{
-				if (!FAllowBlank && FDoValidation && txtAnswer.Text == "")
+				if (!FAllowBlank && DialogResult == DialogResult.OK && txtAnswer.Text == "")
 				{
 					EGFwk.ShowError(ELFwk.BlankAnswerError);
 					e.Cancel = true;

@@ -72,7 +72,7 @@ namespace TELLERA.AppFwk {
 
     private void UINewSecurityRole_FormClosing(object sender, FormClosingEventArgs e) {
       try {
-        if (FValidateOnExit || DialogResult == DialogResult.OK)
+        if (DialogResult == DialogResult.OK)
           e.Cancel |= Save();
         else if (FNewRole.IsDirty) {
           switch (EGFwk.SaveChanges()) {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 namespace TELLERA.AppFwk {
   internal class UINewSecurityUser : Form {
     private bool                    FValidateOnExit;
+    private string                  FCopiedPassword;
     private readonly List<IESecurityUser> FUsers;
     private readonly IESecurityUser       FNewUser;
     private readonly IEDBConnection       FDB;
@@ -56,7 +57,7 @@ namespace TELLERA.AppFwk {
       FNewUser.Name     = txtName.Text;
       FNewUser.Description = txtDescription.Text;
       try {
-        FNewUser.Password = EGFwk.MidafenEncrypt(txtPassword.Text);
+        FNewUser.Password = (txtPassword.Text == FCopiedPassword) ? FCopiedPassword : EGFwk.MidafenEncrypt(txtPassword.Text);
       } catch (Exception exception) {
         EGFwk.ShowError(ELFwk.NewPasswordInvalidError + ":\n\n" + exception.Message);
         txtPassword.Focus();
@@ -69,13 +70,11 @@ namespace TELLERA.AppFwk {
     public void CopyFrom(IESecurityUser pUser) {
       txtName.Text        = pUser.Name;
       txtDescription.Text = pUser.Description;
-      txtPassword.Text    = EGFwk.MidafenDecrypt(pUser.Password);  
+      // The boxes hold the stored hash, which is longer than a typed password may be; left as
+      // copied, the hash is carried over so the copy logs on with the source user's password.
+      txtPassword.Text    = FCopiedPassword = pUser.Password;
       txtConfirmed.Text   = txtPassword.Text;
-      foreach (IESecurityUserRole iUserRole in pUser.UserRoles) {
-        IESecurityUserRole iNewUserRole = EGFwk.InternalFactory.NewSecurityUserRole(FDB);
-        iNewUserRole.RoleID = iUserRole.RoleID;
-        FNewUser.UserRoles.Add(iNewUserRole);
-      }
+      FNewUser.AddRoles(EGFwk.SecurityManagerAdmin.GetSelectedUserRoles(pUser));
     }
 
     private void UINewSecurityUser_Load(object sender, EventArgs e) {
@@ -106,7 +105,7 @@ namespace TELLERA.AppFwk {
 
     private void UINewSecurityUser_FormClosing(object sender, FormClosingEventArgs e) {
       try {
-        if (FValidateOnExit || DialogResult == DialogResult.OK)
+        if (DialogResult == DialogResult.OK)
           e.Cancel |= Save();
         else if (FNewUser.IsDirty) {
           switch (EGFwk.SaveChanges()) {

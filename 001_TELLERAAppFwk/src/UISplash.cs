@@ -20,7 +20,7 @@ namespace TELLERA.AppFwk  {
       lblVersion.Text   = string.Format(ELFwk.AboutVersionDescription, Application.ProductVersion);
       lblCopyright.Text = string.Format(ELFwk.AboutCopyright, Application.CompanyName);
       Show();
-      Update();
+      Application.DoEvents();
       Thread.Sleep(500);
       EGFwk.OnStatusUpdate += Framework_OnStatusUpdate;
     }
@@ -28,7 +28,7 @@ namespace TELLERA.AppFwk  {
     private void Framework_OnStatusUpdate(string pMessage) {
       lblStatus.Text = pMessage;
       BringToFront();
-      Update();
+      lblStatus.Refresh();
     }
 
     protected override void Dispose(bool disposing) {

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
+using TELLERA.Tests.Comms;
 using Xunit;
 
 // The framework keeps its databases, security manager and command line in static state.
@@ -101,6 +103,71 @@ namespace TELLERA.Tests.Start
       ECSecurityManager lReopened = Open();
       Assert.False(lReopened.Logon(ADMIN, ADMIN_PASSWORD));
       Assert.True(lReopened.Logon(ADMIN, "n3w"));
+    }
+
+    [Fact]
+    public void CopiedUserGetsTheRolesAndLogsOnWithThePassword()
+    {
+      ECTestSecurityManager lManager = Open();
+      List<IESecurityUser> lUsers = lManager.CopyOfUsers;
+      List<Exception> lErrors = new List<Exception>();
+      EventHandler lAnswer = (pSender, pArgs) =>
+      {
+        Form lForm = Application.OpenForms.OfType<UINewSecurityUser>().SingleOrDefault(pForm => pForm.Visible && pForm.DialogResult == DialogResult.None);
+        if (EGCommsScenario.AnswerMessageBox(lErrors) || lForm == null)
+          return;
+        // The test runner embeds no App.ico for the dialog's icon.
+        lErrors.RemoveAll(pError => pError.Message.Contains("App.ico"));
+        if (lErrors.Count > 0)
+          lForm.Dispose();
+        else
+        {
+          lForm.Controls["txtName"].Text = "Copy";
+          ((Button)lForm.Controls["btnOK"]).PerformClick();
+        }
+      };
+      Application.Idle += lAnswer;
+      try
+      {
+        lManager.CopyUser(lUsers, lUsers.Single(pUser => pUser.Name == ADMIN));
+      }
+      finally
+      {
+        Application.Idle -= lAnswer;
+      }
+      Assert.True(lErrors.Count == 0, string.Join(Environment.NewLine, lErrors));
+      Assert.True(lManager.UpdateUsers(lUsers));
+
+      ECSecurityManager lReopened = Open();
+      List<IESecurityUser> lRead = lReopened.CopyOfUsers;
+      Assert.Equal(new[] { "Standard User", "System Admin" }, lReopened.GetSelectedUserRoles(lRead.Single(pUser => pUser.Name == "Copy")).Select(pRole => pRole.Name).OrderBy(pName => pName));
+      Assert.True(lReopened.Logon("Copy", ADMIN_PASSWORD));
+    }
+
+    [Fact]
+    public void ChangePasswordClosesOnTheFirstCancelAfterARefusedOK()
+    {
+      ECSecurityManager lManager = Open();
+      List<Exception> lErrors = new List<Exception>();
+      int lClicks = 0;
+      EventHandler lAnswer = (pSender, pArgs) =>
+      {
+        Form lForm = Application.OpenForms.OfType<UIChangePassword>().SingleOrDefault(pForm => pForm.Visible);
+        // A dialog that is closing (its result set) is left alone until it closes or stays.
+        if (!EGCommsScenario.AnswerMessageBox(lErrors) && lForm != null && lForm.DialogResult == DialogResult.None)
+          ((Button)lForm.Controls[lClicks++ == 0 ? "btnOK" : "btnCancel"]).PerformClick();
+      };
+      Application.Idle += lAnswer;
+      try
+      {
+        lManager.ChangePasswordForUser(lManager.CopyOfUsers.Single(pUser => pUser.Name == ADMIN));
+      }
+      finally
+      {
+        Application.Idle -= lAnswer;
+      }
+      Assert.Single(lErrors, pError => pError.Message == ELFwk.InvalidOldPasswordError);
+      Assert.Equal(2, lClicks);
     }
 
     [Fact]
