@@ -394,11 +394,12 @@ namespace TELLERA.PMU
     }
 
     /// <summary>
-    /// Folders are always shown; a scheme or reading only when its meter family is installed.
+    /// Folders and failed readings are always shown; a scheme or reading only when its meter
+    /// family is installed.
     /// </summary>
     public bool IsSupported
     {
-      get { return IsFolder(this) || EGMeterType.Manager.MeterFamilies.Any(pFamily => pFamily.FamilyType == FMeterFamilyType); }
+      get { return IsFolder(this) || FHasFailedResult || EGMeterType.Manager.MeterFamilies.Any(pFamily => pFamily.FamilyType == FMeterFamilyType); }
     }
 
     public bool IsTrashCan

@@ -104,6 +104,7 @@ namespace TELLERA.PMU
       lvScheme.SelectedIndexChanged += (pSender, pArgs) => SetMenuState();
       lvScheme.AfterLabelEdit += lvScheme_AfterLabelEdit;
       lvScheme.KeyDown += lvScheme_KeyDown;
+      lvScheme.ItemDrag += lvScheme_ItemDrag;
 
       scMain = new SplitContainer();
       scMain.Dock = DockStyle.Fill;
@@ -226,7 +227,7 @@ namespace TELLERA.PMU
       tsbOpen.Enabled = lItem != null;
       tsbRename.Enabled = lItem != null && lCanCreate && !lInTrash;
       tsbDelete.Enabled = lItem != null && (lInTrash || EGPMUSecurity.CanExecute(lItem.ItemType == ENSchemeTreeItemType.Reading || lItem.HasReadings ? ENSecurityItem.MoveReadingToTrashCan : ENSecurityItem.MoveSchemeToTrashCan));
-      tsbEmptyTrash.Enabled = EGScheme.Manager.TrashFolder != null && EGScheme.Manager.TrashFolder.HasChildren;
+      tsbEmptyTrash.Enabled = EGScheme.Manager.RootTreeItem != null && EGScheme.Manager.TrashFolder != null && EGScheme.Manager.TrashFolder.HasChildren;
       tsbCut.Enabled = lItem != null && lCanCreate;
       tsbPaste.Enabled = FTreeManager.CanPasteIntoNode(trvScheme.SelectedNode);
       tsbSendTo.Enabled = IsScheme(lItem);
@@ -385,9 +386,23 @@ namespace TELLERA.PMU
       if (e.Label == null)
         return;
       IESchemeTreeItem lItem = (IESchemeTreeItem)lvScheme.Items[e.Item].Tag;
-      bool lRenamed = false;
-      Run(() => lRenamed = FTreeManager.DoRename(lItem, e.Label));
-      e.CancelEdit = !lRenamed;
+      // A scheme's save rebuilds the list before its tree item takes the new name, so the list is
+      // built again from the renamed item rather than the edited one.
+      e.CancelEdit = true;
+      Run(() => FTreeManager.DoRename(lItem, e.Label));
+      RefreshListView();
+    }
+
+    /// <summary>
+    /// The selected items are dragged as the tree manager, whose type name the meter lists window
+    /// takes a drop of schemes by.
+    /// </summary>
+    private void lvScheme_ItemDrag(object sender, ItemDragEventArgs e)
+    {
+      FTreeManager.ClearDraggedItems();
+      foreach (ListViewItem lItem in lvScheme.SelectedItems)
+        FTreeManager.Drag((IESchemeTreeItem)lItem.Tag);
+      lvScheme.DoDragDrop(FTreeManager, DragDropEffects.Move);
     }
 
     private void lvScheme_KeyDown(object sender, KeyEventArgs e)

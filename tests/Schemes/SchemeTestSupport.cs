@@ -221,9 +221,10 @@ namespace TELLERA.Tests.Schemes
     }
 
     /// <summary>
-    /// A fresh database in pFolder, logged on as the administrator, with the scheme tree loaded.
+    /// A fresh database in pFolder, logged on as the administrator, with the scheme tree loaded
+    /// (unless pLoadTree is false: the program's start leaves that to the window's Load).
     /// </summary>
-    public static IEDBConnection Open(string pFolder)
+    public static IEDBConnection Open(string pFolder, bool pLoadTree = true)
     {
       InitPlugIn();
       EGFwk.Reset();
@@ -231,7 +232,8 @@ namespace TELLERA.Tests.Schemes
         EGDatabase.DBTables, true, new ECSecurityManager()).CreateConnection();
       EGDatabase.SecurityDB = EGDatabase.MainDB;
       EGFwk.SecurityManager.Logon(ADMIN, ADMIN_PASSWORD);
-      EGScheme.Manager.InitialiseTreeItems(EGDatabase.MainDB);
+      if (pLoadTree)
+        EGScheme.Manager.InitialiseTreeItems(EGDatabase.MainDB);
       return EGDatabase.MainDB;
     }
 

@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
+using TELLERA.Tests.PlugIns;
 using Xunit;
 
 namespace TELLERA.Tests.Schemes
@@ -78,6 +80,53 @@ namespace TELLERA.Tests.Schemes
       IEWriteScheme lRenamed = ESchemeTestSetUp.LoadWriteScheme(FDB, EGScheme.Manager.GetTreeItemForScheme(lItem.SchemeID));
       Assert.Equal("Renamed", lRenamed.Name);
       Assert.Equal("42", ESchemeTestSetUp.TestPage(lRenamed).Group.Value.Value);
+    }
+
+    /// <summary>
+    /// The scheme manager window, with its tree's folder pPath (folder names from the top) chosen.
+    /// </summary>
+    private static ListView ShowFolder(Form pManager, params string[] pPath)
+    {
+      pManager.Show();
+      TreeView lTree = ELivePlugInSetUp.AllControls(pManager).OfType<TreeView>().Single();
+      TreeNodeCollection lNodes = lTree.Nodes;
+      foreach (string lName in pPath)
+      {
+        lTree.SelectedNode = lNodes.Cast<TreeNode>().Single(pNode => pNode.Text == lName);
+        lNodes = lTree.SelectedNode.Nodes;
+      }
+      return ELivePlugInSetUp.AllControls(pManager).OfType<ListView>().Single();
+    }
+
+    [Fact]
+    public void SchemeRenamedInTheListIsListedUnderItsNewName()
+    {
+      ESchemeTestSetUp.NewWriteScheme(FDB, SchemeFolder, "Before", "1");
+      using (Form lManager = (Form)EGScheme.Factory.NewUISchemeManager())
+      {
+        ListView lList = ShowFolder(lManager, "Schemes");
+        lList.Items[0].BeginEdit();
+        // Mono keeps the label's edit box in the list's item control, out of its Controls.
+        object lItemControl = typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lList);
+        TextBox lBox = (TextBox)lItemControl.GetType().GetField("edit_text_box", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lItemControl);
+        lBox.Text = "After";
+        typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lBox, new object[] { new KeyEventArgs(Keys.Return) });
+        Assert.Equal(new[] { "After" }, lList.Items.Cast<ListViewItem>().Select(pItem => pItem.Text));
+      }
+    }
+
+    /// <summary>
+    /// A meter that refused the password gives a reading with its failed result and no meter
+    /// family, filed as the scan files it.
+    /// </summary>
+    [Fact]
+    public void FailedReadingIsListedUnderReadings()
+    {
+      IEFLAGResultFile lResults = EGScheme.Factory.NewResultFile(FDB);
+      lResults.SessionHeader = "\t" + "1234567890123456".PadRight(28) + "120000" + "260101" + "FE0000" + "0000";
+      Assert.False(lResults.CreateScheme(EGScheme.Manager.GetReadingsFolder(FDB, "Failed"), ENCommsMethod.Flag, pText => { }));
+      using (Form lManager = (Form)EGScheme.Factory.NewUISchemeManager())
+        Assert.Equal(new[] { lResults.SchemeName }, ShowFolder(lManager, "Readings", "Failed").Items.Cast<ListViewItem>().Select(pItem => pItem.Text));
     }
 
     [Fact]

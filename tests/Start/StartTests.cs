@@ -3,8 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
+using TELLERA.Tests.PlugIns;
+using TELLERA.Tests.Schemes;
 using Xunit;
 
 // The framework keeps its databases, security manager and command line in static state.
@@ -118,6 +121,42 @@ namespace TELLERA.Tests.Start
       Assert.True(EGFwk.ParseCommandLineParams(new string[0]));
       Assert.False(EGFwk.GetCommandLineParam("u").IsSpecified);
       Assert.Throws<EXCommandLineParamException>(() => EGFwk.ParseCommandLineParams(new[] { "-x" }));
+    }
+
+    [Fact]
+    public void MainWindowLoadsTheSchemeManagerWithNoErrorAndItsWindowOpensWithItsFolders()
+    {
+      EPlugInDomain.Run(StartScenarios.MainWindow);
+    }
+  }
+
+  /// <summary>
+  /// The test bodies that run in the plug-in domain, whose program carries the App.ico the main
+  /// window needs.
+  /// </summary>
+  internal static class StartScenarios
+  {
+    /// <summary>
+    /// Behind the capabilities check (the tests' meter types, SchemeManager.ssmg), the database
+    /// as the start leaves it: the main window's Load applies each plug-in's security before any
+    /// plug-in window has loaded.
+    /// </summary>
+    public static void MainWindow()
+    {
+      ESchemeTestSetUp.Open(Directory.CreateDirectory(Path.Combine((string)AppDomain.CurrentDomain.GetData(EPlugInDomain.RESULTS_FOLDER), "Data")).FullName, false);
+      if (!EGPMU.Manager.GetSetOfPlugIns().Contains(ESchemeTestSetUp.PlugIn))
+        EGPMU.Manager.GetSetOfPlugIns().Add(ESchemeTestSetUp.PlugIn);
+      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      using (Form lMain = (Form)EGPMU.Manager.StartPMU(ENExportFileFormat.SQLServerCE))
+      {
+        lMain.Show();
+        Assert.Empty(lAnswers.Errors);
+        lMain.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(pMenu => pMenu.DropDownItems.OfType<ToolStripMenuItem>())
+          .Single(pItem => pItem.Tag == ESchemeTestSetUp.PlugIn).PerformClick();
+        TreeView lTree = ELivePlugInSetUp.AllControls((Form)ESchemeTestSetUp.PlugIn.Editor).OfType<TreeView>().Single();
+        Assert.Equal(new[] { "Schemes", "Readings", "Imports", "Trash Can" }, lTree.Nodes.Cast<TreeNode>().Select(pNode => pNode.Text));
+        Assert.Empty(lAnswers.Errors);
+      }
     }
   }
 }
