@@ -603,7 +603,7 @@ namespace TELLERA.PMU
             // txtHigherLevelTripDuration
             // 
             this.txtHigherLevelTripDuration.AllowBlank = true;
-            this.txtHigherLevelTripDuration.DataType = TELLERA.AppFwk.ENTTBDataType.DateTime;
+            this.txtHigherLevelTripDuration.DataType = TELLERA.AppFwk.ENTTBDataType.Time;
             this.txtHigherLevelTripDuration.DecimalPlaces = 0;
             this.txtHigherLevelTripDuration.ErrorIndicator = null;
             this.txtHigherLevelTripDuration.Location = new System.Drawing.Point(200, 106);
@@ -621,7 +621,7 @@ namespace TELLERA.PMU
             // txtLowerLevelTripDuration
             // 
             this.txtLowerLevelTripDuration.AllowBlank = true;
-            this.txtLowerLevelTripDuration.DataType = TELLERA.AppFwk.ENTTBDataType.DateTime;
+            this.txtLowerLevelTripDuration.DataType = TELLERA.AppFwk.ENTTBDataType.Time;
             this.txtLowerLevelTripDuration.DecimalPlaces = 0;
             this.txtLowerLevelTripDuration.ErrorIndicator = null;
             this.txtLowerLevelTripDuration.Location = new System.Drawing.Point(200, 80);
@@ -825,7 +825,7 @@ namespace TELLERA.PMU
             // txtAutoDisconnectDuration
             // 
             this.txtAutoDisconnectDuration.AllowBlank = true;
-            this.txtAutoDisconnectDuration.DataType = TELLERA.AppFwk.ENTTBDataType.DateTime;
+            this.txtAutoDisconnectDuration.DataType = TELLERA.AppFwk.ENTTBDataType.Time;
             this.txtAutoDisconnectDuration.DecimalPlaces = 0;
             this.txtAutoDisconnectDuration.ErrorIndicator = null;
             this.txtAutoDisconnectDuration.Location = new System.Drawing.Point(121, 48);
@@ -843,7 +843,7 @@ namespace TELLERA.PMU
             // txtAutoDisconnectAutoArmPeriod
             // 
             this.txtAutoDisconnectAutoArmPeriod.AllowBlank = true;
-            this.txtAutoDisconnectAutoArmPeriod.DataType = TELLERA.AppFwk.ENTTBDataType.DateTime;
+            this.txtAutoDisconnectAutoArmPeriod.DataType = TELLERA.AppFwk.ENTTBDataType.Time;
             this.txtAutoDisconnectAutoArmPeriod.DecimalPlaces = 0;
             this.txtAutoDisconnectAutoArmPeriod.ErrorIndicator = null;
             this.txtAutoDisconnectAutoArmPeriod.Location = new System.Drawing.Point(121, 74);

@@ -97,7 +97,7 @@ namespace TELLERA.PMU
                 dgvMonths.Rows.Clear();
                 DataGridViewComboBoxColumn lSeasonColumn = (DataGridViewComboBoxColumn)dgvMonths.Columns[1];
                 lSeasonColumn.Items.Clear();
-                if (FGroup != null)
+                if (FGroup != null && FSet != null)
                 {
                     lSeasonColumn.Items.AddRange(FGroup.SeasonDefinitions.NonDeletedItems.OrderBy(pSeason => pSeason.Season).Select(pSeason => (object)pSeason.SeasonName).ToArray());
                     for (int lMonth = 1; lMonth <= 12; lMonth++)

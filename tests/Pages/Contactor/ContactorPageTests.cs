@@ -48,6 +48,7 @@ namespace TELLERA.Tests.Pages.Contactor
       Assert.Equal(true, EPageTestSetUp.Control<ComboBox>(lReopenedEditor, "cbLoadLimitingEnabled").SelectedValue);
       Assert.Equal(110.5m, EPageTestSetUp.Control<NumericUpDown>(lReopenedEditor, "nudLowerLevelTripThreshold").Value);
       Assert.Equal(45m, EPageTestSetUp.Control<NumericUpDown>(lReopenedEditor, "nudAutoDisconnectThreshold").Value);
+      Assert.Equal("00:02:30", EPageTestSetUp.Control<Control>(lReopenedEditor, "txtLowerLevelTripDuration").Text);
       string lReport = EPageTestSetUp.Report(lReopened.Scheme, FFolder);
       Assert.Contains("Load Limiting Settings", lReport);
       Assert.Contains("110.5 %", lReport);

@@ -111,6 +111,18 @@ namespace TELLERA.Tests.Pages.TariffAndDisplay
       Assert.Contains("Weekday", lReport);
     }
 
+    /// <summary>
+    /// New > Write Scheme > A1120/A1140 opens in the editor, also where the scheme's meter types
+    /// take no tariff set (the page's tariff then has no changeover dates to show).
+    /// </summary>
+    [Fact]
+    public void NewA1120WriteSchemeOpensInTheEditor()
+    {
+      IEDBConnection lDB = EPageTestSetUp.Open(FFolder, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1120), "A1120TariffAndDisplay");
+      IUSchemeEditor lEditor = EPageTestSetUp.SchemeFolder.GetNewWriteScheme(EGMeterType.Manager.MeterFamilies.Single(pFamily => pFamily.FamilyType == ENMeterFamily.A112040));
+      Assert.NotNull(TariffPanel(EPageTestSetUp.Page(lEditor, ENPageType.A1120TariffAndDisplay)));
+    }
+
     [Fact]
     public void A1120DisplaySequenceRefusesItemsBeyondItsSize()
     {

@@ -56,6 +56,7 @@ namespace TELLERA.Tests.Pages.TimeAndDate
         EPageTestSetUp.Control<ECCheckedGroupBox>(lPageEditor, "cgbDaylightSavingSetup").Checked = true;
         Choose(Box(lPageEditor, "cbDLSEnabled"), "Enabled");
         Choose(Box(lPageEditor, "cbAdvanceMonth"), "March");
+        Choose(Box(lPageEditor, "cbAdvanceDay"), "Saturday");
         Choose(Box(lPageEditor, "cbRetardMonth"), "October");
         EPageTestSetUp.Control<NumericUpDown>(lPageEditor, "nudRetardHour").Value = 3;
         EPageTestSetUp.Fail(lAnswers);
@@ -67,6 +68,7 @@ namespace TELLERA.Tests.Pages.TimeAndDate
       Assert.True(EPageTestSetUp.Control<RadioButton>(lReopenedEditor, "rbAdjustTime").Checked);
       Assert.Equal("Enabled", Box(lReopenedEditor, "cbDLSEnabled").Text);
       Assert.Equal("March", Box(lReopenedEditor, "cbAdvanceMonth").Text);
+      Assert.Equal("Saturday", Box(lReopenedEditor, "cbAdvanceDay").Text);
       Assert.Equal("October", Box(lReopenedEditor, "cbRetardMonth").Text);
       Assert.Equal(3, EPageTestSetUp.Control<NumericUpDown>(lReopenedEditor, "nudRetardHour").Value);
       string lReport = EPageTestSetUp.Report(lReopened.Scheme, FFolder);
