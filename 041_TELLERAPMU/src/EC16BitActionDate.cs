@@ -254,25 +254,25 @@ namespace TELLERA.PMU
                     switch ((localDays & 0x3800) / 2048)
                     {
                         case 0:
-                            MatchingDayNumber = ENMatchingDayNumber.Sunday;
-                            break;
-                        case 1:
                             MatchingDayNumber = ENMatchingDayNumber.Monday;
                             break;
-                        case 2:
+                        case 1:
                             MatchingDayNumber = ENMatchingDayNumber.Tuesday;
                             break;
-                        case 3:
+                        case 2:
                             MatchingDayNumber = ENMatchingDayNumber.Wednesday;
                             break;
-                        case 4:
+                        case 3:
                             MatchingDayNumber = ENMatchingDayNumber.Thursday;
                             break;
-                        case 5:
+                        case 4:
                             MatchingDayNumber = ENMatchingDayNumber.Friday;
                             break;
-                        case 6:
+                        case 5:
                             MatchingDayNumber = ENMatchingDayNumber.Saturday;
+                            break;
+                        case 6:
+                            MatchingDayNumber = ENMatchingDayNumber.Sunday;
                             break;
                         case 7:
                             MatchingDayNumber = ENMatchingDayNumber.ExactDay;
