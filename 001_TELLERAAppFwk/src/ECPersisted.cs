@@ -229,6 +229,8 @@ namespace TELLERA.AppFwk
       bool pCommitRequired = DB.StartTransaction();
       try
       {
+        // Taken before the row is written, since writing it may save a sub-item it refers to.
+        bool lIsDirty = IsDirty;
         IEDBResult lResult = (Table == null) ? null : GetDBResult();
         if ((Table != null) && (lResult != null))
         {
@@ -236,7 +238,7 @@ namespace TELLERA.AppFwk
           // flags set by GetDBResult.
           Table.Save(DB, lResult);
         }
-        if (IsDeleted == false && IsDirty)
+        if (IsDeleted == false && lIsDirty)
         {
           if (IsNew && (Table != null) && (lResult != null))
           {
@@ -326,8 +328,8 @@ namespace TELLERA.AppFwk
       {
         FVersion++;
       }
-      // An object with a negative ID can be marked new but never old.
-      if ((ID >= 0) || (pState.IsNew == true))
+      // An object with a negative ID can be marked new but never old, unless its table has no ID.
+      if ((ID >= 0) || (pState.IsNew == true) || (Table != null && !Table.KeyIsID))
       {
         if (FIsNew != pState.IsNew)
         {

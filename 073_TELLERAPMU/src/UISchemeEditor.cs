@@ -129,7 +129,7 @@ namespace TELLERA.PMU
       object lSelected = lbPages.SelectedItem;
       lbPages.BeginUpdate();
       lbPages.Items.Clear();
-      foreach (IESchemePage lSchemePage in FScheme.Pages.Where(pItem => pItem.Page != null && pItem.Page.Editor != null))
+      foreach (IESchemePage lSchemePage in FScheme.Pages.Where(pItem => pItem.Page != null && pItem.Page.Editor != null && pItem.Page.ShowPage))
         lbPages.Items.Add(new ESPageEntry(lSchemePage.Page));
       if ((FScheme is IEReading) && (FScheme as IEReading).AuditTrail != null)
         lbPages.Items.Add(new ESPageEntry(null));
@@ -211,6 +211,8 @@ namespace TELLERA.PMU
 
     private bool Save()
     {
+      if (txtName.Text != FScheme.Name)
+        FScheme.SetName(txtName.Text, true);
       if (!ValidateScheme() || !FScheme.CheckForBranching())
         return false;
       bool lIsNew = FTreeItem == null;
@@ -266,6 +268,7 @@ namespace TELLERA.PMU
         if (lMeterTypes != null && lMeterTypes.Count > 0)
         {
           SchemeMeterTypes = lMeterTypes;
+          FShownPages.Clear();
           FillPages();
         }
       });
@@ -298,6 +301,15 @@ namespace TELLERA.PMU
         if (lScheme.SchemeExists)
           Run(() => EGScheme.Manager.ViewScheme(EGDatabase.MainDB, lScheme));
       }
+    }
+
+    /// <summary>
+    /// The closing window validates none of its controls: Mono's would validate every one, the
+    /// hidden pages' editors too, whose handlers then store the values they show as changes.
+    /// </summary>
+    public override bool ValidateChildren()
+    {
+      return true;
     }
 
     /// <summary>

@@ -59,6 +59,22 @@ namespace TELLERA.Tests.Schemes
       Assert.Equal("1234", ESchemeTestSetUp.TestPage(lScheme).Group.Value.Value);
     }
 
+    /// <summary>
+    /// A new scheme is saved, changed and saved again, as in one editor.
+    /// </summary>
+    [Fact]
+    public void NewSchemeIsSavedAgainAfterAChange()
+    {
+      IEWriteScheme lScheme = EGScheme.Factory.NewWriteScheme(FDB, EGMeterType.Manager.GetDefaults(FDB, ECTestMeterTypeManager.FAMILY), ECTestMeterTypeManager.FAMILY, null);
+      lScheme.SetName("Saved twice", true);
+      ESchemeTestSetUp.TestPage(lScheme).IsIncluded = true;
+      IESchemeTreeItem lItem = lScheme.Save(SchemeFolder, null);
+      ESchemeTestSetUp.TestPage(lScheme).Group.Value.Value = "2";
+      lScheme.Save(SchemeFolder, lItem);
+
+      Assert.Equal("2", ESchemeTestSetUp.TestPage(ESchemeTestSetUp.LoadWriteScheme(FDB, lItem)).Group.Value.Value);
+    }
+
     [Fact]
     public void CopyAndRenameKeepThePages()
     {

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TELLERA.AppFwk;
+using TELLERA.PMU;
+using TELLERA.Tests.Pages.Settings;
+using Xunit;
+
+namespace TELLERA.Tests.Schemes
+{
+  /// <summary>
+  /// The scheme editor with an A1120 configuration scheme and pages of the settings plug-ins.
+  /// </summary>
+  public class SchemeEditorTests : IDisposable
+  {
+    private readonly string FFolder = Path.Combine(Path.GetTempPath(), "pmu-scheme-editor-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly IEDBConnection FDB;
+
+    public SchemeEditorTests()
+    {
+      Directory.CreateDirectory(FFolder);
+      FDB = EPageTestSetUp.Open(FFolder, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1120), "MeterIdentifiers", "Passwords", "RelaySetup", "MeterConstants", "DeferredSetup", "MeterUIOptions", "Contactor");
+    }
+
+    public void Dispose()
+    {
+      EPageTestSetUp.Close();
+      Directory.Delete(FFolder, true);
+    }
+
+    /// <summary>
+    /// A page none of whose groups the scheme's meter types take is not listed.
+    /// </summary>
+    [Fact]
+    public void PagesTheSchemeHidesAreNotListed()
+    {
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(FDB, ENMeterFamily.A112040, "Hidden pages");
+      IEPage[] lPages = lEditor.Scheme.Pages.Select(pSchemePage => pSchemePage.Page).Where(pPage => pPage.Editor != null).ToArray();
+      Assert.Contains(lPages, pPage => !pPage.ShowPage);
+      Assert.Equal(lPages.Where(pPage => pPage.ShowPage).Select(pPage => pPage.PlugIn.Name), EPageTestSetUp.PageList(lEditor));
+    }
+
+    /// <summary>
+    /// A name typed into the name box is saved by the toolbar's Save, which takes no focus.
+    /// </summary>
+    [Fact]
+    public void TypedNameIsSavedByTheToolbar()
+    {
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(FDB, ENMeterFamily.A112040, "Old name");
+      EPageTestSetUp.AllControls((Control)lEditor).OfType<TextBox>().Single(pBox => pBox.Text == "Old name").Text = "New name";
+      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      {
+        ((Control)lEditor).Controls.OfType<ToolStrip>().Single().Items[0].PerformClick();
+        Assert.Empty(lAnswers.Errors);
+      }
+
+      Assert.Equal("New name", EGScheme.Factory.NewConfigScheme(FDB, lEditor.Scheme.ID, "", null).Name);
+    }
+
+    /// <summary>
+    /// A scheme just saved, and a saved scheme only viewed, close without asking to save.
+    /// </summary>
+    [Fact]
+    public void SavedOrViewedSchemeClosesWithoutAskingToSave()
+    {
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(FDB, ENMeterFamily.A112040, "Unchanged");
+      IESchemeTreeItem lItem = EPageTestSetUp.Save(lEditor);
+      IUSchemeEditor lViewed = EPageTestSetUp.OpenConfigScheme(FDB, lItem);
+      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      {
+        ((Form)lEditor).Close();
+        ((Form)lViewed).Close();
+        Assert.Empty(lAnswers.Errors);
+      }
+    }
+  }
+}
