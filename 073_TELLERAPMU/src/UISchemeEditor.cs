@@ -304,12 +304,12 @@ namespace TELLERA.PMU
     }
 
     /// <summary>
-    /// The closing window validates none of its controls: Mono's would validate every one, the
-    /// hidden pages' editors too, whose handlers then store the values they show as changes.
+    /// The closing window validates only its active control, as on Windows: Mono's would validate
+    /// every one, the hidden pages' editors too, whose handlers then store the values they show.
     /// </summary>
     public override bool ValidateChildren()
     {
-      return true;
+      return Validate();
     }
 
     /// <summary>
