@@ -475,7 +475,7 @@ namespace TELLERA.PMU
                             ENMappingAccess.ReadOnly, pMethod);
                 }
             }
-            if (pMethod == ENCommsMethod.DSM) {
+            if (pMethod == ENCommsMethod.Flag) {
                 switch (pItemType) {
                     case ENPMUItemType.DEVICE_ID:
                         return EGMeterType.Factory.NewDataMapping("400", 0, 2, ENMeterDataType.UnsignedShort,

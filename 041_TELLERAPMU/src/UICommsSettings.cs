@@ -171,7 +171,7 @@ namespace TELLERA.PMU
 			{
 				IEConnection lConnection = SelectedConnection;
 				return new ESCommsSettings(lConnection, (cbAssociation.SelectedItem as IESelection<IEDLMSAssociation>)?.Value, txtPassword.Text, txtGlobalKey.Text, txtAuthKey.Text,
-					(lConnection == null) ? new List<ENCommsMethod>() : FOptions[lConnection.ConnectionType], chkUseDedicatedKey.Checked);
+					(lConnection == null) ? new List<ENCommsMethod>() : FOptions[lConnection.ConnectionType].Where(pMethod => pMethod != ENCommsMethod.DSM || (lConnection.UseDSM && lConnection.IsDSMAvailable)).ToList(), chkUseDedicatedKey.Checked);
 			}
 		}
 	}

@@ -108,6 +108,7 @@ namespace TELLERA.PMULiveLink
 					if ( LiveLinkMeterType == null )
 					{
 						FPage.SetLiveLinkFailed( ENFailureReason.UnsupportedMeter );
+						FPage.UpdateEditor();
 						FMeterManager.Close();
 					}
 					else
@@ -119,6 +120,7 @@ namespace TELLERA.PMULiveLink
 				else
 				{
 					FPage.SetLiveLinkFailed( ENFailureReason.FailedToConnect );
+					FPage.UpdateEditor();
 					FMeterManager.Close();
 				}
 			}

@@ -24,6 +24,9 @@ namespace TELLERA.Tests.Comms
     public void ReadSchemeOverAFLAGConnectionGivesAReading() { ECommsDomain.Run(CommsJobScenarios.FLAGRead); }
 
     [Fact]
+    public void ReadSchemeOfARegisteredMeterTypeReadsTheDefaultSimulatedMeter() { ECommsDomain.Run(CommsJobScenarios.FLAGReadRegistered); }
+
+    [Fact]
     public void WriteSchemeOverAFLAGConnectionProgramsTheMeter() { ECommsDomain.Run(CommsJobScenarios.FLAGWrite); }
 
     [Fact]
@@ -109,6 +112,14 @@ namespace TELLERA.Tests.Comms
     /// </summary>
     private static string ScanAndReadValue(ECommsTestSetUp pSetUp, string pFolder)
     {
+      return ESchemeTestSetUp.TestPage(ScanReading(pSetUp, pFolder)).Group.Value.Value;
+    }
+
+    /// <summary>
+    /// The reading the scan files in the readings folder pFolder, which must not have failed.
+    /// </summary>
+    private static IEReading ScanReading(ECommsTestSetUp pSetUp, string pFolder)
+    {
       using (Form lManager = (Form)EGScheme.Factory.NewUISchemeManager())
       {
         lManager.Show();
@@ -125,8 +136,7 @@ namespace TELLERA.Tests.Comms
       IESchemeTreeItem lItem = lFolder.Children.Single();
       Assert.Equal(ENSchemeTreeItemType.Reading, lItem.ItemType);
       Assert.False(lItem.HasFailedResult);
-      IEReading lReading = EGScheme.Factory.NewReading(pSetUp.DB, lItem.SchemeID, null);
-      return ESchemeTestSetUp.TestPage(lReading).Group.Value.Value;
+      return EGScheme.Factory.NewReading(pSetUp.DB, lItem.SchemeID, null);
     }
 
     private static IESchemeTreeItem NewWriteScheme(IEDBConnection pDB, string pName, string pValue)
@@ -149,6 +159,34 @@ namespace TELLERA.Tests.Comms
         Assert.Equal("12345678", ScanAndReadValue(lSetUp, "Read ID"));
         List<IECommsLogRecord> lLog = EGComms.Manager.ReadCommsLog(lSetUp.CommsLog);
         Assert.Equal("000000", lLog.Single().AchievementCode);
+      }
+    }
+
+    /// <summary>
+    /// A new read scheme of the A1120/A1140 family for its default meter types, saved.
+    /// </summary>
+    internal static IEReadScheme NewRegisteredReadScheme(IEDBConnection pDB, string pName)
+    {
+      IEReadScheme lScheme = EGScheme.Factory.NewReadScheme(pDB, EGMeterType.Manager.GetDefaults(pDB, ENMeterFamily.A112040), ENMeterFamily.A112040, null);
+      lScheme.SetName(pName, true);
+      lScheme.Save(SchemeFolder, null);
+      return lScheme;
+    }
+
+    /// <summary>
+    /// A fresh build's comms server (its folders as built, its meter as it makes it when it
+    /// starts) read by a read scheme of the registered meter types.
+    /// </summary>
+    public static void FLAGReadRegistered()
+    {
+      using (ECommsTestSetUp lSetUp = new ECommsTestSetUp(ECommsTestSetUp.RegisteredMeterTypes))
+      {
+        lSetUp.NewConnection(ENConnectionType.Optical, "Bench optical");
+        Execute(NewRegisteredReadScheme(lSetUp.DB, "Read A1140"), "Bench optical", ECommsTestSetUp.PASSWORD);
+        Assert.True(ECommsTestSetUp.WaitFor(() => File.Exists(lSetUp.CommsLog)), "The comms server ran no session.");
+
+        Assert.Equal("000000", EGComms.Manager.ReadCommsLog(lSetUp.CommsLog).Single().AchievementCode);
+        Assert.Equal(ENMeterType.A1140_02_001, ScanReading(lSetUp, "Read A1140").MeterType.MeterType);
       }
     }
 

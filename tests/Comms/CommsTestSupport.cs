@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using libCosemClientDotNet;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
+using TELLERA.Tests.MeterTypes;
 using TELLERA.Tests.PlugIns;
 using TELLERA.Tests.Schemes;
 
@@ -24,7 +25,7 @@ namespace TELLERA.Tests.Comms
   {
     public ECCommsTestFLAGMeterType() : base(new ECMDA100CFlag()) { }
 
-    protected override IESignOn[] CompatibleSignOns { get { return new[] { EGMeterType.Factory.NewSignOn("050", "004", "A1") }; } }
+    protected override IESignOn[] CompatibleSignOns { get { return new[] { EGMeterType.Factory.NewSignOn("051", "001", "02") }; } }
     protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { return pSetType == ENPMUSetType.MeterSchemeID; }
     public override List<IESelection<int>> ElementSelections { get { return new List<IESelection<int>>(); } }
     public override List<IESelection<bool>> LoadProfilingSelections { get { return new List<IESelection<bool>>(); } }
@@ -201,11 +202,19 @@ namespace TELLERA.Tests.Comms
     public readonly string Folder = (string)AppDomain.CurrentDomain.GetData(ECommsDomain.FOLDER) ?? ECommsDomain.NewFolder();
     public readonly IEDBConnection DB;
 
-    public ECommsTestSetUp(IEMeterType pMeterType)
+    public ECommsTestSetUp(IEMeterType pMeterType) : this(() => ECCommsTestMeterTypeManager.Create(pMeterType)) { }
+
+    /// <summary>
+    /// The same with the meter-type manager pManager gives once the database is open.
+    /// </summary>
+    public ECommsTestSetUp(Func<IEMeterTypeManager> pManager)
     {
       string lBuild = Path.GetDirectoryName(typeof(ECommsTestSetUp).Assembly.Location);
       Directory.CreateDirectory(CommsAppFolder);
       Directory.CreateDirectory(ChirpsFolder);
+      // The comms server's folders, as the build lays them out.
+      foreach (string lDirectory in Directory.GetDirectories(Path.Combine(lBuild, "CommsApp")))
+        Directory.CreateDirectory(Path.Combine(CommsAppFolder, Path.GetFileName(lDirectory)));
       File.Copy(Path.Combine(lBuild, "CommsApp", "CommsApp.exe"), Path.Combine(CommsAppFolder, "CommsApp.exe"));
       File.Copy(Path.Combine(lBuild, "Chirps", "Chirpspc.exe"), Path.Combine(ChirpsFolder, "Chirpspc.exe"));
       File.WriteAllLines(Path.Combine(CommsAppFolder, "CommsApp.ini"), new[] { "Port=" + FreePort() });
@@ -217,7 +226,16 @@ namespace TELLERA.Tests.Comms
 
       DB = ESchemeTestSetUp.Open(Folder);
       FManagerBefore = FManagerField.GetValue(null);
-      FManagerField.SetValue(null, ECCommsTestMeterTypeManager.Create(pMeterType));
+      FManagerField.SetValue(null, pManager());
+    }
+
+    /// <summary>
+    /// The meter-type plug-in's manager once its capabilities check has passed, with the A1120
+    /// and A1140 Rev C meter types (issue 02), one of which the simulated FLAG meter signs on as.
+    /// </summary>
+    public static IEMeterTypeManager RegisteredMeterTypes()
+    {
+      return ECCheckedMeterTypeManager.Create(EMeterTypeTestSetUp.Capabilities(EMeterTypeTestSetUp.Family(ENMeterFamily.A112040, "IncludeIssue02=\"Y\"")));
     }
 
     public string CommsAppFolder { get { return Path.Combine(Folder, "CommsApp"); } }

@@ -82,6 +82,33 @@ namespace TELLERA.Tests.Comms
     }
 
     [Fact]
+    public void CommsSettingsOfAConnectionWithoutDSMGiveAScriptWithDSMOff()
+    {
+      ECommsDomain.Run(ConnectionWithoutDSM);
+    }
+
+    /// <summary>
+    /// The comms settings dialogue, answered as the user answers it, hands its connection on to
+    /// the MPL script of a scheme whose meter types support DSM.
+    /// </summary>
+    private static void ConnectionWithoutDSM()
+    {
+      using (ECommsTestSetUp lSetUp = new ECommsTestSetUp(ECommsTestSetUp.RegisteredMeterTypes))
+      {
+        Assert.False(lSetUp.NewConnection(ENConnectionType.Optical, "Bench optical").UseDSM);
+        IEReadScheme lScheme = CommsJobScenarios.NewRegisteredReadScheme(lSetUp.DB, "Read A1140");
+        string lScript = Path.Combine(lSetUp.Folder, "Read A1140.mmpl");
+        using (IUCommsSettings lDialogue = EGConnection.Factory.NewCommsSettingsForm(EGComms.Manager.GetCommsOptions(lScheme.SchemeType, lScheme.MeterTypes.SupportedCommsMethods), lScheme))
+        using (new ECommsSettingsAnswers("Bench optical", ECommsTestSetUp.PASSWORD))
+        {
+          Assert.Equal(System.Windows.Forms.DialogResult.OK, lDialogue.ShowDialog());
+          Assert.True(EGScheme.Factory.NewMPLGenerator().GenerateScript(lScript, lScheme, false, lDialogue.CommsSettings, 0));
+        }
+        Assert.Contains("\tDsenable \"false\"", File.ReadAllText(lScript));
+      }
+    }
+
+    [Fact]
     public void DLMSGetThroughTheClientLibraryReadsTheSimulatedMeter()
     {
       string lMeter = Path.Combine(Path.GetTempPath(), "pmu-dlms-get-" + Guid.NewGuid().ToString("N") + ".xml");

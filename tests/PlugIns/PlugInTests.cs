@@ -25,6 +25,12 @@ namespace TELLERA.Tests.PlugIns
     }
 
     [Fact]
+    public void LiveLinkSaysWhenTheMeterIsNotOneItServes()
+    {
+      EPlugInDomain.Run(PlugInScenarios.LiveLinkUnsupported);
+    }
+
+    [Fact]
     public void VirtualMeterMirrorsTheMetersDisplayAndButtons()
     {
       EPlugInDomain.Run(PlugInScenarios.VirtualMeter);
@@ -58,6 +64,7 @@ namespace TELLERA.Tests.PlugIns
     }
 
     public static void LiveLink() { using (PlugInScenarios lTest = new PlugInScenarios()) lTest.LiveLinkAndVerificationShowTheMetersValuesPrintAndReportALostSession(); }
+    public static void LiveLinkUnsupported() { using (PlugInScenarios lTest = new PlugInScenarios()) lTest.LiveLinkSaysWhenTheMeterIsNotOneItServes(); }
     public static void VirtualMeter() { using (PlugInScenarios lTest = new PlugInScenarios()) lTest.VirtualMeterMirrorsTheMetersDisplayAndButtons(); }
     public static void ContactorControl() { using (PlugInScenarios lTest = new PlugInScenarios()) lTest.ContactorControlReadsTheStateAndOpensArmsAndClosesTheContactor(); }
     public static void InstallationCheck() { using (PlugInScenarios lTest = new PlugInScenarios()) lTest.InstallationCheckWritesTheMetersValuesAndReportsAFailedCheck(); }
@@ -144,6 +151,26 @@ namespace TELLERA.Tests.PlugIns
 
         FServer.Stop();
         Assert.True(ELivePlugInSetUp.WaitFor(() => lEditor.Status == "The connection to the meter has been lost."), "status: " + lEditor.Status);
+      }
+      finally
+      {
+        lForm.Close();
+      }
+    }
+
+    /// <summary>
+    /// The simulated meter signs on as it does by default, as an A1140, which LiveLink does not
+    /// serve.
+    /// </summary>
+    private void LiveLinkSaysWhenTheMeterIsNotOneItServes()
+    {
+      IEPMUPlugIn lPlugIn = ELivePlugInSetUp.PlugIn("LiveLink", "ECPMULiveLinkPlugIn");
+      ELivePlugInSetUp.SetParameters(lPlugIn, ECommsAppStandIn.PASSWORD);
+      Form lForm = StartPlugIn(lPlugIn);
+      try
+      {
+        dynamic lEditor = ELivePlugInSetUp.AllControls(lForm).First(pControl => pControl.GetType().Name == "ECLiveLinkEditor");
+        Assert.True(ELivePlugInSetUp.WaitFor(() => lEditor.Status == "The meter is not supported by LiveLink."), "status: " + lEditor.Status);
       }
       finally
       {

@@ -111,6 +111,23 @@ namespace TELLERA.Tests.Pages.TariffAndDisplay
       Assert.Contains("Weekday", lReport);
     }
 
+    /// <summary>
+    /// A quick command (or script) of an A1120 scheme first asks its meter types for the password
+    /// level its writes need, over the methods an RS232 link ranks; the page's dummy display
+    /// procedure is known over FLAG.
+    /// </summary>
+    [Fact]
+    public void A1120SchemeWritesNeedTheMasterPasswordOverFLAG()
+    {
+      IEDBConnection lDB = EPageTestSetUp.Open(FFolder, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1120), "A1120TariffAndDisplay");
+      IUSchemeEditor lEditor = NewConfigScheme(lDB, ENMeterFamily.A112040, ENPageType.A1120TariffAndDisplay, "A1120 tariff");
+      EPageTestSetUp.Page(lEditor, ENPageType.A1120TariffAndDisplay).IsIncluded = true;
+      IEWriteScheme lScheme = (IEWriteScheme)lEditor.Scheme;
+
+      Assert.Equal(3, EGMeterType.Manager.GetMinimumFLAGPasswordLevel(lScheme.GetDataItems(lScheme.MeterTypes),
+        EGComms.Manager.RankedCommsMethods(ENConnectionType.RS232, lScheme.SchemeType, lScheme.MeterTypes.SupportedCommsMethods)));
+    }
+
     [Fact]
     public void A1120DisplaySequenceRefusesItemsBeyondItsSize()
     {
