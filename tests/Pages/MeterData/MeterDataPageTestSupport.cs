@@ -100,8 +100,12 @@ namespace TELLERA.Tests.Pages.MeterData
 
     public static IEDBConnection Open(string pFolder, ENMeterFamily pFamily, ECMeterType pMeterType)
     {
+      // The plug-ins are loaded before the scheme manager is asked for, which their loading brings in.
       if (!FPlugInsReady)
-        EGScheme.Manager.PagePlugIns.AddRange(EReadPagesTestSetUp.LoadPlugIns(PLUG_INS));
+      {
+        List<IEPagePlugIn> lPlugIns = EReadPagesTestSetUp.LoadPlugIns(PLUG_INS);
+        EGScheme.Manager.PagePlugIns.AddRange(lPlugIns);
+      }
       FPlugInsReady = true;
       return EReadPagesTestSetUp.OpenDatabase(pFolder, pFamily, pMeterType);
     }
