@@ -1350,6 +1350,8 @@ namespace TELLERA.PMU
                             case ENPMUSetType.InstrProfChannelDefinitionA1140:
                             case ENPMUSetType.A112004TariffAndDisplay:
                             case ENPMUSetType.A112004DeferredTariffAndDisplay:
+                            case ENPMUSetType.PagesToRead:
+                            case ENPMUSetType.ReadSummary:
                                 return true;
                             default:
                                 break;

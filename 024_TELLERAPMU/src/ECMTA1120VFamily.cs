@@ -15,7 +15,7 @@ namespace TELLERA.PMU
         /// explicit false here overrides whatever the base would answer.
         /// </summary>
         protected override bool IsCompatible(ENPMUSetType pSetType, ENSchemeType pSchemeType) { switch (pSchemeType) {case ENSchemeType.Read:case ENSchemeType.Reading:
-                        switch (pSetType) {case ENPMUSetType.ModelCode:case ENPMUSetType.PagesToRead:case ENPMUSetType.NamePlateSerialNumber: return false;
+                        switch (pSetType) {case ENPMUSetType.ModelCode:case ENPMUSetType.NamePlateSerialNumber: return false;
                             case ENPMUSetType.A1120TariffAndDisplay:case ENPMUSetType.Level4Password:case ENPMUSetType.DemandPeriodA1140: return true;}
                         break;
                     case ENSchemeType.Configuration:

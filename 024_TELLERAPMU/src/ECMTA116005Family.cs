@@ -194,6 +194,12 @@ namespace TELLERA.PMU
                             case ENPMUSetType.HistoricalSecurityA1140:
                             case ENPMUSetType.A112003TariffAndDisplay:
                             case ENPMUSetType.A112003DeferredTariffAndDisplay:
+                            case ENPMUSetType.Level1Password:
+                            case ENPMUSetType.Level2Password:
+                            case ENPMUSetType.Level3Password:
+                            case ENPMUSetType.RelayHeader:
+                            case ENPMUSetType.RelayConfigurationA1120:
+                            case ENPMUSetType.ResetLatchedRelays:
                                 return true;
 
                             default:

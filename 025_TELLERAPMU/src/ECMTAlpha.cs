@@ -2086,6 +2086,7 @@ namespace TELLERA.PMU
                         case ENPMUSetType.CustomerRegister1Sources2:
                         case ENPMUSetType.CustomerRegister1Sources5:
                         case ENPMUSetType.CustomerRegister2Sources2:
+                        case ENPMUSetType.ReadSummary:
                             return true;
                     }
                     break;
@@ -2139,6 +2140,24 @@ namespace TELLERA.PMU
                         case ENPMUSetType.VoltageImbalanceThreshold:
                         case ENPMUSetType.CustomerRegister1Sources5:
                         case ENPMUSetType.CustomerRegister2Sources2:
+                        case ENPMUSetType.A1700DisplayCRC:
+                        case ENPMUSetType.InputModuleConfigurationHeader:
+                        case ENPMUSetType.InputModuleConfiguration:
+                        case ENPMUSetType.InputModuleInstall:
+                        case ENPMUSetType.InputModuleSynchronisation:
+                        case ENPMUSetType.InputModuleRegisterFormat:
+                        case ENPMUSetType.InstrumentationEventsHeader:
+                        case ENPMUSetType.InstrumentationEvent:
+                        case ENPMUSetType.Level1Password:
+                        case ENPMUSetType.Level2Password:
+                        case ENPMUSetType.Level3Password:
+                        case ENPMUSetType.TimeAdjustment:
+                        case ENPMUSetType.DaylightSavingSetupA1700:
+                        case ENPMUSetType.MeterSchemeID:
+                        case ENPMUSetType.NamePlateSerialNumber:
+                        case ENPMUSetType.ManufacturingSerialNumber:
+                        case ENPMUSetType.ConfigurationNumber:
+                        case ENPMUSetType.OutstationNumber:
                             return true;
                     }
                     break;

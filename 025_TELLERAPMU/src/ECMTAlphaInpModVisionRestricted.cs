@@ -214,7 +214,6 @@ namespace TELLERA.PMU
                     {
                         case ENPMUSetType.ModelCode:
                             return true;
-                        case ENPMUSetType.PagesToRead:
                         case ENPMUSetType.ConfigurationNumber:
                         case ENPMUSetType.Level3Password:
                         case ENPMUSetType.TimeAdjustment:
@@ -254,12 +253,6 @@ namespace TELLERA.PMU
                 case ENSchemeType.Configuration:
                     switch (pSetType)
                     {
-                        case ENPMUSetType.ConfigurationNumber:
-                        case ENPMUSetType.MeterSchemeID:
-                        case ENPMUSetType.Level1Password:
-                        case ENPMUSetType.Level2Password:
-                        case ENPMUSetType.Level3Password:
-                        case ENPMUSetType.TimeAdjustment:
                         case ENPMUSetType.DaylightSavingSetup:
                         case ENPMUSetType.InstantaneousValues:
                         case ENPMUSetType.ClearLoadProfile:
@@ -284,11 +277,9 @@ namespace TELLERA.PMU
                         case ENPMUSetType.RelayConfigurationA1700Relays5to8:
                         case ENPMUSetType.LoadProfileEventConfig:
                         case ENPMUSetType.DisplayTimingA1700:
-                        case ENPMUSetType.DaylightSavingSetupA1700:
                         case ENPMUSetType.CustomerRegister1Sources2:
                         case ENPMUSetType.CurrentValuesA1700:
                         case ENPMUSetType.CurrentValuesA1700CD:
-                        case ENPMUSetType.InstrumentationEventsHeader:
                         case ENPMUSetType.TLCPowerLineLosses:
                         case ENPMUSetType.TLCDistributionTransformerLosses:
                             return false;

@@ -1459,6 +1459,7 @@ namespace TELLERA.PMU
                         case ENPMUSetType.ExternalMessageOverride:
                         case ENPMUSetType.VersionInfoFWandCE:
                         case ENPMUSetType.DaylightSavingSetupAMI:
+                        case ENPMUSetType.ReadSummary:
                             return true;
                     }
                     break;
@@ -1515,6 +1516,7 @@ namespace TELLERA.PMU
                         case ENPMUSetType.LongPowerFailThreshold:
                         case ENPMUSetType.ExternalMessageOverride:
                         case ENPMUSetType.DaylightSavingSetupAMI:
+                        case ENPMUSetType.HardwareAMISP:
                             return true;
                     }
                     break;
