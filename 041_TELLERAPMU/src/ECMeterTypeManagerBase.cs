@@ -390,6 +390,8 @@ namespace TELLERA.PMU
                     return ELMeterTypeCommon.OutputFormatNameQuickCommand;
                 case ENOutputFormat.XML:
                     return ELMeterTypeCommon.OutputFormatNameCommandFile;
+                case ENOutputFormat.ManufacturingScript:
+                    return ELMeterTypeCommon.OutputFormatNameManufacturingScript;
                 default:
                     return ELMeterTypeCommon.OutputFormatNameUnsupported;
             }

@@ -1117,6 +1117,12 @@ namespace TELLERA.PMU {
             }
         }
         
+        internal static string OutputFormatNameManufacturingScript {
+            get {
+                return ResourceManager.GetString("OutputFormatNameManufacturingScript", resourceCulture);
+            }
+        }
+        
         internal static string OutputFormatNameMPLScript {
             get {
                 return ResourceManager.GetString("OutputFormatNameMPLScript", resourceCulture);

@@ -223,6 +223,14 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void SendToItemsShowTheOutputFormatsPlainNames()
+    {
+      ECCheckedMeterTypeManager lManager = AllFamilies(true);
+      Assert.Equal(new[] { "Printer", "Meter", "HTML", "CSV", "MPL Script", "Export File", "Quick Command", "Command File", "Manufacturing Script" },
+        Enum.GetValues(typeof(ENOutputFormat)).Cast<ENOutputFormat>().Select(lManager.GetOutputFormatName).ToArray());
+    }
+
+    [Fact]
     public void CompatibilityDialogOffersTheFamilyGroupsAndSavesThePerFamilyDefaults()
     {
       ECCheckedMeterTypeManager lManager = AllFamilies();
