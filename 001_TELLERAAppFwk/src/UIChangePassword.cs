@@ -8,7 +8,6 @@ namespace TELLERA.AppFwk
 	internal class UIChangePassword : Form
 	{
 		string FEncryptedPassword = "";
-		bool FValidateOnExit = false;
 		System.ComponentModel.IContainer components = null;
 		public UIChangePassword()
 		{
@@ -52,16 +51,6 @@ namespace TELLERA.AppFwk
 			{
 				EGFwk.HandleException(pError);
 			}
-		}
-
-		private void btnOK_Click(object sender, EventArgs e)
-		{
-			FValidateOnExit = true;
-		}
-
-		private void btnCancel_Click(object sender, EventArgs e)
-		{
-			FValidateOnExit = false;
 		}
 
 		/// <summary>
@@ -237,7 +226,6 @@ namespace TELLERA.AppFwk
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 21;
 			this.btnCancel.Text = "&Cancel";
-			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			// 
 			// btnOK
 			// 
@@ -247,7 +235,6 @@ namespace TELLERA.AppFwk
 			this.btnOK.Size = new System.Drawing.Size(75, 23);
 			this.btnOK.TabIndex = 20;
 			this.btnOK.Text = "&OK";
-			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// UIChangePassword
 			// 

@@ -124,12 +124,6 @@ namespace TELLERA.AppFwk
 		}
 
 		/// <summary>
-		/// Set by OK and cleared by Cancel. Escape goes through the cancel button, so it also skips
-		/// validation.
-		/// </summary>
-		bool FDoValidation = false;
-
-		/// <summary>
 		/// A blank answer is refused only after OK and only when AllowBlank is false.
 		/// </summary>
 		private void UIInputBox_FormClosing(object sender, FormClosingEventArgs e)
@@ -147,16 +141,6 @@ namespace TELLERA.AppFwk
 			{
 				EGFwk.HandleException(pError);
 			}
-		}
-
-		private void btnOK_Click(object sender, EventArgs e)
-		{
-			FDoValidation = true;
-		}
-
-		private void btnCancel_Click(object sender, EventArgs e)
-		{
-			FDoValidation = false;
 		}
 
 		/// <summary>
@@ -203,7 +187,6 @@ namespace TELLERA.AppFwk
 			this.btnOK.TabIndex = 6;
 			this.btnOK.Text = "&OK";
 			this.btnOK.UseVisualStyleBackColor = true;
-			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// btnCancel
 			// 
@@ -214,7 +197,6 @@ namespace TELLERA.AppFwk
 			this.btnCancel.TabIndex = 7;
 			this.btnCancel.Text = "&Cancel";
 			this.btnCancel.UseVisualStyleBackColor = true;
-			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			// 
 			// txtAnswer
 			// 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 namespace TELLERA.AppFwk {
   internal class UINewSecurityRole : Form {
-    private bool                    FValidateOnExit;
     private readonly List<IESecurityRole> FRoles;
     private readonly IESecurityRole       FNewRole;
     private readonly IEDBConnection FDB;
@@ -60,14 +59,6 @@ namespace TELLERA.AppFwk {
         iNewAccess.PossibleLevels = iAccess.PossibleLevels;
         FNewRole.Access.Add(iNewAccess);
       }
-    }
-
-    private void btnOK_Click(object sender, EventArgs e) {
-      FValidateOnExit = true;
-    }
-
-    private void btnCancel_Click(object sender, EventArgs e) {
-      FValidateOnExit = false;
     }
 
     private void UINewSecurityRole_FormClosing(object sender, FormClosingEventArgs e) {
@@ -140,7 +131,6 @@ namespace TELLERA.AppFwk {
       btnCancel.Size         = new Size(75, 23);
       btnCancel.TabIndex     = 15;
       btnCancel.Text         = "&Cancel";
-      btnCancel.Click       += btnCancel_Click;
       // btnOK
       btnOK.DialogResult = DialogResult.OK;
       btnOK.Location     = new Point(120, 80);
@@ -148,7 +138,6 @@ namespace TELLERA.AppFwk {
       btnOK.Size         = new Size(75, 23);
       btnOK.TabIndex     = 14;
       btnOK.Text         = "&OK";
-      btnOK.Click       += btnOK_Click;
       // UINewSecurityRole
       AcceptButton        = btnOK;
       AutoScaleDimensions = new SizeF(6F, 13F);

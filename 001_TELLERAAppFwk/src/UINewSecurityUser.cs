@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 namespace TELLERA.AppFwk {
   internal class UINewSecurityUser : Form {
-    private bool                    FValidateOnExit;
     private string                  FCopiedPassword;
     private readonly List<IESecurityUser> FUsers;
     private readonly IESecurityUser       FNewUser;
@@ -93,14 +92,6 @@ namespace TELLERA.AppFwk {
           EGFwk.HandleException(exception);
         }
       }
-    }
-
-    private void btnOK_Click(object sender, EventArgs e) {
-      FValidateOnExit = true;
-    }
-
-    private void btnCancel_Click(object sender, EventArgs e) {
-      FValidateOnExit = false;
     }
 
     private void UINewSecurityUser_FormClosing(object sender, FormClosingEventArgs e) {
@@ -205,7 +196,6 @@ namespace TELLERA.AppFwk {
       btnCancel.Size         = new Size(75, 23);
       btnCancel.TabIndex     = 21;
       btnCancel.Text         = "&Cancel";
-      btnCancel.Click       += btnCancel_Click;
       // btnOK
       btnOK.DialogResult = DialogResult.OK;
       btnOK.Location     = new Point(124, 161);
@@ -213,7 +203,6 @@ namespace TELLERA.AppFwk {
       btnOK.Size         = new Size(75, 23);
       btnOK.TabIndex     = 20;
       btnOK.Text         = "&OK";
-      btnOK.Click       += btnOK_Click;
       // UINewSecurityUser
       AutoScaleDimensions = new SizeF(6F, 13F);
       AutoScaleMode       = AutoScaleMode.Font;
