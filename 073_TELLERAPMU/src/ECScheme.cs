@@ -38,8 +38,8 @@ namespace TELLERA.PMU
 
     /// <summary>
     /// Deleting a scheme also deletes its pages that no other scheme references; export and import
-    /// pages are never touched. On save only pages with groups are stored (the others are marked
-    /// unchanged), and pages no longer used are removed afterwards.
+    /// pages are never touched. On save only changed pages with groups are stored (the others are
+    /// marked unchanged), and pages no longer used are removed afterwards.
     /// </summary>
     protected override void DoSubSave()
       {
@@ -58,7 +58,7 @@ namespace TELLERA.PMU
         {
         foreach (IESchemePage SchemePage in Pages)
           {
-          if (SchemePage.Page.PageMode != ENPageMode.NotPersisted && SchemePage.Page.PageMode != ENPageMode.NotPersisted && SchemePage.Page.Groups.Count > 0)
+          if (SchemePage.Page.PageMode != ENPageMode.NotPersisted && SchemePage.Page.PageMode != ENPageMode.NotPersisted && SchemePage.Page.Groups.Count > 0 && SchemePage.IsDirty)
             {
             SchemePage.Save(false);
             }

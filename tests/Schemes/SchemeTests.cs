@@ -77,6 +77,22 @@ namespace TELLERA.Tests.Schemes
       Assert.Equal("2", ESchemeTestSetUp.TestPage(ESchemeTestSetUp.LoadWriteScheme(FDB, lItem)).Group.Value.Value);
     }
 
+    /// <summary>
+    /// A new scheme saved first with the name left empty (its untouched page is not stored) is
+    /// named, changed and saved again.
+    /// </summary>
+    [Fact]
+    public void NewSchemeSavedWithNoNameIsSavedAgainWithAName()
+    {
+      IEWriteScheme lScheme = EGScheme.Factory.NewWriteScheme(FDB, EGMeterType.Manager.GetDefaults(FDB, ECTestMeterTypeManager.FAMILY), ECTestMeterTypeManager.FAMILY, null);
+      IESchemeTreeItem lItem = lScheme.Save(SchemeFolder, null);
+      lScheme.SetName("Named later", true);
+      ESchemeTestSetUp.TestPage(lScheme).Group.Value.Value = "3";
+      lScheme.Save(SchemeFolder, lItem);
+
+      Assert.Equal("3", ESchemeTestSetUp.TestPage(ESchemeTestSetUp.LoadWriteScheme(FDB, lItem)).Group.Value.Value);
+    }
+
     [Fact]
     public void CopyAndRenameKeepThePages()
     {
