@@ -38,6 +38,14 @@ namespace TELLERA.PMU
         private readonly ToolStripSeparator FMainPlugInSeparator = new ToolStripSeparator();
 
         /// <summary>
+        /// Mono offers a shortcut key to the menus of every window under the main window, not only
+        /// to the active one's. The menus' keys are kept here and set only while this window is
+        /// active.
+        /// </summary>
+        private readonly Dictionary<ToolStripMenuItem, Keys> FShortCutKeys = new Dictionary<ToolStripMenuItem, Keys>();
+        private bool FActive;
+
+        /// <summary>
         /// The tree node whose children fill the list. List drops, Open and the list menu act on
         /// it.
         /// </summary>
@@ -72,10 +80,34 @@ namespace TELLERA.PMU
 
         private void EnableDeleteShortCuts()
         {
+            // An edit ended by a click in another window leaves the keys to the next activation.
+            if (!FActive)
+            {
+                return;
+            }
             tsmiDelete.ShortcutKeys = Keys.Delete;
             tsmiFileFolderDelete.ShortcutKeys = Keys.Delete;
             tsmiFileMeterDelete.ShortcutKeys = Keys.Delete;
             tsmiTreeDelete.ShortcutKeys = Keys.Delete;
+        }
+
+        private void KeepShortCuts(ToolStripItemCollection pItems)
+        {
+            foreach (ToolStripMenuItem lMenuItem in pItems.OfType<ToolStripMenuItem>())
+            {
+                FShortCutKeys.Add(lMenuItem, lMenuItem.ShortcutKeys);
+                lMenuItem.ShortcutKeys = Keys.None;
+                KeepShortCuts(lMenuItem.DropDownItems);
+            }
+        }
+
+        private void SetShortCuts(bool pActive)
+        {
+            FActive = pActive;
+            foreach (KeyValuePair<ToolStripMenuItem, Keys> lShortCut in FShortCutKeys)
+            {
+                lShortCut.Key.ShortcutKeys = pActive ? lShortCut.Value : Keys.None;
+            }
         }
 
         /// <summary>
@@ -380,6 +412,10 @@ namespace TELLERA.PMU
                 FMainSendToMenuItems.Add(lMenuItem);
                 lIndex++;
             }
+            //the window starts inactive, so its shortcut keys wait for its activation..
+            KeepShortCuts(cmsTree.Items);
+            KeepShortCuts(cmsListView.Items);
+            KeepShortCuts(mnsMain.Items);
 
             EGMeter.Manager.InitialiseTreeItems(EGDatabase.MainDB);
             FTreeManager.Initialise();
@@ -1095,6 +1131,16 @@ namespace TELLERA.PMU
             {
                 EGFwk.HandleException(lException);
             }
+        }
+
+        private void UIMeterManager_Activated(object sender, EventArgs e)
+        {
+            SetShortCuts(true);
+        }
+
+        private void UIMeterManager_Deactivate(object sender, EventArgs e)
+        {
+            SetShortCuts(false);
         }
 
         private void UIMeterManager_Load(object sender, EventArgs e)
@@ -2348,6 +2394,8 @@ namespace TELLERA.PMU
             this.MainMenuStrip = this.mnsMain;
             this.Name = "UIMeterManager";
             this.Text = "Meter Manager";
+            this.Activated += new System.EventHandler(this.UIMeterManager_Activated);
+            this.Deactivate += new System.EventHandler(this.UIMeterManager_Deactivate);
             this.Load += new System.EventHandler(this.UIMeterManager_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

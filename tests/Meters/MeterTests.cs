@@ -119,6 +119,31 @@ namespace TELLERA.Tests.Meters
       Assert.Empty(FDB.GetDataSet("SELECT MeterTreeItemID FROM MeterTreeItem WHERE MeterID = " + lItem.MeterID));
     }
 
+    /// <summary>
+    /// Mono offers a key to the menus of every window under the main window, and the Meter
+    /// Manager's Delete with no folder chosen fails on the missing current item.
+    /// </summary>
+    [Fact]
+    public void MeterManagerKeysActOnlyInItsOwnWindow()
+    {
+      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      using (Form lMain = new Form { IsMdiContainer = true })
+      {
+        Form lManager = (Form)EGMeter.Factory.NewUIMeterManager();
+        lManager.MdiParent = lMain;
+        TextBox lBox = new TextBox();
+        Form lOther = new Form { MdiParent = lMain };
+        lOther.Controls.Add(lBox);
+        lMain.Show();
+        lManager.Show();
+        lOther.Show();
+
+        Message lKey = Message.Create(lBox.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Delete, IntPtr.Zero);
+        Assert.False(lBox.PreProcessMessage(ref lKey));
+        Assert.Empty(lAnswers.Messages);
+      }
+    }
+
     [Fact]
     public void ImportedMeterIsMovedRenamedAndDeletedInTheSameRun()
     {
