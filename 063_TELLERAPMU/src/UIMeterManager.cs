@@ -412,7 +412,7 @@ namespace TELLERA.PMU
                 FMainSendToMenuItems.Add(lMenuItem);
                 lIndex++;
             }
-            //the window starts inactive, so its shortcut keys wait for its activation..
+            // The window starts inactive, so its shortcut keys wait for its activation.
             KeepShortCuts(cmsTree.Items);
             KeepShortCuts(cmsListView.Items);
             KeepShortCuts(mnsMain.Items);
