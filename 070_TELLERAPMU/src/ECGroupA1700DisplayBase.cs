@@ -186,6 +186,7 @@ namespace TELLERA.PMU
 
         protected override void DoSubState(IEState pState)
         {
+            base.DoSubState(pState);
             FUserMessages.SetState(pState);
             FDefault.SetState(pState);
             FConsumer.SetState(pState);

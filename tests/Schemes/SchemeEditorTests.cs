@@ -74,5 +74,29 @@ namespace TELLERA.Tests.Schemes
         Assert.Empty(lAnswers.Errors);
       }
     }
+
+    /// <summary>
+    /// A new A1700 scheme saved, given a Consumer sequence item on its display page and saved
+    /// again, closes without asking to save and opens again with the item.
+    /// </summary>
+    [Fact]
+    public void SavedA1700DisplaySchemeClosesWithoutAskingToSaveAndKeepsItsConsumerItem()
+    {
+      IEDBConnection lDB = EPageTestSetUp.Open(Directory.CreateDirectory(Path.Combine(FFolder, "A1700")).FullName, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1700), "A1700Display");
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(lDB, ENMeterFamily.Alpha, "A1700 display");
+      IESchemeTreeItem lItem = EPageTestSetUp.Save(lEditor);
+      ECGroupA1700DisplayBase lGroup = EPageTestSetUp.Page(lEditor, ENPageType.A1700Display).Groups.OfType<ECGroupA1700DisplayBase>().Single();
+      lGroup.Consumer.AddDisplayItem(ENA1700DisplayItem.CurrentTime, false, null);
+      lGroup.UpdateMeterData();
+      lEditor.Scheme.Save(EPageTestSetUp.SchemeFolder, lItem);
+      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      {
+        ((Form)lEditor).Close();
+        Assert.Empty(lAnswers.Errors);
+      }
+
+      lGroup = EPageTestSetUp.Page(EPageTestSetUp.OpenConfigScheme(lDB, lItem), ENPageType.A1700Display).Groups.OfType<ECGroupA1700DisplayBase>().Single();
+      Assert.Equal(new[] { ENA1700DisplayItem.CurrentTime }, lGroup.Consumer.Items.NonDeletedItems.Select(pItem => pItem.ItemType).ToArray());
+    }
   }
 }
