@@ -370,6 +370,8 @@ namespace TELLERA.PMU
             this.MainMenuStrip = this.mnsMain;
             this.Name = "UIMeterListManager";
             this.Text = "Meter List Manager";
+            this.Activated += new System.EventHandler(this.UIMeterListManager_Activated);
+            this.Deactivate += new System.EventHandler(this.UIMeterListManager_Deactivate);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UIMeterListManager_FormClosing);
             this.Load += new System.EventHandler(this.UIMeterManager_Load);
             this.cmsTree.ResumeLayout(false);

@@ -21,6 +21,12 @@ namespace TELLERA.PMU
         /// </summary>
         private readonly List<ToolStripMenuItem> FFileSendToMenuItems = new List<ToolStripMenuItem>();
         private readonly List<ToolStripMenuItem> FTreeSendToMenuItems = new List<ToolStripMenuItem>();
+        /// <summary>
+        /// Mono offers a shortcut key to the menus of every window under the main window, not only
+        /// to the active one's. The menus' keys are kept here and set only while this window is
+        /// active.
+        /// </summary>
+        private readonly Dictionary<ToolStripMenuItem, Keys> FShortCutKeys = new Dictionary<ToolStripMenuItem, Keys>();
         
         #endregion
 
@@ -82,6 +88,24 @@ namespace TELLERA.PMU
             }
         }
         
+        private void KeepShortCuts(ToolStripItemCollection pItems)
+        {
+            foreach (ToolStripMenuItem lMenuItem in pItems.OfType<ToolStripMenuItem>())
+            {
+                FShortCutKeys.Add(lMenuItem, lMenuItem.ShortcutKeys);
+                lMenuItem.ShortcutKeys = Keys.None;
+                KeepShortCuts(lMenuItem.DropDownItems);
+            }
+        }
+
+        private void SetShortCuts(bool pActive)
+        {
+            foreach (KeyValuePair<ToolStripMenuItem, Keys> lShortCut in FShortCutKeys)
+            {
+                lShortCut.Key.ShortcutKeys = pActive ? lShortCut.Value : Keys.None;
+            }
+        }
+
         private void DisplayTree()
         {
             trvMeterList.Nodes.Clear();
@@ -228,6 +252,9 @@ namespace TELLERA.PMU
         protected void InitialiseForm()
         {
             DisplayTree();
+            // The window starts inactive, so its shortcut keys wait for its activation.
+            KeepShortCuts(cmsTree.Items);
+            KeepShortCuts(mnsMain.Items);
         }
         
         /// <summary>
@@ -447,6 +474,16 @@ namespace TELLERA.PMU
             }
         }
 
+        private void UIMeterListManager_Activated(object sender, EventArgs e)
+        {
+            SetShortCuts(true);
+        }
+
+        private void UIMeterListManager_Deactivate(object sender, EventArgs e)
+        {
+            SetShortCuts(false);
+        }
+
         private void UIMeterManager_Load(object sender, EventArgs e)
         {
             try
@@ -504,6 +541,8 @@ namespace TELLERA.PMU
                     FTreeSendToMenuItems.Add(lMenuItem);
                     lOffset++;
                 }
+                KeepShortCuts(tsmiFileSendTo.DropDownItems);
+                KeepShortCuts(tsmiTreeSendTo.DropDownItems);
                 
                 SetMainMenuState();
                 SetTreeMenuState();

@@ -144,6 +144,29 @@ namespace TELLERA.Tests.Meters
       }
     }
 
+    /// <summary>
+    /// The program makes the Meter List Manager hidden at its start; its Ctrl+N made a new meter
+    /// list while another window was in use.
+    /// </summary>
+    [Fact]
+    public void MeterListManagerKeysActOnlyInItsOwnWindow()
+    {
+      using (EDialogAnswers lAnswers = new EDialogAnswers("List 1"))
+      using (Form lMain = new Form { IsMdiContainer = true })
+      {
+        Form lManager = (Form)EGMeterList.Factory.NewUIMeterListManager();
+        lManager.MdiParent = lMain;
+        TextBox lBox = new TextBox();
+        Form lOther = new Form { MdiParent = lMain };
+        lOther.Controls.Add(lBox);
+        lMain.Show();
+        lOther.Show();
+
+        Message lKey = Message.Create(lBox.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(Keys.Control | Keys.N), IntPtr.Zero);
+        Assert.False(lBox.PreProcessMessage(ref lKey));
+      }
+    }
+
     [Fact]
     public void ImportedMeterIsMovedRenamedAndDeletedInTheSameRun()
     {
