@@ -1169,6 +1169,21 @@ namespace TELLERA.AppFwk
         }
 
         /// <summary>
+        /// Mono offers a shortcut key to the menus of every window under the main window, not only
+        /// to the active one's. Keeps the keys of the items and their sub-items in pKeys and clears
+        /// them, for SetShortCuts to set while their window is active.
+        /// </summary>
+        public static void KeepShortCuts(this ToolStripItemCollection pItems, Dictionary<ToolStripMenuItem, Keys> pKeys)
+        {
+            foreach (ToolStripMenuItem lMenuItem in pItems.OfType<ToolStripMenuItem>())
+            {
+                pKeys.Add(lMenuItem, lMenuItem.ShortcutKeys);
+                lMenuItem.ShortcutKeys = Keys.None;
+                lMenuItem.DropDownItems.KeepShortCuts(pKeys);
+            }
+        }
+
+        /// <summary>
         /// Checks whether a string represents a valid hexadecimal number.
         /// </summary>
         /// <param name="pValue">The string to be checked.</param>
@@ -1560,6 +1575,18 @@ namespace TELLERA.AppFwk
         public static void SetRegistryUserValue(string pEntry, object pValue)
         {
             SetRegistryValue(Registry.CurrentUser, "", pEntry, pValue);
+        }
+
+        /// <summary>
+        /// Sets the shortcut keys kept by KeepShortCuts while their window is active, and clears
+        /// them while it is not.
+        /// </summary>
+        public static void SetShortCuts(this Dictionary<ToolStripMenuItem, Keys> pKeys, bool pActive)
+        {
+            foreach (KeyValuePair<ToolStripMenuItem, Keys> lShortCut in pKeys)
+            {
+                lShortCut.Key.ShortcutKeys = pActive ? lShortCut.Value : Keys.None;
+            }
         }
 
         /// <summary>

@@ -22,9 +22,7 @@ namespace TELLERA.PMU
         private readonly List<ToolStripMenuItem> FFileSendToMenuItems = new List<ToolStripMenuItem>();
         private readonly List<ToolStripMenuItem> FTreeSendToMenuItems = new List<ToolStripMenuItem>();
         /// <summary>
-        /// Mono offers a shortcut key to the menus of every window under the main window, not only
-        /// to the active one's. The menus' keys are kept here and set only while this window is
-        /// active.
+        /// The menus' shortcut keys, set only while this window is active (EGFwk.KeepShortCuts).
         /// </summary>
         private readonly Dictionary<ToolStripMenuItem, Keys> FShortCutKeys = new Dictionary<ToolStripMenuItem, Keys>();
         
@@ -88,24 +86,6 @@ namespace TELLERA.PMU
             }
         }
         
-        private void KeepShortCuts(ToolStripItemCollection pItems)
-        {
-            foreach (ToolStripMenuItem lMenuItem in pItems.OfType<ToolStripMenuItem>())
-            {
-                FShortCutKeys.Add(lMenuItem, lMenuItem.ShortcutKeys);
-                lMenuItem.ShortcutKeys = Keys.None;
-                KeepShortCuts(lMenuItem.DropDownItems);
-            }
-        }
-
-        private void SetShortCuts(bool pActive)
-        {
-            foreach (KeyValuePair<ToolStripMenuItem, Keys> lShortCut in FShortCutKeys)
-            {
-                lShortCut.Key.ShortcutKeys = pActive ? lShortCut.Value : Keys.None;
-            }
-        }
-
         private void DisplayTree()
         {
             trvMeterList.Nodes.Clear();
@@ -253,8 +233,8 @@ namespace TELLERA.PMU
         {
             DisplayTree();
             // The window starts inactive, so its shortcut keys wait for its activation.
-            KeepShortCuts(cmsTree.Items);
-            KeepShortCuts(mnsMain.Items);
+            cmsTree.Items.KeepShortCuts(FShortCutKeys);
+            mnsMain.Items.KeepShortCuts(FShortCutKeys);
         }
         
         /// <summary>
@@ -476,12 +456,12 @@ namespace TELLERA.PMU
 
         private void UIMeterListManager_Activated(object sender, EventArgs e)
         {
-            SetShortCuts(true);
+            FShortCutKeys.SetShortCuts(true);
         }
 
         private void UIMeterListManager_Deactivate(object sender, EventArgs e)
         {
-            SetShortCuts(false);
+            FShortCutKeys.SetShortCuts(false);
         }
 
         private void UIMeterManager_Load(object sender, EventArgs e)
@@ -541,8 +521,8 @@ namespace TELLERA.PMU
                     FTreeSendToMenuItems.Add(lMenuItem);
                     lOffset++;
                 }
-                KeepShortCuts(tsmiFileSendTo.DropDownItems);
-                KeepShortCuts(tsmiTreeSendTo.DropDownItems);
+                tsmiFileSendTo.DropDownItems.KeepShortCuts(FShortCutKeys);
+                tsmiTreeSendTo.DropDownItems.KeepShortCuts(FShortCutKeys);
                 
                 SetMainMenuState();
                 SetTreeMenuState();

@@ -38,9 +38,7 @@ namespace TELLERA.PMU
         private readonly ToolStripSeparator FMainPlugInSeparator = new ToolStripSeparator();
 
         /// <summary>
-        /// Mono offers a shortcut key to the menus of every window under the main window, not only
-        /// to the active one's. The menus' keys are kept here and set only while this window is
-        /// active.
+        /// The menus' shortcut keys, set only while this window is active (EGFwk.KeepShortCuts).
         /// </summary>
         private readonly Dictionary<ToolStripMenuItem, Keys> FShortCutKeys = new Dictionary<ToolStripMenuItem, Keys>();
         private bool FActive;
@@ -89,25 +87,6 @@ namespace TELLERA.PMU
             tsmiFileFolderDelete.ShortcutKeys = Keys.Delete;
             tsmiFileMeterDelete.ShortcutKeys = Keys.Delete;
             tsmiTreeDelete.ShortcutKeys = Keys.Delete;
-        }
-
-        private void KeepShortCuts(ToolStripItemCollection pItems)
-        {
-            foreach (ToolStripMenuItem lMenuItem in pItems.OfType<ToolStripMenuItem>())
-            {
-                FShortCutKeys.Add(lMenuItem, lMenuItem.ShortcutKeys);
-                lMenuItem.ShortcutKeys = Keys.None;
-                KeepShortCuts(lMenuItem.DropDownItems);
-            }
-        }
-
-        private void SetShortCuts(bool pActive)
-        {
-            FActive = pActive;
-            foreach (KeyValuePair<ToolStripMenuItem, Keys> lShortCut in FShortCutKeys)
-            {
-                lShortCut.Key.ShortcutKeys = pActive ? lShortCut.Value : Keys.None;
-            }
         }
 
         /// <summary>
@@ -413,9 +392,9 @@ namespace TELLERA.PMU
                 lIndex++;
             }
             // The window starts inactive, so its shortcut keys wait for its activation.
-            KeepShortCuts(cmsTree.Items);
-            KeepShortCuts(cmsListView.Items);
-            KeepShortCuts(mnsMain.Items);
+            cmsTree.Items.KeepShortCuts(FShortCutKeys);
+            cmsListView.Items.KeepShortCuts(FShortCutKeys);
+            mnsMain.Items.KeepShortCuts(FShortCutKeys);
 
             EGMeter.Manager.InitialiseTreeItems(EGDatabase.MainDB);
             FTreeManager.Initialise();
@@ -1135,12 +1114,14 @@ namespace TELLERA.PMU
 
         private void UIMeterManager_Activated(object sender, EventArgs e)
         {
-            SetShortCuts(true);
+            FActive = true;
+            FShortCutKeys.SetShortCuts(true);
         }
 
         private void UIMeterManager_Deactivate(object sender, EventArgs e)
         {
-            SetShortCuts(false);
+            FActive = false;
+            FShortCutKeys.SetShortCuts(false);
         }
 
         private void UIMeterManager_Load(object sender, EventArgs e)

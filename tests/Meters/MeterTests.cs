@@ -120,17 +120,19 @@ namespace TELLERA.Tests.Meters
     }
 
     /// <summary>
-    /// Mono offers a key to the menus of every window under the main window, and the Meter
-    /// Manager's Delete with no folder chosen fails on the missing current item.
+    /// Mono offers a key to the menus of every window under the main window: the Meter Manager's
+    /// Delete with no folder chosen failed on the missing current item, and the Meter List
+    /// Manager, made hidden at the program's start, took Ctrl+N.
     /// </summary>
     [Fact]
-    public void MeterManagerKeysActOnlyInItsOwnWindow()
+    public void MeterManagersKeysActOnlyInTheirOwnWindow()
     {
-      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      using (EDialogAnswers lAnswers = new EDialogAnswers("List 1"))
       using (Form lMain = new Form { IsMdiContainer = true })
       {
         Form lManager = (Form)EGMeter.Factory.NewUIMeterManager();
         lManager.MdiParent = lMain;
+        ((Form)EGMeterList.Factory.NewUIMeterListManager()).MdiParent = lMain;
         TextBox lBox = new TextBox();
         Form lOther = new Form { MdiParent = lMain };
         lOther.Controls.Add(lBox);
@@ -138,32 +140,12 @@ namespace TELLERA.Tests.Meters
         lManager.Show();
         lOther.Show();
 
-        Message lKey = Message.Create(lBox.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Delete, IntPtr.Zero);
-        Assert.False(lBox.PreProcessMessage(ref lKey));
+        foreach (Keys lKeyData in new[] { Keys.Delete, Keys.Control | Keys.N })
+        {
+          Message lKey = Message.Create(lBox.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)lKeyData, IntPtr.Zero);
+          Assert.False(lBox.PreProcessMessage(ref lKey));
+        }
         Assert.Empty(lAnswers.Messages);
-      }
-    }
-
-    /// <summary>
-    /// The program makes the Meter List Manager hidden at its start; its Ctrl+N made a new meter
-    /// list while another window was in use.
-    /// </summary>
-    [Fact]
-    public void MeterListManagerKeysActOnlyInItsOwnWindow()
-    {
-      using (EDialogAnswers lAnswers = new EDialogAnswers("List 1"))
-      using (Form lMain = new Form { IsMdiContainer = true })
-      {
-        Form lManager = (Form)EGMeterList.Factory.NewUIMeterListManager();
-        lManager.MdiParent = lMain;
-        TextBox lBox = new TextBox();
-        Form lOther = new Form { MdiParent = lMain };
-        lOther.Controls.Add(lBox);
-        lMain.Show();
-        lOther.Show();
-
-        Message lKey = Message.Create(lBox.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(Keys.Control | Keys.N), IntPtr.Zero);
-        Assert.False(lBox.PreProcessMessage(ref lKey));
       }
     }
 
