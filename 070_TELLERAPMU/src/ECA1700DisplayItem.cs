@@ -37,10 +37,10 @@ namespace TELLERA.PMU
             FSequence = pSequence;
             FItemType = pType;
 
-            // Only ExitMenu items own a linked sequence. It is a user menu in the same group, and
-            // it exits back to this item's sequence. All ExitMenu-only branches below assume it
+            // Only SubMenu items own a linked sequence. It is a user menu in the same group, and
+            // it exits back to this item's sequence. All SubMenu-only branches below assume it
             // exists.
-            if (pType == ENA1700DisplayItem.ExitMenu)
+            if (pType == ENA1700DisplayItem.SubMenu)
                 FLinkedSequence = new ECA1700DisplaySequence(DB, pSequence.Group, ENA1700DisplaySequenceType.UserMenu) { ExitSequence = pSequence };
 
             // Top line defaults to the shared default text for the given type. It stays empty when
@@ -59,9 +59,9 @@ namespace TELLERA.PMU
             get
             {
                 TreeNode n = new TreeNode(DisplayName) { Tag = this };
-                // ExitMenu nodes list the linked sequence's items as children, so the tree mirrors
+                // SubMenu nodes list the linked sequence's items as children, so the tree mirrors
                 // the nested menu.
-                if (ItemType == ENA1700DisplayItem.ExitMenu)
+                if (ItemType == ENA1700DisplayItem.SubMenu)
                     n.Nodes.AddRange(FLinkedSequence.Nodes);
                 return n;
             }
@@ -72,13 +72,13 @@ namespace TELLERA.PMU
             get
             {
                 string result;
-                if (ItemType == ENA1700DisplayItem.ExitMenu)
+                if (ItemType == ENA1700DisplayItem.SubMenu)
                 {
-                    // Gives a name such as: ExitMenu name "Top text" "Bottom text". A blank top
+                    // Gives a name such as: SubMenu name "Top text" "Bottom text". A blank top
                     // line falls back to the type name, and a blank bottom line is left out.
-                    result = EGTariff.Name(ENA1700DisplayItem.ExitMenu) + " \"";
+                    result = EGTariff.Name(ENA1700DisplayItem.SubMenu) + " \"";
                     if (FTopLine.Trim() == "")
-                        result += EGTariff.Name(ENA1700DisplayItem.ExitMenu);
+                        result += EGTariff.Name(ENA1700DisplayItem.SubMenu);
                     else
                         result += FTopLine.Trim();
                     result += "\"";
@@ -539,13 +539,13 @@ namespace TELLERA.PMU
         {
             // The linked sequence is loaded by this item's page and ID, so ID must already have
             // been read from the record.
-            if (ItemType == ENA1700DisplayItem.ExitMenu)
+            if (ItemType == ENA1700DisplayItem.SubMenu)
                 FLinkedSequence.GetForParentItem(FSequence.Group.Page.ID, ID);
         }
 
         protected override void DoSubSave()
         {
-            if (ItemType == ENA1700DisplayItem.ExitMenu)
+            if (ItemType == ENA1700DisplayItem.SubMenu)
             {
                 // The linked sequence is pointed at this item's ID before it is saved, so its
                 // stored parent matches this record.
@@ -556,13 +556,13 @@ namespace TELLERA.PMU
 
         protected override void DoSubState(IEState pState)
         {
-            if (ItemType == ENA1700DisplayItem.ExitMenu)
+            if (ItemType == ENA1700DisplayItem.SubMenu)
                 FLinkedSequence.SetState(pState);
         }
 
         protected override bool GetIsDirty()
         {
-            // An ExitMenu item counts as changed when only its linked sequence has changed, so
+            // A SubMenu item counts as changed when only its linked sequence has changed, so
             // edits made inside the nested menu are still saved.
             return base.GetIsDirty() || ((FLinkedSequence != null) && FLinkedSequence.IsDirty);
         }
@@ -595,7 +595,7 @@ namespace TELLERA.PMU
 
         protected override void DoValidate()
         {
-            if (ItemType == ENA1700DisplayItem.ExitMenu)
+            if (ItemType == ENA1700DisplayItem.SubMenu)
                 FLinkedSequence.Validate();
         }
 

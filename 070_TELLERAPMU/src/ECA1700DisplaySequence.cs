@@ -120,14 +120,14 @@ namespace TELLERA.PMU
 
         /// <summary>
         /// Collects this sequence and, depth first, every sequence linked from a non-deleted
-        /// Sequence item, so the list order follows the tree.
+        /// SubMenu item, so the list order follows the tree.
         /// </summary>
         public void AddToSequenceList(List<IEA1700DisplaySequence> pSequences)
         {
             pSequences.Add(this);
             foreach (IEA1700DisplayItem mItem in FItems.NonDeletedItems)
             {
-                if (mItem.ItemType == ENA1700DisplayItem.Sequence)
+                if (mItem.ItemType == ENA1700DisplayItem.SubMenu)
                     mItem.LinkedSequence.AddToSequenceList(pSequences);
             }
         }
@@ -163,7 +163,7 @@ namespace TELLERA.PMU
             {
                 foreach (IEA1700DisplayItem mItem in FItems.NonDeletedItems)
                 {
-                    if (mItem.ItemType == ENA1700DisplayItem.Sequence)
+                    if (mItem.ItemType == ENA1700DisplayItem.SubMenu)
                     {
                         mSequence = mItem.LinkedSequence.GetSequenceFromOffset(pOffset);
                         if (mSequence != null)
@@ -292,7 +292,7 @@ namespace TELLERA.PMU
             mDisplayItem.BottomLine = pSource.BottomLine;
             mDisplayItem.HistoricalSet = pSource.HistoricalSet;
 
-            if (mDisplayItem.ItemType == ENA1700DisplayItem.Sequence)
+            if (mDisplayItem.ItemType == ENA1700DisplayItem.SubMenu)
             {
                 foreach (IEA1700DisplayItem mSubItem in pSource.LinkedSequence.Items.NonDeletedItems)
                     mDisplayItem.LinkedSequence.PasteDisplayItem(mSubItem, false, null);
@@ -329,12 +329,12 @@ namespace TELLERA.PMU
                     RemoveDisplayItem(mItem);
                     continue;
                 }
-                if (mItem.ItemType == ENA1700DisplayItem.Sequence)
+                if (mItem.ItemType == ENA1700DisplayItem.SubMenu)
                 {
                     mItem.LinkedSequence.RemoveInvalidItems(pSet);
                     continue;
                 }
-                // Limits the historical set to the most the item type allows. Sequence items skip
+                // Limits the historical set to the most the item type allows. SubMenu items skip
                 // this step because they have already been handled.
                 byte mMaxSets = mItem.MaxHistoricalSet;
                 if (mItem.HistoricalSet > mMaxSets)

@@ -98,5 +98,32 @@ namespace TELLERA.Tests.Schemes
       lGroup = EPageTestSetUp.Page(EPageTestSetUp.OpenConfigScheme(lDB, lItem), ENPageType.A1700Display).Groups.OfType<ECGroupA1700DisplayBase>().Single();
       Assert.Equal(new[] { ENA1700DisplayItem.CurrentTime }, lGroup.Consumer.Items.NonDeletedItems.Select(pItem => pItem.ItemType).ToArray());
     }
+
+    /// <summary>
+    /// A sub menu with an item of its own, added to the Consumer sequence of a saved A1700 scheme,
+    /// is placed in the display data, and the scheme saved closes without asking to save and opens
+    /// again with the sub menu's item.
+    /// </summary>
+    [Fact]
+    public void A1700DisplaySubMenuIsPlacedAndSavedWithItsItem()
+    {
+      IEDBConnection lDB = EPageTestSetUp.Open(Directory.CreateDirectory(Path.Combine(FFolder, "A1700")).FullName, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1700), "A1700Display");
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(lDB, ENMeterFamily.Alpha, "A1700 sub menu");
+      IESchemeTreeItem lItem = EPageTestSetUp.Save(lEditor);
+      ECGroupA1700DisplayBase lGroup = EPageTestSetUp.Page(lEditor, ENPageType.A1700Display).Groups.OfType<ECGroupA1700DisplayBase>().Single();
+      IEA1700DisplaySequence lSubMenu = lGroup.Consumer.AddDisplayItem(ENA1700DisplayItem.SubMenu, false, null).LinkedSequence;
+      lSubMenu.AddDisplayItem(ENA1700DisplayItem.CurrentTime, false, null);
+      lGroup.UpdateMeterData();
+      Assert.Same(lSubMenu, lGroup.GetSequenceFromOffset(lSubMenu.Offset));
+      lEditor.Scheme.Save(EPageTestSetUp.SchemeFolder, lItem);
+      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      {
+        ((Form)lEditor).Close();
+        Assert.Empty(lAnswers.Errors);
+      }
+
+      lGroup = EPageTestSetUp.Page(EPageTestSetUp.OpenConfigScheme(lDB, lItem), ENPageType.A1700Display).Groups.OfType<ECGroupA1700DisplayBase>().Single();
+      Assert.Equal(new[] { ENA1700DisplayItem.CurrentTime }, lGroup.Consumer.Items.NonDeletedItems.Single().LinkedSequence.Items.NonDeletedItems.Select(pItem => pItem.ItemType).ToArray());
+    }
   }
 }
