@@ -1648,7 +1648,7 @@ namespace TELLERA.PMU {
                     // A linked item is followed by the non-deleted items of its linked sequence,
                     // indented with a dash. Only one level is expanded, so links inside the linked
                     // sequence are not followed.
-                    if (aDefaultItem.ItemType == ENA1700DisplayItem.ExitMenu) {
+                    if (aDefaultItem.ItemType == ENA1700DisplayItem.SubMenu) {
                         foreach (IEA1700DisplayItem aItem in aDefaultItem.LinkedSequence.Items.NonDeletedItems) {
                             IEReportRow bRow = aConsumerTable.AddRow();
                             bRow[0].Value = "-       " + aItem.DisplayName;
@@ -1677,7 +1677,7 @@ namespace TELLERA.PMU {
                     aRow[1].Value = aDefaultItem.TopLine;
                     aRow[2].Value = aDefaultItem.BottomLine;
 
-                    if (aDefaultItem.ItemType == ENA1700DisplayItem.ExitMenu) {
+                    if (aDefaultItem.ItemType == ENA1700DisplayItem.SubMenu) {
                         foreach (IEA1700DisplayItem aItem in aDefaultItem.LinkedSequence.Items.NonDeletedItems) {
                             IEReportRow bRow = aUtilityTable.AddRow();
                             bRow[0].Value = "-       " + aItem.DisplayName;

@@ -769,7 +769,7 @@ namespace TELLERA.PMU
 
                             // Only a multiple-selection item gets a child sequence, so sub-items
                             // under any other parent are gathered but never written.
-                            if (lOrigCondItems[lDispIndex].Dispcode == ENA1700DisplayItem.ExitMenu)
+                            if (lOrigCondItems[lDispIndex].Dispcode == ENA1700DisplayItem.SubMenu)
                             {
                                 int lChildSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, lParentID, (byte)ENA1700DisplaySequenceType.UserMenu, 0);
 
@@ -791,7 +791,7 @@ namespace TELLERA.PMU
                             int lParentID = EDA1700DisplayItem.ImportFromV2(pDB, lSeqID, lResult, lDispIndex, (ushort)lOrigUtilItems[lDispIndex].Dispcode,
                                 lOrigUtilItems[lDispIndex].TopLine, lOrigUtilItems[lDispIndex].BottomLine, lOrigUtilItems[lDispIndex].HistSet);
 
-                            if (lOrigUtilItems[lDispIndex].Dispcode == ENA1700DisplayItem.ExitMenu)
+                            if (lOrigUtilItems[lDispIndex].Dispcode == ENA1700DisplayItem.SubMenu)
                             {
                                 int lChildSeqID = EDA1700DisplaySequence.ImportFromV2(pDB, lResult, lParentID, (byte)ENA1700DisplaySequenceType.UserMenu, 0);
 

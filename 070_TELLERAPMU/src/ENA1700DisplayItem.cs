@@ -1330,7 +1330,6 @@ namespace TELLERA.PMU
         RepeatThenSwitchAlt = 0xF216,
         RepeatThenSwitchBillReset = 0xF217,
         RepeatThenSwitchDemandReading = 0xF218,
-        Sequence = 0xF219,
         SwitchActivePowerFormulaDecimalPower0 = 0xF21A,
         SwitchActivePowerFormulaDecimalPower1 = 0xF21B,
         SwitchActivePowerFormulaDecimalPower2 = 0xF21C,
