@@ -76,41 +76,18 @@ namespace TELLERA.Tests.Schemes
     }
 
     /// <summary>
-    /// A new A1700 scheme saved, given a Consumer sequence item on its display page and saved
-    /// again, closes without asking to save and opens again with the item.
+    /// A new A1700 scheme saved, given a Consumer sequence item and a sub menu with an item of its
+    /// own on its display page and saved again, places the sub menu in the display data, closes
+    /// without asking to save and opens again with the items.
     /// </summary>
     [Fact]
-    public void SavedA1700DisplaySchemeClosesWithoutAskingToSaveAndKeepsItsConsumerItem()
+    public void SavedA1700DisplaySchemeClosesWithoutAskingToSaveAndKeepsItsConsumerItems()
     {
       IEDBConnection lDB = EPageTestSetUp.Open(Directory.CreateDirectory(Path.Combine(FFolder, "A1700")).FullName, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1700), "A1700Display");
       IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(lDB, ENMeterFamily.Alpha, "A1700 display");
       IESchemeTreeItem lItem = EPageTestSetUp.Save(lEditor);
       ECGroupA1700DisplayBase lGroup = EPageTestSetUp.Page(lEditor, ENPageType.A1700Display).Groups.OfType<ECGroupA1700DisplayBase>().Single();
       lGroup.Consumer.AddDisplayItem(ENA1700DisplayItem.CurrentTime, false, null);
-      lGroup.UpdateMeterData();
-      lEditor.Scheme.Save(EPageTestSetUp.SchemeFolder, lItem);
-      using (EDialogAnswers lAnswers = new EDialogAnswers())
-      {
-        ((Form)lEditor).Close();
-        Assert.Empty(lAnswers.Errors);
-      }
-
-      lGroup = EPageTestSetUp.Page(EPageTestSetUp.OpenConfigScheme(lDB, lItem), ENPageType.A1700Display).Groups.OfType<ECGroupA1700DisplayBase>().Single();
-      Assert.Equal(new[] { ENA1700DisplayItem.CurrentTime }, lGroup.Consumer.Items.NonDeletedItems.Select(pItem => pItem.ItemType).ToArray());
-    }
-
-    /// <summary>
-    /// A sub menu with an item of its own, added to the Consumer sequence of a saved A1700 scheme,
-    /// is placed in the display data, and the scheme saved closes without asking to save and opens
-    /// again with the sub menu's item.
-    /// </summary>
-    [Fact]
-    public void A1700DisplaySubMenuIsPlacedAndSavedWithItsItem()
-    {
-      IEDBConnection lDB = EPageTestSetUp.Open(Directory.CreateDirectory(Path.Combine(FFolder, "A1700")).FullName, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1700), "A1700Display");
-      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(lDB, ENMeterFamily.Alpha, "A1700 sub menu");
-      IESchemeTreeItem lItem = EPageTestSetUp.Save(lEditor);
-      ECGroupA1700DisplayBase lGroup = EPageTestSetUp.Page(lEditor, ENPageType.A1700Display).Groups.OfType<ECGroupA1700DisplayBase>().Single();
       IEA1700DisplaySequence lSubMenu = lGroup.Consumer.AddDisplayItem(ENA1700DisplayItem.SubMenu, false, null).LinkedSequence;
       lSubMenu.AddDisplayItem(ENA1700DisplayItem.CurrentTime, false, null);
       lGroup.UpdateMeterData();
@@ -123,7 +100,9 @@ namespace TELLERA.Tests.Schemes
       }
 
       lGroup = EPageTestSetUp.Page(EPageTestSetUp.OpenConfigScheme(lDB, lItem), ENPageType.A1700Display).Groups.OfType<ECGroupA1700DisplayBase>().Single();
-      Assert.Equal(new[] { ENA1700DisplayItem.CurrentTime }, lGroup.Consumer.Items.NonDeletedItems.Single().LinkedSequence.Items.NonDeletedItems.Select(pItem => pItem.ItemType).ToArray());
+      IEA1700DisplayItem[] lItems = lGroup.Consumer.Items.NonDeletedItems.ToArray();
+      Assert.Equal(new[] { ENA1700DisplayItem.CurrentTime, ENA1700DisplayItem.SubMenu }, lItems.Select(pItem => pItem.ItemType).ToArray());
+      Assert.Equal(ENA1700DisplayItem.CurrentTime, lItems[1].LinkedSequence.Items.NonDeletedItems.Single().ItemType);
     }
   }
 }
