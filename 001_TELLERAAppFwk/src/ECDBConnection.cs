@@ -118,6 +118,8 @@ namespace TELLERA.AppFwk
                 return;
             }
             Execute(FManager.GetCreateIndexSQL(pTableName, lIndexName, pColumnNames));
+            if (FIndexNames == null)
+                return;
             if (!FIndexNames.ContainsKey(pTableName))
                 FIndexNames.Add(pTableName, new List<string>());
             FIndexNames[pTableName].Add(lIndexName);
@@ -160,7 +162,8 @@ namespace TELLERA.AppFwk
             if (TableExists(pName))
                 throw EGFwk.InternalFactory.NewDBException(String.Format(ELFwk.CreateTableExistsError, pName));
             Execute(FManager.GetCreateTableSQL(this, pName, pColumns));
-            FTableNames.Add(pName);
+            if (FTableNames != null)
+                FTableNames.Add(pName);
         }
 
         public void DropColumn(string pTableName, string pColumnName)
@@ -280,6 +283,8 @@ namespace TELLERA.AppFwk
             if (TableExists(pNewName))
                 throw EGFwk.Factory.NewException(String.Format(ELFwk.RenameTableExistsError, pOldName, pNewName));
             Execute(FManager.GetRenameTableSQL(pOldName, pNewName));
+            if (FTableNames == null)
+                return;
             FTableNames.Remove(pOldName);
             FTableNames.Add(pNewName);
             if (IndexNames.ContainsKey(pOldName))
@@ -406,8 +411,9 @@ namespace TELLERA.AppFwk
             {
                 if (FIndexNames == null)
                 {
+                    List<IEDBResult> lResults = GetDataSet(FManager.GetIndexCatalogueSQL());
                     FIndexNames = new Dictionary<string, List<string>>();
-                    foreach (IEDBResultInternal lReader in GetDataSet(FManager.GetIndexCatalogueSQL()))
+                    foreach (IEDBResultInternal lReader in lResults)
                     {
                         string lTableName = lReader.GetValue<string>(0, "");
                         string lIndexName = lReader.GetValue<string>(1, "");
@@ -426,8 +432,9 @@ namespace TELLERA.AppFwk
             {
                 if (FTableNames == null)
                 {
+                    List<IEDBResult> lResults = GetDataSet(FManager.GetTableCatalogueSQL());
                     FTableNames = new List<string>();
-                    foreach (IEDBResultInternal lReader in GetDataSet(FManager.GetTableCatalogueSQL()))
+                    foreach (IEDBResultInternal lReader in lResults)
                         FTableNames.Add(lReader.GetValue<string>(0, ""));
                 }
                 return FTableNames;
