@@ -71,7 +71,7 @@ namespace TELLERA.AppFwk
       FTextbox.Enabled = this.Enabled;
       // This is the hidden Visible property, so it reads FVisible rather than the base control's
       // visibility.
-      FTextbox.Visible = Visible;
+      FTextbox.Visible = FIsReadOnly && Visible && Enabled;
       FTextbox.RightToLeft = this.RightToLeft;
       FTextbox.Font = this.Font;
       FTextbox.Text = this.Text;
