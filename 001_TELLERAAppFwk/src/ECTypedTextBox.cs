@@ -107,9 +107,9 @@ namespace TELLERA.AppFwk
                         oTime = new DateTime(oTime.Year, oTime.Month, oTime.Day, oTime.Hour, oTime.Minute, 0);
                     }
                     string sPattern = "mm";
-                    // Hours appear only when non-zero unless ShowHoursIfZero is set, so 00:07:15
-                    // is shown as "07:15" when seconds are shown.
-                    if (FShowHoursIfZero || oTime.Hour > 0) { sPattern = "HH" + FTimeSeparator + sPattern; }
+                    // Hours appear only when non-zero unless ShowHoursIfZero is set or seconds are
+                    // hidden, so 00:07:15 is shown as "07:15" when seconds are shown.
+                    if (FShowHoursIfZero || !FShowSeconds || oTime.Hour > 0) { sPattern = "HH" + FTimeSeparator + sPattern; }
                     if (FShowSeconds) { sPattern += FTimeSeparator + "ss"; }
                     return oTime.ToString(sPattern);
                 case ENTTBDataType.UnsignedFloat:
@@ -388,9 +388,10 @@ namespace TELLERA.AppFwk
                     case ENTTBDataType.Date:
                     case ENTTBDataType.Time:
                     case ENTTBDataType.DateTime:
-                        return (ETDataType)Convert.ChangeType(this.Text == "" ? new DateTime() : DateTime.Parse(this.Text), typeof(ETDataType));
+                        string sDTText = (FDataType == ENTTBDataType.Time && FShowSeconds && (this.Text.Split(new string[] { FTimeSeparator }, System.StringSplitOptions.None).Length < 3)) ? "0" + FTimeSeparator + this.Text : this.Text;
+                        return (ETDataType)Convert.ChangeType(this.Text == "" ? new DateTime() : DateTime.Parse(sDTText), typeof(ETDataType));
                     case ENTTBDataType.Byte:
-                        return (ETDataType)Convert.ChangeType(this.Text == "" ? 0 : byte.Parse(this.Text), typeof(ETDataType));
+                        return (ETDataType)Convert.ChangeType(this.Text == "" ? 0 : ulong.Parse(this.Text), typeof(ETDataType));
                     case ENTTBDataType.HexadecimalBigEndian:
                         return (ETDataType)Convert.ChangeType(this.Text == "" ? 0 : Convert.ToUInt64(this.Text, 16), typeof(ETDataType));
                     case ENTTBDataType.HexadecimalLittleEndian:
