@@ -283,15 +283,15 @@ namespace TELLERA.AppFwk
         {
             int result = 0;
 
-            if (pItem1.IsDefault())
+            if (pItem1 == null)
             {
-                if (!pItem2.IsDefault())
+                if (pItem2 != null)
                 {
                     result = -1;
                 }
             }
-            // item1 isn't default value
-            else if (pItem2.IsDefault())
+            // item1 isn't null
+            else if (pItem2 == null)
             {
                 result = 1;
             }
