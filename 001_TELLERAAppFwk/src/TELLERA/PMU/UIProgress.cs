@@ -42,6 +42,7 @@ namespace TELLERA.PMU
       {
         components.Dispose();
       }
+      TELLERA.AppFwk.EGFwk.OnStatusUpdate -= Framework_OnStatusUpdate;
       base.Dispose(disposing);
     }
 
