@@ -917,7 +917,7 @@ namespace TELLERA.AppFwk
         {
             // Double-click does nothing while the criteria differ from the displayed results.
             // Otherwise it picks OK first, then Amend, View and Delete, in that order.
-            if (RefreshReqd)
+            if (RefreshReqd || dgvResults.CurrentRow == null)
             {
                 return;
             }
