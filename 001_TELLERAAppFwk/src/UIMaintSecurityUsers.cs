@@ -300,6 +300,7 @@ namespace TELLERA.AppFwk {
 				e.CancelClose |= !Save();
 			}
 			catch (Exception pException) {
+				e.CancelClose = true;
 				EGFwk.HandleException(pException);
 			}
 		}
