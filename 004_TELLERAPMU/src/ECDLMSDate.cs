@@ -43,6 +43,14 @@ namespace TELLERA.PMU
 			if (result.DayOfMonth == 0xFE)
 			{
 				vDate = new DateTime(pYear, result.Month, DateTime.DaysInMonth(pYear, result.Month));
+				if (result.DayOfWeek != 0xFF)
+				{
+					// With a weekday set, 0xFE is the last such weekday of the month.
+					while (((vDate.DayOfWeek == System.DayOfWeek.Sunday) ? 7 : (Int32)vDate.DayOfWeek) != result.DayOfWeek)
+					{
+						vDate = vDate.AddDays(-1);
+					}
+				}
 			}
 			else if (result.DayOfMonth == 0xFD)
 			{
@@ -92,6 +100,11 @@ namespace TELLERA.PMU
 					// 30th.
 					vDate = new DateTime(result.Year, result.Month, Math.Min(DateTime.DaysInMonth(result.Year, result.Month), result.DayOfMonth));
 				}
+			}
+			else
+			{
+				// Every day takes pDay in the resolved month, clamped to the month's length.
+				vDate = new DateTime(pYear, result.Month, Math.Min(DateTime.DaysInMonth(pYear, result.Month), pDay));
 			}
 			// The year written back is FYear or 0xFFFF, never pYear; pYear is only used for the
 			// month-length arithmetic.
