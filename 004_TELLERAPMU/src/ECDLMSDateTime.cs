@@ -113,9 +113,9 @@ namespace TELLERA.PMU
 			try
 			{
 				DateTime vTmpDateTime = DoToDateTime();
-				// The high bit set means the deviation is not specified, and the value is then
+				// A deviation of -32768 means it is not specified, and the value is then
 				// used without adjustment.
-				if ((Deviation & 0x8000) == 0)
+				if (Deviation != DLMS_DEVIATION_UNDEFINED)
 				{
 					vTmpDateTime = vTmpDateTime.AddMinutes(Deviation);
 					// The daylight-saving bit adds one more hour.
@@ -123,6 +123,7 @@ namespace TELLERA.PMU
 					{
 						vTmpDateTime = vTmpDateTime.AddMinutes(60);
 					}
+					return DateTime.SpecifyKind(vTmpDateTime, DateTimeKind.Utc);
 				}
 				return vTmpDateTime.ToUniversalTime();
 			}
