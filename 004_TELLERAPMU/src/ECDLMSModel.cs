@@ -279,17 +279,18 @@ namespace TELLERA.PMU
       FBitOrder = pBitOrder;
     }
     /// <summary>
-    /// The bit order is not passed on, so the copy takes the default Undefined order.
+    /// The bit order is passed on, so the copy keeps the same order.
     /// </summary>
     public override IEDLMSModelItem Copy()
     {
-      ECDLMSModelValue<ETDataType> result = new ECDLMSModelValue<ETDataType>(FDataType, FDataIndex, FSize);
+      ECDLMSModelValue<ETDataType> result = new ECDLMSModelValue<ETDataType>(FDataType, FDataIndex, FSize, FBitOrder);
       result.DLMSData = FDLMSData;
+      result.FHasData = FHasData;
       return result;
     }
     public override string ExtractMeterData(uint pDataIndex)
     {
-      return pDataIndex == FDataIndex ? MeterData : "";
+      return pDataIndex == FDataIndex && FHasData ? MeterData : "";
     }
     /// <summary>
     /// An LSBLeading bit string is stored reversed by Populate and reversed again here, so callers
