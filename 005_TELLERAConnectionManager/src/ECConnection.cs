@@ -45,11 +45,10 @@ namespace TELLERA.ConnectionManager
 
         protected override void DoValidate()
         {
-            // The validation exception is created here but not thrown, so a blank name does not
-            // stop DoValidate from returning.
+            // A blank name raises a validation exception, so DoValidate does not return normally.
             if( Name == "")
             {
-                EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingNameError,"ConnectionName", this);
+                throw EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingNameError,"ConnectionName", this);
             }
         }
         protected override IEDataTable GetDataTable()
