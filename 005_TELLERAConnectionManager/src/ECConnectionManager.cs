@@ -298,6 +298,7 @@ namespace TELLERA.ConnectionManager
                 case ENParity.None:
                     return "none";
                 case ENParity.Odd:
+                    return "odd";
                 default:
                     return "even";
             }
