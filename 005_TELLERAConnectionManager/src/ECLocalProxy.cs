@@ -33,7 +33,7 @@ namespace TELLERA.ConnectionManager
 
             if (Host == "")
             {
-                EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingHostError, "ConnectionHost", this);
+                throw EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingHostError, "ConnectionHost", this);
             }
         }
 
