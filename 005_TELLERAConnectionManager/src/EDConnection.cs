@@ -54,7 +54,7 @@ namespace TELLERA.ConnectionManager
 	    protected override string GetCheckUniquenessSQL(int pRecordIdx)
 	    {
             return "select count(*) as Dups," +
-                          "'" + String.Format( ELConnection.DuplicateConnectionNameError, GetCodeForColumn(pRecordIdx, "ConnectionName") ) +"'," +
+                          "'" + String.Format( ELConnection.DuplicateConnectionNameError, GetCodeForColumn(pRecordIdx, "ConnectionName") ).Replace("'", "''") +"'," +
                           "       'ConnectionName'" +
                           "  from Connection" +
                           " where ConnectionID != " + GetCodeForColumn(pRecordIdx, "ConnectionID") +
