@@ -31,8 +31,8 @@ namespace CryptoUtils {
 
             AddKeyToContainerFromFile(publickeyfile);
             
-            // Convert the plaintext string to a byte array (non-ASCII characters become '?')
-            plainbytes = System.Text.Encoding.ASCII.GetBytes(plaintext);
+            // Convert the plaintext string to a byte array
+            plainbytes = System.Text.Encoding.UTF8.GetBytes(plaintext);
 
             // Encrypt the bytes
             encryptedbytes = rsa.Encrypt(plainbytes, false);
