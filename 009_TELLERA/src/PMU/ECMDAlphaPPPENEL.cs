@@ -92,7 +92,7 @@ namespace TELLERA.PMU
                 }
             }
 
-            return base.DoGetReadBlockStructure(pCode, pMethod);
+            return base.DoGetReadBlockStructure(pCode, pMethod, pCustomDefinition);
         }
 
         #endregion DoGetReadBlockStructure
