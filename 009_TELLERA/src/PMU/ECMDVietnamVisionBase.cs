@@ -14,7 +14,7 @@ namespace TELLERA.PMU
             {
                 return new int[] { 18 };
             }
-            return base.DoGetReadBlockStructure(pCode, pMethod, false);
+            return base.DoGetReadBlockStructure(pCode, pMethod, pCustomDefinition);
         }
 
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
