@@ -357,8 +357,8 @@ namespace TELLERA.PMU
                     }
                     break;
             }
-            // Unmatched procedures fall back to the base method model, not a procedure model.
-            return base.GetDLMSMethodModel(pElement);
+            // Unmatched procedures fall back to the base procedure model.
+            return base.GetDLMSProcedureModel(pElement);
         }
 
         /// <summary>
