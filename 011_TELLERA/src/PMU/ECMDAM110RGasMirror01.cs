@@ -432,7 +432,7 @@ namespace TELLERA.PMU
                         default:break;
                     }
                     break;
-                // All nine instances share one model. Attribute 1 is an octet string, and
+                // All ten instances share one model. Attribute 1 is an octet string, and
                 // attribute 2 is a bit string built MSB-first with 512 as its second argument.
                 case "00005D2C1FFF":
                 case "00005D2C00FF":
@@ -440,6 +440,7 @@ namespace TELLERA.PMU
                 case "00005D2C02FF":
                 case "00005D2C03FF":
                 case "00005D2C08FF":
+                case "00005D2C04FF":
                 case "00005D2C09FF":
                 case "00005D2C0BFF":
                 case "00005D2C05FF":
