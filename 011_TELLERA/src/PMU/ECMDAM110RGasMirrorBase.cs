@@ -4669,7 +4669,7 @@ namespace TELLERA.PMU
           switch (pElement.Element)
           {
             case 1:
-              return EGCommsCommon.NewDLMSModelUnsigned16(1);
+              return EGCommsCommon.NewDLMSModelOctetString(1, 6);
             case 2:
             case -1:
               return EGCommsCommon.NewDLMSModelBoolean(1);
