@@ -1002,7 +1002,7 @@ namespace TELLERA.PMU
             IEDLMSCOSEMGroup lGroupHistoricalConsumption = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM110RGasMirrorBase.COSEMGroupHistoricalConsumption);
             #region Total and Converted volume
             CreateCOSEMObject(lGroupHistoricalConsumption, ERMDAM110RGasMirrorBase.COSEMObject00005D2C1E01, "00005D2C1EFF", 1, 0, 2, 0, pLogicalDevice, pClientID); ///Volume
-            CreateCOSEMObject(lGroupHistoricalConsumption, ERMDAM110RGasMirrorBase.COSEMObject00805D2C1F01, "00805D2C1FFF", 1, 0, 2, 0, pLogicalDevice, pClientID); ///Energy
+            CreateCOSEMObject(lGroupHistoricalConsumption, ERMDAM110RGasMirrorBase.COSEMObject00805D2C1F01, "00005D2C1FFF", 1, 0, 2, 0, pLogicalDevice, pClientID); ///Energy
             CreateCOSEMObject(lGroupHistoricalConsumption, ERMDAM110RGasMirrorBase.COSEMObject00005D2C2001, "00005D2C20FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //ENERGY PHASE A
             CreateCOSEMObject(lGroupHistoricalConsumption, ERMDAM110RGasMirrorBase.COSEMObject00005D2C2101, "00005D2C21FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //ENERGY PHASE B
             CreateCOSEMObject(lGroupHistoricalConsumption, ERMDAM110RGasMirrorBase.COSEMObject00005D2C2201, "00005D2C22FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //ENERGY PHASE C
@@ -1263,6 +1263,11 @@ namespace TELLERA.PMU
 
             CreateCOSEMObject(lGroupRegisterActivation, ERMDAM110RGasMirrorBase.COSEMObject00000E0007FF, "00000E0007FF", 6, 0, 4, 0, pLogicalDevice, pClientID);
 
+            if (lGroupRegisterActivation.Items.Count > 0)
+            {
+                lObjectList.Add(lGroupRegisterActivation);
+            }
+
             IEDLMSCOSEMGroup lGroupPriceInformation = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM110RGasMirrorBase.COSEMGroupPriceInformation);
             CreateCOSEMObject(lGroupPriceInformation, ERMDAM110RGasMirrorBase.COSEMObject00003D0001FF, "00003D0001FF", 9000, 0, 6, 2, pLogicalDevice, pClientID);
             CreateCOSEMObject(lGroupPriceInformation, ERMDAM110RGasMirrorBase.COSEMObject00003D0100FF, "00003D0100FF", 9000, 0, 6, 2, pLogicalDevice, pClientID);
@@ -1471,23 +1476,23 @@ namespace TELLERA.PMU
             #endregion
             #region Value 0
             // These mirror objects are created without the extra element -1 attribute.
-            IEDLMSCOSEMObject lValue10 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010BFF, "000010000BFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lValue10 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010BFF, "000010010BFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
 
-            IEDLMSCOSEMObject lValue11 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010CFF, "000010000CFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lValue11 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010CFF, "000010010CFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
 
-            IEDLMSCOSEMObject lValue12 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010DFF, "000010000DFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lValue12 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010DFF, "000010010DFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
 
-            IEDLMSCOSEMObject lValue13 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010EFF, "000010000EFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lValue13 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010EFF, "000010010EFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
 
-            IEDLMSCOSEMObject lValue14 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010FFF, "000010000FFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lValue14 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject000010010FFF, "000010010FFF", 21, 0, 4, 0, pLogicalDevice, pClientID);
 
-            IEDLMSCOSEMObject lValue15 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject0000100110FF, "0000100010FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lValue15 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject0000100110FF, "0000100110FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
 
-            IEDLMSCOSEMObject lValue19 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject0000100111FF, "0000100011FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lValue19 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject0000100111FF, "0000100111FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
 
-            IEDLMSCOSEMObject lValue1f1 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject0000100112FF, "0000100012FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lValue1f1 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject0000100112FF, "0000100112FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
 
-            IEDLMSCOSEMObject lValueC21 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject00001001C0FF, "00001000C0FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
+            IEDLMSCOSEMObject lValueC21 = CreateCOSEMObject(lGroupresult000C, ERMDAM110RGasMirrorBase.COSEMObject00001001C0FF, "00001001C0FF", 21, 0, 4, 0, pLogicalDevice, pClientID);
             #endregion
 
             // The value objects live in this group, so they are listed only if this group ends up
