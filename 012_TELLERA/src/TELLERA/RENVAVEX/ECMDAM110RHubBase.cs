@@ -1208,7 +1208,7 @@ namespace TELLERA.PMU
             System.Collections.Generic.IList<IEDLMSCOSEMItem> result = base.GetCOSEMObjects(pLogicalDevice, pClientID);
             IEDLMSCOSEMGroup tmpCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM110RHubBase.COSEMGroupStandard);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000290000FF, "0000290000FF", 17, 0, 2, 0, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000280000FF, "0000280000FF", 15, 1, 8, 0, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000280000FF, "0000280000FF", 15, 1, 9, 0, pLogicalDevice, pClientID);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00002A0000FF, "00002A0000FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000280005FF, "0000280005FF", 15, 1, 9, 1, pLogicalDevice, pClientID);
             // A group is added only if at least one object was created in it for this client, so a
@@ -1219,7 +1219,6 @@ namespace TELLERA.PMU
             }
             //Identifiers
             tmpCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM110RHubBase.COSEMGroupIdentifiers);
-            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600100FF, "0000600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             IEDLMSCOSEMObject tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600100FF, "0000600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             // The extra -1 attribute is attached by hand. It is added only when this client has
             // some access mode other than None for it.
@@ -1284,7 +1283,7 @@ namespace TELLERA.PMU
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000616100FF, "0000616100FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000616200FF, "0000616200FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject000061610AFF, "000061610AFF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject000061620AFF, "000061620AFF", 3, 0, 2, 0, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject000061620AFF, "000061620AFF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject000161620AFF, "000161620AFF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000616201FF, "0000616201FF", 3, 0, 3, 1, pLogicalDevice, pClientID);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000190900FF, "0000190900FF", 40, 0, 7, 1, pLogicalDevice, pClientID);
@@ -1767,7 +1766,7 @@ namespace TELLERA.PMU
                         case 3:
                             IEDLMSModelStructure tmpIPAddressStructure = EGCommsCommon.NewDLMSModelStructure();
                             tmpIPAddressStructure.Items.Add(EGCommsCommon.NewDLMSModelInteger8(1));
-                            tmpIPAddressStructure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned8(1));
+                            tmpIPAddressStructure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned8(2));
                             return tmpIPAddressStructure;
                     }
                     break;
