@@ -963,10 +963,10 @@ namespace TELLERA.PMU
                 case "000060030AFF": // Unipolar LS switch 1
                 case "000160030AFF": // Unipolar LS switch 2
                 case "000260030AFF": // Unipolar LS switch 3
-                case "0001189400FF": // M-Bus
-                case "0002189400FF":
-                case "0003189400FF":
-                case "0004189400FF":
+                case "0001180400FF": // M-Bus
+                case "0002180400FF":
+                case "0003180400FF":
+                case "0004180400FF":
 #region Access Rights
                     switch (pElement.Element)
                     {
@@ -1646,6 +1646,7 @@ namespace TELLERA.PMU
                 case "00001A0300FF": return 53;
                 case "00001A0500FF": return 55;
                 case "0100630100FF": return 7;
+                case "0100630200FF": return 7;
                 case "01005A0700FF": return 3;
                 case "0100011800FF": return 5;
                 case "01000F1800FF": return 5;
@@ -1788,8 +1789,8 @@ namespace TELLERA.PMU
                 case "0100342400FF":
                 case "0100482400FF":
                     return 1;
-                // "0100202100FF" is missing from this list and so is resolved by the base class,
-                // although GetCOSEMObjects creates it with class 3.
+                // "0100202100FF" is listed here because GetCOSEMObjects creates it with class 3.
+                case "0100202100FF":
                 case "0000600714FF":
                 case "0000600713FF":
                 case "01000C1F00FF":
