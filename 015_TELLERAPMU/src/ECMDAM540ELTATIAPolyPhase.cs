@@ -65,7 +65,7 @@ namespace TELLERA.PMU
 						case 9: return EGCommsCommon.NewDLMSModelUnsigned8(1); // u_to_next_power_up : unsigned
 						case 10: return EGCommsCommon.NewDLMSModelUnsigned8(1); // flag_bln_power_up_contr : unsigned
 						case 11: // w_mask_harmonic_registers : array mask_harmonic
-							IEDLMSModelArray m_array508090000w_mask_harmonic_registers = EGCommsCommon.NewDLMSModelArray(0, 4, false);
+							IEDLMSModelArray m_array508090000w_mask_harmonic_registers = EGCommsCommon.NewDLMSModelArray(0, 20, false);
 							for (int i = 0; i < 20; i++) 
 							{
 								// Each entry holds 11 leaves numbered i*11+1 to i*11+11. For
@@ -230,19 +230,19 @@ namespace TELLERA.PMU
 					{
 						case 1: return EGCommsCommon.NewDLMSModelOctetString(1, 6); // logical_name : OCTET_STRING
 						case 2: // u_work_price : array work_price_type
-							IEDLMSModelArray m_array620020000u_work_price = EGCommsCommon.NewDLMSModelArray(0, 11, false);
+							IEDLMSModelArray m_array620020000u_work_price = EGCommsCommon.NewDLMSModelArray(0, 12, false);
 							for (int i = 0; i < 12; i++)
 							{
 								IEDLMSModelStructure dlmsStruct620020564u_work_price = EGCommsCommon.NewDLMSModelStructure();
-								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 8))); // dw_date_time : date-time
-								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 1))); // by_a_positive_work_rate1 : double-long-unsigned
-								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 2))); // by_a_positive_work_rate2 : double-long-unsigned
-								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 3))); // by_a_negative_work_rate1 : double-long-unsigned
-								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 4))); // by_a_negative_work_rate2 : double-long-unsigned
-								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 5))); // dw_a_money : double-long-unsigned
-								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 8 + 6))); // dw_date_time_money : date-time
-								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 7))); // dw_a_last_view_money : double-long-unsigned
-								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 8 + 8))); // dw_date_time_last_view_money : date-time
+								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 9))); // dw_date_time : date-time
+								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 1))); // by_a_positive_work_rate1 : double-long-unsigned
+								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 2))); // by_a_positive_work_rate2 : double-long-unsigned
+								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 3))); // by_a_negative_work_rate1 : double-long-unsigned
+								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 4))); // by_a_negative_work_rate2 : double-long-unsigned
+								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 5))); // dw_a_money : double-long-unsigned
+								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 9 + 6))); // dw_date_time_money : date-time
+								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 7))); // dw_a_last_view_money : double-long-unsigned
+								dlmsStruct620020564u_work_price.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 9 + 8))); // dw_date_time_last_view_money : date-time
 								((IEDLMSModelStructure)m_array620020000u_work_price).Items.Add(dlmsStruct620020564u_work_price);
 							}
 							return m_array620020000u_work_price;
