@@ -180,7 +180,7 @@ namespace TELLERA.PMU
 		                    case 10:
                                 return EGCommsCommon.NewDLMSModelUnsigned8(1);
 		                    case 11:
-                                IEDLMSModelArray listColumns = EGCommsCommon.NewDLMSModelArray(0, 4);
+                                IEDLMSModelArray listColumns = EGCommsCommon.NewDLMSModelArray(0, 20);
                                 for (int i = 0; i < 20; i++)
                                 {
                                     IEDLMSModelStructure columnModel = EGCommsCommon.NewDLMSModelStructure();
@@ -364,23 +364,21 @@ namespace TELLERA.PMU
 		                    case 1: //Logical Name
 		                        return EGCommsCommon.NewDLMSModelOctetString(1, 6);
 		                    case 2:
-                                IEDLMSModelArray listRecords = EGCommsCommon.NewDLMSModelArray(0, 11);
+                                IEDLMSModelArray listRecords = EGCommsCommon.NewDLMSModelArray(0, 12);
                                 for (int i = 0; i < 12; i++)
                                 {
                                     IEDLMSModelStructure recordModel = EGCommsCommon.NewDLMSModelStructure();
-                                    // Indexes here start at 0 rather than 1. Each record takes i*8
-                                    // to i*8+8, so the last index of one record equals the first
-                                    // of the next. For example, record 0 ends at 8 and record 1
-                                    // starts at 8.
-                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 8)));
-                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 1)));
-                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 2)));
-                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 3)));
-                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 4)));
-                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 5)));
-                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 8 + 6)));
-                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 8 + 7)));
-                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 8 + 8)));
+                                    // Indexes here start at 0 rather than 1. Each record takes i*9
+                                    // to i*9+8, so record 0 ends at 8 and record 1 starts at 9.
+                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 9)));
+                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 1)));
+                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 2)));
+                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 3)));
+                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 4)));
+                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 5)));
+                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 9 + 6)));
+                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 9 + 7)));
+                                    recordModel.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 9 + 8)));
                                     listRecords.Items.Add(recordModel);
                                 }
                                 return listRecords;
