@@ -70,7 +70,7 @@ namespace TELLERA.PMU
                         case 10: //NotificationTimeout
                             return EGCommsCommon.NewDLMSModelUnsigned16(1);
                         case 11: //CurrentSessions
-                            IEDLMSModelArray lCurrentSessionArray = EGCommsCommon.NewDLMSModelArray(0, 4);
+                            IEDLMSModelArray lCurrentSessionArray = EGCommsCommon.NewDLMSModelArray(0, 20);
                             for (int i = 0; i < 20; i++)
                             {
                                 // Each session structure holds eleven items, so the numbers step
@@ -208,7 +208,7 @@ namespace TELLERA.PMU
                             return lCsdArray;
                         case 10: //Session timeout
                             IEDLMSModelArray lSessionTimeoutArray = EGCommsCommon.NewDLMSModelArray(0, 20);
-                            for (int i = 0; i < 16; i++)
+                            for (int i = 0; i < 20; i++)
                             {
                                 IEDLMSModelStructure lStruct = EGCommsCommon.NewDLMSModelStructure();
                                 lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 2 + 1)));
@@ -269,17 +269,17 @@ namespace TELLERA.PMU
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1, 6);
                         case 2:
-                            IEDLMSModelArray lLoadProfileLoadProfile1LinkedLoadProfileArray = EGCommsCommon.NewDLMSModelArray(0, 11);
+                            IEDLMSModelArray lLoadProfileLoadProfile1LinkedLoadProfileArray = EGCommsCommon.NewDLMSModelArray(0, 12);
                             for (int i = 0; i < 12; i++)
                             {
                                 IEDLMSModelStructure lStruct = EGCommsCommon.NewDLMSModelStructure();
                                 // Each linked profile entry starts with a date-time followed by
                                 // four Unsigned32 values.
-                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 4 + 0)));
-                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 4 + 1)));
-                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 4 + 2)));
-                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 4 + 3)));
-                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 4 + 4)));
+                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 5 + 0)));
+                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 5 + 1)));
+                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 5 + 2)));
+                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 5 + 3)));
+                                lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 5 + 4)));
                                 ((IEDLMSModelStructure)lLoadProfileLoadProfile1LinkedLoadProfileArray).Items.Add(lStruct);
                             }
                             return lLoadProfileLoadProfile1LinkedLoadProfileArray;
