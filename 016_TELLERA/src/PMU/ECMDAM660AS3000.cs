@@ -259,17 +259,17 @@ namespace TELLERA.PMU
                                          return EGCommsCommon.NewDLMSModelOctetString(1, 6);
                                 case 2:
                                         
-                                        array = EGCommsCommon.NewDLMSModelArray(0, 11);
+                                        array = EGCommsCommon.NewDLMSModelArray(0, 12);
                                                 for (int i = 0; i < 12; i++)
                                                 {
                                                     structure = EGCommsCommon.NewDLMSModelStructure();
                                                     // In this object the field numbers start at 0 rather
                                                     // than 1.
-                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 4)));  // allocate 'Timestamp'
-                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 4 + 1)));  // allocate '0.0.96.2.5.1(FF)'
-                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 4 + 2)));  // allocate '0.0.96.2.5.2(FF)'
-                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 4 + 3)));  // allocate '0.0.96.2.5.3(FF)'
-                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 4 + 4)));  // allocate '0.0.96.2.5.4(FF)'
+                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(i * 5)));  // allocate 'Timestamp'
+                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 5 + 1)));  // allocate '0.0.96.2.5.1(FF)'
+                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 5 + 2)));  // allocate '0.0.96.2.5.2(FF)'
+                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 5 + 3)));  // allocate '0.0.96.2.5.3(FF)'
+                                                    structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(i * 5 + 4)));  // allocate '0.0.96.2.5.4(FF)'
                                                     array.Items.Add(structure); // 'energies'
                                                 }
                                         return array;
