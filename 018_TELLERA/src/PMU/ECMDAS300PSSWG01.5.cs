@@ -822,13 +822,13 @@ namespace TELLERA.PMU
                                 IEDLMSModelArray aArray = EGCommsCommon.NewDLMSModelArray(0U, 4U, false);
                                 for (int iLoop = 0; iLoop < 4; iLoop++)
                                 {
-                                    // Each pass adds a standalone unsigned8 and then a structure
-                                    // to the same array, one after the other. After four passes
-                                    // the array holds eight items that alternate between the two
-                                    // shapes. Each pass uses six ids: pass 1 uses 7 for the
-                                    // unsigned8 and 8 to 12 for the structure fields.
-                                    aArray.Items.Add(EGCommsCommon.NewDLMSModelUnsigned8((uint)(iLoop * 6 + 1)));
+                                    // Each pass builds one structure that starts with an
+                                    // unsigned8 and adds it to the array. After four passes
+                                    // the array holds four entries of the same shape. Each pass
+                                    // uses six ids: pass 1 uses 7 for the unsigned8 and 8 to 12
+                                    // for the remaining fields.
                                     IEDLMSModelStructure aStruct = EGCommsCommon.NewDLMSModelStructure();
+                                    aStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned8((uint)(iLoop * 6 + 1)));
                                     aStruct.Items.Add(EGCommsCommon.NewDLMSModelEnum((uint)(iLoop * 6 + 2)));
                                     aStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(iLoop * 6 + 3)));
                                     aStruct.Items.Add(EGCommsCommon.NewDLMSModelOctetString((uint)(iLoop * 6 + 4), 6));
