@@ -1606,7 +1606,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelOctetString((uint)(i * 2 + 1), 1));
                                 IEDLMSModelArray innerArray = EGCommsCommon.NewDLMSModelArray(0U, 1U, false);
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                ((IEDLMSModelStructure)innerArray).Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned8((uint)(i * 2 + 2)));
                                 structure.Items.Add(innerArray);
                                 ((IEDLMSModelStructure)array).Items.Add(structure);
