@@ -141,7 +141,7 @@ namespace TELLERA.PMU
             break;
           }
       }
-      return base.GetDLMSMethodModel(pElement);
+      return base.GetDLMSProcedureModel(pElement);
     }
     public override IList<ENCommsMethod> SupportedCommsMethods
     {
