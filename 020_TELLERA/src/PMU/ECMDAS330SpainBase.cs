@@ -582,9 +582,8 @@ namespace TELLERA.PMU
 				case "0100081D00FF":
 
 
-				// This label has a lowercase "f". An uppercase "0F" input will not match here and
-				// goes on to the base class.
-				case "000060070fFF":
+				// This label uses the uppercase spelling, like every other code in this file.
+				case "000060070FFF":
 				case "01000C2100FF":
 				case "01000C2500FF":    return (ushort)CosemClass.CLASS_REGISTER;                     //  (+)
 				// Codes not listed are passed on to the AS300 mapping.
@@ -1116,8 +1115,7 @@ namespace TELLERA.PMU
 					}
 					break;
 					
-				// 000060070FFF is spelled with an uppercase "F" here, while GetDLMSClass uses
-				// "0f". Only one of the two matches a given input string.
+				// 000060070FFF is spelled with an uppercase "F" here, as in GetDLMSClass.
 				case "000060070FFF":
 				case "01000C2100FF":
 				case "01000C2500FF":
