@@ -1532,7 +1532,7 @@ namespace TELLERA.PMU
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0101070800FF, "0101070800FF", 3, 0, 3, 0, pLogicalDevice, pClientID);
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0101080800FF, "0101080800FF", 3, 0, 3, 0, pLogicalDevice, pClientID);
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0101010801FF, "0101010801FF", 3, 0, 3, 0, pLogicalDevice, pClientID);
-            CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0101010802FF, "0000150030FF", 3, 0, 3, 0, pLogicalDevice, pClientID);
+            CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0101010802FF, "0101010802FF", 3, 0, 3, 0, pLogicalDevice, pClientID);
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0101010803FF, "0101010803FF", 3, 0, 3, 0, pLogicalDevice, pClientID);
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0101010804FF, "0101010804FF", 3, 0, 3, 0, pLogicalDevice, pClientID);
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0101010805FF, "0101010805FF", 3, 0, 3, 0, pLogicalDevice, pClientID);
@@ -1597,7 +1597,7 @@ namespace TELLERA.PMU
             lGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDRalmevelBase.COSEMGroupSocket);
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0001260000FF, "00012A0000FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0000600900FF, "0000600900FF", 3, 0, 2, 0, pLogicalDevice, pClientID); // Disconnect_control
-            CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0000100001FF, "0000100001FF", 3, 0, 2, 0, pLogicalDevice, pClientID); // Data_rlys_state_detail
+            CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0000100001FF, "0000100001FF", 21, 0, 2, 0, pLogicalDevice, pClientID); // Data_rlys_state_detail
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject0000600100FF, "0000600100FF", 1, 0, 2, 0, pLogicalDevice, pClientID); // Available_switches
             if (lGroup.Items.Count > 0) result.Add(lGroup);
 
@@ -1618,6 +1618,7 @@ namespace TELLERA.PMU
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject01000C2701FF, "01000C2701FF", 21, 0, 2, 0, pLogicalDevice, pClientID); // Data_injection_setpoint_balcon
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject01000C1F01FF, "01000C1F01FF", 21, 0, 2, 0, pLogicalDevice, pClientID); // Data_injection_setpoint_bilcon
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject01000C2301FF, "01000C2301FF", 21, 0, 2, 0, pLogicalDevice, pClientID); // Data_injection_setpoint_tsd
+            if (lGroup.Items.Count > 0) result.Add(lGroup);
 
             lGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDRalmevelBase.COSEMGroupTariffs);
             CreateCOSEMObject(lGroup, ERMDRalmevelBase.COSEMObject00010D0000FF, "00010D0000FF", 20, 0, 10, 0, pLogicalDevice, pClientID); // monitor_primary
