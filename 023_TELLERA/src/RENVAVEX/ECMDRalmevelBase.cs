@@ -158,6 +158,7 @@ namespace TELLERA.PMU
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject00001A0000FF, 17208, "00001A0000FF", 50, 0, 15, 0, pLogicalDevice, pClientID); //info_display
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject00002B0000FF, 20016, "00002B0000FF", 64, 0, 5, 2, pLogicalDevice, pClientID); //list_service
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject00001A0200FF, 17776, "00001A0200FF", 52, 0, 5, 0, pLogicalDevice, pClientID); //Historique_incident_diaconf_ralmevel_list
+			if (group.Items.Count > 0) result.Add(group);
 
 			group = EGCommsCommon.NewDLMSCOSEMGroup(ERMDRalmevelBase.COSEMGroupFirmwareUpdate);
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject00002C0000FF, 19696, "00002C0000FF", 18, 0, 2, 0, pLogicalDevice, pClientID); //fw_ctrl
@@ -250,6 +251,7 @@ namespace TELLERA.PMU
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject01000C2701FF, 12664, "01000C2701FF", 21, 0, 2, 0, pLogicalDevice, pClientID); //low_voltage_detection_threshold
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject01000C1F01FF, 12168, "01000C1F01FF", 21, 0, 2, 0, pLogicalDevice, pClientID); //low_voltage_detection_threshold_
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject01000C2301FF, 12416, "01000C2301FF", 21, 0, 2, 0, pLogicalDevice, pClientID); //low_voltage_detection_threshold_
+			if (group.Items.Count > 0) result.Add(group);
 
 			group = EGCommsCommon.NewDLMSCOSEMGroup(ERMDRalmevelBase.COSEMGroupTimeSwitch);
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject00000C0003FF, 8760, "00000C0003FF", 10, 0, 2, 2, pLogicalDevice, pClientID); //special_ratemaking_sche
@@ -282,7 +284,7 @@ namespace TELLERA.PMU
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject0101070800FF, 6768, "0101070800FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //ap_profile_multiperiod_monthly
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject0101080800FF, 7032, "0101080800FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //ap_profile_ma_monthly_quadrant
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject0101010801FF, 2016, "0101010801FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //ap_plus_m_and_fundamental_h_tariff_
-			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject0101010802FF, 2280, "0000150030FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //ap_plus_m_and_fundamental_h_eta_1
+			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject0101010802FF, 2280, "0101010802FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //ap_plus_m_and_fundamental_h_eta_1
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject0101010803FF, 2544, "0101010803FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //ap_plus_m_and_fundamental_h_eta_2
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject0101010804FF, 2808, "0101010804FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //ap_plus_m_and_fundamental_h_eta_3
 			CreateCOSEMObject(group, ERMDRalmevelBase.COSEMObject0101010805FF, 3072, "0101010805FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //ap_plus_m_and_fundamental_h_eta_4
