@@ -68,11 +68,11 @@ namespace TELLERA.PMU
                     break;
                 case ENRelayMode.LEDTracking:
                     lData = "0B00";
-                    // The pulse width is stored in units of 8 and wrapped to 0–15 in this mode.
+                    // The pulse width is stored in units of 8 and wrapped to 0–4095 in this mode.
                     // The decoder multiplies by 8, so widths that are not multiples of 8 lose the
                     // remainder. For example, 200 becomes 25 (0x19) and reads back as 200, while
                     // 203 also reads back as 200.
-                    lData += ((ushort)((pRelay.PulseWidth / 8) % 16)).ToString("X4").SwapByteOrder();
+                    lData += ((ushort)((pRelay.PulseWidth / 8) % 4096)).ToString("X4").SwapByteOrder();
                     // The tracking source is a one-hot byte (1, 2, 4 or 8). A source with no case
                     // here appends nothing, and the record is then filled by the final padding.
                     switch (pRelay.LEDTrackingSource)
