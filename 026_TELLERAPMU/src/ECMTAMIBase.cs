@@ -730,8 +730,8 @@ namespace TELLERA.PMU
                     case ENPMUItemType.PRG_MD_RESET:
                         return EGMeterType.Factory.NewDataMapping("724", 7, 1, 1, 1, pMethod);
                     case ENPMUItemType.PRG_KWH_RESET:
-                        // A bit count of 0 at bit 7 is passed as written.
-                        return EGMeterType.Factory.NewDataMapping("724", 7, 1, 7, 0, pMethod);
+                        // Bit 0 of byte 7, the one bit not taken by the flags above.
+                        return EGMeterType.Factory.NewDataMapping("724", 7, 1, 0, 1, pMethod);
                     case ENPMUItemType.KWH_NP_I:
                         return EGMeterType.Factory.NewDataMapping("724", 8, 1, ENMeterDataType.Byte, pMethod);
                     case ENPMUItemType.KWH_NP_II:
@@ -779,7 +779,7 @@ namespace TELLERA.PMU
                     case ENPMUItemType.KVARH_IV_MU:
                         return EGMeterType.Factory.NewDataMapping("724", 10, 1, 1, 1, pMethod);
                     case ENPMUItemType.KVARH_IVMU:
-                        return EGMeterType.Factory.NewDataMapping("724", 10, 1, 7, 0, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("724", 10, 1, 0, 1, pMethod);
                     case ENPMUItemType.KWH_MU_I:
                         return EGMeterType.Factory.NewDataMapping("724", 11, 1, ENMeterDataType.Byte, pMethod);
                     case ENPMUItemType.KWH_MU_II:
