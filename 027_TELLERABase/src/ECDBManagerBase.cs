@@ -639,10 +639,11 @@ namespace TELLERA.Base
                         }
                     }
                 }
-                // The old table has already been renamed at this point. Throwing here leaves the
-                // data only under the temp name.
+                // The old table has already been renamed at this point, so it is renamed back
+                // before throwing.
                 if (!lAfterColumnFound) 
                 {
+                    RenameTable(lTempTableName, pTableName);
                     throw EGStorage.Factory.NewException(String.Format(ELStorage.DBAddColumnPositionError, pAfterColumn, pTableName));
                 }
                 #endregion
