@@ -22,7 +22,7 @@ namespace TELLERA.Base {
 		}
 
 		protected Object GetByName(String pName, Object pNullValue) {
-			return ECLib.IfNull(this[pName], pNullValue);
+			return ECLib.IfNull(this[pName] ?? DBNull.Value, pNullValue);
 		}
 
 		public String GetStringByName(String pName, String pNullValue) { return (String)GetByName(pName, pNullValue); }
@@ -110,17 +110,19 @@ namespace TELLERA.Base {
 		public object this[string pName] {
 			get {
 				object vResult = null;
+				bool vFound = false;
 
 				for (int vI = 0; vI < DataTable.Columns.Count; vI++) {
 					// Names match case-insensitively by comparing upper-case forms.
 					if (DataTable.Columns[vI].Name.ToUpper() == pName.ToUpper()) {
 						vResult = Values[vI];
+						vFound = true;
 						break;
 					}
 				}
-				// A null slot reports the same error as an unknown column, so reading a never-set
-				// field throws; DBNull is returned as is.
-				if (vResult == null) {
+				// Only an unknown column throws; a never-set field returns null and DBNull is
+				// returned as is.
+				if (vFound == false) {
 					throw EGStorage.Factory.NewException(String.Format(ELStorage.FindColumnError, pName));
 				}
 				return vResult;
