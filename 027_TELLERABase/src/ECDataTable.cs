@@ -132,7 +132,7 @@ namespace TELLERA.Base
             int Result = -1;
 
             if (this.KeyIsID && this.KeyColumnCount == 1)
-                foreach (IEDataColumn Column in this.Columns)
+                foreach (IEDataColumn Column in this.KeyColumns)
                     if (Column.IsKey)
                         Result = EGStorage.Manager.GetNextID(this.TableName, Column.SourceName);
 
