@@ -277,6 +277,13 @@ namespace TELLERA.Base
 			}
 		}
 
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			// The form may only be reachable once an enclosing container has been added to it.
+			ECFormFooter_ParentChanged(this, EventArgs.Empty);
+		}
+
 		private void ParentFormClosing(Object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// Any close that is not a confirmed OK, including the window's close box, counts as
