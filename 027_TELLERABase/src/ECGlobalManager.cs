@@ -372,6 +372,7 @@ namespace TELLERA.Base
         public object GetObjectByAttribute(Type pAttribute)
         {
             object _Result = null;
+            bool _Multiple = false;
             foreach (Assembly _Assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
                 if (!FAssembliesToIgnore.Contains(_Assembly))
@@ -387,6 +388,7 @@ namespace TELLERA.Base
                                 // assemblies are loaded.
                                 if (_Result != null)
                                 {
+                                    _Multiple = true;
                                     throw EGGlobal.Factory.NewException(string.Format(ELGlobal.MultipleClassesWithAttributeError, pAttribute.Name));
                                 }
                                 _Result = Activator.CreateInstance(_Type);
@@ -408,6 +410,10 @@ namespace TELLERA.Base
                     }
                     catch (Exception _Ex)
                     {
+                        if (_Multiple)
+                        {
+                            throw;
+                        }
                         string _Error = string.Format(ELGlobal.PlugInReadError, _Assembly.Location) + ":\n\n" + _Ex.ToString();
                         if (_Ex.InnerException != null)
                         {
@@ -768,15 +774,15 @@ namespace TELLERA.Base
             object _Result = pDefault;
             try 
  		    {
-                RegistryKey _Software = pRegKey.OpenSubKey(SOFTWARE_REGISTRY_KEY, true);
+                RegistryKey _Software = pRegKey.OpenSubKey(SOFTWARE_REGISTRY_KEY, false);
                 try
                 {
-                    RegistryKey _Midafen = _Software.OpenSubKey(MIDAFEN_REGISTRY_KEY, true);
+                    RegistryKey _Midafen = _Software.OpenSubKey(MIDAFEN_REGISTRY_KEY, false);
                     try
                     {
                         if (_Midafen == null)
                         {
-                            _Midafen = _Software.CreateSubKey(MIDAFEN_REGISTRY_KEY);
+                            _Midafen = pRegKey.CreateSubKey(SOFTWARE_REGISTRY_KEY + "\\" + MIDAFEN_REGISTRY_KEY);
                         }
                         // Application.ProductName comes from the entry assembly's product
                         // attribute, so each application gets its own settings key.
@@ -785,7 +791,7 @@ namespace TELLERA.Base
                         {
                             if (_Application == null)
                             {
-                                _Application = _Midafen.CreateSubKey(Application.ProductName);
+                                _Application = pRegKey.CreateSubKey(SOFTWARE_REGISTRY_KEY + "\\" + MIDAFEN_REGISTRY_KEY + "\\" + Application.ProductName);
                             }
                             _Result = _Application.GetValue(pValue, pDefault);
                         }
