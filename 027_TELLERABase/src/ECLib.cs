@@ -272,7 +272,7 @@ namespace TELLERA.Base
 			P.Arguments = pParams;
 			P.WindowStyle = pWindowStyle;
 			Process p = Process.Start(P);
-			if (pWaitForExit)
+			if (pWaitForExit && p != null)
 			{
 				p.WaitForExit();
 				if (!p.HasExited)
