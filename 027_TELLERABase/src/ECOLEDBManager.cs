@@ -7,9 +7,9 @@ namespace TELLERA.Base {
 	public class ECOLEDBManager : ECDBManagerBase {
 		/// <summary>
 		/// Extra parameters are appended as given, e.g. provider P, source S and "X=1" give
-		/// "Provider=P;DataSource=S;X=1".
+		/// "Provider=P;Data Source=S;X=1".
 		/// </summary>
-		const string OLEDB_CONN_STR = "Provider={0};DataSource={1};{2}";
+		const string OLEDB_CONN_STR = "Provider={0};Data Source={1};{2}";
 
 		public ECOLEDBManager(String pName, String pProvider, String pDatasource, String pParameters, bool pKeepAlive, IEStorageUpgradeManager pDBUpgMgr, String pBackupLocation)
 			: base (pName, pBackupLocation) {
