@@ -312,7 +312,7 @@ namespace TELLERA.Base
                 case ENDataType.Double:
                     try
                     {
-                        Result = Convert.ToDouble(pValue).ToString();
+                        Result = Convert.ToDouble(pValue).ToString(System.Globalization.CultureInfo.InvariantCulture);
                     }
                     catch (InvalidCastException e)
                     {
