@@ -200,9 +200,9 @@ namespace TELLERA.Base
                             }
 
                             string lTimeFormat = "mm";
-                            // Hours are left out when they are zero unless ShowHoursIfZero is set,
-                            // so 0:05:30 shows as "05:30".
-                            if ((FShowHoursIfZero == true) || (lTime.Hour > 0))
+                            // Hours are left out when they are zero unless ShowHoursIfZero is set
+                            // or seconds are hidden, so 0:05:30 shows as "05:30".
+                            if ((FShowHoursIfZero == true) || (lTime.Hour > 0) || (FShowSeconds == false))
                             {
                                 lTimeFormat = "HH" + FTimeSeparator + lTimeFormat;
                             }
@@ -573,7 +573,7 @@ namespace TELLERA.Base
         public void FromTimeSpan(TimeSpan pValue)
         {
             string lTimeFormat = "mm";
-            if ((FShowHoursIfZero == true) || (pValue.Hours > 0))
+            if ((FShowHoursIfZero == true) || (pValue.Hours > 0) || (FShowSeconds == false))
             {
                 lTimeFormat = "HH" + FTimeSeparator + lTimeFormat;
             }
