@@ -131,7 +131,10 @@ namespace TELLERA.Base {
 							if (xNode.Attributes != null) {
 								foreach (XmlAttribute xAttr in xNode.Attributes) {
 									if (xAttr.Name.ToLower() == "value") {
-										try  {
+										if ((xAttr.Value == "") && (Columns[iCol].Type != ENDataType.VarChar)) {
+											Result = System.DBNull.Value;
+										}
+										else try  {
 											switch (Columns[iCol].Type) {
 												case ENDataType.DateTime:
 													Result = DateTime.Parse(xAttr.Value);
@@ -202,6 +205,7 @@ namespace TELLERA.Base {
 			}
 			// The new row is only appended to the in-memory document; nothing here saves it.
 			DataNode.AppendChild(xNewRow);
+			Records[pRecordIdx].Tag = xNewRow;
 		}
 
 		protected void LoadFromXML(XmlNode pNode) {
@@ -473,17 +477,17 @@ namespace TELLERA.Base {
 								bool bNow = true;
 								switch (FilterItem.Type) {
 									case ENFilter.Exact:
-										// The column value is cast to string, so these comparisons
-										// suit text and audit attribute columns only.
-										bNow = ((string) GetValueFromRowNode(xNode, FilterItem.Column) == sCompare);
+										// The column value is converted to its string form before
+										// comparing.
+										bNow = (Convert.ToString(GetValueFromRowNode(xNode, FilterItem.Column)) == sCompare);
 										break;
 
 									case ENFilter.Anywhere:
-										bNow = (((string) GetValueFromRowNode(xNode, FilterItem.Column)).IndexOf(sCompare) >= 0);
+										bNow = (Convert.ToString(GetValueFromRowNode(xNode, FilterItem.Column)).IndexOf(sCompare) >= 0);
 										break;
 
 									case ENFilter.Start:
-										bNow = ((string) GetValueFromRowNode(xNode, FilterItem.Column)).StartsWith(sCompare);
+										bNow = Convert.ToString(GetValueFromRowNode(xNode, FilterItem.Column)).StartsWith(sCompare);
 										break;
 								}
 								if ((FilterItem.Match == ENMatch.All) && !bNow) {
