@@ -21,6 +21,7 @@ namespace TELLERA.Base {
 			// Only the first manager with this name is shut down and removed.
 			vSM.DoShutdown();
 			FManagers.Remove(vSM);
+			if (FCurrentManager == vSM) { FCurrentManager = null; }
 		}
 
 		/// <summary>
