@@ -153,9 +153,9 @@ namespace TELLERA.Base
       while (Ltemp != "")
       {
         string LNextLine = "";
-        // Splitting on every comma assumes no type holds a comma. A type such as "decimal(10,2)"
-        // would be cut in two.
-        Lpos = Ltemp.IndexOf(",");
+        // Splits only on commas outside parentheses, so a type such as "decimal(10,2)" or a key
+        // list stays whole.
+        Lpos = FindListComma(Ltemp);
         if (Lpos < 0)
         {
           // The last piece still ends with ")" from the primary key clause, or with a stray
@@ -217,10 +217,10 @@ namespace TELLERA.Base
       while (Ltext != "")
       {
         string LNextLine = "";
-        Lpos = Ltext.IndexOf(",");
+        Lpos = FindListComma(Ltext);
         if (Lpos < 0)
         {
-          LNextLine = Ltext.Remove(Ltext.Length - 1, 1).Trim();
+          LNextLine = Ltext.Trim();
           Ltext = "";
         }
         else
@@ -309,6 +309,27 @@ namespace TELLERA.Base
         }    
       }
       return LColumns;
+    }
+
+    private static int FindListComma(string pText)
+    {
+      int Ldepth = 0;
+      for (int i = 0; i < pText.Length; i++)
+      {
+        if (pText[i] == '(')
+        {
+          Ldepth++;
+        }
+        else if (pText[i] == ')')
+        {
+          Ldepth--;
+        }
+        else if ((pText[i] == ',') && (Ldepth == 0))
+        {
+          return i;
+        }
+      }
+      return -1;
     }
 
     protected override void HandleConnectionFailure(string pError)
