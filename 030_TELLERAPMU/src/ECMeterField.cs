@@ -107,6 +107,7 @@ namespace TELLERA.PMU
 		ESMeterDataFormatInfo FFormatInfo;
 		ESDataIdInfo FDataIdInfo;
 		string FUnitText = "";
+		string FBaseUnitText = "";
 		string FUnitFieldName = "";
 		string FInstumentationFlags = "";
 		string FBitFieldName = "";
@@ -190,8 +191,7 @@ namespace TELLERA.PMU
 			try
 			{
 				// GetRawValue sets this when an instrumentation read reports a position of 0xFF.
-				// The status is never reset, so the field keeps showing out-of-range on every
-				// later call.
+				// A later read with a valid position sets the status back to OK.
 				if ( FInstrStatus == ENInstrStatus.OutOfRange )
 				{
 					Val = ELInstallCheckPlugIn.OutOfRange;
@@ -311,8 +311,9 @@ namespace TELLERA.PMU
 
 						// append Bit descriptions to unit field
 						List<ECBitInfo> BitDescriptions = FMeterDesc.BitField( FBitFieldName );
-						// Each matching description is appended to FUnitText. This changes the
-						// unit text itself, so calling this again adds the descriptions again.
+						// Each matching description is appended to FUnitText. The unit text is
+						// first restored to its configured value, so each call starts afresh.
+						FUnitText = FBaseUnitText;
 						foreach ( ECBitInfo BitInfo in BitDescriptions )
 						{
 							if ( BitInfo.IsMatch( U ) )
@@ -426,7 +427,10 @@ namespace TELLERA.PMU
 			FFieldName = Attr.Value;
 			Attr = pNode.Attributes["UnitText"];
 			if ( Attr != null )
+			{
 				FUnitText = Attr.Value;
+				FBaseUnitText = Attr.Value;
+			}
 			Attr = pNode.Attributes["UnitFieldName"];
 			if ( Attr != null )
 				FUnitFieldName = Attr.Value;
@@ -490,6 +494,10 @@ namespace TELLERA.PMU
 				if ( RawVal.Substring( 2, 2 ) == "FF" )
 				{
 					FInstrStatus = ENInstrStatus.OutOfRange;
+				}
+				else
+				{
+					FInstrStatus = ENInstrStatus.OK;
 				}
 			}
 			else
