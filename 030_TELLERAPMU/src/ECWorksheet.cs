@@ -67,6 +67,13 @@ namespace TELLERA.PMU
          // output directory. Two runs within the same second produce the same name.
          return string.Format("{0}{1:0000}-{2:00}-{3:00}_{4:00}-{5:00}-{6:00}.csv", FOutDirectory, d.Year, d.Month, d.Day, d.Hour, d.Minute, d.Second);
       }
+
+      private static string CsvField(string pValue)
+      {
+         if (pValue == null || pValue.IndexOf(',') < 0)
+            return pValue;
+         return "\"" + pValue.Replace("\"", "\"\"") + "\"";
+      }
       
       #endregion
 
@@ -166,7 +173,8 @@ namespace TELLERA.PMU
                   // not-applicable text and an empty unit.
                   if (read.ConditionField != "")
                   {
-                     showvalues = EGInstallCheckPlugIn.Manager.MeterDescription.Field(read.ConditionField).GetRawValue(cache, read.SetIdx) == read.ConditionEq;
+                     ECMeterField cf = EGInstallCheckPlugIn.Manager.MeterDescription.Field(read.ConditionField);
+                     showvalues = cf != null && cf.GetRawValue(cache, read.SetIdx) == read.ConditionEq;
                   }
 
                   if (showvalues)
@@ -195,7 +203,7 @@ namespace TELLERA.PMU
                {
                   for (int cl = 0; cl < FMaxColExtent; cl++)
                   {
-                     sr.Write(vals[cl, rw]);
+                     sr.Write(CsvField(vals[cl, rw]));
                      // A comma separates fields but does not follow the last column, so every row
                      // has the same field count.
                      if (cl < (FMaxColExtent - 1))
