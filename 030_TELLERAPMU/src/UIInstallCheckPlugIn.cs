@@ -176,7 +176,10 @@ namespace TELLERA.PMU
                 {
                     // The saved path no longer exists, so the dialog opens in that path's folder
                     // to make re-selection easier.
-                    ofdXML.InitialDirectory = Path.GetDirectoryName(lXMLFile);
+                    if (!string.IsNullOrEmpty(lXMLFile))
+                    {
+                        ofdXML.InitialDirectory = Path.GetDirectoryName(lXMLFile);
+                    }
                 }
             }
 
