@@ -44,7 +44,7 @@ namespace TELLERA.PMU
 		private static void Init(string pSecurityDBName)
 		{
             string folder = System.IO.Path.GetDirectoryName(EGGlobal.Manager.GetStartupParam("r").Value);
-            if (System.IO.Directory.Exists(folder) == false)
+            if (String.IsNullOrEmpty(folder) == false && System.IO.Directory.Exists(folder) == false)
             {
                 System.IO.Directory.CreateDirectory(folder);
             }
@@ -56,7 +56,7 @@ namespace TELLERA.PMU
             // registration reads it back as its key.
             ConnectionManager.EGConnection.StorageManager = "Connection";
             folder = System.IO.Path.GetDirectoryName(EGGlobal.Manager.GetStartupParam("c").Value);
-            if (System.IO.Directory.Exists(folder) == false)
+            if (String.IsNullOrEmpty(folder) == false && System.IO.Directory.Exists(folder) == false)
             {
                 System.IO.Directory.CreateDirectory(folder);
             }
