@@ -246,6 +246,7 @@ namespace TELLERA.PMU
                 // The flag is cleared first so it is set only when the parsed data carries it.
                 TranslateFeb28 = false;
                 UInt16 localDays = UInt16.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                bool lTranslateFeb28 = false;
                 // Bits 11 to 13 are read as (x & 0x3800) / 2048, so the switch can only see 0 to 7
                 // and the default branch is never reached.
                 if ((localDays & 0x8000) > 0)
@@ -291,7 +292,7 @@ namespace TELLERA.PMU
                         this.SetRepeatInterval(ENActionDateRepeatInterval.EveryYear);
                         // Bit 0x0400 sits above the 10 yearly day bits, so it is read before
                         // masking.
-                        TranslateFeb28 = (localDays & 0x0400) > 0;
+                        lTranslateFeb28 = (localDays & 0x0400) > 0;
                         localDays = Convert.ToUInt16(localDays & 0x03ff);
                     }
                 }
@@ -302,8 +303,13 @@ namespace TELLERA.PMU
                     localDays = Convert.ToUInt16(localDays & 0x7fff);
                 }
                 // The Days setter depends on the repeat interval, so it is called last, after
-                // SetRepeatInterval.
+                // SetRepeatInterval. The Day setter it calls clears the flag, so the flag is set
+                // after it.
                 this.Days = localDays;
+                if (lTranslateFeb28)
+                {
+                    TranslateFeb28 = true;
+                }
             }
         }
 

@@ -276,6 +276,7 @@ namespace TELLERA.PMU
             {
                 this.TranslateFeb28 = false;
                 UInt32 localDate = UInt32.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                bool lTranslateFeb28 = false;
                 // The option flags are decoded before the form is chosen, because every form
                 // carries them.
                 FOptionFlag1 = (localDate & 0x10000000) != 0;
@@ -333,7 +334,7 @@ namespace TELLERA.PMU
                             throw EGFwk.Factory.NewException(ELMeterTypeCommon.MeterDataInvalidRepeatIntervalError);
                     }
                     // Bit 27 is read before masking, because the 22-bit mask removes it.
-                    this.TranslateFeb28 = ((localDate & 0x08000000) != 0);
+                    lTranslateFeb28 = ((localDate & 0x08000000) != 0);
                     localDate = localDate & 0x003fffff;
                 }
                 else
@@ -343,8 +344,12 @@ namespace TELLERA.PMU
                     localDate = localDate & 0x07ffffff;
                 }
                 // Set last, because the Minutes setter depends on the repeat interval chosen
-                // above.
+                // above. The Day setter it calls clears the flag, so the flag is set after it.
                 this.Minutes = localDate;
+                if (lTranslateFeb28)
+                {
+                    this.TranslateFeb28 = true;
+                }
             }
         }
 

@@ -238,6 +238,7 @@ namespace TELLERA.PMU
 				// Weekly days run 0..6. Monthly dates carry no day. Other intervals are checked
 				// against the current Month, so Month should be set first.
 				byte day = value;
+				bool translate = false;
 				switch (this.FRepeatInterval)
 				{
 					case ENActionDateRepeatInterval.EveryWeek:
@@ -267,7 +268,7 @@ namespace TELLERA.PMU
 									// Stores 28 and sets the flag; the Day getter reports 29
 									// again.
 									day = (byte)(EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, LEAP_MONTH));
-									TranslateFeb28 = true;
+									translate = true;
 									break;
 								case ENActionDateRepeatInterval.Absolute:
 									// Divisible by four is used as the leap test for absolute
@@ -285,6 +286,7 @@ namespace TELLERA.PMU
 						}
 						break;
 				}
+				TranslateFeb28 = translate;
 				FDay = day;
 				SetDirty();
 			}
@@ -440,6 +442,10 @@ namespace TELLERA.PMU
 							if (value > 3)
 							{
 								throw EGFwk.Factory.NewException(string.Format(ELMeterTypeCommon.InvalidYearNumber, value));
+							}
+							if (value != 3 && FMonth == LEAP_MONTH && FDay == EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2000, LEAP_MONTH))
+							{
+								FDay = (byte)(EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, LEAP_MONTH));
 							}
 							break;
 					}
