@@ -416,7 +416,7 @@ namespace TELLERA.PMU
             {
                 lResult = string.Empty;
             }
-            if (lResult == string.Empty)
+            if (string.IsNullOrEmpty(lResult))
             {
                 lResult = "C:\\MIDAFEN\\PMU\\CommsApp\\Results";
             }
