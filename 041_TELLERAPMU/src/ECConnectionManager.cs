@@ -330,8 +330,8 @@ namespace TELLERA.PMU
         /// <returns>string COMMS APP code</returns>
         public string ParityToCommsAppCode(ENParity pParity)
         {
-            // Any parity other than none, odd included, is given the code "even".
-            return pParity != ENParity.None ? "even" : "none";
+            // Odd parity is given the code "odd"; any other parity except none is given "even".
+            return pParity == ENParity.None ? "none" : pParity == ENParity.Odd ? "odd" : "even";
         }
 
         /// <summary>
