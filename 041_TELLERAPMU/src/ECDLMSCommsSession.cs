@@ -698,7 +698,7 @@ namespace TELLERA.PMU
                                         aSecurityContext.ServerSystemTitle = LSessionSecurityContext.ServerSystemTitle;
                                         aSecurityContext.ClientSystemTitle = LSessionSecurityContext.ClientSystemTitle;
                                         IEDLMSModelItem challengeResponse = ExtractChallengeResponseFromLNResponseMethod(response);
-                                        if (IsChallengeResponseValid(_randomchallenge, challengeResponse, aSecurityContext, unverifiedFrameCounter))
+                                        if (challengeResponse != null && IsChallengeResponseValid(_randomchallenge, challengeResponse, aSecurityContext, unverifiedFrameCounter))
                                         {
                                             // Outgoing counter is the meter's value plus one, so
                                             // the next ciphered request is newer than anything the
