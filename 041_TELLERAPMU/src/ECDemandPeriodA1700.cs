@@ -77,10 +77,14 @@ namespace TELLERA.PMU
                 // by zero.
                 if ((value != 0) && (DemandPeriod !=  value))
                 {
-                    // The sub-interval count is not rechecked here, so it may no longer divide the
-                    // new period.
+                    // A sub-interval count that no longer divides the new period falls back to
+                    // the default.
                     FDemandPeriod           = value;
                     UpdateValidSubIntervals();
+                    if (!FValidSubIntervals.Contains(FNumberOfSubIntervals))
+                    {
+                        FNumberOfSubIntervals = DEF_SUBINTERVALS;
+                    }
                 }
             }
         }
