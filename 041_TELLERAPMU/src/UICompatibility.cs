@@ -204,6 +204,7 @@ namespace TELLERA.PMU
 				{
 					EGFwk.ShowError(ELMeterTypeCommon.CompatibilityMinimumSelectionError);
 					e.Cancel = true;
+					FValidateOnExit = false;
 				}
 			}
 			catch (Exception ex)
