@@ -106,6 +106,7 @@ namespace TELLERA.PMU
                                 mnuItem.Visible = true;
                                 mnuItem.Checked = true;
                                 plugIn.Start();
+                                plugIn.Editor.MdiParent = null;
                                 plugIn.Editor.ShowDialog(this);
                                 started = true;
                             }
