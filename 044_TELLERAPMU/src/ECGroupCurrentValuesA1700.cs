@@ -48,8 +48,8 @@ namespace TELLERA.PMU
         }
 
         /// <summary>
-        /// Within each set, every adjacent pair of records is compared once, and the larger value
-        /// is moved earlier.
+        /// Within each set, adjacent pairs of records are compared over repeated passes, and the
+        /// larger value is moved earlier.
         /// </summary>
         private void SortMD()
         {
@@ -57,10 +57,11 @@ namespace TELLERA.PMU
             {
                 // The loop stops one short of the end because each step compares a record with the
                 // next one.
+                for (byte pass = 0; pass < MaximumMDRecordsPerSet - 1; pass++)
                 for (byte record = 0; record < MaximumMDRecordsPerSet - 1; record++)
                 {
-                    IEMDRegister curr = GetMDRegister(set, record);
-                    IEMDRegister next = GetMDRegister(set, (byte)(record + 1));
+                    IEMDRegister curr = MDRegisterAt((set * MaximumMDRecordsPerSet) + record);
+                    IEMDRegister next = MDRegisterAt((set * MaximumMDRecordsPerSet) + record + 1);
 
                     /// <summary>
                     /// Swap positions assume the list order set-major, record-minor from
@@ -81,16 +82,35 @@ namespace TELLERA.PMU
         {
             for (byte set = 0; set < MaximumCDSets; set++)
             {
+                for (byte pass = 0; pass < MaximumCDRecordsPerSet - 1; pass++)
                 for (byte record = 0; record < MaximumCDRecordsPerSet - 1; record++)
                 {
-                    IECDRegister curr = GetCDRegister(set, record);
-                    IECDRegister next = GetCDRegister(set, (byte)(record + 1));
+                    IECDRegister curr = CDRegisterAt((set * MaximumCDRecordsPerSet) + record);
+                    IECDRegister next = CDRegisterAt((set * MaximumCDRecordsPerSet) + record + 1);
 
                     if (curr.Register < next.Register)
                         FCDRegisters.Swap((set * MaximumCDRecordsPerSet) + record,
                             (set * MaximumCDRecordsPerSet) + record + 1);
                 }
             }
+        }
+
+        private IEMDRegister MDRegisterAt(int pPosition)
+        {
+            int position = 0;
+            foreach (IEMDRegister MDRegister in FMDRegisters)
+                if (position++ == pPosition)
+                    return MDRegister;
+            return null;
+        }
+
+        private IECDRegister CDRegisterAt(int pPosition)
+        {
+            int position = 0;
+            foreach (IECDRegister CDRegister in FCDRegisters)
+                if (position++ == pPosition)
+                    return CDRegister;
+            return null;
         }
 
         protected override void DoValidate()
