@@ -131,10 +131,10 @@ namespace TELLERA.PMU
             get { UpdateSources(); return (ENCustomerRegisterSource)Group.CD2Source1.Value; }
             set
             {
-                // The filter is applied with the old slot 1 value still stored, because this runs
-                // before the write below.
-                UpdateSources();
+                // The filter is applied with the new slot 1 value, because this runs after the
+                // write below.
                 Group.CD2Source1.Value = (byte)value;
+                UpdateSources();
                 // Clears slot 2 if it duplicates slot 1 or is no longer offered.
                 if (Group.CD2Source2.Value == Group.CD2Source1.Value || !FAvailableFeatures.Contains((ENCustomerRegisterSource)Group.CD2Source2.Value))
                     Group.CD2Source2.Value = DEF_SOURCE;
@@ -202,6 +202,7 @@ namespace TELLERA.PMU
             {
                 // Slot 2 always offers NoSource first so it can be emptied.
                 var lSelections = new System.Collections.Generic.List<TELLERA.AppFwk.IESelection<ENCustomerRegisterSource>>() { TELLERA.AppFwk.EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource), ENCustomerRegisterSource.NoSource) };
+                UpdateSources();
                 // Each CD2Source1 read calls UpdateSources and replaces FAvailableFeatures during
                 // the enumeration. The enumerator keeps the list it started with.
                 lSelections.AddRange(FAvailableFeatures.Where(source => source != CD2Source1).Select(source => AppFwk.EGFwk.Factory.NewSelection(GetCustomerResourceAsString(source), source)));
