@@ -146,10 +146,10 @@ namespace TELLERA.PMU
             get { UpdateSources(); return (ENCustomerRegisterSource)Group.CD3Source1.Value; }
             set
             {
-                // This runs before the new value is stored, so the list is still filtered by the
-                // old slot 1 value when the checks below run.
-                UpdateSources();
+                // This runs after the new value is stored, so the list is filtered by the
+                // new slot 1 value when the checks below run.
                 Group.CD3Source1.Value = (byte)value;
+                UpdateSources();
                 // Slot 2 is cleared if it repeats slot 1 or is not in the available list. NoSource
                 // is usually absent from the list, so an empty slot stays empty.
                 if (Group.CD3Source2.Value == Group.CD3Source1.Value || !FAvailableFeatures.Contains((ENCustomerRegisterSource)Group.CD3Source2.Value))
@@ -222,11 +222,10 @@ namespace TELLERA.PMU
             {
                 // NoSource is always the first entry, so slot 2 can be emptied.
                 var lSelections = new System.Collections.Generic.List<TELLERA.AppFwk.IESelection<ENCustomerRegisterSource>>() { TELLERA.AppFwk.EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource), ENCustomerRegisterSource.NoSource) };
-                // CD3Source1 is evaluated for every element and calls UpdateSources each time,
-                // which replaces FAvailableFeatures while it is being enumerated. On the first
-                // item the new list differs from the one held by the enumerator, so this relies on
-                // the enumerator keeping the list it started with.
-                lSelections.AddRange(FAvailableFeatures.Where(source => source != CD3Source1).Select(source => AppFwk.EGFwk.Factory.NewSelection(GetCustomerResourceAsString(source), source)));
+                // CD3Source1 is read once before enumerating. Its getter calls UpdateSources, so
+                // FAvailableFeatures matches the stored slot 1 value when it is enumerated.
+                var lSource1 = CD3Source1;
+                lSelections.AddRange(FAvailableFeatures.Where(source => source != lSource1).Select(source => AppFwk.EGFwk.Factory.NewSelection(GetCustomerResourceAsString(source), source)));
                 return lSelections;
             }
         }
