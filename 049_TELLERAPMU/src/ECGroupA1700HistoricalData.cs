@@ -47,23 +47,24 @@ namespace TELLERA.PMU
 		// Sort the md registers into highest to lowest order
 		private void SortMD()
 		{
-			// This is a single adjacent-swap pass per MD set, not a full sort. With three records
-			// it can leave the first two out of order, e.g. 1,2,3 becomes 2,3,1.
+			// Adjacent-swap passes are repeated per MD set until its records are fully ordered.
 			for (Byte hist = 0; hist < MAX_HISTORICAL_SETS; hist++)
 			{
 				for (Byte set = 0; set < MaximumMDSets; set++)
 				{
+					for (Byte pass = 1; pass < MaximumMDRecordsPerSet; pass++)
 					for (Byte i = 0; i < MaximumMDRecordsPerSet - 1; i++)
 					{
-						IEHistoricalMDRegister mdr1 = GetMDRegister(hist, set, i);
-						IEHistoricalMDRegister mdr2 = GetMDRegister(hist, set, (Byte)(i + 1));
+						// Records are compared at their list positions, which the swaps below change.
+						IEHistoricalMDRegister mdr1 = FHistoricalMDRegisters[hist * MaximumMDSets * MaximumMDRecordsPerSet + set * MaximumMDRecordsPerSet + i];
+						IEHistoricalMDRegister mdr2 = FHistoricalMDRegisters[hist * MaximumMDSets * MaximumMDRecordsPerSet + set * MaximumMDRecordsPerSet + i + 1];
 						if (mdr1.Register < mdr2.Register)
 						{
-							// Flat list position = hist * MaximumMDSets + set *
+							// Flat list position = hist * MaximumMDSets * MaximumMDRecordsPerSet + set *
 							// MaximumMDRecordsPerSet + i. For hist 1, set 2, record 0 that gives
-							// 1*8 + 2*3 + 0 = 14.
-							FHistoricalMDRegisters.Swap(hist * MaximumMDSets + set * MaximumMDRecordsPerSet + i,
-								hist * MaximumMDSets + set * MaximumMDRecordsPerSet + i + 1);
+							// 1*24 + 2*3 + 0 = 30.
+							FHistoricalMDRegisters.Swap(hist * MaximumMDSets * MaximumMDRecordsPerSet + set * MaximumMDRecordsPerSet + i,
+								hist * MaximumMDSets * MaximumMDRecordsPerSet + set * MaximumMDRecordsPerSet + i + 1);
 						}
 					}
 				}
@@ -73,22 +74,23 @@ namespace TELLERA.PMU
 		// Sort the cd registers into highest to lowest order
 		private void SortCD()
 		{
-			// Same single-pass adjacent swap as SortMD, applied to each CD set.
+			// Same repeated adjacent-swap passes as SortMD, applied to each CD set.
 			for (Byte hist = 0; hist < MAX_HISTORICAL_SETS; hist++)
 			{
 				for (Byte set = 0; set < MaximumCDSets; set++)
 				{
+					for (Byte pass = 1; pass < MaximumCDRecordsPerSet; pass++)
 					for (Byte i = 0; i < MaximumCDRecordsPerSet - 1; i++)
 					{
-						IEHistoricalCDRegister cdr1 = GetCDRegister(hist, set, i);
-						IEHistoricalCDRegister cdr2 = GetCDRegister(hist, set, (Byte)(i + 1));
+						IEHistoricalCDRegister cdr1 = FHistoricalCDRegisters[hist * MaximumCDSets * MaximumCDRecordsPerSet + set * MaximumCDRecordsPerSet + i];
+						IEHistoricalCDRegister cdr2 = FHistoricalCDRegisters[hist * MaximumCDSets * MaximumCDRecordsPerSet + set * MaximumCDRecordsPerSet + i + 1];
 						if (cdr1.Register < cdr2.Register)
 						{
-							// Flat list position = hist * MaximumCDSets + set *
+							// Flat list position = hist * MaximumCDSets * MaximumCDRecordsPerSet + set *
 							// MaximumCDRecordsPerSet + i. For hist 1, set 1, record 2 that gives
-							// 1*5 + 1*3 + 2 = 10.
-							FHistoricalCDRegisters.Swap(hist * MaximumCDSets + set * MaximumCDRecordsPerSet + i,
-								hist * MaximumCDSets + set * MaximumCDRecordsPerSet + i + 1);
+							// 1*15 + 1*3 + 2 = 20.
+							FHistoricalCDRegisters.Swap(hist * MaximumCDSets * MaximumCDRecordsPerSet + set * MaximumCDRecordsPerSet + i,
+								hist * MaximumCDSets * MaximumCDRecordsPerSet + set * MaximumCDRecordsPerSet + i + 1);
 						}
 					}
 				}
@@ -96,19 +98,19 @@ namespace TELLERA.PMU
 		}
 
 		/// <summary>
-		/// SortMD and SortCD run before their lists are loaded, so they reorder the values already
-		/// in memory, not the rows loaded from the page.
+		/// SortMD and SortCD run after their lists are loaded, so they reorder the rows loaded
+		/// from the page.
 		/// </summary>
 		protected override void DoSubGet()
 		{
 			FHistoricalCumulativeRegisters.GetForPage(Page.ID);
             FHistoricalTOURegisters.GetForPage(Page.ID);
-			SortMD();
 			FHistoricalMDRegisters.GetForPage(Page.ID);
+			SortMD();
             FHistoricalCMDRegisters.GetForPage(Page.ID);
             FHistoricalMultiUtilityRegisters.GetForPage(Page.ID);
-			SortCD();
 			FHistoricalCDRegisters.GetForPage(Page.ID);
+			SortCD();
             FHistoricalBillingData.GetForPage(Page.ID);
 		}
 
@@ -178,11 +180,10 @@ namespace TELLERA.PMU
 					for (Byte i = 0; i < MaximumMDRecordsPerSet; i++)
 					{
 						IEHistoricalMDRegister mdRegister = new ECHistoricalMDRegister(DB, this, hist, set, i);
-                        // Only MD set 0 has a required register value. Because set never reaches
-                        // 8, the source and timestamp items are always required.
+                        // Only MD set 0 is required.
                         mdRegister.RegisterItem.IsOptional = (set >= 1);
-                        mdRegister.SourceItem.IsOptional = (set >= 8);
-                        mdRegister.TimestampItem.IsOptional = (set >= 8);
+                        mdRegister.SourceItem.IsOptional = (set >= 1);
+                        mdRegister.TimestampItem.IsOptional = (set >= 1);
 						FHistoricalMDRegisters.Add(mdRegister);
 						DataItems.Add(mdRegister.RegisterItem);
                         DataItems.Add(mdRegister.SourceItem);
