@@ -159,11 +159,11 @@ namespace TELLERA.PMU
                             tmpReportTable.AddColumn(ELHistoricalSecurity.PhaseColumnHeader);
                             tmpReportTable.AddColumn(ELHistoricalSecurity.TimestampColumnHeader);
                             // The shared list is sorted before enumeration, so rows follow its
-                            // sort order; untimestamped entries are skipped.
+                            // sort order; only this set's timestamped entries are listed.
                             Group.PhaseFailureEvents.Sort();
                             foreach (IEHistPhaseFailureEvent tmpEvent in Group.PhaseFailureEvents)
                             {
-                                if (tmpEvent.HasTimestamp)
+                                if (tmpEvent.HasTimestamp && tmpEvent.HistoricalSetNumber == tmpCurSet)
                                 {
                                     IEReportRow tmpRow = tmpReportTable.AddRow();
 
@@ -248,7 +248,7 @@ namespace TELLERA.PMU
                             Group.OverCurrentEvents.Sort();
                             foreach (IEHistOverCurrentEvent tmpEvent in Group.OverCurrentEvents)
                             {
-                                if (tmpEvent.HasTimestamp)
+                                if (tmpEvent.HasTimestamp && tmpEvent.HistoricalSetNumber == tmpCurSet)
                                 {
                                     IEReportRow tmpRow = tmpReportTable.AddRow();
                                     tmpRow[0].Value = tmpEvent.SourceAsString;
