@@ -201,8 +201,8 @@ namespace TELLERA.PMU
                             Group.PhaseFailurePPPEvents.Sort();
                             foreach (IEHistPhaseFailurePPPEvent tmpEvent in Group.PhaseFailurePPPEvents)
                             {
-                                // Events without a timestamp are left out of the table.
-                                if (tmpEvent.HasTimestamp)
+                                // Events without a timestamp, or of another set, are left out of the table.
+                                if (tmpEvent.HasTimestamp && tmpEvent.HistoricalSetNumber == tmpCurSet)
                                 {
                                     IEReportRow tmpRow = tmpReportTable.AddRow();
 
