@@ -201,6 +201,9 @@ namespace TELLERA.PMU
         /// </summary>
         private void DisplayRegisterFormat()
         {
+            if (cbRegisterFormatSelectedInput.SelectedIndex < 0)
+                return;
+
             ECSetInputModuleConfiguration lInput = FInputs[cbRegisterFormatSelectedInput.SelectedIndex];
             FCurrentRegister = FRegisters[cbRegisterFormatSelectedInput.SelectedIndex];
 
