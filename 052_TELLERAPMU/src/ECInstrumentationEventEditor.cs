@@ -212,6 +212,8 @@ namespace TELLERA.PMU
             // Every call starts a new event list. This must run before the
             // PopulateInstrumentationEvent calls that add to it, or those calls find FEvents null.
             FEvents = new List<ECSetInstrumentationEvent>();
+            lbEvent.Items.Clear();
+            cbCurrentEvent.Items.Clear();
             if (pGroup != null && pGroup.BestSet is ECSetInstrumentationEventsHeader)
             {
                 FInstrumentationEventsHeader = pGroup.BestSet as ECSetInstrumentationEventsHeader;
