@@ -167,8 +167,8 @@ namespace TELLERA.PMU
             {
                 return new List<IESelection<bool>>
                 {
-                    EGFwk.Factory.NewSelection<bool>(ELInstrumentationEvents.System, true),
-                    EGFwk.Factory.NewSelection<bool>(ELInstrumentationEvents.PerPhase, false)
+                    EGFwk.Factory.NewSelection<bool>(ELInstrumentationEvents.System, false),
+                    EGFwk.Factory.NewSelection<bool>(ELInstrumentationEvents.PerPhase, true)
                 };
             }
         }
