@@ -101,7 +101,10 @@ namespace TELLERA.PMU
             DataItems.Add(FLoadProfileConfiguration);
 
             FTerminalCoverEventLog = EGScheme.Factory.NewDataItem<String>(ENPMUItemType.ptCUST_PRES_EVNT_3, DEF_STRING);
+            DataItems.Add(FTerminalCoverEventLog);
+
             FMainCoverEventLog = EGScheme.Factory.NewDataItem<String>(ENPMUItemType.ptCUST_PRES_EVNT_5, DEF_STRING);
+            DataItems.Add(FMainCoverEventLog);
 
             FHistoricalEvents= EGScheme.Factory.NewDataItem<String>(ENPMUItemType.ptCUST_PRES_EVNT_4, DEF_STRING);
             DataItems.Add(FHistoricalEvents);
