@@ -442,7 +442,9 @@ namespace TELLERA.PMU
                         // lItem.Index is used as the position in ChannelDefinitions, so a
                         // channel's Index must equal its place in that list.
                         this.cbValue.SelectedValue = this.FInstrProfChannelDefinition.ChannelDefinitions[lItem.Index].ValueConfiguration;
-                        this.cbPhase.SelectedValue = this.FInstrProfChannelDefinition.ChannelDefinitions[lItem.Index].PhaseConfiguration;
+                        RefreshStarted();
+                        RefreshPhaseSelections(this.FInstrProfChannelDefinition.ChannelDefinitions[lItem.Index]);
+                        RefreshCompleted();
                         this.cbStorage.SelectedValue = this.FInstrProfChannelDefinition.ChannelDefinitions[lItem.Index].StorageConfiguration;
                     }
                 }
