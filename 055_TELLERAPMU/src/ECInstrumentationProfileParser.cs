@@ -93,6 +93,8 @@ namespace TELLERA.PMU {
 		}
 		public List<ECInstrumentationProfileDay> Parse(string pData) {
 			FInstData = pData;
+			FPos = 0;
+			FCurrentEndTime = 0;
 			List<ECInstrumentationProfileDay> lRetVal = new List<ECInstrumentationProfileDay>();
 			ECInstrumentationProfileDay lDay;
 			while((lDay = GetNextDay()) != null) {
