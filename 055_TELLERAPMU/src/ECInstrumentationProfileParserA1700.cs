@@ -232,10 +232,10 @@ namespace TELLERA.PMU {
 							}
 						}
 
-						// Each period holds three bytes per active channel after a four-byte
+						// Each period holds four bytes per active channel after a four-byte
 						// overhead. For example, size 100 with 4 active channels gives (100 - 4) /
-						// 3 / 4 = 8 periods.
-						FInputModulePeriods = (FInputModuleSize - 4) / 3 / FInputModuleChannels;
+						// 4 / 4 = 6 periods.
+						FInputModulePeriods = (FInputModuleSize - 4) / 4 / FInputModuleChannels;
 						FInputModulePeriod = 1;
 
 						HandleInputModulePeriodEvent(pList);
