@@ -268,8 +268,20 @@ namespace TELLERA.PMULiveLink
 
 			// Adds 3.3 rows to the item count for the title bar, the column header row and the
 			// spacing, at 13 points per row on A4. Example: 10 items give 13.3 × 13 = 172.9
-			// points. The estimate treats every value as one line.
-			return ((data.Count + 3.3) * (CellHeight + CellSpace));
+			// points. Wrapped values add the same extra shift that DrawTable applies.
+			double wrappedHeight = 0;
+			foreach (string value in data.Values)
+			{
+				if (value.Length > AcceptedCharsPerLine)
+				{
+					int lineCounter = GetNumberOfLinesInRow(GetTextFormattedInLines(value, AcceptedCharsPerLine));
+					if (lineCounter > 1)
+					{
+						wrappedHeight += lineCounter * 6;
+					}
+				}
+			}
+			return ((data.Count + 3.3) * (CellHeight + CellSpace)) + wrappedHeight;
 		}
 
 		/// <summary>
