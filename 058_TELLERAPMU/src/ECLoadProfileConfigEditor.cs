@@ -443,8 +443,9 @@ namespace TELLERA.PMU
 		{
 			//Populate based on A1700 firmware
 
+			Object lSubIntervals = this.FDemandPeriodA1700.DemandPeriodSubIntervals;
 			this.cbDemandPeriodSubinterval.DataSource = this.FDemandPeriodA1700.DemandPeriodSubIntervalsSelections;
-			this.cbDemandPeriodSubinterval.SelectedValue = this.FDemandPeriodA1700.DemandPeriodSubIntervals;
+			this.cbDemandPeriodSubinterval.SelectedValue = lSubIntervals;
 			if (this.cbDemandPeriodSubinterval.SelectedIndex < 0)
 			{
 				this.cbDemandPeriodSubinterval.SelectedValue = 1;
