@@ -16,6 +16,9 @@ namespace TELLERA.PMU {
         /// table.
         /// </summary>
         public override void PopulateReport(IEReportSection pReport) {
+            if (!EGPMUSecurity.CanView(ENSecurityItem.LoadProfileIntegrationPeriod)) {
+                return;
+            }
             IEReportSettingsTable reportpara = EGScheme.Factory.NewReportSettingsTable("", "");
             pReport.AddSubItem(reportpara);
             reportpara.AddRow(ELLoadProfileConfig.DemandPeriodLabel, DemandPeriod.ToString());
