@@ -655,7 +655,7 @@ namespace TELLERA.PMU
             for (int i = 0; i < values.Length; i++)
             {
                 sb.Append(",");
-                sb.Append(values[i]);
+                sb.Append(values[i].ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             // Each row is written after a line break rather than before one, so the file does not
             // end with an empty line.
@@ -808,7 +808,7 @@ namespace TELLERA.PMU
                             {
                                 // The values are joined with commas, one column for each channel,
                                 // in the same order as the header.
-                                dataTimeStamp = values == null ? string.Empty : values.Skip(1).Aggregate(values[0].ToString(), (s, v) => { return s + "," + v.ToString(); });
+                                dataTimeStamp = values == null ? string.Empty : values.Skip(1).Aggregate(values[0].ToString(System.Globalization.CultureInfo.InvariantCulture), (s, v) => { return s + "," + v.ToString(System.Globalization.CultureInfo.InvariantCulture); });
 
                                 sw.WriteLine(delimiter + currentDataTimeStampIdentification + "," + dataTimeStamp);
                                 currentDataTimeStampIdentification = newDataTimeStampIdentification;
@@ -820,7 +820,7 @@ namespace TELLERA.PMU
 
                         }
 
-                        dataTimeStamp = values == null ? string.Empty : values.Skip(1).Aggregate(values[0].ToString(), (s, v) => { return s + "," + v.ToString(); });
+                        dataTimeStamp = values == null ? string.Empty : values.Skip(1).Aggregate(values[0].ToString(System.Globalization.CultureInfo.InvariantCulture), (s, v) => { return s + "," + v.ToString(System.Globalization.CultureInfo.InvariantCulture); });
                         // Writes the last group, which the loop leaves open.
                         sw.WriteLine(delimiter  + currentDataTimeStampIdentification + "," + dataTimeStamp);
                     }
