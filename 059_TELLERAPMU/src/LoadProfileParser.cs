@@ -139,6 +139,9 @@ namespace TELLERA.PMU
         public List<ECLoadProfileDay> Parse(string pData)
         {
             FLPData = pData;
+            FPos = 0;
+            FCurrentStartTime = 0;
+            FCurrentEndTime = 0;
             List<ECLoadProfileDay> result = new List<ECLoadProfileDay>();
             ECLoadProfileDay day;
 
