@@ -862,6 +862,16 @@ namespace TELLERA.PMU
                     // Cancel holds focus until a value the set accepts is entered.
                     e.Cancel = true;
                 }
+                catch (FormatException ex)
+                {
+                    EGFwk.ShowError(ex.Message);
+                    e.Cancel = true;
+                }
+                catch (OverflowException ex)
+                {
+                    EGFwk.ShowError(ex.Message);
+                    e.Cancel = true;
+                }
             }
         }
 
@@ -885,6 +895,16 @@ namespace TELLERA.PMU
                 {
                     EGFwk.ShowError(ex.Message);
                     // Cancel holds focus until a value the set accepts is entered.
+                    e.Cancel = true;
+                }
+                catch (FormatException ex)
+                {
+                    EGFwk.ShowError(ex.Message);
+                    e.Cancel = true;
+                }
+                catch (OverflowException ex)
+                {
+                    EGFwk.ShowError(ex.Message);
                     e.Cancel = true;
                 }
             }
@@ -915,6 +935,16 @@ namespace TELLERA.PMU
                     // Cancel holds focus until a value the set accepts is entered.
                     e.Cancel = true;
                 }
+                catch (FormatException ex)
+                {
+                    EGFwk.ShowError(ex.Message);
+                    e.Cancel = true;
+                }
+                catch (OverflowException ex)
+                {
+                    EGFwk.ShowError(ex.Message);
+                    e.Cancel = true;
+                }
             }
         }
 
@@ -938,6 +968,16 @@ namespace TELLERA.PMU
                 {
                     EGFwk.ShowError(ex.Message);
                     // Cancel holds focus until a value the set accepts is entered.
+                    e.Cancel = true;
+                }
+                catch (FormatException ex)
+                {
+                    EGFwk.ShowError(ex.Message);
+                    e.Cancel = true;
+                }
+                catch (OverflowException ex)
+                {
+                    EGFwk.ShowError(ex.Message);
                     e.Cancel = true;
                 }
             }
