@@ -76,9 +76,9 @@ namespace TELLERA.PMU
                         // The one "cterror" value fills all three error slots. It is scaled by 100
                         // and truncated to Int16, so 0.25 gives 25 and 0.257 also gives 25.
                         EDGroupCTError.ImportFromV2(base.DB, PageID, props["doerrors"].ToLower() == "true",
-                                                    (Int16)(double.Parse(props["cterror"]) * 100),
-                                                    (Int16)(double.Parse(props["cterror"]) * 100),
-                                                    (Int16)(double.Parse(props["cterror"]) * 100));
+                                                    (Int16)((decimal)double.Parse(props["cterror"]) * 100),
+                                                    (Int16)((decimal)double.Parse(props["cterror"]) * 100),
+                                                    (Int16)((decimal)double.Parse(props["cterror"]) * 100));
 
 
                         EDGroupCTRatioDisplay.ImportFromV2(base.DB, PageID, props["asregcat"].ToLower() == "true", props["directvolt"].ToLower() == "true");
