@@ -462,6 +462,7 @@ namespace TELLERA.PMU
       FMeterRoot = null;
       FImportRoot = null;
       FTrashRoot = null;
+      FLookup.Clear();
 
       AddTreeItem(EGMeter.Manager.RootTreeItem, null);
     }
