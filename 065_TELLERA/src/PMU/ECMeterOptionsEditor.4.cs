@@ -278,6 +278,7 @@ namespace TELLERA.PMU
         {
             pnlA10XCIrDAPort.Visible = false;
             FA103CIrDAPort = null;
+            FA10XCIrDAPort = null;
             if (pGroup != null) {
                 ckEnableIrDAPort.Visible = false;
                 lblEnableIrDACommunications.Visible = false;
