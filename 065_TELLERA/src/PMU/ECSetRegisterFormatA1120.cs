@@ -364,13 +364,14 @@ namespace TELLERA.PMU
                 // The 4 skips the final 3 decimals and the trailing 0 of the sample; the scale
                 // adds its own shift. K gives 4 + 3 = 7.
                 Int32 lShift = 4 + CumulativeDisplayScale.ScaleShift;
-                // The digits count must be at least the decimals count, and the shift plus the
-                // digits must fit within the 17-char sample, otherwise Substring throws
-                // ArgumentOutOfRangeException.
+                // The digits count must be at least the decimals count; when the shift plus the
+                // digits exceed the 17-char sample, the sample is padded on the left with zeros.
                 Int32 lReadingLength = CumulativeRegisterDigits - CumulativeRegisterDecimals;
+                String lExample = CUMULATIVE_EXAMPLE.PadLeft(lShift + lReadingLength, '0');
+                lCumulativeExampleLength = lExample.Length;
                 // With category K (6 digits, 0 decimals, shift 7) this takes 6 chars from index 4,
                 // so "567890", shown as "567890 k".
-                lResult += CUMULATIVE_EXAMPLE.Substring(lCumulativeExampleLength - lShift - lReadingLength, lReadingLength);
+                lResult += lExample.Substring(lCumulativeExampleLength - lShift - lReadingLength, lReadingLength);
                 if (CumulativeRegisterDecimals > 0)
                 {
                     if (DisplayOptionsComma)
@@ -381,7 +382,7 @@ namespace TELLERA.PMU
                     {
                         lResult += ".";
                     }
-                    lResult += CUMULATIVE_EXAMPLE.Substring(lCumulativeExampleLength - lShift, CumulativeRegisterDecimals);
+                    lResult += lExample.Substring(lCumulativeExampleLength - lShift, CumulativeRegisterDecimals);
                 }
 
                 // The scale may be blank here, which leaves a trailing space after the digits.
@@ -450,9 +451,11 @@ namespace TELLERA.PMU
                 // Category K: shift 7, with 6 digits and 2 decimals, so 4 whole digits.
                 Int32 lShift = 4 + DemandDisplayScale.ScaleShift;
                 Int32 lReadingLength = DemandRegisterDigits - DemandRegisterDecimals;
+                String lExample = DEMAND_EXAMPLE.PadLeft(lShift + lReadingLength, '0');
+                lDemandExampleLength = lExample.Length;
                 // For K this takes "7890" from index 4, then the decimals "12" from index 8,
                 // giving "7890.12 k".
-                lResult += DEMAND_EXAMPLE.Substring(lDemandExampleLength - lShift - lReadingLength, lReadingLength);
+                lResult += lExample.Substring(lDemandExampleLength - lShift - lReadingLength, lReadingLength);
                 if (DemandRegisterDecimals > 0)
                 {
                     if (DisplayOptionsComma)
@@ -463,7 +466,7 @@ namespace TELLERA.PMU
                     {
                         lResult += ".";
                     }
-                    lResult += DEMAND_EXAMPLE.Substring(lDemandExampleLength - lShift, DemandRegisterDecimals);
+                    lResult += lExample.Substring(lDemandExampleLength - lShift, DemandRegisterDecimals);
                 }
 
                 return lResult + " " + DisplayScaleToString(DemandDisplayScale, true);
