@@ -506,9 +506,9 @@ namespace TELLERA.PMU
                 var lnExampleLessVolume = 16 - CumulativeScalingSetDP;
  
                 var lnIntExtPartFirst = lnCumultiveExampleLength - lnExampleLessVolume;
-                // The integer digit count is DP + 1 - First. If First is larger than DP + 1, the
-                // count goes negative and Substring throws.
-                var lnIntDigitsReToDisplay = CumulativeScalingSetDP + 1 - CumulativeScalingSetFirst;
+                // The integer digit count is DP + 1 - First, clamped at zero when First is larger
+                // than DP + 1.
+                var lnIntDigitsReToDisplay = Math.Max(0, CumulativeScalingSetDP + 1 - CumulativeScalingSetFirst);
                 var lnIntCharsFistPosition = (lnIntExtPartFirst - lnIntDigitsReToDisplay);
                 lsReturn += CUMULATIVE_EXAMPLE.Substring(lnIntCharsFistPosition, lnIntDigitsReToDisplay);
 
@@ -532,7 +532,7 @@ namespace TELLERA.PMU
                         }
                     }
 
-                    var lnFractOfNumber = (CumulativeScalingSetFirst + CumulativeScalingSetLength - CumulativeScalingSetDP);
+                    var lnFractOfNumber = Math.Min(CumulativeScalingSetFirst + CumulativeScalingSetLength - CumulativeScalingSetDP, lnCumultiveExampleLength - lnExampleLessVolume);
                     lsReturn += CUMULATIVE_EXAMPLE.Substring( (lnExampleLessVolume), lnFractOfNumber);
                 }
 
@@ -588,10 +588,10 @@ namespace TELLERA.PMU
                 // digits ("89"), giving "5678.89 k".
                 var lnExampleLessVolume = 16 - DemandScalingSetDP;
                 var lnIntExtPartFirst = lnDemandExapmleLength - lnExampleLessVolume;
-                var lnIntDigitsReToDisplay = DemandScalingSetDP + 1 - DemandScalingSetFirst;
+                // As for cumulative, the integer digit count is clamped at zero and the fraction
+                // at the end of the 15-character demand sample.
+                var lnIntDigitsReToDisplay = Math.Max(0, DemandScalingSetDP + 1 - DemandScalingSetFirst);
                 var lnIntCharsFistPosition = (lnIntExtPartFirst - lnIntDigitsReToDisplay);
-                // The offsets are based on the 15-character demand sample. Values outside the
-                // preset ranges can push an offset out of bounds, and Substring then throws.
                 lsReturn += DEMAND_EXAMPLE.Substring(lnIntCharsFistPosition, lnIntDigitsReToDisplay);
 
                 if (DemandScalingSetFirst + DemandScalingSetLength - DemandScalingSetDP > 0)
@@ -610,7 +610,7 @@ namespace TELLERA.PMU
                         }
                     }
 
-                    int lnFractOfNumber = DemandScalingSetFirst + DemandScalingSetLength - DemandScalingSetDP;
+                    int lnFractOfNumber = Math.Min(DemandScalingSetFirst + DemandScalingSetLength - DemandScalingSetDP, lnDemandExapmleLength - lnExampleLessVolume);
                     var lnIntCharsFistPosition2 = (lnExampleLessVolume);
                     lsReturn += DEMAND_EXAMPLE.Substring(lnIntCharsFistPosition2, lnFractOfNumber);
                 }
