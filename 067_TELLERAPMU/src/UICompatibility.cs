@@ -264,7 +264,7 @@ namespace TELLERA.PMU
         private void UICompatibility_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Runs after any close that was not cancelled in FormClosing.
-            if (ckSaveAsDefault.Checked)
+            if (FValidateOnExit && ckSaveAsDefault.Checked)
             {
                 var LDefaults = EGMeterType.Factory.NewMeterTypeDefaults(FFamily);
                 LDefaults.SetCompatibility(GetCompatibility());
