@@ -386,19 +386,22 @@ namespace TELLERA.PMU
                     // Minimum/Maximum makes the Value setter throw ArgumentOutOfRangeException.
                     ecPowerCycles.Value = (decimal)FDialTestModeA1120.PowerCycles;
                     ecDecimalPlaces.Value = (decimal)FDialTestModeA1120.DecimalPlaces;
+                    ecDecimalPlaces.Visible = true;
+                    lblDecimalPlaces.Visible = true;
+                    cgbDialTestMode.CheckVisible = (!pGroup.IsInConfigScheme);
                 }
                 else if (pGroup.BestSet is ECSetDialTestModeA1700)
                 {
                     pnlDialTestMode.Visible = EGPMUSecurity.CanView(ENSecurityItem.OtherMeterUIOptions);
                     // A1700 reuses the A1120 layout but has no decimal places setting, so that
-                    // field and its label are hidden. Nothing in this branch turns them back on,
-                    // so they stay hidden if an A1120 set is loaded later.
+                    // field and its label are hidden. The A1120 branch shows them again when an
+                    // A1120 set is loaded later.
                     pnlDialTestModeA1120.Visible = true;
                     pnlDialTestMode.Height = pnlDialTestModeA1120.Height + 30;
-                    // Unlike the A10XC and AMI branches, the A1120 and A1700 branches leave
-                    // CheckVisible untouched, so the include checkbox keeps whatever visibility it
-                    // already had.
+                    // As in the other branches, the include checkbox is hidden for config scheme
+                    // groups.
                     cgbDialTestMode.Checked = pGroup.IsIncluded;
+                    cgbDialTestMode.CheckVisible = (!pGroup.IsInConfigScheme);
                     FDialTestModeA1700 = pGroup.BestSet as ECSetDialTestModeA1700;
                     ecPowerCycles.Value = (decimal)FDialTestModeA1700.PowerCycles;
                     ecDecimalPlaces.Visible = false;
