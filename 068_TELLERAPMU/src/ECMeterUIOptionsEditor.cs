@@ -264,7 +264,8 @@ namespace TELLERA.PMU
                 || this.pnlReverseRunIndication.Visible
                 || this.pnlDisplayOverrides.Visible
                 || this.pnlLEDMappingInForce.Visible
-                || this.pnlReverseRunLatchReset.Visible);
+                || this.pnlReverseRunLatchReset.Visible
+                || this.pnlA10XCDisplayOptions.Visible);
         }
     }
 }
