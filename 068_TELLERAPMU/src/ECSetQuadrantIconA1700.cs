@@ -29,13 +29,13 @@ namespace TELLERA.PMU
     const byte NONREG_ARROWS = 63;
 
     /// <summary>
-    /// The digit codes are not consecutive: Q4 uses 53, not 52. The getter only tells sets apart by
+    /// The digit codes are the character codes of '1' to '4'. The getter only tells sets apart by
     /// the Q1 byte, so Q2 to Q4 may differ freely.
     /// </summary>
     const byte Q1_DIGITS = 49;
     const byte Q2_DIGITS = 50;
     const byte Q3_DIGITS = 51;
-    const byte Q4_DIGITS = 53;
+    const byte Q4_DIGITS = 52;
     /// <summary>
     /// The digits set shares its non-registration code with the squares set. Because of this, the
     /// non-registration byte cannot be used to tell those two sets apart.
