@@ -444,6 +444,7 @@ namespace TELLERA.PMU
 
                 Pen lPen = new Pen(pArgs.CellStyle.ForeColor);
                 Font lFont = new Font(pArgs.CellStyle.Font.FontFamily, 7.10f);
+                SolidBrush lBrush = new SolidBrush(pArgs.CellStyle.ForeColor);
                 float lSize = pArgs.Graphics.MeasureString("00", lFont).Height;
 
                 // 25 tick lines for hours 0..24. Only 0..23 get labels, so no label spills past
@@ -458,7 +459,7 @@ namespace TELLERA.PMU
                     pArgs.Graphics.DrawLine(lPen, lTopX, lTopY, lBottomX, lBottomY);
                     if (lTics != 24)
                     {
-                        pArgs.Graphics.DrawString(lTics.ToString("00"), lFont, new SolidBrush(pArgs.CellStyle.ForeColor), lTopX, (pArgs.CellBounds.Y + lSize - 4));
+                        pArgs.Graphics.DrawString(lTics.ToString("00"), lFont, lBrush, lTopX, (pArgs.CellBounds.Y + lSize - 4));
                     }
                 }
 
@@ -497,8 +498,12 @@ namespace TELLERA.PMU
                             lLabelX = pArgs.CellBounds.X + FCurrentMouseX - 2 - lWidth;
                         }
                     }
-                    pArgs.Graphics.DrawString(lLabel, lFont, new SolidBrush(pArgs.CellStyle.ForeColor), lLabelX, lLabelY-1);
+                    pArgs.Graphics.DrawString(lLabel, lFont, lBrush, lLabelX, lLabelY-1);
                 }
+
+                lBrush.Dispose();
+                lFont.Dispose();
+                lPen.Dispose();
 
                 pArgs.Handled = true;
 
