@@ -21,6 +21,7 @@ namespace TELLERA.PMU
 
         private readonly IEPMUItem<byte> FDisplayIDItem;
         private readonly IEPMUItem<IEDisplayDefinitionA1120> FDisplayDefinitionItem;
+        private bool FRebuildTextsOnChange;
 
         private const byte DEF_DISPLAY_ID = 0;
         private const string DEF_OBIS_TEXT = "";
@@ -57,6 +58,7 @@ namespace TELLERA.PMU
             // Only this constructor subscribes, so only entries built this way rebuild their
             // English and OBIS text when the definition value changes.
             FDisplayDefinitionItem.OnValueChanged += DisplayDefinitionValueChanged;
+            FRebuildTextsOnChange = true;
 
             // Display 0 keeps the default padding; every later display ID and every definition is
             // padded with 'F'.
@@ -439,7 +441,7 @@ namespace TELLERA.PMU
 
             // The handler is detached while loading so that the label and OBIS text, which are
             // read separately from their own columns, are not rebuilt from the new definition. The
-            // handler is not attached again in this method.
+            // handler is attached again once both texts are set, for entries that subscribe.
             FDisplayDefinitionItem.OnValueChanged -= DisplayDefinitionValueChanged;
             // Each definition field falls back to the value of a freshly made definition when its
             // column is missing.
@@ -453,8 +455,11 @@ namespace TELLERA.PMU
 
             // These setters run after the definition is loaded because they write the label and
             // the encoded OBIS characters and points back into it.
-            EnglishText = Mapping.GetValue(pRecord, "EnglishText", DEF_ENGLISH_TEXT);
+            FEnglishText = Mapping.GetValue(pRecord, "EnglishText", DEF_ENGLISH_TEXT);
+            FDisplayDefinitionItem.Value.EnglishText = FEnglishText;
             OBISText = Mapping.GetValue(pRecord, "OBISText", DEF_OBIS_TEXT);
+            if (FRebuildTextsOnChange)
+                FDisplayDefinitionItem.OnValueChanged += DisplayDefinitionValueChanged;
         }
 
         protected override void WriteDataRecord(IEDBResult pRecord)
@@ -651,9 +656,10 @@ namespace TELLERA.PMU
                 if (EnglishText != value)
                 {
                     // The label is mirrored into the definition so that both hold the same text.
-                    // This path does not mark the item dirty.
+                    // This path marks the item dirty.
                     FDisplayDefinitionItem.Value.EnglishText = value;
                     FEnglishText = value;
+                    FDisplayDefinitionItem.SetDirty();
                 }
             }
         }
