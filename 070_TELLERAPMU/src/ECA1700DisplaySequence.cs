@@ -204,6 +204,7 @@ namespace TELLERA.PMU
         {
             FOffset = pOffset;
             FItems.Clear();
+            FAutoCycleItemCount = 0;
 
             // Offsets count bytes, and each byte takes two hex characters in pData. For example,
             // offset 10 starts at character 20.
