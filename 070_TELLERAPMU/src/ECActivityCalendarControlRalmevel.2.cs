@@ -260,7 +260,7 @@ namespace TELLERA.PMU
                             int index = FSpecialDays.Group.SpecialDays.IndexOf(specialDay);
                             FSpecialDays.Group.SpecialDays.Delete(index);
                         }
-                        else
+                        else if (!(screen.Season == 0 && screen.Day == 0 && screen.DayProfile == null))
                         {
                             // A new special day reuses the first free slot, which is taken to sit
                             // at index ValidSpecialdaysCount. When every slot up to MaxSpecialDays
