@@ -196,8 +196,8 @@ namespace TELLERA.PMU
                 case ENPMUSetType.DLMSPassiveCalendarContract2:
                 case ENPMUSetType.DLMSPassiveCalendarContract3:
                     // In read-only mode the rates editor panel stays hidden, but it is still
-                    // recorded in panel and wired to the grids below. The final Visible = true
-                    // then shows it anyway.
+                    // recorded in panel and wired to the grids below. The final visibility
+                    // setting also follows IsReadOnly.
                     pnlSimpleRatesEditor.Visible = !IsReadOnly;
                     pnlRalmevelEditor.Visible = false;
                     panel = pnlSimpleRatesEditor;
@@ -258,7 +258,7 @@ namespace TELLERA.PMU
             if (panel != null)
             {
                 // The editor has to be the first child of the panel. If it is not, the grids keep
-                // their previous script editor and limits, but the panel is still shown.
+                // their previous script editor and limits, but the panel is still shown unless read-only.
                 if (panel.Controls.Count > 0 && panel.Controls[0] is IEScriptSelectorEditor scriptEditor)
                 {
                     FScriptEditor = scriptEditor;
@@ -271,7 +271,7 @@ namespace TELLERA.PMU
                     dgvWeekProfile.MaximumSwitchingPoints = FActivityCalendar.Group.MaxSwitchingPoints;
                     panel.Height = panel.Controls[0].Height;
                 }
-                panel.Visible = true;
+                panel.Visible = !IsReadOnly;
             }
         }
 
