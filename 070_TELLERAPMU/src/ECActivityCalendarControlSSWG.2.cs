@@ -229,11 +229,10 @@ namespace TELLERA.PMU
                     // scan.
                     if (!varCurrDay.DayIDItem.HasValue)
                         break;
-                    // Only the first matching switching point in each day is recorded, so a later
-                    // point in the same day that selects the same script keeps its old selector
-                    // after renumbering.
-                    IESwitchingPoint varCurrSwt = varCurrDay.SwitchingPoints.FirstOrDefault(pScript => pScript.StartItem.HasValue && pScript.ScriptSelector == varScript.ScriptIdentifier);
-                    if (varCurrSwt != null)
+                    // Every matching switching point in each day is recorded, so all points that
+                    // select the same script get the new selector after renumbering.
+                    List<IESwitchingPoint> varCurrSwts = varCurrDay.SwitchingPoints.Where(pScript => pScript.StartItem.HasValue && pScript.ScriptSelector == varScript.ScriptIdentifier).ToList();
+                    if (varCurrSwts.Count > 0)
                     {
                         varFoundScript = true;
                         List<IESwitchingPoint> varDaySwitches;
@@ -243,7 +242,7 @@ namespace TELLERA.PMU
                             varScriptSwitches[varScript] = varDaySwitches;
                         }
                         // store switching points for reconstruction in next step
-                        varDaySwitches.Add(varCurrSwt);
+                        varDaySwitches.AddRange(varCurrSwts);
                     }
                 }
                 // A script that no day profile's switching point selects is dropped, and i is
@@ -316,12 +315,14 @@ namespace TELLERA.PMU
                             {
 								varCurrScript.ScriptActions.Delete(varCurrScript.ScriptActions.IndexOf(varCurrScriptAction));
                             }
-							// A script left with no actions is removed, and its switching point is
-							// cleared so it does not select a missing script.
+							// A script left with no actions is removed, and every switching point
+							// selecting it is cleared so none selects a missing script.
 							if (varCurrScript.ScriptActions.ValidScriptActionsCount == 0)
                             {
+								foreach (IEDayProfile varDay in FActivityCalendar.Group.DayProfiles)
+									foreach (IESwitchingPoint varSwt in varDay.SwitchingPoints.Where(pSwtPt => pSwtPt.StartItem.HasValue && pSwtPt.ScriptSelector == varCurrScript.ScriptIdentifier).ToList())
+										varSwt.Clear();
 								FActivityCalendar.Group.Scripts.Delete(FActivityCalendar.Group.Scripts.IndexOf(varCurrScript));
-								varCurrSwt.Clear();
                             }
                         }
                     }
@@ -574,8 +575,7 @@ namespace TELLERA.PMU
 				ushort varEnd = pNext.Days;
 				string pWeekname = FActivityCalendar.Group.SeasonProfiles.GetActiveWeekForDate(pNext.Month, pNext.Day);
 				// Day offsets count from 1 March of the calculation year. If the end comes before
-				// the start, the range wraps past the end of the year. On the wrapped path the
-				// start day itself is skipped.
+				// the start, the range wraps past the end of the year.
 				if (varEnd > varStart)
 				{
 					for (int i = varStart; i < varEnd; i++)
@@ -588,7 +588,7 @@ namespace TELLERA.PMU
 				{
                     // The year length follows whether the calculation year has 29 February.
                     int varLimit = DateTime.DaysInMonth(ECSeasonProfile.CalculationYear, 2) == 29 ? 366 : 365;
-					for (int i = varStart + 1; i < varLimit; i++)
+					for (int i = varStart; i < varLimit; i++)
 					{
 						DateTime varNewDate = (new DateTime(ECSeasonProfile.CalculationYear, 3, 1)).AddDays((double)i);
 						FActivityCalendar.Group.SeasonProfiles.SetWeekProfileForDate(varNewDate.Month, varNewDate.Day, FSelectedWeekName, pDoBillingReset, pStart.MatchingDayNumber);
@@ -629,7 +629,7 @@ namespace TELLERA.PMU
 							int varListIndex = FSpecialDays.Group.SpecialDays.IndexOf(varSpecialDay);
 							FSpecialDays.Group.SpecialDays.Delete(varListIndex);
 						}
-						else
+						else if (varDialog.DayProfile != null)
 						{
 							if (varSpecialDay == null)
 							{
