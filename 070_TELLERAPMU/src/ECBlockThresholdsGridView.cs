@@ -1212,10 +1212,10 @@ namespace TELLERA.PMU
             //calculate value and limit to the maximum one
             if (pDragMode == ENDragMode.StretchStart)
             {
-                // The first limit can move anywhere from 0 to the scale, even past its upper
-                // neighbour; UpdateThresholds later sorts the list and frees duplicates. A value
+                // The first limit can move anywhere from 0 up to its upper neighbour;
+                // UpdateThresholds later sorts the list and frees duplicates. A value
                 // out of range leaves the limit where it is.
-                if (lIndex == 0 || (lValue >= lMinForDrag && lValue <= lMaxForDrag))
+                if ((lIndex == 0 && lValue <= lMaxForDrag) || (lValue >= lMinForDrag && lValue <= lMaxForDrag))
                 {
                     pSelectedBlockThreshold.Threshold = lValue;
                 }
