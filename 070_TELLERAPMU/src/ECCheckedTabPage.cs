@@ -84,6 +84,7 @@ namespace TELLERA.PMU {
         ImageIndex   = IDX_NOT_APPLICABLE;
       }
       else {
+        FChecked = CheckState.Indeterminate;
         if (FGroups != null) {
           // Empty group list or any group on a configuration or reading scheme gives
           // Indeterminate; otherwise Checked if any non-null group is included, else Unchecked.
