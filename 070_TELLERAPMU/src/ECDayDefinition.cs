@@ -558,6 +558,8 @@ namespace TELLERA.PMU
                         if (lDurations.Length != 2)
                             lErrorFound = true;
                         else
+                        {
+                            int lPairStart = lTimeSpans.Count;
                             for (int lDurationIndex = 0; lDurationIndex < 2; lDurationIndex++)
                             {
                                 TimeSpan lTimeSpan;
@@ -566,6 +568,9 @@ namespace TELLERA.PMU
                                 else
                                     lErrorFound = true;
                             }
+                            if (lTimeSpans.Count - lPairStart == 1)
+                                lTimeSpans.RemoveAt(lPairStart);
+                        }
                     }
                 }
                     
@@ -596,9 +601,9 @@ namespace TELLERA.PMU
                 var lSwitchingTemplates = GetRateSwitchingTimes(pRate);
                 for (int lIndex = lSwitchingTemplates.Count - 1; lIndex >= (lTimeSpans.Count / 2); lIndex--)
                     lSwitchingTemplates[lIndex].SetDeleted();
-
-                NotifyChange();
             }
+
+            NotifyChange();
         }
 
         public bool SwitchingTimesMatch(IESwitchingTimeTemplateList pSwitchingTimes)
