@@ -429,7 +429,7 @@ namespace TELLERA.PMU
                 {
                     FUseFixedErrorMessage = false;
                 }
-                else
+                else if (FMeterError.Items.Count > 0)
                 {   // probably a new fixed text message
                     FUseFixedErrorMessage = true;
                     FMeterErrorTopLine = FMeterError.Items[0].TopLine;
