@@ -418,8 +418,8 @@ namespace TELLERA.PMU
             try
             {
                 // Every case, including the default, currently formats the same way; a null format
-                // throws NullReferenceException, which is not caught here.
-                switch (pFormat.ToUpper(CultureInfo.InvariantCulture))
+                // is matched as an empty one.
+                switch ((pFormat ?? string.Empty).ToUpper(CultureInfo.InvariantCulture))
                 {
                     case "CN": // Contract Number
                         return HandleOtherFormats(pFormat, pArg);
