@@ -85,7 +85,9 @@ namespace TELLERA.PMU
 
 		protected override void InitialiseDataItems()
 		{
-			FStartTime = EGScheme.Factory.NewDataItem<IEDLMSDateTime>(StartTimeItemType, 1, GetDefaultDLMSDateTime());
+			IEDLMSDateTime DefaultStartTime = GetDefaultDLMSDateTime();
+			DefaultStartTime.OnChanged += new EventHandler(StartDateTimeItem_OnChanged);
+			FStartTime = EGScheme.Factory.NewDataItem<IEDLMSDateTime>(StartTimeItemType, 1, DefaultStartTime);
 			DataItems.Add(FStartTime);
 
 			FPeriod = EGScheme.Factory.NewDataItem<uint>(PeriodItemType, 1, DEF_PERIOD);
