@@ -295,6 +295,7 @@ namespace TELLERA.PMU
 			// Stays null if an exception leaves the try block before errors are assigned, so the
 			// open event can then carry a null error list.
 			ArrayList errors = null;
+			bool sessionCreated = false;
 
 			// Every public operation locks the same instance, so an open, close, command or packet
 			// transfer cannot overlap another on this manager.
@@ -305,6 +306,7 @@ namespace TELLERA.PMU
 				{
 					try
 					{
+						FIsLoggedOn = false;
 						// IsCommsAppRunning's result is stored before the test, so
 						// FCommsAppRunning reflects the server state even when no start is
 						// attempted.
@@ -325,6 +327,7 @@ namespace TELLERA.PMU
 							// The session is driven through the interface reference, while the
 							// class reference is kept for disposal in Close and on a "!" status.
 							FSessionIntf = FSessionObj;
+							sessionCreated = true;
 
 							// add connect event
 							FSessionIntf.OnConnect += 
@@ -396,6 +399,18 @@ namespace TELLERA.PMU
 							// without logon leaves FIsOpen false, so Close, ReadPacket,
 							// WritePacket and SendP2Sequence all do nothing.
 							FIsOpen = true;
+						}
+						else if(sessionCreated)
+						{
+							// release the session that did not reach logon
+							try
+							{
+								if(FIsConnected) FSessionIntf.EndSession();
+							}
+							finally
+							{
+								((IDisposable)FSessionObj).Dispose();
+							}
 						}
 					}
 				}
