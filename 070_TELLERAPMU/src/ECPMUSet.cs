@@ -195,9 +195,9 @@ namespace TELLERA.PMU {
 						if (FFeatureMasks.ContainsKey(feature)) {
 							FFeatureMasks[feature] &= value;
 						} else {
-							// A feature missing so far is added with this meter type's mask rather
-							// than intersected, so it is not narrowed by earlier meter types.
-							FFeatureMasks.Add(feature, value);
+							// A feature missing so far reads as 0 for earlier meter types, so the
+							// intersection with this meter type's mask is 0.
+							FFeatureMasks.Add(feature, 0x0000000000000000);
 						}
 					}
 				}
