@@ -36,12 +36,11 @@ namespace TELLERA.PMU
         }
 
         /// <summary>
-        /// Only the price value counts towards dirtiness; a change to the OBIS item alone does not
-        /// mark the record dirty.
+        /// A change to either the price value or the OBIS item marks the record dirty.
         /// </summary>
         protected override bool GetIsDirty()
         {
-            return base.GetIsDirty() || FPriceValue.IsDirty;
+            return base.GetIsDirty() || FPriceValue.IsDirty || FPriceOBIS.IsDirty;
         }
                 
 
