@@ -131,8 +131,8 @@ namespace TELLERA.PMU
                     {
                         // Validate document
                         XmlDocument Doc = new XmlDocument();
-                        // If the text does not decode to valid XML, the exception is swallowed and
-                        // the parameter keeps its previous value.
+                        // If the text does not decode to valid XML, the value is loaded as a plain
+                        // octet string.
                         Doc.LoadXml(EGCommsCommon.HexStringToASCII(SingleParameter));
 
                         IEDLMSModelItem MIP = EGScheme.ToDLMSModel(Doc.FirstChild);
@@ -140,6 +140,9 @@ namespace TELLERA.PMU
                     }
                     catch
                     {
+                        IEDLMSModelValue PlainValue = EGCommsCommon.NewDLMSModelValue(FParameterType, 0, (int)(byte)FParameterSize);
+                        PlainValue.MeterData = SingleParameter;
+                        FParameterItem.Load(PlainValue);
                     }
                 }
                 else
