@@ -33,7 +33,7 @@ namespace TELLERA.PMU
 
 		protected override void DoSourceSubReport(IEReportSection pSection)
 		{
-			base.DoSubReport(pSection);
+			base.DoSourceSubReport(pSection);
 			pSection.AddSubItem(EGScheme.Factory.NewReportText());
 			IEReportTable
 				lSourcesReportTable = EGScheme.Factory.NewReportTable(false, false);
