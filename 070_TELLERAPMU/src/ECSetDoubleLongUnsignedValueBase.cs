@@ -13,8 +13,8 @@ namespace TELLERA.PMU
         public string DisplayFormat
         {
             // Decimal places are the negated scalar, e.g. scalar -2 gives "N2"; a positive scalar
-            // gives a negative count such as "N-1".
-            get { return "N" + Group.ScalarValueItem.Value*-1; }
+            // gives no decimal places ("N0").
+            get { return "N" + Math.Max(0, Group.ScalarValueItem.Value*-1); }
         }
 
         public virtual decimal MaxValue
