@@ -62,9 +62,8 @@ namespace TELLERA.PMU
                 }
                 table.AddRow(ELTariff.PassivePINCodeLabel, PassivePINCode);
                 table.AddRow(ELTariff.PassivePINTimeoutLabel, String.Format("{0} {1}", PassivePINTimeout, ELTariff.Seconds));
-                // This uses the same rule as ActivationEnabled for what counts as unset. The two
-                // checks must stay in step.
-                table.AddRow(ELTariff.ActivationTimeLabel, ActivationTime.Date.Year != DLMS_MIN_YEAR && ActivationTime.Date.Year != UInt16.MaxValue ? ActivationTime + "" : ELTariff.Undefined);
+                // This uses ActivationEnabled to decide what counts as unset.
+                table.AddRow(ELTariff.ActivationTimeLabel, ActivationEnabled ? ActivationTime + "" : ELTariff.Undefined);
             }
             else
             {
