@@ -34,7 +34,7 @@ namespace TELLERA.PMU
         /// </summary>
         protected override void InitialiseDataItems()
         {
-            // Only the tariff-info, calendar and rate-label activation items are in the base list;
+            // Only the tariff-info, calendar, rate-label and currency activation items are in the base list;
             // price and standing-charge activation items are written by SetActivationDate but only
             // added to the list by subclasses that include them.
             DataItems.Add(Group.TariffLabelImportItem);
@@ -42,6 +42,7 @@ namespace TELLERA.PMU
             DataItems.Add(Group.TariffInfoImportActivationItem);
             DataItems.Add(Group.CalendarActivationItem);
             DataItems.Add(Group.RateLabelsImportActivationItem);
+            DataItems.Add(Group.CurrencyActivationItem);
             DataItems.Add(Group.ChangeImportPrice);
             DataItems.Add(Group.ChangeImportStandingCharge);
             DataItems.Add(Group.ChangeImportCalendar);
