@@ -397,9 +397,8 @@ namespace TELLERA.PMU
 
         public void UpdateMonthCOD(byte pSeason, int pMonth, bool pDoBillingReset)
         {
-            // 255 is the only season value ignored here, unlike the 254 limit used in the other
-            // update methods.
-            if (pSeason != 255)
+            // Seasons of 254 or above are ignored here, as in the other update methods.
+            if (pSeason < 254)
             {
                 ChangeoverDates.SetSeasonForMonth(pMonth, pSeason, pDoBillingReset);
                 UpdateMeterSwitchingTimes();
