@@ -111,8 +111,14 @@ namespace TELLERA.PMU
             string[] vThresholdColumns = { EDTOUBlockThresholdsSSWG.THRESHOLD_1, EDTOUBlockThresholdsSSWG.THRESHOLD_2, EDTOUBlockThresholdsSSWG.THRESHOLD_3 };
             for (int i = 0; i < 3; i++)
             {
-                // Values are written as held, without dividing by the scaler applied on read.
-                Mapping.SetValue(pRecord, vThresholdColumns[i], FThresholdItems[(i)].ThresholdItem.Value);
+                // Set values are divided by ten to the scaler applied on read; the unset marker is
+                // written as held.
+                uint vThreshold = FThresholdItems[(i)].ThresholdItem.Value;
+                if (vThreshold != DEF_THRESHOLD)
+                {
+                    vThreshold = (uint)Math.Round(vThreshold / Math.Pow(10, FScalerItem.Value));
+                }
+                Mapping.SetValue(pRecord, vThresholdColumns[i], vThreshold);
             }
         }
 
