@@ -357,7 +357,7 @@ namespace TELLERA.PMU
                                                     {
                                                         for (UInt16 lDayOfWeek = (UInt16)DayOfWeek.Sunday; lDayOfWeek <= (UInt16)DayOfWeek.Saturday; lDayOfWeek++)
                                                         {
-                                                            if (lSeasonDays[lMonth - 1, lDayOfWeek] == lExcludedDay)
+                                                            if (lExcludedDay != null && lSeasonDays[lMonth - 1, lDayOfWeek] == lExcludedDay)
                                                             {
                                                                 lV3DayTypeData = (byte)lDayOfWeek;
                                                                 lV3SeasonData = lMonth;
