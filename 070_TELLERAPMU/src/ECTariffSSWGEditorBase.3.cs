@@ -52,7 +52,7 @@ namespace TELLERA.PMU
 							FBlockTariffConfigurationAM110RGMPP.Group.IsIncluded = false;
 
 							cgbBlockThresholds.Checked = false;
-							FBlockThresholds.GetGroup().IsIncluded = false;
+							if (FBlockThresholds != null) FBlockThresholds.GetGroup().IsIncluded = false;
 
 							// Carries the block price selection over to the TOU price group so
 							// switching to TOUOnly keeps the user's choice, then clears the block
