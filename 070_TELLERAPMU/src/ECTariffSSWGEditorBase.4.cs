@@ -390,11 +390,12 @@ namespace TELLERA.PMU
                 DoChangeCalendar( cgbCalendar.Checked );
                 // The mode change runs when the calendar is checked with a mode selected, or when
                 // the mode is TOU-only. For TOU-block it runs only before the counter reaches 1.
-                // SelectedValue is dereferenced even when the calendar is unchecked.
+                // SelectedValue is only dereferenced when it is not null.
                 if ( ( cgbCalendar.Checked && cbOperatingMode.SelectedValue != null ) ||
-                     ( cbOperatingMode.SelectedValue.ToString() == ELTariff.TOUOnlyName ||
+                     ( cbOperatingMode.SelectedValue != null &&
+                       ( cbOperatingMode.SelectedValue.ToString() == ELTariff.TOUOnlyName ||
                        cbOperatingMode.SelectedValue.ToString() == ELTariff.TOUBlockName &&
-                       counterChangeOperatingModeEvent < 1 ) )
+                       counterChangeOperatingModeEvent < 1 ) ) )
                 {
                     DoModeChange();
                     counterChangeOperatingModeEvent++;
@@ -533,6 +534,7 @@ namespace TELLERA.PMU
                 float lldTimeInc = ( e.CellBounds.Width - 1 ) / 24f / 60f;
                 Pen lPen = new Pen( e.CellStyle.ForeColor );
                 Font lFont = new Font( e.CellStyle.Font.FontFamily, 7.1f );
+                SolidBrush lBrush = new SolidBrush( e.CellStyle.ForeColor );
                 float lHeight = e.Graphics.MeasureString( "00", lFont ).Height;
 
                 for ( int i = 0; i <= 24; i++ )
@@ -546,7 +548,7 @@ namespace TELLERA.PMU
 
                     if ( i != 24 )
                     {
-                        e.Graphics.DrawString( i.ToString( "00" ), lFont, new SolidBrush( e.CellStyle.ForeColor ), x1, e.CellBounds.Y + lHeight - 4 );
+                        e.Graphics.DrawString( i.ToString( "00" ), lFont, lBrush, x1, e.CellBounds.Y + lHeight - 4 );
                     }
                 }
 
@@ -579,8 +581,12 @@ namespace TELLERA.PMU
                     {
                         sx = e.CellBounds.X + FCurrentDayProfileMouseX - 2 - stringwidth;
                     }
-                    e.Graphics.DrawString( lTimeString, lFont, new SolidBrush( e.CellStyle.ForeColor ), sx, sy - 1 );
+                    e.Graphics.DrawString( lTimeString, lFont, lBrush, sx, sy - 1 );
                 }
+
+                lBrush.Dispose();
+                lFont.Dispose();
+                lPen.Dispose();
 
                 // Handled stops the grid from drawing its default header over the custom 24-hour
                 // scale.
