@@ -529,6 +529,7 @@ public partial class ECTariffSSWGEditorBase: ECPMUEditor {
     var lSeasonName = e.FormattedValue.ToString().Trim();
     for (var i = 0; i < dgvSeasonProfiles.RowCount; i++) {
       if (i == e.RowIndex || 
+          dgvSeasonProfiles[0, i].Value == null ||
           dgvSeasonProfiles[0, i].Value.ToString().Trim() != lSeasonName) continue;
       e.Cancel = true;
       return;
