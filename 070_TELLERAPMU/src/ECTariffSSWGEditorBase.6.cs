@@ -801,12 +801,22 @@ namespace TELLERA.PMU
             try
             {
                 // The typed value is multiplied by 1000 before it is stored. For example, 1.5
-                // becomes 1500. A negative or very large input is not range checked before the
-                // cast to uint.
-                uint lTime = (uint)(double.Parse(e.FormattedValue.ToString()) * 1000);
+                // becomes 1500. A negative or very large input is refused before the cast to
+                // uint.
+                double lValue = double.Parse(e.FormattedValue.ToString()) * 1000;
+                if (double.IsNaN(lValue) || lValue < 0 || lValue >= uint.MaxValue)
+                {
+                    throw new OverflowException();
+                }
+                uint lTime = (uint)lValue;
                 lThreshold.ThresholdItem.Value = lTime;
             }
             catch (FormatException)
+            {
+                EGFwk.ShowError(string.Format(ELTariff.InvalidThresholdValue, e.FormattedValue));
+                e.Cancel = true;
+            }
+            catch (OverflowException)
             {
                 EGFwk.ShowError(string.Format(ELTariff.InvalidThresholdValue, e.FormattedValue));
                 e.Cancel = true;
