@@ -357,12 +357,14 @@ namespace TELLERA.PMU
                         {
                             tThreshold.ThresholdItem.Value = uint.MaxValue;
                             tAllThresholds[tFirstIndex + 2].ThresholdItem.Value = tAllThresholds[tFirstIndex + 3].ThresholdItem.Value;
+                            tAllThresholds[tFirstIndex + 3].ThresholdItem.Value = uint.MaxValue;
                         }
                         if (tThreshold.BlockIndex == 1)
                         {
                             tThreshold.ThresholdItem.Value = uint.MaxValue;
                             tAllThresholds[tFirstIndex + 1].ThresholdItem.Value = tAllThresholds[tFirstIndex + 2].ThresholdItem.Value;
                             tAllThresholds[tFirstIndex + 2].ThresholdItem.Value = tAllThresholds[tFirstIndex + 3].ThresholdItem.Value;
+                            tAllThresholds[tFirstIndex + 3].ThresholdItem.Value = uint.MaxValue;
                         }
                     }
 
