@@ -407,6 +407,12 @@ namespace TELLERA.PMU
                                                                                                             item.OBISText))
                                                                  .Cast<IEAMIDisplayHelperItem>());
 
+         int noItems = pastedItems.Count;
+         for (byte channel = 0; channel < MAX_CHANNELS; channel++)
+            noItems += FHelperLists[channel].Count;
+         if (noItems > MAX_DISPLAY_SEQUENCE_ITEMS - 1)
+            throw EGFwk.Factory.NewException(ELTariff.MaximumDisplayItemsLimitReached);
+
          FHelperLists[pChannel].Add(pastedItems);
 
          UpdateSequenceItems();
