@@ -64,8 +64,8 @@ namespace TELLERA.PMU
         /// <returns></returns>
         private static ENRalmevelLoadProfileStatus SetRalmevelStatusFlags(ENRalmevelLoadProfileStatus pLinkystatus, ENRalmevelMarkingCause pMarkingCause)
         {
-            // Flags are OR-ed in and never cleared, so once a cause is seen it stays in the status
-            // of every later reading in the same buffer.
+            // Flags are OR-ed in and kept until the next reading is recorded, so a cause marks only
+            // the reading that follows it.
             switch (pMarkingCause)
             {
                 case ENRalmevelMarkingCause.PowerReturnEvent:
@@ -179,6 +179,7 @@ namespace TELLERA.PMU
                                         // handler that keeps it without copying sees later
                                         // overwrites.
                                         pPeriods.Add(pNewPeriodHandler(vPeriodStart, vStatus, vCounter));
+                                        vStates = ENRalmevelLoadProfileStatus.None;
 
                                         // After each reading the time moves on by the step coded
                                         // in that word, not by pIntegrationPeriod.
