@@ -38,6 +38,8 @@ namespace TELLERA.PMU
 			if (lStop < lStart)
 			{
 				int i = DateTime.DaysInMonth(ECSeasonProfile.CalculationYear, 2) == 29 ? 366 : 365;
+				SetWeekProfileForDate(pSeasons, pStart.Month, pStart.Day, pWeekName,
+					pStart.MatchingDayNumber, pStart.Hour);
 				for (int j = lStart + 1; j < i; j++)
 				{
 					DateTime lDate = new DateTime(ECSeasonProfile.CalculationYear, 3, 1).AddDays(j);
