@@ -457,9 +457,9 @@ namespace TELLERA.PMU
                         idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 4, (int)COSEMClasses.EXTENDED_REGISTER, "0100010602FF", (int)COSEMObjectAttributes.DemandRegister.CURRENT_AVERAGE_VALUE, String.Format("H{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate2)));
                         idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 5, (int)COSEMClasses.EXTENDED_REGISTER, "0100010602FF", (int)COSEMObjectAttributes.DemandRegister.CAPTURE_TIME, String.Format("H{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeRate2)));
                         idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 6, (int)COSEMClasses.EXTENDED_REGISTER, "0100020600FF", (int)COSEMObjectAttributes.DemandRegister.CURRENT_AVERAGE_VALUE, String.Format("H{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandValueTotal)));
-                        idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 7, (int)COSEMClasses.EXTENDED_REGISTER, "0100020601FF", (int)COSEMObjectAttributes.DemandRegister.CAPTURE_TIME, String.Format("H{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
+                        idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 7, (int)COSEMClasses.EXTENDED_REGISTER, "0100020600FF", (int)COSEMObjectAttributes.DemandRegister.CAPTURE_TIME, String.Format("H{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
                         idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 8, (int)COSEMClasses.EXTENDED_REGISTER, "0100040600FF", (int)COSEMObjectAttributes.DemandRegister.CURRENT_AVERAGE_VALUE, String.Format("H{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandValue)));
-                        idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 9, (int)COSEMClasses.EXTENDED_REGISTER, "0100040601FF", (int)COSEMObjectAttributes.DemandRegister.CAPTURE_TIME, String.Format("H{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
+                        idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 9, (int)COSEMClasses.EXTENDED_REGISTER, "0100040600FF", (int)COSEMObjectAttributes.DemandRegister.CAPTURE_TIME, String.Format("H{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
 
                         ib.SubItems.Add(idi);
                     }
@@ -566,8 +566,8 @@ namespace TELLERA.PMU
                         idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 5, (int)COSEMClasses.EXTENDED_REGISTER, "0100010602FF", (int)COSEMObjectAttributes.DemandRegister.CAPTURE_TIME, String.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeRate2)));
                         idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 6, (int)COSEMClasses.EXTENDED_REGISTER, "0100020603FF", (int)COSEMObjectAttributes.DemandRegister.CURRENT_AVERAGE_VALUE, String.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandValueTotal)));
                         idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 7, (int)COSEMClasses.EXTENDED_REGISTER, "0100020603FF", (int)COSEMObjectAttributes.DemandRegister.CAPTURE_TIME, String.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
-                        idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 8, (int)COSEMClasses.EXTENDED_REGISTER, "0100020604FF", (int)COSEMObjectAttributes.DemandRegister.CURRENT_AVERAGE_VALUE, String.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandValue)));
-                        idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 9, (int)COSEMClasses.EXTENDED_REGISTER, "0100020604FF", (int)COSEMObjectAttributes.DemandRegister.CAPTURE_TIME, String.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandTime)));
+                        idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 8, (int)COSEMClasses.EXTENDED_REGISTER, "0100030600FF", (int)COSEMObjectAttributes.DemandRegister.CURRENT_AVERAGE_VALUE, String.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandValue)));
+                        idi.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup31Clss5 + (256 * i) + 9, (int)COSEMClasses.EXTENDED_REGISTER, "0100030600FF", (int)COSEMObjectAttributes.DemandRegister.CAPTURE_TIME, String.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandTime)));
 
                         // Offsets +0 and +1 also appear a few lines up for the active import
                         // maximum demand entries of the same slice.
@@ -661,6 +661,7 @@ namespace TELLERA.PMU
                     // code number.
                     id.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup41 + 0x101, (int)COSEMClasses.REGISTER, "0000616100FF", (int)COSEMObjectAttributes.Register.VALUE, String.Format("CODE {0}", ei)));
                 }
+                ib.SubItems.Add(id);
                 // The alarm code node follows the same pattern as the error code node: 512
                 // children, all reading "0000616200FF".
                 id = new ECDisplayElement((uint)MeterNodeTypes.NodeGroup41Attrib2, (int)COSEMClasses.REGISTER, "0000616200FF", (int)COSEMObjectAttributes.Register.VALUE, ELTariff.Alarmcode);
@@ -669,6 +670,7 @@ namespace TELLERA.PMU
                     // All alarm code children share the node id NodeGroup41 + 0x201.
                     id.SubItems.Add(new ECDisplayElement((uint)MeterNodeTypes.NodeGroup41 + 0x201, (int)COSEMClasses.REGISTER, "0000616200FF", (int)COSEMObjectAttributes.Register.VALUE, String.Format("CODE {0}", ei)));
                 }
+                ib.SubItems.Add(id);
                 // Outside scroll mode the status group is added to the utility category.
                 ic.SubItems.Add(ib);
             }
