@@ -140,6 +140,7 @@ namespace TELLERA.PMU
                         rDEGroup16.SubItems.Add(new ECDisplayElement(0x01060000 + (i - 1) * 4 + j, 3, string.Format("01{0:X2}0109{1:X2}FF", j, i), 2, cDEmanName));
                     }
                 }
+                rDEGroup1.SubItems.Add(rDEGroup16);
                 #endregion
             }
 
@@ -533,36 +534,36 @@ namespace TELLERA.PMU
                         Group21r23.SubItems.Add(new ECDisplayElement(0x0301003B + (0x100 * i), 3, string.Format("0100020800FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportActiveEnergyTotal)));
                         for (uint j = 1; j <= 4; j++)
                         {
-                            Group21r23.SubItems.Add(new ECDisplayElement(0x0301003A + (0x100 * i) + j, 3, string.Format("01000308{0:X2}FF", j), 2, string.Format("D{0:00}: {1} - {2} {3}", i, ELTariff.ImportReactiveEnergy, ELTariff.Rate, j)));
+                            Group21r23.SubItems.Add(new ECDisplayElement(0x0301003B + (0x100 * i) + j, 3, string.Format("01000308{0:X2}FF", j), 2, string.Format("D{0:00}: {1} - {2} {3}", i, ELTariff.ImportReactiveEnergy, ELTariff.Rate, j)));
                         }
                         Group21r23.SubItems.Add(new ECDisplayElement(0x03010040 + (0x100 * i), 3, string.Format("0100030800FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveEnergyTotal)));
                         for (uint j = 1; j <= 4; j++)
                         {
-                            Group21r23.SubItems.Add(new ECDisplayElement(0x0301003F + (0x100 * i) + j, 3, string.Format("01000408{0:X2}FF", j), 2, string.Format("D{0:00}: {1} - {2} {3}", i, ELTariff.ExportReactiveEnergy, ELTariff.Rate, j)));
+                            Group21r23.SubItems.Add(new ECDisplayElement(0x03010040 + (0x100 * i) + j, 3, string.Format("01000408{0:X2}FF", j), 2, string.Format("D{0:00}: {1} - {2} {3}", i, ELTariff.ExportReactiveEnergy, ELTariff.Rate, j)));
                         }
                         Group21r23.SubItems.Add(new ECDisplayElement(0x03010045 + (0x100 * i), 3, string.Format("0100040800FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveEnergyTotal)));
                         for (uint j = 1; j <= 4; j++)
                         {
-                            Group21r23.SubItems.Add(new ECDisplayElement(0x03010044 + (0x100 * i) + j, 3, string.Format("01000908{0:X2}FF", j), 2, string.Format("D{0:00}: {1} - {2} {3}", i, ELTariff.ImportApparentEnergy, ELTariff.Rate, j)));
+                            Group21r23.SubItems.Add(new ECDisplayElement(0x03010045 + (0x100 * i) + j, 3, string.Format("01000908{0:X2}FF", j), 2, string.Format("D{0:00}: {1} - {2} {3}", i, ELTariff.ImportApparentEnergy, ELTariff.Rate, j)));
                         }
                         Group21r23.SubItems.Add(new ECDisplayElement(0x0301004A + (0x100 * i), 3, string.Format("0100090800FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportApparentEnergyTotal)));
                         for (uint j = 1; j <= 4; j++)
                         {
-                            Group21r23.SubItems.Add(new ECDisplayElement(0x03010049 + (0x100 * i) + j, 3, string.Format("01000A08{0:X2}FF", j), 2, string.Format("D{0:00}: {1} - {2} {3}", i, ELTariff.ExportApparentEnergy, ELTariff.Rate, j)));
+                            Group21r23.SubItems.Add(new ECDisplayElement(0x0301004A + (0x100 * i) + j, 3, string.Format("01000A08{0:X2}FF", j), 2, string.Format("D{0:00}: {1} - {2} {3}", i, ELTariff.ExportApparentEnergy, ELTariff.Rate, j)));
                         }
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x0301004E + (0x100 * i), 3, string.Format("01000A0800FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportApparentEnergyTotal)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x0201004F + (0x100 * i), 4, string.Format("0100010600FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueTotal)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010050 + (0x100 * i), 4, string.Format("0100010600FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeTotal)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010051 + (0x100 * i), 4, string.Format("0100010601FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate1)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010052 + (0x100 * i), 4, string.Format("0100010601FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeRate1)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010053 + (0x100 * i), 4, string.Format("0100010602FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate2)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010054 + (0x100 * i), 4, string.Format("0100010602FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeRate2)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010055 + (0x100 * i), 4, string.Format("0100020603FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandValueTotal)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010056 + (0x100 * i), 4, string.Format("0100020603FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010057 + (0x100 * i), 4, string.Format("0100020604FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandValue)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010058 + (0x100 * i), 4, string.Format("0100020604FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandTime)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010059 + (0x100 * i), 4, string.Format("0100040600FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandValue)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x0201005A + (0x100 * i), 4, string.Format("0100040600FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x0301004F + (0x100 * i), 3, string.Format("01000A0800FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportApparentEnergyTotal)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010050 + (0x100 * i), 4, string.Format("0100010600FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueTotal)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010051 + (0x100 * i), 4, string.Format("0100010600FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeTotal)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010052 + (0x100 * i), 4, string.Format("0100010601FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate1)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010053 + (0x100 * i), 4, string.Format("0100010601FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeRate1)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010054 + (0x100 * i), 4, string.Format("0100010602FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate2)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010055 + (0x100 * i), 4, string.Format("0100010602FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeRate2)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010056 + (0x100 * i), 4, string.Format("0100020603FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandValueTotal)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010057 + (0x100 * i), 4, string.Format("0100020603FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010058 + (0x100 * i), 4, string.Format("0100020604FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandValue)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010059 + (0x100 * i), 4, string.Format("0100020604FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandTime)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x0301005A + (0x100 * i), 4, string.Format("0100040600FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandValue)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x0301005B + (0x100 * i), 4, string.Format("0100040600FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
 
                         Group21r13.SubItems.Add(Group21r23);
                     }
@@ -668,11 +669,13 @@ namespace TELLERA.PMU
                 {
                     rDEGroup2r17.SubItems.Add(new ECDisplayElement(0x05090101u, 3, "0000616100FF", 2, string.Format("CODE {0}", i)));
                 }
+                rDEGroup1r17.SubItems.Add(rDEGroup2r17);
                 rDEGroup2r17 = new ECDisplayElement(0x05090002, 3, "0000616200FF", 2, ELTariff.Alarmcode);
                 for (uint i = 0; i < 0x200; i++)
                 {
                     rDEGroup2r17.SubItems.Add(new ECDisplayElement(0x05090201u, 3, "0000616200FF", 2, string.Format("CODE {0}", i)));
                 }
+                rDEGroup1r17.SubItems.Add(rDEGroup2r17);
                 rDEGroup2.SubItems.Add(rDEGroup1r17);
                 #endregion
             }
