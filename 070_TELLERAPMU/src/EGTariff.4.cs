@@ -474,7 +474,7 @@ namespace TELLERA.PMU
                         // The maximum demand entries in each period use attribute 0x2 or 0x6 and
                         // read registers ending 22, 00, 01 and 02 in the fifth byte. Their labels
                         // come from the ELTariff names passed here, not from the register codes.
-                        casc_item.SubItems.Add(new ECDisplayElement(0x0201004Du + (uint)(0x100 * i), 0x4, "0100010622FF", 0x2,
+                        casc_item.SubItems.Add(new ECDisplayElement(0x02010050u + (uint)(0x100 * i), 0x4, "0100010622FF", 0x2,
                             String.Format("H{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate1)));
                         casc_item.SubItems.Add(new ECDisplayElement(0x02010051u + (uint)(0x100 * i), 0x4, "0100010600FF", 0x6,
                             String.Format("H{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate2)));
@@ -583,20 +583,20 @@ namespace TELLERA.PMU
                         }
                         casc_item.SubItems.Add(new ECDisplayElement(0x0301004Fu + (uint)(0x100 * i), 0x3, "01000A0800FF", 0x2,
                             String.Format("D{0:00}: {1}", i, ELTariff.ExportApparentEnergyTotal)));
-                        // The daily maximum demand entries here use 0x0201 bases and "H" labels,
-                        // the same values as the monthly entries built for the same i.
-                        casc_item.SubItems.Add(new ECDisplayElement(0x02010050u + (uint)(0x100 * i), 0x4, "0100010622FF", 0x2,
-                            String.Format("H{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate1)));
-                        casc_item.SubItems.Add(new ECDisplayElement(0x02010051u + (uint)(0x100 * i), 0x4, "0100010600FF", 0x6,
-                            String.Format("H{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate2)));
-                        casc_item.SubItems.Add(new ECDisplayElement(0x02010052u + (uint)(0x100 * i), 0x4, "0100010601FF", 0x2,
-                            String.Format("H{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeTotal)));
-                        casc_item.SubItems.Add(new ECDisplayElement(0x02010053u + (uint)(0x100 * i), 0x4, "0100010601FF", 0x6,
-                            String.Format("H{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
-                        casc_item.SubItems.Add(new ECDisplayElement(0x02010054u + (uint)(0x100 * i), 0x4, "0100010602FF", 0x2,
-                            String.Format("H{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandValue)));
-                        casc_item.SubItems.Add(new ECDisplayElement(0x02010055u + (uint)(0x100 * i), 0x4, "0100010602FF", 0x6,
-                            String.Format("H{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandValue)));
+                        // The daily maximum demand entries use 0x0301 bases and "D" labels, with
+                        // the same low bytes as the monthly entries.
+                        casc_item.SubItems.Add(new ECDisplayElement(0x03010050u + (uint)(0x100 * i), 0x4, "0100010622FF", 0x2,
+                            String.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate1)));
+                        casc_item.SubItems.Add(new ECDisplayElement(0x03010051u + (uint)(0x100 * i), 0x4, "0100010600FF", 0x6,
+                            String.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate2)));
+                        casc_item.SubItems.Add(new ECDisplayElement(0x03010052u + (uint)(0x100 * i), 0x4, "0100010601FF", 0x2,
+                            String.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeTotal)));
+                        casc_item.SubItems.Add(new ECDisplayElement(0x03010053u + (uint)(0x100 * i), 0x4, "0100010601FF", 0x6,
+                            String.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
+                        casc_item.SubItems.Add(new ECDisplayElement(0x03010054u + (uint)(0x100 * i), 0x4, "0100010602FF", 0x2,
+                            String.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandValue)));
+                        casc_item.SubItems.Add(new ECDisplayElement(0x03010055u + (uint)(0x100 * i), 0x4, "0100010602FF", 0x6,
+                            String.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandValue)));
                         group.SubItems.Add(casc_item);
                     }
                     category.SubItems.Add(group);
@@ -807,12 +807,14 @@ namespace TELLERA.PMU
                 {
                     casc_item.SubItems.Add(new ECDisplayElement(0x05090101u, 0x3, "0000616100FF", 0x2, String.Format("CODE {0}", i)));
                 }
+                group.SubItems.Add(casc_item);
                 // void(0x060D04)
                 casc_item = new ECDisplayElement(0x05090002, 0x3, "0000616200FF", 0x2, ELTariff.Alarmcode);
                 for (uint i = 0; i < 512; i++)
                 {
                     casc_item.SubItems.Add(new ECDisplayElement(0x05090201u, 0x3, "0000616200FF", 0x2, String.Format("CODE {0}", i)));
                 }
+                group.SubItems.Add(casc_item);
                 category.SubItems.Add(group);
             }
             
