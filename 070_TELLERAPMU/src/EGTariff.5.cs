@@ -838,7 +838,7 @@ namespace TELLERA.PMU
 
                         aSubMenu.SubItems.Add(new ECDisplayElement(aMDBaseObj + 81, 4,
                                 string.Format("0100040600FF"), 
-                                2,
+                                6,
                                 string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
 
                         aHistoricalDailyTOURegistersMenu.SubItems.Add(aSubMenu);
@@ -959,14 +959,15 @@ namespace TELLERA.PMU
                 {
                     aMenuItem.SubItems.Add(new ECDisplayElement(0x05090101u, 3, "0000616100FF", 2, string.Format("CODE {0}", i)));
                 }
-                // This replaces the error code item before it is attached to aStatusSubMenu, and
-                // the alarm item is not attached either. As built, the status group is added with
-                // no items.
+                aStatusSubMenu.SubItems.Add(aMenuItem);
+                // The error code item is attached to aStatusSubMenu before aMenuItem is reused for
+                // the alarm code item, which is attached after its loop.
                 aMenuItem = new ECDisplayElement(0x05090002u, 3, "0000616200FF", 2, ELTariff.Alarmcode);
                 for (UInt32 i = 0; i < 512; ++i)
                 {
                     aMenuItem.SubItems.Add(new ECDisplayElement(0x05090201u, 3, "0000616200FF", 2, string.Format("CODE {0}", i)));
                 }
+                aStatusSubMenu.SubItems.Add(aMenuItem);
                 aUtilityMenuCategory.SubItems.Add(aStatusSubMenu);
 
                 // Live Tariff Sub Menu
