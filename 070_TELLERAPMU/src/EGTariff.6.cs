@@ -463,7 +463,7 @@ namespace TELLERA.PMU
                 for (uint mth = 1; mth <= 13; mth++)
                 {
                     idm = new ECDisplayElement(0x02030000u + 0x100 * mth, 0, "", 0, string.Format("H{0:00}", mth));
-                    idm.SubItems.Add(new ECDisplayElement(0x02020001u + 0x100 * mth, 7, "0000620102FF", 5, string.Format("H{0:00}: {1}", mth, ELTariff.AvailableCredit)));
+                    idm.SubItems.Add(new ECDisplayElement(0x02030001u + 0x100 * mth, 7, "0000620102FF", 5, string.Format("H{0:00}: {1}", mth, ELTariff.AvailableCredit)));
                     idm.SubItems.Add(new ECDisplayElement(0x02030002u + 0x100 * mth, 7, "0000620102FF", 2, string.Format("H{0:00}: {1}", mth, ELTariff.RemainingEmergencyCredit)));
                     idm.SubItems.Add(new ECDisplayElement(0x02030003u + 0x100 * mth, 7, "0000620102FF", 8, string.Format("H{0:00}: {1}", mth, ELTariff.AggregatedDebt)));
                     idm.SubItems.Add(new ECDisplayElement(0x02030004u + 0x100 * mth, 7, "0000620102FF", 10, string.Format("H{0:00}: {1}", mth, ELTariff.Debt1LastPaymentDate)));
@@ -515,36 +515,36 @@ namespace TELLERA.PMU
                         idm.SubItems.Add(new ECDisplayElement(0x0301003Bu + 0x100 * dy, 3, "0100020800FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportActiveEnergyTotal)));
                         for (uint rate = 1; rate <= 4; rate++)
                         {
-                            idm.SubItems.Add(new ECDisplayElement(0x0301003Au + 0x100 * dy + rate, 3, string.Format("01000308{0:X2}FF", rate), 2, string.Format("D{0:00}: {1} - {2} {3}", dy, ELTariff.ImportReactiveEnergy, ELTariff.Rate, rate)));
+                            idm.SubItems.Add(new ECDisplayElement(0x0301003Bu + 0x100 * dy + rate, 3, string.Format("01000308{0:X2}FF", rate), 2, string.Format("D{0:00}: {1} - {2} {3}", dy, ELTariff.ImportReactiveEnergy, ELTariff.Rate, rate)));
                         }
                         idm.SubItems.Add(new ECDisplayElement(0x03010040u + 0x100 * dy, 3, "0100030800FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportReactiveEnergyTotal)));
                         for (uint rate = 1; rate <= 4; rate++)
                         {
-                            idm.SubItems.Add(new ECDisplayElement(0x0301003Fu + 0x100 * dy + rate, 3, string.Format("01000408{0:X2}FF", rate), 2, string.Format("D{0:00}: {1} - {2} {3}", dy, ELTariff.ExportReactiveEnergy, ELTariff.Rate, rate)));
+                            idm.SubItems.Add(new ECDisplayElement(0x03010040u + 0x100 * dy + rate, 3, string.Format("01000408{0:X2}FF", rate), 2, string.Format("D{0:00}: {1} - {2} {3}", dy, ELTariff.ExportReactiveEnergy, ELTariff.Rate, rate)));
                         }
                         idm.SubItems.Add(new ECDisplayElement(0x03010045u + 0x100 * dy, 3, "0100040800FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportReactiveEnergyTotal)));
                         for (uint rate = 1; rate <= 4; rate++)
                         {
-                            idm.SubItems.Add(new ECDisplayElement(0x03010044u + 0x100 * dy + rate, 3, string.Format("01000908{0:X2}FF", rate), 2, string.Format("D{0:00}: {1} - {2} {3}", dy, ELTariff.ImportApparentEnergy, ELTariff.Rate, rate)));
+                            idm.SubItems.Add(new ECDisplayElement(0x03010045u + 0x100 * dy + rate, 3, string.Format("01000908{0:X2}FF", rate), 2, string.Format("D{0:00}: {1} - {2} {3}", dy, ELTariff.ImportApparentEnergy, ELTariff.Rate, rate)));
                         }
                         idm.SubItems.Add(new ECDisplayElement(0x0301004Au + 0x100 * dy, 3, "0100090800FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportApparentEnergyTotal)));
                         for (uint rate = 1; rate <= 4; rate++)
                         {
-                            idm.SubItems.Add(new ECDisplayElement(0x03010049u + 0x100 * dy + rate, 3, string.Format("01000A08{0:X2}FF", rate), 2, string.Format("D{0:00}: {1} - {2} {3}", dy, ELTariff.ExportApparentEnergy, ELTariff.Rate, rate)));
+                            idm.SubItems.Add(new ECDisplayElement(0x0301004Au + 0x100 * dy + rate, 3, string.Format("01000A08{0:X2}FF", rate), 2, string.Format("D{0:00}: {1} - {2} {3}", dy, ELTariff.ExportApparentEnergy, ELTariff.Rate, rate)));
                         }
-                        idm.SubItems.Add(new ECDisplayElement(0x0301004Eu + 0x100 * dy, 3, "01000A0800FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportApparentEnergyTotal)));
-                        idm.SubItems.Add(new ECDisplayElement(0x0201004Fu + 0x100 * dy, 4, "0100010600FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandValueTotal)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010050u + 0x100 * dy, 4, "0100010600FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandTimeTotal)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010051u + 0x100 * dy, 4, "0100010601FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandValueRate1)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010052u + 0x100 * dy, 4, "0100010601FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandTimeRate1)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010053u + 0x100 * dy, 4, "0100010602FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandValueRate2)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010054u + 0x100 * dy, 4, "0100010602FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandTimeRate2)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010055u + 0x100 * dy, 4, "0100020603FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportActiveMaxDemandValueTotal)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010056u + 0x100 * dy, 4, "0100020603FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ExportActiveMaxDemandTimeTotal)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010057u + 0x100 * dy, 4, "0100020604FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportReactiveMaxDemandValue)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010058u + 0x100 * dy, 4, "0100020604FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportReactiveMaxDemandTime)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010059u + 0x100 * dy, 4, "0100040600FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportReactiveMaxDemandValue)));
-                        idm.SubItems.Add(new ECDisplayElement(0x0201005Au + 0x100 * dy, 4, "0100040600FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportReactiveMaxDemandTime)));
+                        idm.SubItems.Add(new ECDisplayElement(0x0301004Fu + 0x100 * dy, 3, "01000A0800FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportApparentEnergyTotal)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010050u + 0x100 * dy, 4, "0100010600FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandValueTotal)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010051u + 0x100 * dy, 4, "0100010600FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandTimeTotal)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010052u + 0x100 * dy, 4, "0100010601FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandValueRate1)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010053u + 0x100 * dy, 4, "0100010601FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandTimeRate1)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010054u + 0x100 * dy, 4, "0100010602FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandValueRate2)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010055u + 0x100 * dy, 4, "0100010602FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandTimeRate2)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010056u + 0x100 * dy, 4, "0100020603FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportActiveMaxDemandValueTotal)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010057u + 0x100 * dy, 4, "0100020603FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ExportActiveMaxDemandTimeTotal)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010058u + 0x100 * dy, 4, "0100020604FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportReactiveMaxDemandValue)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010059u + 0x100 * dy, 4, "0100020604FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportReactiveMaxDemandTime)));
+                        idm.SubItems.Add(new ECDisplayElement(0x0301005Au + 0x100 * dy, 4, "0100040600FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportReactiveMaxDemandValue)));
+                        idm.SubItems.Add(new ECDisplayElement(0x0301005Bu + 0x100 * dy, 4, "0100040600FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ExportReactiveMaxDemandTime)));
                         sdm.SubItems.Add(idm);
                     }
                     dm.SubItems.Add(sdm);
@@ -651,11 +651,13 @@ namespace TELLERA.PMU
                 {
                     idm.SubItems.Add(new ECDisplayElement(0x05090101u, 3, "0000616100FF", 2, string.Format("CODE {0}", cde)));
                 }
+                sdm.SubItems.Add(idm);
                 idm = new ECDisplayElement(0x05090002u, 3, "0000616200FF", 2, ELTariff.Alarmcode);
                 for (uint cde = 0; cde < 0x200; cde++)
                 {
                     idm.SubItems.Add(new ECDisplayElement(0x05090201u, 3, "0000616200FF", 2, string.Format("CODE {0}", cde)));
                 }
+                sdm.SubItems.Add(idm);
                 dm.SubItems.Add(sdm);
 
                 // The live tariff group is added with no sub-items.
