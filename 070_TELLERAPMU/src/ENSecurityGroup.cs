@@ -86,10 +86,9 @@ namespace TELLERA.PMU
 		ChangeOfTennancy = 56000,
 		RalmevelCommOptions = 57000,
 		/// <summary>
-		/// This value is explicit and falls within the 32000 range, like SOOutput, rather than
-		/// continuing the step from 57000.
+		/// This value is explicit and continues the step from 57000.
 		/// </summary>
-		SupplierInformationSSWG = 32000,
+		SupplierInformationSSWG = 58000,
 		DemandRegister = 59000,
 		EventFilters = 60000,
 		ConsumerMessages = 61000,
@@ -180,7 +179,7 @@ namespace TELLERA.PMU
         /// </summary>
         G3PLCConfigurationAM540 = 180001,
         MBUSAM540LoadProfileConfiguration = 188000,
-        TariffAM540=186000,
+        TariffAM540=187000,
         
         // ELTATIA
         IdentidiersSMETS2 = 186001,
