@@ -147,12 +147,13 @@ namespace TELLERA.PMU
         }
 
         /// <summary>
-        /// The start time is absent here; its dirty state reaches the group only through
-        /// StartDateTimeItem_OnChanged calling SetDirty.
+        /// The start time is tested here too; edits inside the date-time mark its item dirty
+        /// through StartDateTimeItem_OnChanged calling SetDirty.
         /// </summary>
         protected override bool GetIsDirty()
         {
             return base.GetIsDirty()
+                || FBlockStartTimeItem.IsDirty
                 || FBlockPeriodItem.IsDirty
                 || FBlockPeriodScalarItem.IsDirty
                 || FBlockPeriodUnitItem.IsDirty;
