@@ -81,10 +81,11 @@ namespace TELLERA.PMU
 			FCapturePeriod.Priority = 100;
 			DataItems.Add(FCapturePeriod);
 
-			// Given a priority but never added to DataItems, so it is not part of the group's item
+			// Given a priority and added to DataItems, so it is part of the group's item
 			// list.
 			FOBISCodeItem = EGScheme.Factory.NewDataItem<string>(ENPMUItemType.LoadProfileOBISCode, DEF_OBIS_CODE);
 			FOBISCodeItem.Priority = 101;
+			DataItems.Add(FOBISCodeItem);
 
 			FSupportedChannels.Clear();    
 			IESupportedChannel Channel;
