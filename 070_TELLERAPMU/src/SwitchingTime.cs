@@ -480,7 +480,7 @@ namespace TELLERA.PMU
 					// Check if the item already exists.
 					bool lFound = false;
 					// Slots are scanned in list order. A matching season/minutes/rates/MDs entry
-					// only gains another day bit. Otherwise the first unused slot (season 0) is
+					// only gains another day bit. Otherwise the first unused slot (season 0, no days) is
 					// claimed. Because the loop stops at whichever comes first, a match that sits
 					// after a free slot is never found, and a duplicate entry is created instead.
 					foreach(IESwitchingTime lSwitch in this)
@@ -498,7 +498,7 @@ namespace TELLERA.PMU
 							// Break the loop.
 							break;
 						}
-                        else if (lSwitch.Season == DEF_SEASON)
+                        else if (lSwitch.Season == DEF_SEASON && lSwitch.DaysValue == 0)
 						{
 							// Set the season.
 							lSwitch.Season = pSeason;
