@@ -51,7 +51,7 @@ namespace TELLERA.AppFwk
             FTextbox.Dock = this.Dock;
             FTextbox.Anchor = this.Anchor;
             FTextbox.Enabled = this.Enabled;
-            FTextbox.Visible = this.Visible;
+            FTextbox.Visible = this.FIsReadOnly && this.Visible && this.Enabled;
             FTextbox.RightToLeft = this.RightToLeft;
             FTextbox.Font = this.Font;
             FTextbox.Text = this.Text;
