@@ -46,7 +46,7 @@ namespace TELLERA.AppFwk
             this.FTextbox.Dock = this.Dock;
             this.FTextbox.Anchor = this.Anchor;
             this.FTextbox.Enabled = this.Enabled;
-            this.FTextbox.Visible = this.Visible;
+            this.FTextbox.Visible = this.FIsReadOnly && this.Visible && this.Enabled;
             this.FTextbox.RightToLeft = this.RightToLeft;
             this.FTextbox.Font = this.Font;
             this.FTextbox.Text = this.Text;
