@@ -34,6 +34,7 @@ namespace TELLERA.AppFwk  {
     protected override void Dispose(bool disposing) {
       if (disposing && (components != null))
         components.Dispose();
+      EGFwk.OnStatusUpdate -= Framework_OnStatusUpdate;
       base.Dispose(disposing);
     }
 
