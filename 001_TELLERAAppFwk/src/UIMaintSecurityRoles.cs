@@ -341,6 +341,7 @@ namespace TELLERA.AppFwk
             }
             catch (Exception lEx)
             {
+                e.CancelClose = true;
                 EGFwk.HandleException(lEx);
             }
         }
