@@ -211,6 +211,7 @@ namespace TELLERA.Base
             }
             catch (Exception ex)
             {
+                e.CancelClose = true;
                 ECLib.HandleException(ex);
             }
         }
