@@ -216,6 +216,11 @@ namespace TELLERA.PMU
             if (retval.DayOfMonth == 254) //254 -> last day of the month
             {
                 date = new DateTime(pYear, retval.Month, DateTime.DaysInMonth(pYear, retval.Month));
+                // With a day of week set, 254 is the last such weekday of the month.
+                while ((retval.DayOfWeek != 255) && ((((int) date.DayOfWeek == 0) ? 7 : (int) date.DayOfWeek) != retval.DayOfWeek))
+                {
+                    date = date.AddDays(-1);
+                }
             }
             else if (retval.DayOfMonth == 253) //253 -> the day before the last day
             {
@@ -299,6 +304,11 @@ namespace TELLERA.PMU
             if (retval.DayOfMonth == 254) //254 -> last day of the month
             {
                 date = new DateTime(pYear, retval.Month, DateTime.DaysInMonth(pYear, retval.Month));
+                // With a day of week set, 254 is the last such weekday of the month.
+                while ((retval.DayOfWeek != 255) && ((((int) date.DayOfWeek == 0) ? 7 : (int) date.DayOfWeek) != retval.DayOfWeek))
+                {
+                    date = date.AddDays(-1);
+                }
             }
             else if (retval.DayOfMonth == 253) //253 -> the day before the last day
             {
