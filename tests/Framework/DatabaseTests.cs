@@ -65,6 +65,15 @@ namespace TELLERA.Tests.Framework
     }
 
     [Fact]
+    public void TablesAreFoundAndCreatedOnConnectionWithoutKeepAlive()
+    {
+      IEDBConnection lDB = EGFwkSQLServerCE.RegisterDBManager(FNextID++, "TEST", Path.Combine(FFolder, "nokeep.sdf"), false, FFolder, new List<IEDBTable> { new EDWidget(1) }, true).CreateConnection(false);
+      Assert.True(lDB.TableExists("Widget"));
+      lDB.CreateTable("Gadget", new List<IEDBColumn> { EGFwk.Factory.NewDBColumn("Gadget", "GadgetID", ENDBDataType.Integer, true, false) });
+      Assert.True(lDB.TableExists("Gadget"));
+    }
+
+    [Fact]
     public void RecordIsInsertedReadBackAndUpdated()
     {
       IEDBConnection lDB = Open(Path.Combine(FFolder, "rows.sdf"), new EDWidget(1));
