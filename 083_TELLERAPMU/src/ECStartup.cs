@@ -162,7 +162,7 @@ namespace TELLERA.PMU
 										// the database folder is created before the file is
 										// opened.
 										String lDirName = Path.GetDirectoryName(EGFwk.GetCommandLineParam("r").Value);
-										if (!Directory.Exists(lDirName))
+										if (!String.IsNullOrEmpty(lDirName) && !Directory.Exists(lDirName))
 										{
 											Directory.CreateDirectory(lDirName);
 										}
