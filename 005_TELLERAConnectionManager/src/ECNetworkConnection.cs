@@ -32,7 +32,7 @@ namespace TELLERA.ConnectionManager
             // can reach this check.
             if (this.Outstation == "")
             {
-                EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
+                throw EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
             }
         }
         protected override void ReadDataRecord(IEDataRecord pRecord)
