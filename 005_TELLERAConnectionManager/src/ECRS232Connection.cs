@@ -47,14 +47,14 @@ namespace TELLERA.ConnectionManager
         #region Overrides
 
         /// <summary>
-        /// The outstation check's exception is created but not thrown.
+        /// A blank outstation raises a validation exception.
         /// </summary>
         protected override void DoValidate()
         {
             base.DoValidate();
             
             if (Outstation == "")
-                EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
+                throw EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
         }
 
         protected override void ReadDataRecord(IEDataRecord pRecord)
