@@ -27,7 +27,7 @@ namespace TELLERA.ConnectionManager
 
             if (Outstation == "")
             {
-                EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
+                throw EGGlobal.Factory.NewValidationException(ELConnection.ConnectionMissingOutstationError, "ConnectionOutstation", this);
             }
         }
 
