@@ -178,6 +178,14 @@ namespace TELLERA.AppFwk {
       }
     } 
 
+    protected override void OnCreateControl() {
+      base.OnCreateControl();
+      // A footer inside a container that is added to the form afterwards only reaches the form now.
+      if (FParentFormClosing == null) {
+        ECFormFooter_ParentChanged( this, EventArgs.Empty );
+      }
+    }
+
     private void ParentFormClosing( object sender, FormClosingEventArgs e ) {
       // Any close other than OK, including the window close box, goes through the cancel handlers
       // and can be vetoed.
