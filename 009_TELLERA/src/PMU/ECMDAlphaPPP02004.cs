@@ -18,8 +18,7 @@ namespace TELLERA.PMU
 
         /// <summary>
         /// Block sizes for one read, per comms method. Codes not matched here fall through to the
-        /// base class with pCustomDefinition forced to false, so the flag never reaches the base
-        /// lookup.
+        /// base class with pCustomDefinition passed on.
         /// </summary>
         protected override int[] DoGetReadBlockStructure(string pCode, ENCommsMethod pMethod, bool pCustomDefinition = false)
         {
@@ -51,7 +50,7 @@ namespace TELLERA.PMU
                         return new int[] { 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95, 256, 256, 256, 95 };
                 }
             }
-            return base.DoGetReadBlockStructure(pCode, pMethod, false);
+            return base.DoGetReadBlockStructure(pCode, pMethod, pCustomDefinition);
         }
 
         protected override int DoGetReadPasswordLevel(string pCode, ENCommsMethod pMethod)
