@@ -235,12 +235,12 @@ namespace TELLERA.PMU
             // Manufacturer Specific
             IEDLMSCOSEMGroup item = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM100Base.COSEMGroupManufacturerSpecific);
             // The numbers after the instance ID appear to be class, version, attribute count and
-            // method count: for example the clock is created with 15, 1, 8, 0 while the access
-            // table lists 9 clock attributes, and the ASCII setup has 7 attributes and 4 methods,
+            // method count: for example 0000280000FF is created with 15, 1, 9, 0 for the 9
+            // attributes of its access table, and the ASCII setup has 7 attributes and 4 methods,
             // which agrees with the two access tables.
             this.CreateCOSEMObject(item, ERMDAM100Base.COSEMObject0000290000FF, "0000290000FF", 17, 0, 2, 0,
                                    pLogicalDevice, pClientID);
-            this.CreateCOSEMObject(item, ERMDAM100Base.COSEMObject0000280000FF, "0000280000FF", 15, 1, 8, 0,
+            this.CreateCOSEMObject(item, ERMDAM100Base.COSEMObject0000280000FF, "0000280000FF", 15, 1, 9, 0,
                                    pLogicalDevice, pClientID);
             this.CreateCOSEMObject(item, ERMDAM100Base.COSEMObject00002A0000FF, "00002A0000FF", 1, 0, 2, 0,
                                    pLogicalDevice, pClientID);
