@@ -1937,17 +1937,17 @@ namespace TELLERA.PMU
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1, 6);
                         case 2:
-                            IEDLMSModelArray lDLMSArray10C_0 = EGCommsCommon.NewDLMSModelArray(0, 11, false);
+                            IEDLMSModelArray lDLMSArray10C_0 = EGCommsCommon.NewDLMSModelArray(0, 12, false);
                             for (int lIndex10C_0 = 0; lIndex10C_0 < 12; lIndex10C_0++)
                             {
                                 IEDLMSModelStructure lDLMSStructure10C_0 = EGCommsCommon.NewDLMSModelStructure();
                                 // Each row here holds a date-time and four unsigned32 items, at
-                                // indexes 4i to 4i+4.
-                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(lIndex10C_0 * 4)));
-                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(lIndex10C_0 * 4 + 1)));
-                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(lIndex10C_0 * 4 + 2)));
-                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(lIndex10C_0 * 4 + 3)));
-                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(lIndex10C_0 * 4 + 4)));
+                                // indexes 5i to 5i+4.
+                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelDateTime((uint)(lIndex10C_0 * 5)));
+                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(lIndex10C_0 * 5 + 1)));
+                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(lIndex10C_0 * 5 + 2)));
+                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(lIndex10C_0 * 5 + 3)));
+                                lDLMSStructure10C_0.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32((uint)(lIndex10C_0 * 5 + 4)));
                                 lDLMSArray10C_0.Items.Add(lDLMSStructure10C_0);
                             }
                             return lDLMSArray10C_0;
