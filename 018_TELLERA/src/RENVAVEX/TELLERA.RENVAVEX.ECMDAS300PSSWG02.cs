@@ -1546,9 +1546,9 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 4U, false);
                             for (int i = 0; i < 4; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
-                                    EGCommsCommon.NewDLMSModelUnsigned8((uint)(i * 6 + 1)));
                                 IEDLMSModelStructure structure = EGCommsCommon.NewDLMSModelStructure();
+                                structure.Items.Add(
+                                    EGCommsCommon.NewDLMSModelUnsigned8((uint)(i * 6 + 1)));
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelEnum((uint)(i * 6 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 6 + 3)));
