@@ -290,6 +290,22 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void DLMSDefinitionListsThePowerQualityObjectsTheConsumerMayRead()
+    {
+      List<IEDLMSCOSEMObject> lObjects = new ECMDRenvezaG301().GetCOSEMObjects(1, 12).OfType<IEDLMSCOSEMGroup>()
+        .SelectMany(pGroup => pGroup.Items.OfType<IEDLMSCOSEMObject>()).ToList();
+      Assert.Contains(lObjects, pObject => pObject.InstanceID == "0101200500FF");
+    }
+
+    [Fact]
+    public void AlphaDefinitionGivesTheCustomLoadProfileLayoutWhenAsked()
+    {
+      Type lType = Assembly.LoadFrom(Path.Combine(EMeterTypeTestSetUp.Folder, "A1700.ssdt")).GetType("TELLERA.PMU.ECMDAlphaPPPENEL");
+      ECFLAGDeviceDefinition lDefinition = (ECFLAGDeviceDefinition)Activator.CreateInstance(lType);
+      Assert.Equal(2 * 863 + 64, lDefinition.GetReadBlockStructure("543", ENCommsMethod.Flag, true).Sum());
+    }
+
+    [Fact]
     public void DLMSMeterTypeBrowsesTheObjectsAClientMayReach()
     {
       XmlDocument lTree = new ECTestDLMSMeterType().BuildMeterBrowserObjectTree(15, 1, ENDLMSAuthentication.LowLevelSecurity, CosemMode.LogicalNameNoCipher);
