@@ -46,11 +46,11 @@ namespace TELLERA.PMU
             }
             set
             {
-                // Refreshes the list from the old slot 1 value before the new value is stored, so
-                // the checks below test the later slots against that list.
-                UpdateSources();
-
+                // Refreshes the list from the new slot 1 value after it is stored, so the checks
+                // below test the later slots against that list.
                 Group.CD1Source1.Value = ( byte )value;
+
+                UpdateSources();
                 // Slot 2 is reset when it repeats slot 1 or is no longer in the feature list.
                 if( ( Group.CD1Source2.Value == Group.CD1Source1.Value )       || ( !FAvailableFeatures.Contains( ( ENCustomerRegisterSource )Group.CD1Source2.Value) ) )
                 {
@@ -148,6 +148,7 @@ namespace TELLERA.PMU
                                                                                  { EGFwk.Factory.NewSelection(GetCustomerResourceAsString(ENCustomerRegisterSource.NoSource), ENCustomerRegisterSource.NoSource)
                                                                                  };
                 
+                UpdateSources();
                 lList.AddRange(FAvailableFeatures
                                .Where(source => source != CD1Source1)
                                .Select(source => EGFwk.Factory.NewSelection(GetCustomerResourceAsString(source), source)));
