@@ -36,6 +36,8 @@ namespace TELLERA.PMU
                 {
                     FDemandPeriod = value;
                     UpdateValidSubIntervals();
+                    if (!FValidSubIntervals.Contains(FNumberOfSubIntervals))
+                        FNumberOfSubIntervals = 1;
                 }
             }
         }
