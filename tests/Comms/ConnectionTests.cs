@@ -107,6 +107,14 @@ namespace TELLERA.Tests.Comms
     }
 
     [Fact]
+    public void OddParityIsSentToTheCommsServerAsOdd()
+    {
+      IEConnection lConnection = NewConnection(ENConnectionType.RS232, "Odd parity");
+      ((IESerialConnection)lConnection).Parity = ENParity.Odd;
+      Assert.Contains("\tLogonparity \"odd\"", lConnection.GetMPL());
+    }
+
+    [Fact]
     public void InvalidFieldsAreRefused()
     {
       IEDLMSConnection lDLMS = (IEDLMSConnection)NewConnection(ENConnectionType.DLMSTCPIP, "Time-out");

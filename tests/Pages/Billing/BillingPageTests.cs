@@ -64,5 +64,16 @@ namespace TELLERA.Tests.Pages.Billing
       Assert.Equal(30m, EPageTestSetUp.Control<NumericUpDown>(lPageEditor, "nudBillingDateDay0").Maximum);
       Assert.Equal(30m, EPageTestSetUp.Control<NumericUpDown>(lPageEditor, "nudBillingDateDay0").Value);
     }
+
+    [Fact]
+    public void AYearlyDateMovedFromThe29thToThe28thOfFebruaryKeepsThe28th()
+    {
+      IE16BitActionDate lDate = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.EveryYear);
+      lDate.Month = 2;
+      lDate.Day = 29;
+      lDate.Day = 28;
+      Assert.Equal(28, lDate.Day);
+      Assert.Equal(28, EGMeterType.Factory.New16BitActionDate(lDate.AsMeterData).Day);
+    }
   }
 }

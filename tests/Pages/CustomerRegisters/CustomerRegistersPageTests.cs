@@ -96,6 +96,13 @@ namespace TELLERA.Tests.Pages.CustomerRegisters
         Source(lPageEditor, 1, 2).SelectedValue = ENCustomerRegisterSource.NoSource;
         Assert.Equal(ENCustomerRegisterSource.NoSource, Source(lPageEditor, 1, 3).SelectedValue);
         Assert.False(IsOpen(Source(lPageEditor, 1, 3)));
+
+        // A two-source register clears a reactive source two the same way.
+        EPageTestSetUp.Control<ECCheckedGroupBox>(lPageEditor, "cgbCustomerRegister2").Checked = true;
+        Source(lPageEditor, 2, 1).SelectedValue = ENCustomerRegisterSource.Q1varh;
+        Source(lPageEditor, 2, 2).SelectedValue = ENCustomerRegisterSource.Q2varh;
+        Source(lPageEditor, 2, 1).SelectedValue = ENCustomerRegisterSource.ExportWh;
+        Assert.Equal(ENCustomerRegisterSource.NoSource, Source(lPageEditor, 2, 2).SelectedValue);
         EPageTestSetUp.Fail(lAnswers);
       }
     }
