@@ -96,6 +96,8 @@ namespace TELLERA.PMU
             DataItems.Add(Group.ProgrammingEventLog);
             DataItems.Add(Group.DemandPeriod);
             DataItems.Add(Group.LoadProfileConfiguration);
+            DataItems.Add(Group.TerminalCoverEventLog);
+            DataItems.Add(Group.MainCoverEventLog);
             DataItems.Add(Group.HistoricalEvents);
             DataItems.Add(Group.TouRegisters);
         }
