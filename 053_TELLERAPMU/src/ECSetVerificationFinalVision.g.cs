@@ -153,6 +153,7 @@ namespace TELLERA.PMU
             base.DataItems.Add(base.Group.MaximumDemandRegisters);
             base.DataItems.Add(base.Group.BillingPeriodEnd);
             base.DataItems.Add(base.Group.LoadProfileConfiguration);
+            base.DataItems.Add(base.Group.TerminalCoverEventLog);
             base.DataItems.Add(base.Group.HistoricalEvents);
             base.DataItems.Add(base.Group.ProgrammingEventLog);
             base.DataItems.Add(base.Group.DemandPeriod);
