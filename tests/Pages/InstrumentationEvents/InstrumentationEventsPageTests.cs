@@ -59,6 +59,23 @@ namespace TELLERA.Tests.Pages.InstrumentationEvents
       Assert.Contains("Recorder event 1: Quantity: RMS volts, Check: System, Upper Limit: 250.0, Lower Limit: 0.0, Set time 12", lReport);
     }
 
+    /// <summary>
+    /// The check chosen in the editor is the check the report gives.
+    /// </summary>
+    [Fact]
+    public void CheckChosenIsTheCheckReported()
+    {
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(FDB, ENMeterFamily.Alpha, "Per phase events");
+      Control lPageEditor = (Control)EPageTestSetUp.Page(lEditor, ENPageType.InstrumentationEvents).Editor;
+      Choose(EPageTestSetUp.Control<ComboBox>(lPageEditor, "cbQuantity"), "RMS volts");
+      Choose(EPageTestSetUp.Control<ComboBox>(lPageEditor, "cbCheck"), "Per Phase");
+      IESchemeTreeItem lItem = EPageTestSetUp.Save(lEditor);
+
+      IUSchemeEditor lReopened = EPageTestSetUp.OpenConfigScheme(FDB, lItem);
+      string lReport = EPageActions.Words(EPageTestSetUp.Report(lReopened.Scheme, FFolder));
+      Assert.Contains("Recorder event 1: Quantity: RMS volts, Check: Per Phase,", lReport);
+    }
+
     [Fact]
     public void BothLimitsCannotBeDisabled()
     {
