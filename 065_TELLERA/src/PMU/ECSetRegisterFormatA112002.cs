@@ -313,10 +313,11 @@ namespace TELLERA.PMU
 
         Int32 wTotal = ExternalSet1Digits - ExternalSet1Decimals;
 
-        // The sample must be at least wExampleLength + wTotal characters long, or Substring
-        // throws. If decimals exceed digits, the length goes negative and Substring throws as
-        // well.
-        wResult = wResult + CUMULATIVE_EXAMPLE.Substring( wOriginalLength - wExampleLength - wTotal, wTotal );
+        // When wExampleLength + wTotal exceeds the sample, the sample is padded on the left with
+        // zeros. If decimals exceed digits, the length goes negative and this still throws.
+        String wExample = CUMULATIVE_EXAMPLE.PadLeft( wExampleLength + wTotal, '0' );
+        wOriginalLength = wExample.Length;
+        wResult = wResult + wExample.Substring( wOriginalLength - wExampleLength - wTotal, wTotal );
 
         if( ExternalSet1Decimals > 0 )
         {
@@ -327,7 +328,7 @@ namespace TELLERA.PMU
           else
             wResult = wResult + ".";
 
-          wResult = wResult + CUMULATIVE_EXAMPLE.Substring( wOriginalLength - wExampleLength, ExternalSet1Decimals );
+          wResult = wResult + wExample.Substring( wOriginalLength - wExampleLength, ExternalSet1Decimals );
         }
 
         wResult = wResult + " " + DisplayScaleToString( ExternalSet1Scale, pCanBeBlank: true );
@@ -413,7 +414,9 @@ namespace TELLERA.PMU
 
         Int32 wTotal = ExternalSet2Digits - ExternalSet2Decimals;
 
-        wResult = wResult + CUMULATIVE_EXAMPLE.Substring( wOriginalLength - wExampleLength - wTotal, wTotal );
+        String wExample = CUMULATIVE_EXAMPLE.PadLeft( wExampleLength + wTotal, '0' );
+        wOriginalLength = wExample.Length;
+        wResult = wResult + wExample.Substring( wOriginalLength - wExampleLength - wTotal, wTotal );
 
         if( ExternalSet2Decimals > 0 )
         {
@@ -422,7 +425,7 @@ namespace TELLERA.PMU
           else
             wResult = wResult + ".";
 
-          wResult = wResult + CUMULATIVE_EXAMPLE.Substring( wOriginalLength - wExampleLength, ExternalSet2Decimals );
+          wResult = wResult + wExample.Substring( wOriginalLength - wExampleLength, ExternalSet2Decimals );
         }
 
         wResult = wResult + " " + DisplayScaleToString( ExternalSet2Scale, pCanBeBlank: true );
@@ -508,7 +511,9 @@ namespace TELLERA.PMU
 
         Int32 wTotal = ExternalSet3Digits - ExternalSet3Decimals;
 
-        wResult = wResult + CUMULATIVE_EXAMPLE.Substring( wOriginalLength - wExampleLength - wTotal, wTotal );
+        String wExample = CUMULATIVE_EXAMPLE.PadLeft( wExampleLength + wTotal, '0' );
+        wOriginalLength = wExample.Length;
+        wResult = wResult + wExample.Substring( wOriginalLength - wExampleLength - wTotal, wTotal );
 
         if( ExternalSet3Decimals > 0 )
         {
@@ -517,7 +522,7 @@ namespace TELLERA.PMU
           else
             wResult = wResult + ".";
 
-          wResult = wResult + CUMULATIVE_EXAMPLE.Substring( wOriginalLength - wExampleLength, ExternalSet3Decimals );
+          wResult = wResult + wExample.Substring( wOriginalLength - wExampleLength, ExternalSet3Decimals );
         }
 
         wResult = wResult + " " + DisplayScaleToString( ExternalSet3Scale, pCanBeBlank: true );
