@@ -68,5 +68,18 @@ namespace TELLERA.Tests.Pages.MeterConstants
       Assert.Equal("5", EPageTestSetUp.Control<ComboBox>(lPageEditor, "cbCurrentSecondary").Text);
       Assert.Equal("500.000", EPageTestSetUp.Control<Control>(lPageEditor, "txtCurrentRatio").Text);
     }
+
+    [Fact]
+    public void AnEmptyCTPrimaryIsRefused()
+    {
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(FDB, ENMeterFamily.A112040, "Empty CT");
+      Control lPageEditor = (Control)EPageTestSetUp.Page(lEditor, ENPageType.MeterConstants).Editor;
+      EPageTestSetUp.Control<RadioButton>(lPageEditor, "rbCurrentCT").Checked = true;
+      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      {
+        Assert.False(EPageTestSetUp.Type(EPageTestSetUp.Control<ComboBox>(lPageEditor, "cbCurrentPrimary"), ""));
+        Assert.NotEmpty(lAnswers.Errors);
+      }
+    }
   }
 }
