@@ -493,7 +493,7 @@ namespace TELLERA.PMU
 
 				// The first registration copies the meter's registers and feature masks; later
 				// ones AND them in, so only what every registered meter supports stays enabled. A
-				// feature seen for the first time then takes the new meter's mask unchanged.
+				// feature seen for the first time reads as 0 for earlier meters, so it stays 0.
 				if (SetCompatibilities.Count == 1)
 				{
 					//First time registered, must copy all info as a basis:
@@ -512,7 +512,7 @@ namespace TELLERA.PMU
 						}
 						else
 						{
-							FFeatureMasks.Add(lFeature, lPMask);
+							FFeatureMasks.Add(lFeature, 0);
 						}
 					}
 				}
