@@ -23,6 +23,7 @@ namespace TELLERA.PMU
         private byte        FChannel;
         private IEPMUItem<byte>                        FDisplayIDItem;
         private IEPMUItem<IEDisplayDefinitionA1120>    FDisplayDefinitionItem;
+        private bool        FRebuildTextsOnChange;
         private string      FOBISText     = "";
         private string      FEnglishText  = "";
 
@@ -44,6 +45,7 @@ namespace TELLERA.PMU
             FDisplayIDItem = EGScheme.Factory.NewDataItem<byte>(pDisplayIDItem, pChannel, pIndex, DEF_DISPLAY_ID);
             FDisplayDefinitionItem = EGScheme.Factory.NewDataItem<IEDisplayDefinitionA1120>(pDisplayDefinitionItem, pChannel, pIndex, EGScheme.Factory.NewDisplayDefinitionA1120());
             FDisplayDefinitionItem.OnValueChanged += new EHPMUItemValueChanged<IEDisplayDefinitionA1120>(DisplayDefinitionValueChanged);
+            FRebuildTextsOnChange = true;
 
             // The display ID of the entry at index 0 is left unpadded, while every later entry
             // pads its display ID with '0'.
@@ -416,8 +418,8 @@ namespace TELLERA.PMU
             FChannel = pRecord.GetByteByName("Channel", 0);
             FDisplayIDItem.Load(pRecord.GetByteByName("DisplayID", 0));
             // The change handler is removed before loading so that loading the definition does not
-            // overwrite the cached English and OBIS text. The handler is never added back, so
-            // later value changes no longer refresh that text.
+            // overwrite the cached English and OBIS text. The handler is added back once both
+            // texts are set, for entries that subscribe.
             FDisplayDefinitionItem.OnValueChanged -= new EHPMUItemValueChanged<IEDisplayDefinitionA1120>(DisplayDefinitionValueChanged);
             IEDisplayDefinitionA1120 vDefinition = EGScheme.Factory.NewDisplayDefinitionA1120();
             vDefinition.PhaseOrMDMask = pRecord.GetByteByName("PhaseOrMDMask",vDefinition.PhaseOrMDMask);
@@ -428,8 +430,11 @@ namespace TELLERA.PMU
             FDisplayDefinitionItem.Load(vDefinition);
             // The text is applied after the definition is loaded because these setters write into
             // the definition, and the OBIS setter rebuilds its characters and index points.
-            EnglishText = pRecord.GetStringByName("EnglishText", DEF_ENGLISH_TEXT);
+            FEnglishText = pRecord.GetStringByName("EnglishText", DEF_ENGLISH_TEXT);
+            FDisplayDefinitionItem.Value.EnglishText = FEnglishText;
             OBISText    = pRecord.GetStringByName("OBISText", DEF_OBIS_TEXT);
+            if (FRebuildTextsOnChange)
+                FDisplayDefinitionItem.OnValueChanged += new EHPMUItemValueChanged<IEDisplayDefinitionA1120>(DisplayDefinitionValueChanged);
         }
 
         protected override void WriteDataRecord(IEDataRecord pRecord)
@@ -620,11 +625,12 @@ namespace TELLERA.PMU
             set
             {
                 // The English text is stored both in the definition and in the cached field. This
-                // setter does not mark the definition dirty.
+                // setter marks the definition dirty.
                 if (this.EnglishText != value)
                 {
                     FDisplayDefinitionItem.Value.EnglishText = value;
                     FEnglishText = value;
+                    FDisplayDefinitionItem.SetDirty();
                 }
             }
         }
