@@ -183,6 +183,7 @@ namespace TELLERA.PMU
         {
             FOffset = pOffset;
             FItems.Clear();
+            FAutoCycleItemCount = 0;
             // Parse reads pData as two hex characters per byte, so the byte offset is doubled to
             // get the character position, e.g. offset 10 starts at character 20.
             ushort lCounter = (ushort)(pOffset * 2);
