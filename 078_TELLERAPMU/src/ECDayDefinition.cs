@@ -630,12 +630,13 @@ namespace TELLERA.PMU
                         }
                         else
                         {
+                            int tPairStart = tTimes.Count;
                             for (int tCurrent = 0; tCurrent < 2; tCurrent++)
                             {
                                 TimeSpan tNewTime;
 
-                                // Parse failure on one half leaves the list with an odd count,
-                                // which shifts pairing of later times.
+                                // A pair with one half that fails to parse is dropped whole, so
+                                // later times keep their pairing.
                                 if (TimeSpan.TryParse(tTempTimes[tCurrent], out tNewTime))
                                 {
                                     tTimes.Add(tNewTime);
@@ -644,6 +645,10 @@ namespace TELLERA.PMU
                                 {
                                     tBadData = true;
                                 }
+                            }
+                            if (tTimes.Count - tPairStart == 1)
+                            {
+                                tTimes.RemoveAt(tPairStart);
                             }
                         }
                     }
@@ -675,7 +680,7 @@ namespace TELLERA.PMU
                 }
             }
 
-            // With bad data, surplus existing windows are kept and no notification is sent.
+            // With bad data, surplus existing windows are kept.
             if (!tBadData)
             {
                 List<IESwitchingTimeTemplate> tTemplates = GetRateSwitchingTimes(pRate);
@@ -686,9 +691,9 @@ namespace TELLERA.PMU
                 {
                     tTemplates[tCurrent].SetDeleted();
                 }
-
-                NotifyChange();
             }
+
+            NotifyChange();
         }
 
         ///<summary>Check if the supplied switch times are the same</summary>
