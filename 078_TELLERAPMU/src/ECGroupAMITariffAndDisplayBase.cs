@@ -268,6 +268,11 @@ namespace TELLERA.PMU
             if (IsValidForChannel(xHelper.DisplayID, xHelper.Format, pChannel))
                xResult.Add(new ECAMIDisplayHelperItem(this, xHelper.DisplayID, xHelper.Format, xHelper.EnglishText, xHelper.OBISText));
          }
+         int xNumItems = xResult.Count;
+         for (int ch = 0; ch < MAX_CHANNELS; ch++)
+            xNumItems += FHelperLists[ch].Count;
+         if (xNumItems > (MAX_DISPLAY_SEQUENCE_ITEMS-1))
+            throw EGGlobal.Factory.NewException(ELTariff.MaximumDisplayItemsLimitReached);
          FHelperLists[pChannel].Add(xResult);
          UpdateSequenceItems();
          return xResult;
