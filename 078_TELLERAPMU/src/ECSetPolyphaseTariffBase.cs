@@ -409,8 +409,8 @@ namespace TELLERA.PMU
 
 		public void UpdateMonthCODs(byte pSeason, int pMonth, bool pDoBillingReset)
 		{
-			// Season 255 means no change.
-			if (pSeason != 255)
+			// Seasons of 254 or above mean no change, as in the other update methods.
+			if (pSeason < 254)
 			{
 				ChangeoverDates.SetSeasonForMonth(pMonth, pSeason, pDoBillingReset);
 				UpdateMeterSwitchingTimes();
