@@ -111,7 +111,7 @@ namespace TELLERA.PMU
                             vAdded = true;
                             break;
                         }
-                        else if (vItem.Season == 0)
+                        else if (vItem.Season == 0 && vItem.DaysItem.Value == 0)
                         {
                             vItem.Season = pSeason;
                             vItem.Minutes = vSwitch.Minutes;
