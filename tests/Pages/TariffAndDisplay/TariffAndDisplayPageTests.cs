@@ -153,6 +153,44 @@ namespace TELLERA.Tests.Pages.TariffAndDisplay
       Assert.Equal(40, lGroup.HelperLists[EGTariff.A1120_CHANNEL_UTILITY].Count);
     }
 
+    /// <summary>
+    /// A label changed on its own (same display ID) is saved with the scheme.
+    /// </summary>
+    [Fact]
+    public void A1120DisplayLabelChangedAloneIsSaved()
+    {
+      IEDBConnection lDB = EPageTestSetUp.Open(FFolder, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1120), "A1120TariffAndDisplay");
+      IUSchemeEditor lEditor = NewConfigScheme(lDB, ENMeterFamily.A112040, ENPageType.A1120TariffAndDisplay, "A1120 label");
+      IEPage lPage = EPageTestSetUp.Page(lEditor, ENPageType.A1120TariffAndDisplay);
+      lPage.IsIncluded = true;
+      lPage.Groups.OfType<ECGroupA1120TariffAndDisplayBase>().Single().AddDisplayItem(EGTariff.A1120_CHANNEL_MANUAL, ENA1120DisplayDefaults.CumulativeImportWh);
+      IESchemeTreeItem lItem = EPageTestSetUp.Save(lEditor);
+
+      IUSchemeEditor lReopened = EPageTestSetUp.OpenConfigScheme(lDB, lItem);
+      ECGroupA1120TariffAndDisplayBase lGroup = EPageTestSetUp.Page(lReopened, ENPageType.A1120TariffAndDisplay).Groups.OfType<ECGroupA1120TariffAndDisplayBase>().Single();
+      lGroup.HelperLists[EGTariff.A1120_CHANNEL_MANUAL][0].EnglishText = "IMP  ";
+      lGroup.UpdateSequenceItems(EGTariff.A1120_CHANNEL_MANUAL);
+      lItem = EPageTestSetUp.Save(lReopened);
+
+      ECGroupA1120TariffAndDisplayBase lSavedGroup = EPageTestSetUp.Page(EPageTestSetUp.OpenConfigScheme(lDB, lItem), ENPageType.A1120TariffAndDisplay).Groups.OfType<ECGroupA1120TariffAndDisplayBase>().Single();
+      Assert.Equal("IMP  ", lSavedGroup.HelperLists[EGTariff.A1120_CHANNEL_MANUAL][0].EnglishText);
+    }
+
+    /// <summary>
+    /// A range whose start does not parse is left out; the ranges after it keep their own times.
+    /// </summary>
+    [Fact]
+    public void DaySwitchingTimesTextSkipsARangeWithABadTime()
+    {
+      IEDBConnection lDB = EPageTestSetUp.Open(FFolder, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1120), "A1120TariffAndDisplay");
+      IUSchemeEditor lEditor = NewConfigScheme(lDB, ENMeterFamily.A112040, ENPageType.A1120TariffAndDisplay, "Day text");
+      IEDayDefinition lDay = TariffPanel(EPageTestSetUp.Page(lEditor, ENPageType.A1120TariffAndDisplay)).AddDayDefinition("Peak");
+
+      lDay.SetSwitchingTimesText(1, "7:x0-08:00; 09:00-17:00");
+
+      Assert.Equal(new[] { "540-1020" }, lDay.GetRateSwitchingTimes(1).Select(pTime => pTime.OnMinutes + "-" + pTime.OffMinutes).ToArray());
+    }
+
     [Fact]
     public void TariffRefusesADayDefinitionWithoutAName()
     {
