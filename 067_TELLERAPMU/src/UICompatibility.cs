@@ -231,13 +231,14 @@ namespace TELLERA.PMU
         {
             try
             {
-                // Only set by OK, so closing any other way skips the at-least-one check. Once OK
-                // is pressed, the check also applies to every later close attempt.
+                // Only set by OK, so closing any other way skips the at-least-one check. A refused
+                // close clears it again, so a later Cancel still closes the dialog.
                 if (FValidateOnExit)
                     if (GetCompatibility().Count == 0)
                     {
                         ECLib.ShowError(ELMeterTypeCommon.CompatibilityMinimumSelectionError);
                         e.Cancel = true;
+                        FValidateOnExit = false;
                     }
             }
             catch (Exception ex)
