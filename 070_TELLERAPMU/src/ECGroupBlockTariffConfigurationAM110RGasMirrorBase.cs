@@ -75,7 +75,9 @@ namespace TELLERA.PMU
         /// </summary>
         protected override void InitialiseDataItems()
         {
-            FStartTime = EGScheme.Factory.NewDataItem<IEDLMSDateTime>(StartTimeItemType, 1, GetDefaultDLMSDateTime());
+            IEDLMSDateTime dlmsDate = GetDefaultDLMSDateTime();
+            dlmsDate.OnChanged += StartDateTimeItem_OnChanged;
+            FStartTime = EGScheme.Factory.NewDataItem<IEDLMSDateTime>(StartTimeItemType, 1, dlmsDate);
             DataItems.Add(FStartTime);
             FPeriod = EGScheme.Factory.NewDataItem<uint>(PeriodItemType, 1, DEF_PERIOD);
             DataItems.Add(FPeriod);
