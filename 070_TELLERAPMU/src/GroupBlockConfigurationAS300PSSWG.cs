@@ -102,7 +102,9 @@ namespace TELLERA.PMU
         {
             // Every item is keyed by its item type plus EnergyType, so the same subclass item
             // types can serve several energy types.
-            FBlockStartTimeItem = EGScheme.Factory.NewDataItem<IEDLMSDateTime>(StartTimeItemType, EnergyType, GetDefaultDLMSDateTime());
+            IEDLMSDateTime DefaultStartTime = GetDefaultDLMSDateTime();
+            DefaultStartTime.OnChanged += new EventHandler(StartDateTimeItem_OnChanged);
+            FBlockStartTimeItem = EGScheme.Factory.NewDataItem<IEDLMSDateTime>(StartTimeItemType, EnergyType, DefaultStartTime);
             FBlockPeriodItem = EGScheme.Factory.NewDataItem<UInt32>(PeriodItemType, EnergyType, DEF_PERIOD);
             FBlockPeriodScalarItem = EGScheme.Factory.NewDataItem<Byte>(PeriodScalarItemType, EnergyType, DEF_PERIOD_SCALAR);
             FBlockPeriodUnitItem = EGScheme.Factory.NewDataItem<Byte>(PeriodUnitItemType, EnergyType, DEF_PERIOD_UNIT);
