@@ -40,9 +40,8 @@ namespace TELLERA.PMU
                 lPriceMatrixSection.AddSubItem(lPriceTable);
                 byte lOpMode = Group.TariffOperatingMode;
                 // EnergyScalar of -2 gives format "N2" and a scale of 0.01, so a stored 1234
-                // prints as 12.34. A positive scalar gives a negative decimal count in the format
-                // string.
-                string lFormat = "N" + (Group.EnergyScalar.Value * -1);
+                // prints as 12.34. A positive scalar gives no decimal places ("N0").
+                string lFormat = "N" + Math.Max(0, Group.EnergyScalar.Value * -1);
                 double lScale = Math.Pow(10.0, Group.EnergyScalar.Value);
 
                 // A non-zero operating mode lays prices out as blocks of 8 rates, one row per
