@@ -49,7 +49,7 @@ namespace TELLERA.PMU
 
                 // The scalar is a power of ten; -2 gives format N2 and scale 0.01, so 1234 shows
                 // as 12.34.
-                string format = "N" + (Group.EnergyScalar.Value * -1);  
+                string format = "N" + Math.Max(0, Group.EnergyScalar.Value * -1);  
                 double scale = Math.Pow(10, Group.EnergyScalar.Value);
                 
                 // Any non-zero mode lays prices out in rows of 8 rates per block.
