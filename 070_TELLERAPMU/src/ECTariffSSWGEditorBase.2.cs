@@ -299,7 +299,7 @@ namespace TELLERA.PMU
             {
                 // As with switch points, an out-of-range move is rejected and the drag position
                 // snaps to the left neighbour.
-                if (lToMove == 0 || (lNewThreshold >= lLimitLeft && lNewThreshold <= lLimitRight))
+                if ((lToMove == 0 && lNewThreshold <= lLimitRight) || (lNewThreshold >= lLimitLeft && lNewThreshold <= lLimitRight))
                 {
                     pSelectedBlockThreshold.ThresholdItem.Value = lNewThreshold;
                 }
