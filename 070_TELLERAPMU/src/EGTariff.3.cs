@@ -461,9 +461,9 @@ namespace TELLERA.PMU
                         Group21r23.SubItems.Add(new ECDisplayElement(0x02010054 + (0x100 * i), 4, string.Format("0100010602FF"), 2, string.Format("H{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandValueRate2)));
                         Group21r23.SubItems.Add(new ECDisplayElement(0x02010055 + (0x100 * i), 4, string.Format("0100010602FF"), 6, string.Format("H{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeRate2)));
                         Group21r23.SubItems.Add(new ECDisplayElement(0x02010056 + (0x100 * i), 4, string.Format("0100020600FF"), 2, string.Format("H{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandValueTotal)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010057 + (0x100 * i), 4, string.Format("0100020601FF"), 6, string.Format("H{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010057 + (0x100 * i), 4, string.Format("0100020600FF"), 6, string.Format("H{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
                         Group21r23.SubItems.Add(new ECDisplayElement(0x02010058 + (0x100 * i), 4, string.Format("0100040600FF"), 2, string.Format("H{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandValue)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010059 + (0x100 * i), 4, string.Format("0100040601FF"), 6, string.Format("H{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x02010059 + (0x100 * i), 4, string.Format("0100040600FF"), 6, string.Format("H{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
 
                         Group21r13.SubItems.Add(Group21r23);
                     }
@@ -560,8 +560,8 @@ namespace TELLERA.PMU
                         Group21r23.SubItems.Add(new ECDisplayElement(0x03010055 + (0x100 * i), 4, string.Format("0100010602FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportActiveMaxDemandTimeRate2)));
                         Group21r23.SubItems.Add(new ECDisplayElement(0x03010056 + (0x100 * i), 4, string.Format("0100020603FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandValueTotal)));
                         Group21r23.SubItems.Add(new ECDisplayElement(0x03010057 + (0x100 * i), 4, string.Format("0100020603FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010058 + (0x100 * i), 4, string.Format("0100020604FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandValue)));
-                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010059 + (0x100 * i), 4, string.Format("0100020604FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandTime)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010058 + (0x100 * i), 4, string.Format("0100030600FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandValue)));
+                        Group21r23.SubItems.Add(new ECDisplayElement(0x03010059 + (0x100 * i), 4, string.Format("0100030600FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandTime)));
                         Group21r23.SubItems.Add(new ECDisplayElement(0x0301005A + (0x100 * i), 4, string.Format("0100040600FF"), 2, string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandValue)));
                         Group21r23.SubItems.Add(new ECDisplayElement(0x0301005B + (0x100 * i), 4, string.Format("0100040600FF"), 6, string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
 
