@@ -430,9 +430,9 @@ namespace TELLERA.PMU
                         idm.SubItems.Add(new ECDisplayElement(0x02010054u + 0x100 * mth, 4, "0100010602FF", 2, string.Format("H{0:00}: {1}", mth, ELTariff.ImportActiveMaxDemandValueRate2)));
                         idm.SubItems.Add(new ECDisplayElement(0x02010055u + 0x100 * mth, 4, "0100010602FF", 6, string.Format("H{0:00}: {1}", mth, ELTariff.ImportActiveMaxDemandTimeRate2)));
                         idm.SubItems.Add(new ECDisplayElement(0x02010056u + 0x100 * mth, 4, "0100020600FF", 2, string.Format("H{0:00}: {1}", mth, ELTariff.ExportActiveMaxDemandValueTotal)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010057u + 0x100 * mth, 4, "0100020601FF", 6, string.Format("H{0:00}: {1}", mth, ELTariff.ExportActiveMaxDemandTimeTotal)));
+                        idm.SubItems.Add(new ECDisplayElement(0x02010057u + 0x100 * mth, 4, "0100020600FF", 6, string.Format("H{0:00}: {1}", mth, ELTariff.ExportActiveMaxDemandTimeTotal)));
                         idm.SubItems.Add(new ECDisplayElement(0x02010058u + 0x100 * mth, 4, "0100040600FF", 2, string.Format("H{0:00}: {1}", mth, ELTariff.ExportReactiveMaxDemandValue)));
-                        idm.SubItems.Add(new ECDisplayElement(0x02010059u + 0x100 * mth, 4, "0100040601FF", 6, string.Format("H{0:00}: {1}", mth, ELTariff.ExportReactiveMaxDemandTime)));
+                        idm.SubItems.Add(new ECDisplayElement(0x02010059u + 0x100 * mth, 4, "0100040600FF", 6, string.Format("H{0:00}: {1}", mth, ELTariff.ExportReactiveMaxDemandTime)));
                         sdm.SubItems.Add(idm);
                     }
                     dm.SubItems.Add(sdm);
@@ -541,8 +541,8 @@ namespace TELLERA.PMU
                         idm.SubItems.Add(new ECDisplayElement(0x03010055u + 0x100 * dy, 4, "0100010602FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportActiveMaxDemandTimeRate2)));
                         idm.SubItems.Add(new ECDisplayElement(0x03010056u + 0x100 * dy, 4, "0100020603FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportActiveMaxDemandValueTotal)));
                         idm.SubItems.Add(new ECDisplayElement(0x03010057u + 0x100 * dy, 4, "0100020603FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ExportActiveMaxDemandTimeTotal)));
-                        idm.SubItems.Add(new ECDisplayElement(0x03010058u + 0x100 * dy, 4, "0100020604FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportReactiveMaxDemandValue)));
-                        idm.SubItems.Add(new ECDisplayElement(0x03010059u + 0x100 * dy, 4, "0100020604FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportReactiveMaxDemandTime)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010058u + 0x100 * dy, 4, "0100030600FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ImportReactiveMaxDemandValue)));
+                        idm.SubItems.Add(new ECDisplayElement(0x03010059u + 0x100 * dy, 4, "0100030600FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ImportReactiveMaxDemandTime)));
                         idm.SubItems.Add(new ECDisplayElement(0x0301005Au + 0x100 * dy, 4, "0100040600FF", 2, string.Format("D{0:00}: {1}", dy, ELTariff.ExportReactiveMaxDemandValue)));
                         idm.SubItems.Add(new ECDisplayElement(0x0301005Bu + 0x100 * dy, 4, "0100040600FF", 6, string.Format("D{0:00}: {1}", dy, ELTariff.ExportReactiveMaxDemandTime)));
                         sdm.SubItems.Add(idm);
