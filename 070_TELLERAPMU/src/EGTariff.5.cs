@@ -584,10 +584,10 @@ namespace TELLERA.PMU
                                 2, 
                                 string.Format("H{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandValueTotal)));
 
-                        // In history, export active time and export reactive time use codes ending
-                        // in 01 rather than the 00 used by their value items.
+                        // In history, export active time and export reactive time use the same
+                        // codes as their value items.
                         aSubMenu.SubItems.Add(new ECDisplayElement(aBaseObj + 8, 4,
-                                "0100020601FF", 
+                                "0100020600FF", 
                                 6, 
                                 string.Format("H{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
 
@@ -597,7 +597,7 @@ namespace TELLERA.PMU
                                 string.Format("H{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandValue)));
 
                         aSubMenu.SubItems.Add(new ECDisplayElement(aBaseObj + 10, 4,
-                                "0100040601FF", 
+                                "0100040600FF", 
                                 6, 
                                 string.Format("H{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
 
@@ -689,9 +689,8 @@ namespace TELLERA.PMU
 
                         UInt32 aBaseObj = 0x03010000u + (i * 256);
                         // Max demand items in the daily menu take their identifiers from the
-                        // monthly billing range (category 0x02), not from 0x03. For i up to 13
-                        // they coincide with the H-period max demand offsets +80..+89.
-                        UInt32 aMDBaseObj = 0x02010000u + (i * 256);
+                        // daily billing range (category 0x03), at offsets +80..+91.
+                        UInt32 aMDBaseObj = 0x03010000u + (i * 256);
 
                         for (UInt32 j = 1; j <= 48; ++j)
                         {
@@ -820,23 +819,21 @@ namespace TELLERA.PMU
                                 string.Format("D{0:00}: {1}", i, ELTariff.ExportActiveMaxDemandTimeTotal)));
 
                         aSubMenu.SubItems.Add(new ECDisplayElement(aMDBaseObj + 88, 4, 
-                                string.Format("0100020604FF"), 
+                                string.Format("0100030600FF"), 
                                 2,
                                 string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandValue)));
 
                         aSubMenu.SubItems.Add(new ECDisplayElement(aMDBaseObj + 89, 4,
-                                string.Format("0100020604FF"), 
+                                string.Format("0100030600FF"), 
                                 6,
                                 string.Format("D{0:00}: {1}", i, ELTariff.ImportReactiveMaxDemandTime)));
 
-                        // Offsets 80 and 81 repeat here, so the two export reactive items share
-                        // identifiers with the import active total items above.
-                        aSubMenu.SubItems.Add(new ECDisplayElement(aMDBaseObj + 80, 4, 
+                        aSubMenu.SubItems.Add(new ECDisplayElement(aMDBaseObj + 90, 4, 
                                 string.Format("0100040600FF"), 
                                 2,
                                 string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandValue)));
 
-                        aSubMenu.SubItems.Add(new ECDisplayElement(aMDBaseObj + 81, 4,
+                        aSubMenu.SubItems.Add(new ECDisplayElement(aMDBaseObj + 91, 4,
                                 string.Format("0100040600FF"), 
                                 6,
                                 string.Format("D{0:00}: {1}", i, ELTariff.ExportReactiveMaxDemandTime)));
