@@ -225,9 +225,9 @@ namespace TELLERA.PMU
 
 		private void UICompatibility_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			// This runs however the form was closed, so the selection is saved as default whenever
-			// the box is ticked.
-			if(ckSaveAsDefault.Checked)
+			// This runs however the form was closed; the selection is saved as default only after
+			// OK, when the box is ticked.
+			if(FValidateOnExit && ckSaveAsDefault.Checked)
 			{
 				IEMeterTypeDefaults lDefs = EGMeterType.Factory.NewMeterTypeDefaults(FDB, FFamily);
 				lDefs.SetCompatibility(GetCompatibility());
