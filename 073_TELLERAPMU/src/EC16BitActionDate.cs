@@ -174,6 +174,7 @@ namespace TELLERA.PMU
 				// earlier value.
 				TranslateFeb28th = false;
 				ushort num = ushort.Parse(value, System.Globalization.NumberStyles.HexNumber);
+				bool translate = false;
 				
 				if ((num & 0x8000) > 0)
 				{
@@ -220,7 +221,7 @@ namespace TELLERA.PMU
 					else
 					{
 						SetRepeatInterval(ENActionDateRepeatInterval.Yearly);
-						TranslateFeb28th = (num & 0x400) > 0;
+						translate = (num & 0x400) > 0;
 						num = (ushort)(num & 0x3ff);
 					}
 				}
@@ -233,6 +234,8 @@ namespace TELLERA.PMU
 				}
 
 				Days = num;
+				// Set after Days, because the Day setter clears the flag.
+				TranslateFeb28th = translate;
 			}
 		}
 

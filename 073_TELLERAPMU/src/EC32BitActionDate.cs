@@ -257,6 +257,7 @@ namespace TELLERA.PMU
             // this one.
             TranslateFeb28th = false;
             uint xValue = uint.Parse(value, System.Globalization.NumberStyles.HexNumber);
+            bool xTranslate = false;
             // The option flags are read before the interval is changed. SetRepeatInterval does not
             // touch them.
             FOptionFlag1 = ((xValue & 0x10000000) != 0);
@@ -316,8 +317,7 @@ namespace TELLERA.PMU
                   default :
                      throw EGGlobal.Factory.NewException(ELSchemeManager.MeterDataInvalidRepeatIntervalError);
                }
-               // Set before Minutes so that the Day getter and the leap handling see the marker.
-               TranslateFeb28th = ((xValue & 0x08000000) != 0);
+               xTranslate = ((xValue & 0x08000000) != 0);
                xValue &= 0x003FFFFF;
             }
             else
@@ -330,6 +330,8 @@ namespace TELLERA.PMU
             // Assigned last, once the interval is known, so the remaining bits are read in the
             // right unit.
             Minutes = xValue;
+            // Set after Minutes, because the Day setter clears the flag.
+            TranslateFeb28th = xTranslate;
          }
       }
 

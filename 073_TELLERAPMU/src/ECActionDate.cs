@@ -292,6 +292,7 @@ namespace TELLERA.PMU
          set
          {
             byte xValue = value;
+            bool xTranslate = false;
             switch (FRepeatInterval)
             {
                case ENActionDateRepeatInterval.DAILY :
@@ -319,7 +320,7 @@ namespace TELLERA.PMU
                      {
                         case ENActionDateRepeatInterval.YEARLY :
                            xValue = (byte)EGGlobal.Manager.DaysInMonth[EGGlobal.Manager.LeapMonth-1];
-                           TranslateFeb28th = true;
+                           xTranslate = true;
                            break;
                         case ENActionDateRepeatInterval.FOURYEARLY :
                            if (FYear < 3)
@@ -348,6 +349,7 @@ namespace TELLERA.PMU
                   break;
             }
             // Yearly leap days arrive here already reduced by one.
+            TranslateFeb28th = xTranslate;
             FDay = xValue;
             SetDirty();
          }
