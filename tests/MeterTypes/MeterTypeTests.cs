@@ -251,6 +251,13 @@ namespace TELLERA.Tests.MeterTypes
         Assert.Equal(new[] { ENMeterType.PPMAlphaVision, ENMeterType.AlphaPlusPlusCoP2, ENMeterType.AlphaPlusPlus },
           lDialog.GetCompatibility().Select(pMeterType => pMeterType.MeterType).ToArray());
         ((CheckBox)lDialog.Controls.Find("ckSaveAsDefault", true).Single()).Checked = true;
+        lDialog.Controls.OfType<ECFormFooter>().Single().ClickOK();
+      }
+      // A cancelled dialog saves no defaults.
+      using (UICompatibility lDialog = new UICompatibility(lDB, ENMeterFamily.Alpha, "Alpha", GroupSets(lManager, ENMeterFamily.Alpha), lCurrent, false))
+      {
+        lDialog.Show();
+        ((CheckBox)lDialog.Controls.Find("ckSaveAsDefault", true).Single()).Checked = true;
         lDialog.Close();
       }
 
