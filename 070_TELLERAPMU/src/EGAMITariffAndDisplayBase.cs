@@ -299,17 +299,24 @@ namespace TELLERA.PMU
 
       #region AMI DisplayList functions
 
+      /// <summary>
+      /// Throws when pNewItems more helper items would not fit. Counts helper items across all
+      /// channels, one slot per item. 255 items plus the end marker fill the 256 entries.
+      /// </summary>
+      private void CheckDisplayItemsFit(int pNewItems)
+      {
+         int noItems = pNewItems;
+         for (byte channel = 0; channel < MAX_CHANNELS; channel++)
+            noItems += FHelperLists[channel].Count;
+         if (noItems > MAX_DISPLAY_SEQUENCE_ITEMS - 1)
+            throw EGFwk.Factory.NewException(ELTariff.MaximumDisplayItemsLimitReached);
+      }
+
       public IEAMIDisplayHelperItem AddDisplayItem(byte pChannel,
                                                    ENAMIDisplayDefaults pDisplayID,
                                                    ENAMIDisplayFormats pFormat)
       {
-         // Counts helper items across all channels, one slot per item. 255 items plus the end
-         // marker fill the 256 entries.
-         int noItems = 0;
-         for (byte channel = 0; channel < MAX_CHANNELS; channel++)
-            noItems += FHelperLists[channel].Count;
-         if (noItems >= MAX_DISPLAY_SEQUENCE_ITEMS - 1)
-            throw EGFwk.Factory.NewException(ELTariff.MaximumDisplayItemsLimitReached);
+         CheckDisplayItemsFit(1);
 
          string eText = "";
          string oText = "";
@@ -407,11 +414,7 @@ namespace TELLERA.PMU
                                                                                                             item.OBISText))
                                                                  .Cast<IEAMIDisplayHelperItem>());
 
-         int noItems = pastedItems.Count;
-         for (byte channel = 0; channel < MAX_CHANNELS; channel++)
-            noItems += FHelperLists[channel].Count;
-         if (noItems > MAX_DISPLAY_SEQUENCE_ITEMS - 1)
-            throw EGFwk.Factory.NewException(ELTariff.MaximumDisplayItemsLimitReached);
+         CheckDisplayItemsFit(pastedItems.Count);
 
          FHelperLists[pChannel].Add(pastedItems);
 

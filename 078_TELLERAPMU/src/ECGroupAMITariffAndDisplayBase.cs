@@ -184,17 +184,25 @@ namespace TELLERA.PMU
       #endregion
       #region     Public Members
 
-      public IEAMIDisplayHelperItem AddDisplayItem(byte pChannel, ENAMIDisplayDefaults pDisplayID, ENAMIDisplayFormats pFormat)
+      /// <summary>
+      /// Throws when pNewItems more helper items would not fit.
+      /// </summary>
+      private void CheckDisplayItemsFit(int pNewItems)
       {
-         int xNumItems = 0;
+         int xNumItems = pNewItems;
          for (int ch = 0; ch < MAX_CHANNELS; ch++)
          {
             xNumItems += FHelperLists[ch].Count;
          }
          // This counts items across all channels, even though an item shared by several channels
          // may take only one sequence slot.
-         if (xNumItems >= (MAX_DISPLAY_SEQUENCE_ITEMS-1)) 
+         if (xNumItems > (MAX_DISPLAY_SEQUENCE_ITEMS-1)) 
             throw EGGlobal.Factory.NewException(ELTariff.MaximumDisplayItemsLimitReached);
+      }
+
+      public IEAMIDisplayHelperItem AddDisplayItem(byte pChannel, ENAMIDisplayDefaults pDisplayID, ENAMIDisplayFormats pFormat)
+      {
+         CheckDisplayItemsFit(1);
          string xEnglish = "";
          string xOBIS = "";
          IEAMIDisplayDefaultText xDefaultText = FDisplayDefaultTexts.GetItem(pDisplayID, pFormat);
@@ -268,11 +276,7 @@ namespace TELLERA.PMU
             if (IsValidForChannel(xHelper.DisplayID, xHelper.Format, pChannel))
                xResult.Add(new ECAMIDisplayHelperItem(this, xHelper.DisplayID, xHelper.Format, xHelper.EnglishText, xHelper.OBISText));
          }
-         int xNumItems = xResult.Count;
-         for (int ch = 0; ch < MAX_CHANNELS; ch++)
-            xNumItems += FHelperLists[ch].Count;
-         if (xNumItems > (MAX_DISPLAY_SEQUENCE_ITEMS-1))
-            throw EGGlobal.Factory.NewException(ELTariff.MaximumDisplayItemsLimitReached);
+         CheckDisplayItemsFit(xResult.Count);
          FHelperLists[pChannel].Add(xResult);
          UpdateSequenceItems();
          return xResult;
