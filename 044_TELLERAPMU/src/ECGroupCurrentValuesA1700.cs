@@ -60,8 +60,8 @@ namespace TELLERA.PMU
                 for (byte pass = 0; pass < MaximumMDRecordsPerSet - 1; pass++)
                 for (byte record = 0; record < MaximumMDRecordsPerSet - 1; record++)
                 {
-                    IEMDRegister curr = MDRegisterAt((set * MaximumMDRecordsPerSet) + record);
-                    IEMDRegister next = MDRegisterAt((set * MaximumMDRecordsPerSet) + record + 1);
+                    IEMDRegister curr = FMDRegisters[(set * MaximumMDRecordsPerSet) + record];
+                    IEMDRegister next = FMDRegisters[(set * MaximumMDRecordsPerSet) + record + 1];
 
                     /// <summary>
                     /// Swap positions assume the list order set-major, record-minor from
@@ -85,32 +85,14 @@ namespace TELLERA.PMU
                 for (byte pass = 0; pass < MaximumCDRecordsPerSet - 1; pass++)
                 for (byte record = 0; record < MaximumCDRecordsPerSet - 1; record++)
                 {
-                    IECDRegister curr = CDRegisterAt((set * MaximumCDRecordsPerSet) + record);
-                    IECDRegister next = CDRegisterAt((set * MaximumCDRecordsPerSet) + record + 1);
+                    IECDRegister curr = FCDRegisters[(set * MaximumCDRecordsPerSet) + record];
+                    IECDRegister next = FCDRegisters[(set * MaximumCDRecordsPerSet) + record + 1];
 
                     if (curr.Register < next.Register)
                         FCDRegisters.Swap((set * MaximumCDRecordsPerSet) + record,
                             (set * MaximumCDRecordsPerSet) + record + 1);
                 }
             }
-        }
-
-        private IEMDRegister MDRegisterAt(int pPosition)
-        {
-            int position = 0;
-            foreach (IEMDRegister MDRegister in FMDRegisters)
-                if (position++ == pPosition)
-                    return MDRegister;
-            return null;
-        }
-
-        private IECDRegister CDRegisterAt(int pPosition)
-        {
-            int position = 0;
-            foreach (IECDRegister CDRegister in FCDRegisters)
-                if (position++ == pPosition)
-                    return CDRegister;
-            return null;
         }
 
         protected override void DoValidate()
