@@ -856,20 +856,10 @@ namespace TELLERA.PMU
                     }
                     UpdateCTRatio();
                 }
-                catch (EXValidationException ex)
+                catch (Exception ex) when (ex is EXValidationException || ex is FormatException || ex is OverflowException)
                 {
                     EGFwk.ShowError(ex.Message);
                     // Cancel holds focus until a value the set accepts is entered.
-                    e.Cancel = true;
-                }
-                catch (FormatException ex)
-                {
-                    EGFwk.ShowError(ex.Message);
-                    e.Cancel = true;
-                }
-                catch (OverflowException ex)
-                {
-                    EGFwk.ShowError(ex.Message);
                     e.Cancel = true;
                 }
             }
@@ -891,20 +881,10 @@ namespace TELLERA.PMU
                     }
                     UpdateCTRatio();
                 }
-                catch (EXValidationException ex)
+                catch (Exception ex) when (ex is EXValidationException || ex is FormatException || ex is OverflowException)
                 {
                     EGFwk.ShowError(ex.Message);
                     // Cancel holds focus until a value the set accepts is entered.
-                    e.Cancel = true;
-                }
-                catch (FormatException ex)
-                {
-                    EGFwk.ShowError(ex.Message);
-                    e.Cancel = true;
-                }
-                catch (OverflowException ex)
-                {
-                    EGFwk.ShowError(ex.Message);
                     e.Cancel = true;
                 }
             }
@@ -929,20 +909,10 @@ namespace TELLERA.PMU
                     }
                     UpdateVTRatio();
                 }
-                catch (EXValidationException ex)
+                catch (Exception ex) when (ex is EXValidationException || ex is FormatException || ex is OverflowException)
                 {
                     EGFwk.ShowError(ex.Message);
                     // Cancel holds focus until a value the set accepts is entered.
-                    e.Cancel = true;
-                }
-                catch (FormatException ex)
-                {
-                    EGFwk.ShowError(ex.Message);
-                    e.Cancel = true;
-                }
-                catch (OverflowException ex)
-                {
-                    EGFwk.ShowError(ex.Message);
                     e.Cancel = true;
                 }
             }
@@ -964,20 +934,10 @@ namespace TELLERA.PMU
                     }
                     UpdateVTRatio();
                 }
-                catch (EXValidationException ex)
+                catch (Exception ex) when (ex is EXValidationException || ex is FormatException || ex is OverflowException)
                 {
                     EGFwk.ShowError(ex.Message);
                     // Cancel holds focus until a value the set accepts is entered.
-                    e.Cancel = true;
-                }
-                catch (FormatException ex)
-                {
-                    EGFwk.ShowError(ex.Message);
-                    e.Cancel = true;
-                }
-                catch (OverflowException ex)
-                {
-                    EGFwk.ShowError(ex.Message);
                     e.Cancel = true;
                 }
             }
