@@ -197,6 +197,19 @@ namespace TELLERA.PMU
         }
 
         /// <summary>
+        /// The last day of pDate's month in pYear; with a day of week set, the last such weekday.
+        /// </summary>
+        private static DateTime LastDayOfMonth(int pYear, IEDLMSDate pDate)
+        {
+            DateTime date = new DateTime(pYear, pDate.Month, DateTime.DaysInMonth(pYear, pDate.Month));
+            while ((pDate.DayOfWeek != 255) && ((((int) date.DayOfWeek == 0) ? 7 : (int) date.DayOfWeek) != pDate.DayOfWeek))
+            {
+                date = date.AddDays(-1);
+            }
+            return date;
+        }
+
+        /// <summary>
         /// Turns a possibly wildcard start date into a concrete month and day in the given year,
         /// with the year and day of week left as wildcards (0xFFFF, 0xFF).
         /// </summary>
@@ -215,12 +228,7 @@ namespace TELLERA.PMU
             // 29.
             if (retval.DayOfMonth == 254) //254 -> last day of the month
             {
-                date = new DateTime(pYear, retval.Month, DateTime.DaysInMonth(pYear, retval.Month));
-                // With a day of week set, 254 is the last such weekday of the month.
-                while ((retval.DayOfWeek != 255) && ((((int) date.DayOfWeek == 0) ? 7 : (int) date.DayOfWeek) != retval.DayOfWeek))
-                {
-                    date = date.AddDays(-1);
-                }
+                date = LastDayOfMonth(pYear, retval);
             }
             else if (retval.DayOfMonth == 253) //253 -> the day before the last day
             {
@@ -303,12 +311,7 @@ namespace TELLERA.PMU
 
             if (retval.DayOfMonth == 254) //254 -> last day of the month
             {
-                date = new DateTime(pYear, retval.Month, DateTime.DaysInMonth(pYear, retval.Month));
-                // With a day of week set, 254 is the last such weekday of the month.
-                while ((retval.DayOfWeek != 255) && ((((int) date.DayOfWeek == 0) ? 7 : (int) date.DayOfWeek) != retval.DayOfWeek))
-                {
-                    date = date.AddDays(-1);
-                }
+                date = LastDayOfMonth(pYear, retval);
             }
             else if (retval.DayOfMonth == 253) //253 -> the day before the last day
             {
