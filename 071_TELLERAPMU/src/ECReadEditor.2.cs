@@ -333,6 +333,7 @@ namespace TELLERA.PMU
     base.SetState(lblLPAM540MBusChannel4StartDate, IsReadOnly || !cgbLoadProfileAM540MBusChannel4.Checked);
     base.SetState(dtpLPAM540MBusChannel4StartDate, IsReadOnly || !cgbLoadProfileAM540MBusChannel4.Checked);
     base.SetState(lblLPAM540MBusChannel4EndDate, IsReadOnly || !cgbLoadProfileAM540MBusChannel4.Checked);
+    base.SetState(dtpLPAM540MBusChannel4EndDate, IsReadOnly || !cgbLoadProfileAM540MBusChannel4.Checked);
 
     //Monthly billing
     base.SetState(cgbMonthlyBilling, IsReadOnly);                        
