@@ -621,7 +621,7 @@ namespace TELLERA.PMU {
         }
 
         /// <summary>
-        /// If both current fields are set, the A1120AMI relay takes the value. SelectedValue is
+        /// The relay selected in the relay list takes the value. SelectedValue is
         /// cast to the enum of that relay kind. After the list refresh, the relay is shown again
         /// with the panel for its new mode.
         /// </summary>
@@ -630,7 +630,7 @@ namespace TELLERA.PMU {
                 // SelectedValue is null while the combo has no items or is being rebound. Skipping
                 // that case avoids a failed cast.
                 if (cbRelayFunction.SelectedValue != null) {
-                    if (FCurrentA1120AMIRelay != null)
+                    if (FCurrentA1120AMIRelay != null && lbRelay.SelectedItem == FCurrentA1120AMIRelay)
                         FCurrentA1120AMIRelay.Mode = (ENRelayConfigMode)cbRelayFunction.SelectedValue;
                     else if (FCurrentA1700Relay != null)
                         FCurrentA1700Relay.Mode = (ENRelayMode)cbRelayFunction.SelectedValue;
@@ -677,7 +677,7 @@ namespace TELLERA.PMU {
         private void btnAddRate_Click (Object sender, EventArgs e) {
             if (lbAvailableRates.SelectedItems.Count > 0) {
                 foreach (IESelection<Int32> lItem in lbAvailableRates.SelectedItems) {
-                    if (FCurrentA1120AMIRelay != null)
+                    if (FCurrentA1120AMIRelay != null && lbRelay.SelectedItem == FCurrentA1120AMIRelay)
                         FCurrentA1120AMIRelay.SetRateInUse (lItem.Value, true);
                     else if (FCurrentA1700Relay != null)
                         FCurrentA1700Relay.SetRateInUse(lItem.Value, true);
@@ -692,7 +692,7 @@ namespace TELLERA.PMU {
         private void btnRemoveRate_Click (Object sender, EventArgs e) {
             if (lbCloseOn.SelectedItems.Count > 0) {
                 foreach (IESelection<Int32> lItem in lbCloseOn.SelectedItems) {
-                    if (FCurrentA1120AMIRelay != null)
+                    if (FCurrentA1120AMIRelay != null && lbRelay.SelectedItem == FCurrentA1120AMIRelay)
                         FCurrentA1120AMIRelay.SetRateInUse (lItem.Value, false);
                     else if (FCurrentA1700Relay != null)
                         FCurrentA1700Relay.SetRateInUse(lItem.Value, false);
@@ -708,7 +708,7 @@ namespace TELLERA.PMU {
         private void btnAddAllRates_Click (Object sender, EventArgs e) {
             if (lbAvailableRates.Items.Count > 0) {
                 foreach (IESelection<Int32> lItem in lbAvailableRates.Items) {
-                    if (FCurrentA1120AMIRelay != null)
+                    if (FCurrentA1120AMIRelay != null && lbRelay.SelectedItem == FCurrentA1120AMIRelay)
                         FCurrentA1120AMIRelay.SetRateInUse (lItem.Value, true);
                     else if (FCurrentA1700Relay != null)
                         FCurrentA1700Relay.SetRateInUse(lItem.Value, true);
@@ -720,7 +720,7 @@ namespace TELLERA.PMU {
         private void btnRemoveAllRates_Click (Object sender, EventArgs e) {
             if (lbCloseOn.Items.Count > 0) {
                 foreach (IESelection<int> lItem in lbCloseOn.Items) {
-                    if (FCurrentA1120AMIRelay != null)
+                    if (FCurrentA1120AMIRelay != null && lbRelay.SelectedItem == FCurrentA1120AMIRelay)
                         FCurrentA1120AMIRelay.SetRateInUse (lItem.Value, false);
                     else if (FCurrentA1700Relay != null)
                         FCurrentA1700Relay.SetRateInUse(lItem.Value, false);
