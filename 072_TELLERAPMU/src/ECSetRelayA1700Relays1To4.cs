@@ -241,9 +241,12 @@ namespace TELLERA.PMU
             }
             set
             {
-                // Unlike the other setters, this one never calls SetDirty, so changing the source
-                // alone does not mark the relay as edited.
-                Group.Relay.Value.Source = value;
+                // Like the other setters, this one marks the relay dirty only on a real change.
+                if (DemandSource != value)
+                {
+                    Group.Relay.Value.Source = value;
+                    Group.Relay.SetDirty();
+                }
             }
         }
         public List<IESelection<ENRelaySource>> DemandSourceSelections
@@ -717,7 +720,14 @@ namespace TELLERA.PMU
             {
                 return Group.Relay.Value.Source;
             }
-            set { Group.Relay.Value.Source = value; }
+            set
+            {
+                if (RetransmitSource != value)
+                {
+                    Group.Relay.Value.Source = value;
+                    Group.Relay.SetDirty();
+                }
+            }
         }
 
         public String RetransmitSourceName

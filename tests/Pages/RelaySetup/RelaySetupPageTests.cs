@@ -105,5 +105,23 @@ namespace TELLERA.Tests.Pages.RelaySetup
       Assert.True(EPageTestSetUp.Control<Panel>(lPageEditor, "pnlRelay").Visible);
       Assert.Equal(8, Relays(lPageEditor).Items.Count);
     }
+
+    [Fact]
+    public void AnA1700RetransmitSourceChangedAloneIsSaved()
+    {
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(FDB, ENMeterFamily.Alpha, "A1700 source", ENMeterType.AlphaPlusPlusPlus);
+      Choose(EPageTestSetUp.Control<ComboBox>(EPageTestSetUp.Select(lEditor, ENPageType.RelaySetup), "cbRelayFunction"), "Retransmit");
+      IESchemeTreeItem lItem = EPageTestSetUp.Save(lEditor);
+
+      IUSchemeEditor lReopened = EPageTestSetUp.OpenConfigScheme(FDB, lItem);
+      Control lPageEditor = EPageTestSetUp.Select(lReopened, ENPageType.RelaySetup);
+      ComboBox lSource = EPageTestSetUp.Control<ComboBox>(lPageEditor, "cbRetransmitSourceA1700");
+      lSource.SelectedIndex = (lSource.SelectedIndex + 1) % lSource.Items.Count;
+      string lChanged = Relays(lPageEditor).Items[0].ToString();
+      EPageTestSetUp.Save(lReopened);
+
+      Control lSavedEditor = EPageTestSetUp.Select(EPageTestSetUp.OpenConfigScheme(FDB, lItem), ENPageType.RelaySetup);
+      Assert.Equal(lChanged, Relays(lSavedEditor).Items[0].ToString());
+    }
   }
 }
