@@ -174,13 +174,20 @@ namespace TELLERA.PMU
         }
         /// <summary>
         /// DemandSource and RetransmitSource both read and write the same Source field, so changing
-        /// one also changes the other. Unlike the other setters, this one does not mark the relay
-        /// dirty.
+        /// one also changes the other. Like the other setters, this one marks the relay dirty
+        /// when the value changes.
         /// </summary>
         public ENRelaySource DemandSource
         {
             get { return Group.Relay.Value.Source; }
-            set { Group.Relay.Value.Source = value; }
+            set
+            {
+                if (DemandSource != value)
+                {
+                    Group.Relay.Value.Source = value;
+                    Group.Relay.SetDirty();
+                }
+            }
         }
 
         public IESelectionList DemandSourceSelections
@@ -595,7 +602,14 @@ namespace TELLERA.PMU
         public ENRelaySource RetransmitSource
         {
             get { return Group.Relay.Value.Source; }
-            set { Group.Relay.Value.Source = value; }
+            set
+            {
+                if (RetransmitSource != value)
+                {
+                    Group.Relay.Value.Source = value;
+                    Group.Relay.SetDirty();
+                }
+            }
         }
         public string RetransmitSourceName
         {
