@@ -526,6 +526,11 @@ namespace TELLERA.PMU
                         throw EGGlobal.Factory.NewException(
                            string.Format(ELSchemeManager.InvalidYearNumber, value));
                      }
+                     if (value != 3 && FMonth == EGGlobal.Manager.LeapMonth &&
+                         FDay == EGGlobal.Manager.DaysInMonth[EGGlobal.Manager.LeapMonth - 1] + 1)
+                     {
+                        FDay = (byte)EGGlobal.Manager.DaysInMonth[EGGlobal.Manager.LeapMonth - 1];
+                     }
                      break;
                }
                FYear = value;
