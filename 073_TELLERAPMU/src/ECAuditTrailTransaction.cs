@@ -37,6 +37,11 @@ namespace TELLERA.PMU
             return new DateTime(0x7d0, 1, 1);
         }
 
+        private static string LimitLength(string pValue, int pLength)
+        {
+            return (pValue != null && pValue.Length > pLength) ? pValue.Substring(0, pLength) : pValue;
+        }
+
         /// <summary>
         /// Missing columns fall back to the DEF_ values, so a partial record reads as an unknown,
         /// unfailed transaction. AuditTrail is not read here; the owning list sets it after
@@ -62,11 +67,10 @@ namespace TELLERA.PMU
             base.Mapping.SetValue(pRecord, "AuditTrailTransactionID", base.ID);
             base.Mapping.SetValue(pRecord, "AuditTrailID", this.FAuditTrail.ID);
             base.Mapping.SetValue(pRecord, "TransactionType", (int) this.FTransactionType);
-            // Description and FailureReason are written untrimmed although the columns hold 100
-            // characters.
-            base.Mapping.SetValue(pRecord, "Description", this.FDescription);
+            // Description and FailureReason are cut to the 100 characters the columns hold.
+            base.Mapping.SetValue(pRecord, "Description", LimitLength(this.FDescription, 100));
             base.Mapping.SetValue(pRecord, "HasFailed", this.FHasFailed);
-            base.Mapping.SetValue(pRecord, "FailureReason", this.FFailureReason);
+            base.Mapping.SetValue(pRecord, "FailureReason", LimitLength(this.FFailureReason, 100));
             base.Mapping.SetValue(pRecord, "Timestamp", this.FTimestamp);
         }
 
