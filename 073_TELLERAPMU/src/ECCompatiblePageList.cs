@@ -64,8 +64,8 @@ namespace TELLERA.PMU
             else
             {
                 string meterTypes = "";
-                // Stays 0 when the scheme matches none of the checks below, so only type 0 and
-                // Read schemes are searched.
+                // A scheme that matches none of the checks below leaves meterTypes empty, and then
+                // nothing is searched.
                 ENSchemeType schemeType = 0;
 
                 // Checks run in order and the first match wins, so more specific scheme interfaces
@@ -106,7 +106,20 @@ namespace TELLERA.PMU
                         meterTypes += (ushort) meterType.MeterType;
                     }
                 }
+                else if (pPage.Scheme is IEReadScheme)
+                {
+                    schemeType = ENSchemeType.Read;
 
+                    foreach (IEMeterType meterType in (pPage.Scheme as IEReadScheme).MeterTypes)
+                    {
+                        if (meterTypes != "")
+                            meterTypes += ",";
+
+                        meterTypes += (ushort) meterType.MeterType;
+                    }
+                }
+
+                if (meterTypes != "")
                 LoadData(
                     Mapping.GetDataWithFilter(
                         DB,
