@@ -469,7 +469,7 @@ namespace TELLERA.PMU
               ushort lFirstIdx = (ushort)lProcedure.Parameters.ExtractValue(8);
               ushort lLastIdx = (ushort)lProcedure.Parameters.ExtractValue(9);
 
-              lResult += string.Format("<InsertingSNRef Value=\"{0:X4}\" />\n", "00000C0003FF");
+              lResult += string.Format("<InsertingSNRef Value=\"{0:X4}\" />\n", lInsertSNRef);
               lResult += string.Format("<DeletingSNRef Value=\"{0:X4}\" />\n", lDeleteSNRef);
               lResult += string.Format("<EntryCount Value=\"{0:X2}\" />\n", lEntryCount);
               lResult += string.Format("<FirstIdx Value=\"{0:X4}\" />\n", lFirstIdx);
@@ -484,7 +484,7 @@ namespace TELLERA.PMU
                 lResult += "</ListOfVariableAccessSpecification>\n<ListOfData>\n<Structure Qty=\"02\">\n";
                 lResult += string.Format("<Unsigned16 Value=\"{0:X4}\" />\n", lFirstIdx);
                 lResult += string.Format("<Unsigned16 Value=\"{0:X4}\" />\n", lLastIdx);
-                lResult += "</Structure>\n</ListOfData>\n</Clear>\n";
+                lResult += "</Structure>\n</ListOfData>\n</WriteRequest>\n</Clear>\n";
               }
 
               // Insert requests are written only when an inserting reference was given. The clear
@@ -505,7 +505,7 @@ namespace TELLERA.PMU
                   if (lClassId > 0)
                   {
                     lResult += "<WriteRequest>\n<ListOfVariableAccessSpecification>\n";
-                    lResult += string.Format("<VariableName Value=\"{0:X4}\" />\n", "00000C0003FF");
+                    lResult += string.Format("<VariableName Value=\"{0:X4}\" />\n", lInsertSNRef);
                     lResult += "</ListOfVariableAccessSpecification>\n<ListOfData>\n<Structure Qty=\"0A\">\n";
                     lResult += string.Format("<Unsigned16 Value=\"{0:X4}\" />\n", lClassId);
                     lResult += string.Format("<Boolean Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 1));
@@ -517,7 +517,7 @@ namespace TELLERA.PMU
                     lResult += string.Format("<BitString Value=\"{0}\" Length=\"09\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 7));
                     lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 8));
                     lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 9));
-                    lResult += "</Structure>\n</ListOfData>\n";
+                    lResult += "</Structure>\n</ListOfData>\n</WriteRequest>\n";
                   }
                 }
                 lResult += "</Insert>\n";
@@ -791,7 +791,7 @@ namespace TELLERA.PMU
                 decimal lChdebtDebtRecoveryAmount = (decimal)lProcedure.Parameters.ExtractValue(10);
                 ushort lChdebtDebtRecoveryBalancePercentage = (ushort)lProcedure.Parameters.ExtractValue(11);
 
-                lResult += String.Format("<!-- ChangeDebt -->\n<QueueInstanceID Value=\"{0}\" />\n<CurrencyInstanceID Value=\"{1}\" />\n<DebtLabel Value=\"{2}\" />\n<DebtAmount Value=\"{3:X8}\" />\n<DebtRecoveryMethod Value=\"{4:X2}\" />\n<DebtAmountType Value=\"{5:X2}\" />\n<DebtRecoveryStartTime Value=\"{6}\" />\n<DebtRecoveryCollectionTime Value=\"{7:X4}\" />\n<DebtRecoveryFrequency Value=\"{8:X2}\" />\n<DebtRecoveryAmount Value=\"{9:X8}\" />\n<DebtRecoveryBalancePercentage Value=\"{10:X4}\" />\n", lChdebtDebtType, lChdebtVendorCurrencyInstanceID, lChdebtDebtLabel, lChdebtDebtAmount, lChdebtDebtRecoveryMethod, lChdebtDebtAmountType, EGCommsCommon.ToDLMSMeterData(lChdebtDebtRecoveryStartTime), lChdebtDebtRecoveryCollectionTime, lChdebtDebtRecoveryFrequency, lChdebtDebtRecoveryAmount, lChdebtDebtRecoveryBalancePercentage);
+                lResult += String.Format("<!-- ChangeDebt -->\n<QueueInstanceID Value=\"{0}\" />\n<CurrencyInstanceID Value=\"{1}\" />\n<DebtLabel Value=\"{2}\" />\n<DebtAmount Value=\"{3:X8}\" />\n<DebtRecoveryMethod Value=\"{4:X2}\" />\n<DebtAmountType Value=\"{5:X2}\" />\n<DebtRecoveryStartTime Value=\"{6}\" />\n<DebtRecoveryCollectionTime Value=\"{7:X4}\" />\n<DebtRecoveryFrequency Value=\"{8:X2}\" />\n<DebtRecoveryAmount Value=\"{9:X8}\" />\n<DebtRecoveryBalancePercentage Value=\"{10:X4}\" />\n", lChdebtDebtType, lChdebtVendorCurrencyInstanceID, lChdebtDebtLabel, (int)lChdebtDebtAmount, lChdebtDebtRecoveryMethod, lChdebtDebtAmountType, EGCommsCommon.ToDLMSMeterData(lChdebtDebtRecoveryStartTime), lChdebtDebtRecoveryCollectionTime, lChdebtDebtRecoveryFrequency, (int)lChdebtDebtRecoveryAmount, lChdebtDebtRecoveryBalancePercentage);
                 break;
               case 11:
                 // Publish Uncontrolled Flow Threshold command
@@ -1315,6 +1315,9 @@ namespace TELLERA.PMU
                 if ((lScheme.SchemeType != lCurrentSchemeType) && (lCurrentSchemeType != ENSchemeType.Undefined))
                 {
                   DoMeterListSegment((lMeterType as IEDLMSMeterType), lCurrentSchemeType, lWriter, lRead, lAssert, lWrite);
+                  lAssert = EGScheme.Factory.NewCOSEMAssertionList();
+                  lWrite = EGScheme.Factory.NewCOSEMItemList();
+                  lRead = EGScheme.Factory.NewCOSEMAttributeToReadList();
                 }
                 // The Default type works as a marker meaning nothing has been collected yet. This
                 // is why the first scheme never triggers a segment write.
@@ -1439,6 +1442,9 @@ namespace TELLERA.PMU
               if ((lScheme.SchemeType != lCurrentSchemeType) && (lCurrentSchemeType != ENSchemeType.Undefined))
               {
                 DoMeterListSegment((lMeterType as IEDLMSMeterType), lCurrentSchemeType, pWriter, lRead, lAssert, lWrite);
+                lAssert = EGScheme.Factory.NewCOSEMAssertionList();
+                lWrite = EGScheme.Factory.NewCOSEMItemList();
+                lRead = EGScheme.Factory.NewCOSEMAttributeToReadList();
               }
               lCurrentSchemeType = lScheme.SchemeType;
 
