@@ -93,8 +93,8 @@ namespace TELLERA.PMU
             // F is true only when an EXException is caught. A name that already exists, or a meter
             // type that can't load a reading, returns false without saving anything.
             bool F = false;
-            // The callback is called with no null check here.
-            pSendMessageCallback("     " + string.Format(ELSchemeManager.AddingReading, SchemeName));
+            // The callback is called only when it is not null.
+            pSendMessageCallback?.Invoke("     " + string.Format(ELSchemeManager.AddingReading, SchemeName));
             if (!EGScheme.Manager.SchemeNameExists(FDB, SchemeName, null))
             {
                 IEFLAGMeterType M = MeterType;
@@ -119,7 +119,7 @@ namespace TELLERA.PMU
                         R.AchievementCode = FAchievement;
                         R.Save(pParent, null);
                         EGScheme.Manager.NotifyReadingCreated(pParent);
-                        pSendMessageCallback("     " + string.Format(ELSchemeManager.CreatedReading, R.Name));
+                        pSendMessageCallback?.Invoke("     " + string.Format(ELSchemeManager.CreatedReading, R.Name));
                     }
                     catch (EXException X)
                     {
@@ -130,12 +130,12 @@ namespace TELLERA.PMU
                             string[] L = X.Message.Split('\n');
                             foreach (string S in L)
                             {
-                                pSendMessageCallback("     " + S);
+                                pSendMessageCallback?.Invoke("     " + S);
                             }
                         }
                         else
                         {
-                            pSendMessageCallback("     " + X.Message);
+                            pSendMessageCallback?.Invoke("     " + X.Message);
                         }
                         F = true;
                     }
