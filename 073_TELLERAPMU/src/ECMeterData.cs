@@ -29,7 +29,7 @@ namespace TELLERA.PMU {
 		/// would allow it.
 		/// </summary>
 		public override bool CanBeCombinedWith(IEMeterDataSetCompatible pItem) {
-			return (base.CanBeCombinedWith(pItem) && this.Conditions.Count == 0);
+			return (base.CanBeCombinedWith(pItem) && this.Conditions.Count == 0 && !(pItem is IEConditionalMeterData && (pItem as IEConditionalMeterData).Conditions.Count > 0));
 		}
 
 		/// <summary>
