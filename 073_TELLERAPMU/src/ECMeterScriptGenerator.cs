@@ -45,7 +45,7 @@ namespace TELLERA.PMU
 			{
 				result = "(" + result + ")";
 			}
-			list.Add("if " + result + ":");
+			list.Add("\tif " + result + ":");
 			return list;
 		}
 
@@ -141,7 +141,7 @@ if __name__ == '__main__':
 							String.Format("\t\tschedresult=(\n")+
 							String.Format("\t\t\t'<Structure>'\n")+
 							String.Format("\t\t\t'<Unsigned16 Value=\"{0:X4}\" />'\n",schedlogicalname)+
-							String.Format("\t\t\t'<Unsigned16 Value=\"{0:X4}\" />'\n","00000C0003FF")+
+							String.Format("\t\t\t'<Unsigned16 Value=\"{0:X4}\" />'\n",schedscriptname)+
 							String.Format("\t\t\t'<Unsigned16 Value=\"{0:X4}\" />'\n",schedexecutionname)+
 							String.Format("\t\t\t'<Unsigned8 Value=\"{0:X2}\" />'\n",schedexecutiontype)+
 							String.Format("\t\t\t'<Unsigned16 Value=\"{0:X4}\" />'\n",schedinterval)+
@@ -580,7 +580,7 @@ except:
 				var indent = "\t\t";
 				if (assertion.Conditions.Count > 0)
 				{
-					objname += BuildConditions(pMeterType, assertion.Conditions);
+					objname += string.Concat(BuildConditions(pMeterType, assertion.Conditions).Select(pLine => "\t" + pLine + "\n"));
 					indent = "\t\t\t";
 				}
 				var objNameAsrt = "asrt";
@@ -624,7 +624,7 @@ except:
 						var indent = "\t\t";
 						if ((item as IECOSEMData).Conditions.Count > 0)
 						{
-							objname += BuildConditions(pMeterType, (item as IECOSEMData).Conditions);
+							objname += string.Concat(BuildConditions(pMeterType, (item as IECOSEMData).Conditions).Select(pLine => "\t" + pLine + "\n"));
 							indent = "\t\t\t";
 						}
 						var objnametoset = "attr";
@@ -682,7 +682,7 @@ except:
 					var indent = "\t\t";
 					if ((item as IECOSEMMethod).Conditions.Count > 0)
 					{
-						objname += BuildConditions(pMeterType, (item as IECOSEMMethod).Conditions);
+						objname += string.Concat(BuildConditions(pMeterType, (item as IECOSEMMethod).Conditions).Select(pLine => "\t" + pLine + "\n"));
 						indent = "\t\t\t";
 					}
 					var objnametoset = "mthd";
@@ -730,7 +730,7 @@ except:
 					var indent = "\t\t";
 					if (procedure.Conditions.Count > 0)
 					{
-						objname += BuildConditions(pMeterType, procedure.Conditions);
+						objname += string.Concat(BuildConditions(pMeterType, procedure.Conditions).Select(pLine => "\t" + pLine + "\n"));
 						indent = "\t\t\t";
 					}
 					if (((item.OBISCode == "ImageTransfer") && (procedure.ProcedureNumber == 1)) && !pIsManufacturing)
@@ -1657,6 +1657,9 @@ except:
 							if (scheme.SchemeType != schemeType2 && schemeType2 != ENSchemeType.Undefined)
 							{
 								DoMeterListSegment(meterCounter, (amterType as IEDLMSMeterType), schemeType2, pWriter, readList, assertList, writeList);
+								assertList = EGScheme.Factory.NewCOSEMAssertionList();
+								writeList = EGScheme.Factory.NewCOSEMItemList();
+								readList = EGScheme.Factory.NewCOSEMAttributeToReadList();
 							}
 							schemeType2 = scheme.SchemeType;
 							var itemsdatamodel = scheme.GetDataItems(amterType.AsList);

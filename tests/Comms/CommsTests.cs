@@ -146,6 +146,36 @@ namespace TELLERA.Tests.Comms
       }
     }
 
+    /// <summary>
+    /// A DLMS write guarded by a condition: the script reads the condition's attribute and writes
+    /// under its test, inside the write's try block.
+    /// </summary>
+    [Fact]
+    public void DLMSWriteWithAConditionIsWrittenUnderItsTest()
+    {
+      string lFolder = ECommsDomain.NewFolder();
+      try
+      {
+        ESchemeTestSetUp.Open(lFolder);
+        IEDLMSModelValue<string> lValue = EGCommsCommon.NewDLMSModelOctetString(1, 17);
+        lValue.Populate(1, "ASP06.00");
+        IECOSEMData lWrite = EGScheme.Factory.NewCOSEMData("0000600200FF", 2, 1, 0, lValue, 0);
+        lWrite.Conditions.Add(EGScheme.Factory.NewCOSEMCondition("0000600100FF", 2, 1, 0, ENConditionOperator.Equal, lValue, 1));
+        IECOSEMItemList lWrites = EGScheme.Factory.NewCOSEMItemList();
+        lWrites.Add(lWrite);
+        IECodeGenerator lGenerator = EGScheme.Factory.NewMeterScriptGenerator();
+        string lScript = (string)lGenerator.GetType().GetMethod("BuildWriteScript", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+          .Invoke(lGenerator, new object[] { false, 0U, new ECCommsTestDLMSMeterType(), EGScheme.Factory.NewCOSEMAssertionList(), lWrites });
+        Assert.Contains("\ttry:\n\t\tdata = EGCommsCommon.LogGet(pCosem, pResult, '0001', '0000600100FF', '02', pLevel)\n", lScript);
+        Assert.Contains("\t\tif (cond0000600100FF0200000001 == '" + lValue.ExtractMeterData(1) + "'):\n\t\t\tattr0000600200FF02=(\n", lScript);
+      }
+      finally
+      {
+        EGFwk.Reset();
+        ECommsDomain.Delete(lFolder);
+      }
+    }
+
     [Fact]
     public void AchievementCodesOfFailedSessionsAreDecodedAsFailures()
     {
