@@ -552,7 +552,7 @@ namespace TELLERA.PMU
 								}
 							}
 
-							if ((DataBlock as IEConditionalFLAGData).Conditions.Count > 0)
+							if ((DataBlock as IEConditionalFLAGData).Conditions.Count > 0 && ParentTag != "")
 							{
 								pWriter.WriteLine("\t\t\t<!-- " + String.Format(ELSchemeManager.ScriptCheckConditionsComment, GetBlockRef(DataBlock as IEConditionalFLAGData)) + " -->");
 
