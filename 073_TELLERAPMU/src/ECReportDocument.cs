@@ -81,12 +81,12 @@ namespace TELLERA.PMU
 
             // Print as many lines as can fit on this page
             IEReportLine[] lLines = lDocument.Lines;
-            bool lMorePages = true;
-            e.HasMorePages = true;
+            bool lMorePages = lLines.Length > 0;
+            e.HasMorePages = lMorePages;
             while (lMorePages)
             {
-                // This reads the line at Offset before any end check, so an empty line list throws
-                // here.
+                // This reads the line at Offset before any end check; an empty line list skips
+                // the loop.
                 float lLeft = e.MarginBounds.Left + INDENT_SIZE * lLines[lDocument.Offset].Level * lDocument.Scale;
                 // Calculate scaled padding/font
                 float lMaxFontHeight = 0;
@@ -220,6 +220,7 @@ namespace TELLERA.PMU
             PrinterSettings = EGPMU.PrinterSettings;
             DefaultPageSettings = EGPMU.PageSettings;
             // Add the print function to the events
+            PrintPage -= DoPrintPage;
             PrintPage += DoPrintPage;
             // The print dialogue or driver can change the current directory, so it is restored
             // after printing.
@@ -233,6 +234,7 @@ namespace TELLERA.PMU
                 try
                 {
                     // Print all pages
+                    PageNumber = 0;
                     Print();
                 }
                 finally
