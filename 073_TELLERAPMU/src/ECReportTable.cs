@@ -69,13 +69,16 @@ namespace TELLERA.PMU
             float W = 0.0f;
             if (HasColumnHeaders)
             {
-                W = pGraphics.MeasureString(Columns[pColumn].Title, GetTitleFont(pScale)).Width;
+                using (Font TF = GetTitleFont(pScale)) { W = pGraphics.MeasureString(Columns[pColumn].Title, TF).Width; }
             }
             // The header width is always included in the Max, even as zero, so an empty row list
             // still gives a value rather than throwing on an empty sequence.
-            return Rows.Select(pRow => pGraphics.MeasureString(pRow[pColumn].Value, GetDataFont(pScale)).Width)
-                 .Concat(new float[] { W })
-                 .Max();
+            using (Font DF = GetDataFont(pScale))
+            {
+                return Rows.Select(pRow => pGraphics.MeasureString(pRow[pColumn].Value, DF).Width)
+                     .Concat(new float[] { W })
+                     .Max();
+            }
         }
 
         /// <summary>
@@ -263,7 +266,7 @@ namespace TELLERA.PMU
                     pWriter.Write("<TD " + J);
                     // In grid mode the header cell gets a black background with white bold text;
                     // the FONT tag is opened here and closed after the title.
-                    if (FShowGrid) { pWriter.Write(" BGCOLOR=\"#000000\"><FONT COLOR=#FFFFFF>"); }
+                    if (FShowGrid) { pWriter.Write(" BGCOLOR=\"#000000\"><FONT COLOR=#FFFFFF>"); } else { pWriter.Write(">"); }
                     pWriter.Write("<B>" + C.Title + "</B>");
                     if (FShowGrid) { pWriter.Write("</FONT>"); }
                     pWriter.WriteLine("&nbsp;&nbsp;&nbsp;</TD>");
