@@ -101,7 +101,7 @@ namespace TELLERA.PMU
             { P += "\"\","; }
             // The value goes in the cell right after the indent blanks, and blanks after it fill
             // the line to pCellCount, as the table writer does.
-            P += "\"" + Value + "\"";
+            P += "\"" + (Value ?? "").Replace("\"", "\"\"") + "\"";
             for (int I = pLevel + 1; I < pCellCount; I++)
             { P += ",\"\""; }
             pWriter.WriteLine(P);
@@ -116,7 +116,7 @@ namespace TELLERA.PMU
         {
             // An empty value is written as a non-breaking space so the HTML line still has
             // content.
-            pWriter.WriteLine(Value == "" ? "&nbsp;" : Value);
+            pWriter.WriteLine(Value == "" ? "&nbsp;" : System.Net.WebUtility.HtmlEncode(Value));
         }
 
         /// <summary>
