@@ -2416,9 +2416,9 @@ namespace TELLERA.PMU
                                 }
                                 if (!lFoundCondition)
                                 {
-                                    // Write conditions are sized by the write structure here,
-                                    // while they are split later by the read structure.
-                                    int[] lConditionWriteBlocks = pMeterType.Definition.GetWriteBlockStructure(lConditionMapping.Code, lConditionMapping.Method);
+                                    // Conditions are sized by the read structure here, the
+                                    // same structure used to split them later.
+                                    int[] lConditionWriteBlocks = pMeterType.Definition.GetReadBlockStructure(lConditionMapping.Code, lConditionMapping.Method);
                                     lConditionData = EGScheme.Factory.NewFLAGDataCondition(lConditionMapping.Code, 1, lConditionMapping.Method, lConditionWriteBlocks.Sum(), lCondition.Operator);
                                     (lData as IEConditionalFLAGData).Conditions.Add(lConditionData);
                                 }
@@ -3100,9 +3100,9 @@ namespace TELLERA.PMU
                         {
                             lTasks.Add(EGScheme.Factory.NewScanResultTask(ENScanFileType.MeterDataSet, lInfo, ""));
                         }
-                        // This check is not chained to the meter-data-set one, so a data-set file
-                        // also gets a FLAG result task.
-                        if ((lInfo.Extension.ToLower() == "." + lMeterResultsType) || (lInfo.Extension.ToLower() == "." + lMeterArchiveResultsType))
+                        // This check is chained to the meter-data-set one, so a data-set file
+                        // gets only its data-set task.
+                        else if ((lInfo.Extension.ToLower() == "." + lMeterResultsType) || (lInfo.Extension.ToLower() == "." + lMeterArchiveResultsType))
                         {
                             lTasks.Add(EGScheme.Factory.NewScanResultTask(ENScanFileType.DLMSCommsResult, lInfo, ""));
                         }

@@ -161,6 +161,21 @@ namespace TELLERA.Tests.Schemes
         Assert.Equal(new[] { lResults.SchemeName }, ShowFolder(lManager, "Readings", "Failed").Items.Cast<ListViewItem>().Select(pItem => pItem.Text));
     }
 
+    /// <summary>
+    /// A meter data set file chosen in Import Readings is scanned once, as a data set.
+    /// </summary>
+    [Fact]
+    public void ImportedMeterDataSetFileIsScannedOnce()
+    {
+      string lFile = Path.Combine(FFolder, "Read.mds");
+      File.WriteAllText(lFile, "<meterdatasetcontainer><meterdataset name=\"Read\" on=\"65920080\" status=\"SUCCESS\" scheme=\"Read\" serial=\"1234\"/></meterdatasetcontainer>");
+      using (new EDialogAnswers(pFileName: lFile))
+        EGScheme.Manager.ImportReadings();
+      string lMessages = string.Concat(Application.OpenForms.Cast<Form>().Where(pForm => pForm.GetType().Name == "UIScanProgress")
+        .SelectMany(pForm => pForm.Controls.OfType<TextBox>()).Select(pBox => pBox.Text));
+      Assert.Single(lMessages.Split('\n'), pLine => pLine.Contains(lFile));
+    }
+
     [Fact]
     public void DeleteMovesToTrashAndEmptyingTheTrashDeletesTheScheme()
     {
