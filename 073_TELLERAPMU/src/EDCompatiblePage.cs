@@ -52,10 +52,14 @@ namespace TELLERA.PMU
                             LMType = LMType + ",";
                         }
                         // The meter types are joined as a comma list, e.g. "3,7", for the SQL in
-                        // clause. With no meter types the list is empty and the query has an empty
-                        // in () clause.
+                        // clause. With no meter types the list becomes null, so the in clause
+                        // matches nothing.
                         LMType = LMType + (int)LMeterType.MeterType;
                     }
+                }
+                if (LMType == "")
+                {
+                    LMType = "null";
                 }
                 GetDataSet($@"select distinct p.PageID,
                                     p.Name,
@@ -103,6 +107,10 @@ namespace TELLERA.PMU
                         }
                         LMType = LMType + (int)LMeterType.MeterType;
                     }
+                }
+                if (LMType == "")
+                {
+                    LMType = "null";
                 }
                 GetDataSet($@"select distinct p.PageID,
                                     p.Name,
