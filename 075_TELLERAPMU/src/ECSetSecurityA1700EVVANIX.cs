@@ -1129,7 +1129,7 @@ namespace TELLERA.PMU
                 vCurInstStat.AddRow(String.Format(ELSecurity.EventXPhaseCLowerLimitBrokenLabel, 1), EGFwk.ToText(CurrentInstrumentationStatusEvent1PhaseCLowerLimitBroken));
 
                 // Labels here are formatted with 2 for the second event's group of rows.
-                vCurInstStat.AddRow(String.Format(ELSecurity.EventXPhaseASystemUpperLimitBrokenLabel, 2), EGFwk.ToText(CurrentInstrumentationStatusEvent1PhaseASystemUpperLimitBroken));
+                vCurInstStat.AddRow(String.Format(ELSecurity.EventXPhaseASystemUpperLimitBrokenLabel, 2), EGFwk.ToText(CurrentInstrumentationStatusEvent2PhaseASystemUpperLimitBroken));
                 // Phase A lower limit flag for event 2.
                 vCurInstStat.AddRow(String.Format(ELSecurity.EventXPhaseASystemLowerLimitBrokenLabel, 2), EGFwk.ToText(CurrentInstrumentationStatusEvent2PhaseASystemLowerLimitBroken));
                 // Phase B upper limit flag for event 2.
@@ -1274,7 +1274,7 @@ namespace TELLERA.PMU
                 vInstrumentationStatusSettings.AddRow(String.Format(ELSecurity.EventXPhaseCLowerLimitBrokenLabel, 1), EGFwk.ToText(HistoricalInstrumentationStatusEvent1PhaseCLowerLimitBroken));
 
                 // Labels for the event 2 group of rows.
-                vInstrumentationStatusSettings.AddRow(String.Format(ELSecurity.EventXPhaseASystemUpperLimitBrokenLabel, 2), EGFwk.ToText(HistoricalInstrumentationStatusEvent1PhaseASystemUpperLimitBroken));
+                vInstrumentationStatusSettings.AddRow(String.Format(ELSecurity.EventXPhaseASystemUpperLimitBrokenLabel, 2), EGFwk.ToText(HistoricalInstrumentationStatusEvent2PhaseASystemUpperLimitBroken));
                 // Phase A lower limit flag for event 2.
                 vInstrumentationStatusSettings.AddRow(String.Format(ELSecurity.EventXPhaseASystemLowerLimitBrokenLabel, 2), EGFwk.ToText(HistoricalInstrumentationStatusEvent2PhaseASystemLowerLimitBroken));
                 // Phase B upper limit flag for event 2.
