@@ -84,9 +84,9 @@ private void
 	UpdatePulseWidth(bool pIs60Hz)
 {
 	// A 60 Hz width is the 50 Hz width scaled by 6/5, for example 80 becomes 96. Convert.ToByte
-	// rounds to even and throws an OverflowException for stored widths above 212.
+	// rounds to even, and results above the byte range are held at byte.MaxValue.
 	FSOPulseWidth.Value = pIs60Hz
-		? Convert.ToByte(FSOPulseWidth50.Value * 60.0 / 50.0)
+		? Convert.ToByte(Math.Min(FSOPulseWidth50.Value * 60.0 / 50.0, byte.MaxValue))
 		: FSOPulseWidth50.Value;
 }
 
