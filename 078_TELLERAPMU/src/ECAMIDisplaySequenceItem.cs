@@ -907,6 +907,7 @@ namespace TELLERA.PMU
 					IndexText = value;
 				}
 				FDefinitionItem.Value.OBISText = value;
+				FDefinitionItem.SetDirty();
 			}
 		}
 
