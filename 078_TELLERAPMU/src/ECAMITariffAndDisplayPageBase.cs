@@ -427,11 +427,12 @@ namespace TELLERA.PMU
                         // issued for them.
                         if (lCurFormat != lNewFormat)
                         {
-                            // The delete applies to DisplayDefaultText only. DisplaySequenceItem
-                            // rows with these Formats are left unchanged by this loop.
+                            // The delete applies to both DisplayDefaultText and DisplaySequenceItem
+                            // rows with these Formats.
                             if (lNewFormat == -1)
                             {
                                 pManager.Execute("DELETE FROM DisplayDefaultText      WHERE Format = " + lCurFormat);
+                                pManager.Execute("DELETE FROM DisplaySequenceItem      WHERE Format = " + lCurFormat);
                             }
                             else
                             {
@@ -467,9 +468,8 @@ namespace TELLERA.PMU
                             case 193:
                             case 194:
                             case 195:
-                                // -1 again means delete. These DisplayIDs are removed from the
-                                // default texts only, and sequence items that use them are left as
-                                // they are.
+                                // -1 again means delete. These DisplayIDs are removed from both
+                                // the default texts and the sequence items.
                                 lNewDisplayId = -1;
                                 break;
                             case 170:
@@ -498,6 +498,7 @@ namespace TELLERA.PMU
                             if (lNewDisplayId == -1)
                             {
                                 pManager.Execute("DELETE FROM DisplayDefaultText      WHERE DisplayID = " + lDisplayID);
+                                pManager.Execute("DELETE FROM DisplaySequenceItem      WHERE DisplayID = " + lDisplayID);
                             }
                             else
                             {
