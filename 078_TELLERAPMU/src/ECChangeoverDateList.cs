@@ -159,13 +159,12 @@ namespace TELLERA.PMU
 
         public void SetSeasonForDate(int pMonth, int pDay, byte pSeason, bool pDoBillingReset, ENMatchingDayNumber pDayMatch)
         {
-            // lCOD is never null here: with no slot in use the method returns first at
-            // GetActiveChangeoverForDate's null result and throws on lCOD.Season.
+            // lCOD is null when no slot is in use; the whole year is then season 1.
             IEChangeoverDate lCOD = GetActiveChangeoverForDate(pMonth, pDay);
 
-            byte lActiveSeason = lCOD.Season;
+            byte lActiveSeason = (lCOD != null) ? lCOD.Season : (byte)1;
 
-            if ((lActiveSeason == pSeason) && (lCOD.Date.MatchingDayNumber == pDayMatch))
+            if ((lCOD != null) && (lActiveSeason == pSeason) && (lCOD.Date.MatchingDayNumber == pDayMatch))
                 return;
 
             //Read the current list into a helper list
