@@ -701,15 +701,17 @@ namespace TELLERA.PMU
         {
             // Different counts never match; with equal counts each incoming template must match
             // some local one, duplicates not counted.
-            bool tMatch = (pSwitchingTimes.Count == FSwitchingTimes.Count);
+            List<IESwitchingTimeTemplate> tIncoming = pSwitchingTimes.NonDeletedItems;
+            List<IESwitchingTimeTemplate> tLocal = SwitchingTimes;
+            bool tMatch = (tIncoming.Count == tLocal.Count);
 
             if (tMatch)
             {
-                foreach (IESwitchingTimeTemplate tTestMe in pSwitchingTimes)
+                foreach (IESwitchingTimeTemplate tTestMe in tIncoming)
                 {
                     bool tFound = false;
 
-                    foreach (IESwitchingTimeTemplate tTestAgainst in FSwitchingTimes)
+                    foreach (IESwitchingTimeTemplate tTestAgainst in tLocal)
                     {
                         if (tTestMe.Matches(tTestAgainst))
                         {
