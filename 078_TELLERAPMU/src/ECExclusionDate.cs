@@ -126,7 +126,11 @@ namespace TELLERA.PMU
                         // Season must be non-zero for this kind to read back, since a zero season
                         // would turn it into a day change.
                         if (Season == 0) Season = 1; // since legacy data sets both of these we cater for this
-                        FDayItem.Value = 7;   // no change day in PMU
+                        if (FDayItem.Value != 7)
+                        {
+                            FDayItem.Value = 7;   // no change day in PMU
+                            FDayItem.SetDirty();
+                        }
                         break;
                     case ENExclusionType.etDayType:
                         if (Season == 0) Season = 1; // since legacy data sets both of these we cater for this
