@@ -99,6 +99,8 @@ namespace TELLERA.PMU
                     this[i - 1].Season = lTempSeason;
                     this[i - 1].NewDay = lTempDay;
                     this[i - 1].DayDefinition = lTempDef;
+                    this[i].SetDirty();
+                    this[i - 1].SetDirty();
                     // step back towards the end to recheck the moved empty item if it is not already the last item
                     if (i < Count - 1)
                     {
