@@ -249,7 +249,7 @@ namespace TELLERA.PMU
 			{
 				this.DisplaySequenceItemLists[channel].SetState(pState);
 			}
-			if ((Page.Scheme != null) || (Page.Scheme.TransferMode == ENTransferMode.CMS))
+			if ((Page.Scheme != null) && (Page.Scheme.TransferMode == ENTransferMode.CMS))
 			{
 				// The default texts get a new state that copies pState's dirty, deleted, removal
 				// and post-save flags, with the first argument fixed to false.
