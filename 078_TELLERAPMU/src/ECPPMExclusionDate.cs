@@ -102,9 +102,9 @@ namespace TELLERA.PMU
 			get { return (byte)( ( FDayItem.Value >> 4 ) * 10 + ( FDayItem.Value & 0x0F ) ); }
 			set
 			{
-				// Only 0 to 30 are accepted, so 31 throws even though the summary says 1 to 31;
+				// Values 0 to 31 are accepted;
 				// the value < 0 test can never be true for a byte.
-				if( value < 0 || value >= 31 )
+				if( value < 0 || value > 31 )
 					throw TELLERA.Base.EGGlobal.Factory.NewException( ELTariff.InvalidDayValueError );
 				// Encodes to BCD, so 25 is stored as 0x25.
 				if( Day != value )
