@@ -178,7 +178,7 @@ namespace TELLERA.PMU
                             lRuleSettings.AddRow(ELTariff.ExclusionChangeDayText, lCulture.DateTimeFormat.DayNames[((int)lItem.NewDay + 1) % 7]);
                             break;
                         case (ENExclusionType.etChangeSeason):
-                            lRuleSettings.AddRow(ELTariff.ExclusionChangeSeasonText, Group.SeasonDefinitions.GetFromNumber(lItem.Season)
+                            lRuleSettings.AddRow(ELTariff.ExclusionChangeSeasonText, Group.SeasonDefinitions.GetFromNumber((byte)((lItem.Season - 1)))
                                                                   .SeasonName);
                             break;
                     }
