@@ -1371,10 +1371,10 @@ namespace TELLERA.PMU
                                             iItem = GetA1700DisplayItem(pSequence, ENA1700DisplayItem.LPChannel1TimeIncrement0);
                                             break;
                                         case "6401":
-                                            iItem = GetA1700DisplayItem(pSequence, ENA1700DisplayItem.LPChannel1TimeIncrement0);
+                                            iItem = GetA1700DisplayItem(pSequence, ENA1700DisplayItem.LPChannel1TimeIncrement1);
                                             break;
                                         case "6402":
-                                            iItem = GetA1700DisplayItem(pSequence, ENA1700DisplayItem.LPChannel1TimeIncrement0);
+                                            iItem = GetA1700DisplayItem(pSequence, ENA1700DisplayItem.LPChannel1TimeIncrement2);
                                             break;
                                         case "6602":
                                             // 6602 compares six characters, three bytes, after the
