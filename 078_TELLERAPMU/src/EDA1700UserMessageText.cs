@@ -74,7 +74,7 @@ namespace TELLERA.PMU
                 "(UserMessageTextID,PageID,MessageType,Message,Active,RecordStatus,DateCreated,CreatedBy,RecordVersion)" +
                 "VALUES(" + vID + "," + pPageID + "," + pMessageType + ",'" + vMessage + "'," +
                 "'Y','CURRENT','" + DateTime.Now.ToString(EGStorage.Manager.DateTimeFormat) +
-                "','" + ECLib.GetUserNameForStorage() + "',0);");
+                "','" + ECLib.GetUserNameForStorage().Replace("'", "''") + "',0);");
         }
 
         #endregion
