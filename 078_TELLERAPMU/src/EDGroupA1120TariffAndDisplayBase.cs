@@ -13,11 +13,11 @@ namespace TELLERA.PMU
         {
             // These columns are added after the base constructor has set up its own, and their
             // names must match the column list written by ImportFromV2.
-            Columns.Add( EGStorage.Factory.NewDataColumn( "InOBISMode", pCorrelationName, ENDataType.INT, false ) );
-            Columns.Add( EGStorage.Factory.NewDataColumn( "CustomerDefinedRegister1Source", pCorrelationName, ENDataType.STRING, false ) );
-            Columns.Add( EGStorage.Factory.NewDataColumn( "CustomerDefinedRegister2Source", pCorrelationName, ENDataType.STRING, false ) );
-            Columns.Add( EGStorage.Factory.NewDataColumn( "FormatCMDLikeDemand", pCorrelationName, ENDataType.INT, false ) );
-            Columns.Add( EGStorage.Factory.NewDataColumn( "TariffCRC", pCorrelationName, ENDataType.STRING, false ) );
+            Columns.Add( EGStorage.Factory.NewDataColumn( "InOBISMode", pCorrelationName, ENDataType.STRING, false ) );
+            Columns.Add( EGStorage.Factory.NewDataColumn( "CustomerDefinedRegister1Source", pCorrelationName, ENDataType.INT, false ) );
+            Columns.Add( EGStorage.Factory.NewDataColumn( "CustomerDefinedRegister2Source", pCorrelationName, ENDataType.INT, false ) );
+            Columns.Add( EGStorage.Factory.NewDataColumn( "FormatCMDLikeDemand", pCorrelationName, ENDataType.STRING, false ) );
+            Columns.Add( EGStorage.Factory.NewDataColumn( "TariffCRC", pCorrelationName, ENDataType.INT, false ) );
         }
 
         #endregion INITIALIZER
