@@ -89,7 +89,7 @@ namespace TELLERA.PMU
 				pDay6 + "," +
 				pDay7 + ",'Y','CURRENT'," +
 				"       '" + DateTime.Now.ToString( EGStorage.Manager.DateTimeFormat ) + "'," +
-				"       '" + ECLib.GetUserNameForStorage() + "',0);" );
+				"       '" + ( ECLib.GetUserNameForStorage() ?? "" ).Replace( "'", "''" ) + "',0);" );
 		}
 		#endregion
 	}
