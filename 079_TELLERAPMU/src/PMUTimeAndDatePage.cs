@@ -489,10 +489,10 @@ namespace TELLERA.PMU
             IE32BitActionDate lDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.EveryYear);
             lDate.MatchingDayNumber = ENMatchingDayNumber.Sunday;
             lDate.Month = DEF_ADVANCE_MONTH;
-            // February 2001 has 28 days, so this gives Day 22, the start of the last seven days of
-            // a month. Combined with the Sunday match, it selects the last Sunday of March at
+            // March has 31 days, so this gives Day 25, the start of the last seven days of the
+            // month. Combined with the Sunday match, it selects the last Sunday of March at
             // 01:00.
-            lDate.Day = (byte) (EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, 2) - 6);
+            lDate.Day = (byte) (EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, 3) - 6);
             lDate.Hour = DEF_ADVANCE_HOUR;
             lDate.Minute = 0;
             lDate.OptionFlag1 = true;
@@ -507,9 +507,9 @@ namespace TELLERA.PMU
             IE32BitActionDate lDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.EveryYear);
             lDate.MatchingDayNumber = ENMatchingDayNumber.Sunday;
             lDate.Month = DEF_RETARD_MONTH;
-            // September has 30 days, so this gives Day 24. Combined with the Sunday match, it
+            // October has 31 days, so this gives Day 25. Combined with the Sunday match, it
             // selects the last Sunday of October at 02:00.
-            lDate.Day = (byte)(EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, 9) - 6);
+            lDate.Day = (byte)(EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, 10) - 6);
             lDate.Hour = DEF_RETARD_HOUR;
             lDate.Minute = 0;
             lDate.OptionFlag1 = false;

@@ -80,6 +80,14 @@ namespace TELLERA.Tests.Pages.TimeAndDate
     }
 
     [Fact]
+    public void NewSchemeAdvancesAndRetardsOnTheLastSundays()
+    {
+      Control lPageEditor = EPageTestSetUp.Select(EPageTestSetUp.NewConfigScheme(FDB, ENMeterFamily.AMI, "Default clock"), ENPageType.TimeAndDate);
+      Assert.Equal("Ordinal last", Box(lPageEditor, "cbAdvanceWeek").Text);
+      Assert.Equal("Ordinal last", Box(lPageEditor, "cbRetardWeek").Text);
+    }
+
+    [Fact]
     public void DisabledDaylightSavingClosesItsDatesAndIsReportedDisabled()
     {
       IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(FDB, ENMeterFamily.AMI, "No daylight saving");
