@@ -352,10 +352,13 @@ namespace TELLERA.PMU
             {
                 if( pGroup.BestSet is ECSetTLCHeader== true)
                 {
-                    // FHeader is only replaced on a type match. If a group arrives with a
-                    // different set type, the header kept from an earlier call is still used
-                    // below.
+                    // FHeader takes the set on a type match. If a group arrives with a
+                    // different set type, the header is cleared so the panel stays hidden.
                     FHeader = pGroup.BestSet as ECSetTLCHeader;
+                }
+                else
+                {
+                    FHeader = null;
                 }
 
                 if ( FHeader != null )
