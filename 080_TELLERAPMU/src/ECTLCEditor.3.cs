@@ -302,7 +302,7 @@ namespace TELLERA.PMU
 
     private void cbSecConfig_SelectedIndexChanged(object sender, EventArgs e)
     {
-      if (IsPopulating) return;
+      if (IsPopulating || FHeader == null || cbSecConfig.SelectedValue == null) return;
       // SelectedValue is cast straight to the enum. The combo box's values must therefore be
       // ENSecondaryConfig values, or the cast throws.
       FHeader.SecondaryConfig = (ENSecondaryConfig)cbSecConfig.SelectedValue;
@@ -311,7 +311,7 @@ namespace TELLERA.PMU
 
     private void cbTransformerType_SelectedIndexChanged(object sender, EventArgs e)
     {
-      if (IsPopulating) return;
+      if (IsPopulating || FHeader == null || cbTransformerType.SelectedValue == null) return;
       // The same rule applies here: the combo box must hold ENTransformerType values.
       FHeader.TransformerType = (ENTransformerType)cbTransformerType.SelectedValue;
       UpdateCalculations();
