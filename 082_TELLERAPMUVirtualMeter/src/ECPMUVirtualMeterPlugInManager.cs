@@ -128,14 +128,17 @@ namespace TELLERA.PMUVirtualMeter
             // sends. Any other reply is not treated as display data.
             if (Form.PollMeter && e.result.Length > 8 && e.errors.Count == 0 && e.result.Substring(1, 6) == "983001")
             {
-                // Two hex characters make one byte. Characters 8 to 39 and 40 to 71 each give 16
-                // bytes, and characters 82 to 89 give 4 bytes.
-                Form.SetMatrixData(EGFwk.HexToByteArray(e.result.Substring(8, 32)),
-                    EGFwk.HexToByteArray(e.result.Substring(40, 32)),
-                    EGFwk.HexToByteArray(e.result.Substring(82, 8)));
-                // Characters 72 and 73 are read as a hex byte and only bits 5 and 6 are kept. For
-                // example, "E5" is 0xE5, and 0xE5 & 0x60 gives 0x60.
-                Form.CurrentSection = (ENCurrentSection)(int.Parse(e.result.Substring(72, 2), NumberStyles.HexNumber) & 0x60);
+                if (e.result.Length >= 90)
+                {
+                    // Two hex characters make one byte. Characters 8 to 39 and 40 to 71 each give 16
+                    // bytes, and characters 82 to 89 give 4 bytes.
+                    Form.SetMatrixData(EGFwk.HexToByteArray(e.result.Substring(8, 32)),
+                        EGFwk.HexToByteArray(e.result.Substring(40, 32)),
+                        EGFwk.HexToByteArray(e.result.Substring(82, 8)));
+                    // Characters 72 and 73 are read as a hex byte and only bits 5 and 6 are kept. For
+                    // example, "E5" is 0xE5, and 0xE5 & 0x60 gives 0x60.
+                    Form.CurrentSection = (ENCurrentSection)(int.Parse(e.result.Substring(72, 2), NumberStyles.HexNumber) & 0x60);
+                }
 
                 // This lets PollMeter start the next read.
                 Form.PollComplete = true;
