@@ -665,11 +665,13 @@ namespace TELLERA.PMU
                     {
                         return "NaN";
                     }
-                    // When any power is exported, the raw value is negated before decoding. A
-                    // negative value never reaches 32768, so only its sign changes the output.
+                    // When any power is exported, the sign of the decoded power factor is
+                    // reversed: a set sign bit is cleared, and a clear one becomes a negation.
                     if (Group.ActivePowerExportedSystem.Value != 0)
                     {
-                        return PowerFactorToString(-1 * Group.PowerFactorSystem.Value);
+                        return PowerFactorToString(Group.PowerFactorSystem.Value >= 32768
+                            ? Group.PowerFactorSystem.Value - 32768
+                            : -1 * Group.PowerFactorSystem.Value);
                     }
                     return PowerFactorToString(Group.PowerFactorSystem.Value); 
                 }

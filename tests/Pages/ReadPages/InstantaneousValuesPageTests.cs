@@ -92,6 +92,21 @@ namespace TELLERA.Tests.Pages.ReadPages
       Assert.Contains("50.0 Hz", lTexts);
     }
 
+    [Fact]
+    public void UKPowerFactorWithExportedPowerStaysBetweenMinusOneAndOne()
+    {
+      OpenUK();
+      Tuple<string, string, string>[] lValues = UKValues("OctetString", CLOCK);
+      lValues[4] = EDLMSResults.Value("0100020700FF", "Unsigned16", "0001");
+      lValues[6] = EDLMSResults.Value("01000D0700FF", "Unsigned16", "83D4");
+      string lFile = EDLMSResults.Write(FFolder, "UK meter", FMeterType, "UK0003", "0000:0000", lValues);
+      IEReading lReading = EReadPagesTestSetUp.ImportReading(FDB, lFile, FForm);
+
+      IEPage lPage = EReadPagesTestSetUp.Page(lReading, ENPageType.InstantaneousValuesUK);
+      string[] lTexts = Texts(EReadPagesTestSetUp.Find<Control>(EReadPagesTestSetUp.ShowEditor(lPage), "pnlValues"));
+      Assert.Contains(0.98.ToString("F3"), lTexts);
+    }
+
     /// <summary>
     /// The clock the values were taken at is needed: refused by the meter (data access error), it
     /// leaves the page unread, where the values marked optional would not.
