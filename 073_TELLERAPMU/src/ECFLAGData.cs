@@ -39,7 +39,7 @@ namespace TELLERA.PMU
 		{
 			// Conditional blocks are never merged, because the merged bytes would no longer match
 			// the conditions.
-			return (base.CanBeCombinedWith(pItem) && Conditions.Count == 0);
+			return (base.CanBeCombinedWith(pItem) && Conditions.Count == 0 && !(pItem is IEConditionalFLAGData && (pItem as IEConditionalFLAGData).Conditions.Count > 0));
 		}
 
 		public override void DoChecksum()
