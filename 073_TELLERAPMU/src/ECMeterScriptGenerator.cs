@@ -785,6 +785,7 @@ except:
 						//Data Model SN
 						if (pMeterType is IEDLMSSNMeterType)
 						{
+							var schedinsertname = (ushort)procedure.Parameters.ExtractValue(2);
 							var schedlogicalname = (ushort)procedure.Parameters.ExtractValue(3);
 							var schedexecutiontype = (byte)procedure.Parameters.ExtractValue(4);
 							var schedinterval = (ushort)procedure.Parameters.ExtractValue(8);
@@ -819,7 +820,7 @@ except:
 									indent + "\t'  <OctetString Value=\"" + procedure.Parameters.ExtractMeterData((10 * lp) + 9) + "\" />'\n" +
 									indent + "\t'</Structure>')\n";
 									objname = objname + indent + string.Format("data=EGCommsCommon.Write(pCosem, {1}, '{0:X4}', schedentry, {2})\n",
-										"00000C0003FF",result, logLevel) +
+										schedinsertname,result, logLevel) +
 									indent + "if EGCommsCommon.HasWriteFailed(data):\n" +
 									indent + "\tprint('"+ELSchemeManager.ScriptTransactionFailed+" -',EGCommsCommon.ExtractWriteError(data))\n" +
 									indent + "\tif (exitCode==0):\n" +
