@@ -45,8 +45,9 @@ namespace TELLERA.PMU
                     }
                 }
 
-                // Values are concatenated into the SQL text. If meterTypes stays empty, the clause
-                // becomes "IN ()".
+                // Values are concatenated into the SQL text. If meterTypes stays empty, nothing is
+                // searched, as an empty "IN ()" clause is not valid SQL.
+                if (meterTypes != "")
                 LoadData(
                     Mapping.GetDataWithFilter(
                         DB,
