@@ -237,7 +237,7 @@ namespace TELLERA.PMU
                 foreach (IEReportText C in R.Cells)
                 {
                     if (CRow != "") { CRow += ","; }
-                    CRow += "\"" + C.Value + "\"";
+                    CRow += "\"" + (C.Value ?? "").Replace("\"", "\"\"") + "\"";
                 }
                 pWriter.WriteLine(P + CRow + Q);
             }
@@ -290,7 +290,7 @@ namespace TELLERA.PMU
                     // inside it; the ">" written next closes whichever tag is open. Without the
                     // grid it closes the TD tag instead.
                     if (ShowGrid) { pWriter.Write(" BGCOLOR=#DDDDDD>&nbsp;&nbsp;&nbsp;<FONT COLOR=#000000"); }
-                    pWriter.Write(">" + I.Value);
+                    pWriter.Write(">" + System.Net.WebUtility.HtmlEncode(I.Value));
                     if (ShowGrid) { pWriter.Write("</FONT>"); }
                     pWriter.WriteLine("&nbsp;&nbsp;&nbsp;</TD>");
                 }
