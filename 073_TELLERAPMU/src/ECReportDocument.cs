@@ -172,9 +172,9 @@ namespace TELLERA.PMU
                     float lRightWidth = e.Graphics.MeasureString(lLines[lDocument.Offset].Cells[1].Text, lLines[lDocument.Offset].Cells[1].CellFont).Width;
                     float lWidth = lMaximumWidth - (lLeftWidth + lRightWidth);
                     string lString = "";
-                    while (e.Graphics.MeasureString(lString + ". ", new Font("Arial", 10 * lDocument.Scale)).Width < lWidth)
+                    while (e.Graphics.MeasureString(lString + ". ", lFont).Width < lWidth)
                         lString += ". ";
-                    e.Graphics.DrawString(lString, new Font("Arial", 10 * lDocument.Scale), Brushes.Black, e.MarginBounds.Left + INDENT_SIZE * lLines[lDocument.Offset].Level * lDocument.Scale + lLeftWidth, lTop + lMaxPaddingTop);
+                    e.Graphics.DrawString(lString, lFont, Brushes.Black, e.MarginBounds.Left + INDENT_SIZE * lLines[lDocument.Offset].Level * lDocument.Scale + lLeftWidth, lTop + lMaxPaddingTop);
                 }
                 // Offset persists across PrintPage calls, which is how the next page resumes where
                 // this one stopped.
