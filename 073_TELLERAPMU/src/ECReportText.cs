@@ -51,7 +51,7 @@ namespace TELLERA.PMU
         /// </summary>
         private float GetMinWidth(Graphics pGraphics, float pScale)
         {
-            return pGraphics.MeasureString(Value, GetFont(pScale)).Width;
+            using (Font F = GetFont(pScale)) { return pGraphics.MeasureString(Value, F).Width; }
         }
 
         /// <summary>
