@@ -97,9 +97,9 @@ protected override void
 	FSOPulseWidth50.Load(FSOPulseWidth);
 
 	// Only the 50 Hz width is stored, and the 60 Hz width is rebuilt from it, for example 80
-	// becomes 96. Widths above 212 overflow the byte.
+	// becomes 96. Results above the byte range are held at byte.MaxValue.
 	byte
-		FSOPulseWidth60 = Convert.ToByte(FSOPulseWidth * 60.0 / 50.0);
+		FSOPulseWidth60 = Convert.ToByte(Math.Min(FSOPulseWidth * 60.0 / 50.0, byte.MaxValue));
 
 	this.FSOPulseWidth60.Load(FSOPulseWidth60);
 }
@@ -134,9 +134,9 @@ public override int SOPulseWidthMilliseconds
 			Convert.ToByte(value * 50.0 * 16.0 / 1000.0);
 
 		// Both widths are set directly from the milliseconds, for example 100 ms gives 80 and 96.
-		// Values above 265 ms overflow the 60 Hz byte.
+		// Results above the 60 Hz byte range are held at byte.MaxValue.
 		SOPulseWidth60.Value =
-			Convert.ToByte(value * 60.0 * 16.0 / 1000.0);
+			Convert.ToByte(Math.Min(value * 60.0 * 16.0 / 1000.0, byte.MaxValue));
 	}
 }
 } // ECGroupSOOutput
