@@ -608,10 +608,12 @@ namespace TELLERA.PMU
 
         public bool SwitchingTimesMatch(IESwitchingTimeTemplateList pSwitchingTimes)
         {
-            // Counts include deleted items, while each item in the given list only needs some
-            // match in this list.
-            return pSwitchingTimes.Count == FSwitchingTimes.Count &&
-                   pSwitchingTimes.All(pSwitchingTime1 => FSwitchingTimes.Any(
+            // Deleted items are left out of the counts and the comparison; each item in the given
+            // list only needs some match in this list.
+            var lIncoming = pSwitchingTimes.NonDeletedItems;
+            var lLocal = SwitchingTimes;
+            return lIncoming.Count == lLocal.Count &&
+                   lIncoming.All(pSwitchingTime1 => lLocal.Any(
                                              pSwitchingTime2 => pSwitchingTime1.Matches(pSwitchingTime2)));
         }
 
