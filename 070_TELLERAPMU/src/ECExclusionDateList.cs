@@ -58,6 +58,8 @@ namespace TELLERA.PMU
           this[i - 1].Season = lTempSeason;
           this[i - 1].NewDay = lTempDay;
           this[i - 1].DayDefinition = lTempDayDef;
+          this[i].SetDirty();
+          this[i - 1].SetDirty();
           if (i < Count-1)
             ++i;
         }

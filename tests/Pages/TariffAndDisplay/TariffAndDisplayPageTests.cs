@@ -191,6 +191,36 @@ namespace TELLERA.Tests.Pages.TariffAndDisplay
       Assert.Equal(new[] { "540-1020" }, lDay.GetRateSwitchingTimes(1).Select(pTime => pTime.OnMinutes + "-" + pTime.OffMinutes).ToArray());
     }
 
+    /// <summary>
+    /// Of two day changes to Monday, the first removed: the second moves up into its slot, and
+    /// only the second is read back.
+    /// </summary>
+    [Fact]
+    public void RemovedExclusionDateIsNotReadBackAgain()
+    {
+      IEDBConnection lDB = EPageTestSetUp.Open(FFolder, EPageTestSetUp.DeviceLibraries(EPageTestSetUp.A1120), "A1120TariffAndDisplay");
+      IUSchemeEditor lEditor = NewConfigScheme(lDB, ENMeterFamily.A112040, ENPageType.A1120TariffAndDisplay, "Exclusions");
+      IEPage lPage = EPageTestSetUp.Page(lEditor, ENPageType.A1120TariffAndDisplay);
+      lPage.IsIncluded = true;
+      for (int i = 0; i < 2; i++)
+      {
+        IEExclusionDate lDate = lPage.Groups.OfType<ECGroupTariffBase>().Single().ExclusionDates[i];
+        lDate.DateItem.Value = EGMeterType.Factory.New16BitActionDate(ENActionDateRepeatInterval.EveryYear);
+        lDate.Date.Day = (byte)(i + 1);
+        lDate.Date.Month = 5;
+        lDate.Kind = ENExclusionType.ChangeDay;
+      }
+      IESchemeTreeItem lItem = EPageTestSetUp.Save(lEditor);
+
+      IUSchemeEditor lReopened = EPageTestSetUp.OpenConfigScheme(lDB, lItem);
+      IEExclusionDateList lDates = EPageTestSetUp.Page(lReopened, ENPageType.A1120TariffAndDisplay).Groups.OfType<ECGroupTariffBase>().Single().ExclusionDates;
+      lDates.RemoveItem(lDates[0]);
+      lItem = EPageTestSetUp.Save(lReopened);
+
+      lDates = EPageTestSetUp.Page(EPageTestSetUp.OpenConfigScheme(lDB, lItem), ENPageType.A1120TariffAndDisplay).Groups.OfType<ECGroupTariffBase>().Single().ExclusionDates;
+      Assert.Equal(new byte[] { 2 }, lDates.Where(pDate => pDate.Date.AsMeterData != "0000").Select(pDate => pDate.Date.Day).ToArray());
+    }
+
     [Fact]
     public void TariffRefusesADayDefinitionWithoutAName()
     {
