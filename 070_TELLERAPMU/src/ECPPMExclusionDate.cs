@@ -94,8 +94,8 @@ namespace TELLERA.PMU
 			}
 			set
 			{
-				// Values 31 and above are rejected, so the accepted range is 0 to 30.
-				if (value >= 31)
+				// Values 0 to 31 are accepted; 31 is the last day of the month.
+				if (value > 31)
 					throw EGFwk.Factory.NewException(ELTariff.InvalidDayValueError);
 
 				// Encodes as BCD: 25 becomes 0x25. Skipping equal values avoids marking the item
