@@ -77,7 +77,7 @@ namespace TELLERA.PMU
                 "     (SwitchingTimeID,PageID,SetNumber,Minutes,SeasonNumber,Days,ActiveRates,ActiveMDs," +
                 "Active,       RecordStatus,DateCreated,CreatedBy,RecordVersion)" +
                "VALUES(" + vID + "," + pPageID + "," + pIndex + "," + pMinutes + "," + pSeason + "," + pDays + ",       " + pActiveRates + "," + pActiveMDs + "," +
-               "'Y','CURRENT',       '" + DateTime.Now.ToString(EGStorage.Manager.DateTimeFormat) + "',       '" + ECLib.GetUserNameForStorage() + "',0);");
+               "'Y','CURRENT',       '" + DateTime.Now.ToString(EGStorage.Manager.DateTimeFormat) + "',       '" + (ECLib.GetUserNameForStorage() ?? "").Replace("'", "''") + "',0);");
         }
 
         #endregion
