@@ -460,12 +460,14 @@ namespace TELLERA.PMU
         {
             get
             {
-                // Any non-zero exported active power makes the power factor negative before it is
-                // decoded. A negative raw value is below 0x8000, so it is printed as a negative
-                // number.
-                if( Group.ActivePowerExportedSystem.Value != 0 ) // export
+                // Any non-zero exported active power reverses the sign of the decoded power
+                // factor: a set sign bit is cleared, and a clear one becomes a negation. The
+                // not-applicable value is passed on as it is.
+                if( Group.ActivePowerExportedSystem.Value != 0 && Group.PowerFactorSystem.Value != NOT_APPLICABLE_2_BYTE_VALUE ) // export
                 {
-                    return PowerFactorToString( -1 * Group.PowerFactorSystem.Value );
+                    return PowerFactorToString( Group.PowerFactorSystem.Value >= 0x8000
+                        ? Group.PowerFactorSystem.Value - 0x8000
+                        : -1 * Group.PowerFactorSystem.Value );
                 }
                 else
                 {
