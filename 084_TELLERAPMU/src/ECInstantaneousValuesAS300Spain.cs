@@ -155,7 +155,7 @@ namespace TELLERA.PMU
             if (FReactivePowerExportedItem.Value == 0)
             {
                 if (FReactivePowerItem.Value != 0)
-                    lPhaseAngle = Math.Acos((Double)FPowerFactorItem.Value / 1000) * (180 / Math.PI); 
+                    lPhaseAngle = Math.Acos(SignedPowerFactor / 1000) * (180 / Math.PI); 
 
                 Mapping.SetValue(pRecord, EDInstantaneousValuesAS300Spain.PHASE_ANGLE, -1d * lPhaseAngle);
             }
@@ -163,12 +163,21 @@ namespace TELLERA.PMU
             {
                 // Exported reactive power gives a positive angle. A power factor above 1000 makes
                 // Acos return NaN.
-                lPhaseAngle = Math.Acos((Double)FPowerFactorItem.Value / 1000) * (180 / Math.PI);
+                lPhaseAngle = Math.Acos(SignedPowerFactor / 1000) * (180 / Math.PI);
                 Mapping.SetValue(pRecord, EDInstantaneousValuesAS300Spain.PHASE_ANGLE, lPhaseAngle);
             }
             
         }
         
+        /// <summary>
+        /// The power factor in thousandths with bit 15 read as its sign: 33748 (0x8000 + 980)
+        /// gives -980, so a phase angle is found for it.
+        /// </summary>
+        private Double SignedPowerFactor
+        {
+            get { return FPowerFactorItem.Value >= 0x8000 ? 0x8000 - FPowerFactorItem.Value : FPowerFactorItem.Value; }
+        }
+
         #region IEInstantaneousValuesAS300Spain Members
 
         /// <summary>
@@ -275,12 +284,12 @@ namespace TELLERA.PMU
                 if (FReactivePowerExportedItem.Value == 0) 
                 {
                     if (FReactivePowerItem.Value != 0)
-                        lPhaseAngle = Math.Acos((Double)FPowerFactorItem.Value / 1000) * (180 / Math.PI);
+                        lPhaseAngle = Math.Acos(SignedPowerFactor / 1000) * (180 / Math.PI);
 
                     return -1d * lPhaseAngle;
                 }
                 
-                lPhaseAngle = Math.Acos((Double)FPowerFactorItem.Value / 1000) * (180 / Math.PI);
+                lPhaseAngle = Math.Acos(SignedPowerFactor / 1000) * (180 / Math.PI);
                 return lPhaseAngle;                
             }
         }

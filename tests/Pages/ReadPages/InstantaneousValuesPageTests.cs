@@ -127,19 +127,7 @@ namespace TELLERA.Tests.Pages.ReadPages
     [Fact]
     public void SpainReadingShowsTheValuesInTheReport()
     {
-      FMeterType.Map(ENPMUItemType.SFEI_AS300_CLOCK, "0000010000FF", ENDLMSDataType.DateTime);
-      string[] lCodes = { "0100200700FF", "0100340700FF", "0100480700FF", "01001F0700FF", "0100330700FF", "0100470700FF", "01005B0700FF",
-                          "0100010700FF", "0100020700FF", "0100030700FF", "0100040700FF", "01000D0700FF" };
-      ENPMUItemType[] lItems = { ENPMUItemType.VOLTAGE_PHASE_A, ENPMUItemType.VOLTAGE_PHASE_B, ENPMUItemType.VOLTAGE_PHASE_C, ENPMUItemType.CURRENT_PHASE_A,
-                                 ENPMUItemType.CURRENT_PHASE_B, ENPMUItemType.CURRENT_PHASE_C, ENPMUItemType.CURRENT_ALL_PHASES, ENPMUItemType.ACTIVE_POWER_TOTAL,
-                                 ENPMUItemType.ACTIVE_POWER_EXPORTED, ENPMUItemType.REACTIVE_POWER_TOTAL, ENPMUItemType.REACTIVE_POWER_EXPORTED, ENPMUItemType.POWER_FACTOR_TOTAL };
-      string[] lValues = { "00E6", "00E7", "00E8", "0034", "0035", "0036", "0037", "0078", "0000", "000A", "0000", "03D4" };
-      for (int i = 0; i < lItems.Length; i++)
-        FMeterType.Map(lItems[i], lCodes[i], ENDLMSDataType.Unsigned16);
-      FDB = EReadPagesTestSetUp.Open(FFolder, ENMeterFamily.AS300Spain, FMeterType);
-      string lFile = EDLMSResults.Write(FFolder, "Spain meter", FMeterType, "ES0001", "0000:0000",
-        new[] { EDLMSResults.Value("0000010000FF", "OctetString", CLOCK) }.Concat(lCodes.Select((pCode, i) => EDLMSResults.Value(pCode, "Unsigned16", lValues[i]))).ToArray());
-      IEReading lReading = EReadPagesTestSetUp.ImportReading(FDB, lFile, FForm);
+      IEReading lReading = ImportSpain("ES0001", "0078", "0000", "03D4");
 
       IEPage lPage = EReadPagesTestSetUp.Page(lReading, ENPageType.InstantaneousValuesAS300Spain);
       Assert.Contains(lPage, lReading.PagesRead);
@@ -149,6 +137,39 @@ namespace TELLERA.Tests.Pages.ReadPages
       Assert.Contains("5.2 A", lReport);
       Assert.Contains("1200 W", lReport);
       Assert.Contains("0.980", lReport);
+    }
+
+    /// <summary>
+    /// A power factor with its sign bit set (0x8000 + 980) gives a phase angle, so the reading is
+    /// filed, and with exported power the page shows it turned round.
+    /// </summary>
+    [Fact]
+    public void SpainPowerFactorWithItsSignBitSetIsFiledAndShown()
+    {
+      IEReading lReading = ImportSpain("ES0002", "0000", "0078", "83D4");
+
+      string lReport = ReportText(EReadPagesTestSetUp.Page(lReading, ENPageType.InstantaneousValuesAS300Spain), Path.Combine(FFolder, "report.csv"));
+      Assert.Contains("\"" + 0.98.ToString("F3") + "\"", lReport);
+    }
+
+    /// <summary>
+    /// Imports a Spain reading with the given active power (import, export) and power factor.
+    /// </summary>
+    private IEReading ImportSpain(string pSerial, string pActive, string pActiveExported, string pPowerFactor)
+    {
+      FMeterType.Map(ENPMUItemType.SFEI_AS300_CLOCK, "0000010000FF", ENDLMSDataType.DateTime);
+      string[] lCodes = { "0100200700FF", "0100340700FF", "0100480700FF", "01001F0700FF", "0100330700FF", "0100470700FF", "01005B0700FF",
+                          "0100010700FF", "0100020700FF", "0100030700FF", "0100040700FF", "01000D0700FF" };
+      ENPMUItemType[] lItems = { ENPMUItemType.VOLTAGE_PHASE_A, ENPMUItemType.VOLTAGE_PHASE_B, ENPMUItemType.VOLTAGE_PHASE_C, ENPMUItemType.CURRENT_PHASE_A,
+                                 ENPMUItemType.CURRENT_PHASE_B, ENPMUItemType.CURRENT_PHASE_C, ENPMUItemType.CURRENT_ALL_PHASES, ENPMUItemType.ACTIVE_POWER_TOTAL,
+                                 ENPMUItemType.ACTIVE_POWER_EXPORTED, ENPMUItemType.REACTIVE_POWER_TOTAL, ENPMUItemType.REACTIVE_POWER_EXPORTED, ENPMUItemType.POWER_FACTOR_TOTAL };
+      string[] lValues = { "00E6", "00E7", "00E8", "0034", "0035", "0036", "0037", pActive, pActiveExported, "000A", "0000", pPowerFactor };
+      for (int i = 0; i < lItems.Length; i++)
+        FMeterType.Map(lItems[i], lCodes[i], ENDLMSDataType.Unsigned16);
+      FDB = EReadPagesTestSetUp.Open(FFolder, ENMeterFamily.AS300Spain, FMeterType);
+      string lFile = EDLMSResults.Write(FFolder, "Spain meter", FMeterType, pSerial, "0000:0000",
+        new[] { EDLMSResults.Value("0000010000FF", "OctetString", CLOCK) }.Concat(lCodes.Select((pCode, i) => EDLMSResults.Value(pCode, "Unsigned16", lValues[i]))).ToArray());
+      return EReadPagesTestSetUp.ImportReading(FDB, lFile, FForm);
     }
 
     private static string[] Texts(Control pParent)
