@@ -13,7 +13,7 @@ namespace TELLERA.PMU
 		private string snapshotsEarliestDataTime_Converted;
 		private string snapshotsLatestDataTime_Converted;
 
-		private List<string> BuildConditions(IEDLMSMeterType pMeterType, IECOSEMConditionList pConditions)
+		private string BuildConditions(IEDLMSMeterType pMeterType, IECOSEMConditionList pConditions)
 		{
 			var list = new List<string>();
 			var result = "";
@@ -46,7 +46,8 @@ namespace TELLERA.PMU
 				result = "(" + result + ")";
 			}
 			list.Add("\tif " + result + ":");
-			return list;
+			// Each line goes one step further in, inside the script's try: block.
+			return string.Concat(list.Select(pLine => "\t" + pLine + "\n"));
 		}
 
 		private string BuildFooter(int pMeterCount)
@@ -580,7 +581,7 @@ except:
 				var indent = "\t\t";
 				if (assertion.Conditions.Count > 0)
 				{
-					objname += string.Concat(BuildConditions(pMeterType, assertion.Conditions).Select(pLine => "\t" + pLine + "\n"));
+					objname += BuildConditions(pMeterType, assertion.Conditions);
 					indent = "\t\t\t";
 				}
 				var objNameAsrt = "asrt";
@@ -624,7 +625,7 @@ except:
 						var indent = "\t\t";
 						if ((item as IECOSEMData).Conditions.Count > 0)
 						{
-							objname += string.Concat(BuildConditions(pMeterType, (item as IECOSEMData).Conditions).Select(pLine => "\t" + pLine + "\n"));
+							objname += BuildConditions(pMeterType, (item as IECOSEMData).Conditions);
 							indent = "\t\t\t";
 						}
 						var objnametoset = "attr";
@@ -682,7 +683,7 @@ except:
 					var indent = "\t\t";
 					if ((item as IECOSEMMethod).Conditions.Count > 0)
 					{
-						objname += string.Concat(BuildConditions(pMeterType, (item as IECOSEMMethod).Conditions).Select(pLine => "\t" + pLine + "\n"));
+						objname += BuildConditions(pMeterType, (item as IECOSEMMethod).Conditions);
 						indent = "\t\t\t";
 					}
 					var objnametoset = "mthd";
@@ -730,7 +731,7 @@ except:
 					var indent = "\t\t";
 					if (procedure.Conditions.Count > 0)
 					{
-						objname += string.Concat(BuildConditions(pMeterType, procedure.Conditions).Select(pLine => "\t" + pLine + "\n"));
+						objname += BuildConditions(pMeterType, procedure.Conditions);
 						indent = "\t\t\t";
 					}
 					if (((item.OBISCode == "ImageTransfer") && (procedure.ProcedureNumber == 1)) && !pIsManufacturing)
