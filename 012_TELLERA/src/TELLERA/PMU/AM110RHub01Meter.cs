@@ -3,17 +3,16 @@ using System.Collections.Generic;
 namespace TELLERA.PMU {
     public class AM110RHub01Meter : ECMDAM110RHubBase {
         /// <summary>
-        /// Each client ID is tested against fixed values. One ID can carry a different letter in
-        /// the method-access override below: 0x50 is P here but W there, and 0x20 is U here but U1
-        /// there. A matched case returns at once. Clients without a rule, and elements not listed,
-        /// fall through to the base class, so a break here keeps the base default rather than
-        /// denying access.
+        /// Each client ID is tested against fixed values, named after the association that
+        /// GetAssociationName gives it. A matched case returns at once. Clients without a rule, and
+        /// elements not listed, fall through to the base class, so a break here keeps the base
+        /// default rather than denying access.
         /// </summary>
         protected override ENAttributeAccessMode GetAutoCOSEMAttributeAccessMode(ESElement pElement, ushort pLogicalDevice, byte pClientID) {
-            bool U = pClientID == 0x20;
-            bool W = pClientID == 0x30;
-            bool L = pClientID == 0x40;
-            bool P = pClientID == 0x50;
+            bool isDataCollection = pClientID == 0x20;
+            bool isExtendedDataCollection = pClientID == 0x30;
+            bool isManagement = pClientID == 0x40;
+            bool isFirmwareUpdate = pClientID == 0x50;
             // Each InstanceID is a 12-hex-digit OBIS code. Any object not listed keeps the access
             // the base class gives it.
             switch (pElement.InstanceID) {
@@ -38,7 +37,7 @@ namespace TELLERA.PMU {
                         case 8:
                             // Clients 0x20, 0x30 and 0x40 only read the security setup attributes.
                             // Client 0x50 and all others get the base class answer.
-                            if (U || W || L) return ENAttributeAccessMode.ReadOnly;
+                            if (isDataCollection || isExtendedDataCollection || isManagement) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -53,7 +52,7 @@ namespace TELLERA.PMU {
                         case 2:
                             // All four clients 0x20 to 0x50 may read the association, which makes
                             // it the widest read rule in this override.
-                            if (U || W || L || P) return ENAttributeAccessMode.ReadOnly;
+                            if (isDataCollection || isExtendedDataCollection || isManagement || isFirmwareUpdate) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -62,15 +61,15 @@ namespace TELLERA.PMU {
                     switch (pElement.Element) {
                         // executed script
                         case 1:
-                            if (U || W || L) return ENAttributeAccessMode.ReadOnly;
+                            if (isDataCollection || isExtendedDataCollection || isManagement) return ENAttributeAccessMode.ReadOnly;
                             break;
                         // type
                         case 2:
                             // Attribute 2 of this schedule can be written by clients 0x30 and 0x40
                             // but only read by client 0x20. Client 0x50 falls through to the base
                             // class.
-                            if (U) return ENAttributeAccessMode.ReadOnly;
-                            if (W || L) return ENAttributeAccessMode.ReadAndWrite;
+                            if (isDataCollection) return ENAttributeAccessMode.ReadOnly;
+                            if (isExtendedDataCollection || isManagement) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -84,7 +83,7 @@ namespace TELLERA.PMU {
                         case 6:
                         case 7:
                         case 8:
-                            if (U || W || L) return ENAttributeAccessMode.ReadOnly;
+                            if (isDataCollection || isExtendedDataCollection || isManagement) return ENAttributeAccessMode.ReadOnly;
                             break;
                     }
                     break;
@@ -97,7 +96,7 @@ namespace TELLERA.PMU {
                         // k_3
                         // k_4
                         case 1:
-                            if (U || W || L) return ENAttributeAccessMode.ReadOnly;
+                            if (isDataCollection || isExtendedDataCollection || isManagement) return ENAttributeAccessMode.ReadOnly;
                             break;
                         case 2:
                         case 3:
@@ -105,7 +104,7 @@ namespace TELLERA.PMU {
                         case 5:
                             // Attributes 2 to 5 of class 9001 can be written by clients 0x20, 0x30
                             // and 0x40. Attribute 1 stays read-only for the same clients.
-                            if (U || W || L) return ENAttributeAccessMode.ReadAndWrite;
+                            if (isDataCollection || isExtendedDataCollection || isManagement) return ENAttributeAccessMode.ReadAndWrite;
                             break;
                     }
                     break;
@@ -117,11 +116,11 @@ namespace TELLERA.PMU {
         /// so the order only matters if the lists are changed.
         /// </summary>
         protected override ENMethodAccessMode GetAutoCOSEMMethodAccessMode(ESElement pElement, ushort pLogicalDevice, byte pClientID) {
-            bool PU = pClientID == 0x10;
-            bool U1 = pClientID == 0x20;
-            bool U3 = pClientID == 0x30;
-            bool U1R = pClientID == 0x40;
-            bool W = pClientID == 0x50;
+            bool isPublic = pClientID == 0x10;
+            bool isDataCollection = pClientID == 0x20;
+            bool isExtendedDataCollection = pClientID == 0x30;
+            bool isManagement = pClientID == 0x40;
+            bool isFirmwareUpdate = pClientID == 0x50;
             switch (pElement.InstanceID) {
                 // clock
                 case "00002C0000FF":
@@ -138,18 +137,18 @@ namespace TELLERA.PMU {
                         case 2:
                         case 3:
                         case 4:
-                            if (U1 || U1R) return ENMethodAccessMode.NoAccess;
+                            if (isDataCollection || isManagement) return ENMethodAccessMode.NoAccess;
                             // Client 0x30 and client 0x10 are not named here, so the base class
                             // decides whether they may run clock methods.
-                            if (W) return ENMethodAccessMode.Access;
+                            if (isFirmwareUpdate) return ENMethodAccessMode.Access;
                             break;
                     }
                     break;
                 case "000063621FFF":
                     switch (pElement.Element) {
                         case 1:
-                            if (U1 || U3) return ENMethodAccessMode.NoAccess;
-                            if (U1R) return ENMethodAccessMode.Access;
+                            if (isDataCollection || isExtendedDataCollection) return ENMethodAccessMode.NoAccess;
+                            if (isManagement) return ENMethodAccessMode.Access;
                             break;
                     }
                     break;
@@ -160,8 +159,8 @@ namespace TELLERA.PMU {
                         case 1:
                             // Only client 0x40 may run security activate. The other four known
                             // clients are refused outright rather than left to the base class.
-                            if (U1R) return ENMethodAccessMode.Access;
-                            if (PU || U1 || U3 || W) return ENMethodAccessMode.NoAccess;
+                            if (isManagement) return ENMethodAccessMode.Access;
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isFirmwareUpdate) return ENMethodAccessMode.NoAccess;
                             break;
                     }
                     break;
@@ -174,87 +173,87 @@ namespace TELLERA.PMU {
         /// CreateCOSEMObject, so a client that sees none of a group's objects gets no empty group.
         /// </summary>
         public override IList<IEDLMSCOSEMItem> GetCOSEMObjects(ushort pLogicalDevice, byte pClientID) {
-            IList<IEDLMSCOSEMItem> L = base.GetCOSEMObjects(pLogicalDevice, pClientID);
-            IEDLMSCOSEMGroup G = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM110RHubBase.COSEMGroupEventHandling);
-            IEDLMSCOSEMObject I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000608000FF, "0000608000FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            IList<IEDLMSCOSEMItem> result = base.GetCOSEMObjects(pLogicalDevice, pClientID);
+            IEDLMSCOSEMGroup tmpCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM110RHubBase.COSEMGroupEventHandling);
+            IEDLMSCOSEMObject tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000608000FF, "0000608000FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
             // Selective access is attached to the second attribute (index 1). The count check
             // keeps the indexer in range when the object was built with fewer than two attributes.
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600B00FF, "0000600B00FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636200FF, "0000636200FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C00FF, "00005D2C00FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F00FF, "0000600F00FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600B01FF, "0000600B01FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636201FF, "0000636201FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C01FF, "00005D2C01FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F01FF, "0000600F01FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600B03FF, "0000600B03FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636203FF, "0000636203FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600B04FF, "0000600B04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C04FF, "00005D2C04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F04FF, "0000600F04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636204FF, "0000636204FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C04FF, "00005D2C04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F04FF, "0000600F04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636214FF, "0000636214FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600B00FF, "0000600B00FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636200FF, "0000636200FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C00FF, "00005D2C00FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F00FF, "0000600F00FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600B01FF, "0000600B01FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636201FF, "0000636201FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C01FF, "00005D2C01FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F01FF, "0000600F01FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600B03FF, "0000600B03FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636203FF, "0000636203FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600B04FF, "0000600B04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C04FF, "00005D2C04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F04FF, "0000600F04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636204FF, "0000636204FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C04FF, "00005D2C04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F04FF, "0000600F04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636214FF, "0000636214FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
             // This object has 9 attributes where its neighbours have 8. The class and the other
             // arguments stay the same as the other class-7 objects.
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636290FF, "0000636290FF", 0x0007, 0x01, 0x09, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636291FF, "0000636291FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636292FF, "0000636292FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C03FF, "00005D2C03FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F03FF, "0000600F03FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600B03FF, "0000600B02FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636203FF, "0000636202FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C03FF, "00005D2C02FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F02FF, "0000600F02FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600B0CFF, "0000600B0CFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F0CFF, "0000600F0CFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject000063620CFF, "000063620CFF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C0CFF, "00005D2C0CFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000636206FF, "0000636205FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600B06FF, "0000600B06FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F06FF, "0000600F06FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C05FF, "00005D2C05FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject000063620FFF, "000063620FFF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600B0FFF, "0000600B0FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F0FFF, "0000600F0FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C0FFF, "00005D2C0FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject010063621FFF, "010063621FFF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            if (I.Attributes.Count > 1) I.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600B1FFF, "0000600B1FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000600F1FFF, "0000600F1FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject00005D2C1FFF, "00005D2C1FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject000063621FFF, "000063621FFF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636290FF, "0000636290FF", 0x0007, 0x01, 0x09, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636291FF, "0000636291FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636292FF, "0000636292FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C03FF, "00005D2C03FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F03FF, "0000600F03FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600B03FF, "0000600B02FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636203FF, "0000636202FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C03FF, "00005D2C02FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F02FF, "0000600F02FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600B0CFF, "0000600B0CFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F0CFF, "0000600F0CFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject000063620CFF, "000063620CFF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C0CFF, "00005D2C0CFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636206FF, "0000636205FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600B06FF, "0000600B06FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F06FF, "0000600F06FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C05FF, "00005D2C05FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject000063620FFF, "000063620FFF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600B0FFF, "0000600B0FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F0FFF, "0000600F0FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C0FFF, "00005D2C0FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject010063621FFF, "010063621FFF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
+            if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600B1FFF, "0000600B1FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F1FFF, "0000600F1FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C1FFF, "00005D2C1FFF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject000063621FFF, "000063621FFF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
             // An empty group is dropped so the returned list never holds a group with no items.
-            if (G.Items.Count > 0) L.Add(G);
-            G = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM110RHubBase.COSEMGroupZigbee);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000230100FF, "0000230100FF", 0x26AD, 0x00, 0x0c, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000230101FF, "0000230101FF", 0x26AE, 0x00, 0x05, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000230102FF, "0000230102FF", 0x26AF, 0x00, 0x03, 0x00, pLogicalDevice, pClientID);
+            if (tmpCOSEMGroup.Items.Count > 0) result.Add(tmpCOSEMGroup);
+            tmpCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM110RHubBase.COSEMGroupZigbee);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000230100FF, "0000230100FF", 0x26AD, 0x00, 0x0c, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000230101FF, "0000230101FF", 0x26AE, 0x00, 0x05, 0x00, pLogicalDevice, pClientID);
+            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000230102FF, "0000230102FF", 0x26AF, 0x00, 0x03, 0x00, pLogicalDevice, pClientID);
             // These four objects use classes 0x26AD to 0x26B0, which are 9901 to 9904 in decimal,
             // with 12, 5, 3 and 4 attributes.
-            I = base.CreateCOSEMObject(G, ERMDAM110RHubBase.COSEMObject0000230200FF, "0000230200FF", 0x26B0, 0x00, 0x04, 0x0B, pLogicalDevice, pClientID);
+            tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000230200FF, "0000230200FF", 0x26B0, 0x00, 0x04, 0x0B, pLogicalDevice, pClientID);
             // Element -1 is looked up like any attribute, so the extra mirror status entry follows
             // the same per-client access rules.
             ENAttributeAccessMode mode = base.GetCOSEMAttributeAccessMode("0000230200FF", -0x01, pLogicalDevice, pClientID);
             // The entry is added only when the client has some access. A None result leaves the
             // object without it.
-            if (mode != ENAttributeAccessMode.Unavailable) I.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.MirrorStatus, -0x01, mode));
+            if (mode != ENAttributeAccessMode.Unavailable) tmpCOSEMObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAM110RHubBase.MirrorStatus, -0x01, mode));
             // The Zigbee group follows the same rule as the event group and is left out when
             // empty.
-            if (G.Items.Count > 0) L.Add(G);
-            return L;
+            if (tmpCOSEMGroup.Items.Count > 0) result.Add(tmpCOSEMGroup);
+            return result;
         }
         public override ENMeterType GetMeterType() {
             return ENMeterType.AM110RHub01;

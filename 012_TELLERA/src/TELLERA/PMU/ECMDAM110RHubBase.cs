@@ -21,11 +21,11 @@ namespace TELLERA.PMU
             // These flags follow GetAssociationName: 16 is Public, 32 DataCollection, 48
             // ExtendedDataCollection, 64 Management and 80 FirmwareUpdate. Adding a client here
             // without adding it there leaves the association name to the base class.
-            bool map0 = (pClientID == 16);
-            bool mac1 = (pClientID == 32);
-            bool mac2 = (pClientID == 48);
-            bool mac3 = (pClientID == 64);
-            bool btAlarms = (pClientID == 80);
+            bool isPublic = (pClientID == 16);
+            bool isDataCollection = (pClientID == 32);
+            bool isExtendedDataCollection = (pClientID == 48);
+            bool isManagement = (pClientID == 64);
+            bool isFirmwareUpdate = (pClientID == 80);
             switch (pElement.InstanceID)
             {//This is where we check for any COSEM Attributes that are not automatically accessible, depending on the ClientID.
                 // Attribute 7 is singled out so that clients 32 and 64 get NoAccess on it while
@@ -42,10 +42,10 @@ namespace TELLERA.PMU
                         case 6:
                         case 8:
                         case 9:
-                            if (mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
-                            if (mac1 || mac3) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isManagement) { return ENAttributeAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -54,7 +54,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -63,7 +63,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -72,13 +72,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement || isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         // Element -1 is not a numbered attribute of the object. Negative elements
                         // are extra entries the definition adds itself, as GetCOSEMObjects does
                         // with the -1 version attributes.
                         case -1:
-                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement || isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -96,11 +96,11 @@ namespace TELLERA.PMU
                         case 6:
                         case 8:
                         case 9:
-                            if (mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement || isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 7:
                             // AuthenticatedWriteOnly is used only here in this table.
-                            if (btAlarms) { return ENAttributeAccessMode.AuthenticatedWriteOnly; }
+                            if (isFirmwareUpdate) { return ENAttributeAccessMode.AuthenticatedWriteOnly; }
                             break;
                     }
                     break;
@@ -114,10 +114,10 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 4:
-                            if (btAlarms) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isFirmwareUpdate) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -132,10 +132,10 @@ namespace TELLERA.PMU
                         case 4:
                         case 6:
                         case 7:
-                            if (btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 5:
-                            if (btAlarms) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isFirmwareUpdate) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -144,7 +144,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -158,7 +158,7 @@ namespace TELLERA.PMU
                         case 2:
                             // The three branches grant the same access. They are kept apart only
                             // by attribute group.
-                            if (mac1 || mac2 || mac3)
+                            if (isDataCollection || isExtendedDataCollection || isManagement)
                             {
                                 return ENAttributeAccessMode.ReadOnly;
                             }
@@ -168,14 +168,14 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (mac1 || mac2 || mac3)
+                            if (isDataCollection || isExtendedDataCollection || isManagement)
                             {
                                 return ENAttributeAccessMode.ReadOnly;
                             }
                             break;
                         case 4:
                         case 9:
-                            if (mac1 || mac2 || mac3)
+                            if (isDataCollection || isExtendedDataCollection || isManagement)
                             {
                                 return ENAttributeAccessMode.ReadOnly;
                             }
@@ -187,14 +187,14 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (mac1 || mac3)
+                            if (isDataCollection || isManagement)
                             { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         // Attribute 2 is the one element of this object that client 64 may write.
                         // Client 32 gets read only.
                         case 2:
-                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -203,11 +203,11 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 3:
-                            if (mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -217,7 +217,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (mac2 || mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isExtendedDataCollection || isDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -227,7 +227,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (mac2 || mac1 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isExtendedDataCollection || isDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -239,11 +239,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -253,7 +253,7 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -266,14 +266,14 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -282,14 +282,14 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -300,15 +300,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -317,15 +317,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -336,15 +336,15 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement || isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 4:
                         case 5:
                         case 6:
                         case 7:
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3 || btAlarms) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement || isFirmwareUpdate) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -362,7 +362,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -374,8 +374,8 @@ namespace TELLERA.PMU
                         case 3:
                             // Clients 16 and 80 are denied explicitly before the read check, so
                             // the base answer can never open this object to them.
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -384,15 +384,15 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -402,8 +402,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
@@ -419,9 +419,9 @@ namespace TELLERA.PMU
                         case 13:
                         case 14:
                         case 15:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -433,7 +433,7 @@ namespace TELLERA.PMU
                         case -1:
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -448,11 +448,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (map0 || mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -464,7 +464,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -475,7 +475,7 @@ namespace TELLERA.PMU
                         case 2:
                             // Client 80 is the only extra reader compared with the neighbouring
                             // identifier objects.
-                            if (map0 || mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement || isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -484,7 +484,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -492,13 +492,13 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -540,8 +540,8 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -558,7 +558,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -578,7 +578,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -594,7 +594,7 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 8:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -612,7 +612,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -625,7 +625,7 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -636,11 +636,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -652,11 +652,11 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (mac1) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -672,13 +672,13 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (map0 || mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement || isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case -1:
                             // On these objects, client 16 may read attributes 1 and 2 but is
                             // denied the extra -1 entry. Client 80 keeps read on it.
-                            if (map0) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3 || btAlarms) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement || isFirmwareUpdate) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -695,8 +695,8 @@ namespace TELLERA.PMU
                         case 8:
                         case 9:
                         case 10:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -707,14 +707,14 @@ namespace TELLERA.PMU
                         case 3:
                         case 4:
                         case 5:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 6:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -722,17 +722,17 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
                         case 6:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -741,24 +741,24 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 6:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                         // Elements -1 and -2 are extra entries, modelled as Unsigned32. Client 16
                         // reads them, client 64 writes them, and clients 48 and 80 get the base
                         // answer.
                         case -1:
                         case -2:
-                            if (map0 || mac1) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -766,15 +766,15 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -790,15 +790,15 @@ namespace TELLERA.PMU
                         case 6:
                         case 7:
                         case 10:
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 3:
                         case 8:
                         case 9:
                         case 11:
                         case 12:
-                            if (mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -806,14 +806,14 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
                         case 4:
                         case 5:
-                            if (mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -821,12 +821,12 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
                         case 3:
-                            if (mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -841,12 +841,12 @@ namespace TELLERA.PMU
                         case -3:
                         case -4:
                         case 4:
-                            if (mac2 || mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                         case 2:
                         case 3:
-                            if (mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -859,13 +859,13 @@ namespace TELLERA.PMU
                         case 4:
                             // Here Read is checked before NoAccess. The client sets are disjoint,
                             // so the order does not change the result.
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
                             break;
                         case 5:
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -880,8 +880,8 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -891,13 +891,13 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                         case 2:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2) { return ENAttributeAccessMode.ReadOnly; }
-                            if (mac3) { return ENAttributeAccessMode.ReadAndWrite; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isManagement) { return ENAttributeAccessMode.ReadAndWrite; }
                             break;
                     }
                     break;
@@ -906,8 +906,8 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (map0 || btAlarms) { return ENAttributeAccessMode.NoAccess; }
-                            if (mac1 || mac2 || mac3) { return ENAttributeAccessMode.ReadOnly; }
+                            if (isPublic || isFirmwareUpdate) { return ENAttributeAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENAttributeAccessMode.ReadOnly; }
                             break;
                     }
                     break;
@@ -922,11 +922,11 @@ namespace TELLERA.PMU
             ushort pLogicalDevice,
             byte pClientID)
         {
-            bool map0 = (pClientID == 16);
-            bool mac1 = (pClientID == 32);
-            bool mac2 = (pClientID == 48);
-            bool mac3 = (pClientID == 64);
-            bool btAlarms = (pClientID == 80);
+            bool isPublic = (pClientID == 16);
+            bool isDataCollection = (pClientID == 32);
+            bool isExtendedDataCollection = (pClientID == 48);
+            bool isManagement = (pClientID == 64);
+            bool isFirmwareUpdate = (pClientID == 80);
             switch (pElement.InstanceID)
             {
                 // Methods 1 to 4 are open only to client 80. Clients 32 and 64 are refused
@@ -940,8 +940,8 @@ namespace TELLERA.PMU
                         case 2:
                         case 3:
                         case 4:
-                            if (mac1 || mac3) { return ENMethodAccessMode.NoAccess; }
-                            if (btAlarms) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isManagement) { return ENMethodAccessMode.NoAccess; }
+                            if (isFirmwareUpdate) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -949,8 +949,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -960,8 +960,8 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -981,8 +981,8 @@ namespace TELLERA.PMU
                         case 9:
                         case 10:
                         case 11:
-                            if (mac1 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac2 || mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isExtendedDataCollection || isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -990,8 +990,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac3) { return ENMethodAccessMode.Access; }
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -999,8 +999,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac3) { return ENMethodAccessMode.Access; }
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1008,8 +1008,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -1020,8 +1020,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || mac1 || mac2 || mac3) { return ENMethodAccessMode.Access; }
-                            if (btAlarms) { return ENMethodAccessMode.NoAccess; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isManagement) { return ENMethodAccessMode.Access; }
+                            if (isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1029,8 +1029,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || mac3) { return ENMethodAccessMode.Access; }
-                            if (map0 || btAlarms) { return ENMethodAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENMethodAccessMode.Access; }
+                            if (isPublic || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1038,8 +1038,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (map0 || mac1 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac2 || mac3) { return ENMethodAccessMode.Access; }
+                            if (isPublic || isDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isExtendedDataCollection || isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -1047,8 +1047,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac3) { return ENMethodAccessMode.Access; }
-                            if (map0 || mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1056,8 +1056,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac3 || btAlarms) { return ENMethodAccessMode.Access; }
-                            if (map0 || mac1 || mac2) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement || isFirmwareUpdate) { return ENMethodAccessMode.Access; }
+                            if (isPublic || isDataCollection || isExtendedDataCollection) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1068,8 +1068,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -1079,7 +1079,7 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || mac3) { return ENMethodAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isManagement) { return ENMethodAccessMode.NoAccess; }
                             break;
                     }
                     break;
@@ -1087,8 +1087,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -1103,8 +1103,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -1112,8 +1112,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -1121,8 +1121,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -1130,8 +1130,8 @@ namespace TELLERA.PMU
                     switch (pElement.Element)
                     {
                         case 1:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -1140,8 +1140,8 @@ namespace TELLERA.PMU
                     {
                         case 1:
                         case 2:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
@@ -1153,12 +1153,12 @@ namespace TELLERA.PMU
                         case 1:
                         case 2:
                         case 3:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
                             break;
                         case 4:
                         case 5:
-                            if (mac1 || mac2 || btAlarms) { return ENMethodAccessMode.NoAccess; }
-                            if (mac3) { return ENMethodAccessMode.Access; }
+                            if (isDataCollection || isExtendedDataCollection || isFirmwareUpdate) { return ENMethodAccessMode.NoAccess; }
+                            if (isManagement) { return ENMethodAccessMode.Access; }
                             break;
                     }
                     break;
