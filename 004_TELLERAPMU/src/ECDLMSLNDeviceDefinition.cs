@@ -19,18 +19,18 @@ namespace TELLERA.PMU
 			IEDLMSCOSEMObject result = EGCommsCommon.NewDLMSCOSEMObject(pObjectName, pInstanceID, pClassID, pVersion);
 			for (SByte i = 1; i <= pAttributeCount; i++)
 			{
-				ENAttributeAccessMode vAccess = GetCOSEMAttributeAccessMode(pInstanceID, (SByte)i, pLogicalDevice, pClientID);
+				ENAttributeAccessMode vAccess = GetCOSEMAttributeAccessMode(pInstanceID, i, pLogicalDevice, pClientID);
 				if (vAccess != ENAttributeAccessMode.Unavailable)
 				{
-					result.Attributes.Add(EGCommsCommon.NewDLMSAttribute(EGCommsCommon.GetDefaultCOSEMAttributeDescription(pClassID, pVersion, (SByte)i), i, vAccess));
+					result.Attributes.Add(EGCommsCommon.NewDLMSAttribute(EGCommsCommon.GetDefaultCOSEMAttributeDescription(pClassID, pVersion, i), i, vAccess));
 				}
 			}
 			for (SByte i = 1; i <= pMethodCount; i++)
 			{
-				ENMethodAccessMode vAccess = GetCOSEMMethodAccessMode(new ESElement(pInstanceID, (SByte)i, 0), pLogicalDevice, pClientID);
+				ENMethodAccessMode vAccess = GetCOSEMMethodAccessMode(new ESElement(pInstanceID, i, 0), pLogicalDevice, pClientID);
 				if (vAccess != ENMethodAccessMode.Unavailable)
 				{
-					result.Methods.Add(EGCommsCommon.NewDLMSMethod(EGCommsCommon.GetDefaultCOSEMMethodDescription(pClassID, pVersion, (SByte)i), (SByte)i, vAccess));
+					result.Methods.Add(EGCommsCommon.NewDLMSMethod(EGCommsCommon.GetDefaultCOSEMMethodDescription(pClassID, pVersion, i), i, vAccess));
 				}
 			}
 			// The object joins the group only if at least one attribute is available, but it is

@@ -578,9 +578,7 @@ namespace TELLERA.PMU
     {
       get
       {
-        Object result;
-        result = FDLMSData;
-        return result;
+        return FDLMSData;
       }
       // Convertible values go through Convert.ChangeType and others are cast directly. Either
       // failure is rethrown as a comms exception naming the source type and the DLMS type.

@@ -285,11 +285,11 @@ namespace TELLERA.PMU {
 			methodParameters.Attributes.Append(attribute);
 			// Verification is skipped if the image is already verified (status 3). Any other state
 			// must reach 3 before activation is invoked.
-			if(FData.ImageTransferStatus != 3) {
+			if(FData.ImageTransferStatus != EGCommsCommon.STATUS_VERIFICATION_SUCCESSFUL) {
 				DoAction(CLASS_IMAGE_TRANSFER, FOBISCode, 3, methodParameters);
 				GetAttribute(TRANSFER_STATUS_ATTR);
 			}
-			if(FData.ImageTransferStatus != 3) {
+			if(FData.ImageTransferStatus != EGCommsCommon.STATUS_VERIFICATION_SUCCESSFUL) {
 				if(FInteractive) {
 					MessageBox.Show(ELCommsCommon.ImageVerificationFailed);
 				}
