@@ -213,7 +213,6 @@ namespace TELLERA.PMU
 							if (ReadBytes(CHANNEL_DATA_SIZE, out buffer) != -1
 								&& !new string(buffer).Substring(1, CHANNEL_DATA_SIZE - 1).Contains("F"))
 							{
-								// Issue 1795
 								if (FActiveChannels[q].ValueConfiguration != ENValueConfiguration.PowerFactor
 									|| !new string(buffer).Substring(3, 5).Contains("32767"))
 								{
