@@ -284,7 +284,7 @@ namespace TELLERA.PMU {
         }
 
         public override uint SchemeManagerVersion {
-            get { return 0x033; }
+            get { return EGSchemeManagerVersion.VERSION; }
         }
     }
 }

@@ -349,7 +349,7 @@ namespace TELLERA.PMU
 
         public override uint SchemeManagerVersion
         {
-            get { return 51; }
+            get { return EGSchemeManagerVersion.VERSION; }
         }
 
         #endregion

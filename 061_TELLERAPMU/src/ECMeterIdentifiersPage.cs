@@ -126,7 +126,7 @@ namespace TELLERA.PMU
         public override uint SchemeManagerVersion
         {
             get {
-                return 51;
+                return EGSchemeManagerVersion.VERSION;
             }
         }
         
