@@ -829,9 +829,9 @@ namespace TELLERA.PMU
 							row = table.AddRow();
 
 							// Start time.
-							row[0].Value = string.Format("{0:D2}:{1:D2}", (object)report.StartTime.Hours, (object)report.StartTime.Minutes);
+							row[0].Value = string.Format("{0:D2}:{1:D2}", report.StartTime.Hours, report.StartTime.Minutes);
 							// End time.
-							row[1].Value = string.Format("{0:D2}:{1:D2}", (object)report.EndTime.Hours, (object)report.EndTime.Minutes);
+							row[1].Value = string.Format("{0:D2}:{1:D2}", report.EndTime.Hours, report.EndTime.Minutes);
 							// Values.
 							for (int q = 0; q < numChannels; ++q)
 								row[q + 2].Value = report.GetValue(q);
