@@ -670,8 +670,7 @@ namespace TELLERA.PMU
         /// <returns>String with the date in the format</returns>
         private static string GetDateString(DateTime dt)
         {
-            string date = dt.ToString().Split(' ')[0];
-            return date;
+            return dt.ToString().Split(' ')[0];
         }
 
         /// <summary>
