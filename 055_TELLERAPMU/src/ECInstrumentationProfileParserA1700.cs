@@ -604,9 +604,9 @@ namespace TELLERA.PMU {
 					// bits 4-6 and the storage in bits 8-9. If any part is not a defined enum
 					// value, the channel is marked Invalid and its readings are never read.
 					UInt16 lActive = Convert.ToUInt16(new string(lBytes, i * ACTIVE_CHANNEL_SIZE, ACTIVE_CHANNEL_SIZE), 16);
-					int lActivePhaseConfig = (int)((lActive & 0x0070) >> 4);
-					int lActiveStorageConfig = (int)((lActive & 0x0300) >> 8);
-					int lActiveValueConfig = (int)((lActive & 0x000F));
+					int lActivePhaseConfig = (lActive & 0x0070) >> 4;
+					int lActiveStorageConfig = (lActive & 0x0300) >> 8;
+					int lActiveValueConfig = (lActive & 0x000F);
 
 					bool lIsValidPhaseConfig = false;
 					foreach (ENPhaseConfiguration lPhaseConfig in Enum.GetValues(typeof(ENPhaseConfiguration))) {

@@ -202,7 +202,7 @@ namespace TELLERA.PMU
             // after that the loop stops, even with more than three digits.
             while (NumberOfDigits > 3)
             {
-                UnitsOffset = (int)(UnitsOffset * 1000);
+                UnitsOffset = UnitsOffset * 1000;
                 NumberOfDigits = ((int)Math.Abs(LegendValue / UnitsOffset)).ToString("0").Length;
                 if (Units == pUnits)
                     Units = "k" + pUnits;

@@ -282,19 +282,19 @@ namespace TELLERA.PMU
             if (EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE) != null)
             {
                 hlpEditor.SetHelpNavigator(pnlMeterSchemeID, HelpNavigator.Topic);
-                hlpEditor.SetHelpKeyword(pnlMeterSchemeID, (string)EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
+                hlpEditor.SetHelpKeyword(pnlMeterSchemeID, EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
 
                 hlpEditor.SetHelpNavigator(pnlOutstationNumber, HelpNavigator.Topic);
-                hlpEditor.SetHelpKeyword(pnlOutstationNumber, (string)EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
+                hlpEditor.SetHelpKeyword(pnlOutstationNumber, EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
 
                 hlpEditor.SetHelpNavigator(pnlConfigurationNumber, HelpNavigator.Topic);
-                hlpEditor.SetHelpKeyword(pnlConfigurationNumber, (string)EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
+                hlpEditor.SetHelpKeyword(pnlConfigurationNumber, EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
                 
                 hlpEditor.SetHelpNavigator(pnlManufacturingSerialNumber, HelpNavigator.Topic);
-                hlpEditor.SetHelpKeyword(pnlManufacturingSerialNumber, (string)EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
+                hlpEditor.SetHelpKeyword(pnlManufacturingSerialNumber, EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
 
                 hlpEditor.SetHelpNavigator(pnlNamePlateSerialNumber, HelpNavigator.Topic);
-                hlpEditor.SetHelpKeyword(pnlNamePlateSerialNumber, (string)EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
+                hlpEditor.SetHelpKeyword(pnlNamePlateSerialNumber, EGScheme.Manager.GetHelpKeyword(HELP_KEYWORD_PAGE));
             }
 
             // Localised captions replace the designer text at load, so designer captions are never

@@ -92,7 +92,7 @@ namespace TELLERA.PMU
         public ushort OverVoltageConfirmationTime
         {
             get { return this.Group.OverVoltageConfirmationTime.Value; }
-            set { this.Group.OverVoltageConfirmationTime.Value = (ushort)value; }
+            set { this.Group.OverVoltageConfirmationTime.Value = value; }
         }
  
 		/// <summary>
@@ -108,7 +108,7 @@ namespace TELLERA.PMU
         public ushort UnderVoltageConfirmationTime
         {
             get { return this.Group.UnderVoltageConfirmationTime.Value; }
-            set { this.Group.UnderVoltageConfirmationTime.Value = (ushort)value; }
+            set { this.Group.UnderVoltageConfirmationTime.Value = value; }
         }
 
 		/// <summary>
