@@ -150,9 +150,9 @@ namespace TELLERA.PMU
                     lStrs[lValue.Channel] = string.Format("{0:X4}", lValue.Config);
                 }
                 string lStr = "";
-                foreach (string lStr4 in lStrs )
+                foreach (string lChannelCode in lStrs )
                 {
-                    lStr = lStr + lStr4;
+                    lStr = lStr + lChannelCode;
                 }
                 return lStr;
             }

@@ -350,11 +350,11 @@ namespace TELLERA.PMU {
 				}
 
 				ECInstrumentationProfilePowerUpEvent lPowerUpEvent = new ECInstrumentationProfilePowerUpEvent();
-				DateTime lTimestamp2 = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
+				DateTime lPowerUpTimestamp = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
-				lPowerUpEvent.Hour = lTimestamp2.Hour;
-				lPowerUpEvent.Minute = lTimestamp2.Minute;
-				lPowerUpEvent.Second = lTimestamp2.Second;
+				lPowerUpEvent.Hour = lPowerUpTimestamp.Hour;
+				lPowerUpEvent.Minute = lPowerUpTimestamp.Minute;
+				lPowerUpEvent.Second = lPowerUpTimestamp.Second;
 
 				pList.Add(lPowerUpEvent);
 

@@ -553,18 +553,18 @@ namespace TELLERA.PMU
 				enumerator = day.Events.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
-					ECInstrumentationProfilePeriodEvent periodEvent2;
-					ECInstrumentationProfileInstrumentationEvent periodEvent4;
+					ECInstrumentationProfilePeriodEvent periodEvent;
+					ECInstrumentationProfileInstrumentationEvent instrumentationEvent;
 
-					periodEvent2 = enumerator.Current as ECInstrumentationProfilePeriodEvent;
+					periodEvent = enumerator.Current as ECInstrumentationProfilePeriodEvent;
 
-					if (periodEvent2 != null)
+					if (periodEvent != null)
 					{
-						if (periodEvent2.ChannelValues != null)
+						if (periodEvent.ChannelValues != null)
 						{
 							List<ECInstrumentationProfileChannelValue>.Enumerator values;
 
-							values = periodEvent2.ChannelValues.GetEnumerator();
+							values = periodEvent.ChannelValues.GetEnumerator();
 							while (values.MoveNext())
 							{
 								ECInstrumentationProfileChannelValue ch;
@@ -590,11 +590,11 @@ namespace TELLERA.PMU
 								FInstrumentation.Rows.Add(new object[]
 															{
 																day.Date.Date,
-																TimeSpan.FromSeconds(periodEvent2.Start),
-																TimeSpan.FromSeconds(periodEvent2.End),
+																TimeSpan.FromSeconds(periodEvent.Start),
+																TimeSpan.FromSeconds(periodEvent.End),
 																ch.Value,
 																ch.Quadrant,
-																GetFlagsDescription(periodEvent2.FlagIdentifiers),
+																GetFlagsDescription(periodEvent.FlagIdentifiers),
 																ch.Channel.PhaseConfiguration,
 																ch.Channel.ValueConfiguration,
 																ch.Channel.StorageConfiguration
@@ -603,7 +603,7 @@ namespace TELLERA.PMU
 						}
 
 					}
-					else if ((periodEvent4 = enumerator.Current as ECInstrumentationProfileInstrumentationEvent) != null)
+					else if ((instrumentationEvent = enumerator.Current as ECInstrumentationProfileInstrumentationEvent) != null)
 					{
 						string eventState = "";
 
@@ -616,22 +616,22 @@ namespace TELLERA.PMU
 						else
 						{
 							// Check which flags have changed: 5 channels x 3 phases x 2 (L/U) bits.
-							for (byte qq = 0; qq < 5; qq++)
+							for (byte channel = 0; channel < 5; channel++)
 							{
-								for (byte qqq = 0; qqq < 3; qqq++)
+								for (byte phase = 0; phase < 3; phase++)
 								{
-									for (byte qqqq = 0; qqqq < 2; qqqq++)
+									for (byte bound = 0; bound < 2; bound++)
 									{
-										int flagNumber = qq * 6 + qqq * 2 + qqqq;
+										int flagNumber = channel * 6 + phase * 2 + bound;
 										bool oldFlag = (old_flags & (1 << flagNumber)) > 0;
-										bool newFlag = (periodEvent4.Status & (1 << flagNumber)) > 0;
+										bool newFlag = (instrumentationEvent.Status & (1 << flagNumber)) > 0;
 
 										if (oldFlag != newFlag)
 										{
 											if (eventState != "")
 												eventState += ";";
 
-											eventState += string.Format(@"{0:d1} [{1}] {2}:", qq + 1, "ABC"[qqq], "LU"[qqqq]);
+											eventState += string.Format(@"{0:d1} [{1}] {2}:", channel + 1, "ABC"[phase], "LU"[bound]);
 
 											if (newFlag)
 												eventState += ELInstrumentationProfile.EventStateSet;
@@ -652,11 +652,11 @@ namespace TELLERA.PMU
 						byte[] quadrants = new byte[8];
 						ENValueConfiguration[] configs = new ENValueConfiguration[8];
 
-						if (periodEvent4.ChannelValues != null)
+						if (instrumentationEvent.ChannelValues != null)
 						{
 							byte q = 0;
 
-							foreach (ECInstrumentationProfileChannelValue cv in periodEvent4.ChannelValues)
+							foreach (ECInstrumentationProfileChannelValue cv in instrumentationEvent.ChannelValues)
 							{
 								values[q] = cv.Value;
 								quadrants[q] = cv.Quadrant;
@@ -667,7 +667,7 @@ namespace TELLERA.PMU
 
 						// Updated only after the comparison, so the next event is compared against
 						// this one.
-						old_flags = periodEvent4.Status;
+						old_flags = instrumentationEvent.Status;
 
 						// Each event is stamped with its day's Date; no time within the day is
 						// recorded.

@@ -729,9 +729,9 @@ namespace TELLERA.PMU
                         if(e.Data.GetDataPresent("TELLERA.PMU.ECSchemeTreeManager", true))
                         {
                             IESchemeTreeManager lTree = e.Data.GetData("TELLERA.PMU.ECSchemeTreeManager", true) as IESchemeTreeManager;
-                            foreach (var lItem1 in lTree.DraggedItems)
+                            foreach (var lDraggedItem in lTree.DraggedItems)
                             {
-                                lSchemeSequence.DropScheme(lItem1, lSequenceNode, lItem);
+                                lSchemeSequence.DropScheme(lDraggedItem, lSequenceNode, lItem);
                             }
                         }
                         else
