@@ -15,8 +15,8 @@ namespace TELLERA.PMULiveLink
 
 		private readonly IEMiniMeterManager FMeterManager = EGComms.Factory.NewMiniMeterManager();
 		private readonly IEMeterTypeList FMeterTypes = EGMeterType.Factory.NewMeterTypeList();
-		private readonly ECInstrumentationPage IPage;
-		private readonly ECVerificationPage VPage;
+		private readonly ECInstrumentationPage FInstrumentationPage;
+		private readonly ECVerificationPage FVerificationPage;
 		private bool FIsLoggedOn;
 		private string FCurrentQueue = "";
 		private IEFLAGDataSetList FBlocks;
@@ -30,8 +30,8 @@ namespace TELLERA.PMULiveLink
 
 		internal ECPMULiveLinkPlugInManager( IEDBConnection pDB )
 		{
-			VPage = new ECVerificationPage( pDB, new ECVerificationPagePlugIn() );
-			IPage = new ECInstrumentationPage( pDB, new ECInstrumentationPagePlugIn() );
+			FVerificationPage = new ECVerificationPage( pDB, new ECVerificationPagePlugIn() );
+			FInstrumentationPage = new ECInstrumentationPage( pDB, new ECInstrumentationPagePlugIn() );
 			FResults = EGScheme.Factory.NewResultFile( pDB );
 			FMeterManager.OnClose += FMeterManager_OnClose;
 			FMeterManager.OnCommand += FMeterManager_OnCommand;
@@ -41,7 +41,7 @@ namespace TELLERA.PMULiveLink
 		/// Follows the current global plug-in, so the page can switch between calls if a different
 		/// plug-in is started.
 		/// </summary>
-		private ECLiveLinkPage FPage => EGPMULiveLinkPlugIn.PlugIn is ECPMUVerificationPlugIn ? VPage as ECLiveLinkPage : IPage;
+		private ECLiveLinkPage FPage => EGPMULiveLinkPlugIn.PlugIn is ECPMUVerificationPlugIn ? FVerificationPage as ECLiveLinkPage : FInstrumentationPage;
 
 		/// <summary>
 		/// Resets the page and editor, opens the connection and identifies the meter from the
