@@ -61,8 +61,7 @@ namespace TELLERA.PMU
             while (digits > 3)
             {
                 multiplier *= 1000;
-                int temp = (int)Math.Abs(valueMax / multiplier);
-                digits = temp.ToString("0").Length;
+                digits = ((int)Math.Abs(valueMax / multiplier)).ToString("0").Length;
                 if (prefix == "m" + pUnits)
                 {
                     prefix = pUnits;

@@ -76,8 +76,7 @@ namespace TELLERA.PMU
 				// Process the channels.
 				for (Int32 q = 0; q < NUMBER_OF_CHANNELS; q++)
 				{
-					string dummyS = new string(buffer, q * ACTIVE_CHANNEL_SIZE, ACTIVE_CHANNEL_SIZE);
-					UInt16 channelConfig = Convert.ToUInt16(dummyS, 16);
+					UInt16 channelConfig = Convert.ToUInt16(new string(buffer, q * ACTIVE_CHANNEL_SIZE, ACTIVE_CHANNEL_SIZE), 16);
 
 					// Bits 0–3 hold the value, bits 4–6 the phase and bits 8–9 the storage. For
 					// example, 0x0231 gives phase 3, storage 2 and value 1.
@@ -141,8 +140,7 @@ namespace TELLERA.PMU
 				// Extract the period.
 				if (this.ReadBytes(PERIOD_SIZE * 1, out buffer) != -1)
 				{
-					string dummyS = new string(buffer);
-					Int32 periodData = Convert.ToInt32(dummyS, 16);
+					Int32 periodData = Convert.ToInt32(new string(buffer), 16);
 
 					// The low nibble selects an entry of FPeriodTable, and the result is that
 					// entry times 60. Bit 7 sets the DLS indicator. For example, "8A" selects
@@ -159,8 +157,7 @@ namespace TELLERA.PMU
 				// Extract the storage mode.
 				if (this.ReadBytes(STORAGE_SIZE * 1, out buffer) != -1)
 				{
-					string dummyS = new string(buffer);
-					Int32 storageData = Convert.ToInt32(dummyS, 16);
+					Int32 storageData = Convert.ToInt32(new string(buffer), 16);
 
 					FStorageMode = (byte)(storageData & 0xFF);
 
@@ -195,8 +192,7 @@ namespace TELLERA.PMU
 				// A leading 'F' in the status marks an empty record, which returns null.
 				if (buffer[0] != 'F')
 				{
-					string dummyS = new string(buffer);
-					FStatusFlags = Convert.ToInt32(dummyS, 16);
+					FStatusFlags = Convert.ToInt32(new string(buffer), 16);
 
 					returnValue = new List<ECInstrumentationProfileChannelValue>();
 

@@ -611,8 +611,7 @@ namespace TELLERA.PMU
                     }
 
                     int lnFractOfNumber = Math.Min(DemandScalingSetFirst + DemandScalingSetLength - DemandScalingSetDP, lnDemandExapmleLength - lnExampleLessVolume);
-                    var lnIntCharsFistPosition2 = (lnExampleLessVolume);
-                    lsReturn += DEMAND_EXAMPLE.Substring(lnIntCharsFistPosition2, lnFractOfNumber);
+                    lsReturn += DEMAND_EXAMPLE.Substring(lnExampleLessVolume, lnFractOfNumber);
                 }
                 lsReturn += " ";
                 lsReturn += DisplayScaleToString(DemandScalingSetDP, true);
