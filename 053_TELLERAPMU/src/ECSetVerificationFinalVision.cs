@@ -652,11 +652,11 @@ namespace TELLERA.PMU
         private string GetTotalAdvancesMD1()
         {
             int maximumDemandTimeStamp = 0;
-            var mt4 = GetMaximumMDValue(base.Group.HistoricalEvents.Value, 890, out maximumDemandTimeStamp);
+            var maximumDemand = GetMaximumMDValue(base.Group.HistoricalEvents.Value, 890, out maximumDemandTimeStamp);
 
-            if (mt4 != 0)
+            if (maximumDemand != 0)
             {
-                return (Math.Round((decimal)(mt4 / 1000) / 1000, 2)).ToString();
+                return (Math.Round((decimal)(maximumDemand / 1000) / 1000, 2)).ToString();
             }
             return "0";
         }
@@ -1100,13 +1100,13 @@ namespace TELLERA.PMU
                 mE3 = Convert.ToInt64(ECSetVerificationBase.ConvertToOtherEndian(register.Substring(startPosition + 48, 14)));
             }
 
-            var mTmp = Math.Max(mE1, Math.Max(mE2, mE3));
+            var maximum = Math.Max(mE1, Math.Max(mE2, mE3));
 
-            if (mTmp == mE1)
+            if (maximum == mE1)
             {
                 timeStampPosition = startPosition - 10;
             }
-            else if (mTmp == mE2)
+            else if (maximum == mE2)
             {
                 timeStampPosition = (startPosition + 24) - 10;
             }
@@ -1115,7 +1115,7 @@ namespace TELLERA.PMU
                 timeStampPosition = (startPosition + 48) - 10;
             }
 
-            return mTmp;
+            return maximum;
         }
         #endregion
     }
