@@ -36,38 +36,38 @@ namespace TELLERA.PMU
             // below 4096 and Season below 16. A larger Minutes spills into the season bits, and
             // higher Season bits are dropped by the ushort cast. Example: Season 2, Minutes 390
             // gives 0x2000 + 0x186 = 0x2186, written as "2186".
-            ushort temp = (ushort) (pSwitchingTime.Minutes + (pSwitchingTime.Season << SWITCHING_TIME_LENGTH));
+            ushort word = (ushort) (pSwitchingTime.Minutes + (pSwitchingTime.Season << SWITCHING_TIME_LENGTH));
 
             // X4 pads to exactly 4 upper-case hex digits. The fixed width is what lets the reader
             // split the text by position.
-            string result = String.Format("{0:X4}", temp);
+            string result = String.Format("{0:X4}", word);
 
             // Days is written as exactly 2 hex digits. For example, 0x7F is written as "7F".
             result += String.Format("{0:X2}", pSwitchingTime.Days);
             
             // The variable is reused for the rate bitmask, so it must be reset here. Otherwise the
             // season and minutes bits would leak into the rate bits.
-            temp = 0;
+            word = 0;
             // Bit n is set when rate n is active. ActiveRates must hold at least 16 entries, or
             // the loop throws.
             for (int index = 0; index < MAX_NO_TOU_REGISTERS; index++)
             {
                 if (pSwitchingTime.ActiveRates[index])
-                    temp |= (ushort)(1 << index);
+                    word |= (ushort)(1 << index);
             }
             // Rates 0 and 2 active give 0x0005, written as "0005".
-            result += String.Format("{0:X4}", temp);
+            result += String.Format("{0:X4}", word);
 
-            byte temp2 = 0;
+            byte mdBits = 0;
             // Same scheme for the 8 MD flags in one byte. ActiveMDs must hold at least 8 entries.
             for (int index = 0; index < MAX_NO_MD_REGISTERS; index++)
             {
                 if (pSwitchingTime.ActiveMDs[index])
-                    temp2 |= (byte)(1 << index);
+                    mdBits |= (byte)(1 << index);
             }
             // MD 0 alone gives "01". Continuing the example above, the full record is "2186" +
             // "7F" + "0005" + "01" = "21867F000501", which is 12 characters.
-            result += String.Format("{0:X2}", temp2);
+            result += String.Format("{0:X2}", mdBits);
 
             return result;
         }
@@ -89,26 +89,26 @@ namespace TELLERA.PMU
                 result = EGMeterType.Factory.NewSwitchingTimeData();
 
                 // Digits 0 to 3 hold season and minutes. For example, "2186" is 0x2186.
-                ushort temp = UInt16.Parse(pData.Substring(0, 4), System.Globalization.NumberStyles.HexNumber);
+                ushort seasonAndMinutes = UInt16.Parse(pData.Substring(0, 4), System.Globalization.NumberStyles.HexNumber);
                 // The top nibble gives the season: 0x2186 & 0xF000 = 0x2000, and shifting right by
                 // 12 gives 2.
-                result.Season = (byte)((temp & 0xF000) >> SWITCHING_TIME_LENGTH);
+                result.Season = (byte)((seasonAndMinutes & 0xF000) >> SWITCHING_TIME_LENGTH);
                 // The low 12 bits give the minutes: 0x2186 & 0x0FFF = 0x186 = 390.
-                result.Minutes = (ushort)(temp & 0x0FFF);
+                result.Minutes = (ushort)(seasonAndMinutes & 0x0FFF);
 
                 // Digits 4 and 5 hold the days byte.
                 result.Days = byte.Parse(pData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber);
 
                 // Digits 6 to 9 hold the 16 rate flags. Each flag is set from its own bit, so
                 // every entry is overwritten, false included.
-                ushort temp2 = UInt16.Parse(pData.Substring(6, 4), System.Globalization.NumberStyles.HexNumber);
+                ushort rateBits = UInt16.Parse(pData.Substring(6, 4), System.Globalization.NumberStyles.HexNumber);
                 for (int index = 0; index < MAX_NO_TOU_REGISTERS; index++)
-                    result.ActiveRates[index] = ((temp2 & (1 << index)) > 0);
+                    result.ActiveRates[index] = ((rateBits & (1 << index)) > 0);
 
                 // Digits 10 and 11 hold the 8 MD flags.
-                byte temp3 = byte.Parse(pData.Substring(10, 2), System.Globalization.NumberStyles.HexNumber);
+                byte mdBits = byte.Parse(pData.Substring(10, 2), System.Globalization.NumberStyles.HexNumber);
                 for (int index = 0; index < MAX_NO_MD_REGISTERS; index++)
-                    result.ActiveMDs[index] = ((temp3 & (1 << index)) > 0);
+                    result.ActiveMDs[index] = ((mdBits & (1 << index)) > 0);
             }
 
             return result;
