@@ -172,7 +172,7 @@ namespace TELLERA.PMU
                         lData += pRelay.ActiveRates.ToString("X8").SwapByteOrder();
                     }
                     // ActiveMDs is cast to a byte, so only its low 8 bits are written.
-                    lData += ((byte)pRelay.ActiveMDs).ToString("X2");
+                    lData += pRelay.ActiveMDs.ToString("X2");
                     break;
                 // Conditional layout: the mode, a flags word, then two 8-character alarm words.
                 // Conjoined alarms set non-zero low bits in the flags word. Normally-closed sets
@@ -777,7 +777,7 @@ namespace TELLERA.PMU
             }
             lString += lMDs.ToString("X2");
             // Days is cast to a byte, so only its low 8 bits are written.
-            lString += ((byte)pSwitchingTime.Days).ToString("X2");
+            lString += pSwitchingTime.Days.ToString("X2");
 
             return lString;
         }

@@ -331,7 +331,7 @@ namespace TELLERA.PMU
 					{
 						Val = ReverseEndianness( pRawData );
 						uint U = uint.Parse( Val, System.Globalization.NumberStyles.AllowHexSpecifier );
-						U = U & (uint) FValueBitMask; // Apply mask
+						U = U & FValueBitMask; // Apply mask
 						U >>= FRightShift;
 
 						// A value missing from the enum is shown as the number followed by "?". An

@@ -27,7 +27,7 @@ namespace TELLERA.PMU
       Mapping.SetValue(pRecord, EDBillingDate.BILLING_DATE_ID, ID);
       // Rows are filtered by PageID when loaded, so the owning page's ID must be written with
       // every row.
-      Mapping.SetValue(pRecord, EDBillingDate.PAGE_ID, (int) FGroup.Page.ID);
+      Mapping.SetValue(pRecord, EDBillingDate.PAGE_ID, FGroup.Page.ID);
       Mapping.SetValue(pRecord, EDBillingDate.INDEX_NUMBER, FIndex);
       Mapping.SetValue(pRecord, EDBillingDate.BILLING_DATE, BillingDate.AsMeterData);
     }

@@ -584,7 +584,7 @@ namespace TELLERA.PMU
 					// The date is written to the set before the controls change. The controls'
 					// change handlers then write the same values again, so the set and the
 					// controls agree.
-					this.FBillingDates.SetBillingDateDate(lIndex, (byte)this.FBillingDates.GetMaximumDayInMonth(lMonth), lMonth);
+					this.FBillingDates.SetBillingDateDate(lIndex, this.FBillingDates.GetMaximumDayInMonth(lMonth), lMonth);
 					this.FBillingDateMonthControls[lIndex].SelectedValue = lIndex + 1;
 					this.FBillingDateDayControls[lIndex].Visible = true;
 					this.FBillingDateDayControls[lIndex].Maximum = this.FBillingDates.GetMaximumDayInMonth(lMonth);
