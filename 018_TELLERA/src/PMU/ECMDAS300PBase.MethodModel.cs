@@ -87,8 +87,7 @@ namespace TELLERA.PMU
 			case "0000636206FF":
 			case "000063620BFF":
 			{
-				sbyte element = pElement.Element;
-				if (element == 1)
+				if (pElement.Element == 1)
 				{
 					return EGCommsCommon.NewDLMSModelInteger8(1u);
 				}

@@ -31,11 +31,9 @@ namespace TELLERA.PMU
             {
                 case "00005D2C25FF":
                 {
-                    // Element is an sbyte, so attribute numbers range from -128 to 127. The value
-                    // is read once and used as the key of the inner switch. Every block below
-                    // repeats this pattern.
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    // Element is an sbyte, so attribute numbers range from -128 to 127. It is the
+                    // key of the inner switch, and every block below repeats this pattern.
+                    switch (pElement.Element)
                     {
                         case 1:
                             // Attribute 1 is modeled as a six-byte octet string for almost every
@@ -99,8 +97,7 @@ namespace TELLERA.PMU
                 case "00005D2C2401":
                 case "00005D2C240A":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -118,8 +115,7 @@ namespace TELLERA.PMU
                 }
                 case "00005D2C2414":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -139,8 +135,7 @@ namespace TELLERA.PMU
                     // There is no case for element 1 here. These six IDs therefore do not get the
                     // six-byte attribute 1 model from this method; the base class answers for it.
                     // Only elements 2 and 5 are modeled.
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 2:
                             return EGCommsCommon.NewDLMSModelUnsigned32(1U);
@@ -151,8 +146,7 @@ namespace TELLERA.PMU
                 }
                 case "0100510700FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -171,8 +165,7 @@ namespace TELLERA.PMU
                 case "0100090400FF":
                 case "01000A0400FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -209,8 +202,7 @@ namespace TELLERA.PMU
                 }
                 case "0080030900FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -225,8 +217,7 @@ namespace TELLERA.PMU
                 // DateTime or an integer instead, so check the ID before copying a body.
                 case "00008080F400":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -237,8 +228,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F401":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -249,8 +239,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F402":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -261,8 +250,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F404":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -273,8 +261,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F405":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -285,8 +272,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F406":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -297,8 +283,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F500":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -309,8 +294,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F501":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -321,8 +305,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F502":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -333,8 +316,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F503":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -345,8 +327,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F504":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -357,8 +338,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F600":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -369,8 +349,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F601":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -381,8 +360,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F602":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -393,8 +371,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F603":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -405,8 +382,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F700":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -417,8 +393,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F701":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -429,8 +404,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F702":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -441,8 +415,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F703":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -453,8 +426,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F800":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -465,8 +437,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F801":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -477,8 +448,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F802":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -489,8 +459,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F803":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -501,8 +470,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F80B":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -513,8 +481,7 @@ namespace TELLERA.PMU
                 }
                 case "00008080F80A":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -525,8 +492,7 @@ namespace TELLERA.PMU
                 }
                 case "0080030001FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -537,8 +503,7 @@ namespace TELLERA.PMU
                 }
                 case "0080030002FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -549,10 +514,9 @@ namespace TELLERA.PMU
                 }
                 case "0000150005FF":
                 {
-                    sbyte element = pElement.Element;
                     // Only element 2 is modeled for this ID; every other element goes to the base
                     // class.
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 1U, false);
                         for (int i = 0; i < 1; i++)
@@ -586,11 +550,10 @@ namespace TELLERA.PMU
                 }
                 case "DECAFFC0FFEE":
                 {
-                    sbyte element = pElement.Element;
                     // Only element -122 is modeled for this ID. Element is an sbyte, so a negative
                     // number is an ordinary key here. Every other element, positive or negative,
                     // goes to the base class.
-                    if (element == -122)
+                    if (pElement.Element == -122)
                     {
                         return EGCommsCommon.NewDLMSModelUnsigned8(1U);
                     }
@@ -598,8 +561,7 @@ namespace TELLERA.PMU
                 }
                 case "0080230000FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -610,8 +572,7 @@ namespace TELLERA.PMU
                 }
                 case "00003F0001FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -648,8 +609,7 @@ namespace TELLERA.PMU
                 }
                 case "00003F0002FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -684,8 +644,7 @@ namespace TELLERA.PMU
                 case "00003F0101FF":
                 case "00003F0102FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -722,8 +681,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600A01FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -735,8 +693,7 @@ namespace TELLERA.PMU
                 case "0100200700FF":
                 case "01001F0700FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -756,8 +713,7 @@ namespace TELLERA.PMU
                 case "0100020700FF":
                 case "01000F0700FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -778,8 +734,7 @@ namespace TELLERA.PMU
                 case "0100820700FF":
                 case "01000E0700FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -797,8 +752,7 @@ namespace TELLERA.PMU
                 }
                 case "01000D0700FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -819,8 +773,7 @@ namespace TELLERA.PMU
                 case "0100030400FF":
                 case "0100040400FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -853,8 +806,7 @@ namespace TELLERA.PMU
                 }
                 case "0000630100FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -884,8 +836,7 @@ namespace TELLERA.PMU
                 }
                 case "0000630101FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -915,8 +866,7 @@ namespace TELLERA.PMU
                 }
                 case "0000630203FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -946,8 +896,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600D00FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -995,8 +944,7 @@ namespace TELLERA.PMU
                 }
                 case "0100230308FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1044,8 +992,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600D03FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1056,8 +1003,7 @@ namespace TELLERA.PMU
                 }
                 case "0000636207FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1083,8 +1029,7 @@ namespace TELLERA.PMU
                 }
                 case "00005D2C07FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1096,8 +1041,7 @@ namespace TELLERA.PMU
                 }
                 case "0000636208FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1126,8 +1070,7 @@ namespace TELLERA.PMU
                     // There is no case for element 1, so this ID's attribute 1 comes from the base
                     // class. Attributes 2 and 4 share the array layout, and 3 and 5 share the
                     // pair.
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 2:
                         case 4:
@@ -1159,8 +1102,7 @@ namespace TELLERA.PMU
                 {
                     // This is the same layout as the 64-entry ID above with only 8 entries.
                     // Indices run from 1 to 8 because each item takes i + 1.
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 2:
                         case 4:
@@ -1188,8 +1130,7 @@ namespace TELLERA.PMU
                 }
                 case "00003D0100FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1212,8 +1153,7 @@ namespace TELLERA.PMU
                 }
                 case "00000D0000FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         // Attributes 1, 2 and 6 all use the same six-byte octet string model.
                         case 1:
@@ -1301,8 +1241,7 @@ namespace TELLERA.PMU
                 case "00000B0000FF":
                 case "00010B0000FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1329,8 +1268,7 @@ namespace TELLERA.PMU
                 case "00000A0064FF":
                 case "00000A0164FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1375,8 +1313,7 @@ namespace TELLERA.PMU
                 }
                 case "00000D0100FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1417,8 +1354,7 @@ namespace TELLERA.PMU
                 case "0000100012FF":
                 case "00001000C0FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1478,8 +1414,7 @@ namespace TELLERA.PMU
                 case "0000100112FF":
                 case "00001001C0FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1536,8 +1471,7 @@ namespace TELLERA.PMU
                 case "00000A1264FF":
                 case "00000AC064FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1576,8 +1510,7 @@ namespace TELLERA.PMU
                 case "00010E00C0FF":
                 case "00010E0001FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1621,8 +1554,7 @@ namespace TELLERA.PMU
                 }
                 case "00005D2C0EFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1654,8 +1586,7 @@ namespace TELLERA.PMU
                 case "00003F0301FF":
                 case "00003F0302FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1684,8 +1615,7 @@ namespace TELLERA.PMU
                 }
                 case "0080070100FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1734,8 +1664,7 @@ namespace TELLERA.PMU
                 case "0000620200FF":
                 case "0000620201FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1769,8 +1698,7 @@ namespace TELLERA.PMU
                 }
                 case "008060030AFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1781,8 +1709,7 @@ namespace TELLERA.PMU
                 }
                 case "00003D0200FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1814,8 +1741,7 @@ namespace TELLERA.PMU
                 case "00005D2C06FF":
                 case "00005D2C0BFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1830,8 +1756,7 @@ namespace TELLERA.PMU
                 case "0000410101FF":
                 case "0000410102FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1875,8 +1800,7 @@ namespace TELLERA.PMU
                 }
                 case "000061610AFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1887,8 +1811,7 @@ namespace TELLERA.PMU
                 }
                 case "000061620AFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1899,8 +1822,7 @@ namespace TELLERA.PMU
                 }
                 case "000161620AFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1911,8 +1833,7 @@ namespace TELLERA.PMU
                 }
                 case "008061620AFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1927,8 +1848,7 @@ namespace TELLERA.PMU
                 }
                 case "008061620BFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1939,8 +1859,7 @@ namespace TELLERA.PMU
                 }
                 case "008061620CFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1951,8 +1870,7 @@ namespace TELLERA.PMU
                 }
                 case "008061620DFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1963,8 +1881,7 @@ namespace TELLERA.PMU
                 }
                 case "0000616100FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1975,8 +1892,7 @@ namespace TELLERA.PMU
                 }
                 case "0000616200FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -1987,8 +1903,7 @@ namespace TELLERA.PMU
                 }
                 case "0000616201FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2002,8 +1917,7 @@ namespace TELLERA.PMU
                 case "0080616202FF":
                 case "0080616203FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2014,8 +1928,7 @@ namespace TELLERA.PMU
                 }
                 case "00800D0000FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2043,8 +1956,7 @@ namespace TELLERA.PMU
                 case "00005D2C1EFF":
                 case "00015D2C1EFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2075,8 +1987,7 @@ namespace TELLERA.PMU
                 case "00005D2C1FFF":
                 case "00015D2C1FFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2105,8 +2016,7 @@ namespace TELLERA.PMU
                 case "00005D2C20FF":
                 case "00015D2C20FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2136,8 +2046,7 @@ namespace TELLERA.PMU
                 case "00805D2D21FF":
                 case "00005D2C21FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2166,8 +2075,7 @@ namespace TELLERA.PMU
                 case "00805D2D23FF":
                 case "00005D2C22FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2196,8 +2104,7 @@ namespace TELLERA.PMU
                 case "00805D2D25FF":
                 case "00005D2C23FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2225,8 +2132,7 @@ namespace TELLERA.PMU
                 case "00000F0003FF":
                 case "00000F0004FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2269,8 +2175,7 @@ namespace TELLERA.PMU
                 case "0100010908FF":
                 case "01000109C0FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         // There is no element 1 case, so the nine IDs of this block get their
                         // attribute 1 model from the base class. Only elements 2 and 3 are
@@ -2307,8 +2212,7 @@ namespace TELLERA.PMU
                 {
                     // All seventeen IDs above share this branch. Only element 2 is modeled, as an
                     // Unsigned32, and every other element goes to the base class.
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelUnsigned32(1U);
                     }
@@ -2318,8 +2222,7 @@ namespace TELLERA.PMU
                 {
                     // This branch and the next build the same Unsigned32 model for two IDs written
                     // as separate cases.
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelUnsigned32(1U);
                     }
@@ -2327,8 +2230,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600232FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelUnsigned32(1U);
                     }
@@ -2337,8 +2239,7 @@ namespace TELLERA.PMU
                 case "0080370000FF":
                 case "0080370001FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2356,8 +2257,7 @@ namespace TELLERA.PMU
                 }
                 case "0100000902FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2368,8 +2268,7 @@ namespace TELLERA.PMU
                 }
                 case "0100000901FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2380,8 +2279,7 @@ namespace TELLERA.PMU
                 }
                 case "0000130000FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         // Negative element numbers -5 and -3 are matched just like the positive
                         // ones. The order of the case labels has no effect on which one is taken.
@@ -2489,8 +2387,7 @@ namespace TELLERA.PMU
                 }
                 case "0000130A01FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2511,8 +2408,7 @@ namespace TELLERA.PMU
                 }
                 case "0000130201FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2577,8 +2473,7 @@ namespace TELLERA.PMU
                 }
                 case "0000130202FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2639,8 +2534,7 @@ namespace TELLERA.PMU
                 }
                 case "0000130203FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2706,8 +2600,7 @@ namespace TELLERA.PMU
                 }
                 case "0000C1C1C7FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2731,8 +2624,7 @@ namespace TELLERA.PMU
                 }
                 case "0000C1C1C8FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2754,8 +2646,7 @@ namespace TELLERA.PMU
                 }
                 case "0000C1C1C9FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2777,8 +2668,7 @@ namespace TELLERA.PMU
                 }
                 case "0000C1C1CAFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2800,8 +2690,7 @@ namespace TELLERA.PMU
                 }
                 case "0000130204FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2872,8 +2761,7 @@ namespace TELLERA.PMU
                 }
                 case "0000130A00FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -2919,8 +2807,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600100FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         // Each ID in this run has its own attribute 2 length (16 or 48 bytes, or
                         // an Unsigned8 for one ID), so the bodies are not interchangeable.
@@ -2930,8 +2817,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600101FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 48);
                     }
@@ -2939,8 +2825,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600102FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 48);
                     }
@@ -2948,8 +2833,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600103FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 48);
                     }
@@ -2957,8 +2841,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600104FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 48);
                     }
@@ -2966,8 +2849,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600105FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 16);
                     }
@@ -2975,8 +2857,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600106FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 16);
                     }
@@ -2984,8 +2865,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600107FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 16);
                     }
@@ -2993,8 +2873,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600108FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelUnsigned8(1U);
                     }
@@ -3002,8 +2881,7 @@ namespace TELLERA.PMU
                 }
                 case "0000600109FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 16);
                     }
@@ -3011,8 +2889,7 @@ namespace TELLERA.PMU
                 }
                 case "000060010AFF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 16);
                     }
@@ -3020,8 +2897,7 @@ namespace TELLERA.PMU
                 }
                 case "0100000200FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 7);
                     }
@@ -3029,8 +2905,7 @@ namespace TELLERA.PMU
                 }
                 case "0100000100FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         // Elements -2 and -1 share the 17-byte length, while element 2 uses 7
                         // bytes. Element 1 has no case here and comes from the base class.
@@ -3058,8 +2933,7 @@ namespace TELLERA.PMU
                 }
                 case "0100000208FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 8);
                     }
@@ -3067,8 +2941,7 @@ namespace TELLERA.PMU
                 }
                 case "0100630200FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3098,8 +2971,7 @@ namespace TELLERA.PMU
                 }
                 case "00015E2228FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelUnsigned16(1U);
                     }
@@ -3108,8 +2980,7 @@ namespace TELLERA.PMU
                 case "0000620100FF":
                 case "0000620101FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3143,8 +3014,7 @@ namespace TELLERA.PMU
                 }
                 case "0080030200FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelUnsigned8(1U);
                     }
@@ -3152,11 +3022,10 @@ namespace TELLERA.PMU
                 }
                 case "00000F0001FF":
                 {
-                    sbyte element = pElement.Element;
                     // There is no element 1 case for this ID, which differs from the two IDs
                     // sharing the same attribute 2 and 4 layout further up. Element 3 is not
                     // modeled either.
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 2:
                         {
@@ -3187,10 +3056,9 @@ namespace TELLERA.PMU
                 case "000160030AFF":
                 case "0080050100FF":
                 {
-                    sbyte element = pElement.Element;
                     // The two IDs share a body without an element 1 case. Elements 2 to 4 are a
                     // Boolean and two Enums, each at index 1.
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 2:
                             return EGCommsCommon.NewDLMSModelBoolean(1U);
@@ -3203,8 +3071,7 @@ namespace TELLERA.PMU
                 }
                 case "00002C0000FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3233,8 +3100,7 @@ namespace TELLERA.PMU
                 }
                 case "0080160000FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3279,8 +3145,7 @@ namespace TELLERA.PMU
                 case "0001600100FF":
                 case "0002600100FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3308,10 +3173,9 @@ namespace TELLERA.PMU
                 case "01000C270000":
                 case "01000C270001":
                 {
-                    sbyte element = pElement.Element;
                     // All eighteen IDs above share this branch. Only element 2 is modeled, as an
                     // Unsigned16.
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelUnsigned16(1U);
                     }
@@ -3319,8 +3183,7 @@ namespace TELLERA.PMU
                 }
                 case "0001130200FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3362,8 +3225,7 @@ namespace TELLERA.PMU
                 }
                 case "0000130200FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3434,8 +3296,7 @@ namespace TELLERA.PMU
                 }
                 case "00000C006FFF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3469,8 +3330,7 @@ namespace TELLERA.PMU
                 }
                 case "0001130000FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3498,8 +3358,7 @@ namespace TELLERA.PMU
                 }
                 case "0001130204FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3532,8 +3391,7 @@ namespace TELLERA.PMU
                 }
                 case "0001130A01FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3566,8 +3424,7 @@ namespace TELLERA.PMU
                 }
                 case "0080180000FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3584,8 +3441,7 @@ namespace TELLERA.PMU
                 }
                 case "0001130A00FF":
                 {
-                    sbyte element = pElement.Element;
-                    switch (element)
+                    switch (pElement.Element)
                     {
                         case 1:
                             return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
@@ -3602,9 +3458,8 @@ namespace TELLERA.PMU
                 }
                 case "00005D2C26FF":
                 {
-                    sbyte element = pElement.Element;
                     // Only the six-byte attribute 1 is modeled for this ID.
-                    if (element == 1)
+                    if (pElement.Element == 1)
                     {
                         return EGCommsCommon.NewDLMSModelOctetString(1U, 6);
                     }
@@ -3627,8 +3482,7 @@ namespace TELLERA.PMU
                 }
                 case "00005D2C2BFF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelUnsigned8(1U);
                     }
@@ -3636,8 +3490,7 @@ namespace TELLERA.PMU
                 }
                 case "0000C1C1C4FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         // The loop runs once, giving a one-item array with the Integer32 at index
                         // 1, matching the declared size.
@@ -3653,8 +3506,7 @@ namespace TELLERA.PMU
                 }
                 case "0001C1C1C4FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 1U, false);
                         for (int i = 0; i < 1; i++)
@@ -3668,8 +3520,7 @@ namespace TELLERA.PMU
                 }
                 case "0001C1C1C6FF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelDateTime(1U);
                     }
@@ -3677,8 +3528,7 @@ namespace TELLERA.PMU
                 }
                 case "008080800BFF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         IEDLMSModelStructure structure = EGCommsCommon.NewDLMSModelStructure();
                         // Two Integer32 values sit at indices 1 and 2. 008080800AFF builds the
@@ -3691,8 +3541,7 @@ namespace TELLERA.PMU
                 }
                 case "008080800CFF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         return EGCommsCommon.NewDLMSModelDateTime(1U);
                     }
@@ -3700,8 +3549,7 @@ namespace TELLERA.PMU
                 }
                 case "008080800AFF":
                 {
-                    sbyte element = pElement.Element;
-                    if (element == 2)
+                    if (pElement.Element == 2)
                     {
                         IEDLMSModelStructure structure = EGCommsCommon.NewDLMSModelStructure();
                         structure.Items.Add(EGCommsCommon.NewDLMSModelInteger32(1U));

@@ -596,11 +596,10 @@ namespace TELLERA.PMU
             switch (pElement.InstanceID)
             {
                 case "0000010000FF":
-                    sbyte element = pElement.Element;
                     // Write is granted only when both the element value and one of the three
                     // client flags match. Any other element of this object, or any other client,
                     // drops through to the base.
-                    if (element == -120 && (boolWrite_PublicClient || boolWrite_MeterReadingClient || boolWrite_PowerCustomerClient))
+                    if (pElement.Element == -120 && (boolWrite_PublicClient || boolWrite_MeterReadingClient || boolWrite_PowerCustomerClient))
                     {
                         return ENAttributeAccessMode.WriteOnly;
                     }
@@ -630,10 +629,9 @@ namespace TELLERA.PMU
             switch (pElement.InstanceID)
             {
                 case "ImageTransfer":
-                    sbyte element = pElement.Element;
                     // Only element 1 of ImageTransfer is covered here. Other elements of
                     // ImageTransfer keep whatever access the base grants.
-                    if (element == 1 && (isFirmwareUpdateClient))
+                    if (pElement.Element == 1 && (isFirmwareUpdateClient))
                     {
                         return ENProcedureAccessMode.Access;
                     }
