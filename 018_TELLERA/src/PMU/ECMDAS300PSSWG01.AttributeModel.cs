@@ -167,7 +167,7 @@ namespace TELLERA.PMU
                                             // structure interface here. The seven fields below are
                                             // added directly to that same object before it is
                                             // placed in the outer structure.
-                                            IEDLMSModelStructure aStruct2 = (IEDLMSModelStructure)aArray;
+                                            IEDLMSModelStructure aStruct2 = aArray;
                                             aStruct2.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(2U));
                                             aStruct2.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(3U));
                                             aStruct2.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(4U));

@@ -56,13 +56,11 @@ namespace TELLERA.PMU
                             // The declared size of 14 and the loop bound of 14 are kept equal;
                             // change both together.
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 14U, false);
-                            // The array's items are reached through the structure interface. The
-                            // cast throws InvalidCastException if the object returned by
-                            // NewDLMSModelArray does not also implement IEDLMSModelStructure. The
-                            // same cast is used for every array in this method.
+                            // An array model is a structure model, so its items are added
+                            // through the same Items list.
                             for (int i = 0; i < 14; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32((uint)(4 + i)));
                             }
                             structure.Items.Add(array);
@@ -81,7 +79,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -526,23 +524,23 @@ namespace TELLERA.PMU
                             IEDLMSModelArray innerArray = EGCommsCommon.NewDLMSModelArray(0U, 7U, false);
                             for (int j = 0; j < 1; j++)
                             {
-                                ((IEDLMSModelStructure)innerArray).Items.Add(
+                                innerArray.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16(2U));
-                                ((IEDLMSModelStructure)innerArray).Items.Add(
+                                innerArray.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16(3U));
-                                ((IEDLMSModelStructure)innerArray).Items.Add(
+                                innerArray.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16(4U));
-                                ((IEDLMSModelStructure)innerArray).Items.Add(
+                                innerArray.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16(5U));
-                                ((IEDLMSModelStructure)innerArray).Items.Add(
+                                innerArray.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32(6U));
-                                ((IEDLMSModelStructure)innerArray).Items.Add(
+                                innerArray.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32(7U));
-                                ((IEDLMSModelStructure)innerArray).Items.Add(
+                                innerArray.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32(8U));
                             }
                             structure.Items.Add(innerArray);
-                            ((IEDLMSModelStructure)array).Items.Add(structure);
+                            array.Items.Add(structure);
                         }
                         return array;
                     }
@@ -590,7 +588,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelOctetString((uint)(i * 2 + 1), 12));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelOctetString((uint)(i * 2 + 2), 6));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -624,7 +622,7 @@ namespace TELLERA.PMU
                                 IEDLMSModelStructure structure = EGCommsCommon.NewDLMSModelStructure();
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelOctetString((uint)(i * 2 + 1), 12));
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelOctetString((uint)(i * 2 + 2), 6));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -825,7 +823,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -855,7 +853,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -885,7 +883,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1020,7 +1018,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1058,7 +1056,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1080,7 +1078,7 @@ namespace TELLERA.PMU
                             // 64. Attributes 2 and 4 share this array.
                             for (uint i = 0U; i < 64U; i += 1U)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32(i + 1U));
                             }
                             return array;
@@ -1110,7 +1108,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 8U, false);
                             for (uint i = 0U; i < 8U; i += 1U)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32(i + 1U));
                             }
                             return array;
@@ -1174,7 +1172,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelDateTime((uint)(i * 3 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelOctetString((uint)(i * 3 + 3), 8));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1197,7 +1195,7 @@ namespace TELLERA.PMU
                                     structure.Items.Add(
                                         EGCommsCommon.NewDLMSModelUnsigned8((uint)(i * 8 + 2) + j));
                                 }
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1226,10 +1224,10 @@ namespace TELLERA.PMU
                                         EGCommsCommon.NewDLMSModelOctetString((uint)(i * 500 + j * 5 + 3), 6));
                                     entry.Items.Add(
                                         EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 500 + j * 5 + 4)));
-                                    ((IEDLMSModelStructure)innerArray).Items.Add(entry);
+                                    innerArray.Items.Add(entry);
                                 }
                                 structure.Items.Add(innerArray);
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1258,7 +1256,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelDate((uint)(i * 3 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned8((uint)(i * 3 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1300,11 +1298,11 @@ namespace TELLERA.PMU
                                     // The fifth item of each entry uses the generic model rather
                                     // than a fixed type.
                                     entry.Items.Add(EGCommsCommon.NewDLMSModelGeneric((uint)(i * 150 + j * 10 + 6)));
-                                    ((IEDLMSModelStructure)innerArray).Items.Add(
+                                    innerArray.Items.Add(
                                         entry);
                                 }
                                 structure.Items.Add(innerArray);
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1365,7 +1363,7 @@ namespace TELLERA.PMU
                             // the same shape uses the same 0-based numbering.
                             for (uint i = 0U; i < 4U; i += 1U)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32(i));
                             }
                             return array;
@@ -1397,7 +1395,7 @@ namespace TELLERA.PMU
                                 end.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
                                 structure.Items.Add(end);
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1423,7 +1421,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 4U, false);
                             for (uint i = 0U; i < 4U; i += 1U)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32(i));
                             }
                             return array;
@@ -1454,7 +1452,7 @@ namespace TELLERA.PMU
                                 end.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
                                 structure.Items.Add(end);
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1492,7 +1490,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelInteger8((uint)(i * 6 + 5)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelOctetString((uint)(i * 6 + 6), 1));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1526,7 +1524,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 2 + 1)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelOctetString((uint)(i * 2 + 2), 6));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1539,10 +1537,10 @@ namespace TELLERA.PMU
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelOctetString((uint)(i * 2 + 1), 1));
                                 IEDLMSModelArray innerArray = EGCommsCommon.NewDLMSModelArray(0U, 1U, false);
-                                ((IEDLMSModelStructure)innerArray).Items.Add(
+                                innerArray.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned8((uint)(i * 2 + 2)));
                                 structure.Items.Add(innerArray);
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1626,7 +1624,7 @@ namespace TELLERA.PMU
                             // to 71.
                             for (uint i = 0U; i < 72U; i += 1U)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32(i));
                             }
                             return array;
@@ -1646,7 +1644,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 3)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 4)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1687,7 +1685,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1779,7 +1777,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelOctetString((uint)(i * 2 + 1), 6));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 2 + 2)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -1975,7 +1973,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 9U, false);
                             for (int i = 0; i < 9; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32((uint)(4 + i)));
                             }
                             structure.Items.Add(array);
@@ -2003,7 +2001,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 6U, false);
                             for (int i = 0; i < 6; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32((uint)(4 + i)));
                             }
                             structure.Items.Add(array);
@@ -2033,7 +2031,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 14U, false);
                             for (int i = 0; i < 14; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32((uint)(4 + i)));
                             }
                             structure.Items.Add(array);
@@ -2062,7 +2060,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 9U, false);
                             for (int i = 0; i < 9; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32((uint)(4 + i)));
                             }
                             structure.Items.Add(array);
@@ -2091,7 +2089,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 6U, false);
                             for (int i = 0; i < 6; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32((uint)(4 + i)));
                             }
                             structure.Items.Add(array);
@@ -2120,7 +2118,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 14U, false);
                             for (int i = 0; i < 14; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned32((uint)(4 + i)));
                             }
                             structure.Items.Add(array);
@@ -2158,7 +2156,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelTime((uint)(i * 2 + 1)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelDate((uint)(i * 2 + 2)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -2314,7 +2312,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 8U, false);
                             for (int i = 0; i < 8; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelOctetString(1U, 6));
                             }
                             return array;
@@ -2324,7 +2322,7 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 8U, false);
                             for (int i = 0; i < 8; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelOctetString(1U, 6));
                             }
                             return array;
@@ -2334,9 +2332,9 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 8U, false);
                             for (int i = 0; i < 8; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(EGCommsCommon.NewDLMSModelOctetString((uint)i, 6));
-                                ((IEDLMSModelStructure)array).Items.Add(EGCommsCommon.NewDLMSModelOctetString((uint)i, 6));
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(EGCommsCommon.NewDLMSModelOctetString((uint)i, 6));
+                                array.Items.Add(EGCommsCommon.NewDLMSModelOctetString((uint)i, 6));
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelBitStringLSBLeading((uint)i, 6));
                             }
                             return array;
@@ -2346,9 +2344,9 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 8U, false);
                             for (int i = 0; i < 8; i++)
                             {
-                                ((IEDLMSModelStructure)array).Items.Add(
+                                array.Items.Add(
                                     EGCommsCommon.NewDLMSModelOctetString((uint)i, 6));
-                                ((IEDLMSModelStructure)array).Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)i));
+                                array.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)i));
                             }
                             return array;
                         }
@@ -2434,7 +2432,7 @@ namespace TELLERA.PMU
                             IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                             entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(6U, 2));
                             entry.Items.Add(EGCommsCommon.NewDLMSModelInteger32(7U));
-                            ((IEDLMSModelStructure)array).Items.Add(entry);
+                            array.Items.Add(entry);
                             structure.Items.Add(array);
                             return structure;
                         }
@@ -2456,7 +2454,7 @@ namespace TELLERA.PMU
                             IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                             entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(6U, 2));
                             entry.Items.Add(EGCommsCommon.NewDLMSModelInteger32(7U));
-                            ((IEDLMSModelStructure)array).Items.Add(entry);
+                            array.Items.Add(entry);
                             structure.Items.Add(array);
                             return structure;
                         }
@@ -2497,7 +2495,7 @@ namespace TELLERA.PMU
                             IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                             entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(6U, 2));
                             entry.Items.Add(EGCommsCommon.NewDLMSModelInteger32(7U));
-                            ((IEDLMSModelStructure)array).Items.Add(entry);
+                            array.Items.Add(entry);
                             structure.Items.Add(array);
                             return structure;
                         }
@@ -2517,7 +2515,7 @@ namespace TELLERA.PMU
                             IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                             entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(6U, 2));
                             entry.Items.Add(EGCommsCommon.NewDLMSModelInteger32(7U));
-                            ((IEDLMSModelStructure)array).Items.Add(entry);
+                            array.Items.Add(entry);
                             structure.Items.Add(array);
                             return structure;
                         }
@@ -2556,7 +2554,7 @@ namespace TELLERA.PMU
                             IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                             entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(6U, 2));
                             entry.Items.Add(EGCommsCommon.NewDLMSModelInteger32(7U));
-                            ((IEDLMSModelStructure)array).Items.Add(entry);
+                            array.Items.Add(entry);
                             structure.Items.Add(array);
                             return structure;
                         }
@@ -2576,7 +2574,7 @@ namespace TELLERA.PMU
                             IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                             entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(6U, 2));
                             entry.Items.Add(EGCommsCommon.NewDLMSModelInteger32(7U));
-                            ((IEDLMSModelStructure)array).Items.Add(entry);
+                            array.Items.Add(entry);
                             structure.Items.Add(array);
                             return structure;
                         }
@@ -2718,7 +2716,7 @@ namespace TELLERA.PMU
                             IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                             entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(6U, 2));
                             entry.Items.Add(EGCommsCommon.NewDLMSModelInteger32(7U));
-                            ((IEDLMSModelStructure)array).Items.Add(entry);
+                            array.Items.Add(entry);
                             structure.Items.Add(array);
                             return structure;
                         }
@@ -2738,7 +2736,7 @@ namespace TELLERA.PMU
                             IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                             entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(6U, 2));
                             entry.Items.Add(EGCommsCommon.NewDLMSModelInteger32(7U));
-                            ((IEDLMSModelStructure)array).Items.Add(entry);
+                            array.Items.Add(entry);
                             structure.Items.Add(array);
                             return structure;
                         }
@@ -2960,7 +2958,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -3003,7 +3001,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelInteger8((uint)(i * 4 + 2)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 4 + 3)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -3046,7 +3044,7 @@ namespace TELLERA.PMU
                                     EGCommsCommon.NewDLMSModelTime((uint)(i * 2 + 1)));
                                 structure.Items.Add(
                                     EGCommsCommon.NewDLMSModelDate((uint)(i * 2 + 2)));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -3092,7 +3090,7 @@ namespace TELLERA.PMU
                             structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32(1U));
                             structure.Items.Add(EGCommsCommon.NewDLMSModelOctetString(2U, 0));
                             structure.Items.Add(EGCommsCommon.NewDLMSModelOctetString(3U, 0));
-                            ((IEDLMSModelStructure)array).Items.Add(structure);
+                            array.Items.Add(structure);
                             return array;
                         }
                     }
@@ -3132,10 +3130,10 @@ namespace TELLERA.PMU
                                     // As in the 49-entry block, the last item of each entry is
                                     // generic.
                                     entry.Items.Add(EGCommsCommon.NewDLMSModelGeneric((uint)(i * 12 * 2 * 6 + j * 6 + 6)));
-                                    ((IEDLMSModelStructure)innerArray).Items.Add(entry);
+                                    innerArray.Items.Add(entry);
                                 }
                                 structure.Items.Add(innerArray);
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -3212,7 +3210,7 @@ namespace TELLERA.PMU
                                 entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(5U + i * 2U + 1U, 2));
                                 entry.Items.Add(
                                     EGCommsCommon.NewDLMSModelInteger32(5U + i * 2U + 2U));
-                                ((IEDLMSModelStructure)array).Items.Add(entry);
+                                array.Items.Add(entry);
                                 i += 1U;
                             }
                             structure.Items.Add(array);
@@ -3253,7 +3251,7 @@ namespace TELLERA.PMU
                                 entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(5U + i * 2U + 1U, 2));
                                 entry.Items.Add(
                                     EGCommsCommon.NewDLMSModelInteger32(5U + i * 2U + 2U));
-                                ((IEDLMSModelStructure)array).Items.Add(entry);
+                                array.Items.Add(entry);
                             }
                             structure.Items.Add(array);
                             return structure;
@@ -3280,7 +3278,7 @@ namespace TELLERA.PMU
                                 entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(5U + i * 2U + 1U, 2));
                                 entry.Items.Add(
                                     EGCommsCommon.NewDLMSModelInteger32(5U + i * 2U + 2U));
-                                ((IEDLMSModelStructure)array).Items.Add(entry);
+                                array.Items.Add(entry);
                             }
                             structure.Items.Add(array);
                             return structure;
@@ -3321,7 +3319,7 @@ namespace TELLERA.PMU
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelBitStringMSBLeading(i * 10U + 8U, 1));
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelDate(i * 10U + 9U));
                                 structure.Items.Add(EGCommsCommon.NewDLMSModelDate(i * 10U + 10U));
-                                ((IEDLMSModelStructure)array).Items.Add(structure);
+                                array.Items.Add(structure);
                             }
                             return array;
                         }
@@ -3380,7 +3378,7 @@ namespace TELLERA.PMU
                             IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                             entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(6U, 2));
                             entry.Items.Add(EGCommsCommon.NewDLMSModelInteger32(7U));
-                            ((IEDLMSModelStructure)array).Items.Add(entry);
+                            array.Items.Add(entry);
                             structure.Items.Add(array);
                             return structure;
                         }
@@ -3497,7 +3495,7 @@ namespace TELLERA.PMU
                         IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 1U, false);
                         for (int i = 0; i < 1; i++)
                         {
-                            ((IEDLMSModelStructure)array).Items.Add(
+                            array.Items.Add(
                                 EGCommsCommon.NewDLMSModelInteger32(1U));
                         }
                         return array;
@@ -3511,7 +3509,7 @@ namespace TELLERA.PMU
                         IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 1U, false);
                         for (int i = 0; i < 1; i++)
                         {
-                            ((IEDLMSModelStructure)array).Items.Add(
+                            array.Items.Add(
                                 EGCommsCommon.NewDLMSModelInteger32(1U));
                         }
                         return array;
