@@ -117,7 +117,7 @@ namespace TELLERA.PMU
 			// Method lookups take an ESElement holding the logical name and a negative index. The
 			// lookups for attributes take the name and index directly. The method is added only
 			// when some access is granted, so an object may end up with no extra method.
-			MM = base.GetCOSEMMethodAccessMode (new ESElement("00005E2C0302", -1, (ushort)0), pLogicalDevice, pClientID);
+			MM = base.GetCOSEMMethodAccessMode (new ESElement("00005E2C0302", -1, 0), pLogicalDevice, pClientID);
 			if (MM != ENMethodAccessMode.NoAccess)
 			{
 				item.Methods.Add (EGCommsCommon.NewDLMSMethod(ERMDAS302PSMETS2.COSEMMethod00005E2C0302FF, -1, MM));
@@ -165,7 +165,7 @@ namespace TELLERA.PMU
 			}
 			// This object gets both an extra attribute and an extra method under index -1. The two
 			// are looked up separately, so either one can be present without the other.
-			MM = base.GetCOSEMMethodAccessMode (new ESElement("000060030AFF", -1, (ushort)0), pLogicalDevice, pClientID);
+			MM = base.GetCOSEMMethodAccessMode (new ESElement("000060030AFF", -1, 0), pLogicalDevice, pClientID);
 			if (MM != ENMethodAccessMode.NoAccess)
 			{
 				item.Methods.Add (EGCommsCommon.NewDLMSMethod(ERMDAS302PSMETS2.COSEMMethod000060030AFFFF, -1, MM));
@@ -579,27 +579,27 @@ namespace TELLERA.PMU
 			// This object takes five extra methods, -1 through -5, with resource suffixes FF down
 			// to FB. Each is added only if its own access lookup grants something, so the count
 			// can be anywhere from 0 to 5.
-			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -1, (ushort)0), pLogicalDevice, pClientID);
+			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -1, 0), pLogicalDevice, pClientID);
 			if (MM != ENMethodAccessMode.NoAccess)
 			{
 				item.Methods.Add (EGCommsCommon.NewDLMSMethod(ERMDAS302PSMETS2.COSEMMethod0080010203FFFF, -1, MM));
 			}
-			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -2, (ushort)0), pLogicalDevice, pClientID);
+			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -2, 0), pLogicalDevice, pClientID);
 			if (MM != ENMethodAccessMode.NoAccess)
 			{
 				item.Methods.Add (EGCommsCommon.NewDLMSMethod(ERMDAS302PSMETS2.COSEMMethod0080010203FFFE, -2, MM));
 			}
-			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -3, (ushort)0), pLogicalDevice, pClientID);
+			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -3, 0), pLogicalDevice, pClientID);
 			if (MM != ENMethodAccessMode.NoAccess)
 			{
 				item.Methods.Add (EGCommsCommon.NewDLMSMethod(ERMDAS302PSMETS2.COSEMMethod0080010203FFFD, -3, MM));
 			}
-			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -4, (ushort)0), pLogicalDevice, pClientID);
+			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -4, 0), pLogicalDevice, pClientID);
 			if (MM != ENMethodAccessMode.NoAccess)
 			{
 				item.Methods.Add (EGCommsCommon.NewDLMSMethod(ERMDAS302PSMETS2.COSEMMethod0080010203FFFC, -4, MM));
 			}
-			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -5, (ushort)0), pLogicalDevice, pClientID);
+			MM = base.GetCOSEMMethodAccessMode (new ESElement("0080010203FF", -5, 0), pLogicalDevice, pClientID);
 			if (MM != ENMethodAccessMode.NoAccess)
 			{
 				item.Methods.Add (EGCommsCommon.NewDLMSMethod(ERMDAS302PSMETS2.COSEMMethod0080010203FFFB, -5, MM));

@@ -595,27 +595,27 @@ namespace TELLERA.PMU
                 // Client 0x10 uses "00002B01FFFF", with 0xFF in the E byte. This code appears in
                 // none of the GetDLMSClass groups above.
                 case 0x10:
-                    return EGCommsCommon.NewFrameCounterReference(true, false, (ushort)1, "00002B01FFFF", (sbyte)2, EGCommsCommon.NewDLMSModelUnsigned32((UInt32)1), (ushort)1);
+                    return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B01FFFF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1), 1);
                 // Each of the following clients maps to a 0.0.43.1.E.255 object whose E value
                 // matches a class-1 entry above. For example, client 0x23 maps to 00002B0117FF. If
                 // a client is added, its counter code must also be added to the class 1 group.
                 case 0x23:
-                    return EGCommsCommon.NewFrameCounterReference(true, false, (ushort)1, "00002B0117FF", (sbyte)2, EGCommsCommon.NewDLMSModelUnsigned32((UInt32)1), (ushort)1);
+                    return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0117FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1), 1);
                 case 0x20:
-                    return EGCommsCommon.NewFrameCounterReference(true, false, (ushort)1, "00002B0114FF", (sbyte)2, EGCommsCommon.NewDLMSModelUnsigned32((UInt32)1), (ushort)1);
+                    return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0114FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1), 1);
                 case 0x24:
-                    return EGCommsCommon.NewFrameCounterReference(true, false, (ushort)1, "00002B0118FF", (sbyte)2, EGCommsCommon.NewDLMSModelUnsigned32((UInt32)1), (ushort)1);
+                    return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0118FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1), 1);
                 case 0x33:
-                    return EGCommsCommon.NewFrameCounterReference(true, false, (ushort)1, "00002B0121FF", (sbyte)2, EGCommsCommon.NewDLMSModelUnsigned32((UInt32)1), (ushort)1);
+                    return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0121FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1), 1);
                 case 0x30:
-                    return EGCommsCommon.NewFrameCounterReference(true, false, (ushort)1, "00002B011EFF", (sbyte)2, EGCommsCommon.NewDLMSModelUnsigned32((UInt32)1), (ushort)1);
+                    return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B011EFF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1), 1);
                 case 0x70:
-                    return EGCommsCommon.NewFrameCounterReference(true, false, (ushort)1, "00002B0150FF", (sbyte)2, EGCommsCommon.NewDLMSModelUnsigned32((UInt32)1), (ushort)1);
+                    return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0150FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1), 1);
                 case 0x53:
-                    return EGCommsCommon.NewFrameCounterReference(true, false, (ushort)1, "00002B0135FF", (sbyte)2, EGCommsCommon.NewDLMSModelUnsigned32((UInt32)1), (ushort)1);
+                    return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00002B0135FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1), 1);
                 // Client 0x00 uses the 0.128.43.1.0.255 object, which is also listed as class 1.
                 case 0x00:
-                    return EGCommsCommon.NewFrameCounterReference(true, false, (ushort)1, "00802B0100FF", (sbyte)2, EGCommsCommon.NewDLMSModelUnsigned32((UInt32)1), (ushort)1);
+                    return EGCommsCommon.NewFrameCounterReference(true, false, 1, "00802B0100FF", 2, EGCommsCommon.NewDLMSModelUnsigned32(1), 1);
                 // Unlisted client IDs get the family-wide frame counter reference. Any client
                 // handled here therefore never reaches the base rule.
                 default:

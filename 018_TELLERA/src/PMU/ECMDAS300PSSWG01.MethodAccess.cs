@@ -17,13 +17,13 @@ namespace TELLERA.PMU
             // so at most one flag is true per call. On any other logical device every flag is
             // false and only the clock case, which tests pClientID directly, can still return
             // here.
-            bool bIsPublicClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID ==(byte) 0x0;           
-            bool bIsMeterProgramClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == (byte)0x10;
-            bool bIsSSWGClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == (byte)0x20;
-            bool bSSWG2Client = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == (byte)0x30;
-            bool bLocalMantClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == (byte)0x40;
-            bool bRemoteMantClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == (byte)0x50;
-            bool bDisplMeterClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == (byte)0x60;
+            bool bIsPublicClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == 0x0;           
+            bool bIsMeterProgramClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == 0x10;
+            bool bIsSSWGClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == 0x20;
+            bool bSSWG2Client = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == 0x30;
+            bool bLocalMantClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == 0x40;
+            bool bRemoteMantClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == 0x50;
+            bool bDisplMeterClient = (pLogicalDevice == 0x1 || pLogicalDevice == 45) && pClientID == 0x60;
 
 
 

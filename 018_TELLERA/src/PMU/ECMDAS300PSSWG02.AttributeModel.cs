@@ -3200,11 +3200,10 @@ namespace TELLERA.PMU
                             IEDLMSModelArray array = EGCommsCommon.NewDLMSModelArray(0U, 80U, false);
                             // The entries are numbered on from the five fields built above. Entry
                             // i gets indices 5 + 2i + 1 and 5 + 2i + 2, so i = 0 gives 6 and 7,
-                            // and i = 79 gives 164 and 165. The ulong cast in the test does not
-                            // change the bounds: the loop runs exactly 80 times, matching the
-                            // declared size of 80.
+                            // and i = 79 gives 164 and 165. The loop runs exactly 80 times,
+                            // matching the declared size of 80.
                             uint i = 0U;
-                            while ((ulong)i < 80UL)
+                            while (i < 80UL)
                             {
                                 IEDLMSModelStructure entry = EGCommsCommon.NewDLMSModelStructure();
                                 entry.Items.Add(EGCommsCommon.NewDLMSModelOctetString(5U + i * 2U + 1U, 2));

@@ -1165,15 +1165,15 @@ namespace TELLERA.PMU
 							for (uint eta = 1; eta <= 20; eta++)
 							{
 								structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(10 * eta));
-								structure.Items.Add(EGCommsCommon.NewDLMSModelBoolean((uint)(10 * eta + 1)));
-								structure.Items.Add(EGCommsCommon.NewDLMSModelOctetString((uint)(10 * eta + 2), 6));
-								structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(10 * eta + 3)));
-								structure.Items.Add(EGCommsCommon.NewDLMSModelTime((uint)(10 * eta + 4)));
-								structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(10 * eta + 5)));
-								structure.Items.Add(EGCommsCommon.NewDLMSModelBitStringMSBLeading((uint)(10 * eta + 6), 7));
-								structure.Items.Add(EGCommsCommon.NewDLMSModelBitStringMSBLeading((uint)(10 * eta + 7), 9));
-								structure.Items.Add(EGCommsCommon.NewDLMSModelDate((uint)(10 * eta + 8)));
-								structure.Items.Add(EGCommsCommon.NewDLMSModelDate((uint)(10 * eta + 9)));
+								structure.Items.Add(EGCommsCommon.NewDLMSModelBoolean(10 * eta + 1));
+								structure.Items.Add(EGCommsCommon.NewDLMSModelOctetString(10 * eta + 2, 6));
+								structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(10 * eta + 3));
+								structure.Items.Add(EGCommsCommon.NewDLMSModelTime(10 * eta + 4));
+								structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(10 * eta + 5));
+								structure.Items.Add(EGCommsCommon.NewDLMSModelBitStringMSBLeading(10 * eta + 6, 7));
+								structure.Items.Add(EGCommsCommon.NewDLMSModelBitStringMSBLeading(10 * eta + 7, 9));
+								structure.Items.Add(EGCommsCommon.NewDLMSModelDate(10 * eta + 8));
+								structure.Items.Add(EGCommsCommon.NewDLMSModelDate(10 * eta + 9));
 							}
 							return structure;
 					}

@@ -2856,16 +2856,16 @@ namespace TELLERA.PMU
                             // header ids 1-9.
                             for (UInt32 i = 1; i <= 20; i++)
                             {
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 10 + 0))); // id_script 
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelBoolean((uint)(i * 10 + 1))); // execution_weekday 
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelOctetString((uint)(i * 10 + 2), 6)); // execution_specific_day 
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 10 + 3))); // execution_specific_day_ed 
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelTime((uint)(i * 10 + 4))); // execution_time 
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 10 + 5))); // execution_rank_ed 
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelBitStringMSBLeading((uint)(i * 10 + 6), 7)); // execution_days 
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelBitStringMSBLeading((uint)(i * 10 + 7), 9)); // execution_months 
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelDate((uint)(i * 10 + 8))); // from_date 
-                                struc.Items.Add(EGCommsCommon.NewDLMSModelDate((uint)(i * 10 + 9))); // until_date                                 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(i * 10 + 0)); // id_script 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelBoolean(i * 10 + 1)); // execution_weekday 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelOctetString(i * 10 + 2, 6)); // execution_specific_day 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(i * 10 + 3)); // execution_specific_day_ed 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelTime(i * 10 + 4)); // execution_time 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(i * 10 + 5)); // execution_rank_ed 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelBitStringMSBLeading(i * 10 + 6, 7)); // execution_days 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelBitStringMSBLeading(i * 10 + 7, 9)); // execution_months 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelDate(i * 10 + 8)); // from_date 
+                                struc.Items.Add(EGCommsCommon.NewDLMSModelDate(i * 10 + 9)); // until_date                                 
                             }
                             return struc;
                     }
