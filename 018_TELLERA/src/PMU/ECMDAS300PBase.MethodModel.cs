@@ -6,15 +6,13 @@ namespace TELLERA.PMU
 	{
 		public override IEDLMSModelItem GetDLMSMethodModel(ESElement pElement)
 		{
-			string instanceID = pElement.InstanceID;
-			switch (instanceID)
+			switch (pElement.InstanceID)
 			{
 			// Each case returns the parameter shape for one method index of that object; any other
 			// index breaks out and falls through to the base definition.
 			case "00000A0001FF":
 			{
-				sbyte element5 = pElement.Element;
-				if (element5 == 1)
+				if (pElement.Element == 1)
 				{
 					return EGCommsCommon.NewDLMSModelUnsigned16(1u);
 				}
@@ -22,8 +20,7 @@ namespace TELLERA.PMU
 			}
 			case "0080040000FF":
 			{
-				sbyte element4 = pElement.Element;
-				if (element4 == 1)
+				if (pElement.Element == 1)
 				{
 					return EGCommsCommon.NewDLMSModelUnsigned16(1u);
 				}
@@ -68,8 +65,7 @@ namespace TELLERA.PMU
 				break;
 			case "0080030800FF":
 			{
-				sbyte element3 = pElement.Element;
-				if (element3 == 1)
+				if (pElement.Element == 1)
 				{
 					return EGCommsCommon.NewDLMSModelUnsigned16(1u);
 				}

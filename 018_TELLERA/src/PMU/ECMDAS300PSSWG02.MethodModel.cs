@@ -14,12 +14,11 @@ namespace TELLERA.PMU
         /// </summary>
         public override IEDLMSModelItem GetDLMSMethodModel(ESElement pElement)
         {
-            string classinstanceid = pElement.InstanceID;
 
             // Matching compares the exact text of InstanceID, so the codes must stay upper-case
             // hex with no separators. Otherwise the lookup silently falls through to the base
             // class.
-            switch (classinstanceid)
+            switch (pElement.InstanceID)
             {
                 // These objects share one rule: method 1 takes an 8-bit integer. Adding a code to
                 // this list gives it that model and no other.

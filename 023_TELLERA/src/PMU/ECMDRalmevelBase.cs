@@ -579,9 +579,8 @@ namespace TELLERA.PMU
 			// Procedure rights are granted only to client 12 on logical device 1. Every other
 			// pairing gets whatever the base returns.
 			bool translated = (pLogicalDevice == 1) && (pClientID == 12);
-			string instanceID = pElement.InstanceID;
 
-			switch (instanceID)
+			switch (pElement.InstanceID)
 			{
 				case "Scheduler":
 					// Only procedure ids 1 to 4, 8 and 9 of the Scheduler instance are opened for
@@ -1139,9 +1138,8 @@ namespace TELLERA.PMU
 		/// <returns>An IEDLMSModelItem for executing Procedure defined by <paramref name="pElement"/></returns>
 		public override IEDLMSModelItem GetDLMSProcedureModel(ESElement pElement)
 		{
-			string instanceID = pElement.InstanceID;
 
-			switch (instanceID)
+			switch (pElement.InstanceID)
 			{
 				case "Scheduler":
 					// The element id selects which Scheduler procedure is modelled. Only id 1 has
