@@ -46,17 +46,17 @@ namespace TELLERA.PMU
 					// Method 1 takes an octet string followed by an Unsigned32; method 2 below
 					// takes the same two items in the reverse order, so the order of the Add calls
 					// matters.
-					IEDLMSModelStructure iEDLMSModelStructure2 = EGCommsCommon.NewDLMSModelStructure();
-					iEDLMSModelStructure2.Items.Add(EGCommsCommon.NewDLMSModelOctetString(1u, 0));
-					iEDLMSModelStructure2.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32(2u));
-					return iEDLMSModelStructure2;
+					IEDLMSModelStructure structure = EGCommsCommon.NewDLMSModelStructure();
+					structure.Items.Add(EGCommsCommon.NewDLMSModelOctetString(1u, 0));
+					structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32(2u));
+					return structure;
 				}
 				case 2:
 				{
-					IEDLMSModelStructure iEDLMSModelStructure = EGCommsCommon.NewDLMSModelStructure();
-					iEDLMSModelStructure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32(1u));
-					iEDLMSModelStructure.Items.Add(EGCommsCommon.NewDLMSModelOctetString(2u, 0));
-					return iEDLMSModelStructure;
+					IEDLMSModelStructure structure = EGCommsCommon.NewDLMSModelStructure();
+					structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned32(1u));
+					structure.Items.Add(EGCommsCommon.NewDLMSModelOctetString(2u, 0));
+					return structure;
 				}
 				case 3:
 				case 4:

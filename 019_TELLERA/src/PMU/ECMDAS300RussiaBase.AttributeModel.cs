@@ -180,15 +180,15 @@ namespace TELLERA.PMU {
                         case 2: {
                                 // Thirty entries of unsigned16, date and unsigned8, with ids three
                                 // per entry: entry 0 uses 1, 2, 3 and entry 29 uses 88, 89, 90.
-                                IEDLMSModelArray lRetArray3 = EGCommsCommon.NewDLMSModelArray(0u, 30u, false);
+                                IEDLMSModelArray lRetArray = EGCommsCommon.NewDLMSModelArray(0u, 30u, false);
                                 for (int iCons = 0; iCons < 30; iCons++) {
                                     IEDLMSModelStructure lStructItem = EGCommsCommon.NewDLMSModelStructure();
                                     lStructItem.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(iCons * 3 + 1)));
                                     lStructItem.Items.Add(EGCommsCommon.NewDLMSModelDate((uint)(iCons * 3 + 2)));
                                     lStructItem.Items.Add(EGCommsCommon.NewDLMSModelUnsigned8((uint)(iCons * 3 + 3)));
-                                    lRetArray3.Items.Add(lStructItem);
+                                    lRetArray.Items.Add(lStructItem);
                                 }
-                                return lRetArray3;
+                                return lRetArray;
                             }
                     }
                     break;
@@ -330,14 +330,14 @@ namespace TELLERA.PMU {
                     if (pElement.Element == 2) {
                         // A single structure is modelled: a date-time with id 1, then twelve
                         // unsigned16 values with ids 2 to 13.
-                        IEDLMSModelArray lArray7895 = EGCommsCommon.NewDLMSModelArray(0u, 13u, false);
-                        IEDLMSModelStructure lStruct7895 = EGCommsCommon.NewDLMSModelStructure();
-                        lStruct7895.Items.Add(EGCommsCommon.NewDLMSModelDateTime(1u));
+                        IEDLMSModelArray lArray = EGCommsCommon.NewDLMSModelArray(0u, 13u, false);
+                        IEDLMSModelStructure lStruct = EGCommsCommon.NewDLMSModelStructure();
+                        lStruct.Items.Add(EGCommsCommon.NewDLMSModelDateTime(1u));
                         for (uint iCons = 2u; iCons <= 13u; iCons++) {
-                            lStruct7895.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(iCons));
+                            lStruct.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16(iCons));
                         }
-                        lArray7895.Items.Add(lStruct7895);
-                        return lArray7895;
+                        lArray.Items.Add(lStruct);
+                        return lArray;
                     }
                     break;
                 case "0100200700FF":

@@ -60,26 +60,26 @@ namespace TELLERA.PMU
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600104FF, "0000600104FF", 1, 0, 2, 0, pLogicalDevice, pClientID);   //RAM version
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600105FF, "0000600105FF", 1, 0, 2, 0, pLogicalDevice, pClientID);   //Software version
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject000060010AFF, "000060010AFF", 1, 0, 2, 0, pLogicalDevice, pClientID);   //PU software signature
-            IEDLMSCOSEMObject obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600106FF, "0000600106FF", 1, 0, 2, 0, pLogicalDevice, pClientID);   //The version of PPM
+            IEDLMSCOSEMObject cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600106FF, "0000600106FF", 1, 0, 2, 0, pLogicalDevice, pClientID);   //The version of PPM
             // Attribute indices -1 and -2 are pseudo-attributes that are not part of the standard
             // class. Each one is added only when the access table gives it some access for this
             // logical device and client, so a client with no access never sees it.
             ENAttributeAccessMode attributeAccessMode = GetCOSEMAttributeAccessMode("0000600106FF", -1, pLogicalDevice, pClientID);
             if (attributeAccessMode != ENAttributeAccessMode.NoAccess)
-                obj.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300RussiaBase.COSEMAttributeACORVersion, -1, attributeAccessMode));
+                cosemObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300RussiaBase.COSEMAttributeACORVersion, -1, attributeAccessMode));
             attributeAccessMode = GetCOSEMAttributeAccessMode("0000600106FF", -2, pLogicalDevice, pClientID);
             if (attributeAccessMode != ENAttributeAccessMode.NoAccess)
-                obj.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300RussiaBase.COSEMAttributeMCORVersion, -2, attributeAccessMode));
+                cosemObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300RussiaBase.COSEMAttributeMCORVersion, -2, attributeAccessMode));
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600107FF, "0000600107FF", 1, 0, 2, 0, pLogicalDevice, pClientID);   //Date of manufacture
-            // obj is reused here for a new object. The pseudo-attribute checks below must query
+            // cosemObject is reused here for a new object. The pseudo-attribute checks below must query
             // this object's logical name string, not the previous one.
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0100000200FF, "0100000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);   //Logical Device Name
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0100000200FF, "0100000200FF", 1, 0, 2, 0, pLogicalDevice, pClientID);   //Logical Device Name
             attributeAccessMode = GetCOSEMAttributeAccessMode("0100000200FF", -1, pLogicalDevice, pClientID);
             if (attributeAccessMode != ENAttributeAccessMode.NoAccess)
-                obj.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300RussiaBase.COSEMAttributeACORVersion, -1, attributeAccessMode));
+                cosemObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300RussiaBase.COSEMAttributeACORVersion, -1, attributeAccessMode));
             attributeAccessMode = GetCOSEMAttributeAccessMode("0100000200FF", -2, pLogicalDevice, pClientID);
             if (attributeAccessMode != ENAttributeAccessMode.NoAccess)
-                obj.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300RussiaBase.COSEMAttributeMCORVersion, -2, attributeAccessMode));
+                cosemObject.Attributes.Add(EGCommsCommon.NewDLMSAttribute(ERMDAS300RussiaBase.COSEMAttributeMCORVersion, -2, attributeAccessMode));
             if (group.Items.Count > 0)
                 res.Add(group);
             #endregion
@@ -135,12 +135,12 @@ namespace TELLERA.PMU
                 // Selective access is attached to attribute index 1, which is the second
                 // attribute, the profile buffer. The count check skips this when access filtering
                 // left one attribute or none, which avoids an out-of-range index.
-                obj = CreateCOSEMObject(group, string.Format(ERMDAS300RussiaBase.COSEMObject000062020cFF, contractCount), string.Format("00006202{0:X2}FF", contractCount), 7, 1, 8, 2, pLogicalDevice, pClientID); //PC_MSTR Capture logic for the current month-end
+                cosemObject = CreateCOSEMObject(group, string.Format(ERMDAS300RussiaBase.COSEMObject000062020cFF, contractCount), string.Format("00006202{0:X2}FF", contractCount), 7, 1, 8, 2, pLogicalDevice, pClientID); //PC_MSTR Capture logic for the current month-end
                 // The descriptor arguments 7, 1, 2, 1 are class 7, version 1, attribute 2, and
                 // selector 1. They must match the class and attribute that the object was created
                 // with.
-                if (obj.Attributes.Count > 1)
-                    obj.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                if (cosemObject.Attributes.Count > 1)
+                    cosemObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
             // A second loop over contracts keeps the previous-month items after the current-month
             // ones in the display.
@@ -150,9 +150,9 @@ namespace TELLERA.PMU
                 // The lockout flag code is the contract number plus 40, written in hex. Contract 1
                 // gives 0x29, so the code is 00005E2229FF, and contract 2 gives 00005E222AFF.
                 CreateCOSEMObject(group, string.Format(ERMDAS300RussiaBase.COSEMObject00005E22pcFF, contractCount), string.Format("00005E22{0:X2}FF", contractCount + 40), 1, 0, 2, 0, pLogicalDevice, pClientID);//Passive RAB Lockout Flag
-                obj = CreateCOSEMObject(group, string.Format(ERMDAS300RussiaBase.COSEMObject000062010cFF, contractCount), string.Format("00006201{0:X2}FF", contractCount), 7, 1, 8, 2, pLogicalDevice, pClientID);//Capture of PC_MSTP + Ownership
-                if (obj.Attributes.Count > 1)
-                    obj.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+                cosemObject = CreateCOSEMObject(group, string.Format(ERMDAS300RussiaBase.COSEMObject000062010cFF, contractCount), string.Format("00006201{0:X2}FF", contractCount), 7, 1, 8, 2, pLogicalDevice, pClientID);//Capture of PC_MSTP + Ownership
+                if (cosemObject.Attributes.Count > 1)
+                    cosemObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
                 // The buffer code is the contract number plus 10, written in hex. Contract 1 gives
                 // 0x0B, so the code is 000000010BFF. The display name and the logical name string
                 // are formatted from different inputs, so a change to the offset here must be
@@ -177,78 +177,78 @@ namespace TELLERA.PMU
             #region Event Handling
             group = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAS300RussiaBase.COSEMGroupEventHandling);
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B00FF, "0000600B00FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //THE COUNTER EVENTS
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636200FF, "0000636200FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Magnetic on event
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636200FF, "0000636200FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Magnetic on event
             // The same rule applies as for profiles above: selective access goes only on the
             // buffer attribute, and only when it was created.
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
 
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E2269FF, "00015E2269FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //Removing the magnetic event masks
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B01FF, "0000600B01FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //THE COUNTER EVENTS
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636201FF, "0000636201FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //EVENT LOG OPEN THE METER COVER
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636201FF, "0000636201FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //EVENT LOG OPEN THE METER COVER
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E226AFF, "00015E226AFF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             //Removing the masks of the events log Opening the cover of the meter
 
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B05FF, "0000600B05FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //EVENTS COUNTER
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636205FF, "0000636205FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //LOG EVENTS Minor lack of meter power (PPM)
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636205FF, "0000636205FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //LOG EVENTS Minor lack of meter power (PPM)
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00005E2250FF, "00005E2250FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //Removing the masks for the loss of meter power (PPM)
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E226BFF, "00015E226BFF", 1, 0, 2, 0, pLogicalDevice, pClientID); //Removing the masks for erasing the events log
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B09FF, "0000600B09FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //THE COUNTER EVENTS
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636209FF, "0000636209FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //EVENT LOG of erasing profiles IM
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636209FF, "0000636209FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //EVENT LOG of erasing profiles IM
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E226CFF, "00015E226CFF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             //Removing the masks for the events log Erasing the IM profiles
 
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B06FF, "0000600B06FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //THE COUNTER EVENTS
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636206FF, "0000636206FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //EVENT LOG of erasing the load profiles
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636206FF, "0000636206FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //EVENT LOG of erasing the load profiles
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E226DFF, "00015E226DFF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             //Deleting the Masks for the Erasing the Profiles of the Load Event Log
 
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B07FF, "0000600B07FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //THE COUNTER EVENTS
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636207FF, "0000636207FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Event log. Meter table reset
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636207FF, "0000636207FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Event log. Meter table reset
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
 
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B03FF, "0000600B03FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //THE COUNTER EVENTS
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E226EFF, "00015E226EFF", 1, 0, 2, 0, pLogicalDevice, pClientID);//Resetting table masks. Device Meter
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636203FF, "0000636203FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Event log. Meter profile reset
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636203FF, "0000636203FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Event log. Meter profile reset
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E226FFF, "00015E226FFF", 1, 0, 2, 0, pLogicalDevice, pClientID);//Resetting the profile masks. Device Meter
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B04FF, "0000600B04FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //THE COUNTER EVENTS
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636204FF, "0000636204FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Event log. All profiles are reset
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636204FF, "0000636204FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Event log. All profiles are reset
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E2270FF, "00015E2270FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
             //Resetting the masks of all profiles
 
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B08FF, "0000600B08FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //THE COUNTER EVENTS
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636208FF, "0000636208FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Event Log. Clear profiles of new tariffs
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636208FF, "0000636208FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //Event Log. Clear profiles of new tariffs
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E2271FF, "00015E2271FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
@@ -267,9 +267,9 @@ namespace TELLERA.PMU
             //LIMITS TIMES, VOLTAGE A DIFFERENCE TIME, VOLTAGE DROPS AND INVOLVEMENTS
 
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600B02FF, "0000600B02FF", 1, 0, 2, 0, pLogicalDevice, pClientID); //THE COUNTER EVENTS
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636202FF, "0000636202FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //RKRZ LOG
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000636202FF, "0000636202FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //RKRZ LOG
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject00015E2272FF, "00015E2272FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
@@ -468,14 +468,14 @@ namespace TELLERA.PMU
             #region Load profiles
             group = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAS300RussiaBase.COSEMGroupLoadProfiles);
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600A07FF, "0000600A07FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0100630100FF, "0100630100FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //The half-hour profile of the first energies
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0100630100FF, "0100630100FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //The half-hour profile of the first energies
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
 
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000600A08FF, "0000600A08FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0100630200FF, "0100630200FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //The half-hour profile of the second power
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0100630200FF, "0100630200FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //The half-hour profile of the second power
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             if (group.Items.Count > 0)
                 res.Add(group);
             #endregion
@@ -490,9 +490,9 @@ namespace TELLERA.PMU
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0100030700FF, "0100030700FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //Reactive power import (+ Q)
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0100040700FF, "0100040700FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //Reactive power export (-Q)
             CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject01000D0700FF, "01000D0700FF", 3, 0, 3, 0, pLogicalDevice, pClientID); //Total power factor
-            obj = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000150005FF, "0000150005FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //30-minute profile date and time
-            if (obj.Attributes.Count > 1)
-                obj.Attributes[1].SelectiveAccess.Add(
+            cosemObject = CreateCOSEMObject(group, ERMDAS300RussiaBase.COSEMObject0000150005FF, "0000150005FF", 7, 1, 8, 2, pLogicalDevice, pClientID); //30-minute profile date and time
+            if (cosemObject.Attributes.Count > 1)
+                cosemObject.Attributes[1].SelectiveAccess.Add(
                     EGCommsCommon.NewDLMSSelectiveAccess(
                         EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             if (group.Items.Count > 0)
