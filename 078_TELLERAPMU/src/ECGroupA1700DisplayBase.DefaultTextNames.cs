@@ -5,7 +5,7 @@ namespace TELLERA.PMU
     /// <summary>
     /// Display names for A1700 METER type specific groups.
     /// </summary>
-    public abstract class ECGroupA1700DisplayBase : ECPMUGroup
+    public abstract partial class ECGroupA1700DisplayBase : ECPMUGroup
     {
         #region Public methods
 

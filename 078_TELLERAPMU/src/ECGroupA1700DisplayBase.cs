@@ -8,7 +8,7 @@ namespace TELLERA.PMU
 	/// Base for a three-phase meter's display settings group; subclasses supply DisplayType and may
 	/// remap data item types through TranslateDataItem.
 	/// </summary>
-	public abstract class ECGroupA1700DisplayBase : ECPMUGroup
+	public abstract partial class ECGroupA1700DisplayBase : ECPMUGroup
 	{
 		private const Int32 MAX_DEFINITION_SIZE = 8256;
 
