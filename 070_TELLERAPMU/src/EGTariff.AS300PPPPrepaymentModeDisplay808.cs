@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 
 namespace TELLERA.PMU
 {
-    #region TELLERA-2038 - Support AS300P+ PPP
+    #region Support AS300P+ PPP
 
     public static partial class EGTariff
     {

@@ -5,7 +5,7 @@ using TELLERA.Base;
 
 namespace TELLERA.PMU {
 	public class ECSwitchingTimeTemplate: ECPersisted, IESwitchingTimeTemplate {
-                // bug 17099 : set default to 0 
+                // set default to 0 
 				private const ushort DEF_MINUTES = 0;
 				private const int DEF_RATE = 0;
 		private IEDayDefinition FDayDefinition;
