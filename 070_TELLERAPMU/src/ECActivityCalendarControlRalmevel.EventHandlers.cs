@@ -190,7 +190,7 @@ namespace TELLERA.PMU
             // new minimum step is applied.
             if (!IsPopulating && rb15Mins.Checked)
             {
-                ChangeList();
+                SaveCalendarStep15Mins();
                 dgvDayProfiles.MinimumSwitchingStep = DayProfileSwitchingIncrements.SWITCH_TIME_15_MINS;
             }
         }
@@ -199,7 +199,7 @@ namespace TELLERA.PMU
         {
             if (!IsPopulating && rb30Mins.Checked)
             {
-                ChangeList2();
+                SaveCalendarStep30Mins();
                 dgvDayProfiles.MinimumSwitchingStep = DayProfileSwitchingIncrements.SWITCH_TIME_30_MINS;
             }
         }
@@ -208,7 +208,7 @@ namespace TELLERA.PMU
         {
             if (!IsPopulating && rb60Mins.Checked)
             {
-                ChangeList3();
+                SaveCalendarStep60Mins();
                 dgvDayProfiles.MinimumSwitchingStep = DayProfileSwitchingIncrements.SWITCH_TIME_60_MINS;
             }
         }

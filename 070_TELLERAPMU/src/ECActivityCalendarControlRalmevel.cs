@@ -288,24 +288,24 @@ namespace TELLERA.PMU
                 pColour = Color.LightGray;
             }
 
-            ECHSLColour colour = new ECHSLColour(pColour)
+            ECHSLColour centreColour = new ECHSLColour(pColour)
             {
                 Luminosity = 60.0
             };
             
-            // The colour is rebuilt at luminosity 60 before colour2 is made from it, so both stops
+            // The colour is rebuilt at luminosity 60 before edgeColour is made from it, so both stops
             // share one hue and saturation whatever the brightness of the input colour.
-            pColour = (Color)colour;
+            pColour = (Color)centreColour;
             
-            ECHSLColour colour2 = new ECHSLColour(pColour)
+            ECHSLColour edgeColour = new ECHSLColour(pColour)
             {
                 Luminosity = 85.0
             };
             
             if (pIsDisabled)
             {
-                colour.Luminosity = 70.0;
-                colour2.Luminosity = 90.0;
+                centreColour.Luminosity = 70.0;
+                edgeColour.Luminosity = 90.0;
             }
 
             // The rectangle is pulled in by one pixel on each side, so the border drawn later
@@ -315,40 +315,40 @@ namespace TELLERA.PMU
                 pRectangle.Height);
             // The top half takes height / 2 and the bottom half takes the rest, each at least 1
             // px. For example, a height of 15 gives 7 on top and 8 below.
-            int num = Math.Max(1, (int)(rect.Height / 2));
-            Rectangle rectangle2 = new Rectangle(rect.Left, rect.Top, Math.Max(1, rect.Width), num);
-            Rectangle rectangle3 = new Rectangle(rect.Left, rect.Top + num, Math.Max(1, rect.Width), 
-                Math.Max(1, rect.Height - num));
+            int topHeight = Math.Max(1, rect.Height / 2);
+            Rectangle topRect = new Rectangle(rect.Left, rect.Top, Math.Max(1, rect.Width), topHeight);
+            Rectangle bottomRect = new Rectangle(rect.Left, rect.Top + topHeight, Math.Max(1, rect.Width), 
+                Math.Max(1, rect.Height - topHeight));
             // The brush rectangles are grown by 2 px before the brushes are built and shrunk back
             // before filling. The gradient then reaches its end colours just outside the filled
             // area, which avoids a hard wrap-around line at the edges.
-            rectangle2.Inflate(0, 2);
-            rectangle3.Inflate(0, 2);
+            topRect.Inflate(0, 2);
+            bottomRect.Inflate(0, 2);
             
-            LinearGradientBrush brush = new LinearGradientBrush(rectangle2, (Color)colour2, (Color)colour, 
+            LinearGradientBrush topBrush = new LinearGradientBrush(topRect, (Color)edgeColour, (Color)centreColour, 
                 LinearGradientMode.Vertical);
-            LinearGradientBrush brush2 = new LinearGradientBrush(rectangle3, (Color)colour, (Color)colour2, 
+            LinearGradientBrush bottomBrush = new LinearGradientBrush(bottomRect, (Color)centreColour, (Color)edgeColour, 
                 LinearGradientMode.Vertical);
             
-            rectangle2.Inflate(0, -2);
-            rectangle3.Inflate(0, -2);
+            topRect.Inflate(0, -2);
+            bottomRect.Inflate(0, -2);
             
-            pGraphics.FillRectangle(brush, rectangle2);
-            pGraphics.FillRectangle(brush2, rectangle3);
+            pGraphics.FillRectangle(topBrush, topRect);
+            pGraphics.FillRectangle(bottomBrush, bottomRect);
             
-            colour.Luminosity = 30.0;
+            centreColour.Luminosity = 30.0;
             
             if (pDrawBorder)
             {
-                Pen pen = new Pen((Color)colour);
+                Pen pen = new Pen((Color)centreColour);
                 pGraphics.DrawRectangle(pen, rect);
             }
 
-            Brush brush4 = new SolidBrush(pUseColourForText ? (Color)colour : Color.Black);
+            Brush textBrush = new SolidBrush(pUseColourForText ? (Color)centreColour : Color.Black);
             Size size = pGraphics.MeasureString(pText, pFont).ToSize();
             // The text is centred from its measured size, then moved one pixel left to match the
             // one-pixel inset of rect.
-            pGraphics.DrawString(pText, pFont, brush4, new Point(rect.Left + (rect.Width / 2) - (size.Width / 2) - 1
+            pGraphics.DrawString(pText, pFont, textBrush, new Point(rect.Left + (rect.Width / 2) - (size.Width / 2) - 1
                 , rect.Top + (rect.Height / 2) - (size.Height / 2)));
         }
 
@@ -629,7 +629,7 @@ namespace TELLERA.PMU
                     i++;
                 }
             }
-            SaveCalendarRadioButtonButtonsList();
+            LoadCalendarRadioButtonList();
         }
 
         /// <summary>
@@ -638,12 +638,12 @@ namespace TELLERA.PMU
         /// the default. The first line read then selects 15, 30 or 60 minutes. Any other content
         /// leaves the step as it was.
         /// </summary>
-        private void SaveCalendarRadioButtonButtonsList()
+        private void LoadCalendarRadioButtonList()
         {
-            string str = ELTariff.CalendarRadioButtonList_FileName;
-            if (!File.Exists(str))
+            string fileName = ELTariff.CalendarRadioButtonList_FileName;
+            if (!File.Exists(fileName))
             {
-                using (FileStream stream = File.Create(str))
+                using (FileStream stream = File.Create(fileName))
                 {
                     byte[] bytes = new UTF8Encoding(true).GetBytes(ELTariff.CalendarRadioButtonList1);
                     // Only CalendarRadioButtonListLength bytes of the encoded buffer are written.
@@ -656,18 +656,18 @@ namespace TELLERA.PMU
             }
             using (StreamReader reader = new StreamReader(ELTariff.CalendarRadioButtonList_FileName, true))
             {
-                string str2 = reader.ReadLine();
-                if ((str2 != null) && (str2 == ELTariff.CalendarRadioButtonList1))
+                string savedStep = reader.ReadLine();
+                if ((savedStep != null) && (savedStep == ELTariff.CalendarRadioButtonList1))
                 {
                     rb15Mins.Checked = true;
                     dgvDayProfiles.MinimumSwitchingStep = 15;
                 }
-                if ((str2 != null) && (str2 == ELTariff.CalendarRadioButtonList2))
+                if ((savedStep != null) && (savedStep == ELTariff.CalendarRadioButtonList2))
                 {
                     rb30Mins.Checked = true;
                     dgvDayProfiles.MinimumSwitchingStep = 30;
                 }
-                if ((str2 != null) && (str2 == ELTariff.CalendarRadioButtonList3))
+                if ((savedStep != null) && (savedStep == ELTariff.CalendarRadioButtonList3))
                 {
                     rb60Mins.Checked = true;
                     dgvDayProfiles.MinimumSwitchingStep = 60;
@@ -679,19 +679,19 @@ namespace TELLERA.PMU
             }
         }
 
-        private void ChangeList()
+        private void SaveCalendarStep15Mins()
         {
-            // The ChangeList methods overwrite the file without a BOM. The reader detects the
+            // The SaveCalendarStep methods overwrite the file without a BOM. The reader detects the
             // encoding either way, so a file written here reads back the same.
             File.WriteAllText(ELTariff.CalendarRadioButtonList_FileName, ELTariff.CalendarRadioButtonList1);
         }
 
-        private void ChangeList2()
+        private void SaveCalendarStep30Mins()
         {
             File.WriteAllText(ELTariff.CalendarRadioButtonList_FileName, ELTariff.CalendarRadioButtonList2);
         }
 
-        private void ChangeList3()
+        private void SaveCalendarStep60Mins()
         {
             File.WriteAllText(ELTariff.CalendarRadioButtonList_FileName, ELTariff.CalendarRadioButtonList3);
         }
