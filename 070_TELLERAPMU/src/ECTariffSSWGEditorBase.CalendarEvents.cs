@@ -82,7 +82,7 @@ public partial class ECTariffSSWGEditorBase: ECPMUEditor {
     if (!IsPopulating) {
       if (rb60Mins.Checked) {
         FDayActionMinimumStep = 60;
-        ChangeList();
+        SaveMobileConfig60Mins();
       }
     } else {
       FDayActionMinimumStep = 60;
@@ -93,7 +93,7 @@ public partial class ECTariffSSWGEditorBase: ECPMUEditor {
     if (!IsPopulating) {
       if (rb30Mins.Checked) {
         FDayActionMinimumStep = 30;
-        ChangeList2();
+        SaveMobileConfig30Mins();
       }
     } else {
       FDayActionMinimumStep = 30;
@@ -111,7 +111,7 @@ public partial class ECTariffSSWGEditorBase: ECPMUEditor {
   /// <summary>
   /// Loads the radio button configuration setting from the specified file.
   /// </summary>
-  protected void SaveMobileConfigRadioButtonList() {
+  protected void LoadMobileConfigRadioButtonList() {
     var lFilename = sRBConfigFileName;
 
     // With no file yet, the 60-minute setting "10" is written first so the read below always finds
@@ -153,16 +153,16 @@ public partial class ECTariffSSWGEditorBase: ECPMUEditor {
   }
 
   /// <summary>
-  /// Stores the 60-minute choice in the format SaveMobileConfigRadioButtonList reads back.
+  /// Stores the 60-minute choice in the format LoadMobileConfigRadioButtonList reads back.
   /// </summary>
-  protected void ChangeList() {
+  protected void SaveMobileConfig60Mins() {
     File.WriteAllText(sRBConfigFileName, "10");
   }
 
   /// <summary>
-  /// Stores the 30-minute choice in the format SaveMobileConfigRadioButtonList reads back.
+  /// Stores the 30-minute choice in the format LoadMobileConfigRadioButtonList reads back.
   /// </summary>
-  protected void ChangeList2() {
+  protected void SaveMobileConfig30Mins() {
     File.WriteAllText(sRBConfigFileName, "01");
   }
 

@@ -416,7 +416,7 @@ namespace TELLERA.PMU
             {
                 // This runs in finally, so the radio button list is saved even if population
                 // throws.
-                SaveMobileConfigRadioButtonList();
+                LoadMobileConfigRadioButtonList();
                 if (lIsDoUpdate)
                 {
                     RefreshCompleted();
