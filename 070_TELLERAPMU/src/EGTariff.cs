@@ -261,22 +261,21 @@ namespace TELLERA.PMU
                 Dark.Luminosity = 70;
             // The border always uses the same hue at luminosity 30, so it stays darker than the
             // fill.
-            ECHSLColour S = new ECHSLColour(Dark) { Luminosity = 30 };
-            Pen P = new Pen(S, pBorderSize);
-            pCanvas.DrawRectangle(P, pSwitchingTimesBounds);
-            Color C = Dark;
+            ECHSLColour Border = new ECHSLColour(Dark) { Luminosity = 30 };
+            Pen BorderPen = new Pen(Border, pBorderSize);
+            pCanvas.DrawRectangle(BorderPen, pSwitchingTimesBounds);
+            Color FillColour = Dark;
             // Perceived brightness on a 0-255 scale, using the 0.3/0.59/0.11 weights. Below 70 the
             // background counts as dark.
-            double Lum = 0.3 * C.R + 0.59 * C.G + 0.11 * C.B;
+            double Lum = 0.3 * FillColour.R + 0.59 * FillColour.G + 0.11 * FillColour.B;
             // With colour text, a dark fill uses the fill colour and a light fill uses the border
             // colour. Without colour text, an unfilled block uses the border colour, and a filled
             // one uses white on dark or black on light for contrast.
-            Brush Fore = new SolidBrush(pUseColourForText ? (Color)(Lum < 70 ? Dark : S) : !pChecked && !pMouseIn ? (Color)S : Lum < 70 ? System.Drawing.Color.White : System.Drawing.Color.Black);
-            Font F = pFont;
-            Size Tsz = pCanvas.MeasureString(pText, F).ToSize();
+            Brush Fore = new SolidBrush(pUseColourForText ? (Color)(Lum < 70 ? Dark : Border) : !pChecked && !pMouseIn ? (Color)Border : Lum < 70 ? System.Drawing.Color.White : System.Drawing.Color.Black);
+            Size TextSize = pCanvas.MeasureString(pText, pFont).ToSize();
             // Centres the text in the bounds. Integer division can shift it by a pixel, and text
             // larger than the bounds spills over both edges.
-            pCanvas.DrawString(pText, F, Fore, new System.Drawing.Point(pSwitchingTimesBounds.Left + pSwitchingTimesBounds.Width / 2 - Tsz.Width / 2, pSwitchingTimesBounds.Top + pSwitchingTimesBounds.Height / 2 - Tsz.Height / 2));
+            pCanvas.DrawString(pText, pFont, Fore, new System.Drawing.Point(pSwitchingTimesBounds.Left + pSwitchingTimesBounds.Width / 2 - TextSize.Width / 2, pSwitchingTimesBounds.Top + pSwitchingTimesBounds.Height / 2 - TextSize.Height / 2));
         }
 
         /// <summary>

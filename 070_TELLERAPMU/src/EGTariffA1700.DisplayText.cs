@@ -12,15 +12,15 @@ namespace TELLERA.PMU
         /// </summary>
         public static string GetTextFromDisplayData(string pData, ref ushort pOffset)
         {
-            string strTmp = "";
+            string lText = "";
             // Consumes hex byte pairs until one is 0x12 or below, which ends the text; that
             // terminating byte is left unconsumed at pOffset.
             while (int.Parse(pData.Substring(pOffset, 2), NumberStyles.HexNumber) > 0x12)
             {
-                strTmp += EGFwk.HexToAscii(pData.Substring(pOffset, 2));
+                lText += EGFwk.HexToAscii(pData.Substring(pOffset, 2));
                 pOffset += 2;
             }
-            return strTmp;
+            return lText;
         }
     }
 }
