@@ -620,8 +620,8 @@ namespace TELLERA.PMU
                 var lBounds = new Rectangle(
                     pArgs.CellBounds.X,
                     pArgs.CellBounds.Y,
-                    (int)pArgs.CellBounds.Width,
-                    (int)pArgs.CellBounds.Height);
+                    pArgs.CellBounds.Width,
+                    pArgs.CellBounds.Height);
                 DrawGraphic(pArgs.Graphics, lBounds, pArgs.ColumnIndex, pArgs.CellStyle.Font);
                 pArgs.Handled = true;
                 return;
@@ -1264,22 +1264,19 @@ namespace TELLERA.PMU
         /// <returns>Rectangle of the block</returns>
         private Rectangle GetThresholdRectangle(uint pThreshold, ref uint pLastThreshold, Rectangle pBounds, float pScale)
         {
-            uint lValue1 = pLastThreshold;
             // Unsigned subtraction: a limit below the running edge would wrap around to a very
             // large height, so the list must be sorted first.
-            uint lValue2 = pThreshold - pLastThreshold;
+            uint lBlockHeight = pThreshold - pLastThreshold;
 
             // Moves the running lower edge to this limit, so each call draws the block from the
             // previous limit up to this one.
-            pLastThreshold += lValue2;
+            pLastThreshold += lBlockHeight;
 
-            var lInnerRect = new Rectangle(
-                (int)(pBounds.X + 1),
+            return new Rectangle(
+                pBounds.X + 1,
                 (int)(pBounds.Y + pBounds.Height - pLastThreshold * pScale + 0),
-                (int)(pBounds.Width - 4),
-                (int)(lValue2 * pScale - 2));
-
-            return lInnerRect;
+                pBounds.Width - 4,
+                (int)(lBlockHeight * pScale - 2));
         }
 
         /// <summary>
@@ -1289,9 +1286,8 @@ namespace TELLERA.PMU
         /// </summary>
         private bool IsMousePositionTouchingStart(uint pThreshold, ref uint pLastThreshold, uint pYPos, uint pMinimumStep)
         {
-            uint lValue1 = pLastThreshold;
-            uint lValue2 = pThreshold - pLastThreshold;
-            pLastThreshold += lValue2;
+            uint lBlockHeight = pThreshold - pLastThreshold;
+            pLastThreshold += lBlockHeight;
 
             return (Math.Abs((float)pYPos - (float)pThreshold) < pMinimumStep);
         }

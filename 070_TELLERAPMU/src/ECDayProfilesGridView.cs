@@ -312,7 +312,7 @@ namespace TELLERA.PMU
             int lStart = pSwitchingPoint.Start.Hour*60 + pSwitchingPoint.Start.Minute;
             int lLength = pLastSwitch - lStart;
             pLastSwitch = lStart;
-            return new Rectangle((int)(pBounds.X + lStart * pScale), (int)(pBounds.Y + 1), (int)(lLength * pScale), (int)(pBounds.Height - 4));
+            return new Rectangle((int)(pBounds.X + lStart * pScale), pBounds.Y + 1, (int)(lLength * pScale), pBounds.Height - 4);
         }
         /// <summary>
         /// True when the time is strictly within half a step of the start. With step 10, that is 4

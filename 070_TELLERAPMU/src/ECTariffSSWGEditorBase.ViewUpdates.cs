@@ -135,7 +135,7 @@ namespace TELLERA.PMU
             int lMinutesToDraw = pLastSwitch - pSwitch.Minutes;
             pLastSwitch = pSwitch.Minutes;
 
-            return new Rectangle((int)(pBounds.X + pSwitch.Minutes * pScale), (int)(pBounds.Y + 1), (int)(lMinutesToDraw * pScale), (int)(pBounds.Height - 4));
+            return new Rectangle((int)(pBounds.X + pSwitch.Minutes * pScale), pBounds.Y + 1, (int)(lMinutesToDraw * pScale), pBounds.Height - 4);
         }
 
         private List<ECDayActionSwitch> GetSelectedSwitches(int pRowIndex)
@@ -168,7 +168,7 @@ namespace TELLERA.PMU
 
             // Y is measured from the bottom of the cell, so larger thresholds sit higher. The
             // 1-pixel inset and the 2-pixel gap keep neighbouring blocks visibly separate.
-            return new Rectangle((int)(pBounds.X + 1), (int)(pBounds.Y + pBounds.Height - (pLastThreshold * pScale) + 0), (int)(pBounds.Width - 4), (int)((lNewThreshold * pScale) - 2));
+            return new Rectangle(pBounds.X + 1, (int)(pBounds.Y + pBounds.Height - (pLastThreshold * pScale) + 0), pBounds.Width - 4, (int)((lNewThreshold * pScale) - 2));
         }
 
         #endregion
