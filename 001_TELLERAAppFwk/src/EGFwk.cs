@@ -686,7 +686,6 @@ namespace TELLERA.AppFwk
 
             // Convert the string components of the meter time into integers 
 
-            // EF-7799 - Meter: Time & Setup Meter Slave Address & Time & Setup issue
             // Update TranslateMeterTime() & FLAGToDateTime() to be able to convert BCD 
             // time readings to HEX time readings.
             // For a date/time reading from a meter, you have no idea whether the 
@@ -1997,7 +1996,6 @@ namespace TELLERA.AppFwk
 
             // Convert the string components of the meter time into integers 
 
-			// EF-7799 - Meter: Time & Setup Meter Slave Address & Time & Setup issue
 			// Update TranslateMeterTime() & FLAGToDateTime() to be able to convert BCD 
 			// time readings to HEX time readings.
 			// For a date/time reading from a meter, you have no idea whether the 
