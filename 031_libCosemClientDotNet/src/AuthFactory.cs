@@ -123,16 +123,14 @@ namespace libCosemClientDotNet
         protected virtual unsafe void Cleanup()
         {
             CosemClient.CAuth_LowestLevel ptr = this.pAuth_LowestLevel;
-            bool flag = ptr != null;
-            if (flag)
+            if (ptr != null)
             {
                 Module1.Release_Auth_LowestLevel_Instance(ptr);
                 this.pAuth_LowestLevel = null;
             }
             this.pAuth_LowestLevelParams = null;
             sbyte* ptr3 = this.pTraceName;
-            bool flag3 = ptr3 != null;
-            if (flag3)
+            if (ptr3 != null)
             {
                 MarshallUtils.DisposeOfCharPointer(ptr3);
                 this.pTraceName = null;
@@ -225,13 +223,11 @@ namespace libCosemClientDotNet
         protected virtual unsafe void Cleanup()
         {
             CosemClient.CAuth_HighLevel ptr = this.pAuth_HighLevel;
-            bool flag = ptr != null;
-            if (flag)
+            if (ptr != null)
             {
                 // Whichever of the three types created the instance, it is released through the
                 // one shared high-level routine.
-                AuthType authType = this.mType;
-                switch (authType)
+                switch (this.mType)
                 {
                     case AuthType.HighLevelMd5:
                     case AuthType.HighLevelSha1:
@@ -243,22 +239,19 @@ namespace libCosemClientDotNet
             }
             this.pAuth_HighLevelParams = null;
             sbyte* ptr3 = this.pAuth_Secret;
-            bool flag3 = ptr3 != null;
-            if (flag3)
+            if (ptr3 != null)
             {
                 MarshallUtils.DisposeOfCharPointer(ptr3);
                 this.pAuth_Secret = null;
             }
             sbyte* ptr4 = this.pAuth_ClientToServerChallenge;
-            bool flag4 = ptr4 != null;
-            if (flag4)
+            if (ptr4 != null)
             {
                 MarshallUtils.DisposeOfCharPointer(ptr4);
                 this.pAuth_ClientToServerChallenge = null;
             }
             sbyte* ptr5 = this.pTraceName;
-            bool flag5 = ptr5 != null;
-            if (flag5)
+            if (ptr5 != null)
             {
                 MarshallUtils.DisposeOfCharPointer(ptr5);
                 this.pTraceName = null;
@@ -271,8 +264,7 @@ namespace libCosemClientDotNet
         /// </summary>
         private unsafe CosemClient.CAuth_HighLevel GetInstance()
         {
-            AuthType authType = this.mType;
-            switch (authType)
+            switch (this.mType)
             {
                 case AuthType.HighLevelMd5:
                     return Module1.Get_Auth_HighLevel_Md5_Instance(this.pTraceName);
@@ -289,8 +281,7 @@ namespace libCosemClientDotNet
         /// </summary>
         private unsafe void ReleaseInstance()
         {
-            AuthType authType = this.mType;
-            switch (authType)
+            switch (this.mType)
             {
                 case AuthType.HighLevelMd5:
                 case AuthType.HighLevelSha1:
@@ -376,23 +367,20 @@ namespace libCosemClientDotNet
         protected virtual unsafe void Cleanup()
         {
             CosemClient.CAuth_LowLevel ptr = this.pAuth_LowLevel;
-            bool flag = ptr != null;
-            if (flag)
+            if (ptr != null)
             {
                 Module1.Release_Auth_LowLevel_Instance(ptr);
                 this.pAuth_LowLevel = null;
             }
             this.pAuth_LowLevelParams = null;
             sbyte* ptr3 = this.pAuth_Password;
-            bool flag3 = ptr3 != null;
-            if (flag3)
+            if (ptr3 != null)
             {
                 MarshallUtils.DisposeOfCharPointer(ptr3);
                 this.pAuth_Password = null;
             }
             sbyte* ptr4 = this.pTraceName;
-            bool flag4 = ptr4 != null;
-            if (flag4)
+            if (ptr4 != null)
             {
                 MarshallUtils.DisposeOfCharPointer(ptr4);
                 this.pTraceName = null;

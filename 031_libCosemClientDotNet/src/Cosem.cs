@@ -50,8 +50,7 @@ namespace libCosemClientDotNet
         protected virtual unsafe void Cleanup()
         {
             CosemClient.CCosem ptr = this.pCosem;
-            bool flag = ptr != null;
-            if (flag)
+            if (ptr != null)
             {
                 Module1.Release_Cosem_Instance(ptr);
                 this.pCosem = null;
@@ -59,8 +58,7 @@ namespace libCosemClientDotNet
             this.pCosemParams = null;
             this.CleanupSecurityContext();
             sbyte* ptr3 = this.pTraceName;
-            bool flag3 = ptr3 != null;
-            if (flag3)
+            if (ptr3 != null)
             {
                 MarshallUtils.DisposeOfCharPointer(ptr3);
                 this.pTraceName = null;

@@ -14,8 +14,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public ICosem MakeCosem()
 		{
-			ICosem pCosem = (ICosem) new Cosem();
-			return pCosem;
+			return new Cosem();
 		}
 		
 		protected virtual void Dispose(bool n)

@@ -19,17 +19,17 @@ namespace libCosemClientDotNet
 			{
 				case LoggerType.None:
                 {
-                    functionReturnValue = (ILogger) new NullLogger();
+                    functionReturnValue = new NullLogger();
                     break;
                 }
 				case LoggerType.ConsoleLogger:
                 {
-                    functionReturnValue = (ILogger) new ConsoleLogger();
+                    functionReturnValue = new ConsoleLogger();
                     break;
                 }
 				case LoggerType.PipeLogger:
                 {
-                    functionReturnValue = (ILogger) new PipeLogger();
+                    functionReturnValue = new PipeLogger();
                     break;
                 }
 				default:

@@ -13,8 +13,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public IPhy MakePhy(PhyType type)
 		{
-			PhySerial pPhy = (type == PhyType.PHYSerial ? new PhySerial() : null);
-            return (IPhy) pPhy;
+			return type == PhyType.PHYSerial ? new PhySerial() : null;
 		}
 		
 		protected virtual void Dispose(bool n)

@@ -35,9 +35,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public virtual PhyType GetType()
 		{
-			PhyType functionReturnValue = default(PhyType);
-            functionReturnValue = PhyType.PHYSerial;
-            return functionReturnValue;
+			return PhyType.PHYSerial;
 		}
 		
 		/// <summary>
@@ -46,9 +44,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public virtual unsafe void* GetManagedPhy()
 		{
-			void * functionReturnValue = null;
-            functionReturnValue = this.pPhy_Serial == null ? null : this.pPhy_Serial.Pointer;
-            return functionReturnValue;
+			return this.pPhy_Serial == null ? null : this.pPhy_Serial.Pointer;
 		}
 
 		/// <summary>
@@ -100,15 +96,13 @@ namespace libCosemClientDotNet
             sbyte * pMarshalledStr = this.pPortName;
             if (pMarshalledStr != null)
             {
-                sbyte * argu2 = pMarshalledStr;
-                MarshallUtils.DisposeOfCharPointer(argu2);
+                MarshallUtils.DisposeOfCharPointer(pMarshalledStr);
                 this.pPortName = null;
             }
             sbyte * pTrace = this.pTraceName;
             if (pTrace != null)
             {
-                sbyte * argu3 = pTrace;
-                MarshallUtils.DisposeOfCharPointer(argu3);
+                MarshallUtils.DisposeOfCharPointer(pTrace);
                 this.pTraceName = null;
             }
 		}

@@ -56,8 +56,7 @@ namespace libCosemClientDotNet
             }
             catch (IOException x)
             {
-                string sX = x.ToString();
-                this.WriteStandardError("PipeLogger: " + this.pn + ": " + sX);
+                this.WriteStandardError("PipeLogger: " + this.pn + ": " + x.ToString());
                 return;
             }
             this.sw = new StreamWriter(pc);
@@ -91,9 +90,7 @@ namespace libCosemClientDotNet
 		
 		public string GetPipeName()
 		{
-			string functionReturnValue = null;
-            functionReturnValue = this.pn;
-            return functionReturnValue;
+			return this.pn;
 		}
 		
 		protected virtual void Cleanup()

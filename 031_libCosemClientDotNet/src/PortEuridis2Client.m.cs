@@ -31,9 +31,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public virtual PortType GetType()
 		{
-			PortType functionReturnValue = default(PortType);
-            functionReturnValue = PortType.Euridis2Client;
-            return functionReturnValue;
+			return PortType.Euridis2Client;
 		}
 		
 		/// <summary>
@@ -41,9 +39,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public virtual unsafe void* GetManagedPort()
 		{
-			void * functionReturnValue = null;
-            functionReturnValue = this.pPort_Euridis2Client == null ? null : this.pPort_Euridis2Client.Pointer;
-            return functionReturnValue;
+			return this.pPort_Euridis2Client == null ? null : this.pPort_Euridis2Client.Pointer;
 		}
 
 		/// <summary>
@@ -107,8 +103,7 @@ namespace libCosemClientDotNet
             sbyte * pTrace = this.pTraceName;
             if (pTrace != null)
             {
-                sbyte * argu3 = pTrace;
-                MarshallUtils.DisposeOfCharPointer(argu3);
+                MarshallUtils.DisposeOfCharPointer(pTrace);
                 this.pTraceName = null;
             }
 		}

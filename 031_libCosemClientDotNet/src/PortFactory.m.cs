@@ -19,17 +19,17 @@ namespace libCosemClientDotNet
 			{
 				case PortType.HDLCClient:
                 {
-                    functionReturnValue = (IPort) new PortHDLCClient();
+                    functionReturnValue = new PortHDLCClient();
                     break;
                 }
 				case PortType.TCPClient:
                 {
-                    functionReturnValue = (IPort) new PortTCPClient();
+                    functionReturnValue = new PortTCPClient();
                     break;
                 }
 				case PortType.Euridis2Client:
                 {
-                    functionReturnValue = (IPort) new PortEuridis2Client();
+                    functionReturnValue = new PortEuridis2Client();
                     break;
                 }
 				default:

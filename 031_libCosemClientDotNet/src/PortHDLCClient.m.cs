@@ -33,9 +33,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public virtual PortType GetType()
 		{
-			PortType functionReturnValue = default(PortType);
-            functionReturnValue = PortType.HDLCClient;
-            return functionReturnValue;
+			return PortType.HDLCClient;
 		}
 		
 		/// <summary>
@@ -44,9 +42,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public virtual unsafe void* GetManagedPort()
 		{
-			void * functionReturnValue = null;
-            functionReturnValue = this.pPort_HDLCClient == null ? null : this.pPort_HDLCClient.Pointer;
-            return functionReturnValue;
+			return this.pPort_HDLCClient == null ? null : this.pPort_HDLCClient.Pointer;
 		}
 
 		/// <summary>
@@ -109,8 +105,7 @@ namespace libCosemClientDotNet
             sbyte * pTrace = this.pTraceName;
             if (pTrace != null)
             {
-                sbyte * argu2 = pTrace;
-                MarshallUtils.DisposeOfCharPointer(argu2);
+                MarshallUtils.DisposeOfCharPointer(pTrace);
                 this.pTraceName = null;
             }
 		}

@@ -33,9 +33,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public virtual PortType GetType()
 		{
-			PortType functionReturnValue = default(PortType);
-            functionReturnValue = PortType.TCPClient;
-            return functionReturnValue;
+			return PortType.TCPClient;
 		}
 		
 		/// <summary>
@@ -43,9 +41,7 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public virtual unsafe void* GetManagedPort()
 		{
-			void * functionReturnValue = null;
-            functionReturnValue = this.pPort_TCPClient == null ? null : this.pPort_TCPClient.Pointer;
-            return functionReturnValue;
+			return this.pPort_TCPClient == null ? null : this.pPort_TCPClient.Pointer;
 		}
 
 		/// <summary>
@@ -108,8 +104,7 @@ namespace libCosemClientDotNet
             sbyte * pTrace = this.pTraceName;
             if (pTrace != null)
             {
-                sbyte * argu3 = pTrace;
-                MarshallUtils.DisposeOfCharPointer(argu3);
+                MarshallUtils.DisposeOfCharPointer(pTrace);
                 this.pTraceName = null;
             }
 		}
