@@ -106,10 +106,10 @@ namespace libCosemClientDotNet
         /// <summary>
         /// Takes AuthLowestLevelParams or their JSON: the client and the logical device.
         /// </summary>
-        public virtual unsafe string Initialise(object obj)
+        public virtual unsafe string Initialise(object parameters)
         {
             this.Cleanup();
-            AuthLowestLevelParams lParams = obj is string ? AuthLowestLevelParams.FromJSON((string)obj) : (AuthLowestLevelParams)obj;
+            AuthLowestLevelParams lParams = parameters is string ? AuthLowestLevelParams.FromJSON((string)parameters) : (AuthLowestLevelParams)parameters;
             this.pAuth_LowestLevel = Module1.Get_Auth_LowestLevel_Instance(this.pTraceName);
             this.pAuth_LowestLevelParams = new CosemClient.CAuth_LowestLevel.TParameters { ClientId = lParams.ClientId, LogicalDeviceId = lParams.LogicalDeviceId };
             return "AuthLowestLevel::Initialise: " + ErrorStrings.GetErrorString(this.pAuth_LowestLevel.Initialise(this.pAuth_LowestLevelParams));
@@ -122,17 +122,17 @@ namespace libCosemClientDotNet
         /// </summary>
         protected virtual unsafe void Cleanup()
         {
-            CosemClient.CAuth_LowestLevel ptr = this.pAuth_LowestLevel;
-            if (ptr != null)
+            CosemClient.CAuth_LowestLevel pAuth = this.pAuth_LowestLevel;
+            if (pAuth != null)
             {
-                Module1.Release_Auth_LowestLevel_Instance(ptr);
+                Module1.Release_Auth_LowestLevel_Instance(pAuth);
                 this.pAuth_LowestLevel = null;
             }
             this.pAuth_LowestLevelParams = null;
-            sbyte* ptr3 = this.pTraceName;
-            if (ptr3 != null)
+            sbyte* pTrace = this.pTraceName;
+            if (pTrace != null)
             {
-                MarshallUtils.DisposeOfCharPointer(ptr3);
+                MarshallUtils.DisposeOfCharPointer(pTrace);
                 this.pTraceName = null;
             }
         }
@@ -203,10 +203,10 @@ namespace libCosemClientDotNet
         /// Takes AuthHighLevelParams or their JSON: client, logical device, the secret and the
         /// client-to-server challenge.
         /// </summary>
-        public virtual unsafe string Initialise(object obj)
+        public virtual unsafe string Initialise(object parameters)
         {
             this.Cleanup();
-            AuthHighLevelParams lParams = obj is string ? AuthHighLevelParams.FromJSON((string)obj) : (AuthHighLevelParams)obj;
+            AuthHighLevelParams lParams = parameters is string ? AuthHighLevelParams.FromJSON((string)parameters) : (AuthHighLevelParams)parameters;
             this.pAuth_HighLevel = this.GetInstance();
             this.pAuth_Secret = MarshallUtils.CharPointer(lParams.Secret ?? "");
             this.pAuth_ClientToServerChallenge = MarshallUtils.CharPointer(lParams.ClientToServerChallenge ?? "");
@@ -222,8 +222,8 @@ namespace libCosemClientDotNet
 
         protected virtual unsafe void Cleanup()
         {
-            CosemClient.CAuth_HighLevel ptr = this.pAuth_HighLevel;
-            if (ptr != null)
+            CosemClient.CAuth_HighLevel pAuth = this.pAuth_HighLevel;
+            if (pAuth != null)
             {
                 // Whichever of the three types created the instance, it is released through the
                 // one shared high-level routine.
@@ -232,28 +232,28 @@ namespace libCosemClientDotNet
                     case AuthType.HighLevelMd5:
                     case AuthType.HighLevelSha1:
                     case AuthType.HighLevelGmac:
-                        Module1.Release_Auth_HighLevel_Instance(ptr);
+                        Module1.Release_Auth_HighLevel_Instance(pAuth);
                         break;
                 }
                 this.pAuth_HighLevel = null;
             }
             this.pAuth_HighLevelParams = null;
-            sbyte* ptr3 = this.pAuth_Secret;
-            if (ptr3 != null)
+            sbyte* pSecret = this.pAuth_Secret;
+            if (pSecret != null)
             {
-                MarshallUtils.DisposeOfCharPointer(ptr3);
+                MarshallUtils.DisposeOfCharPointer(pSecret);
                 this.pAuth_Secret = null;
             }
-            sbyte* ptr4 = this.pAuth_ClientToServerChallenge;
-            if (ptr4 != null)
+            sbyte* pChallenge = this.pAuth_ClientToServerChallenge;
+            if (pChallenge != null)
             {
-                MarshallUtils.DisposeOfCharPointer(ptr4);
+                MarshallUtils.DisposeOfCharPointer(pChallenge);
                 this.pAuth_ClientToServerChallenge = null;
             }
-            sbyte* ptr5 = this.pTraceName;
-            if (ptr5 != null)
+            sbyte* pTrace = this.pTraceName;
+            if (pTrace != null)
             {
-                MarshallUtils.DisposeOfCharPointer(ptr5);
+                MarshallUtils.DisposeOfCharPointer(pTrace);
                 this.pTraceName = null;
             }
         }
@@ -354,10 +354,10 @@ namespace libCosemClientDotNet
         /// <summary>
         /// Takes AuthLowLevelParams or their JSON: client, logical device and password.
         /// </summary>
-        public virtual unsafe string Initialise(object obj)
+        public virtual unsafe string Initialise(object parameters)
         {
             this.Cleanup();
-            AuthLowLevelParams lParams = obj is string ? AuthLowLevelParams.FromJSON((string)obj) : (AuthLowLevelParams)obj;
+            AuthLowLevelParams lParams = parameters is string ? AuthLowLevelParams.FromJSON((string)parameters) : (AuthLowLevelParams)parameters;
             this.pAuth_LowLevel = Module1.Get_Auth_LowLevel_Instance(this.pTraceName);
             this.pAuth_Password = MarshallUtils.CharPointer(lParams.Password ?? "");
             this.pAuth_LowLevelParams = new CosemClient.CAuth_LowLevel.TParameters { ClientId = lParams.ClientId, LogicalDeviceId = lParams.LogicalDeviceId, Password = this.pAuth_Password };
@@ -366,23 +366,23 @@ namespace libCosemClientDotNet
 
         protected virtual unsafe void Cleanup()
         {
-            CosemClient.CAuth_LowLevel ptr = this.pAuth_LowLevel;
-            if (ptr != null)
+            CosemClient.CAuth_LowLevel pAuth = this.pAuth_LowLevel;
+            if (pAuth != null)
             {
-                Module1.Release_Auth_LowLevel_Instance(ptr);
+                Module1.Release_Auth_LowLevel_Instance(pAuth);
                 this.pAuth_LowLevel = null;
             }
             this.pAuth_LowLevelParams = null;
-            sbyte* ptr3 = this.pAuth_Password;
-            if (ptr3 != null)
+            sbyte* pPassword = this.pAuth_Password;
+            if (pPassword != null)
             {
-                MarshallUtils.DisposeOfCharPointer(ptr3);
+                MarshallUtils.DisposeOfCharPointer(pPassword);
                 this.pAuth_Password = null;
             }
-            sbyte* ptr4 = this.pTraceName;
-            if (ptr4 != null)
+            sbyte* pTrace = this.pTraceName;
+            if (pTrace != null)
             {
-                MarshallUtils.DisposeOfCharPointer(ptr4);
+                MarshallUtils.DisposeOfCharPointer(pTrace);
                 this.pTraceName = null;
             }
         }

@@ -53,7 +53,7 @@ namespace libCosemClientDotNet
         /// <summary>
         /// Methods returning string report their outcome as text rather than by throwing.
         /// </summary>
-        string Initialise(object obj, IPort port, IAuth auth, ILogger log);
+        string Initialise(object parameters, IPort port, IAuth auth, ILogger log);
         string SetConfirmedMode([MarshalAs(UnmanagedType.U1)] bool mode);
         string Open();
         string Close();
@@ -74,9 +74,9 @@ namespace libCosemClientDotNet
 
     public interface IPort : IDisposable
     {
-        string Initialise(object obj1, object obj2);
-        string Connect(object obj);
-        string Disconnect(object obj);
+        string Initialise(object parameters, object phy);
+        string Connect(object connectParameters);
+        string Disconnect(object disconnectParameters);
         string Version();
         /// <summary>
         /// Hides object.GetType; callers holding an IPort reference get the port kind instead of
@@ -88,24 +88,24 @@ namespace libCosemClientDotNet
 
     public interface IAuth : IDisposable
     {
-        string Initialise(object obj);
+        string Initialise(object parameters);
         AuthType GetType();
         unsafe void* GetManagedAuth();
     }
 
     public interface ILogger : IDisposable
     {
-        void Open(string n);
+        void Open(string name);
         void Enable();
         void Disable();
-        void Write(string s);
+        void Write(string line);
         void Close();
     }
 
     public interface IPhy : IDisposable
     {
-        string Initialise(object obj);
-        string Open(object obj);
+        string Initialise(object parameters);
+        string Open(object portName);
         string Close();
         string Version();
         PhyType GetType();

@@ -38,11 +38,11 @@ namespace libCosemClientDotNet
         {
             this.enabled = false;
         }
-        public virtual void Write(string s)
+        public virtual void Write(string line)
         {
             if (this.enabled)
             {
-                Console.WriteLine(s);
+                Console.WriteLine(line);
             }
 
         }
@@ -58,14 +58,14 @@ namespace libCosemClientDotNet
         }
 
         //  Members for extra functionality
-        private void WriteStandardError(string s)
+        private void WriteStandardError(string line)
         {
             if (this.enabled)
             {
                 // Each line is flushed at once so it appears immediately, even if the writer
                 // buffers.
                 System.IO.TextWriter standardError = System.Console.Error;
-                standardError.WriteLine(s);
+                standardError.WriteLine(line);
                 standardError.Flush();
             }
         }

@@ -49,18 +49,18 @@ namespace libCosemClientDotNet
         /// </summary>
         protected virtual unsafe void Cleanup()
         {
-            CosemClient.CCosem ptr = this.pCosem;
-            if (ptr != null)
+            CosemClient.CCosem pInstance = this.pCosem;
+            if (pInstance != null)
             {
-                Module1.Release_Cosem_Instance(ptr);
+                Module1.Release_Cosem_Instance(pInstance);
                 this.pCosem = null;
             }
             this.pCosemParams = null;
             this.CleanupSecurityContext();
-            sbyte* ptr3 = this.pTraceName;
-            if (ptr3 != null)
+            sbyte* pTrace = this.pTraceName;
+            if (pTrace != null)
             {
-                MarshallUtils.DisposeOfCharPointer(ptr3);
+                MarshallUtils.DisposeOfCharPointer(pTrace);
                 this.pTraceName = null;
             }
         }
@@ -98,10 +98,10 @@ namespace libCosemClientDotNet
         /// Parameters come as CosemParams or as their JSON. The port and authentication must have
         /// been initialised, as their native instances are handed to the client here.
         /// </summary>
-        public virtual unsafe string Initialise(object obj, IPort port, IAuth auth, ILogger log)
+        public virtual unsafe string Initialise(object parameters, IPort port, IAuth auth, ILogger log)
         {
             this.Cleanup();
-            this.@params = obj is string ? CosemParams.FromJSON((string)obj) : (CosemParams)obj;
+            this.@params = parameters is string ? CosemParams.FromJSON((string)parameters) : (CosemParams)parameters;
             this.pLogger = log;
             this.countsPerSecond = (ulong)Stopwatch.Frequency;
             this.pCosem = Module1.Get_Cosem_Instance(this.pTraceName);

@@ -17,7 +17,7 @@ namespace libCosemClientDotNet
 			return new Cosem();
 		}
 		
-		protected virtual void Dispose(bool n)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 		

@@ -14,22 +14,22 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public ILogger MakeLogger(LoggerType type)
 		{
-			ILogger functionReturnValue = default(ILogger);
+			ILogger result = default(ILogger);
             switch (type)
 			{
 				case LoggerType.None:
                 {
-                    functionReturnValue = new NullLogger();
+                    result = new NullLogger();
                     break;
                 }
 				case LoggerType.ConsoleLogger:
                 {
-                    functionReturnValue = new ConsoleLogger();
+                    result = new ConsoleLogger();
                     break;
                 }
 				case LoggerType.PipeLogger:
                 {
-                    functionReturnValue = new PipeLogger();
+                    result = new PipeLogger();
                     break;
                 }
 				default:
@@ -37,14 +37,14 @@ namespace libCosemClientDotNet
                     break;
                 }
 			}
-			return functionReturnValue;
+			return result;
 		}
 		
 		/// <summary>
 		/// There is nothing to release here. The factory does not track the loggers it made, so
 		/// disposing it leaves them open.
 		/// </summary>
-		protected virtual void Dispose(bool n)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 		

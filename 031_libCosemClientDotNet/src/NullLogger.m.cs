@@ -15,7 +15,7 @@ namespace libCosemClientDotNet
 		
 		private bool enabled = false;
 		
-		public virtual void Open(string n)
+		public virtual void Open(string name)
 		{
 		}
 		
@@ -29,7 +29,7 @@ namespace libCosemClientDotNet
 			this.enabled = false;
 		}
 		
-		public virtual void Write(string s)
+		public virtual void Write(string line)
 		{
 		}
 		
@@ -38,7 +38,7 @@ namespace libCosemClientDotNet
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool n)
+        protected virtual void Dispose(bool disposing)
 		{
 		}
 		

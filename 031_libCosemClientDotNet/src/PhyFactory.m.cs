@@ -16,7 +16,7 @@ namespace libCosemClientDotNet
 			return type == PhyType.PHYSerial ? new PhySerial() : null;
 		}
 		
-		protected virtual void Dispose(bool n)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 		

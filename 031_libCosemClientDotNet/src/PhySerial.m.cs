@@ -50,22 +50,22 @@ namespace libCosemClientDotNet
 		/// <summary>
 		/// Parameters come as PhySerialParams or as their JSON; the port name is given to Open.
 		/// </summary>
-		public virtual unsafe string Initialise(object obj)
+		public virtual unsafe string Initialise(object parameters)
 		{
 			this.Cleanup();
-			PhySerialParams lParams = (PhySerialParams)(obj is string ? ParameterBase.FromJSON((string)obj) : obj);
+			PhySerialParams lParams = (PhySerialParams)(parameters is string ? ParameterBase.FromJSON((string)parameters) : parameters);
 			this.pPhy_Serial = Module1.Get_PhyPort_Serial_Instance(this.pTraceName);
 			this.pPhy_SerialParams = new CosemClient.CPhyPort_Serial.TParameters { BaudRate = lParams.BaudRate, IntercharTimeout = lParams.IntercharTimeout };
 			return sig + "Initialise: " + ErrorStrings.GetErrorString(this.pPhy_Serial.Initialise(this.pPhy_SerialParams));
 		}
 
-		public virtual unsafe string Open(object obj)
+		public virtual unsafe string Open(object portName)
 		{
 			if (this.pPortName != null)
 			{
 				MarshallUtils.DisposeOfCharPointer(this.pPortName);
 			}
-			this.pPortName = MarshallUtils.CharPointer((string)obj);
+			this.pPortName = MarshallUtils.CharPointer((string)portName);
 			return sig + "Open: " + ErrorStrings.GetErrorString(this.pPhy_Serial.Open(this.pPortName));
 		}
 
@@ -108,10 +108,10 @@ namespace libCosemClientDotNet
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool n)
+        protected virtual void Dispose(bool disposing)
 		{
-			// Both branches end in Cleanup, so the outcome does not depend on n.
-			if (n)
+			// Both branches end in Cleanup, so the outcome does not depend on disposing.
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}

@@ -27,39 +27,39 @@ namespace libCosemClientDotNet
 			this.Cleanup();
 		}
 		
-		private string pn;
-		private NamedPipeClientStream pc;
-		private StreamWriter sw;
+		private string pipeName;
+		private NamedPipeClientStream pipe;
+		private StreamWriter writer;
 		private bool active = false;
 		private bool enabled = true;
 		
-		public virtual void Open(string n)
+		public virtual void Open(string name)
 		{
-			uint cp = Module1.GetCurrentProcessId();
+			uint processId = Module1.GetCurrentProcessId();
             // The process id is appended to the given name. For example, Open("CosemLog") in
             // process 4242 connects to "CosemLog4242".
-            string pn = n + cp.ToString();
-            this.pn = pn;
+            string pipeName = name + processId.ToString();
+            this.pipeName = pipeName;
             
-            NamedPipeClientStream pc = new NamedPipeClientStream(".", pn, PipeDirection.Out);
-            this.pc = pc;
+            NamedPipeClientStream pipe = new NamedPipeClientStream(".", pipeName, PipeDirection.Out);
+            this.pipe = pipe;
             try
             {
                 // Waits at most 1000 ms for the server. On a timeout or an I/O failure, the error
                 // goes to standard error and active stays false, so later writes do nothing.
-                pc.Connect(1000);
+                pipe.Connect(1000);
             }
             catch (TimeoutException)
             {
-                this.WriteStandardError("PipeLogger: " + this.pn + ": Timeout connecting to named pipe!");
+                this.WriteStandardError("PipeLogger: " + this.pipeName + ": Timeout connecting to named pipe!");
                 return;
             }
             catch (IOException x)
             {
-                this.WriteStandardError("PipeLogger: " + this.pn + ": " + x.ToString());
+                this.WriteStandardError("PipeLogger: " + this.pipeName + ": " + x.ToString());
                 return;
             }
-            this.sw = new StreamWriter(pc);
+            this.writer = new StreamWriter(pipe);
             this.active = true;
 		}
 		
@@ -73,13 +73,13 @@ namespace libCosemClientDotNet
 			this.enabled = false;
 		}
 		
-		public virtual void Write(string s)
+		public virtual void Write(string line)
 		{
 			if (this.enabled & this.active)
             {
-                this.sw.WriteLine(s);
+                this.writer.WriteLine(line);
                 // Each line is flushed so the host sees it at once.
-                this.sw.Flush();
+                this.writer.Flush();
             }
 		}
 		
@@ -90,7 +90,7 @@ namespace libCosemClientDotNet
 		
 		public string GetPipeName()
 		{
-			return this.pn;
+			return this.pipeName;
 		}
 		
 		protected virtual void Cleanup()
@@ -98,25 +98,25 @@ namespace libCosemClientDotNet
 			// Clearing active makes repeated Close or Dispose calls do nothing.
 			if (this.active)
             {
-                this.pc.Close();
+                this.pipe.Close();
                 this.active = false;
             }
 		}
 		
-		private void WriteStandardError(string s)
+		private void WriteStandardError(string line)
 		{
 			if (this.enabled)
             {
                 TextWriter tw = Console.Error;
-                tw.WriteLine(s);
+                tw.WriteLine(line);
                 tw.Flush();
             }
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool n)
+        protected virtual void Dispose(bool disposing)
 		{
-			if (n)
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}

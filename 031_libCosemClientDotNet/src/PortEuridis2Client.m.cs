@@ -43,23 +43,23 @@ namespace libCosemClientDotNet
 		}
 
 		/// <summary>
-		/// obj1 is Euridis2ClientParams or their JSON; obj2 is not used.
+		/// parameters are Euridis2ClientParams or their JSON; phy is not used.
 		/// </summary>
-		public virtual unsafe string Initialise(object obj1, object obj2)
+		public virtual unsafe string Initialise(object parameters, object phy)
 		{
 			this.Cleanup();
-			Euridis2ClientParams lParams = (Euridis2ClientParams)(obj1 is string ? ParameterBase.FromJSON((string)obj1) : obj1);
+			Euridis2ClientParams lParams = (Euridis2ClientParams)(parameters is string ? ParameterBase.FromJSON((string)parameters) : parameters);
 			this.pPort_Euridis2Client = Module1.Get_Port_Euridis2_Instance(this.pTraceName);
 			this.pPort_Euridis2ClientParams = new CosemClient.CPort_Euridis2.TParameters { PortName = MarshallUtils.CharPointer(lParams.PortName ?? "") };
 			return sig + "Initialise: " + ErrorStrings.GetErrorString(this.pPort_Euridis2Client.Initialise(this.pPort_Euridis2ClientParams));
 		}
 
 		/// <summary>
-		/// obj is Euridis2ClientConnectParams (or their JSON): station addresses and speed.
+		/// connectParameters are Euridis2ClientConnectParams (or their JSON): station addresses and speed.
 		/// </summary>
-		public virtual string Connect(object obj)
+		public virtual string Connect(object connectParameters)
 		{
-			Euridis2ClientConnectParams lParams = (Euridis2ClientConnectParams)(obj is string ? ParameterBase.FromJSON((string)obj) : obj);
+			Euridis2ClientConnectParams lParams = (Euridis2ClientConnectParams)(connectParameters is string ? ParameterBase.FromJSON((string)connectParameters) : connectParameters);
 			this.pPort_Euridis2ConnectParams = new CosemClient.CPort_Euridis2.TConnectParameters
 			{
 				PrimaryStationAddress = lParams.PrimaryStationAddress,
@@ -70,7 +70,7 @@ namespace libCosemClientDotNet
 			return sig + "Connect: " + ErrorStrings.GetErrorString(this.pPort_Euridis2Client.Connect(this.pPort_Euridis2ConnectParams));
 		}
 
-		public virtual string Disconnect(object obj)
+		public virtual string Disconnect(object disconnectParameters)
 		{
 			return sig + "Disconnect: " + ErrorStrings.GetErrorString(this.pPort_Euridis2Client.Disconnect());
 		}
@@ -109,10 +109,10 @@ namespace libCosemClientDotNet
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool n)
+        protected virtual void Dispose(bool disposing)
 		{
 			// Both paths run Cleanup, so the result is the same either way.
-			if (n)
+			if (disposing)
 			{
 				this.Cleanup();
 			}

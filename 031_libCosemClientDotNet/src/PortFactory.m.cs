@@ -14,22 +14,22 @@ namespace libCosemClientDotNet
 		/// </summary>
 		public IPort MakePort(PortType type)
 		{
-			IPort functionReturnValue = default(IPort);
+			IPort result = default(IPort);
             switch (type)
 			{
 				case PortType.HDLCClient:
                 {
-                    functionReturnValue = new PortHDLCClient();
+                    result = new PortHDLCClient();
                     break;
                 }
 				case PortType.TCPClient:
                 {
-                    functionReturnValue = new PortTCPClient();
+                    result = new PortTCPClient();
                     break;
                 }
 				case PortType.Euridis2Client:
                 {
-                    functionReturnValue = new PortEuridis2Client();
+                    result = new PortEuridis2Client();
                     break;
                 }
 				default:
@@ -38,14 +38,14 @@ namespace libCosemClientDotNet
                 }
 				
 			}
-			return functionReturnValue;
+			return result;
 		}
 		
 		/// <summary>
 		/// Nothing to release. Ports made by this factory are not tracked and stay alive after it
 		/// is disposed.
 		/// </summary>
-		protected virtual void Dispose(bool n)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 		

@@ -46,12 +46,12 @@ namespace libCosemClientDotNet
 		}
 
 		/// <summary>
-		/// obj1 is HDLCClientParams or their JSON, obj2 the initialised serial line (IPhy).
+		/// parameters are HDLCClientParams or their JSON, phy the initialised serial line (IPhy).
 		/// </summary>
-		public virtual unsafe string Initialise(object obj1, object obj2)
+		public virtual unsafe string Initialise(object parameters, object phy)
 		{
 			this.Cleanup();
-			HDLCClientParams lParams = (HDLCClientParams)(obj1 is string ? ParameterBase.FromJSON((string)obj1) : obj1);
+			HDLCClientParams lParams = (HDLCClientParams)(parameters is string ? ParameterBase.FromJSON((string)parameters) : parameters);
 			this.pPort_HDLCClient = Module1.Get_Port_HdlcClient_Instance(this.pTraceName);
 			this.pPort_HDLCClientParams = new CosemClient.CPort_HdlcClient.TParameters
 			{
@@ -65,21 +65,21 @@ namespace libCosemClientDotNet
 				KeepAliveTimer = lParams.KeepAliveTimer,
 				ResponseTimeout = lParams.ResponseTimeout
 			};
-			IPhy lPhy = obj2 as IPhy;
+			IPhy lPhy = phy as IPhy;
 			return sig + "Initialise: " + ErrorStrings.GetErrorString(this.pPort_HDLCClient.Initialise(this.pPort_HDLCClientParams,
 				lPhy == null ? null : CosemClient.CInstance.FromPointer<CosemClient.CPhyPort_Serial>(lPhy.GetManagedPhy())));
 		}
 
 		/// <summary>
-		/// obj is the IAuth of the association, which gives the HDLC client address.
+		/// auth is the IAuth of the association, which gives the HDLC client address.
 		/// </summary>
-		public virtual unsafe string Connect(object obj)
+		public virtual unsafe string Connect(object auth)
 		{
-			IAuth lAuth = obj as IAuth;
+			IAuth lAuth = auth as IAuth;
 			return sig + "Connect: " + ErrorStrings.GetErrorString(this.pPort_HDLCClient.Connect(lAuth == null ? null : CosemClient.CInstance.FromPointer<CosemClient.CAuth>(lAuth.GetManagedAuth())));
 		}
 
-		public virtual string Disconnect(object obj)
+		public virtual string Disconnect(object disconnectParameters)
 		{
 			return sig + "Disconnect: " + ErrorStrings.GetErrorString(this.pPort_HDLCClient.Disconnect());
 		}
@@ -111,10 +111,10 @@ namespace libCosemClientDotNet
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool n)
+        protected virtual void Dispose(bool disposing)
 		{
-			// Both branches call Cleanup, so n makes no difference.
-			if (n)
+			// Both branches call Cleanup, so disposing makes no difference.
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}

@@ -45,12 +45,12 @@ namespace libCosemClientDotNet
 		}
 
 		/// <summary>
-		/// obj1 is TCPClientParams or their JSON; obj2 is not used, a TCP port has no serial line.
+		/// parameters are TCPClientParams or their JSON; phy is not used, a TCP port has no serial line.
 		/// </summary>
-		public virtual unsafe string Initialise(object obj1, object obj2)
+		public virtual unsafe string Initialise(object parameters, object phy)
 		{
 			this.Cleanup();
-			TCPClientParams lParams = (TCPClientParams)(obj1 is string ? ParameterBase.FromJSON((string)obj1) : obj1);
+			TCPClientParams lParams = (TCPClientParams)(parameters is string ? ParameterBase.FromJSON((string)parameters) : parameters);
 			this.pPort_TCPClient = Module1.Get_Port_TCPClient_Instance(this.pTraceName);
 			this.pPort_TCPClientParams = new CosemClient.CPort_TCPClient.TParameters
 			{
@@ -64,14 +64,14 @@ namespace libCosemClientDotNet
 		}
 
 		/// <summary>
-		/// obj is the connection timeout in seconds.
+		/// timeoutSeconds is the connection timeout in seconds.
 		/// </summary>
-		public virtual string Connect(object obj)
+		public virtual string Connect(object timeoutSeconds)
 		{
-			return sig + "Connect: " + ErrorStrings.GetErrorString(this.pPort_TCPClient.Connect(Convert.ToUInt32(obj)));
+			return sig + "Connect: " + ErrorStrings.GetErrorString(this.pPort_TCPClient.Connect(Convert.ToUInt32(timeoutSeconds)));
 		}
 
-		public virtual string Disconnect(object obj)
+		public virtual string Disconnect(object disconnectParameters)
 		{
 			return sig + "Disconnect: " + ErrorStrings.GetErrorString(this.pPort_TCPClient.Disconnect());
 		}
@@ -110,10 +110,10 @@ namespace libCosemClientDotNet
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool n)
+        protected virtual void Dispose(bool disposing)
 		{
 			// Either branch ends in Cleanup, so the outcome is the same.
-			if (n)
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}
