@@ -17,9 +17,9 @@ namespace TELLERA.AppFwk
 
         protected override void AddDebugData(XmlNode pNode)
         {
-            AddDebugData(pNode, "Column",          (object)FColumn         );
-            AddDebugData(pNode, "CorrelationName", (object)FCorrelationName);
-            AddDebugData(pNode, "ResultName",      (object)FResultName     );
+            AddDebugData(pNode, "Column",          FColumn         );
+            AddDebugData(pNode, "CorrelationName", FCorrelationName);
+            AddDebugData(pNode, "ResultName",      FResultName     );
         }
 
         public void MakeUnique()

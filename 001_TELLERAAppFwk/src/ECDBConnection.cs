@@ -41,11 +41,11 @@ namespace TELLERA.AppFwk
 
         protected override void AddDebugData(XmlNode pNode)
         {
-            AddDebugData(pNode, "DBConnection",       (object)FDB                );
-            AddDebugData(pNode, "CurrentTransaction", (object)FCurrentTransaction);
-            AddDebugData(pNode, "CommandTimeout",     (object)FCommandTimeout    );
-            AddDebugData(pNode, "DBManager",          (object)FManager           );
-            AddDebugData(pNode, "KeepAlive",          (object)FKeepAlive         );
+            AddDebugData(pNode, "DBConnection",       FDB                );
+            AddDebugData(pNode, "CurrentTransaction", FCurrentTransaction);
+            AddDebugData(pNode, "CommandTimeout",     FCommandTimeout    );
+            AddDebugData(pNode, "DBManager",          FManager           );
+            AddDebugData(pNode, "KeepAlive",          FKeepAlive         );
         }
 
         public void AddColumns(string pTableName, IEnumerable<IEDBColumn> pColumns, string pAfterColumn)
@@ -275,7 +275,7 @@ namespace TELLERA.AppFwk
             Execute(String.Format("INSERT INTO {0}({1}{2}{3},{4},{5},{6},{7}) VALUES({8}{2}{9},{10},{11},{12},0)", pTableName, String.Join(",", pColumns),
                                   (pColumns.Length == 0 ? "" : ","), "Active", "RecordStatus",
                                   "DateCreated", "CreatedBy", "RecordVersion", String.Join(",", lValues),
-                                  ToSQL((object)pIsActive), ToSQL(pStatus), ToSQL((object)DateTime.Now), ToSQL(UserName)));
+                                  ToSQL(pIsActive), ToSQL(pStatus), ToSQL(DateTime.Now), ToSQL(UserName)));
         }
 
         public void RenameTable(string pOldName, string pNewName)
@@ -399,7 +399,7 @@ namespace TELLERA.AppFwk
             string[] lData = new string[pColumns.Length + 3];
             for (int i = 0; i < pColumns.Length; i++)
                 lData[i] = pColumns[i] + "=" + ToSQL(pValues[i]);
-            lData[pColumns.Length + 0] = "DateModified=" + ToSQL((object)DateTime.Now);
+            lData[pColumns.Length + 0] = "DateModified=" + ToSQL(DateTime.Now);
             lData[pColumns.Length + 1] = "ModifiedBy=" + ToSQL(UserName);
             lData[pColumns.Length + 2] = "RecordVersion=RecordVersion+1";
             Execute(String.Format("UPDATE {0} SET {1} WHERE {2}", pTableName, String.Join(",", lData), pFilter));

@@ -47,8 +47,7 @@ namespace TELLERA.AppFwk
             if (OnNeedNewItem == null) {
                 throw EGFwk.Factory.NewException(string.Format(ELFwk.NoImplementationForNewItemError, GetType().FullName));
             }
-            ETItemType result = OnNeedNewItem(DB);
-            return result;
+            return OnNeedNewItem(DB);
         }
 
         /// <summary>

@@ -50,10 +50,10 @@ namespace TELLERA.ConnectionManager
             pRecord.SetValue("ConnectionType", (int)this.ConnectionType);
             pRecord.SetValue("ConnectionName", this.Name);
             pRecord.SetValue("UseDSM", this.UseDSM);
-            pRecord.SetValue("Bits", (int)0);
-            pRecord.SetValue("Parity", (int)0);
-            pRecord.SetValue("COMPort", (int)0);
-            pRecord.SetValue("Baud", (int)0);
+            pRecord.SetValue("Bits", 0);
+            pRecord.SetValue("Parity", 0);
+            pRecord.SetValue("COMPort", 0);
+            pRecord.SetValue("Baud", 0);
             pRecord.SetValue("Outstation", this.Outstation);
             pRecord.SetValue("Telephone", "");
             pRecord.SetValue("Host", this.Host);

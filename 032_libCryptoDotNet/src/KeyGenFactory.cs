@@ -11,9 +11,7 @@ namespace libCryptoDotNet
         public static unsafe string VERSION()
         {
             // Yields "2.6.10:" followed by the native library's version text.
-            string outval = Constants.LIBVERSION + ":" + MarshallUtils.GetString(Module1.esl_ek_getLibVersion());
-
-            return outval;
+            return Constants.LIBVERSION + ":" + MarshallUtils.GetString(Module1.esl_ek_getLibVersion());
         }
     }
 

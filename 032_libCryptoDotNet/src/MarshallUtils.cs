@@ -28,7 +28,7 @@ namespace libCryptoDotNet
 
             for (i = 0; i < size; i++)
             {
-                outAry[i] = *(byte*)(i + inucharptr);
+                outAry[i] = *(i + inucharptr);
             }
 
             return outAry;
