@@ -18,7 +18,7 @@ namespace libCosemClientDotNet
         public static unsafe string VERSION()
         {
             // Managed library version first, then the native string after a colon.
-            return Constants.LIBVERSION + ":" + MarshallUtils.GetString(Module1.ar);
+            return Constants.LIBVERSION + ":" + MarshallUtils.GetString(Module1.LibVersion);
         }
     }
 }

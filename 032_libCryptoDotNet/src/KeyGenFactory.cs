@@ -69,7 +69,7 @@ namespace libCryptoDotNet
             return keygen;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] Boolean b)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] Boolean disposing)
         {
         }
 

@@ -46,7 +46,7 @@ namespace libCryptoDotNet
 
         }
 
-        public unsafe static string el(sbyte* inptr)
+        public unsafe static string GetAnsiString(sbyte* inptr)
         {
             return System.Runtime.InteropServices.Marshal.PtrToStringAnsi(new IntPtr(inptr));
         }

@@ -10,7 +10,7 @@ namespace libCosemClientDotNet
 {
     internal static unsafe class Module1
     {
-        internal static readonly sbyte* ar = (sbyte*)Marshal.StringToHGlobalAnsi("managed stand-in");
+        internal static readonly sbyte* LibVersion = (sbyte*)Marshal.StringToHGlobalAnsi("managed stand-in");
 
         internal static uint GetCurrentProcessId()
         {
