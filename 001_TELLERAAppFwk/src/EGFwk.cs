@@ -1841,9 +1841,7 @@ namespace TELLERA.AppFwk
         /// <returns>The hex string.</returns>
         public static string ToHex(this byte[] pBytes)
         {
-            string result = pBytes.Aggregate("", (pCurrent, pItem) => pCurrent + String.Format("{0:X2}", pItem));
-
-            return result;
+            return pBytes.Aggregate("", (pCurrent, pItem) => pCurrent + String.Format("{0:X2}", pItem));
         }
 
         /// <summary>
