@@ -256,20 +256,20 @@ namespace TELLERA.AppFwk {
             pDB.Execute(BuildInsertSQL(pDB, lRecord));
           } else {
             // -2 marks a missing RecordVersion; -1 is kept for "row not found" below.
-            int lWantedVersion = lRecord.GetValue<int>(RECORD_VERSION_COLUMN, -2);
-            if (lWantedVersion == -2) {
+            int lWantedVersion = lRecord.GetValue<int>(RECORD_VERSION_COLUMN, ECDBManager.NOT_YET_VERSIONED);
+            if (lWantedVersion == ECDBManager.NOT_YET_VERSIONED) {
               throw EGFwk.InternalFactory.NewDBException(string.Format(ELFwk.SaveUnversionedError, Name, string.Join(", ", from pColumn in FKeyColumns select lRecord[pColumn.Name].ToString())));
             }
-            int lCurrentVersion = -1;
+            int lCurrentVersion = ECDBManager.RECORD_DELETED;
             List<IEDBResult> lRecords = pDB.GetDataSet(
               "SELECT RecordVersion " +
               " FROM " + Name +
               ((FKeyColumns.Count > 0) ? " WHERE " + string.Join(" AND ", from pColumn in FKeyColumns select pColumn.Name + "=" + pDB.ToSQL(lRecord[pColumn.Name])) : "")
             );
             if (lRecords.Count > 0) {
-              lCurrentVersion = ((IEDBResultInternal)lRecords[0]).GetValue<int>(RECORD_VERSION_COLUMN, -1);
+              lCurrentVersion = ((IEDBResultInternal)lRecords[0]).GetValue<int>(RECORD_VERSION_COLUMN, ECDBManager.RECORD_DELETED);
             }
-            if (lCurrentVersion == -1) {
+            if (lCurrentVersion == ECDBManager.RECORD_DELETED) {
               throw EGFwk.InternalFactory.NewDBException(string.Format(ELFwk.SaveDeletedError, Name, string.Join(", ", from pColumn in FKeyColumns select lRecord[pColumn.Name].ToString())));
             }
             // Optimistic concurrency: the caller must have raised RecordVersion by exactly one.

@@ -164,10 +164,10 @@ namespace TELLERA.AppFwk
       FIsNew = true;
       FIsDeleted = false;
       FIsDirty = false;
-      FVersion = -2;
+      FVersion = ECDBManager.NOT_YET_VERSIONED;
       if (pRecord != null)
       {
-        FVersion = Mapping.GetValue<int>(pRecord, "RecordVersion", -2);
+        FVersion = Mapping.GetValue<int>(pRecord, "RecordVersion", ECDBManager.NOT_YET_VERSIONED);
         base.StartReadDataRecord(pRecord);
         FIsNew = false;
         FIsDeleted = false;
