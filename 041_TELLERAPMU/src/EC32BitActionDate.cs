@@ -285,7 +285,7 @@ namespace TELLERA.PMU
                 if ((localDate & 0x80000000) > 0)
                 {
                     //not absolute
-                    switch (((localDate & 0x07000000) / (UInt32)16777216))
+                    switch (((localDate & 0x07000000) / 16777216))
                     {
                         case 0:
                             MatchingDayNumber = ENMatchingDayNumber.Monday;
@@ -316,7 +316,7 @@ namespace TELLERA.PMU
                     }
                     // The repeat interval is held in two bits, so the default branch is never
                     // reached.
-                    switch (((localDate & 0x00c00000) / (UInt32)0x00400000))
+                    switch (((localDate & 0x00c00000) / 0x00400000))
                     {
                         case 0:
                             this.SetRepeatInterval(ENActionDateRepeatInterval.EveryFourYears);

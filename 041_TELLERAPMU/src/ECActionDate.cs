@@ -387,7 +387,7 @@ namespace TELLERA.PMU
 			{
 				// Week indexes run 0..3 from day 1, 8, 15 and 22, while LAST_IDX is stored as the
 				// month's length minus 6, e.g. day 25 for a 31-day month.
-				return (FDay == (EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, FMonth) - 6)) ? (byte)(LAST_IDX) : System.Convert.ToByte((Day - 1) / 7);
+				return (FDay == (EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, FMonth) - 6)) ? LAST_IDX : System.Convert.ToByte((Day - 1) / 7);
 			}
 			set
 			{

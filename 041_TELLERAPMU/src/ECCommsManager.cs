@@ -581,7 +581,7 @@ namespace TELLERA.PMU
                                     // A label in the last field has no value and is skipped.
                                     if (++i >= fields.Length)
                                         break;
-                                    String value = (string)fields[i++];
+                                    String value = fields[i++];
                                     try
                                     {
                                         // Expects fixed positions, as in "2020-05-01 13:45:09"; a
@@ -602,24 +602,24 @@ namespace TELLERA.PMU
                                 case "Signon:":
                                     if (++i >= fields.Length)
                                         break;
-                                    rec.SignOn = (string)fields[i++];
+                                    rec.SignOn = fields[i++];
                                     break;
                                 case "Serial:":
                                     if (++i >= fields.Length)
                                         break;
-                                    rec.SerialNumber = (string)fields[i++];
+                                    rec.SerialNumber = fields[i++];
                                     break;
                                 case "Scheme:":
                                     if (++i >= fields.Length)
                                         break;
-                                    rec.SchemeID = (string)fields[i++];
+                                    rec.SchemeID = fields[i++];
                                     break;
                                 case "Transmitted packets:":
                                     if (++i >= fields.Length)
                                         break;
                                     try
                                     {
-                                        rec.TransmittedPackets = Int32.Parse((string)fields[i++]);
+                                        rec.TransmittedPackets = Int32.Parse(fields[i++]);
                                     }
                                     catch
                                     {
@@ -632,7 +632,7 @@ namespace TELLERA.PMU
                                         break;
                                     try
                                     {
-                                        rec.ReceivedPackets = Int32.Parse((string)fields[i++]);
+                                        rec.ReceivedPackets = Int32.Parse(fields[i++]);
                                     }
                                     catch
                                     {
@@ -642,7 +642,7 @@ namespace TELLERA.PMU
                                 case "Achievement:":
                                     if (++i >= fields.Length)
                                         break;
-                                    rec.AchievementCode = (string)fields[i++];
+                                    rec.AchievementCode = fields[i++];
                                     break;
                                 default:
                                     i++;

@@ -126,8 +126,8 @@ namespace TELLERA.PMU
                     FPort = new PortFactory().MakePort(PortType.HDLCClient);
                     FPortParams = new HDLCClientParams()
                     {
-                        ServerAddressLength = ((IEMultiDropDLMSConnection)((IESerialDLMSConnection)pConnection)).PhysicalDeviceLength,
-                        ServerPhysicalAddress = ((IEMultiDropDLMSConnection)((IESerialDLMSConnection)pConnection)).PhysicalDeviceID,
+                        ServerAddressLength = ((IESerialDLMSConnection)pConnection).PhysicalDeviceLength,
+                        ServerPhysicalAddress = ((IESerialDLMSConnection)pConnection).PhysicalDeviceID,
                         MaxInformationFieldTransmit = ((IESerialDLMSConnection)pConnection).MaxInformationFieldTransmit,
                         MaxInformationFieldReceive = ((IESerialDLMSConnection)pConnection).MaxInformationFieldReceive,
                         WindowSizeTransmit = 0x01,
@@ -162,7 +162,7 @@ namespace TELLERA.PMU
                     FPort = new PortFactory().MakePort(PortType.Euridis2Client);
                     FPortParams = new Euridis2ClientParams()
                     {
-                        PortName = "\\\\.\\COM" + ((IECOMPortConnection)((IEEuridis2DLMSConnection)pConnection)).COMPort.ToString()
+                        PortName = "\\\\.\\COM" + ((IEEuridis2DLMSConnection)pConnection).COMPort.ToString()
                     };
                     Euridis2ClientConnectParams LEuridis2ClientConnectParams = new Euridis2ClientConnectParams();
                     LEuridis2ClientConnectParams.PrimaryStationAddress = 0x24;
@@ -300,7 +300,7 @@ namespace TELLERA.PMU
             // references, which changes which request the frame counter read sends.
             FUseLNReferences = (pAssociation.COSEMMode == CosemMode.LogicalNameCipher) || (pAssociation.COSEMMode == CosemMode.LogicalNameNoCipher);
 			// The timeout comes from the connection when it is a DLMS connection, otherwise 35.
-			FResponseTimeOut = pConnection is IEDLMSConnection ? (uint) (pConnection as IEDLMSConnection).COSEMTimeOut : 35;
+			FResponseTimeOut = pConnection is IEDLMSConnection ? (pConnection as IEDLMSConnection).COSEMTimeOut : 35;
             LParams1.ResponseTimeout = FResponseTimeOut;
             FConnection = FCosemFactory.MakeCosem();
             FConnection.Initialise(LParams1, FPort, FAuth, FLogger);
@@ -634,7 +634,7 @@ namespace TELLERA.PMU
                         {
                             case ENConnectionType.DLMSOptical:
                             case ENConnectionType.DLMSRS485:
-                                LResult = FPhy.Open("\\\\.\\COM" + ((IECOMPortConnection)((IESerialDLMSConnection)FCommsConnection)).COMPort.ToString());
+                                LResult = FPhy.Open("\\\\.\\COM" + ((IESerialDLMSConnection)FCommsConnection).COMPort.ToString());
                                 if (LResult.EndsWith(Constants.LIBSUCCESS))
                                 {
                                     LResult = FPort.Connect(aAuth);
@@ -776,7 +776,7 @@ namespace TELLERA.PMU
                 {
                     case ENConnectionType.DLMSOptical:
                     case ENConnectionType.DLMSRS485:
-                        LResult = FPhy.Open("\\\\.\\COM" + ((IECOMPortConnection)((IESerialDLMSConnection)FCommsConnection)).COMPort.ToString());
+                        LResult = FPhy.Open("\\\\.\\COM" + ((IESerialDLMSConnection)FCommsConnection).COMPort.ToString());
                         if (LResult.EndsWith(Constants.LIBSUCCESS))
                         {
                             LResult = FPort.Connect(FAuth);

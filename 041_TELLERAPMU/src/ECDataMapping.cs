@@ -443,9 +443,9 @@ namespace TELLERA.PMU {
                             // sub-interval period is not read back, although ConvertToMeterData
                             // writes it.
                             if (lValue.Length >= 2)
-                                (lResult as IEDemandPeriodA1700).DemandPeriod = (byte)(Byte.Parse(lValue.Substring(0, 2)));
+                                (lResult as IEDemandPeriodA1700).DemandPeriod = Byte.Parse(lValue.Substring(0, 2));
                             if (lValue.Length >= 6)
-                                (lResult as IEDemandPeriodA1700).NumberOfSubIntervals = (byte)(Byte.Parse(lValue.Substring(4, 2)));
+                                (lResult as IEDemandPeriodA1700).NumberOfSubIntervals = Byte.Parse(lValue.Substring(4, 2));
                         }
                         catch (Exception pEx) {
                             if (pEx is OverflowException || pEx is ArgumentException || pEx is FormatException)
@@ -460,22 +460,22 @@ namespace TELLERA.PMU {
                             // definition without any error. PhaseOrMDMask and IndexPoints share
                             // one byte, split high nibble then low nibble.
                             if (lValue.Length >= 32) {
-                                (lResult as IEDisplayDefinitionA1120).OBISFields[0] = (byte)(Byte.Parse(lValue.Substring(0, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).OBISFields[1] = (byte)(Byte.Parse(lValue.Substring(2, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).OBISFields[2] = (byte)(Byte.Parse(lValue.Substring(4, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).OBISFields[3] = (byte)(Byte.Parse(lValue.Substring(6, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).OBISFields[4] = (byte)(Byte.Parse(lValue.Substring(8, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).PhaseOrMDMask = (byte)(Byte.Parse(lValue.Substring(10, 1), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).IndexPoints = (byte)(Byte.Parse(lValue.Substring(11, 1), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).Units = (ushort)(UInt16.Parse(lValue.Substring(12, 4), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).Icon = (byte)(Byte.Parse(lValue.Substring(16, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[0] = (byte)(Byte.Parse(lValue.Substring(18, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[1] = (byte)(Byte.Parse(lValue.Substring(20, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[2] = (byte)(Byte.Parse(lValue.Substring(22, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[3] = (byte)(Byte.Parse(lValue.Substring(24, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[4] = (byte)(Byte.Parse(lValue.Substring(26, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).Format = (byte)(Byte.Parse(lValue.Substring(28, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionA1120).Chevron = (byte)(Byte.Parse(lValue.Substring(30, 2), System.Globalization.NumberStyles.HexNumber));
+                                (lResult as IEDisplayDefinitionA1120).OBISFields[0] = Byte.Parse(lValue.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).OBISFields[1] = Byte.Parse(lValue.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).OBISFields[2] = Byte.Parse(lValue.Substring(4, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).OBISFields[3] = Byte.Parse(lValue.Substring(6, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).OBISFields[4] = Byte.Parse(lValue.Substring(8, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).PhaseOrMDMask = Byte.Parse(lValue.Substring(10, 1), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).IndexPoints = Byte.Parse(lValue.Substring(11, 1), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).Units = UInt16.Parse(lValue.Substring(12, 4), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).Icon = Byte.Parse(lValue.Substring(16, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[0] = Byte.Parse(lValue.Substring(18, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[1] = Byte.Parse(lValue.Substring(20, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[2] = Byte.Parse(lValue.Substring(22, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[3] = Byte.Parse(lValue.Substring(24, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).EnglishCharacters[4] = Byte.Parse(lValue.Substring(26, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).Format = Byte.Parse(lValue.Substring(28, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionA1120).Chevron = Byte.Parse(lValue.Substring(30, 2), System.Globalization.NumberStyles.HexNumber);
                             }
                         }
                         catch (Exception pEx) {
@@ -491,13 +491,13 @@ namespace TELLERA.PMU {
                             // with a zero terminator. Chevron flags are bits 0 to 3 of byte 11.
                             // Padding and checksum are written but never read back.
                             if (lValue.Length >= 32) {
-                                (lResult as IEDisplayDefinitionAMI).Channels = (byte)(Byte.Parse(lValue.Substring(0, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionAMI).DisplayID = (ushort)(UInt16.Parse(lValue.Substring(2, 4), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionAMI).Format = (byte)(Byte.Parse(lValue.Substring(6, 2), System.Globalization.NumberStyles.HexNumber));
+                                (lResult as IEDisplayDefinitionAMI).Channels = Byte.Parse(lValue.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionAMI).DisplayID = UInt16.Parse(lValue.Substring(2, 4), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionAMI).Format = Byte.Parse(lValue.Substring(6, 2), System.Globalization.NumberStyles.HexNumber);
                                 (lResult as IEDisplayDefinitionAMI).IndexText = MeterDataToString(lValue.Substring(8, 10));
-                                (lResult as IEDisplayDefinitionAMI).IndexPoints = (byte)(Byte.Parse(lValue.Substring(18, 2), System.Globalization.NumberStyles.HexNumber));
-                                (lResult as IEDisplayDefinitionAMI).Units = (byte)(Byte.Parse(lValue.Substring(20, 2), System.Globalization.NumberStyles.HexNumber));
-                                byte lChevrons = (byte)(Byte.Parse(lValue.Substring(22, 2), System.Globalization.NumberStyles.HexNumber));
+                                (lResult as IEDisplayDefinitionAMI).IndexPoints = Byte.Parse(lValue.Substring(18, 2), System.Globalization.NumberStyles.HexNumber);
+                                (lResult as IEDisplayDefinitionAMI).Units = Byte.Parse(lValue.Substring(20, 2), System.Globalization.NumberStyles.HexNumber);
+                                byte lChevrons = Byte.Parse(lValue.Substring(22, 2), System.Globalization.NumberStyles.HexNumber);
                                 (lResult as IEDisplayDefinitionAMI).ChevronTOU = ((lChevrons & 1) > 0);
                                 (lResult as IEDisplayDefinitionAMI).ChevronCum = ((lChevrons & 2) > 0);
                                 (lResult as IEDisplayDefinitionAMI).ChevronMax = ((lChevrons & 4) > 0);

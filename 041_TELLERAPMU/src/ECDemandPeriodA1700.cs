@@ -40,7 +40,7 @@ namespace TELLERA.PMU
         {
             FValidSubIntervals.Clear();
 
-            FValidSubIntervals.Add((byte)1);
+            FValidSubIntervals.Add(1);
 
             // Divisors above half the period cannot divide it except the period itself, so the
             // loop stops at half.

@@ -71,10 +71,10 @@ namespace TELLERA.PMU
             aSum.Update(FUnits);
             byte aUnits = 0x00;
             // Chevron flags pack into bits 0 to 3. Example: TOU and Max set gives 0x05.
-            if (FChevronTOU) { aUnits |= (byte)(1 << 0); }
-            if (FChevronCum) { aUnits |= (byte)(1 << 1); }
-            if (FChevronMax) { aUnits |= (byte)(1 << 2); }
-            if (FChevronDem) { aUnits |= (byte)(1 << 3); }
+            if (FChevronTOU) { aUnits |= 1 << 0; }
+            if (FChevronCum) { aUnits |= 1 << 1; }
+            if (FChevronMax) { aUnits |= 1 << 2; }
+            if (FChevronDem) { aUnits |= 1 << 3; }
             aUnits |= CHEVRONS_UNUSED;
             aSum.Update(aUnits);
             // Two zero bytes stand for the padding word.

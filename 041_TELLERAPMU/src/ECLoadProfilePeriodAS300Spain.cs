@@ -12,7 +12,7 @@ namespace TELLERA.PMU
     {
         #region Constants
         private const byte DEF_STATUS          = 0;
-        private const UInt32 DEF_VALUE         = (UInt32)0;
+        private const UInt32 DEF_VALUE         = 0;
         #endregion //Constants
 
         #region Members

@@ -46,7 +46,7 @@ namespace TELLERA.PMU
             // Defaults here match the field defaults so an empty record gives the same result as a
             // new object.
             Host = Mapping.GetValue<string>(pRecord, "Host", "localhost");
-            Port = Mapping.GetValue<ushort>(pRecord, "Port", (ushort)5001);
+            Port = Mapping.GetValue<ushort>(pRecord, "Port", 5001);
         }
 
         protected override void WriteDataRecord(IEDBResult pRecord)

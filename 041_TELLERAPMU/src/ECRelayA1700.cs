@@ -171,7 +171,7 @@ namespace TELLERA.PMU
                 // so reading the value back can return a smaller mask.
                 foreach (ENRelayInstMeterAlarm lAlarm in Enum.GetValues(typeof(ENRelayInstMeterAlarm)))
                 {
-                    if (((ulong)value & ((ulong)1 << (int)lAlarm)) > 0)
+                    if ((value & ((ulong)1 << (int)lAlarm)) > 0)
                     {
                         FInstAlarms.Add(lAlarm);
                     }

@@ -76,7 +76,7 @@ namespace TELLERA.PMU
             {
                 // The stored value is in seconds; whole days are truncated, for example 63072000
                 // seconds gives 730 days and 2 years.
-                uint days = (uint)Group.Battery1Capacity.Value / SECONDS_IN_DAY;
+                uint days = Group.Battery1Capacity.Value / SECONDS_IN_DAY;
                 // Years use a fixed 365-day year with integer division, so leap days are ignored
                 // and any part year is dropped.
                 uint years = Convert.ToUInt32(days / DAYS_IN_YEAR);
@@ -88,7 +88,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                uint days = (uint)Group.Battery1PowerDownTime.Value / SECONDS_IN_DAY;
+                uint days = Group.Battery1PowerDownTime.Value / SECONDS_IN_DAY;
                 uint years = Convert.ToUInt32(days / DAYS_IN_YEAR);
                 return (string.Format(ELHardware.BatteryLifeDescription, days, years));
             }
@@ -98,7 +98,7 @@ namespace TELLERA.PMU
         {
             get
             {
-                uint days = (uint)Group.Battery1TimeRemaining.Value / SECONDS_IN_DAY;
+                uint days = Group.Battery1TimeRemaining.Value / SECONDS_IN_DAY;
                 uint years = Convert.ToUInt32(days / DAYS_IN_YEAR);
                 return (string.Format(ELHardware.BatteryLifeDescription, days, years));
             }

@@ -73,7 +73,7 @@ namespace TELLERA.PMU
             if (EGPMUSecurity.CanView(ENSecurityItem.Hardware))
             {
                 var aTable = EGScheme.Factory.NewReportSettingsTable("", "");
-                pReport.AddSubItem((IEReportWritable)aTable);
+                pReport.AddSubItem(aTable);
 
                 aTable.AddRow(ELHardware.FirmwareVersionLabel, string.Format("{0} ({1}.{2}): {3}", MeterName, FirmwareMajor, FirmwareMinor, FirmwareBuild));
                 aTable.AddRow(ELHardware.CEVersionLabel, CEVersion);

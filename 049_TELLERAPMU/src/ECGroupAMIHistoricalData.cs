@@ -149,11 +149,11 @@ namespace TELLERA.PMU
             switch (read)
             {
                 case ENHistoricalRead.AllData:
-                    IEPMUItem<byte> setCount = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ItemHistoricalCountSetsRead, (byte)0);
+                    IEPMUItem<byte> setCount = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ItemHistoricalCountSetsRead, 0);
                     setCount.Value = 0x01; //1 (historical) set
                     lRead.Add(setCount);
 
-                    IEPMUItem<byte> src = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ItemHistoricalMDSource, (byte)0);
+                    IEPMUItem<byte> src = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ItemHistoricalMDSource, 0);
                     // MaximumHistoricalSets is 12, which is used here as the source value.
                     src.Value = MaximumHistoricalSets; //0x0C - virtual source (special case for AMI)
                     lRead.Add(src);
@@ -164,11 +164,11 @@ namespace TELLERA.PMU
                     // would be 0.
                     if ((Page as IEHistoricalPage).HistoricalBillingSets > 0)
                     {
-                        IEPMUItem<byte> setRead = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ItemHistoricalCountSetsRead, (byte)0);
+                        IEPMUItem<byte> setRead = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ItemHistoricalCountSetsRead, 0);
                         setRead.Value = 1; //1 (historical) set
                         lRead.Add(setRead);
 
-                        IEPMUItem<byte> setCount2 = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ItemHistoricalMDSource, (byte)0);
+                        IEPMUItem<byte> setCount2 = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.ItemHistoricalMDSource, 0);
                         // The configured set count is cast to a byte, so values above 255 wrap.
                         setCount2.Value = (Byte)(Page as IEHistoricalPage).HistoricalBillingSets;
                         lRead.Add(setCount2);

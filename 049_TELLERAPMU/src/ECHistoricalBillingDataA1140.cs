@@ -77,15 +77,15 @@ namespace TELLERA.PMU
             // keeps the defaults. When adding a new flag, give it the matching padding here.
             if (pHistSetIndex > 0)
             {
-                (FIsBillingDateItem as IEPMUItem).PaddingChar = 'F';
-                (FIsSeasonChangeItem as IEPMUItem).PaddingChar = 'F';
-                (FIsTariffChangeoverItem as IEPMUItem).PaddingChar = 'F';
-                (FIsViaSerialPortItem as IEPMUItem).PaddingChar = 'F';
-                (FIsViaOpticalPortItem as IEPMUItem).PaddingChar = 'F';
-                (FIsBillingButtonItem as IEPMUItem).PaddingChar = 'F';
-                (FIsCTRatioChangeItem as IEPMUItem).PaddingChar = 'F';
-                (FIsPowerUpItem as IEPMUItem).PaddingChar = 'F';
-                (FBillingTimestampItem as IEPMUItem).PaddingChar = '0';
+                FIsBillingDateItem.PaddingChar = 'F';
+                FIsSeasonChangeItem.PaddingChar = 'F';
+                FIsTariffChangeoverItem.PaddingChar = 'F';
+                FIsViaSerialPortItem.PaddingChar = 'F';
+                FIsViaOpticalPortItem.PaddingChar = 'F';
+                FIsBillingButtonItem.PaddingChar = 'F';
+                FIsCTRatioChangeItem.PaddingChar = 'F';
+                FIsPowerUpItem.PaddingChar = 'F';
+                FBillingTimestampItem.PaddingChar = '0';
             }
         }
 
@@ -96,15 +96,15 @@ namespace TELLERA.PMU
         protected override bool GetIsDirty()
         {
             return base.GetIsDirty() ||
-              (FIsBillingDateItem as IEPMUItem).IsDirty ||
-              (FIsSeasonChangeItem as IEPMUItem).IsDirty ||
-              (FIsTariffChangeoverItem as IEPMUItem).IsDirty ||
-              (FIsViaSerialPortItem as IEPMUItem).IsDirty ||
-              (FIsViaOpticalPortItem as IEPMUItem).IsDirty ||
-              (FIsBillingButtonItem as IEPMUItem).IsDirty ||
-              (FIsCTRatioChangeItem as IEPMUItem).IsDirty ||
-              (FIsPowerUpItem as IEPMUItem).IsDirty ||
-              (FBillingTimestampItem as IEPMUItem).IsDirty;
+              FIsBillingDateItem.IsDirty ||
+              FIsSeasonChangeItem.IsDirty ||
+              FIsTariffChangeoverItem.IsDirty ||
+              FIsViaSerialPortItem.IsDirty ||
+              FIsViaOpticalPortItem.IsDirty ||
+              FIsBillingButtonItem.IsDirty ||
+              FIsCTRatioChangeItem.IsDirty ||
+              FIsPowerUpItem.IsDirty ||
+              FBillingTimestampItem.IsDirty;
         }
 
         /// <summary>

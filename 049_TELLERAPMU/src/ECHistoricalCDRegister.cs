@@ -28,9 +28,9 @@ namespace TELLERA.PMU
             FRecordIndex = pRecordIndex;
             // Both items default to their DEF_ values, so a register never read from the database
             // holds 0 with source 0xFF until loaded or edited.
-            FRegisterItem = EGScheme.Factory.NewDataItem<UInt64>(ENPMUItemType.ValueCD, pHistSetIndex, pCDSetIndex, pRecordIndex, DEF_REGISTER) as IEPMUItem<UInt64>;
+            FRegisterItem = EGScheme.Factory.NewDataItem<UInt64>(ENPMUItemType.ValueCD, pHistSetIndex, pCDSetIndex, pRecordIndex, DEF_REGISTER);
             FRegisterItem.PaddingChar = 'F';
-            FSourceItem = EGScheme.Factory.NewDataItem<Byte>(ENPMUItemType.IndicatorCD, pHistSetIndex, pCDSetIndex, pRecordIndex, DEF_SOURCE) as IEPMUItem<Byte>;
+            FSourceItem = EGScheme.Factory.NewDataItem<Byte>(ENPMUItemType.IndicatorCD, pHistSetIndex, pCDSetIndex, pRecordIndex, DEF_SOURCE);
             FSourceItem.PaddingChar = 'F';
         }
 

@@ -35,11 +35,11 @@ namespace TELLERA.PMU
       // 0.
       FRegisterItem = EGScheme.Factory.NewDataItem<ulong>(ENPMUItemType.DIR_CMDRegister,
         pHistSetIndex, pIndex, DEF_REGISTER);
-      (FRegisterItem as IEPMUItem).PaddingChar = 'F';
+      FRegisterItem.PaddingChar = 'F';
 
       FSourceItem = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.DIR_CMDRegisterSource,
         pHistSetIndex, pIndex, DEF_SOURCE);
-      (FSourceItem as IEPMUItem).PaddingChar = 'F';
+      FSourceItem.PaddingChar = 'F';
     }
 
     /// <summary>
@@ -47,8 +47,8 @@ namespace TELLERA.PMU
     /// </summary>
     protected override bool GetIsDirty()
     {
-      return base.GetIsDirty() || (FRegisterItem as IEPMUItem).IsDirty
-        || (FSourceItem as IEPMUItem).IsDirty;
+      return base.GetIsDirty() || FRegisterItem.IsDirty
+        || FSourceItem.IsDirty;
     }
 
     /// <summary>

@@ -37,7 +37,7 @@ namespace TELLERA.PMU
             // formatted differently from set 0.
             if (pSetIndex > 0)
             {
-                (FRegisterItem as IEPMUItem).PaddingChar = 'F';
+                FRegisterItem.PaddingChar = 'F';
             }
         }
 
@@ -48,7 +48,7 @@ namespace TELLERA.PMU
         protected override bool GetIsDirty()
         {
             return base.GetIsDirty() ||
-                (FRegisterItem as IEPMUItem).IsDirty;
+                FRegisterItem.IsDirty;
         }
 
         /// <summary>

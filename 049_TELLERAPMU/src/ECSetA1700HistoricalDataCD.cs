@@ -119,7 +119,7 @@ namespace TELLERA.PMU
                         for ( Byte lCumIndex = 0 ; lCumIndex < Group.MaximumCumulativeRegisters ; lCumIndex++ )
                         {
                             IEReportRow lRow = lCumulativeTable.AddRow();
-                            IEReportText lRegisterCell = lRow[ 0 ] as IEReportText;
+                            IEReportText lRegisterCell = lRow[ 0 ];
 
                             Double lRegisterValue = GetCumulativeRegister( lHistIndex , lCumIndex );
 
@@ -152,7 +152,7 @@ namespace TELLERA.PMU
 
                             lRow[ 0 ].Value = String.Format( ELHistoricalData.TOURef , lTOUIndex + 1 );
 
-                            IEReportText lRegisterCell = lRow[ 1 ] as IEReportText;
+                            IEReportText lRegisterCell = lRow[ 1 ];
 
                             Double lRegisterValue = GetTOURegister( lHistIndex , lTOUIndex );
 
@@ -189,7 +189,7 @@ namespace TELLERA.PMU
 
                                 lRow[ 0 ].Value = GetMDReference( lMDSetIndex , lMDIndex );
 
-                                IEReportText lRegisterCell = lRow[ 1 ] as IEReportText;
+                                IEReportText lRegisterCell = lRow[ 1 ];
 
                                 Double lRegisterValue = GetMDRegister( lHistIndex , lMDSetIndex , lMDIndex );
 
@@ -219,7 +219,7 @@ namespace TELLERA.PMU
                             IEReportRow lRow = lCMDTable.AddRow();
                             lRow[ 0 ].Value = String.Format( ELHistoricalData.CMDRef , lCMDSetIndex + 1 );
 
-                            IEReportText lRegisterCell = lRow[ 1 ] as IEReportText;
+                            IEReportText lRegisterCell = lRow[ 1 ];
 
                             Double lRegisterValue = GetCMDRegister( lHistIndex , lCMDSetIndex );
 
@@ -242,7 +242,7 @@ namespace TELLERA.PMU
                         for ( Byte lMUIndex = 0 ; lMUIndex < Group.MaximumMultiUtilityRegisters ; lMUIndex++ )
                         {
                             IEReportRow lRow = lMUTable.AddRow();
-                            IEReportText lRegisterCell = lRow[ 0 ] as IEReportText;
+                            IEReportText lRegisterCell = lRow[ 0 ];
 
                             Double lRegisterValue = GetMultiUtilityRegister( lHistIndex , lMUIndex );
 
@@ -281,7 +281,7 @@ namespace TELLERA.PMU
 
                                 lRow[ 0 ].Value = GetCDReference( lCDSetIndex , lCDIndex );
 
-                                IEReportText lRegisterCell = lRow[ 1 ] as IEReportText;
+                                IEReportText lRegisterCell = lRow[ 1 ];
 
                                 Double lRegisterValue = GetCDRegister( lHistIndex , lCDSetIndex , lCDIndex );
 

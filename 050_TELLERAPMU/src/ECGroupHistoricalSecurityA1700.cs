@@ -213,10 +213,10 @@ namespace TELLERA.PMU
                 switch (((IEHistoricalPage)Page).HistoricalRead)
                 {
                     case ENHistoricalRead.AllData:
-                        IEPMUItem<byte> lReadEnabled = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalReadEnabled, (byte)0);
+                        IEPMUItem<byte> lReadEnabled = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalReadEnabled, 0);
                         lReadEnabled.Value = 1;
                         lItems.Add(lReadEnabled);
-                        IEPMUItem<byte> lHistoricalSetsToRead = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalSetsToRead, (byte)0);
+                        IEPMUItem<byte> lHistoricalSetsToRead = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalSetsToRead, 0);
                         // The full read asks for the best set's maximum, which is 0 when no best
                         // set of a known type exists.
                         lHistoricalSetsToRead.Value = MaximumHistoricalSets;
@@ -228,10 +228,10 @@ namespace TELLERA.PMU
                         // sent no historical read request.
                         if (((IEHistoricalPage)Page).HistoricalBillingSets > 0)
                         {
-                            IEPMUItem<byte> lReadEnabled1 = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalReadEnabled, (byte)0);
+                            IEPMUItem<byte> lReadEnabled1 = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalReadEnabled, 0);
                             lReadEnabled1.Value = 1;
                             lItems.Add(lReadEnabled1);
-                            IEPMUItem<byte> lBillingSetsToRead = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalSetsToRead, (byte)0);
+                            IEPMUItem<byte> lBillingSetsToRead = EGScheme.Factory.NewDataItem<byte>(ENPMUItemType.HistoricalSetsToRead, 0);
                             // The billing set count is cut to a byte, so a count over 255 wraps.
                             lBillingSetsToRead.Value = (byte)((IEHistoricalPage)Page).HistoricalBillingSets;
                             lItems.Add(lBillingSetsToRead);

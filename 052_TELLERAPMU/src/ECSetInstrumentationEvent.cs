@@ -189,7 +189,7 @@ namespace TELLERA.PMU
                 }
                 else
                 {
-                    FSelectedEvent = (ENQuantityValue)(byte)Group.InstrumentationEventValue.Value;
+                    FSelectedEvent = (ENQuantityValue)Group.InstrumentationEventValue.Value;
                 }
 
                 return FSelectedEvent;
