@@ -30,9 +30,9 @@ namespace TELLERA.PMU
                 // exception.
                 switch (Source)
                 {
-                    case (byte)1 : return ELHistoricalSecurity.PhaseFailureA;
-                    case (byte)2 : return ELHistoricalSecurity.PhaseFailureB;
-                    case (byte)3 : return ELHistoricalSecurity.PhaseFailureC;
+                    case ENPhaseFailurePPPSource.PhaseA : return ELHistoricalSecurity.PhaseFailureA;
+                    case ENPhaseFailurePPPSource.PhaseB : return ELHistoricalSecurity.PhaseFailureB;
+                    case ENPhaseFailurePPPSource.PhaseC : return ELHistoricalSecurity.PhaseFailureC;
                     default : return ELHistoricalSecurity.PhaseFailureUnknown;
                 }
             }
