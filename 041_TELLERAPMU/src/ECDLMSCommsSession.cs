@@ -292,7 +292,7 @@ namespace TELLERA.PMU
                 // that do not carry one send an empty title.
                 FSecurityContext.ClientSystemTitle.Title = pConnection is IEClientSystemTitleConnection ? new UTF8Encoding().GetBytes((pConnection as IEClientSystemTitleConnection).ClientSystemTitle) : new byte[0];
             }
-            CosemParams LParams1 = new CosemParams()
+            CosemParams LCosemParams = new CosemParams()
             {
                 Mode = pAssociation.COSEMMode
             };
@@ -301,9 +301,9 @@ namespace TELLERA.PMU
             FUseLNReferences = (pAssociation.COSEMMode == CosemMode.LogicalNameCipher) || (pAssociation.COSEMMode == CosemMode.LogicalNameNoCipher);
 			// The timeout comes from the connection when it is a DLMS connection, otherwise 35.
 			FResponseTimeOut = pConnection is IEDLMSConnection ? (pConnection as IEDLMSConnection).COSEMTimeOut : 35;
-            LParams1.ResponseTimeout = FResponseTimeOut;
+            LCosemParams.ResponseTimeout = FResponseTimeOut;
             FConnection = FCosemFactory.MakeCosem();
-            FConnection.Initialise(LParams1, FPort, FAuth, FLogger);
+            FConnection.Initialise(LCosemParams, FPort, FAuth, FLogger);
             if (pAssociation.FrameCounterReference != null)
             {
                 FFrameCounterIsRequired = pAssociation.FrameCounterReference.IsRequired;
@@ -617,14 +617,14 @@ namespace TELLERA.PMU
                     aAuthFactory.Dispose();
 
                     CosemFactory aCosemFactory = new CosemFactory();
-                    CosemParams aParams1 = new CosemParams();
+                    CosemParams aCosemParams = new CosemParams();
                     // Same addressing scheme as the main association, but without ciphering.
-                    aParams1.Mode = FUseLNReferences ? CosemMode.LogicalNameNoCipher : CosemMode.ShortNameNoCipher;
-                    aParams1.ResponseTimeout = FResponseTimeOut;
+                    aCosemParams.Mode = FUseLNReferences ? CosemMode.LogicalNameNoCipher : CosemMode.ShortNameNoCipher;
+                    aCosemParams.ResponseTimeout = FResponseTimeOut;
                     SecurityContext aSecurityContext = new SecurityContext();
                     aSecurityContext.ClientSystemTitle.Title = new byte[]{0x4D, 0x4D, 0x4D, 0, 0, 0, 0, 0};
                     ICosem aConnection = aCosemFactory.MakeCosem();
-                    aConnection.Initialise(aParams1, FPort, aAuth, FLogger);
+                    aConnection.Initialise(aCosemParams, FPort, aAuth, FLogger);
                     aConnection.SetSecurityContext(aSecurityContext);
                     aCosemFactory.Dispose(); 
 

@@ -58,22 +58,22 @@ namespace TELLERA.PMU
           aObjectNode.Attributes.Append(aAttribute);
           XmlNode aAttributesNode = pDocument.CreateElement("Attributes");
           aObjectNode.AppendChild(aAttributesNode);
-          foreach (IEDLMSAttribute aAttribute1 in aObject.Attributes)
+          foreach (IEDLMSAttribute aDLMSAttribute in aObject.Attributes)
           {
             // Attributes with an ID of -120 or below are left out of the catalogue.
-            if (aAttribute1.AttributeID > -120)
+            if (aDLMSAttribute.AttributeID > -120)
             {
               XmlNode aAttributeNode = pDocument.CreateElement("Attribute");
               aAttributesNode.AppendChild(aAttributeNode);
               aAttribute = pDocument.CreateAttribute("Name");
-              aAttribute.Value = aAttribute1.Name;
+              aAttribute.Value = aDLMSAttribute.Name;
               aAttributeNode.Attributes.Append(aAttribute);
               aAttribute = pDocument.CreateAttribute("SNReference");
               try
               {
                 // The attribute SN is the object base plus a per-class offset, so base 0xFA00 with
                 // offset 0x08 gives "FA08".
-                aAttribute.Value = (aBaseSNReference + EGCommsCommon.GetCOSEMAttributeSNOffset(aClassID, aVersion, aAttribute1.AttributeID)).ToString("X4");
+                aAttribute.Value = (aBaseSNReference + EGCommsCommon.GetCOSEMAttributeSNOffset(aClassID, aVersion, aDLMSAttribute.AttributeID)).ToString("X4");
               }
               catch
               {
@@ -86,16 +86,16 @@ namespace TELLERA.PMU
               }
               aAttributeNode.Attributes.Append(aAttribute);
               aAttribute = pDocument.CreateAttribute("AttributeID");
-              aAttribute.Value = string.Format("{0:X2}", aAttribute1.AttributeID);
+              aAttribute.Value = string.Format("{0:X2}", aDLMSAttribute.AttributeID);
               aAttributeNode.Attributes.Append(aAttribute);
               aAttribute = pDocument.CreateAttribute("AccessMode");
-              aAttribute.Value = string.Format("{0:X2}", (byte)aAttribute1.AccessMode);
+              aAttribute.Value = string.Format("{0:X2}", (byte)aDLMSAttribute.AccessMode);
               aAttributeNode.Attributes.Append(aAttribute);
-              if (aAttribute1.SelectiveAccess.Count > 0)
+              if (aDLMSAttribute.SelectiveAccess.Count > 0)
               {
                 XmlNode aAccessSelectorsNode = pDocument.CreateElement("AccessSelectors");
                 aAttributeNode.AppendChild(aAccessSelectorsNode);
-                foreach (IEDLMSSelectiveAccess aSelectiveAccess in aAttribute1.SelectiveAccess)
+                foreach (IEDLMSSelectiveAccess aSelectiveAccess in aDLMSAttribute.SelectiveAccess)
                 {
                   XmlNode aAccessSelectorNode = pDocument.CreateElement("AccessSelector");
                   aAccessSelectorsNode.AppendChild(aAccessSelectorNode);

@@ -210,17 +210,17 @@ namespace TELLERA.PMU
             if (File.Exists(lAppCfg))
             {
                 lXML.Load(lAppCfg);
-                foreach (XmlNode lNode1 in lXML.ChildNodes)
+                foreach (XmlNode lSettingsNode in lXML.ChildNodes)
                 {
-                    if (lNode1.Name.ToLower() == "settings")
+                    if (lSettingsNode.Name.ToLower() == "settings")
                     {
-                        foreach (XmlNode lNode2 in lNode1.ChildNodes)
+                        foreach (XmlNode lSettingNode in lSettingsNode.ChildNodes)
                         {
                             // Only the first element whose name matches without regard to case is
                             // used. When it has no value attribute, the default is returned.
-                            if (lNode2.Name.ToLower() == pName.ToLower())
+                            if (lSettingNode.Name.ToLower() == pName.ToLower())
                             {
-                                foreach (XmlAttribute lAttr in lNode2.Attributes)
+                                foreach (XmlAttribute lAttr in lSettingNode.Attributes)
                                 {
                                     if (lAttr.Name.ToLower() == "value")
                                     {
@@ -362,51 +362,51 @@ namespace TELLERA.PMU
             // config file this takes three passes.
             while (!lDone)
             {
-                bool lFound1 = false;
-                foreach (XmlNode lNode1 in lXML.ChildNodes)
+                bool lSettingsFound = false;
+                foreach (XmlNode lSettingsNode in lXML.ChildNodes)
                 {
-                    if (lNode1.Name.ToLower() == "settings")
+                    if (lSettingsNode.Name.ToLower() == "settings")
                     {
-                        lFound1 = true;
-                        bool lFound2 = false;
-                        foreach (XmlNode lNode2 in lNode1.ChildNodes)
+                        lSettingsFound = true;
+                        bool lSettingFound = false;
+                        foreach (XmlNode lSettingNode in lSettingsNode.ChildNodes)
                         {
-                            if (lNode2.Name.ToLower() == pName.ToLower())
+                            if (lSettingNode.Name.ToLower() == pName.ToLower())
                             {
-                                lFound2 = true;
-                                bool lFound3 = false;
+                                lSettingFound = true;
+                                bool lValueFound = false;
                                 // Names are matched without regard to case, so an existing "value"
                                 // attribute is updated in place. A new attribute is always created
                                 // as "Value".
-                                foreach (XmlAttribute lAttr in lNode2.Attributes)
+                                foreach (XmlAttribute lAttr in lSettingNode.Attributes)
                                 {
                                     if (lAttr.Name.ToLower() == "value")
                                     {
-                                        lFound3 = true;
+                                        lValueFound = true;
                                         lAttr.Value = pValue;
                                         lDone = true;
                                         break;
                                     }
                                 }
-                                if (!lFound3)
+                                if (!lValueFound)
                                 {
                                     XmlAttribute lNewAttr = lXML.CreateAttribute("Value");
                                     lNewAttr.Value = pValue;
-                                    lNode2.Attributes.Append(lNewAttr);
+                                    lSettingNode.Attributes.Append(lNewAttr);
                                     lDone = true;
                                 }
                                 break;
                             }
                         }
-                        if (!lFound2)
+                        if (!lSettingFound)
                         {
                             XmlElement lNewXML = lXML.CreateElement(pName);
-                            lNode1.AppendChild(lNewXML);
+                            lSettingsNode.AppendChild(lNewXML);
                         }
                         break;
                     }
                 }
-                if (!lFound1)
+                if (!lSettingsFound)
                 {
                     XmlElement lNewXML = lXML.CreateElement("Settings");
                     lXML.AppendChild(lNewXML);

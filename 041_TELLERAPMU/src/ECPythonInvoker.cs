@@ -252,7 +252,7 @@ namespace TELLERA.PMU
                 {
                     lScriptSrc = System.Text.Encoding.Default.GetString(FScript);
                 }
-                ScriptSource lScript2 = PyEngine.CreateScriptSourceFromString(lScriptSrc);
+                ScriptSource lScriptSource = PyEngine.CreateScriptSourceFromString(lScriptSrc);
                 // Output redirection must be in place before the reader threads start and before
                 // the program runs, or early output would not reach the memory streams they poll.
                 PyEngine.Runtime.IO.SetOutput(ConOut, ConWriter);
@@ -269,7 +269,7 @@ namespace TELLERA.PMU
                 FStdErrThread.Start();
                 FPipeThread = new Thread(ReadPipe);
                 FPipeThread.Start();
-                int lExitCode = lScript2.ExecuteProgram();
+                int lExitCode = lScriptSource.ExecuteProgram();
                 // The pause gives the reader threads time to pick up the last output before IsDone
                 // turns true and their loops end.
                 Thread.Sleep(200);

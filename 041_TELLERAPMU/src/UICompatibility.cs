@@ -60,14 +60,14 @@ namespace TELLERA.PMU
 					lSet.Family == ENMeterFamily.PPM ||
 					lSet.Family == ENMeterFamily.A112040)
 				{
-					foreach(IEMeterGroup lGroup1 in lSet.Groups)
+					foreach(IEMeterGroup lMeterGroup in lSet.Groups)
 					{
-						bool lChecked = lGroup1.InCompatibility(pMeterTypes);
+						bool lChecked = lMeterGroup.InCompatibility(pMeterTypes);
 						CheckBox lNewCK = new CheckBox();
 						lNewCK.Top = lTop; 
 						lNewCK.Left = 12;
-						lNewCK.Tag = lGroup1;
-						lNewCK.Text = lGroup1.Name;
+						lNewCK.Tag = lMeterGroup;
+						lNewCK.Text = lMeterGroup.Name;
 						lNewCK.Checked = lChecked;
 						lNewCK.AutoSize = true;
 						lNewCK.CheckedChanged += new EventHandler(newck_CheckedChanged);
@@ -79,13 +79,13 @@ namespace TELLERA.PMU
 				}
 				else
 				{
-					foreach(IEMeterGroup lGroup1 in lSet.Groups)
+					foreach(IEMeterGroup lMeterGroup in lSet.Groups)
 					{
-						bool lChecked = lGroup1.InCompatibility(pMeterTypes);
+						bool lChecked = lMeterGroup.InCompatibility(pMeterTypes);
 						RadioButton lNewRB = new RadioButton();
 						lNewRB.Top = lTop; lNewRB.Left = 12;
-						lNewRB.Tag = lGroup1;
-						lNewRB.Text = lGroup1.Name;
+						lNewRB.Tag = lMeterGroup;
+						lNewRB.Text = lMeterGroup.Name;
 						lNewRB.Checked = lChecked;
 						lNewRB.AutoSize = true;
 						lNewRB.CheckedChanged += new EventHandler(newck_CheckedChanged);
