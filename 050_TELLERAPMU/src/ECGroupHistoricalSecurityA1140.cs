@@ -579,11 +579,11 @@ namespace TELLERA.PMU
         
         public IEHistPowerFailEvent GetPowerFailEvent(byte pHistSet, byte pEventIndex)
         {
-            foreach (IEHistPowerFailEvent rr in FPowerFailEvents)
+            foreach (IEHistPowerFailEvent pwrFail in FPowerFailEvents)
             {
-                if (rr.HistoricalSetNumber == pHistSet && rr.Index == pEventIndex)
+                if (pwrFail.HistoricalSetNumber == pHistSet && pwrFail.Index == pEventIndex)
                 {
-                    return rr;
+                    return pwrFail;
                 }
             }
             throw EGFwk.Factory.NewException(string.Format(ELHistoricalSecurity.InvalidPowerFailEventReference, pHistSet, pEventIndex));
@@ -591,11 +591,11 @@ namespace TELLERA.PMU
         
         public IEHistTransientResetEvent GetTransientResetEvent(byte pHistSet, byte pEventIndex)
         {
-            foreach (IEHistTransientResetEvent rr in FTransientResetEvents)
+            foreach (IEHistTransientResetEvent trEvt in FTransientResetEvents)
             {
-                if (rr.HistoricalSetNumber == pHistSet && rr.Index == pEventIndex)
+                if (trEvt.HistoricalSetNumber == pHistSet && trEvt.Index == pEventIndex)
                 {
-                    return rr;
+                    return trEvt;
                 }
             }
             throw EGFwk.Factory.NewException(string.Format(ELHistoricalSecurity.InvalidTransientResetEventReference, pHistSet, pEventIndex));
@@ -629,11 +629,11 @@ namespace TELLERA.PMU
 
         public IEHistBillingEvent GetBillingEvent(byte pHistSet, byte pEventIndex)
         {
-            foreach (IEHistBillingEvent rr in FBillingEvents)
+            foreach (IEHistBillingEvent bEvt in FBillingEvents)
             {
-                if (rr.HistoricalSetNumber == pHistSet && rr.Index == pEventIndex)
+                if (bEvt.HistoricalSetNumber == pHistSet && bEvt.Index == pEventIndex)
                 {
-                    return rr;
+                    return bEvt;
                 }
             }
             throw EGFwk.Factory.NewException(string.Format(ELHistoricalSecurity.InvalidBillingEventReference, pHistSet, pEventIndex));
@@ -641,11 +641,11 @@ namespace TELLERA.PMU
 
         public IEHistCTRatioProgrammingEvent GetCTRatioProgrammingEvent(byte pHistSet, byte pEventIndex)
         {
-            foreach (IEHistCTRatioProgrammingEvent rr in FCTRatioProgrammingEvents)
+            foreach (IEHistCTRatioProgrammingEvent ctEvt in FCTRatioProgrammingEvents)
             {
-                if (rr.HistoricalSetNumber == pHistSet && rr.Index == pEventIndex)
+                if (ctEvt.HistoricalSetNumber == pHistSet && ctEvt.Index == pEventIndex)
                 {
-                    return rr;
+                    return ctEvt;
                 }
             }
             throw EGFwk.Factory.NewException(string.Format(ELHistoricalSecurity.InvalidCTRatioProgrammingEventReference, pHistSet, pEventIndex));
@@ -653,11 +653,11 @@ namespace TELLERA.PMU
         
         public IEHistMeterErrorEvent GetMeterErrorEvent(byte pHistSet, byte pEventIndex)
         {
-            foreach (IEHistMeterErrorEvent rr in FMeterErrorEvents)
+            foreach (IEHistMeterErrorEvent mtrEvt in FMeterErrorEvents)
             {
-                if (rr.HistoricalSetNumber == pHistSet && rr.Index == pEventIndex)
+                if (mtrEvt.HistoricalSetNumber == pHistSet && mtrEvt.Index == pEventIndex)
                 {
-                    return rr;
+                    return mtrEvt;
                 }
             }
             throw EGFwk.Factory.NewException(string.Format(ELHistoricalSecurity.InvalidMeterErrorEventReference, pHistSet, pEventIndex));
@@ -665,11 +665,11 @@ namespace TELLERA.PMU
         
         public IEHistInternalBatteryLifeWarningEvent GetInternalBatteryLifeWarningEvent(byte pHistSet, byte pEventIndex)
         {
-            foreach (IEHistInternalBatteryLifeWarningEvent rr in FInternalBatteryLifeWarningEvents)
+            foreach (IEHistInternalBatteryLifeWarningEvent intBattWarnEvt in FInternalBatteryLifeWarningEvents)
             {
-                if (rr.HistoricalSetNumber == pHistSet && rr.Index == pEventIndex)
+                if (intBattWarnEvt.HistoricalSetNumber == pHistSet && intBattWarnEvt.Index == pEventIndex)
                 {
-                    return rr;
+                    return intBattWarnEvt;
                 }
             }
             throw EGFwk.Factory.NewException(string.Format(ELHistoricalSecurity.InvalidInternalBatteryLifeWarningEventReference, pHistSet, pEventIndex));
@@ -677,11 +677,11 @@ namespace TELLERA.PMU
 
         public IEHistInvalidPasswordAttemptEvent GetInvalidPasswordAttemptEvent(byte pHistSet, byte pEventIndex)
         {
-            foreach (IEHistInvalidPasswordAttemptEvent rr in FInvalidPasswordAttemptEvents)
+            foreach (IEHistInvalidPasswordAttemptEvent invalPwdEvt in FInvalidPasswordAttemptEvents)
             {
-                if (rr.HistoricalSetNumber == pHistSet && rr.Index == pEventIndex)
+                if (invalPwdEvt.HistoricalSetNumber == pHistSet && invalPwdEvt.Index == pEventIndex)
                 {
-                    return rr;
+                    return invalPwdEvt;
                 }
             }
             throw EGFwk.Factory.NewException(string.Format(ELHistoricalSecurity.InvalidInvalidPasswordAttemptEventReference, pHistSet, pEventIndex));

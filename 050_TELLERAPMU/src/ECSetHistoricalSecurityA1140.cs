@@ -407,11 +407,11 @@ namespace TELLERA.PMU
 						IEReportSection programmingSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.ProgrammingSection);
 						histSetSection.AddSubItem(programmingSection);
 
-						IEReportSettingsTable sec1sett1 = EGScheme.Factory.NewReportSettingsTable("", "");
-						programmingSection.AddSubItem(sec1sett1);
+						IEReportSettingsTable programmingCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						programmingSection.AddSubItem(programmingCountTable);
 
 						//	Programming Event Count (B)
-						sec1sett1.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].ProgrammingEventCount.Value.ToString());
+						programmingCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].ProgrammingEventCount.Value.ToString());
 
 						// The count row above is always shown, even when it is 0. The event table
 						// is created only when this set has at least one timestamped event.
@@ -449,11 +449,11 @@ namespace TELLERA.PMU
 						IEReportSection ctProgEventsSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.CTRatioProgrammingSection);
 						histSetSection.AddSubItem(ctProgEventsSection);
 
-						IEReportSettingsTable sec1sett2 = EGScheme.Factory.NewReportSettingsTable("", "");
-						ctProgEventsSection.AddSubItem(sec1sett2);
+						IEReportSettingsTable ctProgCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						ctProgEventsSection.AddSubItem(ctProgCountTable);
 
 						//	CT Ratio Programming Event Count (B)
-						sec1sett2.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].CTRatioProgrammingEventCount.Value.ToString());
+						ctProgCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].CTRatioProgrammingEventCount.Value.ToString());
 
 						if (Group.CTRatioProgrammingEvents.HasTimestamp(b))
 						{
@@ -489,11 +489,11 @@ namespace TELLERA.PMU
 						IEReportSection phaseSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.PhaseFailureSection);
 						histSetSection.AddSubItem(phaseSection);
 
-						IEReportSettingsTable sec1sett3 = EGScheme.Factory.NewReportSettingsTable("", "");
-						phaseSection.AddSubItem(sec1sett3);
+						IEReportSettingsTable phaseCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						phaseSection.AddSubItem(phaseCountTable);
 
 						//	Phase Failure Event Count (B)
-						sec1sett3.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].PhaseFailureEventCount.Value.ToString());
+						phaseCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].PhaseFailureEventCount.Value.ToString());
 
 						if (Group.PhaseFailureEvents.HasTimestamp(b))
 						{
@@ -526,11 +526,11 @@ namespace TELLERA.PMU
 						IEReportSection powerFailEventsSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.PowerFailureSection);
 						histSetSection.AddSubItem(powerFailEventsSection);
 
-						IEReportSettingsTable sec1sett4 = EGScheme.Factory.NewReportSettingsTable("", "");
-						powerFailEventsSection.AddSubItem(sec1sett4);
+						IEReportSettingsTable powerFailCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						powerFailEventsSection.AddSubItem(powerFailCountTable);
 
 						//	Power Fail Event Count (B)
-						sec1sett4.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].PowerFailEventCount.Value.ToString());
+						powerFailCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].PowerFailEventCount.Value.ToString());
 
 						if (Group.PowerFailEvents.HasTimestamp(b))
 						{
@@ -559,11 +559,11 @@ namespace TELLERA.PMU
 						IEReportSection reverseRunEventsSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.ReverseRunSection);
 						histSetSection.AddSubItem(reverseRunEventsSection);
 
-						IEReportSettingsTable sec1sett5 = EGScheme.Factory.NewReportSettingsTable("", "");
-						reverseRunEventsSection.AddSubItem(sec1sett5);
+						IEReportSettingsTable reverseRunCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						reverseRunEventsSection.AddSubItem(reverseRunCountTable);
 
 						//	Reverse Run Event Count (B)
-						sec1sett5.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].ReverseRunEventCount.Value.ToString());
+						reverseRunCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].ReverseRunEventCount.Value.ToString());
 
 						if (Group.ReverseRunEvents.HasTimestamp(b))
 						{
@@ -590,11 +590,11 @@ namespace TELLERA.PMU
 						IEReportSection terminalCoverEventsSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.TerminalCoverSection);
 						histSetSection.AddSubItem(terminalCoverEventsSection);
 
-						IEReportSettingsTable sec1sett6 = EGScheme.Factory.NewReportSettingsTable("", "");
-						terminalCoverEventsSection.AddSubItem(sec1sett6);
+						IEReportSettingsTable terminalCoverCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						terminalCoverEventsSection.AddSubItem(terminalCoverCountTable);
 
 						//	Terminal Cover Event Count (B)
-						sec1sett6.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].TerminalCoverEventCount.Value.ToString());
+						terminalCoverCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].TerminalCoverEventCount.Value.ToString());
 
 						if (Group.TerminalCoverEvents.HasTimestamp(b))
 						{
@@ -621,11 +621,11 @@ namespace TELLERA.PMU
 						IEReportSection mainCoverEventsSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.MainCoverSection);
 						histSetSection.AddSubItem(mainCoverEventsSection);
 
-						IEReportSettingsTable sec1sett7 = EGScheme.Factory.NewReportSettingsTable("", "");
-						mainCoverEventsSection.AddSubItem(sec1sett7);
+						IEReportSettingsTable mainCoverCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						mainCoverEventsSection.AddSubItem(mainCoverCountTable);
 
 						//	Main Cover Event Count (B)
-						sec1sett7.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].MainCoverEventCount.Value.ToString());
+						mainCoverCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].MainCoverEventCount.Value.ToString());
 
 						if (Group.MainCoverEvents.HasTimestamp(b))
 						{
@@ -652,11 +652,11 @@ namespace TELLERA.PMU
 						IEReportSection transientResetSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.TransientResetSection);
 						histSetSection.AddSubItem(transientResetSection);
 
-						IEReportSettingsTable sec1sett8 = EGScheme.Factory.NewReportSettingsTable("", "");
-						transientResetSection.AddSubItem(sec1sett8);
+						IEReportSettingsTable transientResetCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						transientResetSection.AddSubItem(transientResetCountTable);
 
 						//	Transient Reset Count (H)
-						sec1sett8.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].TransientResetEventCount.Value.ToString());
+						transientResetCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].TransientResetEventCount.Value.ToString());
 
 						if (Group.TransientResetEvents.HasTimestamp(b))
 						{
@@ -683,11 +683,11 @@ namespace TELLERA.PMU
 						IEReportSection iBatFailEventsSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.InternalBatteryFailureSection);
 						histSetSection.AddSubItem(iBatFailEventsSection);
 
-						IEReportSettingsTable sec1sett9 = EGScheme.Factory.NewReportSettingsTable("", "");
-						iBatFailEventsSection.AddSubItem(sec1sett9);
+						IEReportSettingsTable iBatFailCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						iBatFailEventsSection.AddSubItem(iBatFailCountTable);
 
 						//	Internal Battery Failure Count (H)
-						sec1sett9.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].InternalBatteryFailureEventCount.Value.ToString());
+						iBatFailCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].InternalBatteryFailureEventCount.Value.ToString());
 
 						if (Group.InternalBatteryFailureEvents.HasTimestamp(b))
 						{
@@ -714,11 +714,11 @@ namespace TELLERA.PMU
 						IEReportSection eBatFailEventsSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.ExternalBatteryFailureSection);
 						histSetSection.AddSubItem(eBatFailEventsSection);
 
-						IEReportSettingsTable sec1sett10 = EGScheme.Factory.NewReportSettingsTable("", "");
-						eBatFailEventsSection.AddSubItem(sec1sett10);
+						IEReportSettingsTable eBatFailCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						eBatFailEventsSection.AddSubItem(eBatFailCountTable);
 
 						//	External Battery Failure Count (H)
-						sec1sett10.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].ExternalBatteryFailureEventCount.Value.ToString());
+						eBatFailCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].ExternalBatteryFailureEventCount.Value.ToString());
 
 						if (Group.ExternalBatteryFailureEvents.HasTimestamp(b))
 						{
@@ -745,11 +745,11 @@ namespace TELLERA.PMU
 						IEReportSection billingEventsSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.BillingSection);
 						histSetSection.AddSubItem(billingEventsSection);
 
-						IEReportSettingsTable sec1sett11 = EGScheme.Factory.NewReportSettingsTable("", "");
-						billingEventsSection.AddSubItem(sec1sett11);
+						IEReportSettingsTable billingCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						billingEventsSection.AddSubItem(billingCountTable);
 
 						//	Billing Event Count (H)
-						sec1sett11.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].BillingEventCount.Value.ToString());
+						billingCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].BillingEventCount.Value.ToString());
 
 						if (Group.BillingEvents.HasTimestamp(b))
 						{
@@ -780,11 +780,11 @@ namespace TELLERA.PMU
 						IEReportSection meterErrorEventsSection = EGScheme.Factory.NewReportSection(ELHistoricalSecurity.MeterErrorSection);
 						histSetSection.AddSubItem(meterErrorEventsSection);
 
-						IEReportSettingsTable sec1sett13 = EGScheme.Factory.NewReportSettingsTable("", "");
-						meterErrorEventsSection.AddSubItem(sec1sett13);
+						IEReportSettingsTable meterErrorCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+						meterErrorEventsSection.AddSubItem(meterErrorCountTable);
 
 						//	Meter Error Count (H)
-						sec1sett13.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].MeterErrorEventCount.Value.ToString());
+						meterErrorCountTable.AddRow(ELHistoricalSecurity.EventCountLabel, Group.HistoricalEventSets[b].MeterErrorEventCount.Value.ToString());
 
 						if (Group.MeterErrorEvents.HasTimestamp(b))
 						{
