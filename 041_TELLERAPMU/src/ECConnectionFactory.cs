@@ -20,8 +20,7 @@ namespace TELLERA.PMU
         {
             // The optional dedicated-key flag defaults to false, so callers that omit it get the
             // non-dedicated key behaviour.
-            ESCommsSettings xSettings = new ESCommsSettings(pConnection, pAssociation, pPassword, pGlobalKey, pAuthKey, pCommsMethods,pUseDedicatedKey);
-			return xSettings;
+            return new ESCommsSettings(pConnection, pAssociation, pPassword, pGlobalKey, pAuthKey, pCommsMethods,pUseDedicatedKey);
         }
 
         /// <summary>
