@@ -112,12 +112,12 @@ namespace TELLERA.PMU
         {
             get
             {
-                uint FInServiceSeconds = Group.BatteryLifeRemaining.Value;
-                uint FInServiceDuration = FInServiceSeconds / SECONDS_IN_DAY;
-                uint aTempYears = System.Convert.ToUInt32(FInServiceDuration / DAYS_IN_YEAR);
+                uint aLifeSeconds = Group.BatteryLifeRemaining.Value;
+                uint aLifeDays = aLifeSeconds / SECONDS_IN_DAY;
+                uint aTempYears = System.Convert.ToUInt32(aLifeDays / DAYS_IN_YEAR);
 
                 return string.Format(ELHardware.BatteryLifeDescription,
-                    FInServiceDuration,
+                    aLifeDays,
                     aTempYears);
             }
         }
@@ -132,13 +132,13 @@ namespace TELLERA.PMU
         {
             get
             {
-                string FVersion = "???";
+                string aVersion = "???";
                 var signOn = Group.SignOn.Value;
                 if (signOn.Length >= 8)
                 {
-                    FVersion = signOn.Substring(5, 3);
+                    aVersion = signOn.Substring(5, 3);
                 }
-                return FVersion;
+                return aVersion;
             }
         }
         /// <summary>
@@ -149,13 +149,13 @@ namespace TELLERA.PMU
         {
             get
             {
-                string FVersion = "???";
+                string aVersion = "???";
                 var signOn = Group.SignOn.Value;
                 if (signOn.Length >= 10)
                 {
-                    FVersion = signOn.Substring(8, 2);
+                    aVersion = signOn.Substring(8, 2);
                 }
-                return FVersion;
+                return aVersion;
             }
         }
 
