@@ -213,7 +213,7 @@ namespace TELLERA.PMU
                         {
                             // When translating, offset 365 is stepped back to 364 before the flag
                             // is set.
-                            if (localDays == 365)
+                            if (localDays == MAX_DAYS_REPEAT_EVERY_YEAR)
                             {
                                 localDays--;
                             }

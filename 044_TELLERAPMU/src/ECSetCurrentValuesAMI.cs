@@ -360,7 +360,7 @@ namespace TELLERA.PMU
                     case 15:
                         return ELCurrentValues.RegisterExportvarh;
 
-                    case 255:
+                    case NO_SOURCE:
                         return ELCurrentValues.RegisterNoSource;
                 }
             }
@@ -396,7 +396,7 @@ namespace TELLERA.PMU
                     case 15:
                         return ELCurrentValues.RegisterExportvar;
 
-                    case 255:
+                    case NO_SOURCE:
                         return ELCurrentValues.RegisterNoSource;
                 }
             }

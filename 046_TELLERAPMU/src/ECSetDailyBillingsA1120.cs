@@ -417,7 +417,7 @@ namespace TELLERA.PMU
 				case 13: return ELDailyBillings.RegisterExportWhPhaseC;	
 				case 14: return ELDailyBillings.RegisterCustomerDefined + " 1";	
 				case 15: return ELDailyBillings.RegisterCustomerDefined + " 2";	
-				case 255: return ELDailyBillings.RegisterNoSource;	
+				case NO_SOURCE: return ELDailyBillings.RegisterNoSource;	
 				default: return "";
 			}
 		}

@@ -265,7 +265,7 @@ namespace TELLERA.PMU
 				case 13: return ELDailyBillings.RegisterExportWhPhaseC;	
 				case 14: return ELDailyBillings.RegisterImportvarh;	
 				case 15: return ELDailyBillings.RegisterExportvarh;	
-				case 255: return ELDailyBillings.RegisterNoSource;	
+				case NO_SOURCE: return ELDailyBillings.RegisterNoSource;	
 				default: return "";
 			}
 		}

@@ -110,11 +110,11 @@ namespace TELLERA.PMU
         {
             // Source 255 is always shown, even though it has no bit in the mask; any other source
             // is shown only when its bit is set in EnabledRegisters.
-            return ((GetMDSource(pHistSetIndex, pSetIndex, pRecordIndex) == 255) || ((Convert.ToUInt32(1 << GetMDSource(pHistSetIndex, pSetIndex, pRecordIndex)) & EnabledRegisters) != 0));
+            return ((GetMDSource(pHistSetIndex, pSetIndex, pRecordIndex) == NO_SOURCE) || ((Convert.ToUInt32(1 << GetMDSource(pHistSetIndex, pSetIndex, pRecordIndex)) & EnabledRegisters) != 0));
         }
         public bool ShowCMDRegister(byte pSetIndex, byte pRegisterIndex)
         {
-            return ((GetCMDSource(pSetIndex, pRegisterIndex) == 255) || ((Convert.ToUInt32(1 << GetCMDSource(pSetIndex, pRegisterIndex)) & EnabledRegisters) != 0));
+            return ((GetCMDSource(pSetIndex, pRegisterIndex) == NO_SOURCE) || ((Convert.ToUInt32(1 << GetCMDSource(pSetIndex, pRegisterIndex)) & EnabledRegisters) != 0));
         }
 
         public override void PopulateReport(IEReportSection pReport)
@@ -284,7 +284,7 @@ namespace TELLERA.PMU
                     case 13: return ELHistoricalData.RegisterExportWhPhaseC;
                     case 14: return ELHistoricalData.RegisterImportvarh;
                     case 15: return ELHistoricalData.RegisterExportvarh;
-                    case 255: return ELHistoricalData.RegisterNoSource;
+                    case NO_SOURCE: return ELHistoricalData.RegisterNoSource;
                 }
             }
             else
@@ -307,7 +307,7 @@ namespace TELLERA.PMU
                     case 13: return ELHistoricalData.RegisterExportWPhaseC;
                     case 14: return ELHistoricalData.RegisterImportvar;
                     case 15: return ELHistoricalData.RegisterExportvar;
-                    case 255: return ELHistoricalData.RegisterNoSource;
+                    case NO_SOURCE: return ELHistoricalData.RegisterNoSource;
                 }
             }
             return "";

@@ -78,7 +78,7 @@ namespace TELLERA.PMU
 
 					// Inputs with no matching inpsrcs node keep their freshly constructed values
 					// and are still written below.
-					ECV2Input[] aInputs = new ECV2Input[4];
+					ECV2Input[] aInputs = new ECV2Input[MAX_INPUTS];
 
 					for (byte i = 0; i < MAX_INPUTS; i++)
 						aInputs[i] = new ECV2Input();
