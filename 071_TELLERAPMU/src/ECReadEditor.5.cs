@@ -1,9 +1,0 @@
-using System.Windows.Forms;
-using TELLERA.AppFwk;
-
-namespace TELLERA.PMU
-{
-    public partial class ECReadEditor : ECPMUEditor
-    {
-    }
-}
