@@ -546,19 +546,18 @@ namespace TELLERA.PMU {
         }
         #endregion
 
-        #region v1.1a.6 - Centralized Help Framework Integration
+        #region Help topic and section texts
         /// <summary>
         /// The help topic is attached only when the help scheme knows this page's keyword.
         /// Otherwise the page keeps the contents navigator set in InitializeComponent.
         /// </summary>
         private void ECRelaySetupEditor_Load(object sender, EventArgs e) {
-            // v1.1a.6 - Centralized Help Framework Integration
             if (EGScheme.Manager.GetHelpKeyword(ECRelaySetupEditor.HELP_KEYWORD_PAGE) != null) {
                 hlpEditor.SetHelpNavigator(pnlRelay, HelpNavigator.Topic);
                 hlpEditor.SetHelpKeyword(pnlRelay, EGScheme.Manager.GetHelpKeyword(ECRelaySetupEditor.HELP_KEYWORD_PAGE));
             }
 
-            // v1.1a.1 - i18n: translate hardcoded UI text
+            // The labels take their texts from ELRelaySetup, in the user's language.
             cgbRelay.Text = ELRelaySetup.RelaySetupSection;
             lblRetransmitSourceA1120AMI.Text = ELRelaySetup.FunctionSourceLabel;
             lblPulseValueA1120AMI.Text = ELRelaySetup.PulseValueLabel;
@@ -1819,7 +1818,6 @@ namespace TELLERA.PMU {
             // left after pnlResetLatch docks to the bottom.
             this.Controls.Add (this.pnlRelay);
             this.Controls.Add (this.pnlResetLatch);
-            // v1.1a.6 - Centralized Help Framework Integration
             this.hlpEditor.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.TableOfContents);
             this.Name = "ECRelaySetupEditor";
             this.hlpEditor.SetShowHelp(this, true);
