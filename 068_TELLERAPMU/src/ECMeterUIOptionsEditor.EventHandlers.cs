@@ -472,7 +472,7 @@ namespace TELLERA.PMU
         private void ckExternalMessageOverride_CheckedChanged(object sender, EventArgs e)
         {
             if (!IsPopulating) FExternalMessageOverride.Override =
-                ((CheckBox)ckExternalMessageOverride).Checked;
+                ckExternalMessageOverride.Checked;
         }
 
         private void cgbLEDModulation_CheckedChanged(object sender, EventArgs e)
@@ -490,7 +490,7 @@ namespace TELLERA.PMU
 
         private void ckLEDModulation_CheckedChanged(object sender, EventArgs e)
         {
-            if (!IsPopulating) FLEDModulation.LEDModulation = ((CheckBox)ckLEDModulation).Checked;
+            if (!IsPopulating) FLEDModulation.LEDModulation = ckLEDModulation.Checked;
         }
 
         /// <summary>

@@ -384,8 +384,8 @@ namespace TELLERA.PMU
                     FDialTestModeA1120 = pGroup.BestSet as ECSetDialTestModeA1120;
                     // The numeric controls take decimal values; a value outside the control's
                     // Minimum/Maximum makes the Value setter throw ArgumentOutOfRangeException.
-                    ecPowerCycles.Value = (decimal)FDialTestModeA1120.PowerCycles;
-                    ecDecimalPlaces.Value = (decimal)FDialTestModeA1120.DecimalPlaces;
+                    ecPowerCycles.Value = FDialTestModeA1120.PowerCycles;
+                    ecDecimalPlaces.Value = FDialTestModeA1120.DecimalPlaces;
                     ecDecimalPlaces.Visible = true;
                     lblDecimalPlaces.Visible = true;
                     cgbDialTestMode.CheckVisible = (!pGroup.IsInConfigScheme);
@@ -403,7 +403,7 @@ namespace TELLERA.PMU
                     cgbDialTestMode.Checked = pGroup.IsIncluded;
                     cgbDialTestMode.CheckVisible = (!pGroup.IsInConfigScheme);
                     FDialTestModeA1700 = pGroup.BestSet as ECSetDialTestModeA1700;
-                    ecPowerCycles.Value = (decimal)FDialTestModeA1700.PowerCycles;
+                    ecPowerCycles.Value = FDialTestModeA1700.PowerCycles;
                     ecDecimalPlaces.Visible = false;
                     lblDecimalPlaces.Visible = false;
                 }

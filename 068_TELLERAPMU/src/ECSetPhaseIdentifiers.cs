@@ -95,7 +95,7 @@ namespace TELLERA.PMU
                 return 0U
                         | (uint)(Group.PhaseIdA.Value) << 16
                         | (uint)(Group.PhaseIdB.Value) << 8
-                        | (uint)(Group.PhaseIdC.Value);
+                        | Group.PhaseIdC.Value;
             }
             // The top byte of the uint is masked off and ignored, so 0xFF010203 stores the same
             // bytes as 0x010203.

@@ -61,7 +61,7 @@ namespace TELLERA.PMU
             int lMaxChars = pDisplayFieldSizes.Aggregate(0, (pCurrent, pFieldSize) => pCurrent + pFieldSize);
             // The dots are not counted as characters. Example: with field sizes {3,2} and text
             // "ABC.D", 5 - 1 = 4 is below 5, so one more valid character is accepted.
-            bool lMaxCharacters = pCurrentOBISText.Length - (lFields - 1) >= (int)lMaxChars;
+            bool lMaxCharacters = pCurrentOBISText.Length - (lFields - 1) >= lMaxChars;
 
             // A character other than a dot is refused when it is not a valid OBIS character or
             // when no room is left.

@@ -422,7 +422,7 @@ namespace TELLERA.PMU
             this.txtLevel1Password.MaxDateTime = new System.DateTime(9999, 12, 31, 23, 59, 59, 999);
             this.txtLevel1Password.MaxLength = 8;
             this.txtLevel1Password.MaxValue = 1.7976931348623157E+308D;
-            this.txtLevel1Password.MinDateTime = new System.DateTime(((long)(0)));
+            this.txtLevel1Password.MinDateTime = new System.DateTime(0);
             this.txtLevel1Password.MinValue = -1.7976931348623157E+308D;
             this.txtLevel1Password.Name = "txtLevel1Password";
             this.txtLevel1Password.ShowHoursIfZero = false;
@@ -487,7 +487,7 @@ namespace TELLERA.PMU
             this.txtLevel2Password.MaxDateTime = new System.DateTime(9999, 12, 31, 23, 59, 59, 999);
             this.txtLevel2Password.MaxLength = 8;
             this.txtLevel2Password.MaxValue = 1.7976931348623157E+308D;
-            this.txtLevel2Password.MinDateTime = new System.DateTime(((long)(0)));
+            this.txtLevel2Password.MinDateTime = new System.DateTime(0);
             this.txtLevel2Password.MinValue = -1.7976931348623157E+308D;
             this.txtLevel2Password.Name = "txtLevel2Password";
             this.txtLevel2Password.ShowHoursIfZero = false;
@@ -548,7 +548,7 @@ namespace TELLERA.PMU
             this.txtLevel3Password.MaxDateTime = new System.DateTime(9999, 12, 31, 23, 59, 59, 999);
             this.txtLevel3Password.MaxLength = 8;
             this.txtLevel3Password.MaxValue = 1.7976931348623157E+308D;
-            this.txtLevel3Password.MinDateTime = new System.DateTime(((long)(0)));
+            this.txtLevel3Password.MinDateTime = new System.DateTime(0);
             this.txtLevel3Password.MinValue = -1.7976931348623157E+308D;
             this.txtLevel3Password.Name = "txtLevel3Password";
             this.txtLevel3Password.ShowHoursIfZero = false;

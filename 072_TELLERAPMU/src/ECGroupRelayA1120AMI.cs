@@ -55,28 +55,28 @@ namespace TELLERA.PMU
         protected override void InitialiseDataItems()
         {
             // Every item is keyed by the relay index so items for different relays do not clash.
-            FMode = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Mode, (int)FRelayIndex, DEF_MODE);
+            FMode = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Mode, FRelayIndex, DEF_MODE);
             DataItems.Add(FMode);
 
-            FData1 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data1, (int)FRelayIndex, DEF_DATA);
+            FData1 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data1, FRelayIndex, DEF_DATA);
             DataItems.Add(FData1);
 
-            FData2 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data2, (int)FRelayIndex, DEF_DATA);
+            FData2 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data2, FRelayIndex, DEF_DATA);
             DataItems.Add(FData2);
 
-            FData3 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data3, (int)FRelayIndex, DEF_DATA);
+            FData3 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data3, FRelayIndex, DEF_DATA);
             DataItems.Add(FData3);
 
-            FData4 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data4, (int)FRelayIndex, DEF_DATA);
+            FData4 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data4, FRelayIndex, DEF_DATA);
             DataItems.Add(FData4);
 
-            FData5 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data5, (int)FRelayIndex, DEF_DATA);
+            FData5 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data5, FRelayIndex, DEF_DATA);
             DataItems.Add(FData5);
 
-            FData6 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data6, (int)FRelayIndex, DEF_DATA);
+            FData6 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data6, FRelayIndex, DEF_DATA);
             DataItems.Add(FData6);
 
-            FData7 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data7, (int)FRelayIndex, DEF_DATA);
+            FData7 = EGScheme.Factory.NewDataItem(ENPMUItemType.RA_Data7, FRelayIndex, DEF_DATA);
             DataItems.Add(FData7);
         }
 

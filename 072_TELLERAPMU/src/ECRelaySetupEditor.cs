@@ -186,7 +186,7 @@ namespace TELLERA.PMU {
                     // The cast to long drops the fraction before the value reaches the up-down
                     // control, so 12.7 shows as 12. NumericUpDown throws if the value lies outside
                     // its Minimum and Maximum.
-                    nudDemandLevelA1700.Value = (decimal)(long)FCurrentA1700Relay.PulseValue;
+                    nudDemandLevelA1700.Value = (long)FCurrentA1700Relay.PulseValue;
                     nudDemandPulseWidthA1700.Value = FCurrentA1700Relay.PulseWidth;
                 } else if (FCurrentA1700Relay.Mode == ENRelayMode.Retransmit) {
                     cbRetransmitSourceA1700.DataSource = null;
@@ -195,7 +195,7 @@ namespace TELLERA.PMU {
 
                     // Rounded to the control's two decimal places, so 3.14159 shows as 3.14.
                     nudPulseValueA1700.Value = Math.Round((decimal)(FCurrentA1700Relay.PulseValue), 2);
-                    nudPulseWidthA1700.Value = (decimal)FCurrentA1700Relay.PulseWidth;
+                    nudPulseWidthA1700.Value = FCurrentA1700Relay.PulseWidth;
                 } else if (FCurrentA1700Relay.Mode == ENRelayMode.RateIndication) {
                     FRatesAvailable.Clear();
                     FRatesInUse.Clear();
@@ -1126,9 +1126,9 @@ namespace TELLERA.PMU {
             // 
             // pnlRelayMeterAlarmA1700
             // 
-            this.pnlRelayMeterAlarmA1700.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.pnlRelayMeterAlarmA1700.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right));
+            | System.Windows.Forms.AnchorStyles.Right;
             this.pnlRelayMeterAlarmA1700.Controls.Add(this.pnlRelayMeterAlarmA1700OpenClose);
             this.pnlRelayMeterAlarmA1700.Controls.Add(this.lblAlarmLatched);
             this.pnlRelayMeterAlarmA1700.Controls.Add(this.lblAlarmWhileActive);
@@ -1202,7 +1202,7 @@ namespace TELLERA.PMU {
             // 
             // lblAlarmLatched
             // 
-            this.lblAlarmLatched.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblAlarmLatched.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblAlarmLatched.AutoSize = true;
             this.lblAlarmLatched.Location = new System.Drawing.Point(30, 189);
             this.lblAlarmLatched.Name = "lblAlarmLatched";
@@ -1212,7 +1212,7 @@ namespace TELLERA.PMU {
             // 
             // lblAlarmWhileActive
             // 
-            this.lblAlarmWhileActive.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblAlarmWhileActive.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblAlarmWhileActive.AutoSize = true;
             this.lblAlarmWhileActive.Location = new System.Drawing.Point(30, 166);
             this.lblAlarmWhileActive.Name = "lblAlarmWhileActive";
@@ -1222,7 +1222,7 @@ namespace TELLERA.PMU {
             // 
             // lblAlarmPulsed
             // 
-            this.lblAlarmPulsed.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblAlarmPulsed.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblAlarmPulsed.AutoSize = true;
             this.lblAlarmPulsed.Location = new System.Drawing.Point(30, 143);
             this.lblAlarmPulsed.Name = "lblAlarmPulsed";
@@ -1232,7 +1232,7 @@ namespace TELLERA.PMU {
             // 
             // rbAlarmLatched
             // 
-            this.rbAlarmLatched.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.rbAlarmLatched.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.rbAlarmLatched.AutoSize = true;
             this.rbAlarmLatched.Location = new System.Drawing.Point(10, 189);
             this.rbAlarmLatched.Name = "rbAlarmLatched";
@@ -1244,7 +1244,7 @@ namespace TELLERA.PMU {
             // 
             // rbAlarmWhileActive
             // 
-            this.rbAlarmWhileActive.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.rbAlarmWhileActive.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.rbAlarmWhileActive.AutoSize = true;
             this.rbAlarmWhileActive.Location = new System.Drawing.Point(10, 166);
             this.rbAlarmWhileActive.Name = "rbAlarmWhileActive";
@@ -1256,7 +1256,7 @@ namespace TELLERA.PMU {
             // 
             // rbAlarmPulsed
             // 
-            this.rbAlarmPulsed.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.rbAlarmPulsed.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.rbAlarmPulsed.AutoSize = true;
             this.rbAlarmPulsed.Location = new System.Drawing.Point(10, 143);
             this.rbAlarmPulsed.Name = "rbAlarmPulsed";
@@ -1277,9 +1277,9 @@ namespace TELLERA.PMU {
             // 
             // lbAvailableAlarms
             // 
-            this.lbAvailableAlarms.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lbAvailableAlarms.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.lbAvailableAlarms.FormattingEnabled = true;
             this.lbAvailableAlarms.Location = new System.Drawing.Point(253, 22);
             this.lbAvailableAlarms.Name = "lbAvailableAlarms";
@@ -1329,8 +1329,8 @@ namespace TELLERA.PMU {
             // 
             // lbMeterAlarmCloseOn
             // 
-            this.lbMeterAlarmCloseOn.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)));
+            this.lbMeterAlarmCloseOn.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left);
             this.lbMeterAlarmCloseOn.FormattingEnabled = true;
             this.lbMeterAlarmCloseOn.Location = new System.Drawing.Point(10, 45);
             this.lbMeterAlarmCloseOn.Name = "lbMeterAlarmCloseOn";
@@ -1349,9 +1349,9 @@ namespace TELLERA.PMU {
             // 
             // pnlLEDTracking
             // 
-            this.pnlLEDTracking.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.pnlLEDTracking.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlLEDTracking.Controls.Add(this.nudLEDTrackingPulseWidth);
             this.pnlLEDTracking.Controls.Add(this.lblLEDTrackingPulseWidth);
             this.pnlLEDTracking.Controls.Add(this.lblLEDTrackingSource);
@@ -1421,9 +1421,9 @@ namespace TELLERA.PMU {
             // 
             // pnlRelayRetransmitA1700
             // 
-            this.pnlRelayRetransmitA1700.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.pnlRelayRetransmitA1700.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlRelayRetransmitA1700.Controls.Add(this.nudPulseWidthA1700);
             this.pnlRelayRetransmitA1700.Controls.Add(this.nudPulseValueA1700);
             this.pnlRelayRetransmitA1700.Controls.Add(this.lblRetransmitPulseWidthA1700);
@@ -1497,9 +1497,9 @@ namespace TELLERA.PMU {
             // 
             // pnlRelayRetransmitA1120AMI
             // 
-            this.pnlRelayRetransmitA1120AMI.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.pnlRelayRetransmitA1120AMI.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlRelayRetransmitA1120AMI.Controls.Add (this.lblPulseWidthA1120AMI);
             this.pnlRelayRetransmitA1120AMI.Controls.Add(this.cbPulseWidthA1120AMI);
             this.pnlRelayRetransmitA1120AMI.Controls.Add (this.lblPulseValueA1120AMI);
@@ -1573,9 +1573,9 @@ namespace TELLERA.PMU {
             // 
             // pnlRelayDemandAlarmA1700
             // 
-            this.pnlRelayDemandAlarmA1700.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.pnlRelayDemandAlarmA1700.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlRelayDemandAlarmA1700.Controls.Add(this.nudDemandPulseWidthA1700);
             this.pnlRelayDemandAlarmA1700.Controls.Add(this.nudDemandLevelA1700);
             this.pnlRelayDemandAlarmA1700.Controls.Add(this.lblDemand90);
@@ -1668,9 +1668,9 @@ namespace TELLERA.PMU {
             // 
             // pnlRelayRate
             // 
-            this.pnlRelayRate.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.pnlRelayRate.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.pnlRelayRate.Controls.Add (this.lblAvailableRates);
             this.pnlRelayRate.Controls.Add (this.lbAvailableRates);
             this.pnlRelayRate.Controls.Add (this.btnRemoveAllRates);
@@ -1695,8 +1695,8 @@ namespace TELLERA.PMU {
             // 
             // lbAvailableRates
             // 
-            this.lbAvailableRates.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-                        | System.Windows.Forms.AnchorStyles.Left)));
+            this.lbAvailableRates.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left);
             this.lbAvailableRates.FormattingEnabled = true;
             this.lbAvailableRates.Location = new System.Drawing.Point (253, 22);
             this.lbAvailableRates.Name = "lbAvailableRates";
@@ -1747,8 +1747,8 @@ namespace TELLERA.PMU {
             // 
             // lbCloseOn
             // 
-            this.lbCloseOn.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-                        | System.Windows.Forms.AnchorStyles.Left)));
+            this.lbCloseOn.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left);
             this.lbCloseOn.FormattingEnabled = true;
             this.lbCloseOn.Location = new System.Drawing.Point (7, 22);
             this.lbCloseOn.Name = "lbCloseOn";

@@ -324,11 +324,11 @@ namespace TELLERA.PMU
 									lRelays[lRelayNum].Data2 = (byte)(lRelayValue % 0x100);
 
 									// Convert MD set to byte
-									byte lMDValue = EGScheme.Manager.GetV2Set(lRelAttrs["mds"]).Aggregate((byte)0, (pCurrent, pMD) => (byte)(pCurrent | ((byte)1 << pMD)));
+									byte lMDValue = EGScheme.Manager.GetV2Set(lRelAttrs["mds"]).Aggregate((byte)0, (pCurrent, pMD) => (byte)(pCurrent | (1 << pMD)));
 
 										// Each MD number sets one bit; for example {0, 2} gives
 										// 0x05. Numbers above 7 shift out of the byte.
-										lRelays[lRelayNum].Data3 = (byte)lMDValue;
+										lRelays[lRelayNum].Data3 = lMDValue;
 								}
 							}
 						}
@@ -386,7 +386,7 @@ namespace TELLERA.PMU
                                 lRelays[lRelayNum].Demand90Enabled = lRelAttrs["demand90"].ToLower() == "true";
 
                                 // Convert MD set to byte
-                                byte lMDValue = EGScheme.Manager.GetV2Set(lRelAttrs["mds"]).Aggregate((byte)0, (pCurrent, pMD) => (byte)(pCurrent | ((byte)1 << pMD)));
+                                byte lMDValue = EGScheme.Manager.GetV2Set(lRelAttrs["mds"]).Aggregate((byte)0, (pCurrent, pMD) => (byte)(pCurrent | (1 << pMD)));
                                 lRelays[lRelayNum].ActiveMDs = lMDValue;
 
                                 // Convert TOU set to uint
@@ -397,11 +397,11 @@ namespace TELLERA.PMU
                                 lRelays[lRelayNum].NormallyClosed = lRelAttrs["norm_state"].ToLower() == "true";
 
                                 // Convert alarm flag set
-                                ulong lRelayLogAlarmValue = EGScheme.Manager.GetV2Set(lRelAttrs["meteralarm"]).Aggregate((ulong)0, (pCurrent, pFlag) => pCurrent | (UInt32)((UInt32)1 << (int)pFlag));
+                                ulong lRelayLogAlarmValue = EGScheme.Manager.GetV2Set(lRelAttrs["meteralarm"]).Aggregate((ulong)0, (pCurrent, pFlag) => pCurrent | (UInt32)1 << pFlag);
                                 lRelays[lRelayNum].AlarmFlags = lRelayLogAlarmValue;
 
                                 // Convert instantenous alarm flag set
-                                ulong lRelayInstAlarmValue = EGScheme.Manager.GetV2Set(lRelAttrs["meteralarm"]).Aggregate((ulong)0, (pCurrent, pFlag) => pCurrent | (UInt32)((UInt32)1 << (int)pFlag));
+                                ulong lRelayInstAlarmValue = EGScheme.Manager.GetV2Set(lRelAttrs["meteralarm"]).Aggregate((ulong)0, (pCurrent, pFlag) => pCurrent | (UInt32)1 << pFlag);
                                 lRelays[lRelayNum].InstAlarmFlags = lRelayInstAlarmValue;
 							}
 						}

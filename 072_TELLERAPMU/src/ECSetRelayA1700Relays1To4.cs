@@ -515,7 +515,7 @@ namespace TELLERA.PMU
                 if (PulseWidth != value)
                 {
                     // Round pulse width down to a multiple of 8ms
-                    Group.Relay.Value.PulseWidth = (((uint)(value / 8)) * 8);
+                    Group.Relay.Value.PulseWidth = (value / 8 * 8);
                     Group.Relay.SetDirty();
                 }
             }

@@ -122,12 +122,12 @@ namespace TELLERA.PMU
           // Special processing - create a use case to do scheduler processing
           if (pMeterType is IEDLMSSNMeterType)
           {
-            ushort lReadSNRef = (ushort)lRead.Parameters.ExtractValue((uint)1);
-            ushort lInsertSNRef = (ushort)lRead.Parameters.ExtractValue((uint)2);
-            ushort lDeleteSNRef = (ushort)lRead.Parameters.ExtractValue((uint)3);
-            byte lEntryCount = (byte)lRead.Parameters.ExtractValue((uint)4);
-            ushort lFirstIdx = (ushort)lRead.Parameters.ExtractValue((uint)8);
-            ushort lLastIdx = (ushort)lRead.Parameters.ExtractValue((uint)9);
+            ushort lReadSNRef = (ushort)lRead.Parameters.ExtractValue(1);
+            ushort lInsertSNRef = (ushort)lRead.Parameters.ExtractValue(2);
+            ushort lDeleteSNRef = (ushort)lRead.Parameters.ExtractValue(3);
+            byte lEntryCount = (byte)lRead.Parameters.ExtractValue(4);
+            ushort lFirstIdx = (ushort)lRead.Parameters.ExtractValue(8);
+            ushort lLastIdx = (ushort)lRead.Parameters.ExtractValue(9);
 
             lResult += string.Format("<Procedure Name=\"{0}\" Number=\"{1}\">\n", lRead.OBISCode, lRead.Attribute);
             lResult += string.Format("<ReadingSNRef Value=\"{0:X4}\" />\n", lReadSNRef);
@@ -140,9 +140,9 @@ namespace TELLERA.PMU
           }
           else
           {
-            byte lEntryCount = (byte)lRead.Parameters.ExtractValue((uint)4);
-            ushort lFirstIdx = (ushort)lRead.Parameters.ExtractValue((uint)8);
-            ushort lLastIdx = (ushort)lRead.Parameters.ExtractValue((uint)9);
+            byte lEntryCount = (byte)lRead.Parameters.ExtractValue(4);
+            ushort lFirstIdx = (ushort)lRead.Parameters.ExtractValue(8);
+            ushort lLastIdx = (ushort)lRead.Parameters.ExtractValue(9);
 
             lResult += string.Format("<Procedure Name=\"{0}\" Number=\"{1}\">\n", lRead.OBISCode, lRead.Attribute);
             // Logical-name meters use a fixed instance id here instead of the references from the
@@ -497,9 +497,9 @@ namespace TELLERA.PMU
                 // fields from parameter indexes 10*i to 10*i+9. Example: entry 2 uses 20 for the
                 // class id, then 21 to 29 for the boolean, octet strings, unsigned values and bit
                 // strings, in that order. The Structure count of 0A matches these ten fields.
-                for (uint lIdx = (uint)1; lIdx <= lEntryCount; lIdx++)
+                for (uint lIdx = 1; lIdx <= lEntryCount; lIdx++)
                 {
-                  ushort lClassId = (ushort)lProcedure.Parameters.ExtractValue((uint)10 * lIdx);
+                  ushort lClassId = (ushort)lProcedure.Parameters.ExtractValue(10 * lIdx);
                   // An entry whose class id is zero is skipped, so gaps in the entry list write
                   // nothing.
                   if (lClassId > 0)
@@ -508,15 +508,15 @@ namespace TELLERA.PMU
                     lResult += string.Format("<VariableName Value=\"{0:X4}\" />\n", lInsertSNRef);
                     lResult += "</ListOfVariableAccessSpecification>\n<ListOfData>\n<Structure Qty=\"0A\">\n";
                     lResult += string.Format("<Unsigned16 Value=\"{0:X4}\" />\n", lClassId);
-                    lResult += string.Format("<Boolean Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 1));
-                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 2));
-                    lResult += string.Format("<Unsigned16 Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 3));
-                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 4));
-                    lResult += string.Format("<Unsigned16 Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 5));
-                    lResult += string.Format("<BitString Value=\"{0}\" Length=\"07\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 6));
-                    lResult += string.Format("<BitString Value=\"{0}\" Length=\"09\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 7));
-                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 8));
-                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 9));
+                    lResult += string.Format("<Boolean Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 1));
+                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 2));
+                    lResult += string.Format("<Unsigned16 Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 3));
+                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 4));
+                    lResult += string.Format("<Unsigned16 Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 5));
+                    lResult += string.Format("<BitString Value=\"{0}\" Length=\"07\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 6));
+                    lResult += string.Format("<BitString Value=\"{0}\" Length=\"09\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 7));
+                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 8));
+                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 9));
                     lResult += "</Structure>\n</ListOfData>\n</WriteRequest>\n";
                   }
                 }
@@ -550,24 +550,24 @@ namespace TELLERA.PMU
 
                 // This follows the same ten-indexes-per-entry layout as the short-name branch.
                 // Entries with class id zero are skipped.
-                for (uint lIdx = (uint)1; lIdx <= lEntryCount; lIdx++)
+                for (uint lIdx = 1; lIdx <= lEntryCount; lIdx++)
                 {
-                  ushort lClassId = (ushort)lProcedure.Parameters.ExtractValue((uint)10 * lIdx);
+                  ushort lClassId = (ushort)lProcedure.Parameters.ExtractValue(10 * lIdx);
                   if (lClassId > 0)
                   {
                     lResult += "<ActionRequest>\n<ActionRequestNormal>\n<MethodDescriptor>\n<ClassId Value=\"000A\" />\n";
                     lResult += string.Format("<InstanceId Value=\"{0}\" />\n", "00000C0003FF");
                     lResult += "<MethodId Value=\"02\" />\n</MethodDescriptor>\n<MethodInvocationParameters>\n<Structure Qty=\"0A\">\n";
                     lResult += string.Format("<Unsigned16 Value=\"{0:X4}\" />\n", lClassId);
-                    lResult += string.Format("<Boolean Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 1));
-                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 2));
-                    lResult += string.Format("<Unsigned16 Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 3));
-                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 4));
-                    lResult += string.Format("<Unsigned16 Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 5));
-                    lResult += string.Format("<BitString Value=\"{0}\" Length=\"07\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 6));
-                    lResult += string.Format("<BitString Value=\"{0}\" Length=\"09\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 7));
-                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 8));
-                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData(((uint)10 * lIdx) + 9));
+                    lResult += string.Format("<Boolean Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 1));
+                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 2));
+                    lResult += string.Format("<Unsigned16 Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 3));
+                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 4));
+                    lResult += string.Format("<Unsigned16 Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 5));
+                    lResult += string.Format("<BitString Value=\"{0}\" Length=\"07\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 6));
+                    lResult += string.Format("<BitString Value=\"{0}\" Length=\"09\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 7));
+                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 8));
+                    lResult += string.Format("<OctetString Value=\"{0}\" />\n", lProcedure.Parameters.ExtractMeterData((10 * lIdx) + 9));
                     lResult += "</Structure>\n</MethodInvocationParameters>\n</ActionRequestNormal>\n</ActionRequest>\n";
                   }
                 }

@@ -47,7 +47,7 @@ namespace TELLERA.PMU
 			// Condition checksums are calculated before the block's own checksum.
 			foreach (var cond in Conditions)
 			{
-				(cond as IEMaskableFLAGData).DoChecksum();
+				cond.DoChecksum();
 			}
 
 			base.DoChecksum();

@@ -29,7 +29,7 @@ namespace TELLERA.PMU
             System.Collections.Generic.List<TELLERA.PMU.IEFLAGDataDefinition> lRetVal = (System.Linq.Enumerable.ToList(
                                                                                         System.Linq.Enumerable.Select(
                                                                                             System.Linq.Enumerable.Where(
-                                                                                                (System.Collections.Generic.IEnumerable<TELLERA.PMU.IEFLAGDataSetCompatible>)this,
+                                                                                                this,
                                                                                                 item => item is TELLERA.PMU.IEFLAGDataDefinition &&
                                                                                                 !(item is TELLERA.PMU.IEFLAGProcedure) &&
                                                                                                  (item as TELLERA.PMU.IEFLAGDataDefinition).Method == ENCommsMethod.Flag),

@@ -46,7 +46,7 @@ namespace TELLERA.PMU
 			// Condition checksums are calculated first, then the procedure's own data.
 			foreach (var cond in Conditions)
 			{
-				(cond as IEMaskableFLAGData).DoChecksum();
+				cond.DoChecksum();
 			}
 
 			base.DoChecksum();

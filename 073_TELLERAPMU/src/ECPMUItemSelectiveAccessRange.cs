@@ -162,7 +162,7 @@ namespace TELLERA.PMU
                             string lCode = "";
                             sbyte lAttribute = 0;
                             if (lCapturedObj.Items[1] is IEDLMSModelValue<string>)
-                                lCode = ((lCapturedObj.Items[1] as IEDLMSModelValue<string>) as IEDLMSModelValue).MeterData;
+                                lCode = (lCapturedObj.Items[1] as IEDLMSModelValue<string>).MeterData;
                             if (lCapturedObj.Items[2] is IEDLMSModelValue<sbyte>)
                                 lAttribute = (lCapturedObj.Items[2] as IEDLMSModelValue<sbyte>).DLMSData;
                             // Matching is by OBIS code and attribute only; if several available
@@ -186,23 +186,23 @@ namespace TELLERA.PMU
                     if (FDataType == ENDLMSDataType.DateTime)
                     {
                         if (lSelectorData.Items[1] is IEDLMSModelValue<string> && FromValue is IEDLMSDateTime)
-                            (FromValue as IEDLMSDateTime).DLMSData = ((lSelectorData.Items[1] as IEDLMSModelValue<string>) as IEDLMSModelValue).MeterData;
+                            (FromValue as IEDLMSDateTime).DLMSData = (lSelectorData.Items[1] as IEDLMSModelValue<string>).MeterData;
                         if (lSelectorData.Items[2] is IEDLMSModelValue<string> && ToValue is IEDLMSDateTime)
-                            (ToValue as IEDLMSDateTime).DLMSData = ((lSelectorData.Items[2] as IEDLMSModelValue<string>) as IEDLMSModelValue).MeterData;
+                            (ToValue as IEDLMSDateTime).DLMSData = (lSelectorData.Items[2] as IEDLMSModelValue<string>).MeterData;
                     }
                     else if (FDataType == ENDLMSDataType.Date)
                     {
                         if (lSelectorData.Items[1] is IEDLMSModelValue<string> && FromValue is IEDLMSDate)
-                            (FromValue as IEDLMSDate).DLMSData = ((lSelectorData.Items[1] as IEDLMSModelValue<string>) as IEDLMSModelValue).MeterData;
+                            (FromValue as IEDLMSDate).DLMSData = (lSelectorData.Items[1] as IEDLMSModelValue<string>).MeterData;
                         if (lSelectorData.Items[2] is IEDLMSModelValue<string> && ToValue is IEDLMSDate)
-                            (ToValue as IEDLMSDate).DLMSData = ((lSelectorData.Items[2] as IEDLMSModelValue<string>) as IEDLMSModelValue).MeterData;
+                            (ToValue as IEDLMSDate).DLMSData = (lSelectorData.Items[2] as IEDLMSModelValue<string>).MeterData;
                     }
                     else if (FDataType == ENDLMSDataType.Time)
                     {
                         if (lSelectorData.Items[1] is IEDLMSModelValue<string> && FromValue is IEDLMSTime)
-                            (FromValue as IEDLMSTime).DLMSData = ((lSelectorData.Items[1] as IEDLMSModelValue<string>) as IEDLMSModelValue).MeterData;
+                            (FromValue as IEDLMSTime).DLMSData = (lSelectorData.Items[1] as IEDLMSModelValue<string>).MeterData;
                         if (lSelectorData.Items[2] is IEDLMSModelValue<string> && ToValue is IEDLMSTime)
-                            (ToValue as IEDLMSTime).DLMSData = ((lSelectorData.Items[2] as IEDLMSModelValue<string>) as IEDLMSModelValue).MeterData;
+                            (ToValue as IEDLMSTime).DLMSData = (lSelectorData.Items[2] as IEDLMSModelValue<string>).MeterData;
                     }
                     else
                     {
@@ -228,7 +228,7 @@ namespace TELLERA.PMU
                                     string lCode = "";
                                     sbyte lAttribute = 0;
                                     if (lCapturedObj.Items[1] is IEDLMSModelValue<string>)
-                                        lCode = ((lCapturedObj.Items[1] as IEDLMSModelValue<string>) as IEDLMSModelValue).MeterData;
+                                        lCode = (lCapturedObj.Items[1] as IEDLMSModelValue<string>).MeterData;
                                     if (lCapturedObj.Items[2] is IEDLMSModelValue<sbyte>)
                                         lAttribute = (lCapturedObj.Items[2] as IEDLMSModelValue<sbyte>).DLMSData;
                                     foreach (KeyValuePair<IEItemDefinition, IEPMUMapping> lAvailInfo in lAvailMappings)

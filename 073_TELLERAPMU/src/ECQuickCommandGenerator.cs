@@ -561,11 +561,11 @@ namespace TELLERA.PMU
 									{
 										case ENConditionOperator.Equal:
 											pWriter.WriteLine("\t\t\t<!--    " + String.Format(ELSchemeManager.ScriptCheckConditionEqualComment, GetBlockRef(Condition), Condition.ScriptMask, Condition.FLAGData) + " -->");
-											pWriter.WriteLine("\t\t\t<Condition id=\"{0}\" packet=\"{1:X3}\" data=\"{2}\" mask=\"{3}\" operator=\"EQ\" />", ((IEFLAGDataDefinition)Condition).Code, ((IEFLAGDataDefinition)Condition).BlockNumber, Condition.FLAGData, Condition.ScriptMask);
+											pWriter.WriteLine("\t\t\t<Condition id=\"{0}\" packet=\"{1:X3}\" data=\"{2}\" mask=\"{3}\" operator=\"EQ\" />", Condition.Code, Condition.BlockNumber, Condition.FLAGData, Condition.ScriptMask);
 											break;
 										case ENConditionOperator.NotEqual:
 											pWriter.WriteLine("\t\t\t<!--    " + String.Format(ELSchemeManager.ScriptCheckConditionNotEqualComment, GetBlockRef(Condition), Condition.ScriptMask, Condition.FLAGData) + " -->");
-											pWriter.WriteLine("\t\t\t<Condition id=\"{0}\" packet=\"{1:X3}\" data=\"{2}\" mask=\"{3}\" operator=\"NEQ\" />", ((IEFLAGDataDefinition)Condition).Code, ((IEFLAGDataDefinition)Condition).BlockNumber, Condition.FLAGData, Condition.ScriptMask);
+											pWriter.WriteLine("\t\t\t<Condition id=\"{0}\" packet=\"{1:X3}\" data=\"{2}\" mask=\"{3}\" operator=\"NEQ\" />", Condition.Code, Condition.BlockNumber, Condition.FLAGData, Condition.ScriptMask);
 											break;
 									}
 

@@ -605,17 +605,17 @@ namespace TELLERA.PMU
       }
       
       ID = Mapping.GetValue(pRecord,"SchemeID",-1);
-      string lName = Mapping.GetValue(pRecord,"Name",(string) "");
+      string lName = Mapping.GetValue(pRecord,"Name", "");
       // A record with an empty name is given "Failed " followed by its ReadingDate. The name is
       // set without character validation so that older names still load.
       if (lName == "")
       {
-         DateTime lReadingDate = Mapping.GetValue(pRecord,"ReadingDate",(DateTime) new DateTime());
+         DateTime lReadingDate = Mapping.GetValue(pRecord,"ReadingDate", new DateTime());
          lName = "Failed " + lReadingDate;
       }
       // Trying to be backward compatible, older schemes had no name and would be created using only the template name
       SetName(lName,false,false);
-      AchievementCode = Mapping.GetValue(pRecord,"AchievementCode",(string) "");
+      AchievementCode = Mapping.GetValue(pRecord,"AchievementCode", "");
       // Loading sets the name through SetName, which raises this flag. It is cleared here so a
       // freshly loaded scheme counts as unrenamed.
       FNameChanged = false;

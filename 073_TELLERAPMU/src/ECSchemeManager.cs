@@ -74,7 +74,7 @@ namespace TELLERA.PMU
             EGCommsCommon.OnResultFile += new EHDLMSResultComplete(EGCommsCommon_OnResultFile);
 
             // Load all plug-ins
-            FPagePlugIns.AddRange(from result in (List<object>)EGFwk.GetExternalTaggedObjects(typeof(ECPagePlugInAttribute), "sspg")
+            FPagePlugIns.AddRange(from result in typeof(ECPagePlugInAttribute).GetExternalTaggedObjects("sspg")
                                   select (IEPagePlugIn)result);
 
             // Create  file system watcher for CHIRPS files
@@ -2076,7 +2076,7 @@ namespace TELLERA.PMU
         /// </summary>
         public DateTime ConvertDelphi1ToDateTime(double pD1Delta)
         {
-            if (Math.Abs(pD1Delta - (double)0) < 1E-10)
+            if (Math.Abs(pD1Delta - 0) < 1E-10)
             {
                 return new DateTime(1899, 12, 30);
             }

@@ -15,12 +15,12 @@ namespace TELLERA.PMU
 		public int CompareTo(IEOverCurrentEvent pItem) {
 			// Events sort first by source, ascending; the variable name says timestamp, but what
 			// it holds is the source comparison.
-			int vTimestampResult = Source.CompareTo(((IELogEventSource)pItem).Source);
+			int vTimestampResult = Source.CompareTo(pItem.Source);
 			if(vTimestampResult != 0)
 				return vTimestampResult;
 
 			// The arguments are reversed, so within one source the newest event comes first.
-			return  ((IELogEventBase)pItem).Timestamp.CompareTo(Timestamp);
+			return pItem.Timestamp.CompareTo(Timestamp);
 		}
 		#endregion
 

@@ -49,7 +49,7 @@ namespace TELLERA.PMU
 			if(vUserResult != 0)
 				return vUserResult;
 
-			return  ((IELogEventBase)pItem).Timestamp.CompareTo(Timestamp);
+			return pItem.Timestamp.CompareTo(Timestamp);
 		}		
 
 		#region Public properties

@@ -141,39 +141,39 @@ namespace TELLERA.PMU
       DataItems.Add(Group.ProgrammingEventCount);
       // Loops over the group's maximum log size, not the stored count, so every slot is registered
       // even when fewer events were logged.
-      for (byte index = 0; index < (int) Group.GetMaxProgrammingA1700Events; ++index)
-        DataItems.Add((IEPMUItem) Group.ProgrammingA1700Events[(int) index].TimestampItem);
+      for (byte index = 0; index < Group.GetMaxProgrammingA1700Events; ++index)
+        DataItems.Add(Group.ProgrammingA1700Events[index].TimestampItem);
       DataItems.Add(Group.PhaseFailureEventCount);
-      for (byte index = 0; index < (int) Group.GetMaxPhaseFailureEvents; ++index)
+      for (byte index = 0; index < Group.GetMaxPhaseFailureEvents; ++index)
       {
-        DataItems.Add((IEPMUItem) Group.PhaseFailureEvents[(int) index].TimestampItem);
-        DataItems.Add((IEPMUItem) Group.PhaseFailureEvents[(int) index].SourceItem);
+        DataItems.Add(Group.PhaseFailureEvents[index].TimestampItem);
+        DataItems.Add(Group.PhaseFailureEvents[index].SourceItem);
       }
       DataItems.Add(Group.PowerFailEventCount);
-      for (byte index = 0; index < (int) Group.GetMaxPowerFailEvents; ++index)
-        DataItems.Add((IEPMUItem) Group.PowerFailEvents[(int) index].TimestampItem);
+      for (byte index = 0; index < Group.GetMaxPowerFailEvents; ++index)
+        DataItems.Add(Group.PowerFailEvents[index].TimestampItem);
       DataItems.Add(Group.PowerDownIncompleteEventCount);
-      for (byte index = 0; index < (int) Group.GetMaxPowerDownIncompleteEvents; ++index)
-        DataItems.Add((IEPMUItem) Group.PowerDownIncompleteEvents[(int) index].TimestampItem);
+      for (byte index = 0; index < Group.GetMaxPowerDownIncompleteEvents; ++index)
+        DataItems.Add(Group.PowerDownIncompleteEvents[index].TimestampItem);
       DataItems.Add(Group.ReverseRunEventCount);
-      for (byte index = 0; index < (int) Group.GetMaxReverseRunEvents; ++index)
-        DataItems.Add((IEPMUItem) Group.ReverseRunEvents[(int) index].TimestampItem);
+      for (byte index = 0; index < Group.GetMaxReverseRunEvents; ++index)
+        DataItems.Add(Group.ReverseRunEvents[index].TimestampItem);
       DataItems.Add(Group.OverCurrentEventCount);
-      for (byte index = 0; index < (int) Group.GetMaxOverCurrentEvents; ++index)
+      for (byte index = 0; index < Group.GetMaxOverCurrentEvents; ++index)
       {
-        DataItems.Add((IEPMUItem) Group.OverCurrentEvents[(int) index].TimestampItem);
-        DataItems.Add((IEPMUItem) Group.OverCurrentEvents[(int) index].SourceItem);
+        DataItems.Add(Group.OverCurrentEvents[index].TimestampItem);
+        DataItems.Add(Group.OverCurrentEvents[index].SourceItem);
       }
       // Both status words sit between the overcurrent and transient reset logs, matching the order
       // the items are read.
       DataItems.Add(Group.CurrentSystemStatus);
       DataItems.Add(Group.HistoricalSystemStatus);
       DataItems.Add(Group.TransientResetEventCount);
-      for (byte index = 0; index < (int) Group.GetMaxTransientResetEvents; ++index)
-        DataItems.Add((IEPMUItem) Group.TransientResetEvents[(int) index].TimestampItem);
+      for (byte index = 0; index < Group.GetMaxTransientResetEvents; ++index)
+        DataItems.Add(Group.TransientResetEvents[index].TimestampItem);
       DataItems.Add(Group.ASICEventCount);
-      for (byte index = 0; index < (int) Group.GetMaxASICEvents; ++index)
-        DataItems.Add((IEPMUItem) Group.ASICEvents[(int) index].TimestampItem);
+      for (byte index = 0; index < Group.GetMaxASICEvents; ++index)
+        DataItems.Add(Group.ASICEvents[index].TimestampItem);
     }
 
     /// <summary>
@@ -183,17 +183,17 @@ namespace TELLERA.PMU
     protected void PopulateLogEvents(IEReportSection pReport, IELogEventListBase<IELogEventBase> pEvents, string pSectionHeader, ushort pEventCount)
     {
       IEReportSection pItem = EGScheme.Factory.NewReportSection(pSectionHeader);
-      pReport.AddSubItem((IEReportWritable) pItem);
+      pReport.AddSubItem(pItem);
       IEReportSettingsTable pItem1 = EGScheme.Factory.NewReportSettingsTable("", "");
-      pItem.AddSubItem((IEReportWritable) pItem1);
+      pItem.AddSubItem(pItem1);
       pItem1.AddRow(ELSecurity.EventCountLabel, pEventCount.ToString());
       // Without timestamps only the count is shown; an empty table is never added.
       if (!pEvents.HasTimestamp)
         return;
       IEReportTable pItem2 = EGScheme.Factory.NewReportTable(false, false);
-      pItem.AddSubItem((IEReportWritable) pItem2);
+      pItem.AddSubItem(pItem2);
       pItem2.AddColumn(ELSecurity.TimestampColumnHeader);
-      ((IEList) pEvents).Sort();
+            pEvents.Sort();
       foreach (IELogEventBase pEvent in (IEnumerable<IELogEventBase>) pEvents)
       {
         // Entries with no timestamp are skipped, so the table can have fewer rows than the event
@@ -209,24 +209,24 @@ namespace TELLERA.PMU
     protected void PopulateLogEvents(IEReportSection pReport, IELogEventListBase<IELogEventSource> pEvents, string pSectionHeader, ushort pEventCount)
     {
       IEReportSection pItem = EGScheme.Factory.NewReportSection(pSectionHeader);
-      pReport.AddSubItem((IEReportWritable) pItem);
+      pReport.AddSubItem(pItem);
       IEReportSettingsTable pItem1 = EGScheme.Factory.NewReportSettingsTable("", "");
-      pItem.AddSubItem((IEReportWritable) pItem1);
+      pItem.AddSubItem(pItem1);
       pItem1.AddRow(ELSecurity.EventCountLabel, pEventCount.ToString());
       if (!pEvents.HasTimestamp)
         return;
       IEReportTable pItem2 = EGScheme.Factory.NewReportTable(false, false);
-      pItem.AddSubItem((IEReportWritable) pItem2);
+      pItem.AddSubItem(pItem2);
       pItem2.AddColumn(ELSecurity.TimestampColumnHeader);
       // Column order fixes the row cell indexes used below: 0 is timestamp, 1 is source.
       pItem2.AddColumn(ELSecurity.SourceColumnHeader);
-      ((IEList) pEvents).Sort();
+            pEvents.Sort();
       foreach (IELogEventSource pEvent in (IEnumerable<IELogEventSource>) pEvents)
       {
-        if (((IELogEventBase)pEvent).HasTimestamp)
+        if (pEvent.HasTimestamp)
         {
           IEReportRow row = pItem2.AddRow();
-          row[0].Value = ((IELogEventBase)pEvent).TimestampAsString;
+          row[0].Value = pEvent.TimestampAsString;
           row[1].Value = pEvent.SourceAsString;
         }
       }
@@ -238,26 +238,26 @@ namespace TELLERA.PMU
     protected void PopulateLogEvents(IEReportSection pReport, IELogEventListBase<IELogEventSourceUser> pEvents, string pSectionHeader, ushort pEventCount)
     {
       IEReportSection pItem = EGScheme.Factory.NewReportSection(pSectionHeader);
-      pReport.AddSubItem((IEReportWritable) pItem);
+      pReport.AddSubItem(pItem);
       IEReportSettingsTable pItem1 = EGScheme.Factory.NewReportSettingsTable("", "");
-      pItem.AddSubItem((IEReportWritable) pItem1);
+      pItem.AddSubItem(pItem1);
       pItem1.AddRow(ELSecurity.EventCountLabel, pEventCount.ToString());
       if (!pEvents.HasTimestamp)
         return;
       IEReportTable pItem2 = EGScheme.Factory.NewReportTable(false, false);
-      pItem.AddSubItem((IEReportWritable) pItem2);
+      pItem.AddSubItem(pItem2);
       pItem2.AddColumn(ELSecurity.TimestampColumnHeader);
       pItem2.AddColumn(ELSecurity.UserColumnHeader);
       pItem2.AddColumn(ELSecurity.SourceColumnHeader);
-      ((IEList) pEvents).Sort();
+            pEvents.Sort();
       foreach (IELogEventSourceUser pEvent in (IEnumerable<IELogEventSourceUser>) pEvents)
       {
-        if (((IELogEventBase)pEvent).HasTimestamp)
+        if (pEvent.HasTimestamp)
         {
           IEReportRow row = pItem2.AddRow();
-          row[0].Value = ((IELogEventBase)pEvent).TimestampAsString;
+          row[0].Value = pEvent.TimestampAsString;
           row[1].Value = pEvent.User;
-          row[2].Value = ((IELogEventSource)pEvent).SourceAsString;
+          row[2].Value = pEvent.SourceAsString;
         }
       }
     }
@@ -280,20 +280,20 @@ namespace TELLERA.PMU
       {
         // Each list is cast to the event type that picks the overload; a list of the wrong element
         // type fails the cast at run time.
-        PopulateLogEvents(pReport, (IELogEventListBase<IELogEventBase>) Group.ProgrammingA1700Events, ELSecurity.ProgrammingSection, ProgrammingEventCount);
-        PopulateLogEvents(pReport, (IELogEventListBase<IELogEventSource>) Group.PhaseFailureEvents, ELSecurity.PhaseFailureHeader, PhaseFailureEventCount);
-        PopulateLogEvents(pReport, (IELogEventListBase<IELogEventBase>) Group.PowerFailEvents, ELSecurity.PowerFailureSection, PowerFailEventCount);
-        PopulateLogEvents(pReport, (IELogEventListBase<IELogEventBase>) Group.PowerDownIncompleteEvents, ELSecurity.PowerDownIncompleteSection, PowerDownIncompleteEventCount);
-        PopulateLogEvents(pReport, (IELogEventListBase<IELogEventBase>) Group.ReverseRunEvents, ELSecurity.ReverseRunSection, ReverseRunEventCount);
-        PopulateLogEvents(pReport, (IELogEventListBase<IELogEventSource>) Group.OverCurrentEvents, ELSecurity.OverCurrentSection, OverCurrentEventCount);
-        PopulateLogEvents(pReport, (IELogEventListBase<IELogEventBase>) Group.TransientResetEvents, ELSecurity.TransientResetSection, TransientResetEventCount);
-        PopulateLogEvents(pReport, (IELogEventListBase<IELogEventBase>) Group.ASICEvents, ELSecurity.ASICEventSection, ASICEventCount);
+        PopulateLogEvents(pReport, Group.ProgrammingA1700Events, ELSecurity.ProgrammingSection, ProgrammingEventCount);
+        PopulateLogEvents(pReport, Group.PhaseFailureEvents, ELSecurity.PhaseFailureHeader, PhaseFailureEventCount);
+        PopulateLogEvents(pReport, Group.PowerFailEvents, ELSecurity.PowerFailureSection, PowerFailEventCount);
+        PopulateLogEvents(pReport, Group.PowerDownIncompleteEvents, ELSecurity.PowerDownIncompleteSection, PowerDownIncompleteEventCount);
+        PopulateLogEvents(pReport, Group.ReverseRunEvents, ELSecurity.ReverseRunSection, ReverseRunEventCount);
+        PopulateLogEvents(pReport, Group.OverCurrentEvents, ELSecurity.OverCurrentSection, OverCurrentEventCount);
+        PopulateLogEvents(pReport, Group.TransientResetEvents, ELSecurity.TransientResetSection, TransientResetEventCount);
+        PopulateLogEvents(pReport, Group.ASICEvents, ELSecurity.ASICEventSection, ASICEventCount);
         // Runs before the status tables so that extra logs stay grouped with the common ones.
         DoPopulateLogs(pReport);
         IEReportSection pItem1 = EGScheme.Factory.NewReportSection(ELSecurity.CurrentSystemStatusSection);
-        pReport.AddSubItem((IEReportWritable) pItem1);
+        pReport.AddSubItem(pItem1);
         IEReportSettingsTable pItem2 = EGScheme.Factory.NewReportSettingsTable("", "");
-        pItem1.AddSubItem((IEReportWritable) pItem2);
+        pItem1.AddSubItem(pItem2);
         pItem2.AddRow(ELSecurity.VoltageImbalanceLabel, EGFwk.ToText(CurrentSystemStatusVoltageImbalance));
         pItem2.AddRow(ELSecurity.PhaseAFailLabel, EGFwk.ToText(CurrentSystemStatusPhaseAFail));
         pItem2.AddRow(ELSecurity.PhaseBFailLabel, EGFwk.ToText(CurrentSystemStatusPhaseBFail));
@@ -313,9 +313,9 @@ namespace TELLERA.PMU
         // starts.
         AddCurrentExtendedSystemStatus(pItem2);
         IEReportSection pItem3 = EGScheme.Factory.NewReportSection(ELSecurity.HistoricalSystemStatusSection);
-        pReport.AddSubItem((IEReportWritable) pItem3);
+        pReport.AddSubItem(pItem3);
         IEReportSettingsTable pItem4 = EGScheme.Factory.NewReportSettingsTable("", "");
-        pItem3.AddSubItem((IEReportWritable) pItem4);
+        pItem3.AddSubItem(pItem4);
         pItem4.AddRow(ELSecurity.MeterTransientResetLabel, EGFwk.ToText(HistoricalSystemStatusMeterTransientReset));
         pItem4.AddRow(ELSecurity.TimeAdjustmentEventLabel, EGFwk.ToText(HistoricalSystemStatusTimeAdjustmentEvent));
         pItem4.AddRow(ELSecurity.MeterCommunicationEventLabel, EGFwk.ToText(HistoricalSystemStatusMeterCommunicationEvent));
@@ -344,7 +344,7 @@ namespace TELLERA.PMU
         pItem4.AddRow(ELSecurity.RegisterBackUpSetCorruptLabel, EGFwk.ToText(HistoricalSystemStatusRegisterBackUpSetCorrupt));
       }
       else
-        pReport.AddSubItem((IEReportWritable) EGScheme.Factory.NewReportText(ELSecurity.AccessDenied));
+        pReport.AddSubItem(EGScheme.Factory.NewReportText(ELSecurity.AccessDenied));
     }
 
     /// <summary>

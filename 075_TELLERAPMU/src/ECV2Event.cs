@@ -20,11 +20,11 @@ namespace TELLERA.PMU
     /// </summary>
     protected override void AddDebugData(XmlNode pNode)
     {
-      AddDebugData(pNode, "Timestamp", (object)Timestamp);
-      AddDebugData(pNode, "End Timestamp", (object)EndTimestamp);
-      AddDebugData(pNode, "Source", (object)Source);
-      AddDebugData(pNode, "User Name", (object)UserName);
-      AddDebugData(pNode, "Count", (object)Count);
+      AddDebugData(pNode, "Timestamp", Timestamp);
+      AddDebugData(pNode, "End Timestamp", EndTimestamp);
+      AddDebugData(pNode, "Source", Source);
+      AddDebugData(pNode, "User Name", UserName);
+      AddDebugData(pNode, "Count", Count);
     }
     
     /// <summary>

@@ -465,8 +465,8 @@ namespace TELLERA.PMU
         {
             // The casts reach members that exist on ECGroupSOOutputBase; subclasses call this
             // first and then add their own items.
-            DataItems.Add(((ECGroupSOOutputBase)Group).SOOutputDivider);
-            DataItems.Add(((ECGroupSOOutputBase)Group).SOReactivePulse);
+            DataItems.Add(Group.SOOutputDivider);
+            DataItems.Add(Group.SOReactivePulse);
         }
 
         #endregion

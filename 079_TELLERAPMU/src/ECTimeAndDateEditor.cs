@@ -203,7 +203,7 @@ namespace TELLERA.PMU
                 cbAdvanceMonth.DataSource = FDaylightSavingSetup.MonthSelections;
                 cbAdvanceMonth.SelectedValue = FDaylightSavingSetup.AdvanceMonth;
 
-                nudAdvanceHour.Value = (decimal)FDaylightSavingSetup.AdvanceHour;
+                nudAdvanceHour.Value = FDaylightSavingSetup.AdvanceHour;
 
                 cbRetardWeek.DisplayMember = "Display";
                 cbRetardWeek.ValueMember = "Value";
@@ -232,13 +232,13 @@ namespace TELLERA.PMU
                 {
                     FDaylightSavingSetup.RetardHour = (byte)(nudRetardHour.Maximum);
                 }
-                nudRetardHour.Value = (decimal)FDaylightSavingSetup.RetardHour;
+                nudRetardHour.Value = FDaylightSavingSetup.RetardHour;
 
                 
                 // The maximum comes from the set. If the stored value is still out of range after
                 // being raised to Minimum, the Value setter throws. The catch then widens Maximum
                 // to 24 and tries again.
-                nudAdjustBy.Maximum = (decimal)FDaylightSavingSetup.MaxAdjustByHours;
+                nudAdjustBy.Maximum = FDaylightSavingSetup.MaxAdjustByHours;
 
                 try
                 {
@@ -460,7 +460,7 @@ namespace TELLERA.PMU
                     // This runs after RetardHour is stored, so MaxAdjustByHours is read from the
                     // updated set. If the set's AdjustByHours is above the new maximum, the Value
                     // setter throws and the exception goes to HandleException.
-                    nudAdjustBy.Maximum = (decimal)FDaylightSavingSetup.MaxAdjustByHours;
+                    nudAdjustBy.Maximum = FDaylightSavingSetup.MaxAdjustByHours;
                     nudAdjustBy.Value = FDaylightSavingSetup.AdjustByHours;
                 }
             }
@@ -482,7 +482,7 @@ namespace TELLERA.PMU
                     // That also raises nudAdjustBy_ValueChanged. The next line then copies the
                     // possibly clamped control value back into the set, which is the opposite
                     // direction from the retard-hour handler.
-                    nudAdjustBy.Maximum = (decimal)FDaylightSavingSetup.MaxAdjustByHours;
+                    nudAdjustBy.Maximum = FDaylightSavingSetup.MaxAdjustByHours;
                     FDaylightSavingSetup.AdjustByHours = Convert.ToInt32(nudAdjustBy.Value);
                 }
             }

@@ -436,7 +436,7 @@ namespace TELLERA.PMUVirtualMeter
             // lblNoData
             // 
             this.lblNoData.Dock = DockStyle.Fill;
-            this.lblNoData.Font = new Font("Microsoft Sans Serif", 36F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblNoData.Font = new Font("Microsoft Sans Serif", 36F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblNoData.Location = new Point(3, 3);
             this.lblNoData.Name = "lblNoData";
             this.lblNoData.Size = new Size(197, 225);

@@ -88,12 +88,12 @@ namespace TELLERA.PMU
                     row3[2].Value = scheme.AuditTrail.EventCreated.ToString("g");
                     // The import stage's creation time and user come from the audit trail's own
                     // view record, not from an import-specific property.
-                    row3[3].Value = ((IEView)scheme.AuditTrail).DateCreated.ToString("g");
+                    row3[3].Value = scheme.AuditTrail.DateCreated.ToString("g");
                     IEReportRow row4 = detailTable.AddRow();
                     row4[0].Value = ELSummary.UserNameLabel;
                     row4[1].Value = scheme.AuditTrail.ScriptUserName;
                     row4[2].Value = scheme.AuditTrail.EventUserName;
-                    row4[3].Value = ((IEView)scheme.AuditTrail).CreatedBy;
+                    row4[3].Value = scheme.AuditTrail.CreatedBy;
                     IEReportRow row5 = detailTable.AddRow();
                     row5[0].Value = ELSummary.MachineNameLabel;
                     row5[1].Value = scheme.AuditTrail.ScriptMachineName;

@@ -171,7 +171,7 @@ namespace TELLERA.Tests.Pages.MeterData
         return "";
       if (pType == typeof(DateTime))
         return EGScheme.DefaultTimestamp;
-      return pType == typeof(bool) ? (object)false : 0;
+      return pType == typeof(bool) ? false : 0;
     }
 
     /// <summary>
