@@ -45,8 +45,7 @@ namespace TELLERA.PMU
         public override string[] GetSortCriteria()
         {
             // Only the timestamp criteria are listed here, not those of ECSorter.
-            string[] lSortCriteria = new string[] { "Timestamp", "TimestampDesc" };
-            return lSortCriteria;
+            return new string[] { "Timestamp", "TimestampDesc" };
         }
     }
 

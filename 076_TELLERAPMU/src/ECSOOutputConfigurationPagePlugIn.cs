@@ -43,9 +43,7 @@ namespace TELLERA.PMU
         {
             // A new page object is built on every call and bound to this plug-in, so no page
             // instance is shared between databases or callers.
-            IEPage lPage = new ECSOOutputConfigurationPage(pDB, this);
-
-            return lPage;
+            return new ECSOOutputConfigurationPage(pDB, this);
         }
         #endregion
 

@@ -34,8 +34,7 @@ namespace TELLERA
                 {
                     // The display name comes from the resource file, so it follows
                     // ELSummary.Culture or the current UI culture.
-                    string lPageName = ELSummary.PageName;
-                    return lPageName;
+                    return ELSummary.PageName;
                 }
             }
 
