@@ -36,23 +36,23 @@ namespace TELLERA.PMU
             // Amend rights for TestSet decide whether the include box can be toggled and whether
             // the text can be edited. The label follows only read-only mode and the include box,
             // so it still shows when the user can view but not amend.
-            Boolean lFlag;
+            Boolean lCanAmend;
 
-            lFlag = EGPMUSecurity.CanAmend(ENSecurityItem.Passwords);
+            lCanAmend = EGPMUSecurity.CanAmend(ENSecurityItem.Passwords);
             SetState(cgbLevel1Password, IsReadOnly);
-            cgbLevel1Password.CheckEnabled = lFlag;
+            cgbLevel1Password.CheckEnabled = lCanAmend;
             SetState(lblLevel1Password, IsReadOnly || !cgbLevel1Password.Checked);
-            SetState(txtLevel1Password, IsReadOnly || !cgbLevel1Password.Checked || !lFlag);
+            SetState(txtLevel1Password, IsReadOnly || !cgbLevel1Password.Checked || !lCanAmend);
 
             SetState(cgbLevel2Password, IsReadOnly);
-            cgbLevel2Password.CheckEnabled = lFlag;
+            cgbLevel2Password.CheckEnabled = lCanAmend;
             SetState(lblLevel2Password, IsReadOnly || !cgbLevel2Password.Checked);
-            SetState(txtLevel2Password, IsReadOnly || !cgbLevel2Password.Checked || !lFlag);
+            SetState(txtLevel2Password, IsReadOnly || !cgbLevel2Password.Checked || !lCanAmend);
 
             SetState(cgbLevel3Password, IsReadOnly);
-            cgbLevel3Password.CheckEnabled = lFlag;
+            cgbLevel3Password.CheckEnabled = lCanAmend;
             SetState(lblLevel3Password, IsReadOnly || !cgbLevel3Password.Checked);
-            SetState(txtLevel3Password, IsReadOnly || !cgbLevel3Password.Checked || !lFlag);
+            SetState(txtLevel3Password, IsReadOnly || !cgbLevel3Password.Checked || !lCanAmend);
         }
 
         /// <summary>

@@ -41,8 +41,8 @@ namespace TELLERA.PMU
                 }
                 else
                 {
-                    byte c = (byte)((byte)pSource[i] ^ lmask);
-                    lretVal += ((char)c).ToString();
+                    byte lByte = (byte)((byte)pSource[i] ^ lmask);
+                    lretVal += ((char)lByte).ToString();
                 }
             }
             return lretVal;
@@ -52,12 +52,12 @@ namespace TELLERA.PMU
         {
             byte[] cenc = { 0, 0, 0, 0, 0, 0, 0, 0 };
             string lretVal = "";
-            string l = Cipher(pData, pSize);
+            string lCiphered = Cipher(pData, pSize);
 
             for (int i = 0; i < pSize; i++)
             {
-                int c = (byte)l[i] - cenc[i % cenc.Length];
-                lretVal += ((char)c).ToString();
+                int lCode = (byte)lCiphered[i] - cenc[i % cenc.Length];
+                lretVal += ((char)lCode).ToString();
             }
 
             return lretVal;
@@ -65,14 +65,14 @@ namespace TELLERA.PMU
 
         private string V2PasswordDecrypt(string pData)
         {
-            string sstr = "";
+            string lRaw = "";
             for (int i = 0; i < 8; i++)
             {
                 // Two hex digits make one character, e.g. "41" gives 0x41. pData needs at least 16
                 // hex characters, otherwise Substring or Convert throws.
-                sstr += ((char)Convert.ToInt32(pData.Substring(i * 2, 2), 16)).ToString();
+                lRaw += ((char)Convert.ToInt32(pData.Substring(i * 2, 2), 16)).ToString();
             }
-            return V2Decrypt(sstr, 8);
+            return V2Decrypt(lRaw, 8);
         }
 
         protected override void DoDeletePage(int pPageID)
