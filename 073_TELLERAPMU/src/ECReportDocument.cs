@@ -150,10 +150,10 @@ namespace TELLERA.PMU
                     if (e.Graphics.MeasureString(lCell.Text, lCell.CellFont).Width > lCellSize)
                     {
                         // Draw red asterisks to indicate not enough space
-                        string s = "";
-                        while (e.Graphics.MeasureString(s + "*", lCell.CellFont).Width < lCellSize)
-                            s += "*";
-                        e.Graphics.DrawString(s, lCell.CellFont, Brushes.Red, lRectangle, lJustification);
+                        string lStars = "";
+                        while (e.Graphics.MeasureString(lStars + "*", lCell.CellFont).Width < lCellSize)
+                            lStars += "*";
+                        e.Graphics.DrawString(lStars, lCell.CellFont, Brushes.Red, lRectangle, lJustification);
                     }
                     else
                     {

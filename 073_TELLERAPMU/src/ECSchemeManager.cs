@@ -685,7 +685,7 @@ namespace TELLERA.PMU
                         if (lChild.Name.ToLower() == "page")
                         {
                             Dictionary<string, string>  lPageNode = GetNodeAttributes(lChild);
-                            int lN = Int32.Parse(lPageNode["id"]);
+                            int lV2PageID = Int32.Parse(lPageNode["id"]);
                             string lType = lPageNode["type"];
                             // Page file names are relative to the import location. An empty
                             // location leaves them relative to the working directory.
@@ -700,7 +700,7 @@ namespace TELLERA.PMU
                                         if (lNode.Name.ToLower() == "page")
                                         {
                                             Dictionary<string, string>  lNodes = GetNodeAttributes(lNode);
-                                            if (Int32.Parse(lNodes["id"]) == lN && lNodes["type"] == lType)
+                                            if (Int32.Parse(lNodes["id"]) == lV2PageID && lNodes["type"] == lType)
                                             {
                                                 foreach (XmlNode lErrorNode in lNode.ChildNodes)
                                                 {
@@ -791,14 +791,14 @@ namespace TELLERA.PMU
                             if (lChild.Name.ToLower() == "page")
                             {
                                 Dictionary<string, string> lPageNode = GetNodeAttributes(lChild);
-                                int lN = Int32.Parse(lPageNode["id"]);
+                                int lV2PageID = Int32.Parse(lPageNode["id"]);
                                 string lType = lPageNode["type"];
                                 pCallback(string.Format("Processing page type: {0}", lType));
                                 // Error-report pages were only read for the version above and are
                                 // not imported as pages.
                                 if (lType.ToLower() != "pierrorreport")
                                 {
-                                    ESImportPage page = new ESImportPage(lN, lType);
+                                    ESImportPage page = new ESImportPage(lV2PageID, lType);
                                     // A page already imported for another scheme is linked again
                                     // instead of being imported a second time.
                                     if (pPageLookup.ContainsKey(page))

@@ -111,16 +111,16 @@ WHERE i.SchemeID = " + pSchemeID;
     /// </summary>
     public static ENMeterFamily GetMeterFamily(IEDBConnection pDB, int pSchemeID)
     {
-      ENMeterFamily ret = ENMeterFamily.Undefined;
+      ENMeterFamily lFamily = ENMeterFamily.Undefined;
 
-      foreach (IEDBResult r in pDB.GetDataSet("SELECT " + METER_FAMILY +
+      foreach (IEDBResult lRow in pDB.GetDataSet("SELECT " + METER_FAMILY +
                                             "  FROM " + TABLE_NAME +
                                             " WHERE " + SCHEME_ID + " = " + pSchemeID))
       {
-        ret = (ENMeterFamily)r.GetValue<int>(METER_FAMILY, (int)ENMeterFamily.Undefined);
+        lFamily = (ENMeterFamily)lRow.GetValue<int>(METER_FAMILY, (int)ENMeterFamily.Undefined);
       }
 
-      return ret;
+      return lFamily;
     }
 
     /// <summary>

@@ -84,9 +84,9 @@ namespace TELLERA.PMU
 
 			// The clock is stored as its DLMSData string (column width 24) and rebuilt into a
 			// fresh object, so the default date object is never changed by a load.
-			IEDLMSDateTime lTemp = EGCommsCommon.NewDLMSDateTime();
-			lTemp.DLMSData = Mapping.GetValue(pRecord, EDInstantaneousValuesAS300_UK.CLOCK, FDefaultDate.DLMSData);
-			FClockItem.Load(lTemp);
+			IEDLMSDateTime lClock = EGCommsCommon.NewDLMSDateTime();
+			lClock.DLMSData = Mapping.GetValue(pRecord, EDInstantaneousValuesAS300_UK.CLOCK, FDefaultDate.DLMSData);
+			FClockItem.Load(lClock);
 			FVoltageL1Item.Load(Mapping.GetValue(pRecord, EDInstantaneousValuesAS300_UK.VOLTAGE_PHASE_A, DEF_UINT16));
 			FCurrentL1Item.Load(Mapping.GetValue(pRecord, EDInstantaneousValuesAS300_UK.CURRENT_PHASE_A, DEF_UINT16));
 			FActivePowerItem.Load(Mapping.GetValue(pRecord, EDInstantaneousValuesAS300_UK.ACTIVE_POWER_SYSTEM, DEF_UINT16));
