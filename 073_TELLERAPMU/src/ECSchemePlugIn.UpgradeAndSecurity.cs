@@ -423,10 +423,10 @@ namespace TELLERA.PMU
 
                 // The targets 6, 7 and 4 must match the ones used in OldStyleSchemaUpgrade, or
                 // this check and the upgrade will disagree.
-                if ((FPage3002SchemaNumber >= 0) && (FPage3002SchemaNumber < 6)
+                if ((FPage3002SchemaNumber >= 0) && (FPage3002SchemaNumber < PAGE_3002_DB_VERSION_REQUIRED)
                     || (FPage3004SchemaNumber >= 0) && (FPage3004SchemaNumber < PAGE_3004_DB_VERSION_REQUIRED)
-                    || (FPage4008SchemaNumber >= 0) && (FPage4008SchemaNumber < 7)
-                    || (FPage7003SchemaNumber >= 0) && (FPage7003SchemaNumber < 4))
+                    || (FPage4008SchemaNumber >= 0) && (FPage4008SchemaNumber < PAGE_4008_DB_VERSION_REQUIRED)
+                    || (FPage7003SchemaNumber >= 0) && (FPage7003SchemaNumber < PAGE_7003_DB_VERSION_REQUIRED))
                 {
                     return true;
                 }
@@ -464,23 +464,23 @@ namespace TELLERA.PMU
 
             // A group left at -1 has no installed plug-in and is skipped. The target here must
             // match the one in IsOldStyleSchemaUpgradeRequired.
-            if ((FPage3002SchemaNumber >= 0) && (FPage3002SchemaNumber < 6))
+            if ((FPage3002SchemaNumber >= 0) && (FPage3002SchemaNumber < PAGE_3002_DB_VERSION_REQUIRED))
             {
-                DoPage3002OldStyleSchemaUpgrade(FPage3002SchemaNumber, 6, pDB);
+                DoPage3002OldStyleSchemaUpgrade(FPage3002SchemaNumber, PAGE_3002_DB_VERSION_REQUIRED, pDB);
             }
             if ((FPage3004SchemaNumber >= 0) && (FPage3004SchemaNumber < PAGE_3004_DB_VERSION_REQUIRED))
             {                
                  DoPage3004OldStyleSchemaUpgrade(FPage3004SchemaNumber, PAGE_3004_DB_VERSION_REQUIRED, pDB);
             }
-            if ((FPage4008SchemaNumber >= 0) && (FPage4008SchemaNumber < 7))
+            if ((FPage4008SchemaNumber >= 0) && (FPage4008SchemaNumber < PAGE_4008_DB_VERSION_REQUIRED))
             {
                 // Steps page 4008 through cases (current+1)..7 in ascending order.
-                DoPage4008OldStyleSchemaUpgrade(FPage4008SchemaNumber, 7, pDB);
+                DoPage4008OldStyleSchemaUpgrade(FPage4008SchemaNumber, PAGE_4008_DB_VERSION_REQUIRED, pDB);
             }
-            if ((FPage7003SchemaNumber >= 0) && (FPage7003SchemaNumber < 4))
+            if ((FPage7003SchemaNumber >= 0) && (FPage7003SchemaNumber < PAGE_7003_DB_VERSION_REQUIRED))
             {
                 // Steps page 7003 through cases (current+1)..4 in ascending order.
-                DoPage7003OldStyleSchemaUpgrade(FPage7003SchemaNumber, 4, pDB);
+                DoPage7003OldStyleSchemaUpgrade(FPage7003SchemaNumber, PAGE_7003_DB_VERSION_REQUIRED, pDB);
             }
         }
 
