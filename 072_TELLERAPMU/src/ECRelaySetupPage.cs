@@ -407,7 +407,7 @@ namespace TELLERA.PMU
 						}
 
 						// Now import the relays
-						for (byte i = 0; i < 8; i++)
+						for (byte i = 0; i < MAX_RELAYS; i++)
                             EDGroupRelayA1700.ImportFromV2(DB, lRet, lRelays[i].IsIncluded, i, lRelays[i].Mode, lRelays[i].Source, lRelays[i].LEDTrackingSource,
                                                             lRelays[i].PulseValue, lRelays[i].PulseWidth, lRelays[i].Demand90Enabled, lRelays[i].ActiveMDs, lRelays[i].ActiveRates,
                                                             lRelays[i].AlarmMode, lRelays[i].NormallyClosed, lRelays[i].AlarmFlags, lRelays[i].InstAlarmFlags);

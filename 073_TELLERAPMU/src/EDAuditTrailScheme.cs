@@ -17,7 +17,7 @@ namespace TELLERA.PMU
         public const string TABLE_NAME = "AuditTrailScheme";
 
         public EDAuditTrailScheme() : base(TABLE_NAME, true, 2, ENDBTableState.Created, new IEDBColumn[] { 
-            EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailSchemeID", ENDBDataType.Integer, true, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailID", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeID", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeType", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.Varchar, 100, false, false), 
+            EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailSchemeID", ENDBDataType.Integer, true, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "AuditTrailID", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeID", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeType", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.Varchar, SCHEME_NAME_LENGTH, false, false), 
             EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeVersion", ENDBDataType.Integer, false, false)
          })
         {
@@ -48,7 +48,7 @@ namespace TELLERA.PMU
             switch (pVersion)
             {
                 case 2:
-                    pDB.AlterColumns(TABLE_NAME, new IEDBColumn[] { EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.Varchar, 100, false, false) });
+                    pDB.AlterColumns(TABLE_NAME, new IEDBColumn[] { EGFwk.Factory.NewDBColumn(TABLE_NAME, "SchemeName", ENDBDataType.Varchar, SCHEME_NAME_LENGTH, false, false) });
                     break;
             }
         }

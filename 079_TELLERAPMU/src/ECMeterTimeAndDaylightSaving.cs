@@ -492,7 +492,7 @@ namespace TELLERA.PMU
             // March has 31 days, so this gives Day 25, the start of the last seven days of the
             // month. Combined with the Sunday match, it selects the last Sunday of March at
             // 01:00.
-            lDate.Day = (byte) (EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, 3) - 6);
+            lDate.Day = (byte) (EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, DEF_ADVANCE_MONTH) - 6);
             lDate.Hour = DEF_ADVANCE_HOUR;
             lDate.Minute = 0;
             lDate.OptionFlag1 = true;
@@ -509,7 +509,7 @@ namespace TELLERA.PMU
             lDate.Month = DEF_RETARD_MONTH;
             // October has 31 days, so this gives Day 25. Combined with the Sunday match, it
             // selects the last Sunday of October at 02:00.
-            lDate.Day = (byte)(EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, 10) - 6);
+            lDate.Day = (byte)(EGFwk.DateTimeFormat.Calendar.GetDaysInMonth(2001, DEF_RETARD_MONTH) - 6);
             lDate.Hour = DEF_RETARD_HOUR;
             lDate.Minute = 0;
             lDate.OptionFlag1 = false;
