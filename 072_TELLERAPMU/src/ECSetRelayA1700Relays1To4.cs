@@ -5,13 +5,12 @@ using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
 {
-    // A1800-0769-az : A1700 Relay Setup class
+    // A1700 Relay Setup class
     internal class ECSetRelayA1700Relays1To4 : ECPMUSet<ECGroupRelayA1700>
     {
-        // A1700-0558-B4 : Maximum allowed demand pulse value
+        // Maximum allowed demand pulse value
         const Double MAX_DEMAND_PULSE_VALUE = 9.9999999999999e+10;
 
-        //A1700-0713-BT
         const uint MIN_LED_TRACKING_PULSE_WIDTH = 8;
         /// <summary>
         /// LED tracking pulse widths are clamped to this 8..80 range whenever the mode switches to
@@ -56,7 +55,6 @@ namespace TELLERA.PMU
             return (AlarmFlags & (UInt64)(1 << (int)pAlarm)) != 0;
         }
 
-        // A1800-2044-FN  
         // Check if the given alarm is in use
 
         public Boolean IsInstAlarmInUse(ENRelayInstMeterAlarm pAlarm)
@@ -85,7 +83,6 @@ namespace TELLERA.PMU
             else
                 AlarmFlags &= ~((UInt64)0x01 << (int)pAlarm);
         }
-        // A1800-2044-FN  
         // Flip the instant register alarm flags on or off
 
         public void SetInstAlarmsInUse(ENRelayInstMeterAlarm pAlarm, Boolean pInUse)
@@ -204,7 +201,6 @@ namespace TELLERA.PMU
             }
         }
 
-        // A1800-0769-YE
         public Boolean Demand90Enabled
         {
             get
@@ -231,7 +227,6 @@ namespace TELLERA.PMU
             }
         }
 
-        //A1800-1994-E6
         //Get and set the Demand-source
         public ENRelaySource DemandSource
         {
@@ -262,7 +257,6 @@ namespace TELLERA.PMU
             }
         }
 
-        // A1800-2044-FN
         // Get inst alarm flags
         public UInt64 InstAlarmFlags
         {
@@ -280,7 +274,6 @@ namespace TELLERA.PMU
             }
         }
 
-        //A1800-2044-FN
         // Get inst alarm list
         public IList<ENRelayInstMeterAlarm> InstAlarms
         {
@@ -308,7 +301,6 @@ namespace TELLERA.PMU
             }
         }
 
-        //A1800-1003-AV
         public ENLEDTrackingSource LEDTrackingSource
         {
             get
@@ -325,7 +317,6 @@ namespace TELLERA.PMU
             }
         }
 
-        //A1800-1003-AV
         public String LEDTrackingSourceName
         {
             get
@@ -334,7 +325,6 @@ namespace TELLERA.PMU
             }
         }
 
-        //A1700-0567-C4
         public List<IESelection<ENLEDTrackingSource>> LEDTrackingSourceSelections
         {
             get
@@ -351,7 +341,6 @@ namespace TELLERA.PMU
         {
             get
             {
-                //A1700-0558-BB
                 int max = 0;
                 List<ENSupportedMDs> maxMDs = EGMeterType.Manager.GetFlagsFromMask<ENSupportedMDs>
                 (
@@ -425,7 +414,6 @@ namespace TELLERA.PMU
 
                     switch (value)
                     {
-                        //A1700-0558-B4
                         //Check whether the pulse value is greater than maximum allowed value
                         case ENRelayMode.DemandAlarm:
                             // A value above the demand limit is cut down only when switching into
@@ -435,7 +423,6 @@ namespace TELLERA.PMU
                                 PulseValue = MAX_DEMAND_PULSE_VALUE;
                             break;
                         case ENRelayMode.LEDTracking:
-                            //A1700-0713-BT
                             //Check whether the pulse width is withing limit
                             if (PulseWidth < MIN_LED_TRACKING_PULSE_WIDTH)
                                 PulseWidth = MIN_LED_TRACKING_PULSE_WIDTH;
@@ -538,7 +525,6 @@ namespace TELLERA.PMU
             }
         }
 
-        //A1700-0713-BT
         //Returns the description of the relay    
         public String RelayDescription
         {
@@ -575,12 +561,11 @@ namespace TELLERA.PMU
                     case ENRelayMode.DemandAlarm:
                         description += String.Format(ELRelaySetup.DemandAlarmDescription, PulseValue, DemandSourceName);
 
-                        // A1800-0769-YE
                         if (Demand90Enabled)
                             description += ". " + String.Format(ELRelaySetup.Demand90AlarmDescription, PulseWidth);
                         break;
                     case ENRelayMode.RateIndication:
-                        // A1700-0558-A9  : Changed to an "and" of rate and variable, like in the CCP Relay setup display
+                        // An "and" of rate and variable, like in the CCP Relay setup display
                         String rateString = "";
                         // Only bits within the current MaxTOURegisters and MaxMDs are listed; set
                         // bits beyond those limits are left out of the text.
@@ -620,7 +605,6 @@ namespace TELLERA.PMU
                             condition = ELRelaySetup.OpenRelay;
                         String alarmList = "";
                         String mode = "";
-                        //A1700-0713-BT	
                         //Get list of relay meter alarms
                         if (AlarmFlags == 0)
                             alarmList = ELRelaySetup.NoneDescription;
@@ -653,7 +637,6 @@ namespace TELLERA.PMU
                     case ENRelayMode.PowerOn:
                         description += ELRelaySetup.PowerOnDescription;
                         break;
-                    // A1800-2044-FN
                     //get string representation for all inst alarms
                     case ENRelayMode.InstEvent:
                         String _condition = ELRelaySetup.CloseRelay;
@@ -689,7 +672,6 @@ namespace TELLERA.PMU
                         description += String.Format(ELRelaySetup.InstEventDescription, _condition, _alarmList, _mode);
                         break;
 
-                    // A1800-1003-AV
                     case ENRelayMode.LEDTracking:
                         description += String.Format(ELRelaySetup.LEDTrackingDescription, LEDTrackingSourceName,
                         PulseWidth);
@@ -734,7 +716,6 @@ namespace TELLERA.PMU
         {
             get
             {
-                //A1700-0713-BT
                 return EGScheme.Manager.GetRelaySourceRateName(Group.Relay.Value.Source);
             }
         }

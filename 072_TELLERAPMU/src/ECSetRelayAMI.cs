@@ -5,7 +5,6 @@ using TELLERA.AppFwk;
 
 namespace TELLERA.PMU
 {
-    //A1810-0003-TF
     //Set class for AMI products
     //One instance of this class is available for 
     // A1120 AMI Relay 1
