@@ -168,7 +168,7 @@ namespace TELLERA.PMU
         public override int ImportFromV2(XmlNode pNode)
         {
             // Set up the default value
-            int lRet = -1;
+            int lPageID = -1;
 
 			// Every "relays" child is imported as a new page; with more than one, the returned ID
 			// is that of the last, and with none -1 is returned.
@@ -182,9 +182,9 @@ namespace TELLERA.PMU
 
 					// The page row is created first because its ID keys the header, reset latch
 					// and relay rows written below.
-					lRet = EDPage.ImportFromV2(DB, PageType, lAttrs["name"]);
-					EDGroupRelayHeader.ImportFromV2(DB, lRet, lAttrs["dorelays"].ToLower() == "true");
-					EDGroupResetLatch.ImportFromV2(DB, lRet, lAttrs["resetlatch"].ToLower() == "true");
+					lPageID = EDPage.ImportFromV2(DB, PageType, lAttrs["name"]);
+					EDGroupRelayHeader.ImportFromV2(DB, lPageID, lAttrs["dorelays"].ToLower() == "true");
+					EDGroupResetLatch.ImportFromV2(DB, lPageID, lAttrs["resetlatch"].ToLower() == "true");
 
 					// The "haspp" flag picks the family: true writes A1120/AMI relay rows,
 					// anything else writes A1700 relay rows.
@@ -335,7 +335,7 @@ namespace TELLERA.PMU
 
 						// Now import the relays
 						for (byte i = 0; i < MAX_RELAYS; i++)
-							EDGroupRelayA1120AMI.ImportFromV2(DB, lRet, lRelays[i].IsIncluded, i, lRelays[i].Mode, lRelays[i].Data1, lRelays[i].Data2, lRelays[i].Data3, lRelays[i].Data4, lRelays[i].Data5, lRelays[i].Data6, lRelays[i].Data7);
+							EDGroupRelayA1120AMI.ImportFromV2(DB, lPageID, lRelays[i].IsIncluded, i, lRelays[i].Mode, lRelays[i].Data1, lRelays[i].Data2, lRelays[i].Data3, lRelays[i].Data4, lRelays[i].Data5, lRelays[i].Data6, lRelays[i].Data7);
 					}
 					else
 					{
@@ -408,14 +408,14 @@ namespace TELLERA.PMU
 
 						// Now import the relays
 						for (byte i = 0; i < MAX_RELAYS; i++)
-                            EDGroupRelayA1700.ImportFromV2(DB, lRet, lRelays[i].IsIncluded, i, lRelays[i].Mode, lRelays[i].Source, lRelays[i].LEDTrackingSource,
+                            EDGroupRelayA1700.ImportFromV2(DB, lPageID, lRelays[i].IsIncluded, i, lRelays[i].Mode, lRelays[i].Source, lRelays[i].LEDTrackingSource,
                                                             lRelays[i].PulseValue, lRelays[i].PulseWidth, lRelays[i].Demand90Enabled, lRelays[i].ActiveMDs, lRelays[i].ActiveRates,
                                                             lRelays[i].AlarmMode, lRelays[i].NormallyClosed, lRelays[i].AlarmFlags, lRelays[i].InstAlarmFlags);
 	                }
 				}
 			}
 
-            return lRet;
+            return lPageID;
         }
 	
 		#endregion

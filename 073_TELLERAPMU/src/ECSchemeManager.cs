@@ -174,12 +174,12 @@ namespace TELLERA.PMU
                     || (lMapping.DataType == ENMeterDataType.COSEMAttributeDefinition) || (lMapping.DataType == ENMeterDataType.COSEMMethodDefinition) 
                     || (lMapping.DataType == ENMeterDataType.COSEMCaptureObjectDefinition))
                 {
-                    IECOSEMCondition lC = EGScheme.Factory.NewCOSEMCondition(lMapping.Code, lMapping.Attribute, pMeterType.Definition.GetDLMSClass(lMapping.Code), lMapping.SNReference, lCondition.Operator, 
+                    IECOSEMCondition lCOSEMCondition = EGScheme.Factory.NewCOSEMCondition(lMapping.Code, lMapping.Attribute, pMeterType.Definition.GetDLMSClass(lMapping.Code), lMapping.SNReference, lCondition.Operator, 
                         pMeterType.Definition.GetDLMSAttributeModel(EGScheme.ToElement(lMapping)), lMapping.DataIndex);
-                    lResult.Add(lC);
+                    lResult.Add(lCOSEMCondition);
                     try
                     {
-                        PopulateDataModel(lC.Data, lCondition.DataItem.GetValue(), pMeterType, lMapping.DataType, pSetType, lMapping.DataIndex, lCommsMethods);
+                        PopulateDataModel(lCOSEMCondition.Data, lCondition.DataItem.GetValue(), pMeterType, lMapping.DataType, pSetType, lMapping.DataIndex, lCommsMethods);
                     }
                     catch (EXException lE)
                     {
@@ -841,14 +841,14 @@ namespace TELLERA.PMU
                                                             {
                                                                 pCallback("Looking for matching page in scheme");
                                                                 // Find the matching page ptr
-                                                                foreach (IEPage lP in pPages)
+                                                                foreach (IEPage lPage in pPages)
                                                                 {
-                                                                    if (lP.PageType == lPageType)
+                                                                    if (lPage.PageType == lPageType)
                                                                     {
                                                                         // Ask page to import the data
                                                                         pCallback("Importing page data...");
 
-                                                                        int lPageID = lP.ImportFromV2(lPageChild, pNode.ParentNode);
+                                                                        int lPageID = lPage.ImportFromV2(lPageChild, pNode.ParentNode);
                                                                         // A non-positive ID means the page declined the
                                                                         // import. It is then neither linked nor recorded.
                                                                         if (lPageID <= 0)
