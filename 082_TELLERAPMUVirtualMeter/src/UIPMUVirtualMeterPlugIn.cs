@@ -153,10 +153,10 @@ namespace TELLERA.PMUVirtualMeter
 
             // Packs type and version into one number, e.g. type "012" and version "05" give 12 *
             // 100 + 5 = 1205.
-            int meterVersionString = meterType * 100 + versionNo;
+            int meterVersion = meterType * 100 + versionNo;
 
             // Codes not listed leave DisplaySet at whatever value it already had.
-            switch (meterVersionString)
+            switch (meterVersion)
             {
                 //Different cases of display types
                 case 103:
