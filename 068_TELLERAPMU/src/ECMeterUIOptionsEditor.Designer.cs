@@ -2008,7 +2008,7 @@ namespace TELLERA.PMU
             this.cgbExternalMessageOverride.TabIndex = 0;
             this.cgbExternalMessageOverride.TabStop = false;
             this.cgbExternalMessageOverride.Text = "      External Message Override";
-            this.cgbExternalMessageOverride.CheckedChanged += new System.EventHandler(this.ecCheckedGroupBox1_CheckedChanged);
+            this.cgbExternalMessageOverride.CheckedChanged += new System.EventHandler(this.cgbExternalMessageOverride_CheckedChanged);
             // 
             // ckExternalMessageOverride
             // 

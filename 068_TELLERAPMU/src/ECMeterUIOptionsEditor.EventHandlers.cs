@@ -464,7 +464,7 @@ namespace TELLERA.PMU
         /// Despite its name, this handler switches the external message override group, read from
         /// cgbExternalMessageOverride.
         /// </summary>
-        private void ecCheckedGroupBox1_CheckedChanged(object sender, EventArgs e)
+        private void cgbExternalMessageOverride_CheckedChanged(object sender, EventArgs e)
         {
             if (!IsPopulating) FExternalMessageOverride.Group.IsIncluded = cgbExternalMessageOverride.Checked;
         }

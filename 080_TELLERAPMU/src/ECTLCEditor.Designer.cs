@@ -38,7 +38,7 @@ namespace TELLERA.PMU
             this.txtReactS = new AppFwk.ECTypedTextBox(this.components);
             this.tbpDistTran = new global::System.Windows.Forms.TabPage();
             this.cgbDistTran = new AppFwk.ECCheckedGroupBox();
-            this.panel1 = new Panel();
+            this.pnlTLPhases = new Panel();
             this.pnlTLPhaseC = new Panel();
             this.lblPhaseC = new Label();
             this.lblTranvaC = new Label();
@@ -221,7 +221,7 @@ namespace TELLERA.PMU
             this.cgbPowerLine.SuspendLayout();
             this.tbpDistTran.SuspendLayout();
             this.cgbDistTran.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.pnlTLPhases.SuspendLayout();
             this.pnlTLPhaseC.SuspendLayout();
             this.pnlTLPhaseB.SuspendLayout();
             this.pnlTLPhaseA.SuspendLayout();
@@ -591,7 +591,7 @@ namespace TELLERA.PMU
             this.cgbDistTran.CheckStyle = AppFwk.ENCheckedGroupBoxStyle.CheckBox;
             this.cgbDistTran.Text = "Distribution Transformer Losses";
             this.cgbDistTran.CheckVisible = true;
-            this.cgbDistTran.Controls.Add(this.panel1);
+            this.cgbDistTran.Controls.Add(this.pnlTLPhases);
             this.cgbDistTran.Controls.Add(this.lblTransformerType);
             this.cgbDistTran.Controls.Add(this.cbTransformerType);
             this.cgbDistTran.Dock = global::System.Windows.Forms.DockStyle.Fill;
@@ -603,15 +603,15 @@ namespace TELLERA.PMU
             this.cgbDistTran.Text = "      Distribution Transformer Losses";
             this.cgbDistTran.CheckedChanged += new global::System.EventHandler(this.cgbDistTran_CheckedChanged);
             // 
-            // panel1
+            // pnlTLPhases
             // 
-            this.panel1.Controls.Add(this.pnlTLPhaseC);
-            this.panel1.Controls.Add(this.pnlTLPhaseB);
-            this.panel1.Controls.Add(this.pnlTLPhaseA);
-            this.panel1.Location = new global::System.Drawing.Point(3, 54);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new global::System.Drawing.Size(592, 256);
-            this.panel1.TabIndex = 3;
+            this.pnlTLPhases.Controls.Add(this.pnlTLPhaseC);
+            this.pnlTLPhases.Controls.Add(this.pnlTLPhaseB);
+            this.pnlTLPhases.Controls.Add(this.pnlTLPhaseA);
+            this.pnlTLPhases.Location = new global::System.Drawing.Point(3, 54);
+            this.pnlTLPhases.Name = "pnlTLPhases";
+            this.pnlTLPhases.Size = new global::System.Drawing.Size(592, 256);
+            this.pnlTLPhases.TabIndex = 3;
             // 
             // pnlTLPhaseC
             // 
@@ -2995,7 +2995,7 @@ namespace TELLERA.PMU
             this.tbpDistTran.ResumeLayout(false);
             this.cgbDistTran.ResumeLayout(false);
             this.cgbDistTran.PerformLayout();
-            this.panel1.ResumeLayout(false);
+            this.pnlTLPhases.ResumeLayout(false);
             this.pnlTLPhaseC.ResumeLayout(false);
             this.pnlTLPhaseC.PerformLayout();
             this.pnlTLPhaseB.ResumeLayout(false);

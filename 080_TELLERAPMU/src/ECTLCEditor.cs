@@ -191,7 +191,7 @@ namespace TELLERA.PMU
         private Label lblCTPhase;
         private Label lblCTMag;
         private Label lblVTPhase;
-        private Panel panel1;
+        private Panel pnlTLPhases;
         private Panel pnlTLPhaseA;
         private Label lblPhaseA;
         private Label lblTranvaA;
