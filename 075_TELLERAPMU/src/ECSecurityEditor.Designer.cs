@@ -759,12 +759,12 @@ namespace TELLERA.PMU
              dgvProgrammingA1700.Rows.Clear();
              pGroup.ProgrammingA1700Events.Sort();
 
-             byte num = pGroup.GetMaxProgrammingA1700Events;
+             byte lMaxEvents = pGroup.GetMaxProgrammingA1700Events;
              if(FSecurityA1700PPP != null)
               {
-               num = pGroup.GetMaxProgrammingPPPEvents;
+               lMaxEvents = pGroup.GetMaxProgrammingPPPEvents;
               }
-             for(byte ctr = 0; ctr < num; ctr++)
+             for(byte ctr = 0; ctr < lMaxEvents; ctr++)
               {
                IEProgrammingA1700Event lProgrammingA1700Event = pGroup.ProgrammingA1700Events[ctr] as IEProgrammingA1700Event;
                if(lProgrammingA1700Event.HasTimestamp)
