@@ -34,10 +34,10 @@ namespace TELLERA.PMU
         /// </summary>
         public static IEDBMapping GetMapping(IEDBConnection pDB)
         {
-            IEDBTable table = pDB.Manager["AuditTrailScheme"];
-            IEDBTable table2 = pDB.Manager["Scheme"];
-            IEDBMapping mapping = EGFwk.Factory.NewDBMapping(table2, "b", new IEDBColumn[] { table2["SchemeID"], table2["RecordVersion"] }, null);
-            return EGFwk.Factory.NewDBMapping(table, "s", table.Columns, new IEDBJoin[] { EGFwk.Factory.NewDBJoin(mapping, new string[] { "SchemeID", "SchemeVersion" }, new string[] { "SchemeID", "RecordVersion" }, ENDBJoinType.Left) });
+            IEDBTable lAuditTrailSchemeTable = pDB.Manager["AuditTrailScheme"];
+            IEDBTable lSchemeTable = pDB.Manager["Scheme"];
+            IEDBMapping lSchemeMapping = EGFwk.Factory.NewDBMapping(lSchemeTable, "b", new IEDBColumn[] { lSchemeTable["SchemeID"], lSchemeTable["RecordVersion"] }, null);
+            return EGFwk.Factory.NewDBMapping(lAuditTrailSchemeTable, "s", lAuditTrailSchemeTable.Columns, new IEDBJoin[] { EGFwk.Factory.NewDBJoin(lSchemeMapping, new string[] { "SchemeID", "SchemeVersion" }, new string[] { "SchemeID", "RecordVersion" }, ENDBJoinType.Left) });
         }
 
         /// <summary>
