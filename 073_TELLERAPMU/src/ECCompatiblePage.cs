@@ -90,7 +90,7 @@ namespace TELLERA.PMU
 		{
 			// Aliases "p", "sp" and "s" here are the ones the filters in ECCompatiblePageList
 			// refer to.
-			IEDBTable table = pDB.Manager["Page"];
+			IEDBTable pageTable = pDB.Manager["Page"];
 			IEDBTable schemePageTable = pDB.Manager["SchemePage"];
 			IEDBTable schemeTable = pDB.Manager["Scheme"];
 
@@ -102,12 +102,10 @@ namespace TELLERA.PMU
                     EGFwk.Factory.NewDBJoin(schemeMapping, new[] { "SchemeID" }, new[] { "SchemeID" }, ENDBJoinType.Inner) 
                 });
 			// A page linked to several schemes can yield one row per SchemePage link.
-			IEDBMapping mapping = EGFwk.Factory.NewDBMapping(table, "p", table.Columns, new[]
+			return EGFwk.Factory.NewDBMapping(pageTable, "p", pageTable.Columns, new[]
                 { 
                     EGFwk.Factory.NewDBJoin(schemePageMapping, new[] { "PageID" }, new[] { "PageID" }, ENDBJoinType.Inner)
                 });
-
-			return mapping;
 		}
 	}
 }

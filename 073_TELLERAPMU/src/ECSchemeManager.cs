@@ -3908,8 +3908,7 @@ namespace TELLERA.PMU
         
         public bool SchemeNameExists(IEDBConnection pDB, string pName, IESchemeTreeItem pItem)
         {
-            EDScheme lScheme = new EDScheme();
-            return lScheme.SchemeNameExists(pDB, pName, pItem);
+            return new EDScheme().SchemeNameExists(pDB, pName, pItem);
         }
         
         /// <summary>
