@@ -182,24 +182,24 @@ namespace TELLERA.PMU
     /// </summary>
     protected void PopulateLogEvents(IEReportSection pReport, IELogEventListBase<IELogEventBase> pEvents, string pSectionHeader, ushort pEventCount)
     {
-      IEReportSection pItem = EGScheme.Factory.NewReportSection(pSectionHeader);
-      pReport.AddSubItem(pItem);
-      IEReportSettingsTable pItem1 = EGScheme.Factory.NewReportSettingsTable("", "");
-      pItem.AddSubItem(pItem1);
-      pItem1.AddRow(ELSecurity.EventCountLabel, pEventCount.ToString());
+      IEReportSection lSection = EGScheme.Factory.NewReportSection(pSectionHeader);
+      pReport.AddSubItem(lSection);
+      IEReportSettingsTable lCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+      lSection.AddSubItem(lCountTable);
+      lCountTable.AddRow(ELSecurity.EventCountLabel, pEventCount.ToString());
       // Without timestamps only the count is shown; an empty table is never added.
       if (!pEvents.HasTimestamp)
         return;
-      IEReportTable pItem2 = EGScheme.Factory.NewReportTable(false, false);
-      pItem.AddSubItem(pItem2);
-      pItem2.AddColumn(ELSecurity.TimestampColumnHeader);
+      IEReportTable lEventTable = EGScheme.Factory.NewReportTable(false, false);
+      lSection.AddSubItem(lEventTable);
+      lEventTable.AddColumn(ELSecurity.TimestampColumnHeader);
             pEvents.Sort();
       foreach (IELogEventBase pEvent in (IEnumerable<IELogEventBase>) pEvents)
       {
         // Entries with no timestamp are skipped, so the table can have fewer rows than the event
         // count.
         if (pEvent.HasTimestamp)
-          pItem2.AddRow()[0].Value = pEvent.TimestampAsString;
+          lEventTable.AddRow()[0].Value = pEvent.TimestampAsString;
       }
     }
 
@@ -208,24 +208,24 @@ namespace TELLERA.PMU
     /// </summary>
     protected void PopulateLogEvents(IEReportSection pReport, IELogEventListBase<IELogEventSource> pEvents, string pSectionHeader, ushort pEventCount)
     {
-      IEReportSection pItem = EGScheme.Factory.NewReportSection(pSectionHeader);
-      pReport.AddSubItem(pItem);
-      IEReportSettingsTable pItem1 = EGScheme.Factory.NewReportSettingsTable("", "");
-      pItem.AddSubItem(pItem1);
-      pItem1.AddRow(ELSecurity.EventCountLabel, pEventCount.ToString());
+      IEReportSection lSection = EGScheme.Factory.NewReportSection(pSectionHeader);
+      pReport.AddSubItem(lSection);
+      IEReportSettingsTable lCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+      lSection.AddSubItem(lCountTable);
+      lCountTable.AddRow(ELSecurity.EventCountLabel, pEventCount.ToString());
       if (!pEvents.HasTimestamp)
         return;
-      IEReportTable pItem2 = EGScheme.Factory.NewReportTable(false, false);
-      pItem.AddSubItem(pItem2);
-      pItem2.AddColumn(ELSecurity.TimestampColumnHeader);
+      IEReportTable lEventTable = EGScheme.Factory.NewReportTable(false, false);
+      lSection.AddSubItem(lEventTable);
+      lEventTable.AddColumn(ELSecurity.TimestampColumnHeader);
       // Column order fixes the row cell indexes used below: 0 is timestamp, 1 is source.
-      pItem2.AddColumn(ELSecurity.SourceColumnHeader);
+      lEventTable.AddColumn(ELSecurity.SourceColumnHeader);
             pEvents.Sort();
       foreach (IELogEventSource pEvent in (IEnumerable<IELogEventSource>) pEvents)
       {
         if (pEvent.HasTimestamp)
         {
-          IEReportRow row = pItem2.AddRow();
+          IEReportRow row = lEventTable.AddRow();
           row[0].Value = pEvent.TimestampAsString;
           row[1].Value = pEvent.SourceAsString;
         }
@@ -237,24 +237,24 @@ namespace TELLERA.PMU
     /// </summary>
     protected void PopulateLogEvents(IEReportSection pReport, IELogEventListBase<IELogEventSourceUser> pEvents, string pSectionHeader, ushort pEventCount)
     {
-      IEReportSection pItem = EGScheme.Factory.NewReportSection(pSectionHeader);
-      pReport.AddSubItem(pItem);
-      IEReportSettingsTable pItem1 = EGScheme.Factory.NewReportSettingsTable("", "");
-      pItem.AddSubItem(pItem1);
-      pItem1.AddRow(ELSecurity.EventCountLabel, pEventCount.ToString());
+      IEReportSection lSection = EGScheme.Factory.NewReportSection(pSectionHeader);
+      pReport.AddSubItem(lSection);
+      IEReportSettingsTable lCountTable = EGScheme.Factory.NewReportSettingsTable("", "");
+      lSection.AddSubItem(lCountTable);
+      lCountTable.AddRow(ELSecurity.EventCountLabel, pEventCount.ToString());
       if (!pEvents.HasTimestamp)
         return;
-      IEReportTable pItem2 = EGScheme.Factory.NewReportTable(false, false);
-      pItem.AddSubItem(pItem2);
-      pItem2.AddColumn(ELSecurity.TimestampColumnHeader);
-      pItem2.AddColumn(ELSecurity.UserColumnHeader);
-      pItem2.AddColumn(ELSecurity.SourceColumnHeader);
+      IEReportTable lEventTable = EGScheme.Factory.NewReportTable(false, false);
+      lSection.AddSubItem(lEventTable);
+      lEventTable.AddColumn(ELSecurity.TimestampColumnHeader);
+      lEventTable.AddColumn(ELSecurity.UserColumnHeader);
+      lEventTable.AddColumn(ELSecurity.SourceColumnHeader);
             pEvents.Sort();
       foreach (IELogEventSourceUser pEvent in (IEnumerable<IELogEventSourceUser>) pEvents)
       {
         if (pEvent.HasTimestamp)
         {
-          IEReportRow row = pItem2.AddRow();
+          IEReportRow row = lEventTable.AddRow();
           row[0].Value = pEvent.TimestampAsString;
           row[1].Value = pEvent.User;
           row[2].Value = pEvent.SourceAsString;
@@ -290,58 +290,58 @@ namespace TELLERA.PMU
         PopulateLogEvents(pReport, Group.ASICEvents, ELSecurity.ASICEventSection, ASICEventCount);
         // Runs before the status tables so that extra logs stay grouped with the common ones.
         DoPopulateLogs(pReport);
-        IEReportSection pItem1 = EGScheme.Factory.NewReportSection(ELSecurity.CurrentSystemStatusSection);
-        pReport.AddSubItem(pItem1);
-        IEReportSettingsTable pItem2 = EGScheme.Factory.NewReportSettingsTable("", "");
-        pItem1.AddSubItem(pItem2);
-        pItem2.AddRow(ELSecurity.VoltageImbalanceLabel, EGFwk.ToText(CurrentSystemStatusVoltageImbalance));
-        pItem2.AddRow(ELSecurity.PhaseAFailLabel, EGFwk.ToText(CurrentSystemStatusPhaseAFail));
-        pItem2.AddRow(ELSecurity.PhaseBFailLabel, EGFwk.ToText(CurrentSystemStatusPhaseBFail));
-        pItem2.AddRow(ELSecurity.PhaseCFailLabel, EGFwk.ToText(CurrentSystemStatusPhaseCFail));
-        pItem2.AddRow(ELSecurity.PhaseAOvercurrentLabel, EGFwk.ToText(CurrentSystemStatusPhaseAOvercurrent));
-        pItem2.AddRow(ELSecurity.PhaseBOvercurrentLabel, EGFwk.ToText(CurrentSystemStatusPhaseBOvercurrent));
-        pItem2.AddRow(ELSecurity.PhaseCOvercurrentLabel, EGFwk.ToText(CurrentSystemStatusPhaseCOvercurrent));
-        pItem2.AddRow(ELSecurity.ReverseRunEventLabel, EGFwk.ToText(CurrentSystemStatusReverseRun));
-        pItem2.AddRow(ELSecurity.RealTimeClockDeviceFailLabel, EGFwk.ToText(CurrentSystemStatusRealTimeClockDeviceFail));
-        pItem2.AddRow(ELSecurity.RealTimeClockFailedToIncrementLabel, EGFwk.ToText(CurrentSystemStatusRealTimeClockFailedToIncrement));
-        pItem2.AddRow(ELSecurity.ASICDeviceFailLabel, EGFwk.ToText(CurrentSystemStatusASICDeviceFail));
-        pItem2.AddRow(ELSecurity.BatteryElapsedLabel, EGFwk.ToText(CurrentSystemStatusBatteryElapsed));
-        pItem2.AddRow(ELSecurity.OptionBoardDeviceFailLabel, EGFwk.ToText(CurrentSystemStatusOptionBoardDeviceFail));
-        pItem2.AddRow(ELSecurity.OptionBoardTransientResetLabel, EGFwk.ToText(CurrentSystemStatusOptionBoardTransientReset));
-        pItem2.AddRow(ELSecurity.OptionBoardBatteryFailLabel, EGFwk.ToText(CurrentSystemStatusOptionBoardBatteryFail));
+        IEReportSection lCurrentSection = EGScheme.Factory.NewReportSection(ELSecurity.CurrentSystemStatusSection);
+        pReport.AddSubItem(lCurrentSection);
+        IEReportSettingsTable lCurrentTable = EGScheme.Factory.NewReportSettingsTable("", "");
+        lCurrentSection.AddSubItem(lCurrentTable);
+        lCurrentTable.AddRow(ELSecurity.VoltageImbalanceLabel, EGFwk.ToText(CurrentSystemStatusVoltageImbalance));
+        lCurrentTable.AddRow(ELSecurity.PhaseAFailLabel, EGFwk.ToText(CurrentSystemStatusPhaseAFail));
+        lCurrentTable.AddRow(ELSecurity.PhaseBFailLabel, EGFwk.ToText(CurrentSystemStatusPhaseBFail));
+        lCurrentTable.AddRow(ELSecurity.PhaseCFailLabel, EGFwk.ToText(CurrentSystemStatusPhaseCFail));
+        lCurrentTable.AddRow(ELSecurity.PhaseAOvercurrentLabel, EGFwk.ToText(CurrentSystemStatusPhaseAOvercurrent));
+        lCurrentTable.AddRow(ELSecurity.PhaseBOvercurrentLabel, EGFwk.ToText(CurrentSystemStatusPhaseBOvercurrent));
+        lCurrentTable.AddRow(ELSecurity.PhaseCOvercurrentLabel, EGFwk.ToText(CurrentSystemStatusPhaseCOvercurrent));
+        lCurrentTable.AddRow(ELSecurity.ReverseRunEventLabel, EGFwk.ToText(CurrentSystemStatusReverseRun));
+        lCurrentTable.AddRow(ELSecurity.RealTimeClockDeviceFailLabel, EGFwk.ToText(CurrentSystemStatusRealTimeClockDeviceFail));
+        lCurrentTable.AddRow(ELSecurity.RealTimeClockFailedToIncrementLabel, EGFwk.ToText(CurrentSystemStatusRealTimeClockFailedToIncrement));
+        lCurrentTable.AddRow(ELSecurity.ASICDeviceFailLabel, EGFwk.ToText(CurrentSystemStatusASICDeviceFail));
+        lCurrentTable.AddRow(ELSecurity.BatteryElapsedLabel, EGFwk.ToText(CurrentSystemStatusBatteryElapsed));
+        lCurrentTable.AddRow(ELSecurity.OptionBoardDeviceFailLabel, EGFwk.ToText(CurrentSystemStatusOptionBoardDeviceFail));
+        lCurrentTable.AddRow(ELSecurity.OptionBoardTransientResetLabel, EGFwk.ToText(CurrentSystemStatusOptionBoardTransientReset));
+        lCurrentTable.AddRow(ELSecurity.OptionBoardBatteryFailLabel, EGFwk.ToText(CurrentSystemStatusOptionBoardBatteryFail));
         // Lets derived sets append rows to the current status table before the historical section
         // starts.
-        AddCurrentExtendedSystemStatus(pItem2);
-        IEReportSection pItem3 = EGScheme.Factory.NewReportSection(ELSecurity.HistoricalSystemStatusSection);
-        pReport.AddSubItem(pItem3);
-        IEReportSettingsTable pItem4 = EGScheme.Factory.NewReportSettingsTable("", "");
-        pItem3.AddSubItem(pItem4);
-        pItem4.AddRow(ELSecurity.MeterTransientResetLabel, EGFwk.ToText(HistoricalSystemStatusMeterTransientReset));
-        pItem4.AddRow(ELSecurity.TimeAdjustmentEventLabel, EGFwk.ToText(HistoricalSystemStatusTimeAdjustmentEvent));
-        pItem4.AddRow(ELSecurity.MeterCommunicationEventLabel, EGFwk.ToText(HistoricalSystemStatusMeterCommunicationEvent));
-        pItem4.AddRow(ELSecurity.PhaseAFailLabel, EGFwk.ToText(HistoricalSystemStatusPhaseAFail));
-        pItem4.AddRow(ELSecurity.PhaseBFailLabel, EGFwk.ToText(HistoricalSystemStatusPhaseBFail));
-        pItem4.AddRow(ELSecurity.PhaseCFailLabel, EGFwk.ToText(HistoricalSystemStatusPhaseCFail));
-        pItem4.AddRow(ELSecurity.PhaseAOvercurrentLabel, EGFwk.ToText(HistoricalSystemStatusPhaseAOvercurrent));
-        pItem4.AddRow(ELSecurity.PhaseBOvercurrentLabel, EGFwk.ToText(HistoricalSystemStatusPhaseBOvercurrent));
-        pItem4.AddRow(ELSecurity.PhaseCOvercurrentLabel, EGFwk.ToText(HistoricalSystemStatusPhaseCOvercurrent));
-        pItem4.AddRow(ELSecurity.ReverseRunEventLabel, EGFwk.ToText(HistoricalSystemStatusReverseRun));
-        pItem4.AddRow(ELSecurity.ModuleAHotSwapDetectedLabel, EGFwk.ToText(HistoricalSystemStatusModuleAHotSwapDetected));
-        pItem4.AddRow(ELSecurity.ModuleBHotSwapDetectedLabel, EGFwk.ToText(HistoricalSystemStatusModuleBHotSwapDetected));
-        pItem4.AddRow(ELSecurity.RealTimeClockDeviceFailLabel, EGFwk.ToText(HistoricalSystemStatusRealTimeClockDeviceFail));
-        pItem4.AddRow(ELSecurity.RealTimeClockFailedToIncrementLabel, EGFwk.ToText(HistoricalSystemStatusRealTimeClockFailedToIncrement));
-        pItem4.AddRow(ELSecurity.ASICDeviceFailLabel, EGFwk.ToText(HistoricalSystemStatusASICDeviceFail));
-        pItem4.AddRow(ELSecurity.ASICINTBEventLabel, EGFwk.ToText(HistoricalSystemStatusASICIntBEvent));
-        pItem4.AddRow(ELSecurity.BatteryElapsedLabel, EGFwk.ToText(HistoricalSystemStatusBatteryElapsed));
-        pItem4.AddRow(ELSecurity.PowerUpBatteryFailLabel, EGFwk.ToText(HistoricalSystemStatusPowerUpBatteryFail));
-        pItem4.AddRow(ELSecurity.BillingResetLabel, EGFwk.ToText(HistoricalSystemStatusBillingReset));
-        pItem4.AddRow(ELSecurity.LastPowerdownIncompleteLabel, EGFwk.ToText(HistoricalSystemStatusLastPowerdownIncomplete));
-        pItem4.AddRow(ELSecurity.PowerDownDetectedLabel, EGFwk.ToText(HistoricalSystemStatusPowerDownDetected));
-        pItem4.AddRow(ELSecurity.OptionBoardDeviceFailLabel, EGFwk.ToText(HistoricalSystemStatusOptionBoardDeviceFail));
-        pItem4.AddRow(ELSecurity.OptionBoardTransientResetLabel, EGFwk.ToText(HistoricalSystemStatusOptionBoardTransientReset));
-        pItem4.AddRow(ELSecurity.OptionBoardBatteryFailLabel, EGFwk.ToText(HistoricalSystemStatusOptionBoardBatteryFail));
-        pItem4.AddRow(ELSecurity.RegisterBackUpUsedLabel, EGFwk.ToText(HistoricalSystemStatusRegisterBackUpUsed));
-        pItem4.AddRow(ELSecurity.RegisterBackUpSetCorruptLabel, EGFwk.ToText(HistoricalSystemStatusRegisterBackUpSetCorrupt));
+        AddCurrentExtendedSystemStatus(lCurrentTable);
+        IEReportSection lHistoricalSection = EGScheme.Factory.NewReportSection(ELSecurity.HistoricalSystemStatusSection);
+        pReport.AddSubItem(lHistoricalSection);
+        IEReportSettingsTable lHistoricalTable = EGScheme.Factory.NewReportSettingsTable("", "");
+        lHistoricalSection.AddSubItem(lHistoricalTable);
+        lHistoricalTable.AddRow(ELSecurity.MeterTransientResetLabel, EGFwk.ToText(HistoricalSystemStatusMeterTransientReset));
+        lHistoricalTable.AddRow(ELSecurity.TimeAdjustmentEventLabel, EGFwk.ToText(HistoricalSystemStatusTimeAdjustmentEvent));
+        lHistoricalTable.AddRow(ELSecurity.MeterCommunicationEventLabel, EGFwk.ToText(HistoricalSystemStatusMeterCommunicationEvent));
+        lHistoricalTable.AddRow(ELSecurity.PhaseAFailLabel, EGFwk.ToText(HistoricalSystemStatusPhaseAFail));
+        lHistoricalTable.AddRow(ELSecurity.PhaseBFailLabel, EGFwk.ToText(HistoricalSystemStatusPhaseBFail));
+        lHistoricalTable.AddRow(ELSecurity.PhaseCFailLabel, EGFwk.ToText(HistoricalSystemStatusPhaseCFail));
+        lHistoricalTable.AddRow(ELSecurity.PhaseAOvercurrentLabel, EGFwk.ToText(HistoricalSystemStatusPhaseAOvercurrent));
+        lHistoricalTable.AddRow(ELSecurity.PhaseBOvercurrentLabel, EGFwk.ToText(HistoricalSystemStatusPhaseBOvercurrent));
+        lHistoricalTable.AddRow(ELSecurity.PhaseCOvercurrentLabel, EGFwk.ToText(HistoricalSystemStatusPhaseCOvercurrent));
+        lHistoricalTable.AddRow(ELSecurity.ReverseRunEventLabel, EGFwk.ToText(HistoricalSystemStatusReverseRun));
+        lHistoricalTable.AddRow(ELSecurity.ModuleAHotSwapDetectedLabel, EGFwk.ToText(HistoricalSystemStatusModuleAHotSwapDetected));
+        lHistoricalTable.AddRow(ELSecurity.ModuleBHotSwapDetectedLabel, EGFwk.ToText(HistoricalSystemStatusModuleBHotSwapDetected));
+        lHistoricalTable.AddRow(ELSecurity.RealTimeClockDeviceFailLabel, EGFwk.ToText(HistoricalSystemStatusRealTimeClockDeviceFail));
+        lHistoricalTable.AddRow(ELSecurity.RealTimeClockFailedToIncrementLabel, EGFwk.ToText(HistoricalSystemStatusRealTimeClockFailedToIncrement));
+        lHistoricalTable.AddRow(ELSecurity.ASICDeviceFailLabel, EGFwk.ToText(HistoricalSystemStatusASICDeviceFail));
+        lHistoricalTable.AddRow(ELSecurity.ASICINTBEventLabel, EGFwk.ToText(HistoricalSystemStatusASICIntBEvent));
+        lHistoricalTable.AddRow(ELSecurity.BatteryElapsedLabel, EGFwk.ToText(HistoricalSystemStatusBatteryElapsed));
+        lHistoricalTable.AddRow(ELSecurity.PowerUpBatteryFailLabel, EGFwk.ToText(HistoricalSystemStatusPowerUpBatteryFail));
+        lHistoricalTable.AddRow(ELSecurity.BillingResetLabel, EGFwk.ToText(HistoricalSystemStatusBillingReset));
+        lHistoricalTable.AddRow(ELSecurity.LastPowerdownIncompleteLabel, EGFwk.ToText(HistoricalSystemStatusLastPowerdownIncomplete));
+        lHistoricalTable.AddRow(ELSecurity.PowerDownDetectedLabel, EGFwk.ToText(HistoricalSystemStatusPowerDownDetected));
+        lHistoricalTable.AddRow(ELSecurity.OptionBoardDeviceFailLabel, EGFwk.ToText(HistoricalSystemStatusOptionBoardDeviceFail));
+        lHistoricalTable.AddRow(ELSecurity.OptionBoardTransientResetLabel, EGFwk.ToText(HistoricalSystemStatusOptionBoardTransientReset));
+        lHistoricalTable.AddRow(ELSecurity.OptionBoardBatteryFailLabel, EGFwk.ToText(HistoricalSystemStatusOptionBoardBatteryFail));
+        lHistoricalTable.AddRow(ELSecurity.RegisterBackUpUsedLabel, EGFwk.ToText(HistoricalSystemStatusRegisterBackUpUsed));
+        lHistoricalTable.AddRow(ELSecurity.RegisterBackUpSetCorruptLabel, EGFwk.ToText(HistoricalSystemStatusRegisterBackUpSetCorrupt));
       }
       else
         pReport.AddSubItem(EGScheme.Factory.NewReportText(ELSecurity.AccessDenied));
