@@ -608,39 +608,39 @@ namespace TELLERA.PMU
 
 				Int32 MinimumPasswordLevel = EGMeterType.Manager.GetMinimumFLAGPasswordLevel(pScheme.GetDataItems(pScheme.MeterTypes), CommsMethods);
 
-				TextWriter pFile = File.CreateText(pFileName);
+				TextWriter lFile = File.CreateText(pFileName);
 
 				try
 				{
-					pFile.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
-					pFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptHeaderProductComment, Application.ProductName, Application.ProductVersion, Application.CompanyName) + " -->");
+					lFile.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+					lFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptHeaderProductComment, Application.ProductName, Application.ProductVersion, Application.CompanyName) + " -->");
 
 					// Show user logged on
 					if (TELLERA.AppFwk.EGFwk.SecurityManager != null && TELLERA.AppFwk.EGFwk.SecurityManager.IsUserLoggedOn)
-						pFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptUserComment, TELLERA.AppFwk.EGFwk.UserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserDescription, System.Environment.MachineName) + " -->");
+						lFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptUserComment, TELLERA.AppFwk.EGFwk.UserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserDescription, System.Environment.MachineName) + " -->");
 
 					// Show description and Author if there is one
 					foreach (string commentline in TELLERA.PMU.EGPMU.Manager.GetAboutInfo())
 						if (commentline != "")
-							pFile.WriteLine("<!-- " + commentline + " -->");
+							lFile.WriteLine("<!-- " + commentline + " -->");
 
 					//Add the minimum password level to the comments, if appropriate
-					pFile.WriteLine("<!-- " + String.Format(ELSchemeManager.QuickCommandMinimumPasswordLevelComment, MinimumPasswordLevel) + " -->");
+					lFile.WriteLine("<!-- " + String.Format(ELSchemeManager.QuickCommandMinimumPasswordLevelComment, MinimumPasswordLevel) + " -->");
 
 					// Header comment
-					pFile.WriteLine("<!-- " + ELSchemeManager.ScriptHeaderAutoGenComment + " -->");
+					lFile.WriteLine("<!-- " + ELSchemeManager.ScriptHeaderAutoGenComment + " -->");
 					// The namespace and schema location name MeterQuickCommand.xsd. Element names
 					// written below must stay valid against that schema.
-					pFile.WriteLine("<MeterQuickCommand xmlns=\"MeterQuickCommandSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"MeterQuickCommandSchema MeterQuickCommand.xsd\">");
+					lFile.WriteLine("<MeterQuickCommand xmlns=\"MeterQuickCommandSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"MeterQuickCommandSchema MeterQuickCommand.xsd\">");
 
 					// Name
-					pFile.WriteLine("\t<Name>" + pScheme.Name + "</Name>");
+					lFile.WriteLine("\t<Name>" + pScheme.Name + "</Name>");
 
 					// Quick Command
-					pFile.WriteLine("\t<QuickCommand>");
+					lFile.WriteLine("\t<QuickCommand>");
 
 					// Add meter type compatability
-					pFile.WriteLine("\t\t<!-- " + ELSchemeManager.ScriptMeterTypeCompatibility + " -->");
+					lFile.WriteLine("\t\t<!-- " + ELSchemeManager.ScriptMeterTypeCompatibility + " -->");
 
 					// Build list of meter types for which this script is valid
 					string MeterTypeList = "";
@@ -661,26 +661,26 @@ namespace TELLERA.PMU
 					}
 
 					// Add meter type MIP signon info
-					pFile.WriteLine("\t\t<CheckCompatibility compat=\"" + MeterTypeList + "\"/>");
+					lFile.WriteLine("\t\t<CheckCompatibility compat=\"" + MeterTypeList + "\"/>");
 
 					// Determine all required Assertions, Writes, Reads
 					IEFLAGDataSetList ReadDataSets = EGScheme.Manager.BuildFLAGDataToRead(pScheme.MeterTypes.FLAG, pScheme.GetDataItems(pScheme.MeterTypes), CommsMethods);
 
-					DoReadQuickCommand(pScheme.SchemeType, pFile, ReadDataSets, pScheme.MeterTypes.Count);
+					DoReadQuickCommand(pScheme.SchemeType, lFile, ReadDataSets, pScheme.MeterTypes.Count);
 
 					// Close quick command
-					pFile.WriteLine("\t</QuickCommand>");
+					lFile.WriteLine("\t</QuickCommand>");
 
 					// close xml file
-					pFile.WriteLine("</MeterQuickCommand>");
+					lFile.WriteLine("</MeterQuickCommand>");
 
-					pFile.Flush();
+					lFile.Flush();
 				}
 				finally
 				{
 					// Closing in finally releases the file handle even when writing throws part
 					// way through.
-					pFile.Close();
+					lFile.Close();
 				}
 
 			}
@@ -803,7 +803,7 @@ namespace TELLERA.PMU
 				IEMeterDataItemsList DataItems = pScheme.GetDataItems(pScheme.MeterTypes);
 				Int32 MinimumPasswordLevel = EGMeterType.Manager.GetMinimumFLAGPasswordLevel(DataItems, CommsMethods);
 
-				TextWriter pFile = File.CreateText(pFileName);
+				TextWriter lFile = File.CreateText(pFileName);
 
 				try
 				{
@@ -811,23 +811,23 @@ namespace TELLERA.PMU
 					IEFLAGDataSetList AssertDataSets = EGScheme.Manager.BuildFLAGDataToAssert(pScheme.MeterTypes.FLAG, DataItems, CommsMethods);
 					IEFLAGDataSetList WriteDataSets = EGScheme.Manager.BuildFLAGDataToWrite(pScheme.MeterTypes.FLAG, DataItems, CommsMethods);
 
-					pFile.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
-					pFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptHeaderProductComment, Application.ProductName, Application.ProductVersion, Application.CompanyName) + " -->");
+					lFile.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+					lFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptHeaderProductComment, Application.ProductName, Application.ProductVersion, Application.CompanyName) + " -->");
 
 					// Show user logged on
 					if (TELLERA.AppFwk.EGFwk.SecurityManager != null && TELLERA.AppFwk.EGFwk.SecurityManager.IsUserLoggedOn)
-						pFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptUserComment, TELLERA.AppFwk.EGFwk.UserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserDescription, System.Environment.MachineName) + " -->");
+						lFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptUserComment, TELLERA.AppFwk.EGFwk.UserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserDescription, System.Environment.MachineName) + " -->");
 
 					// Show description and Author if there is one
 					foreach (string commentline in TELLERA.PMU.EGPMU.Manager.GetAboutInfo())
 						if (commentline != "")
-							pFile.WriteLine("<!-- " + commentline + " -->");
+							lFile.WriteLine("<!-- " + commentline + " -->");
 
 					//Add the minimum password level to the comments, if appropriate
-					pFile.WriteLine("<!-- " + String.Format(ELSchemeManager.QuickCommandMinimumPasswordLevelComment, MinimumPasswordLevel) + " -->");
+					lFile.WriteLine("<!-- " + String.Format(ELSchemeManager.QuickCommandMinimumPasswordLevelComment, MinimumPasswordLevel) + " -->");
 
 					// Header comment
-					pFile.WriteLine("<!-- " + ELSchemeManager.ScriptHeaderAutoGenComment + " -->");
+					lFile.WriteLine("<!-- " + ELSchemeManager.ScriptHeaderAutoGenComment + " -->");
 
 					// Add in extra comments
 					List<string> AboutInfo = pScheme.GetComments();
@@ -835,18 +835,18 @@ namespace TELLERA.PMU
 					if (AboutInfo.Count > 0)
 						foreach (string commentline in AboutInfo)
 							if (commentline != "")
-								pFile.WriteLine("<!-- " + commentline + " -->");
+								lFile.WriteLine("<!-- " + commentline + " -->");
 
-					pFile.WriteLine("<MeterQuickCommand xmlns=\"MeterQuickCommandSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"MeterQuickCommandSchema MeterQuickCommand.xsd\">");
+					lFile.WriteLine("<MeterQuickCommand xmlns=\"MeterQuickCommandSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"MeterQuickCommandSchema MeterQuickCommand.xsd\">");
 		
 					// Name
-					pFile.WriteLine("\t<Name>" + pScheme.Name + "</Name>");
+					lFile.WriteLine("\t<Name>" + pScheme.Name + "</Name>");
 
 					// Quick Command
-					pFile.WriteLine("\t<QuickCommand>");
+					lFile.WriteLine("\t<QuickCommand>");
 
 					// Add meter type compatability
-					pFile.WriteLine("\t\t<!-- " + ELSchemeManager.ScriptMeterTypeCompatibility + " -->");
+					lFile.WriteLine("\t\t<!-- " + ELSchemeManager.ScriptMeterTypeCompatibility + " -->");
 
 					// Build list of meter types for which this script is valid
 					string MeterTypeList = "";
@@ -867,33 +867,33 @@ namespace TELLERA.PMU
 					}
 
 					// Add meter type MIP signon info
-					pFile.WriteLine("\t\t<CheckCompatibility compat=\"" + MeterTypeList + "\"/>");
+					lFile.WriteLine("\t\t<CheckCompatibility compat=\"" + MeterTypeList + "\"/>");
 
 					int LabelCounter = 0;
 
 					// The full meter type count is passed, so only sets that cover a subset of the
 					// scheme's types get the reduced-types comment.
-					DoWriteQuickCommand(pScheme.SchemeType, pFile, AssertDataSets, WriteDataSets, pScheme.GetMeterTypes().Count, ref LabelCounter);
+					DoWriteQuickCommand(pScheme.SchemeType, lFile, AssertDataSets, WriteDataSets, pScheme.GetMeterTypes().Count, ref LabelCounter);
 
 					// Issue a warm start
 					if (FDoWarmStart)
 					{
-						pFile.WriteLine("\t\t<!-- " + ELSchemeManager.ProcedureScriptTitle + " : WarmStart -->");
+						lFile.WriteLine("\t\t<!-- " + ELSchemeManager.ProcedureScriptTitle + " : WarmStart -->");
 						// This is the literal command the warm start emits.
-						pFile.WriteLine("\t\t<Write id=\"001\" packet=\"001\" data=\"01\" />");
+						lFile.WriteLine("\t\t<Write id=\"001\" packet=\"001\" data=\"01\" />");
 					}
 
 					// Close quick command
-					pFile.WriteLine("\t</QuickCommand>");
+					lFile.WriteLine("\t</QuickCommand>");
 
 					// close xml file
-					pFile.WriteLine("</MeterQuickCommand>");
+					lFile.WriteLine("</MeterQuickCommand>");
 
-					pFile.Flush();
+					lFile.Flush();
 				}
 				finally
 				{
-					pFile.Close();
+					lFile.Close();
 				}
 			}
 			catch (Exception e)
@@ -1027,28 +1027,28 @@ namespace TELLERA.PMU
 		{
 			try
 			{
-				TextWriter pFile = File.CreateText(pFileName);
+				TextWriter lFile = File.CreateText(pFileName);
 
 				try
 				{
-					pFile.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
-					pFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptHeaderProductComment, Application.ProductName, Application.ProductVersion, Application.CompanyName) + " -->");
+					lFile.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+					lFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptHeaderProductComment, Application.ProductName, Application.ProductVersion, Application.CompanyName) + " -->");
 
 					// Show user logged on
 					if (TELLERA.AppFwk.EGFwk.SecurityManager != null && TELLERA.AppFwk.EGFwk.SecurityManager.IsUserLoggedOn)
-						pFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptUserComment, TELLERA.AppFwk.EGFwk.UserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserDescription, System.Environment.MachineName) + " -->");
+						lFile.WriteLine("<!-- " + String.Format(ELSchemeManager.ScriptUserComment, TELLERA.AppFwk.EGFwk.UserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserName, TELLERA.AppFwk.EGFwk.SecurityManager.LoggedOnUserDescription, System.Environment.MachineName) + " -->");
 
 					// Show description and Author if there is one
 					foreach (string commentline in TELLERA.PMU.EGPMU.Manager.GetAboutInfo())
 						if (commentline != "")
-							pFile.WriteLine("<!-- " + commentline + " -->");
+							lFile.WriteLine("<!-- " + commentline + " -->");
 
 					// Header comment
-					pFile.WriteLine("<!-- " + ELSchemeManager.ScriptHeaderAutoGenComment + " -->");
-					pFile.WriteLine("<MeterQuickCommand xmlns=\"MeterQuickCommandSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"MeterQuickCommandSchema MeterQuickCommand.xsd\">");
+					lFile.WriteLine("<!-- " + ELSchemeManager.ScriptHeaderAutoGenComment + " -->");
+					lFile.WriteLine("<MeterQuickCommand xmlns=\"MeterQuickCommandSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"MeterQuickCommandSchema MeterQuickCommand.xsd\">");
 		
 					// Name
-					pFile.WriteLine("\t<Name>MeterList</Name>");
+					lFile.WriteLine("\t<Name>MeterList</Name>");
 
 					int LabelCounter = 0;
 
@@ -1103,7 +1103,7 @@ namespace TELLERA.PMU
 							}
 
 							//Add the minimum password level to the comments, if appropriate
-							pFile.WriteLine("\t<!-- " + String.Format(ELSchemeManager.QuickCommandMinimumPasswordLevelComment, MinimumPasswordLevel) + " -->");
+							lFile.WriteLine("\t<!-- " + String.Format(ELSchemeManager.QuickCommandMinimumPasswordLevelComment, MinimumPasswordLevel) + " -->");
 
 							// Show description and Author if there is one
 							List<string> CommentLines = new List<string>();
@@ -1115,9 +1115,9 @@ namespace TELLERA.PMU
 							if (CommentLines.Count > 0)
 								foreach (string commentline in CommentLines)
 									if (commentline != "")
-										pFile.WriteLine("\t<!-- " + commentline + " -->");
+										lFile.WriteLine("\t<!-- " + commentline + " -->");
 
-							pFile.WriteLine("\t<!-- =============================================================================== -->");
+							lFile.WriteLine("\t<!-- =============================================================================== -->");
 
 							// Determine Scheme Type
 							ENSchemeType ScriptSchemeType = ENSchemeType.Undefined;
@@ -1161,11 +1161,11 @@ namespace TELLERA.PMU
 									MeterTypeList += signon.ProductCode + signon.DeviceNumber + signon.IssueNumber;
 							}
 
-							pFile.WriteLine("\t<QuickCommand>");
-							pFile.WriteLine("\t\t<!-- " + ELSchemeManager.ScriptMeterTypeCompatibility + " -->");
+							lFile.WriteLine("\t<QuickCommand>");
+							lFile.WriteLine("\t\t<!-- " + ELSchemeManager.ScriptMeterTypeCompatibility + " -->");
 
 							// Add meter type MIP signon info
-							pFile.WriteLine("\t\t<CheckCompatibility compat=\"" + MeterTypeList + "\"/>");
+							lFile.WriteLine("\t\t<CheckCompatibility compat=\"" + MeterTypeList + "\"/>");
 
 							// Determine all required Assertions, Writes, Reads
 							IEFLAGDataSetList AssertDataSets = EGScheme.Factory.NewFLAGDataSetList();
@@ -1181,7 +1181,7 @@ namespace TELLERA.PMU
 								// Flush the generator for the last scheme, type
 								if (scheme.SchemeType != LastScheme && LastScheme != ENSchemeType.Undefined)
 								{
-									DoMeterListSegment(LastScheme, pFile, AssertDataSets, WriteDataSets, ref LabelCounter);
+									DoMeterListSegment(LastScheme, lFile, AssertDataSets, WriteDataSets, ref LabelCounter);
 
 									// Create new data sets
 									AssertDataSets = EGScheme.Factory.NewFLAGDataSetList();
@@ -1236,28 +1236,28 @@ namespace TELLERA.PMU
 
 							// Flush the generator for the last scheme type
 							if (LastScheme != ENSchemeType.Undefined)
-								DoMeterListSegment(LastScheme, pFile, AssertDataSets, WriteDataSets, ref LabelCounter);
+								DoMeterListSegment(LastScheme, lFile, AssertDataSets, WriteDataSets, ref LabelCounter);
 
 							// Issue a warm start if need be
 							if (FDoWarmStart)
 							{
-								pFile.WriteLine("\t\t<!-- " + ELSchemeManager.ProcedureScriptTitle + " : WarmStart -->");
-								pFile.WriteLine("\t\t<Write id=\"001\" packet=\"001\" data=\"01\" />");
+								lFile.WriteLine("\t\t<!-- " + ELSchemeManager.ProcedureScriptTitle + " : WarmStart -->");
+								lFile.WriteLine("\t\t<Write id=\"001\" packet=\"001\" data=\"01\" />");
 							}
 
 							// Close quick command
-							pFile.WriteLine("\t</QuickCommand>");
+							lFile.WriteLine("\t</QuickCommand>");
 							// Each meter's QuickCommand is flushed as it completes.
-							pFile.Flush();
+							lFile.Flush();
 						}
 					}
 
 					// close xml file
-					pFile.WriteLine("</MeterQuickCommand>");
+					lFile.WriteLine("</MeterQuickCommand>");
 				}
 				finally
 				{
-					pFile.Close();
+					lFile.Close();
 				}
 			}
 			catch (Exception e)
