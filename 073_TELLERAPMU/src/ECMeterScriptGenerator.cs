@@ -1540,36 +1540,36 @@ except:
 						}
 					}
 					var auths = new List<ENDLMSAuthentication> { ENDLMSAuthentication.None, ENDLMSAuthentication.LowLevelSecurity, ENDLMSAuthentication.HighLevelSecurityGMAC, ENDLMSAuthentication.HighLevelSecurityMD5 };
-					IEDLMSAssociation association2 = null;
+					IEDLMSAssociation matchedAssociation = null;
 					var globaldedicatedkey = false;
-					var pw = "";
-					var gk = "";
-					var ak = "";
+					var password = "";
+					var globalKey = "";
+					var authKey = "";
 					if (associations.Count > 0)
 					{
 						foreach (var auth in auths)
 						{
-							foreach (IEDLMSAssociation dassociation in associations)
+							foreach (IEDLMSAssociation candidateAssociation in associations)
 							{
-								if (dassociation.Authentication == auth)
+								if (candidateAssociation.Authentication == auth)
 								{
 									switch (auth)
 									{
 										case ENDLMSAuthentication.None:
-											association2 = dassociation;
+											matchedAssociation = candidateAssociation;
 											break;
 										case ENDLMSAuthentication.LowLevelSecurity:
 										case ENDLMSAuthentication.HighLevelSecurityMD5:
 											foreach (IEMeterSecurity security in meter.Security)
 											{
-												if (security.LogicalDevice == dassociation.LogicalDevice && security.ClientID == dassociation.ClientID && security.Authentication == dassociation.Authentication && security.COSEMMode == dassociation.COSEMMode && security.Password != "")
+												if (security.LogicalDevice == candidateAssociation.LogicalDevice && security.ClientID == candidateAssociation.ClientID && security.Authentication == candidateAssociation.Authentication && security.COSEMMode == candidateAssociation.COSEMMode && security.Password != "")
 												{
 													if (security.COSEMMode == CosemMode.ShortNameNoCipher || security.COSEMMode == CosemMode.LogicalNameNoCipher ||(security.GlobalKey != "" && security.AuthKey != ""))
 													{
-														association2 = dassociation;
-														pw = security.Password;
-														gk = security.GlobalKey;
-														ak = security.AuthKey;
+														matchedAssociation = candidateAssociation;
+														password = security.Password;
+														globalKey = security.GlobalKey;
+														authKey = security.AuthKey;
 														globaldedicatedkey = security.HasDedicatedKey;
 														break;
 													}
@@ -1579,12 +1579,12 @@ except:
 										case ENDLMSAuthentication.HighLevelSecurityGMAC:
 											foreach (IEMeterSecurity security in meter.Security)
 											{
-												if (security.LogicalDevice == dassociation.LogicalDevice && security.ClientID == dassociation.ClientID && security.Authentication == dassociation.Authentication && security.COSEMMode == dassociation.COSEMMode && (security.GlobalKey != "" && security.AuthKey != ""))
+												if (security.LogicalDevice == candidateAssociation.LogicalDevice && security.ClientID == candidateAssociation.ClientID && security.Authentication == candidateAssociation.Authentication && security.COSEMMode == candidateAssociation.COSEMMode && (security.GlobalKey != "" && security.AuthKey != ""))
 												{
-													association2 = dassociation;
-													pw = security.Password;
-													gk = security.GlobalKey;
-													ak = security.AuthKey;
+													matchedAssociation = candidateAssociation;
+													password = security.Password;
+													globalKey = security.GlobalKey;
+													authKey = security.AuthKey;
 													globaldedicatedkey = security.HasDedicatedKey;
 													break;
 												}
@@ -1592,19 +1592,19 @@ except:
 											break;
 									}
 								}
-								if (association2 != null)
+								if (matchedAssociation != null)
 								{
 									break;
 								}
 							}
-							if (association2 != null)
+							if (matchedAssociation != null)
 							{
 								break;
 							}
 						}
 					}
 
-					if (association2 == null)
+					if (matchedAssociation == null)
 					{
 						throw EGFwk.Factory.NewException(ELSchemeManager.NoAssociationMatchesAllSchemesInList);
 					}
@@ -1631,7 +1631,7 @@ except:
 						pWriter.WriteLine("#");
 					}
 
-					pWriter.Write(BuildScriptParameters(pScriptCounter, meterCounter++, pMeterListName, schemeversions, meter.Connection, association2, pw, gk, ak, "MeterListManager", globaldedicatedkey));
+					pWriter.Write(BuildScriptParameters(pScriptCounter, meterCounter++, pMeterListName, schemeversions, meter.Connection, matchedAssociation, password, globalKey, authKey, "MeterListManager", globaldedicatedkey));
 				}
 
 				pWriter.WriteLine("#-------------------------------------------------------------------------------");
@@ -1644,43 +1644,43 @@ except:
 				foreach (var ascriptmeter in pMeters)
 				{
 					var scriptmeter = ascriptmeter;
-					var amterType = EGMeterType.Manager.GetMeterType(scriptmeter.MeterType);
+					var meterType = EGMeterType.Manager.GetMeterType(scriptmeter.MeterType);
 					var ismanufacturing = false;
-					if (amterType is IEDLMSMeterType)
+					if (meterType is IEDLMSMeterType)
 					{
-						pWriter.Write(BuildMeterHeader(meterCounter, amterType.AsList.DLMS));
-						pWriter.Write(BuildSchemeHeader(ismanufacturing, meterCounter, (amterType as IEDLMSMeterType)));
-						var schemeType2 = ENSchemeType.Undefined;
+						pWriter.Write(BuildMeterHeader(meterCounter, meterType.AsList.DLMS));
+						pWriter.Write(BuildSchemeHeader(ismanufacturing, meterCounter, (meterType as IEDLMSMeterType)));
+						var segmentSchemeType = ENSchemeType.Undefined;
 						var assertList = EGScheme.Factory.NewCOSEMAssertionList();
 						var writeList = EGScheme.Factory.NewCOSEMItemList();
 						var readList = EGScheme.Factory.NewCOSEMAttributeToReadList();
 						foreach (IESchemeBase scheme in scriptmeter.Schemes)
 						{
-							if (scheme.SchemeType != schemeType2 && schemeType2 != ENSchemeType.Undefined)
+							if (scheme.SchemeType != segmentSchemeType && segmentSchemeType != ENSchemeType.Undefined)
 							{
-								DoMeterListSegment(meterCounter, (amterType as IEDLMSMeterType), schemeType2, pWriter, readList, assertList, writeList);
+								DoMeterListSegment(meterCounter, (meterType as IEDLMSMeterType), segmentSchemeType, pWriter, readList, assertList, writeList);
 								assertList = EGScheme.Factory.NewCOSEMAssertionList();
 								writeList = EGScheme.Factory.NewCOSEMItemList();
 								readList = EGScheme.Factory.NewCOSEMAttributeToReadList();
 							}
-							schemeType2 = scheme.SchemeType;
-							var itemsdatamodel = scheme.GetDataItems(amterType.AsList);
+							segmentSchemeType = scheme.SchemeType;
+							var itemsdatamodel = scheme.GetDataItems(meterType.AsList);
 							switch (scheme.SchemeType)
 							{
 								case ENSchemeType.Configuration:
 								case ENSchemeType.Write:
 								case ENSchemeType.ClearBatteryElapsedFlag:
-									assertList.Merge(EGScheme.Manager.BuildCOSEMAttributesToAssert(amterType as IEDLMSMeterType, itemsdatamodel));
-									writeList.Merge(EGScheme.Manager.BuildCOSEMAttributesToWrite(amterType as IEDLMSMeterType, itemsdatamodel));
+									assertList.Merge(EGScheme.Manager.BuildCOSEMAttributesToAssert(meterType as IEDLMSMeterType, itemsdatamodel));
+									writeList.Merge(EGScheme.Manager.BuildCOSEMAttributesToWrite(meterType as IEDLMSMeterType, itemsdatamodel));
 									break;
 								case ENSchemeType.Read:
-									readList.Merge(EGScheme.Manager.BuildCOSEMAttributesToRead(amterType as IEDLMSMeterType, itemsdatamodel));
+									readList.Merge(EGScheme.Manager.BuildCOSEMAttributesToRead(meterType as IEDLMSMeterType, itemsdatamodel));
 									break;
 							}
 						}
-						if (schemeType2 != ENSchemeType.Undefined)
+						if (segmentSchemeType != ENSchemeType.Undefined)
 						{
-							DoMeterListSegment(meterCounter, (amterType as IEDLMSMeterType), schemeType2, pWriter, readList, assertList, writeList);
+							DoMeterListSegment(meterCounter, (meterType as IEDLMSMeterType), segmentSchemeType, pWriter, readList, assertList, writeList);
 						}
 						pWriter.Write("\treturn exitCode\n");
 						pWriter.Write("\n");
