@@ -68,37 +68,37 @@ namespace TELLERA.PMU
                     detailTable.AddColumn(ELSummary.ScriptSourceLabel);
                     detailTable.AddColumn(ELSummary.ScriptExecutionLabel);
                     detailTable.AddColumn(ELSummary.ResultImportLabel);
-                    IEReportRow row = detailTable.AddRow();
-                    row[0].Value = ELSummary.ApplicationNameLabel;
-                    row[1].Value = scheme.AuditTrail.ScriptApplicationName;
+                    IEReportRow applicationNameRow = detailTable.AddRow();
+                    applicationNameRow[0].Value = ELSummary.ApplicationNameLabel;
+                    applicationNameRow[1].Value = scheme.AuditTrail.ScriptApplicationName;
                     // Execution has no application name or version of its own, so that cell is
                     // left blank.
-                    row[2].Value = string.Empty;
-                    row[3].Value = scheme.AuditTrail.ImportApplicationName;
-                    IEReportRow row2 = detailTable.AddRow();
-                    row2[0].Value = ELSummary.ApplicationVersionLabel;
-                    row2[1].Value = scheme.AuditTrail.ScriptApplicationVersion;
-                    row2[2].Value = string.Empty;
-                    row2[3].Value = scheme.AuditTrail.ImportApplicationVersion;
-                    IEReportRow row3 = detailTable.AddRow();
-                    row3[0].Value = ELSummary.CreatedLabel;
+                    applicationNameRow[2].Value = string.Empty;
+                    applicationNameRow[3].Value = scheme.AuditTrail.ImportApplicationName;
+                    IEReportRow versionRow = detailTable.AddRow();
+                    versionRow[0].Value = ELSummary.ApplicationVersionLabel;
+                    versionRow[1].Value = scheme.AuditTrail.ScriptApplicationVersion;
+                    versionRow[2].Value = string.Empty;
+                    versionRow[3].Value = scheme.AuditTrail.ImportApplicationVersion;
+                    IEReportRow createdRow = detailTable.AddRow();
+                    createdRow[0].Value = ELSummary.CreatedLabel;
                     // The "g" format gives a short date with a short time, while transaction times
                     // use "G", which keeps the seconds.
-                    row3[1].Value = scheme.AuditTrail.ScriptCreated.ToString("g");
-                    row3[2].Value = scheme.AuditTrail.EventCreated.ToString("g");
+                    createdRow[1].Value = scheme.AuditTrail.ScriptCreated.ToString("g");
+                    createdRow[2].Value = scheme.AuditTrail.EventCreated.ToString("g");
                     // The import stage's creation time and user come from the audit trail's own
                     // view record, not from an import-specific property.
-                    row3[3].Value = scheme.AuditTrail.DateCreated.ToString("g");
-                    IEReportRow row4 = detailTable.AddRow();
-                    row4[0].Value = ELSummary.UserNameLabel;
-                    row4[1].Value = scheme.AuditTrail.ScriptUserName;
-                    row4[2].Value = scheme.AuditTrail.EventUserName;
-                    row4[3].Value = scheme.AuditTrail.CreatedBy;
-                    IEReportRow row5 = detailTable.AddRow();
-                    row5[0].Value = ELSummary.MachineNameLabel;
-                    row5[1].Value = scheme.AuditTrail.ScriptMachineName;
-                    row5[2].Value = scheme.AuditTrail.EventMachineName;
-                    row5[3].Value = scheme.AuditTrail.ImportMachineName;
+                    createdRow[3].Value = scheme.AuditTrail.DateCreated.ToString("g");
+                    IEReportRow userNameRow = detailTable.AddRow();
+                    userNameRow[0].Value = ELSummary.UserNameLabel;
+                    userNameRow[1].Value = scheme.AuditTrail.ScriptUserName;
+                    userNameRow[2].Value = scheme.AuditTrail.EventUserName;
+                    userNameRow[3].Value = scheme.AuditTrail.CreatedBy;
+                    IEReportRow machineNameRow = detailTable.AddRow();
+                    machineNameRow[0].Value = ELSummary.MachineNameLabel;
+                    machineNameRow[1].Value = scheme.AuditTrail.ScriptMachineName;
+                    machineNameRow[2].Value = scheme.AuditTrail.EventMachineName;
+                    machineNameRow[3].Value = scheme.AuditTrail.ImportMachineName;
                     pReport.AddSubItem(detailTable);
                     IEReportSection schemesSection = EGScheme.Factory.NewReportSection(ELSummary.SchemesLabel);
                     pReport.AddSubItem(schemesSection);
