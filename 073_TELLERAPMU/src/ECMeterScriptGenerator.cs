@@ -1641,9 +1641,8 @@ except:
 
 				meterCounter = 0;
 
-				foreach (var ascriptmeter in pMeters)
+				foreach (var scriptmeter in pMeters)
 				{
-					var scriptmeter = ascriptmeter;
 					var meterType = EGMeterType.Manager.GetMeterType(scriptmeter.MeterType);
 					var ismanufacturing = false;
 					if (meterType is IEDLMSMeterType)
