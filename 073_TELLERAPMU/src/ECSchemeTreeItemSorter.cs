@@ -16,8 +16,7 @@ namespace TELLERA.PMU {
 			if (SortBy == "ReadingDateAsc") {
 				result			= (p1 as IESchemeTreeItem).ItemType.CompareTo((p2 as IESchemeTreeItem).ItemType);
 				if (result == 0) {
-					DateTime tot1 = (p1 as IESchemeTreeItem).ReadingDate;
-					result		= tot1.CompareTo((p2 as IESchemeTreeItem).ReadingDate);
+					result		= (p1 as IESchemeTreeItem).ReadingDate.CompareTo((p2 as IESchemeTreeItem).ReadingDate);
 				}
 				if (result == 0) {
 					result		= (p1 as IESchemeTreeItem).Name.CompareTo((p2 as IESchemeTreeItem).Name);
