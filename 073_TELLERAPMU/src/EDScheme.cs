@@ -294,11 +294,11 @@ WHERE i.SchemeID = " + pSchemeID;
 
           // The count is taken after this scheme's link is removed, so zero means no other scheme
           // shares the page.
-          List<IEDBResult> dbResult2 = pDB.GetDataSet("SELECT COUNT(*) as RefCount " +
+          List<IEDBResult> refCountResult = pDB.GetDataSet("SELECT COUNT(*) as RefCount " +
                                                         "FROM SchemePage " +
                                                        "WHERE PageID=" + pageID);
 
-          if (dbResult2.Count == 1 && dbResult2[0].GetValue<int>("RefCount", -1) == 0)
+          if (refCountResult.Count == 1 && refCountResult[0].GetValue<int>("RefCount", -1) == 0)
           {
             IEPage page = EGScheme.Manager.GetPageByType(pDB, pageType);
             // Without a page handler for this type, the Page row is left in place.
