@@ -755,26 +755,26 @@ namespace TELLERA.PMU
                             break;
                         case "datatoread":
                             pCallback("   " + string.Format(ELSchemeManager.ImportV2DataToRead, lSchemeName));
-                            IEMeterTypeList lMeterTypes1 = GetV2Compatibility(lNodeAttributes["compatibility"], lFamily);
-                            if (lMeterTypes1.Contains(null))
+                            IEMeterTypeList lReadMeterTypes = GetV2Compatibility(lNodeAttributes["compatibility"], lFamily);
+                            if (lReadMeterTypes.Contains(null))
                             {
                                 pCallback("      " + ELSchemeManager.ImportV2UnsupportedMeterTypes);
                             }
                             else
                             {
-                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.Read, lSchemeName, lVersion, lMeterTypes1, new DateTime());
+                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.Read, lSchemeName, lVersion, lReadMeterTypes, new DateTime());
                             }
                             break;
                         case "reading":
                             pCallback("   " + string.Format(ELSchemeManager.ImportV2Reading, lSchemeName));
-                            IEMeterTypeList lMeterTypes2 = GetV2Compatibility(lNodeAttributes["compatibility"], lFamily);
-                            if (lMeterTypes2.Contains(null))
+                            IEMeterTypeList lReadingMeterTypes = GetV2Compatibility(lNodeAttributes["compatibility"], lFamily);
+                            if (lReadingMeterTypes.Contains(null))
                             {
                                 pCallback("      " + ELSchemeManager.ImportV2UnsupportedMeterTypes);
                             }
                             else
                             {
-                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.Reading, lSchemeName, lVersion, lMeterTypes2, ConvertDelphi1ToDateTime(Double.Parse(lNodeAttributes["created"])));
+                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.Reading, lSchemeName, lVersion, lReadingMeterTypes, ConvertDelphi1ToDateTime(Double.Parse(lNodeAttributes["created"])));
                             }
                             break;
                     }

@@ -568,31 +568,31 @@ namespace TELLERA.PMU
                 // The angle labels run counter-clockwise from 0° on the right, with 90° at the top
                 // because screen y grows downward. This size of "±180°" is also used for the -90°
                 // offset.
-                System.Drawing.SizeF lSize2 = e.Graphics.MeasureString("±180°", lSmallFont);
+                System.Drawing.SizeF lLabelSize = e.Graphics.MeasureString("±180°", lSmallFont);
                 e.Graphics.DrawString("±180°",
                     lSmallFont,
                     lTextBrush,
-                    new System.Drawing.Point(Convert.ToInt32(lMidPoint - (lSize * 0.45) - (lSize2.Width / 2)),
-                                            Convert.ToInt32(lMidPoint + (lSize2.Height / 2))));
+                    new System.Drawing.Point(Convert.ToInt32(lMidPoint - (lSize * 0.45) - (lLabelSize.Width / 2)),
+                                            Convert.ToInt32(lMidPoint + (lLabelSize.Height / 2))));
                 e.Graphics.DrawString("-90°",
                     lSmallFont,
                     lTextBrush,
                     new System.Drawing.Point(Convert.ToInt32(lMidPoint + (lSize * 0.02)),
-                                            Convert.ToInt32(lMidPoint + (lSize * 0.45) - (lSize2.Height / 2))));
+                                            Convert.ToInt32(lMidPoint + (lSize * 0.45) - (lLabelSize.Height / 2))));
 
                 // Remeasured so that "0°" is centred on the right axis end and "90°" is offset by
                 // its own height.
-                lSize2 = e.Graphics.MeasureString("0°", lSmallFont);
+                lLabelSize = e.Graphics.MeasureString("0°", lSmallFont);
                 e.Graphics.DrawString("0°",
                     lSmallFont,
                     lTextBrush,
-                    new System.Drawing.Point(Convert.ToInt32(lMidPoint + (lSize * 0.45) - (lSize2.Width / 2)),
-                                            Convert.ToInt32(lMidPoint + (lSize2.Height / 2))));
+                    new System.Drawing.Point(Convert.ToInt32(lMidPoint + (lSize * 0.45) - (lLabelSize.Width / 2)),
+                                            Convert.ToInt32(lMidPoint + (lLabelSize.Height / 2))));
                 e.Graphics.DrawString("90°",
                     lSmallFont,
                     lTextBrush,
                     new System.Drawing.Point(Convert.ToInt32(lMidPoint + (lSize * 0.02)),
-                                            Convert.ToInt32(lMidPoint - (lSize * 0.45) - (lSize2.Height / 2))));
+                                            Convert.ToInt32(lMidPoint - (lSize * 0.45) - (lLabelSize.Height / 2))));
 
                 // Half a text line height, so each legend swatch sits level with the middle of its
                 // caption.
