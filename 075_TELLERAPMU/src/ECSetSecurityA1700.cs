@@ -193,7 +193,7 @@ namespace TELLERA.PMU
       IEReportTable lEventTable = EGScheme.Factory.NewReportTable(false, false);
       lSection.AddSubItem(lEventTable);
       lEventTable.AddColumn(ELSecurity.TimestampColumnHeader);
-            pEvents.Sort();
+      pEvents.Sort();
       foreach (IELogEventBase pEvent in (IEnumerable<IELogEventBase>) pEvents)
       {
         // Entries with no timestamp are skipped, so the table can have fewer rows than the event
@@ -220,7 +220,7 @@ namespace TELLERA.PMU
       lEventTable.AddColumn(ELSecurity.TimestampColumnHeader);
       // Column order fixes the row cell indexes used below: 0 is timestamp, 1 is source.
       lEventTable.AddColumn(ELSecurity.SourceColumnHeader);
-            pEvents.Sort();
+      pEvents.Sort();
       foreach (IELogEventSource pEvent in (IEnumerable<IELogEventSource>) pEvents)
       {
         if (pEvent.HasTimestamp)
@@ -249,7 +249,7 @@ namespace TELLERA.PMU
       lEventTable.AddColumn(ELSecurity.TimestampColumnHeader);
       lEventTable.AddColumn(ELSecurity.UserColumnHeader);
       lEventTable.AddColumn(ELSecurity.SourceColumnHeader);
-            pEvents.Sort();
+      pEvents.Sort();
       foreach (IELogEventSourceUser pEvent in (IEnumerable<IELogEventSourceUser>) pEvents)
       {
         if (pEvent.HasTimestamp)
