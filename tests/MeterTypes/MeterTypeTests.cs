@@ -305,6 +305,18 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void HubDefinitionsListEachEventLogObjectOnce()
+    {
+      foreach (ECDLMSLNDeviceDefinition lDefinition in new ECDLMSLNDeviceDefinition[] { new AM110RHub01Meter(), new Am110RHub02Meter() })
+      {
+        List<string> lIDs = lDefinition.GetCOSEMObjects(1, 0x20).OfType<IEDLMSCOSEMGroup>().Single(pGroup => pGroup.Name == "Event log")
+          .Items.OfType<IEDLMSCOSEMObject>().Select(pObject => pObject.InstanceID).ToList();
+        Assert.Contains("00005D2C04FF", lIDs);
+        Assert.Equal(lIDs.Distinct(), lIDs);
+      }
+    }
+
+    [Fact]
     public void AlphaDefinitionGivesTheCustomLoadProfileLayoutWhenAsked()
     {
       Type lType = Assembly.LoadFrom(Path.Combine(EMeterTypeTestSetUp.Folder, "A1700.ssdt")).GetType("TELLERA.PMU.ECMDAlphaPPPENEL");

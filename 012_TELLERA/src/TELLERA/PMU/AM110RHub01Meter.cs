@@ -196,8 +196,6 @@ namespace TELLERA.PMU {
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C04FF, "00005D2C04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F04FF, "0000600F04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
             base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636204FF, "0000636204FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject00005D2C04FF, "00005D2C04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
-            base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000600F04FF, "0000600F04FF", 0x0001, 0x00, 0x02, 0x00, pLogicalDevice, pClientID);
             tmpCOSEMObject = base.CreateCOSEMObject(tmpCOSEMGroup, ERMDAM110RHubBase.COSEMObject0000636214FF, "0000636214FF", 0x0007, 0x01, 0x08, 0x01, pLogicalDevice, pClientID);
             if (tmpCOSEMObject.Attributes.Count > 1) tmpCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(0x0007, 0x01, 0x02, 0x01), 0x01));
             // This object has 9 attributes where its neighbours have 8. The class and the other

@@ -387,10 +387,6 @@ namespace TELLERA.PMU
 			CreateCOSEMObject(loGroup, ERMDAM110RHubBase.COSEMObject00005D2C04FF, "00005D2C04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 			CreateCOSEMObject(loGroup, ERMDAM110RHubBase.COSEMObject0000600F04FF, "0000600F04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 			CreateCOSEMObject(loGroup, ERMDAM110RHubBase.COSEMObject0000636204FF, "0000636204FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
-			// These two calls repeat the objects created just above with the same codes, so the
-			// group receives each of them twice.
-			CreateCOSEMObject(loGroup, ERMDAM110RHubBase.COSEMObject00005D2C04FF, "00005D2C04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
-			CreateCOSEMObject(loGroup, ERMDAM110RHubBase.COSEMObject0000600F04FF, "0000600F04FF", 1, 0, 2, 0, pLogicalDevice, pClientID);
 
 			loObject = CreateCOSEMObject(loGroup, ERMDAM110RHubBase.COSEMObject0000636214FF, "0000636214FF", 7, 1, 8, 1, pLogicalDevice, pClientID);
 			if (loObject.Attributes.Count > 1)
