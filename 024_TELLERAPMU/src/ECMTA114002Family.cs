@@ -37,7 +37,7 @@ namespace TELLERA.PMU
                         return EGMeterType.Factory.NewDataMapping(reg.ToString(), 0, 8, ENMeterDataType.Float, ENByteOrder.BigEndian, pMethod);
                     case ENPMUItemType.ChannelGlobalPower:
                         reg = pIndices[0] * 4 + pIndices[1] + 0x208;
-                        return EGMeterType.Factory.NewDataMapping(reg.ToString(), 8, 16, ENMeterDataType.Unsigned, pMethod);
+                        return EGMeterType.Factory.NewDataMapping(reg.ToString(), 8, 4, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.PowerFrequency:
                         // The frequency items all read register 724 at offset 8, length 4. The
                         // plain item takes it as a UInt32, and the Q variants select single-bit

@@ -151,6 +151,24 @@ namespace TELLERA.Tests.MeterTypes
         .GetValue(pManager)).Where(pSet => pSet.Family == pFamily);
     }
 
+    /// <summary>
+    /// The A1120/A1140 meter type pMeterType, registered with the issues pSwitches includes.
+    /// </summary>
+    private static IEMeterType A112040MeterType(string pSwitches, ENMeterType pMeterType)
+    {
+      return ECCheckedMeterTypeManager.Create(EMeterTypeTestSetUp.Capabilities(EMeterTypeTestSetUp.Family(ENMeterFamily.A112040, pSwitches))).GetMeterType(pMeterType);
+    }
+
+    /// <summary>
+    /// The value of pItemType that pMeterType reads over FLAG from pRegister (its register's data in
+    /// hex), cut at the item's offset and size as a reading's result file gives it.
+    /// </summary>
+    private static object ReadFLAGItem(IEMeterType pMeterType, ENPMUItemType pItemType, int[] pIndices, string pRegister)
+    {
+      IEPMUMapping lMapping = pMeterType.GetDataMapping(pItemType, pIndices, ENCommsMethod.Flag);
+      return lMapping.ConvertFromMeterData(pMeterType, pRegister.Substring(lMapping.Offset * 2, lMapping.Size * 2));
+    }
+
     [Fact]
     public void DeviceLibrariesRegisterTheFamiliesTypesAndCompatibilityGroupsASchemeMayUse()
     {
@@ -322,6 +340,17 @@ namespace TELLERA.Tests.MeterTypes
       Type lType = Assembly.LoadFrom(Path.Combine(EMeterTypeTestSetUp.Folder, "A1700.ssdt")).GetType("TELLERA.PMU.ECMDAlphaPPPENEL");
       ECFLAGDeviceDefinition lDefinition = (ECFLAGDeviceDefinition)Activator.CreateInstance(lType);
       Assert.Equal(2 * 863 + 64, lDefinition.GetReadBlockStructure("543", ENCommsMethod.Flag, true).Sum());
+    }
+
+    [Fact]
+    public void A1140ChannelGlobalPowerIsTheIntegerThatFollowsTheConsumption()
+    {
+      IEMeterType lMeterType = A112040MeterType("IncludeIssue02=\"Y\"", ENMeterType.A1140_02_001);
+      // Register 526 (indices 1, 2): consumption 1.5 as an MSB-first double, power 1234, then zeros to its 24 bytes.
+      string lRegister = "3FF8000000000000" + "000004D2" + new string('0', 24);
+
+      Assert.Equal(1.5, ReadFLAGItem(lMeterType, ENPMUItemType.ChannelGlobalConsumption, new[] { 1, 2 }, lRegister));
+      Assert.Equal(1234u, ReadFLAGItem(lMeterType, ENPMUItemType.ChannelGlobalPower, new[] { 1, 2 }, lRegister));
     }
 
     [Fact]
