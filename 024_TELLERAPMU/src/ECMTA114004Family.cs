@@ -79,7 +79,7 @@ namespace TELLERA.PMU
                case ENPMUItemType.Delta_Demand_Time_Quality_Code:
                   return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 36) + (pIndices[2] * 12) + (312), 1, ENMeterDataType.Byte, ENMappingAccess.ReadOnly, pMethod);
                case ENPMUItemType.Cumulative_Total_Character:
-                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 36) + (pIndices[2] * 12) + (313), 7, ENMeterDataType.Float, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("545", (pIndices[0] * 457) + (pIndices[1] * 36) + (pIndices[2] * 12) + (313), 7, ENMeterDataType.RawString, ENByteOrder.LittleEndian, ENMappingAccess.ReadOnly, pMethod);
                // Record byte 452 is read whole as the alarm status. The items below read single
                // bits of the same byte, from bit 7 down to bit 0.
                case ENPMUItemType.Alarm_Status_Flag:

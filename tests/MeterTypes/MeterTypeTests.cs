@@ -354,6 +354,17 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void A1140Issue04CumulativeTotalCharacterIsTheSevenBytesThatEndItsEntry()
+    {
+      IEMeterType lMeterType = A112040MeterType("IncludeIssue04=\"Y\"", ENMeterType.A1140_04_001);
+      // Register 545, record 0, entry (1, 2) at 308 + 36 + 24: a 4-byte time, a quality byte and the 7-byte field.
+      string lRecord = new string('0', (308 + 36 + 24) * 2) + "5F5E1000" + "01" + "01020304050607" + new string('0', (457 - 380) * 2);
+
+      // Least significant byte first, as the same field of the A1120 historical record.
+      Assert.Equal(new byte[] { 7, 6, 5, 4, 3, 2, 1 }, ReadFLAGItem(lMeterType, ENPMUItemType.Cumulative_Total_Character, new[] { 0, 1, 2 }, lRecord));
+    }
+
+    [Fact]
     public void DLMSMeterTypeBrowsesTheObjectsAClientMayReach()
     {
       XmlDocument lTree = new ECTestDLMSMeterType().BuildMeterBrowserObjectTree(15, 1, ENDLMSAuthentication.LowLevelSecurity, CosemMode.LogicalNameNoCipher);
