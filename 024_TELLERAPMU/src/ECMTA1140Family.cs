@@ -42,7 +42,7 @@ namespace TELLERA.PMU
                // Register 550 is read in 256-byte blocks, selected by pIndices[0]. Block 0 covers
                // the byte that Meter_Mode_Command writes below.
                case ENPMUItemType.Free_Objects_11:
-                  return EGMeterType.Factory.NewDataMapping("550", 256 * pIndices[0], 256, ENMeterDataType.None, ENMappingAccess.ReadByProc, pMethod);
+                  return EGMeterType.Factory.NewDataMapping("550", 256 * pIndices[0], 256, ENMeterDataType.RawString, ENMappingAccess.ReadOnly, pMethod);
             }
          }
          if (pMethod == ENCommsMethod.DSM)

@@ -109,6 +109,30 @@ namespace TELLERA.Tests.Comms
     }
 
     [Fact]
+    public void A1140FreeObjectsBlockIsReadFromRegister550()
+    {
+      ECommsDomain.Run(A1140FreeObjectsRead);
+    }
+
+    /// <summary>
+    /// The FLAG blocks a reading of the registered A1140's free objects block asks the meter for.
+    /// </summary>
+    private static void A1140FreeObjectsRead()
+    {
+      using (new ECommsTestSetUp(ECommsTestSetUp.RegisteredMeterTypes))
+      {
+        IEFLAGMeterType lMeterType = (IEFLAGMeterType)EGMeterType.Manager.GetMeterType(ENMeterType.A1140_02_001);
+        IEPMUItemList lItems = EGScheme.Factory.NewDataItemList();
+        lItems.Add(EGScheme.Factory.NewDataItem<byte[]>(ENPMUItemType.Free_Objects_11, 0, null));
+        IEMeterDataItemsList lToRead = EGScheme.Factory.NewMeterDataItemsList(true);
+        lToRead.Add(EGScheme.Factory.NewMeterDataItems(lMeterType, lItems, EGScheme.Factory.NewAssertDataItemList()));
+
+        IEFLAGDataSetList lBlocks = EGScheme.Manager.BuildFLAGDataToRead(lMeterType.AsList.FLAG, lToRead, new List<ENCommsMethod> { ENCommsMethod.Flag });
+        Assert.Equal(new[] { "550" }, lBlocks.SelectMany(pSet => pSet.Blocks).OfType<IEFLAGDataDefinition>().Select(pBlock => pBlock.Code).Distinct().ToArray());
+      }
+    }
+
+    [Fact]
     public void DLMSGetThroughTheClientLibraryReadsTheSimulatedMeter()
     {
       string lMeter = Path.Combine(Path.GetTempPath(), "pmu-dlms-get-" + Guid.NewGuid().ToString("N") + ".xml");
