@@ -47,7 +47,7 @@ namespace TELLERA.PMU
 				// gives 36 + 24 + 312 = 372.
 				case ENPMUItemType.eA1700SSCTimeHistorical: if( pIndices[ 0 ] < 36 ) return EGMeterType.Factory.NewDataMapping( "543", pIndices[ 0 ] * 615 + pIndices[ 1 ] * 36 + pIndices[ 2 ] * 12 + 312, 4, ENMeterDataType.TimeStamp, ENByteOrder.LittleEndian, pMethod ); else return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.None, pMethod );
 				case ENPMUItemType.eA1700SSCTypeHistorical: if( pIndices[ 0 ] < 36 ) return EGMeterType.Factory.NewDataMapping( "543", pIndices[ 0 ] * 615 + pIndices[ 1 ] * 36 + pIndices[ 2 ] * 12 + 316, 1, ENMeterDataType.Byte, pMethod ); else return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.None, pMethod );
-				case ENPMUItemType.eA1700SSCSourceHistorical: if( pIndices[ 0 ] < 36 ) return EGMeterType.Factory.NewDataMapping( "543", pIndices[ 0 ] * 615 + pIndices[ 1 ] * 36 + pIndices[ 2 ] * 12 + 317, 7, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod ); else return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.None, pMethod );
+				case ENPMUItemType.eA1700SSCSourceHistorical: if( pIndices[ 0 ] < 36 ) return EGMeterType.Factory.NewDataMapping( "543", pIndices[ 0 ] * 615 + pIndices[ 1 ] * 36 + pIndices[ 2 ] * 12 + 317, 7, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod ); else return EGMeterType.Factory.NewDataMapping( "", 0, 0, ENMeterDataType.None, pMethod );
 
 				// These fixed fields sit at the end of each 615-byte record, from 600 onwards,
 				// after the repeated register blocks.

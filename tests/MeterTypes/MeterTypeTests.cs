@@ -365,6 +365,21 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void VietnamHistoricalSSCSourceReadsAsItsSevenRawBytes()
+    {
+      ECCheckedMeterTypeManager lManager = ECCheckedMeterTypeManager.Create(EMeterTypeTestSetUp.Capabilities(
+        EMeterTypeTestSetUp.Family(ENMeterFamily.Alpha, "IncludeStandard=\"N\" IncludeVietnam=\"Y\" IncludeA1700R=\"N\"")));
+      FManagerField.SetValue(null, lManager);
+
+      foreach (ENMeterType lType in new[] { ENMeterType.Vietnam36HistoricalVision, ENMeterType.VietnamPlusPlusVision })
+      {
+        IEMeterType lMeterType = lManager.GetMeterType(lType);
+        IEPMUMapping lMapping = lMeterType.GetDataMapping(ENPMUItemType.eA1700SSCSourceHistorical, new[] { 1, 1, 2 }, ENCommsMethod.Flag);
+        Assert.Equal(new byte[] { 0x07, 0x06, 0x05, 0x04, 0x03, 0x02, 0x01 }, lMapping.ConvertFromMeterData(lMeterType, "01020304050607"));
+      }
+    }
+
+    [Fact]
     public void DLMSMeterTypeBrowsesTheObjectsAClientMayReach()
     {
       XmlDocument lTree = new ECTestDLMSMeterType().BuildMeterBrowserObjectTree(15, 1, ENDLMSAuthentication.LowLevelSecurity, CosemMode.LogicalNameNoCipher);
