@@ -388,7 +388,8 @@ namespace TELLERA.PMU
 
         /// <summary>
         /// Parses the text as a time of day and keeps only TimeOfDay, so the stored duration is
-        /// always under 24 hours; "00:05:30" gives a TimeSpan of 5 minutes 30 seconds. Only
+        /// always under 24 hours; "00:05:30" gives a TimeSpan of 5 minutes 30 seconds. Text that
+        /// the box itself refused (it has shown the error and cancelled) is not parsed. Only
         /// EXValidationException is caught here; any other exception from parsing or from the
         /// setter passes to the caller.
         /// </summary>
@@ -397,7 +398,7 @@ namespace TELLERA.PMU
             try
             {
                 // Update the property value if we are not populating the control...
-                if (!IsPopulating && FLoadLimitingAMI != null)
+                if (!IsPopulating && FLoadLimitingAMI != null && !e.Cancel)
                 {
                     // Parse the string representation of the Time Span from the text box...
                     FLoadLimitingAMI.LowerLevelTripDurationAsTimeSpan = DateTime.Parse(txtLowerLevelTripDuration.Get<string>()).TimeOfDay;
@@ -420,7 +421,7 @@ namespace TELLERA.PMU
             try
             {
                 // Update the property value if we are not populating the control...
-                if (!IsPopulating && FLoadLimitingAMI != null)
+                if (!IsPopulating && FLoadLimitingAMI != null && !e.Cancel)
                 {
                     // Parse the string representation of the Time Span from the text box...
                     FLoadLimitingAMI.HigherLevelTripDurationAsTimeSpan = DateTime.Parse(txtHigherLevelTripDuration.Get<string>()).TimeOfDay;
@@ -442,7 +443,7 @@ namespace TELLERA.PMU
             try
             {
                 // Update the property value if we are not populating the control...
-                if (!IsPopulating && FAutoDisconnectAMI != null)
+                if (!IsPopulating && FAutoDisconnectAMI != null && !e.Cancel)
                 {
                     // Parse the string representation of the Time Span from the text box...
                     FAutoDisconnectAMI.DurationAsTimeSpan = DateTime.Parse(txtAutoDisconnectDuration.Get<string>()).TimeOfDay;
@@ -465,7 +466,7 @@ namespace TELLERA.PMU
             try
             {
                 // Update the property value if we are not populating the control...
-                if (!IsPopulating && FAutoDisconnectAMI != null)
+                if (!IsPopulating && FAutoDisconnectAMI != null && !e.Cancel)
                 {
                     // Parse the string representation of the Time Span from the text box...
                     FAutoDisconnectAMI.AutoArmPeriodAsTimeSpan = DateTime.Parse(txtAutoDisconnectAutoArmPeriod.Get<string>()).TimeOfDay;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
@@ -67,6 +68,34 @@ namespace TELLERA.Tests.Pages.Contactor
         Assert.False(EPageTestSetUp.Type(EPageTestSetUp.Control<Control>(lPageEditor, "txtAutoDisconnectAutoArmPeriod"), "00:05:00"));
         Assert.Contains("Time should be between '00:00:00' and '00:04:15'.", lAnswers.Messages);
       }
+    }
+
+    [Fact]
+    public void ADurationThatIsNoTimeIsRefusedAndABlankOneIsTaken()
+    {
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(FDB, ENMeterFamily.AMI, "Bad durations");
+      Control lPageEditor = (Control)EPageTestSetUp.Page(lEditor, ENPageType.Contactor).Editor;
+      EPageTestSetUp.Control<ECCheckedGroupBox>(lPageEditor, "cgbLoadLimitingAMI").Checked = true;
+      EPageTestSetUp.Control<ECCheckedGroupBox>(lPageEditor, "cgbAutoDisconnect").Checked = true;
+      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      {
+        Assert.False(TypeKeys(lPageEditor, "txtLowerLevelTripDuration", "soon"));
+        Assert.False(TypeKeys(lPageEditor, "txtAutoDisconnectDuration", "soon"));
+        Assert.Equal(2, lAnswers.Errors.Count());
+        Assert.True(TypeKeys(lPageEditor, "txtLowerLevelTripDuration", ""));
+      }
+    }
+
+    /// <summary>
+    /// Types over the text as a user does: keys reach the box without its Text setter, which would
+    /// put back the last accepted text before the box is left.
+    /// </summary>
+    private static bool TypeKeys(Control pPageEditor, string pName, string pText)
+    {
+      TextBox lBox = EPageTestSetUp.Control<TextBox>(pPageEditor, pName);
+      lBox.SelectAll();
+      lBox.SelectedText = pText;
+      return EPageTestSetUp.Leave(lBox);
     }
   }
 }
