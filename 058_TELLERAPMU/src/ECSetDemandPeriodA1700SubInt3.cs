@@ -26,11 +26,16 @@ namespace TELLERA.PMU {
         }
         /// <summary>
         /// Reads and writes the shared group value, so a change here is seen by every setting on
-        /// the same group.
+        /// the same group; only a real change marks the item dirty.
         /// </summary>
         public byte DemandPeriodSubIntervals {
             get { return base.Group.DemandPeriod.Value.NumberOfSubIntervals; }
-            set { base.Group.DemandPeriod.Value.NumberOfSubIntervals = value; }
+            set {
+                if (DemandPeriodSubIntervals != value) {
+                    base.Group.DemandPeriod.Value.NumberOfSubIntervals = value;
+                    base.Group.DemandPeriod.SetDirty();
+                }
+            }
         }
         public TELLERA.Base.IESelectionList DemandPeriodSubIntervalsSelections {
             get {
