@@ -263,7 +263,8 @@ namespace TELLERA.PMU
             IEReportSection lSection =  EGScheme.Factory.NewReportSection(ELCustomerRegisters.CustomerRegister1Title);
             pReport.AddSubItem( lSection );
 
-            // Without meter view rights the section shows only the access denied text.
+            // Without customer register view rights the section shows only the access denied
+            // text.
             if( EGPMUSecurity.CanView( ENSecurityItem.CustomerRegisters ) )
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("","");

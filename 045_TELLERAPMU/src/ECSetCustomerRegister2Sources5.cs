@@ -43,8 +43,8 @@ namespace TELLERA.PMU
             IEReportSection lSection = EGScheme.Factory.NewReportSection(ELCustomerRegisters.CustomerRegister2Title);
             pReport.AddSubItem(lSection );
 
-            // Without meter view rights the section title still appears but holds only the access
-            // denied text.
+            // Without customer register view rights the section title still appears but holds
+            // only the access denied text.
             if( EGPMUSecurity.CanView( ENSecurityItem.CustomerRegisters ) )
             {
                 IEReportSettingsTable lTable = EGScheme.Factory.NewReportSettingsTable("","");
