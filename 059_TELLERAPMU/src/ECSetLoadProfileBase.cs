@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using TELLERA.AppFwk;
 using System.Data;
+using System.Globalization;
 
 namespace TELLERA.PMU
 {
@@ -48,7 +49,7 @@ namespace TELLERA.PMU
         /// </summary>
         public DataRow[] GetData(int pChannelIdx, DateTime pStart, DateTime pEnd)
         {
-            return FLoad.Select(string.Format("Unit = {0} AND Date >= {1} AND Date < {2}", FChannels[pChannelIdx], pStart.Date.ToString("#yyyy/MM/dd#"), pEnd.Date.ToString("#yyyy/MM/dd#")));
+            return FLoad.Select(string.Format("Unit = {0} AND Date >= {1} AND Date < {2}", FChannels[pChannelIdx], pStart.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture), pEnd.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture)));
         }
 
         /// <summary>
@@ -56,7 +57,7 @@ namespace TELLERA.PMU
         /// </summary>
         public DataRow[] GetInclusiveData(int pChannelIdx, DateTime pStart, DateTime pEnd)
         {
-            return FLoad.Select(string.Format("Unit = {0} AND Date >= {1} AND Date <= {2}", FChannels[pChannelIdx], pStart.Date.ToString("#yyyy/MM/dd#"), pEnd.Date.ToString("#yyyy/MM/dd#")));
+            return FLoad.Select(string.Format("Unit = {0} AND Date >= {1} AND Date <= {2}", FChannels[pChannelIdx], pStart.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture), pEnd.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture)));
         }
 
         public DataTable GetAllData()
@@ -66,7 +67,7 @@ namespace TELLERA.PMU
 
         public DataRow[] GetAllDataFromDates(DateTime pStart, DateTime pEnd)
         {
-            return FLoad.Select(string.Format("Date >= {0} AND Date < {1}", pStart.Date.ToString("#yyyy/MM/dd#"), pEnd.Date.ToString("#yyyy/MM/dd#")));
+            return FLoad.Select(string.Format("Date >= {0} AND Date < {1}", pStart.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture), pEnd.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture)));
         }
 
         public List<string> GetInfoText(int pChannelIdx, DateTime pStart, DateTime pEnd, string pChannelName)
@@ -196,7 +197,7 @@ namespace TELLERA.PMU
                 // with no rows add nothing.
                 for (DateTime lDate = EarliestDate; lDate <= LatestDate; lDate = lDate.AddDays(1))
                 {
-                    DataRow[] lRows = FLoad.Select(string.Format("Date = {0}", lDate.ToString("#yyyy/MM/dd#")));
+                    DataRow[] lRows = FLoad.Select(string.Format("Date = {0}", lDate.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture)));
                     List<ESLPReport> lLPReport = new List<ESLPReport>();
 
                     foreach (DataRow lRow in lRows)

@@ -101,5 +101,32 @@ namespace TELLERA.Tests.Pages.ReadPages
       Assert.DoesNotContain("1235", lCSV);
       Assert.DoesNotContain("1236", lCSV);
     }
+
+    /// <summary>
+    /// Under a culture of another calendar (Thai: the year 2567 for 2024) the report still finds
+    /// each day's periods.
+    /// </summary>
+    [Fact]
+    public void ReportFindsTheDaysUnderACultureOfAnotherCalendar()
+    {
+      IEReading lReading = Import(Profile("00" + "012346" + "000506"));
+      IEPage lPage = EReadPagesTestSetUp.Page(lReading, ENPageType.LoadProfile);
+
+      IEReport lReport = EGScheme.Factory.NewReport();
+      System.Globalization.CultureInfo lCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+      System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+      try
+      {
+        lPage.PopulateReport(lReport);
+      }
+      finally
+      {
+        System.Threading.Thread.CurrentThread.CurrentCulture = lCulture;
+      }
+      string lFile = Path.Combine(FFolder, "report.csv");
+      using (StreamWriter lWriter = new StreamWriter(lFile))
+        lReport.WriteToCSV(lWriter);
+      Assert.Contains("1234", File.ReadAllText(lFile));
+    }
   }
 }
