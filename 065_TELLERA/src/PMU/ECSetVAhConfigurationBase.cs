@@ -57,7 +57,7 @@ namespace TELLERA.PMU
         /// </summary>
         public override void PopulateReport(IEReportSection pReport)
         {
-            var section = EGScheme.Factory.NewReportSection(ELMeterOptions.VAh1ConfigurationSection);
+            var section = EGScheme.Factory.NewReportSection(Group is ECGroupVAh2Configuration ? ELMeterOptions.VAh2ConfigurationSection : ELMeterOptions.VAh1ConfigurationSection);
             pReport.AddSubItem(section);
 
             if (EGPMUSecurity.CanView(ENSecurityItem.VAhCalculation))

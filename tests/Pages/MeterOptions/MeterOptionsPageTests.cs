@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
+using TELLERA.Tests.Pages.ReadPages;
 using TELLERA.Tests.Pages.Settings;
 using TELLERA.Tests.Schemes;
 using Xunit;
@@ -81,6 +82,32 @@ namespace TELLERA.Tests.Pages.MeterOptions
       }
       IUSchemeEditor lReopened = EPageTestSetUp.OpenConfigScheme(FDB, EPageTestSetUp.Save(lEditor));
       Assert.Contains("300.0 Volts", EPageTestSetUp.Report(lReopened.Scheme, FFolder));
+    }
+
+    /// <summary>
+    /// An A1120 with both VAh registers: each register's calculation is reported under its own
+    /// title.
+    /// </summary>
+    [Fact]
+    public void EachVAhRegisterIsReportedUnderItsOwnTitle()
+    {
+      EPageTestSetUp.Close();
+      EPageTestSetUp.MeterTypeFactory();
+      ECReadPagesTestMeterType lMeterType = new ECReadPagesTestMeterType();
+      lMeterType.SetTypes.Add(ENPMUSetType.VAh1ConfigurationA1120);
+      lMeterType.SetTypes.Add(ENPMUSetType.VAh2ConfigurationA1120);
+      IEDBConnection lDB = EPageTestSetUp.Open(Directory.CreateDirectory(Path.Combine(FFolder, "vah")).FullName, new ECReadPagesTestMeterTypeManager(ENMeterFamily.A112040, lMeterType), "MeterOptions");
+      IUSchemeEditor lEditor = EPageTestSetUp.NewConfigScheme(lDB, ENMeterFamily.A112040, "VAh");
+      Control lPageEditor = EPageTestSetUp.Select(lEditor, ENPageType.MeterOptions);
+      using (EDialogAnswers lAnswers = new EDialogAnswers())
+      {
+        EPageTestSetUp.Control<ECCheckedGroupBox>(lPageEditor, "cgbVAh1Configuration").Checked = true;
+        EPageTestSetUp.Control<ECCheckedGroupBox>(lPageEditor, "cgbVAh2Configuration").Checked = true;
+        EPageTestSetUp.Fail(lAnswers);
+      }
+      string lReport = EPageTestSetUp.Report(lEditor.Scheme, FFolder);
+      Assert.Contains("VAh Calculation", lReport);
+      Assert.Contains("VAh(2) Calculation", lReport);
     }
   }
 }
