@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using TELLERA.AppFwk;
 
@@ -405,8 +406,8 @@ namespace TELLERA.PMU
 				(Int32)FChannels[pChannelIdx].PhaseConfiguration,
 				(Int32)FChannels[pChannelIdx].ValueConfiguration,
 				(Int32)FChannels[pChannelIdx].StorageConfiguration,
-				pStart.Date.ToString("#yyyy/MM/dd#"),
-				pEnd.Date.ToString("#yyyy/MM/dd#")));
+				pStart.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture),
+				pEnd.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture)));
 		}
 
 		/// <summary>
@@ -415,7 +416,7 @@ namespace TELLERA.PMU
 		/// </summary>
 		public DataRow[] GetEventData(DateTime pStart, DateTime pEnd)
 		{
-			return FEvents.Select(string.Format("Timestamp >= {0} AND Timestamp < {1}", pStart.Date.ToString("#yyyy/MM/dd#"), pEnd.Date.ToString("#yyyy/MM/dd#")));
+			return FEvents.Select(string.Format("Timestamp >= {0} AND Timestamp < {1}", pStart.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture), pEnd.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture)));
 		}
 
 		///<summary>
@@ -441,8 +442,8 @@ namespace TELLERA.PMU
 				(Int32)FChannels[pChannelIdx].PhaseConfiguration,
 				(Int32)FChannels[pChannelIdx].ValueConfiguration,
 				(Int32)FChannels[pChannelIdx].StorageConfiguration,
-				pStart.Date.ToString("#yyyy/MM/dd#"),
-				pEnd.Date.ToString("#yyyy/MM/dd#")));
+				pStart.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture),
+				pEnd.Date.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture)));
 
 		}
 
@@ -726,7 +727,7 @@ namespace TELLERA.PMU
 					// rebuilt for each day.
 					reports.Clear();
 
-					foreach (DataRow dataRow in FInstrumentation.Select(string.Format("Date = {0}", currentDate.ToString("#yyyy/MM/dd#"))))
+					foreach (DataRow dataRow in FInstrumentation.Select(string.Format("Date = {0}", currentDate.ToString("#yyyy/MM/dd#", CultureInfo.InvariantCulture))))
 					{
 						TimeSpan startTime = (TimeSpan)dataRow[1];
 

@@ -76,6 +76,31 @@ namespace TELLERA.Tests.Pages.ReadPages
     }
 
     /// <summary>
+    /// Under a culture of another calendar (Thai: the year 2567 for 2024) the report still finds
+    /// each day's periods.
+    /// </summary>
+    [Fact]
+    public void ReportFindsTheDaysUnderACultureOfAnotherCalendar()
+    {
+      string lFile = EReadPagesTestSetUp.WriteResults(FFolder, "IP000004", "000000",
+        "IPD001 " + EReadPagesTestSetUp.AsBlockData(Profile("00" + "00002301" + "00000050")));
+      IEPage lPage = EReadPagesTestSetUp.Page(EReadPagesTestSetUp.ImportReading(FDB, lFile, FForm), ENPageType.InstProfile);
+
+      System.Globalization.CultureInfo lCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+      System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+      string lReport;
+      try
+      {
+        lReport = ReportText(lPage, Path.Combine(FFolder, "report.csv"));
+      }
+      finally
+      {
+        System.Threading.Thread.CurrentThread.CurrentCulture = lCulture;
+      }
+      Assert.Contains("230.1", lReport);
+    }
+
+    /// <summary>
     /// A session that gave no profile leaves the page out of the reading, and the summary then
     /// takes part in it.
     /// </summary>
