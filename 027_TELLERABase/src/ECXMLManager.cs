@@ -264,7 +264,8 @@ namespace TELLERA.Base
             lRec.SetValue("UserID",           1);
             lRec.SetValue("UserName",        "Norvale");
             lRec.SetValue("UserDescription", "Norvale System Admin");
-            lRec.SetValue("Password",        "<DEFAULT_ADMIN_PASSWORD>");
+            // Stored encrypted, as UIChangePassword stores every other password.
+            lRec.SetValue("Password",        ECLib.Encrypt("<DEFAULT_ADMIN_PASSWORD>"));
             lRec.SetValue("Active",           "Y");
             lRec.SetValue("RecordStatus",     "CURRENT");
             lRec.SetValue("DateCreated",      DateTime.Now);
