@@ -50,9 +50,9 @@ namespace TELLERA.Base
             string Result = "";
             if (pItem.Items.Count > 0)
             {
-                // A partial "any" match becomes a single IN list, for example a column matched to
+                // An exact "any" match becomes a single IN list, for example a column matched to
                 // A and B gives col in ('A','B').
-                if (pItem.Type == ENFilter.Partial && pItem.Match == ENMatch.Any)
+                if (pItem.Type == ENFilter.Exact && pItem.Match == ENMatch.Any)
                 {
                     foreach (string Value in pItem.MatchTo)
                     {
