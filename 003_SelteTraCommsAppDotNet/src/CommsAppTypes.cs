@@ -22,14 +22,13 @@ namespace SelteTra.CommsAppDotNet
 			foreach( Process proc in plist)           
 			{
 				// Process.ProcessName has no path and no ".exe", so the match is against
-				// "commsapp". The comparison is case sensitive, so a process reported as
-				// "CommsApp" does not match. If several instances are running, the first match
-				// ends the scan.
+				// "commsapp". The comparison ignores case, so a process reported as "CommsApp"
+				// matches. If several instances are running, the first match ends the scan.
 				// Under Mono the name is read from the live process, so one that ends during the
 				// scan has none and is passed over.
 				try
 				{
-					if (proc.ProcessName=="commsapp")
+					if (string.Equals(proc.ProcessName,"commsapp",StringComparison.OrdinalIgnoreCase))
 					{
 						isRunning=true;
 						break;

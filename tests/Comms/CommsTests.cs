@@ -208,6 +208,36 @@ namespace TELLERA.Tests.Comms
       Assert.StartsWith(ELCommsTest.Achievement("AchievementDLMS0005"), EGComms.Manager.GetAchievementDescription("0005:0000"));
       Assert.Equal(ELCommsTest.Achievement("AchievementUnknown"), EGComms.Manager.GetAchievementDescription("12"));
     }
+
+    /// <summary>
+    /// A comms server already running as "CommsApp" (the name its CommsApp.exe gives it) is
+    /// found, so the program does not start a second one; a copy of sleep stands in for it.
+    /// </summary>
+    [Fact]
+    public void ARunningCommsServerIsFoundUnderItsMixedCaseName()
+    {
+      string lFolder = ECommsDomain.NewFolder();
+      string lServer = Path.Combine(lFolder, "CommsApp");
+      File.Copy("/bin/sleep", lServer);
+      try
+      {
+        using (System.Diagnostics.Process lProcess = System.Diagnostics.Process.Start(lServer, "60"))
+        {
+          try
+          {
+            Assert.True(SelteTra.CommsAppDotNet.CommsAppUtil.IsCommsAppRunning());
+          }
+          finally
+          {
+            lProcess.Kill();
+          }
+        }
+      }
+      finally
+      {
+        ECommsDomain.Delete(lFolder);
+      }
+    }
   }
 
   /// <summary>
