@@ -327,7 +327,7 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A12XX_HA_Q2_LOW:
                         return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * (280) + 268, 4, ENMeterDataType.BCD, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A12XX_HA_Q3_LOW:
-                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * (280) + 272, 4, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * (280) + 272, 4, ENMeterDataType.BCD, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A12XX_HA_Q4_LOW:
                         return EGMeterType.Factory.NewDataMapping("544", pIndices[0] * (280) + 276, 4, ENMeterDataType.BCD, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.FLAG_INITIATE_SEND_HISTORICAL_INFO:

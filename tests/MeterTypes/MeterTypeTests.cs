@@ -297,6 +297,14 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void A1120HistoricalQuadrantTotalsAreAllDecodedAsBCD()
+    {
+      IEMeterType lMeterType = AllFamilies().GetMeterType(ENMeterType.A1120_01_003);
+      foreach (ENPMUItemType lItem in new[] { ENPMUItemType.A12XX_HA_Q1_LOW, ENPMUItemType.A12XX_HA_Q2_LOW, ENPMUItemType.A12XX_HA_Q3_LOW, ENPMUItemType.A12XX_HA_Q4_LOW })
+        Assert.Equal((object)12345678UL, lMeterType.GetDataMapping(lItem, new[] { 1 }, ENCommsMethod.Flag).ConvertFromMeterData(lMeterType, "78563412"));
+    }
+
+    [Fact]
     public void DLMSDefinitionNamesItsAssociationsAndGrantsAccessPerClient()
     {
       ECMDAM10001 lDefinition = new ECMDAM10001();
