@@ -872,7 +872,7 @@ namespace TELLERA.PMU {
                         // The value takes the last seven bytes of the record, at record start + 5
                         // to + 11.
                         return EGMeterType.Factory.NewDataMapping(
-                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 36 + pIndices[2] * 12 + 313, 7, ENMeterDataType.Float, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
+                            "545", pIndices[0] * DAILY_BILLING_SET_SIZE + pIndices[1] * 36 + pIndices[2] * 12 + 313, 7, ENMeterDataType.RawString, ENByteOrder.BigEndian, ENMappingAccess.ReadWrite, pMethod);
                     case ENPMUItemType.ConfigurationData_DailyBilling_Flags:
                         // The flags byte follows the four 36-byte groups (308 + 144 = 452).
                         return EGMeterType.Factory.NewDataMapping(

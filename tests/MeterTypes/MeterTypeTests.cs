@@ -305,6 +305,16 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void A1120Issue04DailyBillingMaxDemandValueIsTheSevenBytesThatEndItsRecord()
+    {
+      IEMeterType lMeterType = ECCheckedMeterTypeManager.Create(EMeterTypeTestSetUp.Capabilities(
+        EMeterTypeTestSetUp.Family(ENMeterFamily.A112040, "IncludeIssue04=\"Y\""))).GetMeterType(ENMeterType.A1120_04_001);
+      // Register 545, each 12-byte record: a 4-byte timestamp, a rate byte and the 7-byte field.
+      IEPMUMapping lMapping = lMeterType.GetDataMapping(ENPMUItemType.ConfigurationData_DailyBilling_MaxDemandValue, new[] { 0, 1, 2 }, ENCommsMethod.Flag);
+      Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7 }, lMapping.ConvertFromMeterData(lMeterType, "01020304050607"));
+    }
+
+    [Fact]
     public void DLMSDefinitionNamesItsAssociationsAndGrantsAccessPerClient()
     {
       ECMDAM10001 lDefinition = new ECMDAM10001();
