@@ -46,9 +46,9 @@ namespace TELLERA.PMU
                             // This uses the same object number as the value above, so a value and
                             // its date time always come from the same object.
                             calcIndex = ((pIndices[0] * 4) + pIndices[1] + 520);
-                            // The date time follows the 8-byte value, in 16 bytes starting at
+                            // The date time follows the 8-byte value, in 4 bytes starting at
                             // offset 8.
-                            return EGMeterType.Factory.NewDataMapping(calcIndex.ToString(), 8, 16, ENMeterDataType.TimeStamp, pMethod);
+                            return EGMeterType.Factory.NewDataMapping(calcIndex.ToString(), 8, 4, ENMeterDataType.TimeStamp, pMethod);
                         }
 
                     case ENPMUItemType.TariffStructure:

@@ -315,6 +315,17 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void A1120Issue02MaxDemandDateTimeIsTheFourByteTimeThatFollowsTheValue()
+    {
+      IEMeterType lMeterType = ECCheckedMeterTypeManager.Create(EMeterTypeTestSetUp.Capabilities(
+        EMeterTypeTestSetUp.Family(ENMeterFamily.A112040, "IncludeIssue02=\"Y\""))).GetMeterType(ENMeterType.A1120_02_001);
+      // Register 526 (indices 1, 2): max demand 1234 in 8 bytes, its time 1600000000, then zeros to its 24 bytes.
+      string lRegister = "00000000000004D2" + "5F5E1000" + new string('0', 24);
+      IEPMUMapping lMapping = lMeterType.GetDataMapping(ENPMUItemType.CumulativeTariff_n_MDIMaxDemandDateTime, new[] { 1, 2 }, ENCommsMethod.DSM);
+      Assert.Equal(new DateTime(2020, 9, 13, 12, 26, 40), lMapping.ConvertFromMeterData(lMeterType, lRegister.Substring(lMapping.Offset * 2, lMapping.Size * 2)));
+    }
+
+    [Fact]
     public void DLMSDefinitionNamesItsAssociationsAndGrantsAccessPerClient()
     {
       ECMDAM10001 lDefinition = new ECMDAM10001();
