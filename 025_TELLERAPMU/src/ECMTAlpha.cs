@@ -964,7 +964,7 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_RateTruncatedMode:
                         return EGMeterType.Factory.NewDataMapping("510", pIndices[0] * 36 + pIndices[1] * SWITCHING_TIME_LENGTH + 4, 1, ENMeterDataType.String, pMethod);
                     case ENPMUItemType.A_RateTruncatedSifter:
-                        return EGMeterType.Factory.NewDataMapping("510", pIndices[0] * 36 + pIndices[1] * SWITCHING_TIME_LENGTH + 5, 7, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+                        return EGMeterType.Factory.NewDataMapping("510", pIndices[0] * 36 + pIndices[1] * SWITCHING_TIME_LENGTH + 5, 7, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                     case ENPMUItemType.A_RatesInDisplayLoop:
                         return EGMeterType.Factory.NewDataMapping("510", 0, 64, ENMeterDataType.Unsigned, pMethod);
                     case ENPMUItemType.A_ProfileLoadedPC:
@@ -1023,7 +1023,7 @@ namespace TELLERA.PMU
                     case ENPMUItemType.A_LoadProfileDWellTimes:
                         if (pIndices[0] < SWITCHING_TIME_LENGTH)
                         {
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * SWITCHING_TIME_LENGTH + 317, 7, ENMeterDataType.Float, ENByteOrder.LittleEndian, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * SWITCHING_TIME_LENGTH + 317, 7, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                         }
                         return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
                     case ENPMUItemType.A_LoadProfileWordSize:

@@ -326,6 +326,14 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void AlphaSevenByteRateAndLoadProfileEntriesReadAsTheirRawBytes()
+    {
+      IEMeterType lMeterType = AllFamilies().GetMeterType(ENMeterType.PPMAlphaVision);
+      foreach (ENPMUItemType lItem in new[] { ENPMUItemType.A_RateTruncatedSifter, ENPMUItemType.A_LoadProfileDWellTimes })
+        Assert.Equal(new byte[] { 7, 6, 5, 4, 3, 2, 1 }, lMeterType.GetDataMapping(lItem, new[] { 1, 1, 2 }, ENCommsMethod.Flag).ConvertFromMeterData(lMeterType, "01020304050607"));
+    }
+
+    [Fact]
     public void DLMSDefinitionNamesItsAssociationsAndGrantsAccessPerClient()
     {
       ECMDAM10001 lDefinition = new ECMDAM10001();
