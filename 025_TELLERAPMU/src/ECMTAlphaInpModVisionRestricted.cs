@@ -87,7 +87,7 @@ namespace TELLERA.PMU
 
                     case ENPMUItemType.VolDemandTimeStamp:
                         if (pIndices[0] < 3)
-                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * 12 + 317, 7, ENMeterDataType.Unsigned, ENByteOrder.LittleEndian, pMethod);
+                            return EGMeterType.Factory.NewDataMapping("543", pIndices[0] * 615 + pIndices[1] * 36 + pIndices[2] * 12 + 317, 7, ENMeterDataType.RawString, ENByteOrder.LittleEndian, pMethod);
                         else
                             return EGMeterType.Factory.NewDataMapping("", 0, 0, ENMeterDataType.None, pMethod);
 

@@ -334,6 +334,14 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void AlphaRestrictedVolDemandTimeStampReadsAsItsSevenRawBytes()
+    {
+      IEMeterType lMeterType = AllFamilies().GetMeterType(ENMeterType.AlphaInpModVisionRestricted);
+      IEPMUMapping lMapping = lMeterType.GetDataMapping(ENPMUItemType.VolDemandTimeStamp, new[] { 0, 1, 2 }, ENCommsMethod.DSM);
+      Assert.Equal(new byte[] { 7, 6, 5, 4, 3, 2, 1 }, lMapping.ConvertFromMeterData(lMeterType, "01020304050607"));
+    }
+
+    [Fact]
     public void DLMSDefinitionNamesItsAssociationsAndGrantsAccessPerClient()
     {
       ECMDAM10001 lDefinition = new ECMDAM10001();
