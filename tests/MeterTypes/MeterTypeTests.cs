@@ -307,8 +307,7 @@ namespace TELLERA.Tests.MeterTypes
     [Fact]
     public void A1120Issue04DailyBillingMaxDemandValueIsTheSevenBytesThatEndItsRecord()
     {
-      IEMeterType lMeterType = ECCheckedMeterTypeManager.Create(EMeterTypeTestSetUp.Capabilities(
-        EMeterTypeTestSetUp.Family(ENMeterFamily.A112040, "IncludeIssue04=\"Y\""))).GetMeterType(ENMeterType.A1120_04_001);
+      IEMeterType lMeterType = A112040MeterType("IncludeIssue04=\"Y\"", ENMeterType.A1120_04_001);
       // Register 545, each 12-byte record: a 4-byte timestamp, a rate byte and the 7-byte field.
       IEPMUMapping lMapping = lMeterType.GetDataMapping(ENPMUItemType.ConfigurationData_DailyBilling_MaxDemandValue, new[] { 0, 1, 2 }, ENCommsMethod.Flag);
       Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7 }, lMapping.ConvertFromMeterData(lMeterType, "01020304050607"));
@@ -317,8 +316,7 @@ namespace TELLERA.Tests.MeterTypes
     [Fact]
     public void A1120Issue02MaxDemandDateTimeIsTheFourByteTimeThatFollowsTheValue()
     {
-      IEMeterType lMeterType = ECCheckedMeterTypeManager.Create(EMeterTypeTestSetUp.Capabilities(
-        EMeterTypeTestSetUp.Family(ENMeterFamily.A112040, "IncludeIssue02=\"Y\""))).GetMeterType(ENMeterType.A1120_02_001);
+      IEMeterType lMeterType = A112040MeterType("IncludeIssue02=\"Y\"", ENMeterType.A1120_02_001);
       // Register 526 (indices 1, 2): max demand 1234 in 8 bytes, its time 1600000000, then zeros to its 24 bytes.
       string lRegister = "00000000000004D2" + "5F5E1000" + new string('0', 24);
       IEPMUMapping lMapping = lMeterType.GetDataMapping(ENPMUItemType.CumulativeTariff_n_MDIMaxDemandDateTime, new[] { 1, 2 }, ENCommsMethod.DSM);
