@@ -10,7 +10,7 @@ namespace TELLERA.PMU
 	{
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.ALPHA_PLUS_TIERS;
+			return ENMeterType.A1120_A1_002;
 		}
 		protected override IESignOn[] CompatibleSignOns
 		{
