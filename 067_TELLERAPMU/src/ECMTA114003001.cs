@@ -16,7 +16,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.C114003;
+            return ENMeterType.A1140_03_001;
         }
 
         protected override IESignOn[] CompatibleSignOns
