@@ -16,7 +16,7 @@ namespace TELLERA.PMU
     {
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.C114004;
+            return ENMeterType.A1140_04_001;
         }
 
         protected override IESignOn[] CompatibleSignOns
