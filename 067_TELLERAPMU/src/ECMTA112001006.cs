@@ -53,7 +53,7 @@ namespace TELLERA.PMU
 
         public override ENMeterType GetMeterType()
         {
-            return ENMeterType.C112;
+            return ENMeterType.A1120_01_006;
         }
 
         /// <summary>

@@ -12,13 +12,13 @@ namespace TELLERA.PMU
         /// <summary>
         /// This is a unique type name for the meter.
         /// This method defines this object as the model
-        /// to control the A1140 + MTC02002004 meter.
+        /// to control the A1120 04 002 meter.
         /// </summary>
         /// <returns></returns>
         public override ENMeterType GetMeterType()
         {
             // This value must stay unique to this class, since it identifies the model.
-            return ENMeterType.A1140MTC02002004;
+            return ENMeterType.A1120_04_002;
         }
 
         /// <summary>

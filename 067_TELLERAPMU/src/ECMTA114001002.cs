@@ -10,7 +10,7 @@ namespace TELLERA.PMU
 	{
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.ALPHA_PLUS_PLUS_SINGLE_PHASE_IDX_RESIDENTIAL;
+			return ENMeterType.A1140_01_002;
 		}
 		protected override IESignOn[] CompatibleSignOns
 		{

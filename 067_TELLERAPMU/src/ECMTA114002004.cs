@@ -10,7 +10,7 @@ namespace TELLERA.PMU
 	{
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.ALPHA_PLUS_PLUS_PLUS_SINGLE_PHASE_RESIDENTIAL_UTIL;
+			return ENMeterType.A1140_02_004;
 		}
 		protected override IESignOn[] CompatibleSignOns
 		{

@@ -10,7 +10,7 @@ namespace TELLERA.PMU
 	{
 		public override ENMeterType GetMeterType()
 		{
-			return ENMeterType.ALPHA_PLUS_PLUS_PLUS_THREE_PHASE_4W_WYE;
+			return ENMeterType.A1140_03_005;
 		}
 		protected override IESignOn[] CompatibleSignOns
 		{
