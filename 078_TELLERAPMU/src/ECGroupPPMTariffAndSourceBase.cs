@@ -44,6 +44,8 @@ namespace TELLERA.PMU
         /// </summary>
         protected override void InitialiseDataItems()
         {
+            base.InitialiseDataItems();
+
             FRateRegisterAllocationFromImportkWh = EGScheme.Factory.NewDataItem<byte>(TranslateDataItem(ENPMUItemType.TRSB_RATE_REG_ALLOC_IMP_KWH), DEF_ALLOCATION);
             DataItems.Add(FRateRegisterAllocationFromImportkWh);
             FRateRegisterAllocationFromExportkWh = EGScheme.Factory.NewDataItem<byte>(TranslateDataItem(ENPMUItemType.TRSB_RATE_REG_ALLOC_EXP_KWH), DEF_ALLOCATION);
