@@ -39,6 +39,8 @@ namespace TELLERA.PMU
         /* Protected */
         protected override void InitialiseDataItems()
         {
+            base.InitialiseDataItems();
+
             // Add Tariff Allocation items
             FRateRegisterAllocationFromImportkWh = EGScheme.Factory.NewDataItem<byte>(TranslateDataItem(ENPMUItemType.RateRegisterAllocationFromImportkWh), DEF_ALLOCATION);
             // Each item must be added to DataItems as well as kept in its field. Without the add,
