@@ -450,6 +450,7 @@ namespace TELLERA.PMU
 
         if (SchemeErrorList.Count > 0)
           {
+          HadError();
           String SchemeErrors = SchemeErrorList.Aggregate("", (pResult, pErrorText) => pResult + "   - " + pErrorText + "\n");
           if (IsDone)
             SchemeErrors += "\n" + ELSchemeManager.UserCancelledScan;
@@ -529,7 +530,6 @@ namespace TELLERA.PMU
                 switch (Task.FileType)
                   {
                   case ENScanFileType.SchemeExport:
-                    HadError();
                     ScanSchemeExportFile(DB);
                     break;
 

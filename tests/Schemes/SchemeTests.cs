@@ -215,6 +215,23 @@ namespace TELLERA.Tests.Schemes
       Assert.Equal("5678", ESchemeTestSetUp.TestPage(ESchemeTestSetUp.LoadWriteScheme(FDB, lImported)).Group.Value.Value);
     }
 
+    /// <summary>
+    /// An export file whose schemes all import is not marked as having had an error.
+    /// </summary>
+    [Fact]
+    public void CleanImportOfAnExportFileHasNoError()
+    {
+      IESchemeTreeItem lItem = ESchemeTestSetUp.NewWriteScheme(FDB, SchemeFolder, "Exported", "5678");
+      string lFile = Path.Combine(FFolder, "Exported.ssxp");
+      using (new EDialogAnswers(pFileName: lFile))
+      {
+        ESchemeTestSetUp.LoadWriteScheme(FDB, lItem).Export();
+        EGScheme.Manager.Import();
+      }
+      Form lProgress = Application.OpenForms.Cast<Form>().Single(pForm => pForm.GetType().Name == "UIScanProgress");
+      Assert.False((bool)lProgress.GetType().GetField("FHadError", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lProgress));
+    }
+
     [Fact]
     public void ReportOfASchemeHoldsItsPagesValues()
     {
