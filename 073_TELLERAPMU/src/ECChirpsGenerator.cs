@@ -845,8 +845,8 @@ namespace TELLERA.PMU
                     if (lBlock is IEConditionalFLAGData)
                     {
                         // Every condition on a block must pass for the block's data to be written.
-                        // Equal jumps on a match to the next condition, or to @COK after the last
-                        // one, and otherwise jumps to @NCN. NotEqual jumps to @NCN on a match.
+                        // Equal jumps to @NCN on a mismatch and otherwise goes on to the next
+                        // condition, or to @COK after the last one. NotEqual jumps to @NCN on a match.
                         if ((lBlock as IEConditionalFLAGData).Conditions.Count > 0)
                         {
 
@@ -891,11 +891,7 @@ namespace TELLERA.PMU
                                 switch (lCondition.Operator)
                                 {
                                     case ENConditionOperator.Equal:
-                                        // The jump to @COK lands only at the end of all
-                                        // conditions. A middle Equal that matches skips any
-                                        // conditions after it.
-                                        pWriter.WriteLine("\tCOG054EQG051GO@COK" + pConditionCounter.ToString("0000"));
-                                        pWriter.WriteLine("\tGO@NCN" + pConditionCounter.ToString("0000"));
+                                        pWriter.WriteLine("\tCOG054NEG051GO@NCN" + pConditionCounter.ToString("0000"));
                                         break;
 
                                     case ENConditionOperator.NotEqual:

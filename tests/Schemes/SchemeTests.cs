@@ -278,6 +278,35 @@ namespace TELLERA.Tests.Schemes
     }
 
     /// <summary>
+    /// The write script (written by pGenerator's DoWriteScript) of a block under an Equal and then
+    /// a NotEqual condition, its lines that jump.
+    /// </summary>
+    private static string[] ConditionalWriteJumps(IECodeGenerator pGenerator)
+    {
+      IEFLAGDataConditionList lConditions = EGScheme.Factory.NewFLAGDataConditionList();
+      lConditions.Add(EGScheme.Factory.NewFLAGDataCondition("795", 2, ENCommsMethod.Flag, "12", "FF", ENConditionOperator.Equal));
+      lConditions.Add(EGScheme.Factory.NewFLAGDataCondition("795", 3, ENCommsMethod.Flag, "34", "FF", ENConditionOperator.NotEqual));
+      IEFLAGDataSet lSet = EGScheme.Factory.NewFLAGDataSet(0);
+      lSet.Blocks.Add(EGScheme.Factory.NewFLAGData("795", 1, ENCommsMethod.Flag, "ABCD", "FFFF", lConditions, 0, 0));
+      IEFLAGDataSetList lWrites = EGScheme.Factory.NewFLAGDataSetList();
+      lWrites.Add(lSet);
+      StringWriter lScript = new StringWriter();
+      pGenerator.GetType().GetMethod("DoWriteScript", BindingFlags.NonPublic | BindingFlags.Instance)
+        .Invoke(pGenerator, new object[] { ENSchemeType.Write, lScript, EGScheme.Factory.NewFLAGDataSetList(), lWrites, 0, 0, 0, 0 });
+      return lScript.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None)
+        .Where(pLine => pLine.StartsWith("\tCO") || pLine.StartsWith("\tGO") || pLine.StartsWith("\tJ")).ToArray();
+    }
+
+    /// <summary>
+    /// Each condition of a block skips its write when it fails; a met Equal goes on to the next.
+    /// </summary>
+    [Fact]
+    public void ChirpsWriteChecksEveryConditionOfABlock()
+    {
+      Assert.Equal(new[] { "\tCOG054NEG051GO@NCN0000", "\tCOG054EQG051GO@NCN0000" }, ConditionalWriteJumps(EGScheme.Factory.NewChirpsGenerator()));
+    }
+
+    /// <summary>
     /// The scripts that need no connection settings are written to the chosen files.
     /// </summary>
     [Fact]
