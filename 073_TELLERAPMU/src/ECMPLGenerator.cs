@@ -1125,8 +1125,7 @@ namespace TELLERA.PMU
                                 switch (lCondition.Operator)
                                 {
                                     case ENConditionOperator.Equal:
-                                        pWriter.WriteLine("\tJeq \"COND" + pConditionCounter.ToString("0000") + "\"");
-                                        pWriter.WriteLine("\tJa \"NOTCOND" + pConditionCounter.ToString("0000") + "\"");
+                                        pWriter.WriteLine("\tJne \"NOTCOND" + pConditionCounter.ToString("0000") + "\"");
                                         break;
                                     case ENConditionOperator.NotEqual:
                                         pWriter.WriteLine("\tJeq \"NOTCOND" + pConditionCounter.ToString("0000") + "\"");

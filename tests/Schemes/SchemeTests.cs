@@ -306,6 +306,12 @@ namespace TELLERA.Tests.Schemes
       Assert.Equal(new[] { "\tCOG054NEG051GO@NCN0000", "\tCOG054EQG051GO@NCN0000" }, ConditionalWriteJumps(EGScheme.Factory.NewChirpsGenerator()));
     }
 
+    [Fact]
+    public void MPLWriteChecksEveryConditionOfABlock()
+    {
+      Assert.Equal(new[] { "\tJne \"NOTCOND0000\"", "\tJeq \"NOTCOND0000\"" }, ConditionalWriteJumps(EGScheme.Factory.NewMPLGenerator()));
+    }
+
     /// <summary>
     /// The scripts that need no connection settings are written to the chosen files.
     /// </summary>
