@@ -309,7 +309,7 @@ namespace TELLERA.PMU
                                 return listEntries;
 		                    case 10:
                                 IEDLMSModelArray listPairs = EGCommsCommon.NewDLMSModelArray(0, 20);
-                                for (int i = 0; i < 16; i++)
+                                for (int i = 0; i < 20; i++)
                                 {
                                     IEDLMSModelStructure pairModel = EGCommsCommon.NewDLMSModelStructure();
                                     // Each pair numbers its two items 2i+1 and 2i+2.

@@ -366,6 +366,16 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void AM540SnapshotHighestHarmonicsTakeAsManyEntriesAsTheArrayAllows()
+    {
+      IEDLMSModelArray lModel = (IEDLMSModelArray)new ECMDAM540ELTATIASinglePhase().GetDLMSAttributeModel(new ESElement("00001D0200FF", 10, 0));
+      IEDLMSModelArray lReading = EGCommsCommon.NewDLMSModelArray(0, 20);
+      for (int i = 0; i < 20; i++)
+        lReading.Items.Add(lModel.Items[0].Copy());
+      Assert.True(lModel.PopulateFrom(lReading));
+    }
+
+    [Fact]
     public void HubDefinitionsListEachEventLogObjectOnce()
     {
       foreach (ECDLMSLNDeviceDefinition lDefinition in new ECDLMSLNDeviceDefinition[] { new AM110RHub01Meter(), new Am110RHub02Meter() })
