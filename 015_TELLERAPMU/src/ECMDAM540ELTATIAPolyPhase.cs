@@ -182,7 +182,7 @@ namespace TELLERA.PMU
 						   return m_array574082854by_kal_masks;
 					   case 10: // by_snapshot_highest_harmonic : array snapshot_highest_harmonic
 						   IEDLMSModelArray m_array581080000by_snapshot_highest_harmonic = EGCommsCommon.NewDLMSModelArray(0, 20, false);
-						   for (int i = 0; i < 16; i++)
+						   for (int i = 0; i < 20; i++)
 						   {
 							   IEDLMSModelStructure dlmsStruct581080964by_snapshot_highest_harmonic = EGCommsCommon.NewDLMSModelStructure();
 							   dlmsStruct581080964by_snapshot_highest_harmonic.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 2 + 1))); // w_number_harmonic : long-unsigned
