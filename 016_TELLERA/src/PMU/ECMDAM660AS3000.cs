@@ -201,7 +201,7 @@ namespace TELLERA.PMU
                                         return array; 
                             case 10:
                                      array = EGCommsCommon.NewDLMSModelArray(0, 20);
-                                        for (int i = 0; i < 16; i++)
+                                        for (int i = 0; i < 20; i++)
                                         {
                                             structure = EGCommsCommon.NewDLMSModelStructure();
                                             structure.Items.Add(EGCommsCommon.NewDLMSModelUnsigned16((uint)(i * 2 + 1)));
