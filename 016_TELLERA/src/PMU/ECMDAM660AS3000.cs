@@ -61,7 +61,7 @@ namespace TELLERA.PMU
                         case 10:
                                  return EGCommsCommon.NewDLMSModelUnsigned16(1);                         
                         case 11:
-                            array = EGCommsCommon.NewDLMSModelArray(0, 4);
+                            array = EGCommsCommon.NewDLMSModelArray(0, 20);
                                 for (int i = 0; i < 20; i++)
                                 {
                                     structure = EGCommsCommon.NewDLMSModelStructure();
