@@ -250,10 +250,10 @@ namespace TELLERA.Base
                             DoSubSave();
                         }
                     }
-                    if (lStartedTransaction)
-                    {
-                        EGStorage.Manager.Commit();
-                    }
+                }
+                if (lStartedTransaction)
+                {
+                    EGStorage.Manager.Commit();
                 }
             }
             catch (EXStorageException)
