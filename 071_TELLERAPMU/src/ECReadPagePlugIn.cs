@@ -166,18 +166,14 @@ namespace TELLERA.PMU
                             EGFwk.Factory.NewDBColumn("ReadScheme", "DLMSLoadProfile4DateTo", ENDBDataType.Date, false, false)
                         }, "IsIncluded");
                     break;
-                // In this step HistoricalFinancialFrom is stored as an int and
-                // HistoricalFinancialSets as a DateTime, while the matching columns in steps 11
-                // and 12 use the other types. Code that reads or writes these columns has to use
-                // the types declared here.
                 case 10:
                     pDB.AddColumns("ReadScheme",
                         new List<IEDBColumn>
                         {
                             EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialRead", ENDBDataType.Integer, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialFrom", ENDBDataType.Integer, false, false),
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialFrom", ENDBDataType.Date, false, false),
                             EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialTo", ENDBDataType.Date, false, false),
-                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialSets", ENDBDataType.Date, false, false)
+                            EGFwk.Factory.NewDBColumn("ReadScheme", "HistoricalFinancialSets", ENDBDataType.Integer, false, false)
                         }, "IsIncluded");
                     break;
                 case 11:

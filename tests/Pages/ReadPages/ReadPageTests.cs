@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -95,6 +96,25 @@ namespace TELLERA.Tests.Pages.ReadPages
       IEReadScheme lRead = Reload(lItem);
       Assert.False(EReadPagesTestSetUp.Find<ECCheckedGroupBox>(OpenEditor(lRead), "cgbLoadProfile").Checked);
       Assert.False(EReadPagesTestSetUp.Page(lRead, ENPageType.LoadProfile).IsIncluded);
+    }
+
+    /// <summary>
+    /// A read rules table that schema step 10 brought up (an older database, upgraded) keeps a
+    /// historical financial set count and start month.
+    /// </summary>
+    [Fact]
+    public void HistoricalFinancialSetsAndStartAreKeptInAnUpgradedDatabase()
+    {
+      FDB.DropTable("ReadScheme");
+      FDB.CreateTable("ReadScheme", new List<IEDBColumn> { EGFwk.Factory.NewDBColumn("ReadScheme", "GroupID", ENDBDataType.Integer, true, false),
+        EGFwk.Factory.NewDBColumn("ReadScheme", "PageID", ENDBDataType.Integer, false, false), EGFwk.Factory.NewDBColumn("ReadScheme", "IsIncluded", ENDBDataType.Boolean, false, false) });
+      EReadPagesTestSetUp.PlugIn(ENPageType.Read).UpgradeOldStyleSchemaTo(FDB, 10);
+      DateTime lFrom = new DateTime(2024, 3, 1);
+      FDB.Insert("ReadScheme", new[] { "GroupID", "PageID", "IsIncluded", "HistoricalFinancialSets", "HistoricalFinancialFrom" }, new object[] { 1, 1, true, 3, lFrom });
+
+      IEDBResult lRow = FDB.GetDataSet("SELECT HistoricalFinancialSets, HistoricalFinancialFrom FROM ReadScheme").Single();
+      Assert.Equal(3, lRow.GetValue("HistoricalFinancialSets", 0));
+      Assert.Equal(lFrom, lRow.GetValue("HistoricalFinancialFrom", DateTime.MinValue));
     }
   }
 }
