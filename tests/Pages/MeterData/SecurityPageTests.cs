@@ -61,4 +61,26 @@ namespace TELLERA.Tests.Pages.MeterData
       Assert.DoesNotContain(lPage, lReading.PagesRead);
     }
   }
+
+  /// <summary>
+  /// The Security page (Security.sspg) of an A1700 (China): the event times of a reading.
+  /// </summary>
+  public class SecurityA1700PageTests : EMeterDataPageTests
+  {
+    public SecurityA1700PageTests() : base(ENMeterFamily.Alpha, ENPMUSetType.SecurityA1700China) { }
+
+    [Fact]
+    public void ReadingKeepsAPhaseFailureTimeBeyondSixteenBits()
+    {
+      IEReading lReading = ImportReading(Results(ENPageType.Security, new Dictionary<Tuple<ENPMUItemType, string>, object>
+      {
+        { Item(ENPMUItemType.WS_SECURITY_A1700_PHASE_A_FAILURE_TIME), 100000u },
+      }));
+
+      IEPage lPage = EReadPagesTestSetUp.Page(lReading, ENPageType.Security);
+      IEPMUItem<uint> lTime = lPage.Groups.Cast<IEPMUGroup>().Single().BestSet.DataItems.OfType<IEPMUItem<uint>>()
+        .Single(pItem => pItem.ItemType == ENPMUItemType.WS_SECURITY_A1700_PHASE_A_FAILURE_TIME);
+      Assert.Equal(100000u, lTime.Value);
+    }
+  }
 }
