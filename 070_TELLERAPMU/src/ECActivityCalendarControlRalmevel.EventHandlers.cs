@@ -49,13 +49,13 @@ namespace TELLERA.PMU
 
         private void btnDeleteDayProfile_Click(object sender, EventArgs eArgs)
         {
-            // get the selected cell
-            int selectedRowIndex = dgvDayProfiles.SelectedRows[0].Index;
-            IEDayProfile dayToDelete = dgvDayProfiles[0, selectedRowIndex].Tag as IEDayProfile;
-            int selectedCellIndex = FActivityCalendar.Group.DayProfiles.IndexOf(dayToDelete);
-
             if (dgvDayProfiles.SelectedRows.Count > 0)
             {
+                // get the selected cell
+                int selectedRowIndex = dgvDayProfiles.SelectedRows[0].Index;
+                IEDayProfile dayToDelete = dgvDayProfiles[0, selectedRowIndex].Tag as IEDayProfile;
+                int selectedCellIndex = FActivityCalendar.Group.DayProfiles.IndexOf(dayToDelete);
+
                 // if the day is included in a week profile, we don't allow deletion
                 IEWeekProfile week = FActivityCalendar.Group.WeekProfiles.FirstOrDefault(
                                                     pWeekProfiles => pWeekProfiles.IsActive && (pWeekProfiles.Monday == dayToDelete.DayID
