@@ -492,7 +492,7 @@ namespace TELLERA.PMU
         {
             // The Advanced button is enabled by the first click in the month view, unless the
             // editor is read-only.
-            SetState(btnAdvanced, !IsReadOnly);
+            SetState(btnAdvanced, IsReadOnly);
             FCODDragging = true;
             FCODStartRowIndex = e.RowIndex;
             ChangeCODMonthCell(e.RowIndex, e.ColumnIndex);
