@@ -54,9 +54,9 @@ namespace TELLERA.PMU
                     // Each key read here must exist, or the dictionary indexer throws
                     // KeyNotFoundException.
                     vPageID = EDPage.ImportFromV2(DB, PageType, vAttributes["name"]);
-                    // The date attribute is a number parsed with double.Parse under the current
+                    // The date attribute is a number parsed with double.Parse in the invariant
                     // culture, then converted by ConvertDelphi1ToDateTime.
-                    DateTime vChangeOver = ConvertDelphi1ToDateTime(double.Parse(vAttributes["date"]));
+                    DateTime vChangeOver = ConvertDelphi1ToDateTime(double.Parse(vAttributes["date"], System.Globalization.CultureInfo.InvariantCulture));
                     // A one-off action date. Only year through minute are copied, so seconds are
                     // dropped.
                     IE32BitActionDate vActionDate = EGMeterType.Factory.New32BitActionDate(ENActionDateRepeatInterval.Absolute);

@@ -127,8 +127,8 @@ namespace TELLERA.PMU
 
 							// Scaling and offset are kept in thousandths, truncated by the cast;
 							// e.g. 1.5 becomes 1500.
-							aInputs[idx].Factor = (uint)(double.Parse(aInpSrc["scaling"]) * 1000);
-							aInputs[idx].Offset = (ulong)(double.Parse(aInpSrc["offsetval"]) * 1000);
+							aInputs[idx].Factor = (uint)(double.Parse(aInpSrc["scaling"], System.Globalization.CultureInfo.InvariantCulture) * 1000);
+							aInputs[idx].Offset = (ulong)(double.Parse(aInpSrc["offsetval"], System.Globalization.CultureInfo.InvariantCulture) * 1000);
 							aInputs[idx].OffsetEnabled = (aInpSrc["useoffset"].ToLower() == "true");
 							aInputs[idx].Units = aInpSrc["units"];
 

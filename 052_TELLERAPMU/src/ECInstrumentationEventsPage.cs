@@ -110,12 +110,12 @@ namespace TELLERA.PMU
                         {
                             Dictionary<String, String> lGroupNodeAttributes = EGScheme.Manager.GetNodeAttributes(lGroupNode);
                             Byte lValue = Byte.Parse(lGroupNodeAttributes["val"]);
-                            Single lUpperBor = Single.Parse(lGroupNodeAttributes["upperbor"]);
+                            Single lUpperBor = Single.Parse(lGroupNodeAttributes["upperbor"], System.Globalization.CultureInfo.InvariantCulture);
                             // An inactive upper border is stored as 1e30 instead of the parsed
                             // value, and an inactive lower border as -1e30.
                             if (lGroupNodeAttributes["upbact"].ToLower() != "true")
                                 lUpperBor = 1e30f;
-                            Single lLowerBor = Single.Parse(lGroupNodeAttributes["lowerbor"]);
+                            Single lLowerBor = Single.Parse(lGroupNodeAttributes["lowerbor"], System.Globalization.CultureInfo.InvariantCulture);
                             if (lGroupNodeAttributes["lobact"].ToLower() != "true")
                                 lLowerBor = -1e30f;
                             // The low four bits of val and bit 0x10 are passed separately, and a

@@ -90,7 +90,7 @@ namespace TELLERA.PMU {
                                     Dictionary<string, string> xCAttributes = EGScheme.Manager.GetNodeAttributes(xCvNode);
                                     ECInstrumentationProfileValueV2 xValue = new ECInstrumentationProfileValueV2(
                                         byte.Parse(xCAttributes["chanidx"]),
-                                        double.Parse(xCAttributes["value"]),
+                                        double.Parse(xCAttributes["value"], System.Globalization.CultureInfo.InvariantCulture),
                                         int.Parse(xCAttributes["quad"]),
                                         xCAttributes["unitdesc"]
                                     );
@@ -114,7 +114,7 @@ namespace TELLERA.PMU {
                                     Dictionary<string, string> xCAttributes = EGScheme.Manager.GetNodeAttributes(xCvNode);
                                     ECInstrumentationProfileValueV2 xValue = new ECInstrumentationProfileValueV2(
                                         byte.Parse(xCAttributes["chanidx"]),
-                                        double.Parse(xCAttributes["value"]),
+                                        double.Parse(xCAttributes["value"], System.Globalization.CultureInfo.InvariantCulture),
                                         int.Parse(xCAttributes["quad"]),
                                         xCAttributes["unitdesc"]
                                     );

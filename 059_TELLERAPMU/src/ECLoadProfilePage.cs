@@ -111,7 +111,7 @@ namespace TELLERA.PMU
                             foreach (XmlNode valueNode in dayNode.ChildNodes)
                             {
                                 Dictionary<string, string> valueAttrs = EGScheme.Manager.GetNodeAttributes(valueNode);
-                                ECLPValueV2 value = new ECLPValueV2(byte.Parse(valueAttrs["chanidx"]), double.Parse(valueAttrs["value"]));
+                                ECLPValueV2 value = new ECLPValueV2(byte.Parse(valueAttrs["chanidx"]), double.Parse(valueAttrs["value"], System.Globalization.CultureInfo.InvariantCulture));
                                 period.Values.Add(value);
                             }
                         }

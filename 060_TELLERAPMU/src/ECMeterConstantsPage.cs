@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using TELLERA.AppFwk;
 
@@ -76,9 +77,9 @@ namespace TELLERA.PMU
                         // The one "cterror" value fills all three error slots. It is scaled by 100
                         // and truncated to Int16, so 0.25 gives 25 and 0.257 also gives 25.
                         EDGroupCTError.ImportFromV2(base.DB, PageID, props["doerrors"].ToLower() == "true",
-                                                    (Int16)((decimal)double.Parse(props["cterror"]) * 100),
-                                                    (Int16)((decimal)double.Parse(props["cterror"]) * 100),
-                                                    (Int16)((decimal)double.Parse(props["cterror"]) * 100));
+                                                    (Int16)((decimal)double.Parse(props["cterror"], CultureInfo.InvariantCulture) * 100),
+                                                    (Int16)((decimal)double.Parse(props["cterror"], CultureInfo.InvariantCulture) * 100),
+                                                    (Int16)((decimal)double.Parse(props["cterror"], CultureInfo.InvariantCulture) * 100));
 
 
                         EDGroupCTRatioDisplay.ImportFromV2(base.DB, PageID, props["asregcat"].ToLower() == "true", props["directvolt"].ToLower() == "true");
@@ -104,8 +105,8 @@ namespace TELLERA.PMU
                             // The text is parsed as float and then truncated to UInt32, so "100.5"
                             // gives 100. There is no empty-string guard here, unlike the voltage
                             // values.
-                            cPrimary = (UInt32)float.Parse(props["cprimary"]);
-                            cSecondary = (UInt32)float.Parse(props["csecondary"]);
+                            cPrimary = (UInt32)float.Parse(props["cprimary"], CultureInfo.InvariantCulture);
+                            cSecondary = (UInt32)float.Parse(props["csecondary"], CultureInfo.InvariantCulture);
                         }
 
                         UInt32 vPrimary;
@@ -122,12 +123,12 @@ namespace TELLERA.PMU
                             // empty and explicit 0 into 110.
                             if (props["vprimary"] != "")
                             {
-                                vPrimary = (UInt32)float.Parse(props["vprimary"]);
+                                vPrimary = (UInt32)float.Parse(props["vprimary"], CultureInfo.InvariantCulture);
                             }
                             vSecondary = 0;
                             if (props["vsecondary"] != "")
                             {
-                                vSecondary = (UInt32)float.Parse(props["vsecondary"]);
+                                vSecondary = (UInt32)float.Parse(props["vsecondary"], CultureInfo.InvariantCulture);
                             }
                             if (vPrimary == 0)
                             {
@@ -151,9 +152,9 @@ namespace TELLERA.PMU
                         // The A1700 errors stay unscaled doubles. "cterror" fills the first three
                         // slots and "vterror" the last three.
                         EDGroupCTErrorA1700.ImportFromV2(base.DB, PageID, props["doerrors"].ToLower() == "true",
-                                                        Double.Parse(props["cterror"]), Double.Parse(props["cterror"]),
-                                                        Double.Parse(props["cterror"]), Double.Parse(props["vterror"]),
-                                                        Double.Parse(props["vterror"]), Double.Parse(props["vterror"]));
+                                                        Double.Parse(props["cterror"], CultureInfo.InvariantCulture), Double.Parse(props["cterror"], CultureInfo.InvariantCulture),
+                                                        Double.Parse(props["cterror"], CultureInfo.InvariantCulture), Double.Parse(props["vterror"], CultureInfo.InvariantCulture),
+                                                        Double.Parse(props["vterror"], CultureInfo.InvariantCulture), Double.Parse(props["vterror"], CultureInfo.InvariantCulture));
 
                         Boolean isWholeCurrent = (props["wholecurre"].ToLower() == "true");
                         Boolean isDirectVoltage = (props["directvolt"].ToLower() == "true");
@@ -169,8 +170,8 @@ namespace TELLERA.PMU
                         }
                         else
                         {
-                            cPrimary = (UInt32)float.Parse(props["cprimary"]);
-                            cSecondary = (UInt32)float.Parse(props["csecondary"]);
+                            cPrimary = (UInt32)float.Parse(props["cprimary"], CultureInfo.InvariantCulture);
+                            cSecondary = (UInt32)float.Parse(props["csecondary"], CultureInfo.InvariantCulture);
                         }
 
                         UInt32 vPrimary;
@@ -185,12 +186,12 @@ namespace TELLERA.PMU
                             vPrimary = 0;
                             if (props["vprimary"] != "")
                             {
-                                vPrimary = (UInt32)float.Parse(props["vprimary"]);
+                                vPrimary = (UInt32)float.Parse(props["vprimary"], CultureInfo.InvariantCulture);
                             }
                             vSecondary = 0;
                             if (props["vsecondary"] != "")
                             {
-                                vSecondary = (UInt32)float.Parse(props["vsecondary"]);
+                                vSecondary = (UInt32)float.Parse(props["vsecondary"], CultureInfo.InvariantCulture);
                             }
                             if (vPrimary == 0)
                             {

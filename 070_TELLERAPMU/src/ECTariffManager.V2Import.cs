@@ -292,7 +292,7 @@ namespace TELLERA.PMU
                                     if (lExclusionDateNode.Name.ToLower() == "exdate")
                                     {
                                         Dictionary<string, string> lExclusionDateAttributes = EGScheme.Manager.GetNodeAttributes(lExclusionDateNode);
-                                        DateTime lExDate = EGScheme.Manager.ConvertDelphi1ToDateTime(Double.Parse(lExclusionDateAttributes["date"]));
+                                        DateTime lExDate = EGScheme.Manager.ConvertDelphi1ToDateTime(Double.Parse(lExclusionDateAttributes["date"], System.Globalization.CultureInfo.InvariantCulture));
                                         IE16BitActionDate lV3Date = null;
 
                                         // A dateformat other than 0, 1 or 2 leaves lV3Date null,

@@ -380,7 +380,7 @@ namespace TELLERA.PMU
                                         break;
                                 }
                                 
-								lRelays[lRelayNum].PulseValue = double.Parse(lRelAttrs["pulsevalue"]);
+								lRelays[lRelayNum].PulseValue = double.Parse(lRelAttrs["pulsevalue"], System.Globalization.CultureInfo.InvariantCulture);
                                 lRelays[lRelayNum].PulseWidth = uint.Parse(lRelAttrs["pulsewidth"]);
 
                                 lRelays[lRelayNum].Demand90Enabled = lRelAttrs["demand90"].ToLower() == "true";

@@ -774,7 +774,7 @@ namespace TELLERA.PMU
                             }
                             else
                             {
-                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.Reading, lSchemeName, lVersion, lReadingMeterTypes, ConvertDelphi1ToDateTime(Double.Parse(lNodeAttributes["created"])));
+                                lSchemeID = EDScheme.ImportV2Scheme(pDB, lItemFolder, ENSchemeType.Reading, lSchemeName, lVersion, lReadingMeterTypes, ConvertDelphi1ToDateTime(Double.Parse(lNodeAttributes["created"], System.Globalization.CultureInfo.InvariantCulture)));
                             }
                             break;
                     }
