@@ -560,13 +560,14 @@ namespace TELLERA.PMU
         ModuleFirmwareIdentifier2AM540IDIS = 200002,
 
         /// <summary>
-        /// 186001 is also given to TariffAM540 below, so both names carry the same numeric value.
+        /// 186001 is in the band of its group, 186000; TariffAM540 below takes 187001 in its
+        /// group's band, 187000, so the two names carry different values.
         /// </summary>
         LimiterAM540 = 186001,
 
         G3PLCConfigurationAM540 = 200003,
 
-	TariffAM540 = 186001,
+	TariffAM540 = 187001,
         DeferredTariffChangeOverDateAM540 = 186002,
         
         /// <summary>

@@ -108,6 +108,24 @@ namespace TELLERA.Tests.Start
     }
 
     [Fact]
+    public void AccessToTheAM540LimiterGivesNoAccessToTheAM540Tariff()
+    {
+      ECTestSecurityManager lManager = Open();
+      lManager.AddGroup(ENSecurityGroup.LimiterAM540, "Limiter");
+      lManager.AddItem(ENSecurityGroup.LimiterAM540, ENSecurityItem.LimiterAM540, "Limiter");
+      lManager.AddGroup(ENSecurityGroup.TariffAM540, "Tariff");
+      lManager.AddItem(ENSecurityGroup.TariffAM540, ENSecurityItem.TariffAM540, "Tariff");
+      Assert.True(lManager.UpdateRoles(lManager.CopyOfRoles));
+      List<IESecurityRole> lRoles = lManager.CopyOfRoles;
+      lRoles.Single(pRole => pRole.Name == "System Admin").Access.Single(pAccess => pAccess.ItemID == (int)ENSecurityItem.LimiterAM540).AccessLevel = "F";
+      Assert.True(lManager.UpdateRoles(lRoles));
+
+      Assert.True(lManager.Logon(ADMIN, ADMIN_PASSWORD));
+      Assert.True(EGPMUSecurity.CanAmend(ENSecurityItem.LimiterAM540));
+      Assert.False(EGPMUSecurity.CanAmend(ENSecurityItem.TariffAM540));
+    }
+
+    [Fact]
     public void CopiedUserGetsTheRolesAndLogsOnWithThePassword()
     {
       ECTestSecurityManager lManager = Open();
