@@ -970,16 +970,14 @@ namespace TELLERA.PMU
 		[Description("Mirror Update Event Filter AM110RGM")]                MirrorUpdateEventFilterAM110RGasMirror=5131,
 		[Description("Mirror Update Event Log AM110RGM")]                   MirrorUpdateEventLogAM110RGasMirror=5132,
 		/// <summary>
-		/// This member and the next both have code 5133. C# allows it, but the two names are the
-		/// same value. ToString, Enum.GetName and switch statements cannot tell them apart, and two
-		/// case labels with the same value will not compile.
+		/// The filter has code 5133 and the log on the next line 5138, so ToString, Enum.GetName
+		/// and switch statements tell them apart.
 		/// </summary>
 		[Description("Disconnect Control Event Filter AM110R GM")]                   DisconnectControlEventFilterAM110RGasMirror=5133,
 		/// <summary>
-		/// This member has the same code, 5133, as DisconnectControlEventFilterAM110RGasMirror
-		/// above. Either name produces and matches the same value.
+		/// This member has code 5138, unused between 5137 and 5140, not the filter's 5133.
 		/// </summary>
-		[Description("Disconnect Control Event Log AM110R GM")]                   DisconnectControlEventLogAM110RGasMirror=5133,
+		[Description("Disconnect Control Event Log AM110R GM")]                   DisconnectControlEventLogAM110RGasMirror=5138,
 		[Description("Manufacturer Specific Event Filter AM110R GM")]				 ManufacturerSpecificEventFilterAM110RGasMirror=5134,
 		[Description("Manufacturer Specific Event Log AM110R GM")]                   ManufacturerSpecificEventLogAM110RGasMirror=5135,
 		[Description("Communications Failure Event Filter AM110R GM")]				 CommunicationFailureEventFilterAM110RGasMirror=5136,

@@ -455,5 +455,12 @@ namespace TELLERA.Tests.MeterTypes
       Assert.Contains(lChain, pItem => pItem.Message == "The configuration file Startup.sss could not be loaded.");
       Assert.IsAssignableFrom<IOException>(lChain.Last());
     }
+
+    [Fact]
+    public void GasMirrorDisconnectControlEventFilterAndLogAreTwoSetTypes()
+    {
+      Assert.Equal(new[] { "DisconnectControlEventFilterAM110RGasMirror", "DisconnectControlEventLogAM110RGasMirror" },
+        new[] { ENPMUSetType.DisconnectControlEventFilterAM110RGasMirror, ENPMUSetType.DisconnectControlEventLogAM110RGasMirror }.Select(pType => pType.ToString()));
+    }
   }
 }
