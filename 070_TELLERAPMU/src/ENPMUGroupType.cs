@@ -970,23 +970,24 @@ namespace TELLERA.PMU
         COTSEventFilterAS300PSSWG = 5100,
 
         /// <summary>
-        /// The numbering jumps from 5100 to 5129. Within this block, filter and log members mostly
-        /// alternate, filter on even and log on odd.
+        /// The numbering jumps from 5100 to 5129 (only DisconnectControlEventLogAM110RGasMirror
+        /// below takes 5101). Within this block, filter and log members mostly alternate, filter on
+        /// even and log on odd.
         /// </summary>
         PrepaymentEventFilterAM110RGasMirror = 5129,
         PrepaymentEventLogAM110RGasMirror = 5130,
         MirrorUpdateEventFilterAM110RGasMirror = 5131,
         MirrorUpdateEventLogAM110RGasMirror = 5132,
         /// <summary>
-        /// Shares 5133 with DisconnectControlEventLogAM110RGasMirror, so the filter and the log are
-        /// the same enum value.
+        /// The filter has 5133 and DisconnectControlEventLogAM110RGasMirror 5101, so the filter and
+        /// the log are different enum values.
         /// </summary>
         DisconnectControlEventFilterAM110RGasMirror = 5133,
         /// <summary>
-        /// Same value as the filter member above. Everything after this point keeps the
-        /// filter-then-log pairing one step later: filter 5134, log 5135.
+        /// 5101, unused between 5100 and 5129, not the filter's 5133. The members after it pair
+        /// filter and log from 5134: filter 5134, log 5135.
         /// </summary>
-        DisconnectControlEventLogAM110RGasMirror = 5133,
+        DisconnectControlEventLogAM110RGasMirror = 5101,
         ManufacturerSpecificEventFilterAM110RGasMirror = 5134,
         ManufacturerSpecificEventLogAM110RGasMirror = 5135,
         CommunicationFailureEventFilterAM110RGasMirror = 5136,

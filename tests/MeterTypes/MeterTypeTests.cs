@@ -462,5 +462,12 @@ namespace TELLERA.Tests.MeterTypes
       Assert.Equal(new[] { "DisconnectControlEventFilterAM110RGasMirror", "DisconnectControlEventLogAM110RGasMirror" },
         new[] { ENPMUSetType.DisconnectControlEventFilterAM110RGasMirror, ENPMUSetType.DisconnectControlEventLogAM110RGasMirror }.Select(pType => pType.ToString()));
     }
+
+    [Fact]
+    public void GasMirrorDisconnectControlEventFilterAndLogAreTwoGroupTypes()
+    {
+      Assert.Equal(new[] { "DisconnectControlEventFilterAM110RGasMirror", "DisconnectControlEventLogAM110RGasMirror" },
+        new[] { ENPMUGroupType.DisconnectControlEventFilterAM110RGasMirror, ENPMUGroupType.DisconnectControlEventLogAM110RGasMirror }.Select(pType => pType.ToString()));
+    }
   }
 }
