@@ -1117,10 +1117,10 @@ namespace TELLERA.PMU
 		[Description("Historical Consumption Monthly PrePayment")]	HistoricalConsumptionMonthlyPrepayment=5269,
 		[Description("Historical Consumption Weekly PrePayment")]	HistoricalConsumptionWeeklyPrepayment=5270,		
 		/// <summary>
-		/// This member has code 5270, the same as HistoricalConsumptionWeeklyPrepayment on the line
-		/// above, so the two are the same value.
+		/// This member has code 5348, the first unused after the band's last, 5347, not the 5270 of
+		/// HistoricalConsumptionWeeklyPrepayment on the line above.
 		/// </summary>
-		[Description("Historical Consumption Last Capture Date PPM GM")]	        HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment=5270,
+		[Description("Historical Consumption Last Capture Date PPM GM")]	        HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment=5348,
 		[Description("Historical Consumption Last Capture Date PPM GM")]	    HistoricalConsumptionLastCaptureDateImportExportDailyGasMirrorPrepayment=5271,
 		[Description("Historical Consumption Last Capture Date PPM GM")]	    HistoricalConsumptionLastCaptureDateImportExportMonthlyGasMirrorPrepayment=5272,
 		[Description("Historical Consumption Daily PrePayment GM")]	            HistoricalConsumptionDailyGasMirrorPrepayment=5273,

@@ -469,5 +469,12 @@ namespace TELLERA.Tests.MeterTypes
       Assert.Equal(new[] { "DisconnectControlEventFilterAM110RGasMirror", "DisconnectControlEventLogAM110RGasMirror" },
         new[] { ENPMUGroupType.DisconnectControlEventFilterAM110RGasMirror, ENPMUGroupType.DisconnectControlEventLogAM110RGasMirror }.Select(pType => pType.ToString()));
     }
+
+    [Fact]
+    public void GasMirrorWeeklyLastCaptureDateIsNotTheWeeklyPrepaymentConsumption()
+    {
+      Assert.Equal(new[] { "HistoricalConsumptionWeeklyPrepayment", "HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment" },
+        new[] { ENPMUSetType.HistoricalConsumptionWeeklyPrepayment, ENPMUSetType.HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment }.Select(pType => pType.ToString()));
+    }
   }
 }
