@@ -353,9 +353,9 @@ namespace TELLERA.PMU
 
 
         /// <summary>
-        /// TLC is set to 1051, and the three members after it take 1052, 1053 and 1054.
+        /// TLC is set to 1103, and the three members after it take 1104, 1105 and 1106.
         /// </summary>
-        TLC = 1051,
+        TLC = 1103,
         TLCPowerLineLosses,
         TLCDistributionTransformerLosses,
         TLCInstrumentTransformer
