@@ -1131,11 +1131,11 @@ namespace TELLERA.PMU
 		[Description("Number of Retries Extended Data Client PPM")] NumberOfRetriesExtendedDataCollectionClientPP=5278,
 		[Description("Repetition Delay Extended Data Client PPM")] RepetitionDelayExtendedDataCollectionClientPP=5279,
 		/// <summary>
-		/// This member has code 5280, the same as ZigBeeSETCControlECWrite on the next line. Code
-		/// 5281 is unused.
+		/// This member has code 5280 and ZigBeeSETCControlECWrite on the next line 5281, so the two
+		/// are different values.
 		/// </summary>
 		[Description("Tariff Event Log AS300PEC")]	TariffUpdateEventFilterAS300PEC=5280,
-		[Description("Zigbee Sudden Temperature Change Controller ECWrite")] ZigBeeSETCControlECWrite=5280,
+		[Description("Zigbee Sudden Temperature Change Controller ECWrite")] ZigBeeSETCControlECWrite=5281,
 		[Description("Fraud Detection Event Log AS300P SSWG PPM")]                       FraudDetectionEventLogAS300PSSWGPP=5282,
 		[Description("Fraud Detection Event Filter AS300P SSWG PPM")]                    FraudDetectionEventFilterAS300PSSWGPP=5283,
 		[Description("Tariff Update Event Log AS300P SSWG PPM")]                         TariffUpdateEventLogAS300PSSWGPP=5284,

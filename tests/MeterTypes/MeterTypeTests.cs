@@ -476,5 +476,12 @@ namespace TELLERA.Tests.MeterTypes
       Assert.Equal(new[] { "HistoricalConsumptionWeeklyPrepayment", "HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment" },
         new[] { ENPMUSetType.HistoricalConsumptionWeeklyPrepayment, ENPMUSetType.HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment }.Select(pType => pType.ToString()));
     }
+
+    [Fact]
+    public void AS300PECTariffUpdateEventFilterIsNotTheZigBeeTemperatureControllerWrite()
+    {
+      Assert.Equal(new[] { "TariffUpdateEventFilterAS300PEC", "ZigBeeSETCControlECWrite" },
+        new[] { ENPMUSetType.TariffUpdateEventFilterAS300PEC, ENPMUSetType.ZigBeeSETCControlECWrite }.Select(pType => pType.ToString()));
+    }
   }
 }
