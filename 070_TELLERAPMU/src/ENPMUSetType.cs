@@ -1291,11 +1291,11 @@ namespace TELLERA.PMU
         [Description("Consumer Message IPD Response Log Buffer Security")] ConsumerMessageIPDResponseLogBufferSecurity=6098,
         [Description("Energy Values")] CO2OneEnergyValues=6099,
         /// <summary>
-        /// This member has code 6100, the same as InstrumentationProfileIntegrationPeriodSSWG on
-        /// the next line. Converting either value to text may return either name.
+        /// This member has code 6100 and InstrumentationProfileIntegrationPeriodSSWG on the next
+        /// line 6106, the first unused after the band's last, 6105, so each converts to its own name.
         /// </summary>
         [Description("MRAR Multicast messages")] MRAR=6100,
-		[Description("ZigBee Multicast messages")] InstrumentationProfileIntegrationPeriodSSWG=6100,
+		[Description("ZigBee Multicast messages")] InstrumentationProfileIntegrationPeriodSSWG=6106,
 		[Description("Profile Capture Period")] LoadProfileCapturePeriod=6101,
 		[Description("Current Ratio")] CurrentRatioAS330Spain=6102,
 		[Description("Voltage Ratio")] VoltageRatioAS330Spain=6103,

@@ -483,5 +483,12 @@ namespace TELLERA.Tests.MeterTypes
       Assert.Equal(new[] { "TariffUpdateEventFilterAS300PEC", "ZigBeeSETCControlECWrite" },
         new[] { ENPMUSetType.TariffUpdateEventFilterAS300PEC, ENPMUSetType.ZigBeeSETCControlECWrite }.Select(pType => pType.ToString()));
     }
+
+    [Fact]
+    public void MRARIsNotTheSSWGInstrumentationProfileIntegrationPeriod()
+    {
+      Assert.Equal(new[] { "MRAR", "InstrumentationProfileIntegrationPeriodSSWG" },
+        new[] { ENPMUSetType.MRAR, ENPMUSetType.InstrumentationProfileIntegrationPeriodSSWG }.Select(pType => pType.ToString()));
+    }
   }
 }
