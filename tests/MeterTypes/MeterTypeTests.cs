@@ -457,38 +457,15 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
-    public void GasMirrorDisconnectControlEventFilterAndLogAreTwoSetTypes()
+    public void SetAndGroupTypesThatSharedACodeAreToldApart()
     {
-      Assert.Equal(new[] { "DisconnectControlEventFilterAM110RGasMirror", "DisconnectControlEventLogAM110RGasMirror" },
-        new[] { ENPMUSetType.DisconnectControlEventFilterAM110RGasMirror, ENPMUSetType.DisconnectControlEventLogAM110RGasMirror }.Select(pType => pType.ToString()));
-    }
-
-    [Fact]
-    public void GasMirrorDisconnectControlEventFilterAndLogAreTwoGroupTypes()
-    {
+      Assert.Equal(new[] { "DisconnectControlEventFilterAM110RGasMirror", "DisconnectControlEventLogAM110RGasMirror", "HistoricalConsumptionWeeklyPrepayment",
+          "HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment", "TariffUpdateEventFilterAS300PEC", "ZigBeeSETCControlECWrite", "MRAR", "InstrumentationProfileIntegrationPeriodSSWG" },
+        new[] { ENPMUSetType.DisconnectControlEventFilterAM110RGasMirror, ENPMUSetType.DisconnectControlEventLogAM110RGasMirror, ENPMUSetType.HistoricalConsumptionWeeklyPrepayment,
+          ENPMUSetType.HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment, ENPMUSetType.TariffUpdateEventFilterAS300PEC, ENPMUSetType.ZigBeeSETCControlECWrite,
+          ENPMUSetType.MRAR, ENPMUSetType.InstrumentationProfileIntegrationPeriodSSWG }.Select(pType => pType.ToString()));
       Assert.Equal(new[] { "DisconnectControlEventFilterAM110RGasMirror", "DisconnectControlEventLogAM110RGasMirror" },
         new[] { ENPMUGroupType.DisconnectControlEventFilterAM110RGasMirror, ENPMUGroupType.DisconnectControlEventLogAM110RGasMirror }.Select(pType => pType.ToString()));
-    }
-
-    [Fact]
-    public void GasMirrorWeeklyLastCaptureDateIsNotTheWeeklyPrepaymentConsumption()
-    {
-      Assert.Equal(new[] { "HistoricalConsumptionWeeklyPrepayment", "HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment" },
-        new[] { ENPMUSetType.HistoricalConsumptionWeeklyPrepayment, ENPMUSetType.HistoricalConsumptionLastCaptureDateImportExportWeeklyGasMirrorPrepayment }.Select(pType => pType.ToString()));
-    }
-
-    [Fact]
-    public void AS300PECTariffUpdateEventFilterIsNotTheZigBeeTemperatureControllerWrite()
-    {
-      Assert.Equal(new[] { "TariffUpdateEventFilterAS300PEC", "ZigBeeSETCControlECWrite" },
-        new[] { ENPMUSetType.TariffUpdateEventFilterAS300PEC, ENPMUSetType.ZigBeeSETCControlECWrite }.Select(pType => pType.ToString()));
-    }
-
-    [Fact]
-    public void MRARIsNotTheSSWGInstrumentationProfileIntegrationPeriod()
-    {
-      Assert.Equal(new[] { "MRAR", "InstrumentationProfileIntegrationPeriodSSWG" },
-        new[] { ENPMUSetType.MRAR, ENPMUSetType.InstrumentationProfileIntegrationPeriodSSWG }.Select(pType => pType.ToString()));
     }
   }
 }
