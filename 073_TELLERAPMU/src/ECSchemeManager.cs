@@ -603,7 +603,7 @@ namespace TELLERA.PMU
                 case "picustomerregisters":
                     return ENPageType.CustomerRegisters;
                 case "picop2":
-                    return ENPageType.Security;
+                    return ENPageType.TLC;
                 case "piinputmoduleconfig":
                     return ENPageType.InputModule;
                 case "pidisplaymenu":

@@ -62,6 +62,7 @@ namespace TELLERA.Tests.Imports
       Directory.CreateDirectory(Folder);
       EMeterTestSetUp.Open(Directory.CreateDirectory(Path.Combine(Folder, "first")).FullName);
       EPageTestSetUp.PlugIn("MeterIdentifiers");
+      EPageTestSetUp.PlugIn("TLC");
       DB = EMeterTestSetUp.Open(Folder);
       IEnumerable<IEPMUPlugIn> lPlugIns = new[] { ESchemeTestSetUp.PlugIn }.Concat(new[] { "MeterManager", "MeterListManager" }
         .Select(pName => AppDomain.CurrentDomain.GetAssemblies().Single(pAssembly => pAssembly.GetName().Name == pName))
@@ -164,6 +165,30 @@ namespace TELLERA.Tests.Imports
 
       Assert.Equal("Fred Bloggs", ((ECSecurityManager)EGFwk.SecurityManager).CopyOfUsers.Single(pUser => pUser.Name == "Fred").Description);
       Assert.True(EGFwk.SecurityManager.Logon("Fred", "fred1"));
+    }
+
+    [Fact]
+    public void V2CoP2PageComesInAsTheTLCPageWithItsDecimalsUnderACommaCulture()
+    {
+      string lFile = FSetUp.WriteV2Files(EImportTestSetUp.V2_FILE.Replace("pimeterid", "picop2"));
+      File.WriteAllText(Path.Combine(FSetUp.Folder, "pages.xml"), "<page id=\"1\" type=\"picop2\"><avcop2 name=\"Losses\" " +
+        string.Join(" ", ("cop2check disablechk powlinchk dsttrnchk inttrnchk sigcheck").Split(' ').Select(pName => pName + "=\"true\"")) + " " +
+        string.Join(" ", ("voltp lengthp resisp reactp volts lengths resiss reacts sysfreq secconf trantype tvaa tflwla tnlwla tixa tzta tvab tflwlb tnlwlb tixb tztb " +
+          "tvac tflwlc tnlwlc tixc tztc vtptra vtvrea vtvpea vtrla vtvreb vtvpeb vtrlb vtvrec vtvpec vtrlc ctctra ctb1a ctcre1a ctcpe1a ctb2a ctcre2a ctcpe2a ctina ctrca " +
+          "ctb1b ctcre1b ctcpe1b ctb2b ctcre2b ctcpe2b ctinb ctrcb ctb1c ctcre1c ctcpe1c ctb2c ctcre2c ctcpe2c ctinc ctrcc").Split(' ')
+          .Select(pName => pName + "=\"" + (pName == "lengthp" ? "12.5" : "0") + "\"")) + "/></page>");
+
+      System.Globalization.CultureInfo lCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+      System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+      try
+      {
+        EGPMU.Manager.ImportFromV2(FSetUp.DB, lFile, FMessages.Add);
+      }
+      finally
+      {
+        System.Threading.Thread.CurrentThread.CurrentCulture = lCulture;
+      }
+      Assert.Equal(12.5, FSetUp.DB.GetDataSet("SELECT h.PowerLineLengthP FROM TLCHeader h JOIN SchemePage s ON h.PageID = s.PageID").Single().GetValue("PowerLineLengthP", 0d));
     }
 
     [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
 using TELLERA.Tests.Pages.Settings;
@@ -91,34 +90,6 @@ namespace TELLERA.Tests.Pages.TLC
       Assert.Equal(2.5, double.Parse(lResistance.Text, System.Globalization.CultureInfo.CurrentCulture));
       IUSchemeEditor lReopened = EPageTestSetUp.OpenConfigScheme(FDB, EPageTestSetUp.Save(lEditor));
       Assert.Equal(2.5, double.Parse(Text(EPageTestSetUp.Select(lReopened, ENPageType.TLC), "txtResisP").Text, System.Globalization.CultureInfo.CurrentCulture));
-    }
-
-    [Fact]
-    public void AVersion2PageKeepsItsDecimalsUnderACommaCulture()
-    {
-      XmlDocument lDocument = new XmlDocument();
-      XmlElement lNode = (XmlElement)lDocument.AppendChild(lDocument.CreateElement("page")).AppendChild(lDocument.CreateElement("avcop2"));
-      foreach (string lName in ("voltp lengthp resisp reactp volts lengths resiss reacts sysfreq secconf trantype tvaa tflwla tnlwla tixa tzta tvab tflwlb tnlwlb tixb tztb " +
-        "tvac tflwlc tnlwlc tixc tztc vtptra vtvrea vtvpea vtrla vtvreb vtvpeb vtrlb vtvrec vtvpec vtrlc ctctra ctb1a ctcre1a ctcpe1a ctb2a ctcre2a ctcpe2a ctina ctrca " +
-        "ctb1b ctcre1b ctcpe1b ctb2b ctcre2b ctcpe2b ctinb ctrcb ctb1c ctcre1c ctcpe1c ctb2c ctcre2c ctcpe2c ctinc ctrcc").Split(' '))
-        lNode.SetAttribute(lName, "0");
-      foreach (string lName in "cop2check disablechk powlinchk dsttrnchk inttrnchk sigcheck".Split(' '))
-        lNode.SetAttribute(lName, "true");
-      lNode.SetAttribute("name", "Losses");
-      lNode.SetAttribute("lengthp", "12.5");
-
-      System.Globalization.CultureInfo lCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
-      System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-      int lPageID;
-      try
-      {
-        lPageID = EPageTestSetUp.PlugIn("TLC").GetPage(FDB).ImportFromV2(lNode.ParentNode);
-      }
-      finally
-      {
-        System.Threading.Thread.CurrentThread.CurrentCulture = lCulture;
-      }
-      Assert.Equal(12.5, FDB.GetDataSet("SELECT PowerLineLengthP FROM TLCHeader WHERE PageID = " + lPageID)[0].GetValue("PowerLineLengthP", 0d));
     }
   }
 }
