@@ -207,29 +207,14 @@ namespace TELLERA.Tests.Schemes
         EGScheme.Manager.Import();
         Assert.Empty(lAnswers.Errors);
       }
+      Form lProgress = Application.OpenForms.Cast<Form>().Single(pForm => pForm.GetType().Name == "UIScanProgress");
+      Assert.False((bool)lProgress.GetType().GetField("FHadError", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lProgress));
 
       EGScheme.Manager.InitialiseTreeItems(FDB);
       IESchemeTreeItem lImported = EGScheme.Manager.RootImportFolder.Children.Single();
       Assert.StartsWith("Exported", lImported.Name);
       Assert.NotEqual(lItem.SchemeID, lImported.SchemeID);
       Assert.Equal("5678", ESchemeTestSetUp.TestPage(ESchemeTestSetUp.LoadWriteScheme(FDB, lImported)).Group.Value.Value);
-    }
-
-    /// <summary>
-    /// An export file whose schemes all import is not marked as having had an error.
-    /// </summary>
-    [Fact]
-    public void CleanImportOfAnExportFileHasNoError()
-    {
-      IESchemeTreeItem lItem = ESchemeTestSetUp.NewWriteScheme(FDB, SchemeFolder, "Exported", "5678");
-      string lFile = Path.Combine(FFolder, "Exported.ssxp");
-      using (new EDialogAnswers(pFileName: lFile))
-      {
-        ESchemeTestSetUp.LoadWriteScheme(FDB, lItem).Export();
-        EGScheme.Manager.Import();
-      }
-      Form lProgress = Application.OpenForms.Cast<Form>().Single(pForm => pForm.GetType().Name == "UIScanProgress");
-      Assert.False((bool)lProgress.GetType().GetField("FHadError", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lProgress));
     }
 
     [Fact]
