@@ -2886,7 +2886,6 @@ namespace TELLERA.PMU
             lCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupLoadManagement);
             lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject000160030AFF, "000160030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
             lCOSEMObject = CreateCOSEMObject(lCOSEMGroup, ERMDAM660AM300Base.COSEMObject000260030AFF, "000260030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
-            if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
 
 
             //Disc control object m1-m4
@@ -2923,6 +2922,7 @@ namespace TELLERA.PMU
             {
                 lCOSEMObject.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
             }
+            if (lCOSEMGroup.Items.Count > 0) lList.Add(lCOSEMGroup);
             #endregion
 
             #region "MBusRelatedObjects"
