@@ -376,6 +376,19 @@ namespace TELLERA.Tests.MeterTypes
     }
 
     [Fact]
+    public void AM540AndAM660ListTheLimiterToALoginThatCannotSeeTheMBusDisconnectControls()
+    {
+      // Management on the AM540 and Parameterization on the AM660 see neither 0-1:96.3.10 nor 0-2:96.3.10.
+      foreach (KeyValuePair<ECDLMSLNDeviceDefinition, byte> lLogin in new Dictionary<ECDLMSLNDeviceDefinition, byte> { { new ECMDAM540ELTATIASinglePhase(), 5 }, { new ECMDAM660AS220(), 0 } })
+      {
+        List<string> lIDs = lLogin.Key.GetCOSEMObjects(1, lLogin.Value).OfType<IEDLMSCOSEMGroup>()
+          .SelectMany(pGroup => pGroup.Items.OfType<IEDLMSCOSEMObject>()).Select(pObject => pObject.InstanceID).ToList();
+        Assert.DoesNotContain("000160030AFF", lIDs);
+        Assert.Contains("0000110000FF", lIDs);
+      }
+    }
+
+    [Fact]
     public void HubDefinitionsListEachEventLogObjectOnce()
     {
       foreach (ECDLMSLNDeviceDefinition lDefinition in new ECDLMSLNDeviceDefinition[] { new AM110RHub01Meter(), new Am110RHub02Meter() })

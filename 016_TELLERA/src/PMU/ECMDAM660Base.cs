@@ -3511,10 +3511,6 @@ namespace TELLERA.PMU
             objCOSEMGroup = EGCommsCommon.NewDLMSCOSEMGroup(ERMDAM660AM300Base.COSEMGroupLoadManagement); //Load Management
             objCOSEM = CreateCOSEMObject(objCOSEMGroup, ERMDAM660AM300Base.COSEMObject000160030AFF, "000160030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
             objCOSEM = CreateCOSEMObject(objCOSEMGroup, ERMDAM660AM300Base.COSEMObject000260030AFF, "000260030AFF", 70, 0, 4, 2, pLogicalDevice, pClientID);
-            if (objCOSEMGroup.Items.Count > 0)
-            {
-                COSEMObjects.Add(objCOSEMGroup);
-            }
 
             CreateCOSEMObject(objCOSEMGroup, ERMDAM660AM300Base.COSEMObject0100011800FF, "0100011800FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
             CreateCOSEMObject(objCOSEMGroup, ERMDAM660AM300Base.COSEMObject01000F1800FF, "01000F1800FF", 5, 0, 9, 2, pLogicalDevice, pClientID);
@@ -3541,6 +3537,10 @@ namespace TELLERA.PMU
             if (objCOSEM.Attributes.Count > 1)
             {
                 objCOSEM.Attributes[1].SelectiveAccess.Add(EGCommsCommon.NewDLMSSelectiveAccess(EGCommsCommon.GetDefaultCOSEMSelectiveAccessDescription(7, 1, 2, 1), 1));
+            }
+            if (objCOSEMGroup.Items.Count > 0)
+            {
+                COSEMObjects.Add(objCOSEMGroup);
             }
 
             //M-Bus Related Objects
