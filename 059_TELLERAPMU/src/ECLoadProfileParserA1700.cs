@@ -398,10 +398,11 @@ namespace TELLERA.PMU {
         DateTime lT = ToDateTime(new string(lBuf).Substring(PERIOD_SIZE, 8));
         // jump the event time to the exact point of entry in the whole second
         FCurrentStartTime = (lT.Hour * 3600) + (lT.Minute * 60) + lT.Second;
-        FCurrentEndTime = (FCurrentStartTime / FIntegrationPeriod + 1) * FIntegrationPeriod;
 
-        // The time is already applied even if the configuration that follows cannot be read.
+        // The start is already applied even if the configuration that follows cannot be read; the
+        // end is set on the period of the new configuration.
         if (this.ExtractConfiguration()) {
+          FCurrentEndTime = (FCurrentStartTime / FIntegrationPeriod + 1) * FIntegrationPeriod;
           ECLoadProfileConfigurationChangeEvent lE = new ECLoadProfileConfigurationChangeEvent();
           ECLoadProfileConfiguration lC = new ECLoadProfileConfiguration();
           lE.Config = lC;

@@ -103,6 +103,27 @@ namespace TELLERA.Tests.Pages.ReadPages
     }
 
     /// <summary>
+    /// A configuration change at 00:30 from 30 to 15 minute periods: the periods after it end on
+    /// the new 15 minute boundaries.
+    /// </summary>
+    [Fact]
+    public void ConfigurationChangeEndsTheNextPeriodsOnTheNewPeriod()
+    {
+      uint lSeconds = (uint)(new DateTime(2024, 1, 15, 0, 30, 0) - new DateTime(1970, 1, 1)).TotalSeconds;
+      string lChange = "E8" + string.Concat(BitConverter.GetBytes(lSeconds).Select(pByte => pByte.ToString("X2"))) + "0003" + "07";
+      IEReading lReading = Import(Profile("00" + "012346" + "000506", lChange, "00" + "012356" + "000516", "00" + "012366" + "000526"));
+      Control lEditor = EReadPagesTestSetUp.ShowEditor(EReadPagesTestSetUp.Page(lReading, ENPageType.LoadProfile));
+
+      TabControl lTabs = EReadPagesTestSetUp.Find<TabControl>(lEditor, "tbcLoadProfileData");
+      lTabs.SelectedTab = lTabs.TabPages.Cast<TabPage>().Single(pTab => pTab.Name == "tbpReport");
+      EReadPagesTestSetUp.Find<ComboBox>(lEditor, "cbStartDate").SelectedIndex = 0;
+      EReadPagesTestSetUp.Find<ListBox>(lEditor, "lbChannelList").SelectedIndex = 0;
+      DataGridView lGrid = EReadPagesTestSetUp.Find<DataGridView>(lEditor, "dgvLoadProfileReport");
+      Assert.Equal(new[] { "00:00 00:30 1234", "00:30 00:45 1235", "00:45 01:00 1236" },
+        lGrid.Rows.Cast<DataGridViewRow>().Where(pRow => !pRow.IsNewRow).Select(pRow => pRow.Cells[1].Value + " " + pRow.Cells[2].Value + " " + pRow.Cells[3].Value));
+    }
+
+    /// <summary>
     /// Under a culture of another calendar (Thai: the year 2567 for 2024) the report still finds
     /// each day's periods.
     /// </summary>
