@@ -1592,6 +1592,11 @@ namespace TELLERA.PMU
                     int lMeterCounter = 0;
                     foreach (IEScriptMeter lMeterItem in pMeters)
                     {
+                        // Only FLAG meters get a program in the INS file, so only they get an entry.
+                        if (!(EGMeterType.Manager.GetMeterType(lMeterItem.MeterType) is IEFLAGMeterType))
+                        {
+                            continue;
+                        }
                         string lFileType = "A";
                         string lMeterSearchType = "M";
                         // Unicau meters use file type "U" and search type "A". All others use "A"
@@ -1618,10 +1623,8 @@ namespace TELLERA.PMU
                         }
                         // The serial is left-padded with '-' to 16 and the scheme ID right-padded
                         // to 8, but neither is cut. The entry label Start plus three hex digits
-                        // uses the position in the list (Start000, Start001…). This only lines up
-                        // with the INS labels when every meter is a FLAG meter type, since
-                        // lPCounter counts FLAG meters only and advances in the write segments
-                        // too.
+                        // counts the FLAG meters in list order (Start000, Start001…), as lPCounter
+                        // numbers their Start labels in the INS file.
                         lFile.WriteLine("{0}{1}{2}{3}{4}01NSStart{5:X3}", lFileType, lMeterItem.SerialNumber.PadLeft(16, '-'), lMeterSearchType, lMeterItem.SchemeID.PadRight(8, '-'), lNameRef, lMeterCounter++);
                     }
                 }

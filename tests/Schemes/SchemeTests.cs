@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TELLERA.AppFwk;
 using TELLERA.PMU;
+using TELLERA.Tests.Comms;
 using TELLERA.Tests.PlugIns;
 using Xunit;
 
@@ -295,6 +297,27 @@ namespace TELLERA.Tests.Schemes
     public void MPLWriteChecksEveryConditionOfABlock()
     {
       Assert.Equal(new[] { "\tJne \"NOTCOND0000\"", "\tJeq \"NOTCOND0000\"" }, ConditionalWriteJumps(EGScheme.Factory.NewMPLGenerator()));
+    }
+
+    /// <summary>
+    /// A meter list sent over CHIRPS: each REF entry starts its own meter's program in the INS file,
+    /// when a meter of a type with no FLAG program (one no plug-in knows here) comes first.
+    /// </summary>
+    [Fact]
+    public void ChirpsMeterListEntriesStartTheirOwnMetersPrograms() { ECommsDomain.Run(ChirpsMeterList); }
+
+    private static void ChirpsMeterList()
+    {
+      IEMeterType lFLAG = new ECCommsTestFLAGMeterType();
+      using (ECommsTestSetUp lSetUp = new ECommsTestSetUp(lFLAG))
+      {
+        IEConnection lConnection = lSetUp.NewConnection(ENConnectionType.Chirps, "Hand-held");
+        List<IEScriptMeter> lMeters = new[] { ENMeterType.PPMPreCoP5, lFLAG.MeterType }.Select((pType, i) => EGScheme.Factory.NewScriptMeter(pType,
+          new List<IESchemeBase>(), lConnection, ECommsTestSetUp.PASSWORD, "", "", ENChirpsMode.Manual, "SERIAL" + i, "", false, null)).ToList();
+        EGScheme.Factory.NewChirpsGenerator().GenerateScript("List", "List", lMeters, false, 0);
+        Assert.Equal(new[] { "A---------SERIAL1M--------RENNOLOR01NSStart000" }, File.ReadAllLines(Path.Combine(lSetUp.ChirpsFolder, "RENNOLOR.REF")).Skip(1));
+        Assert.Contains("Start000\tXX Program Start", File.ReadAllLines(Path.Combine(lSetUp.ChirpsFolder, "RENNOLOR.INS")));
+      }
     }
 
     /// <summary>
