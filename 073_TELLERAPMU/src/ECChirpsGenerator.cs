@@ -300,7 +300,7 @@ namespace TELLERA.PMU
                                 int lPos = ((i - 1) * 12);
                                 pFile.WriteLine("\tIV4400");
                                 pFile.WriteLine("\tCT444E{0:X2}{1:X2}", lPos, lPos + 11);
-                                pFile.WriteLine("\tCPG044EQ0C000000000000GO@P" + FProcedureCount.ToString("0000") + i.ToString("0") + "1");
+                                pFile.WriteLine("\tCPG044EQ0C000000000000GO@P" + FProcedureCount.ToString("0000") + i.ToString("0") + "2");
 
                                 pFile.WriteLine("\tGO@P" + FProcedureCount.ToString("0000") + "00");
                                 pFile.WriteLine("@P"  + FProcedureCount.ToString("0000") + i.ToString("0") + "0\tIV4D011");

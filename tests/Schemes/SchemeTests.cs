@@ -300,6 +300,22 @@ namespace TELLERA.Tests.Schemes
     }
 
     /// <summary>
+    /// The CHIRPS instrumentation read of fewer than six parameter slices: an empty slice goes
+    /// straight to the line that records zeros for it.
+    /// </summary>
+    [Fact]
+    public void ChirpsInstrumentationReadRecordsZerosForAnEmptySlice()
+    {
+      IECodeGenerator lGenerator = EGScheme.Factory.NewChirpsGenerator();
+      StringWriter lScript = new StringWriter();
+      lGenerator.GetType().GetMethod("AddProcedure", BindingFlags.NonPublic | BindingFlags.Instance)
+        .Invoke(lGenerator, new object[] { lScript, EGScheme.Factory.NewFLAGProcedure("PROC:ReadInstParamVis", 0, ENCommsMethod.Flag, "011B2B4B", null, 0) });
+      string[] lLines = lScript.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+      foreach (string lLabel in lLines.Where(pLine => pLine.StartsWith("\tCPG044EQ0C000000000000GO")).Select(pLine => pLine.Substring(25)))
+        Assert.StartsWith(lLabel + "\tIV4C54", lLines.Single(pLine => pLine.StartsWith(lLabel + "\t")));
+    }
+
+    /// <summary>
     /// A meter list sent over CHIRPS: each REF entry starts its own meter's program in the INS file,
     /// when a meter of a type with no FLAG program (one no plug-in knows here) comes first.
     /// </summary>
