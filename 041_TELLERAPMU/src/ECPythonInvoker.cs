@@ -295,6 +295,16 @@ namespace TELLERA.PMU
             }
             finally
             {
+                // IsDone is set by now, so both reader loops end; they are waited for so that
+                // neither is still between its loop check and a read of a stream closed below.
+                if (FStdOutThread != null)
+                {
+                    FStdOutThread.Join();
+                }
+                if (FStdErrThread != null)
+                {
+                    FStdErrThread.Join();
+                }
                 ErrWriter.Close();
                 StdErr.Close();
                 if (PipeReader != null)
