@@ -296,12 +296,12 @@ namespace TELLERA.PMU
                 if (pMode == ENTariffOperatingMode.TOU)
                 {
                     //Group ToU Prices
-                    IEDisplayElement rDEGroup21name1ToU = new ECDisplayElement(0x01100100, 0, "", 0, ELTariff.GroupCurrentImportTOUPrice);
+                    IEDisplayElement rDEGroup21name1ToU = new ECDisplayElement(0x010F0100, 0, "", 0, ELTariff.GroupCurrentImportTOUPrice);
                     for (UInt16 i = 1; i <= 48; i++)
                     {
                         // This overload also passes the rate as a UInt16 index. All 48 prices
                         // share one code and are told apart by that index.
-                        rDEGroup21name1ToU.SubItems.Add(new ECDisplayElement(0x01100100 + i, 9000, "00003D0001FF", 2, i, string.Format("{0} - {1} {2}", ELTariff.CurrentImportPrice, ELTariff.Rate, i)));
+                        rDEGroup21name1ToU.SubItems.Add(new ECDisplayElement(0x010F0100 + i, 9000, "00003D0001FF", 2, i, string.Format("{0} - {1} {2}", ELTariff.CurrentImportPrice, ELTariff.Rate, i)));
                     }
                     rDEGroup2name.SubItems.Add(rDEGroup21name1ToU);
                 }
@@ -332,10 +332,10 @@ namespace TELLERA.PMU
                 if (pMode == ENTariffOperatingMode.TOU)
                 {
                     //Group ToU Prices
-                    IEDisplayElement rDEGroup31name1ToU = new ECDisplayElement(0x01120100, 0, "", 0, ELTariff.GroupFutureImportTOUPrice);
+                    IEDisplayElement rDEGroup31name1ToU = new ECDisplayElement(0x01100100, 0, "", 0, ELTariff.GroupFutureImportTOUPrice);
                     for (UInt16 i = 1; i <= 48; i++)
                     {
-                        rDEGroup31name1ToU.SubItems.Add(new ECDisplayElement(0x01120100 + i, 9000, "00003D0001FF", 4, i, string.Format("{0} - {1} {2}", ELTariff.FutureImportPrice, ELTariff.Rate, i)));
+                        rDEGroup31name1ToU.SubItems.Add(new ECDisplayElement(0x01100100 + i, 9000, "00003D0001FF", 4, i, string.Format("{0} - {1} {2}", ELTariff.FutureImportPrice, ELTariff.Rate, i)));
                     }
                     rDEGroup3name.SubItems.Add(rDEGroup31name1ToU);
                 }
