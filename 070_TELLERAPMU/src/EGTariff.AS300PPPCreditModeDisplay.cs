@@ -583,9 +583,9 @@ namespace TELLERA.PMU
                 {
                     //Billing block import active register
                     ib = new ECDisplayElement((uint)MeterNodeTypes.NodeGroup35, (int)COSEMClasses.UNINITIALISED, "", (int)COSEMObjectAttributes.CommonMeterAttribute.LOGICAL_NAME, ELTariff.GroupHistBlockRegDB);
-                    for (uint i = 1; i <= 13; i++)
+                    for (uint i = 1; i <= 31; i++)
                     {
-                        // Thirteen entries are built here, labelled "D01" to "D13", with 256-wide
+                        // Thirty-one entries are built here, labelled "D01" to "D31", with 256-wide
                         // node id slices from NodeGroup35.
                         idi = new ECDisplayElement((uint)MeterNodeTypes.NodeGroup35 + (256 * i), (int)COSEMClasses.UNINITIALISED, "", (int)COSEMObjectAttributes.CommonMeterAttribute.LOGICAL_NAME, String.Format("D{0:00}", i));
                         for (uint j = 1; j <= 8; j++)

@@ -576,7 +576,7 @@ namespace TELLERA.PMU
                 if (pMode == ENTariffOperatingMode.TOUBlock)
                 {
                     IEDisplayElement Group21r13 = new ECDisplayElement(0x03020000, 0, "", 0, ELTariff.GroupHistBlockRegDB);
-                    for (UInt32 i = 1; i <= 13; i++)
+                    for (UInt32 i = 1; i <= 31; i++)
                     {
                         IEDisplayElement Group21r23 = new ECDisplayElement(0x03020000 + (0x100 * i), 0, "", 0, string.Format("D{0:00}", i));
                         for (uint r = 1; r <= 8; r++)

@@ -604,8 +604,8 @@ namespace TELLERA.PMU
                 if (pMode == ENTariffOperatingMode.TOUBlock)
                 {
                     group = new ECDisplayElement(0x03020000, 0, "", 0, ELTariff.GroupHistBlockRegDB);
-                    // This loop runs from 1 to 13 and so creates sub-groups D01 to D13.
-                    for (int i = 1; i <= 13; i++)
+                    // This loop runs from 1 to 31 and so creates sub-groups D01 to D31.
+                    for (int i = 1; i <= 31; i++)
                     {
                         casc_item = new ECDisplayElement(0x03020000 + (uint)(0x100 * i), 0, "", 0, String.Format("D{0:00}", i));
                         for (int j = 1; j <= 8; j++)
