@@ -398,13 +398,12 @@ namespace TELLERA.PMU {
 				DateTime lTimestamp = ToDateTime(new string(lBytes).Substring(MARKER_SIZE, CHANNEL_DATA_SIZE));
 
 				FCurrentStartTime = lTimestamp.Hour * 3600 + lTimestamp.Minute * 60 + lTimestamp.Second;
-				// The end is computed with the integration period in force before the new
-				// configuration is read.
-				FCurrentEndTime = (FCurrentStartTime / FIntegrationPeriod + 1) * FIntegrationPeriod;
 
 				// If the configuration cannot be read, no event is added and parsing does not
-				// continue from here.
+				// continue from here. The end is computed with the integration period of the new
+				// configuration.
 				if (ExtractConfiguration()) {
+					FCurrentEndTime = (FCurrentStartTime / FIntegrationPeriod + 1) * FIntegrationPeriod;
 					ECInstrumentationProfileConfigurationChangeEvent lEvent = new ECInstrumentationProfileConfigurationChangeEvent();
 					lEvent.Hour = lTimestamp.Hour;
 					lEvent.Minute = lTimestamp.Minute;

@@ -76,6 +76,22 @@ namespace TELLERA.Tests.Pages.ReadPages
     }
 
     /// <summary>
+    /// A configuration change at 00:30 from 30 to 15 minute periods: the periods after it end on
+    /// the new 15 minute boundaries.
+    /// </summary>
+    [Fact]
+    public void ConfigurationChangeEndsTheNextPeriodsOnTheNewPeriod()
+    {
+      uint lSeconds = (uint)(new DateTime(2024, 1, 15, 0, 30, 0) - new DateTime(1970, 1, 1)).TotalSeconds;
+      string lChange = "E8" + string.Concat(BitConverter.GetBytes(lSeconds).Select(pByte => pByte.ToString("X2"))) + "0012" + "0011" + string.Concat(Enumerable.Repeat("0000", 6)) + "07" + "00" + "00000000";
+      string lFile = EReadPagesTestSetUp.WriteResults(FFolder, "IP000005", "000000",
+        "IPD001 " + EReadPagesTestSetUp.AsBlockData(Profile("00" + "00002301" + "00000050", lChange, "00" + "00002315" + "00000062", "00" + "00002325" + "00000072")));
+      string lReport = ReportText(EReadPagesTestSetUp.Page(EReadPagesTestSetUp.ImportReading(FDB, lFile, FForm), ENPageType.InstProfile), Path.Combine(FFolder, "report.csv"));
+      Assert.Contains("\"00:30\",\"00:45\",\"231.500000\"", lReport);
+      Assert.Contains("\"00:45\",\"01:00\",\"232.500000\"", lReport);
+    }
+
+    /// <summary>
     /// Under a culture of another calendar (Thai: the year 2567 for 2024) the report still finds
     /// each day's periods.
     /// </summary>
