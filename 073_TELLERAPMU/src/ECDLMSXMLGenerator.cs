@@ -584,9 +584,9 @@ namespace TELLERA.PMU
                 // Credit Adjustment command
                 string lCrenadQueueInstanceID = (string)lProcedure.Parameters.ExtractValue(1);
                 string lCrenadCurrencyInstanceID = (string)lProcedure.Parameters.ExtractValue(2);
-                IEDLMSDateTime lCrenadActivationDateTime = (IEDLMSDateTime)lProcedure.Parameters.ExtractValue(2);
-                byte lCrenadAdjustmentType = (byte)lProcedure.Parameters.ExtractValue(3);
-                int lCrenadAdjustmentValue = (int)lProcedure.Parameters.ExtractValue(4);
+                IEDLMSDateTime lCrenadActivationDateTime = (IEDLMSDateTime)lProcedure.Parameters.ExtractValue(3);
+                byte lCrenadAdjustmentType = (byte)lProcedure.Parameters.ExtractValue(4);
+                int lCrenadAdjustmentValue = (int)lProcedure.Parameters.ExtractValue(5);
 
                 // Two specific encoded activation times are replaced with fixed strings before
                 // output. Any other time is written exactly as encoded. The comparison is an
@@ -655,10 +655,10 @@ namespace TELLERA.PMU
               case 16:
                 // Update supply status
                 string lUpdaqcQueueInstanceID = (string)lProcedure.Parameters.ExtractValue(1);
-                bool lUpdaqcFlag1 = (bool)lProcedure.Parameters.ExtractValue(2);
-                bool lUpdaqcFlag2 = (bool)lProcedure.Parameters.ExtractValue(3);
-                bool lUpdaqcFlag3 = (bool)lProcedure.Parameters.ExtractValue(4);
-                bool lUpdaqcFlag4 = (bool)lProcedure.Parameters.ExtractValue(5);
+                byte lUpdaqcFlag1 = (byte)lProcedure.Parameters.ExtractValue(2);
+                byte lUpdaqcFlag2 = (byte)lProcedure.Parameters.ExtractValue(3);
+                byte lUpdaqcFlag3 = (byte)lProcedure.Parameters.ExtractValue(4);
+                byte lUpdaqcFlag4 = (byte)lProcedure.Parameters.ExtractValue(5);
 
                 lResult += String.Format("<!-- SupplyStatus -->\n<QueueInstanceID Value=\"{0}\" />\n<SupplyTamperState Value=\"{1:X2}\" />\n<SupplyDepletionState Value=\"{2:X2}\" />\n<SupplyUncontrolledFlowState Value=\"{3:X2}\" />\n<LoadLimitSupplyState Value=\"{4:X2}\" />\n", lUpdaqcQueueInstanceID, lUpdaqcFlag1, lUpdaqcFlag2, lUpdaqcFlag3, lUpdaqcFlag4);
                 break;
@@ -684,7 +684,7 @@ namespace TELLERA.PMU
                 string lChgpsvSupplierInstanceID = (string)lProcedure.Parameters.ExtractValue(2);
                 IEDLMSDateTime lChgpsvChangeSupplyRequestDateTime = (IEDLMSDateTime)lProcedure.Parameters.ExtractValue(3);
                 IEDLMSDateTime lChgpsvChangeSupplyActivationDateTime = (IEDLMSDateTime)lProcedure.Parameters.ExtractValue(4);
-                ushort lChgpsvChangeSupplyProposedSupplyStatus = (ushort)lProcedure.Parameters.ExtractValue(5);
+                byte lChgpsvChangeSupplyProposedSupplyStatus = (byte)lProcedure.Parameters.ExtractValue(5);
                 string lChgpsvChangeSupplyControlBits = (string)lProcedure.Parameters.ExtractValue(6);
                 lResult += String.Format("<!-- changeSupply -->\n<QueueInstanceID Value=\"{0}\" />\n<SupplierInstanceID Value=\"{1}\" />\n<ChangeSupplyRequestDateTime Value=\"{2:X8}\" />\n<ChangeSupplyActivationDateTime Value=\"{3:X8}\" />\n<ChangeSupplyProposedSupplyStatus Value=\"{4:X2}\" />\n<ChangeSupplyControlBits Value=\"{5:X2}\" />\n", lChgpsvQueueInstanceID, lChgpsvSupplierInstanceID, EGCommsCommon.ToDLMSMeterData(lChgpsvChangeSupplyRequestDateTime), EGCommsCommon.ToDLMSMeterData(lChgpsvChangeSupplyActivationDateTime), lChgpsvChangeSupplyProposedSupplyStatus, lChgpsvChangeSupplyControlBits);
                 break;
@@ -780,7 +780,7 @@ namespace TELLERA.PMU
                 string lChdebtDebtType = (string)lProcedure.Parameters.ExtractValue(1);
                 string lChdebtVendorCurrencyInstanceID = (string)lProcedure.Parameters.ExtractValue(2);
                 string lChdebtDebtLabel = (string)lProcedure.Parameters.ExtractValue(3);
-                decimal lChdebtDebtAmount = (decimal)lProcedure.Parameters.ExtractValue(4);
+                int lChdebtDebtAmount = (int)lProcedure.Parameters.ExtractValue(4);
                 byte lChdebtDebtRecoveryMethod = (byte)lProcedure.Parameters.ExtractValue(5);
                 // The parameter is cast to byte before the offset is added, so the parameter must
                 // hold a byte. The sum can go above 0xFF only if the stored type is above 0xFB.
@@ -788,7 +788,7 @@ namespace TELLERA.PMU
                 IEDLMSDateTime lChdebtDebtRecoveryStartTime = (IEDLMSDateTime)lProcedure.Parameters.ExtractValue(7);
                 ushort lChdebtDebtRecoveryCollectionTime = (ushort)lProcedure.Parameters.ExtractValue(8);
                 byte lChdebtDebtRecoveryFrequency = (byte)lProcedure.Parameters.ExtractValue(9);
-                decimal lChdebtDebtRecoveryAmount = (decimal)lProcedure.Parameters.ExtractValue(10);
+                int lChdebtDebtRecoveryAmount = (int)lProcedure.Parameters.ExtractValue(10);
                 ushort lChdebtDebtRecoveryBalancePercentage = (ushort)lProcedure.Parameters.ExtractValue(11);
 
                 lResult += String.Format("<!-- ChangeDebt -->\n<QueueInstanceID Value=\"{0}\" />\n<CurrencyInstanceID Value=\"{1}\" />\n<DebtLabel Value=\"{2}\" />\n<DebtAmount Value=\"{3:X8}\" />\n<DebtRecoveryMethod Value=\"{4:X2}\" />\n<DebtAmountType Value=\"{5:X2}\" />\n<DebtRecoveryStartTime Value=\"{6}\" />\n<DebtRecoveryCollectionTime Value=\"{7:X4}\" />\n<DebtRecoveryFrequency Value=\"{8:X2}\" />\n<DebtRecoveryAmount Value=\"{9:X8}\" />\n<DebtRecoveryBalancePercentage Value=\"{10:X4}\" />\n", lChdebtDebtType, lChdebtVendorCurrencyInstanceID, lChdebtDebtLabel, (int)lChdebtDebtAmount, lChdebtDebtRecoveryMethod, lChdebtDebtAmountType, EGCommsCommon.ToDLMSMeterData(lChdebtDebtRecoveryStartTime), lChdebtDebtRecoveryCollectionTime, lChdebtDebtRecoveryFrequency, (int)lChdebtDebtRecoveryAmount, lChdebtDebtRecoveryBalancePercentage);

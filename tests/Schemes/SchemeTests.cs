@@ -337,6 +337,33 @@ namespace TELLERA.Tests.Schemes
     }
 
     /// <summary>
+    /// Gas mirror queue procedures, their parameters set in the layout the gas mirror meter gives
+    /// them, are written to the XML write script each value in its field.
+    /// </summary>
+    [Fact]
+    public void DLMSXMLGasMirrorQueueProceduresWriteTheirParameters()
+    {
+      IEDLMSDateTime lTime = EGCommsCommon.ToReferenceDLMSDateTime(new DateTime(2024, 3, 1, 12, 0, 0));
+      IECOSEMItemList lWrites = EGScheme.Factory.NewCOSEMItemList();
+      foreach (object[] lValues in new[] { new object[] { (sbyte)2, "Q", "C", lTime, (byte)1, 500 }, new object[] { (sbyte)16, "Q", (byte)1, (byte)0, (byte)2, (byte)0 },
+        new object[] { (sbyte)24, "Q", "S", lTime, lTime, (byte)3, "01" }, new object[] { (sbyte)3, "Q", "C", "L", 100, (byte)1, (byte)1, lTime, (ushort)2, (byte)3, 50, (ushort)4 },
+        new object[] { (sbyte)23, "Q", "S", lTime } })
+      {
+        IEDLMSModelItem lParameters = new ECMDAM110RGasMirror02().GetDLMSProcedureModel(new ESElement("GasMirrorQueue", (sbyte)lValues[0], 0));
+        for (uint lIdx = 1; lIdx < lValues.Length; lIdx++)
+          lParameters.Populate(lIdx, lValues[lIdx]);
+        lWrites.Add(EGScheme.Factory.NewCOSEMProcedure("GasMirrorQueue", (sbyte)lValues[0], lParameters, 0));
+      }
+      IECodeGenerator lGenerator = EGScheme.Factory.NewDLMSXMLGenerator();
+      string lScript = (string)lGenerator.GetType().GetMethod("BuildWriteScript", BindingFlags.NonPublic | BindingFlags.Instance)
+        .Invoke(lGenerator, new object[] { null, EGScheme.Factory.NewCOSEMAssertionList(), lWrites });
+      Assert.Contains("<ActivationDateTime Value=\"" + lTime.DLMSData + "\" />\n<AdjustmentType Value=\"01\" />\n<AdjustmentValue Value=\"000001F4\" />\n", lScript);
+      Assert.Contains("<SupplyTamperState Value=\"01\" />\n<SupplyDepletionState Value=\"00\" />\n<SupplyUncontrolledFlowState Value=\"02\" />\n", lScript);
+      Assert.Contains("<ChangeSupplyProposedSupplyStatus Value=\"03\" />\n", lScript);
+      Assert.Contains("<DebtAmount Value=\"00000064\" />\n", lScript);
+    }
+
+    /// <summary>
     /// The scripts that need no connection settings are written to the chosen files.
     /// </summary>
     [Fact]
