@@ -713,15 +713,14 @@ namespace TELLERA.PMU
                 string lGetLpsSelectiblesetSapCode = (string)lProcedure.Parameters.ExtractValue(2);
                 IEDLMSDateTime lGetLpsSamplingStartDate = (IEDLMSDateTime)lProcedure.Parameters.ExtractValue(3);
                 // The same encoded start time that the credit adjustment replaces is replaced here
-                // too. Every other start time is passed to Format unconverted, so it is written
-                // using that object's ToString.
+                // too. Every other start time is written as its encoded data.
                 if (EGCommsCommon.ToDLMSMeterData(lGetLpsSamplingStartDate) == "07D0021BFF0B062800800000")
                 {
                   lResult += "<!-- GetSampledData -->\n" + string.Format("<QueueInstanceID Value=\"{0}\" />\n", lGetLpsQueueInstanceID) + string.Format("<QueueInstanceID Value=\"{0}\" />\n", lGetLpsSelectiblesetSapCode) + string.Format("<QueueInstanceID Value=\"{0}\" />\n", "00000000FF0B062800800000");
                 }
                 else
                 {
-                  lResult += "<!-- GetSampledData -->\n" + string.Format("<QueueInstanceID Value=\"{0}\" />\n", lGetLpsQueueInstanceID) + string.Format("<QueueInstanceID Value=\"{0}\" />\n", lGetLpsSelectiblesetSapCode) + string.Format("<QueueInstanceID Value=\"{0}\" />\n", lGetLpsSamplingStartDate);
+                  lResult += "<!-- GetSampledData -->\n" + string.Format("<QueueInstanceID Value=\"{0}\" />\n", lGetLpsQueueInstanceID) + string.Format("<QueueInstanceID Value=\"{0}\" />\n", lGetLpsSelectiblesetSapCode) + string.Format("<QueueInstanceID Value=\"{0}\" />\n", EGCommsCommon.ToDLMSMeterData(lGetLpsSamplingStartDate));
                 }
                 break;
               case 22:

@@ -361,6 +361,7 @@ namespace TELLERA.Tests.Schemes
       Assert.Contains("<SupplyTamperState Value=\"01\" />\n<SupplyDepletionState Value=\"00\" />\n<SupplyUncontrolledFlowState Value=\"02\" />\n", lScript);
       Assert.Contains("<ChangeSupplyProposedSupplyStatus Value=\"03\" />\n", lScript);
       Assert.Contains("<DebtAmount Value=\"00000064\" />\n", lScript);
+      Assert.Contains("<QueueInstanceID Value=\"" + lTime.DLMSData + "\" />\n", lScript);
     }
 
     /// <summary>
